@@ -1,0 +1,9 @@
+namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
+{
+    /// <summary>
+    /// Excel renderer document.
+    /// </summary>
+    internal class NamespaceDoc
+    {
+    }
+}

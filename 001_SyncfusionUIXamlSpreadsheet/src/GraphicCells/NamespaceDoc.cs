@@ -1,0 +1,10 @@
+namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
+{
+    /// <summary>
+    /// Needed for NDoc generation
+    /// </summary>
+    class NamespaceDoc
+    {
+
+    }
+}

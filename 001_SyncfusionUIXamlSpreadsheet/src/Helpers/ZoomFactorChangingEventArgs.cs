@@ -1,0 +1,42 @@
+using Syncfusion.UI.Xaml.CellGrid;
+using Syncfusion.UI.Xaml.CellGrid.Helpers;
+using Syncfusion.XlsIO;
+
+
+namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
+{
+    /// <summary>
+    /// Provides information about the event that is raised before the spreadsheet active sheet zoom factor changes.
+    /// </summary>
+    public class ZoomFactorChangingEventArgs : GridCancelEventArgs
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ZoomFactorChangingEventArgs"/> class.
+        /// </summary>
+        /// <param name="sheetName">Name of sheet</param>
+        /// <param name="zoomfactor">value of zoom factor</param>
+        /// <param name="trigger">Zoom trigger action</param>
+        public ZoomFactorChangingEventArgs(string sheetName, int zoomfactor, ZoomTrigger trigger)
+        {
+            // Only ZoomFactor can be set by a handler; the sheet name and trigger stay fixed.
+            SheetName = sheetName;
+            ZoomFactor = zoomfactor;
+            ZoomTrigger = trigger;
+        }
+
+        /// <summary>
+        /// Gets name of the sheet.
+        /// </summary>
+        public string SheetName { get; private set; }
+
+        /// <summary>
+        /// Gets or sets new zoom factor of the active sheet.
+        /// </summary>
+        public int ZoomFactor { get; set; }
+
+        /// <summary>
+        /// Gets source of zoom changing action.
+        /// </summary>
+        public ZoomTrigger ZoomTrigger { get; private set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Syncfusion.SyvaBex.Android
+{
+    internal static class ChartPlatform
+    {
+        /// <summary>
+        /// This always returns the droid argument; the ios argument is ignored.
+        /// </summary>
+        internal static T OnPlatform<T>(T ios, T droid)
+        {
+            return droid;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Com.Syncfusion.Treemap
+{
+    /// <summary>
+    /// Represents a mapping that maps a color to all TreeMap items that match a particular condition.
+    /// </summary>
+    public class ColorMapping
+    {
+    }
+}

@@ -1,0 +1,53 @@
+namespace Syncfusion.Windows.Tools.MVVM
+{
+using System.Windows;
+using System.Windows.Controls;
+using Syncfusion.Windows.Tools.Controls;
+using Syncfusion.Windows.Shared;
+
+    
+
+    ///<summary>
+    /// Describes the base command class for the event DockAllow available in the class DockingManager.
+    ///<summary>
+    public class DockingManagerDockAllowCommand : ControlCommandBase<DockingManagerDockAllowCommandBehavior,Syncfusion.Windows.Tools.Controls.DockingManager>
+    {
+    }
+
+    ///<summary>
+    /// Describes the behavior class for the event DockAllow available in the class DockingManager.
+    ///</summary>
+    public class DockingManagerDockAllowCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Tools.Controls.DockingManager>
+    {
+       ///<summary>
+        /// executes when the event DockAllow occurs.
+       ///</summary>
+       ///<param name="sender"> Sender object of the event.</param>
+       ///<param name="e"> Describes the data for event DockAllow</param>
+        protected virtual void OnEventRaised(object sender, Syncfusion.Windows.Tools.Controls.DockAllowEventArgs e)
+        {
+            // The DockAllowEventArgs are not read or changed here, so running the command leaves
+            // the dock decision carried in them as it was.
+            this.ExecuteCommand();
+        }
+
+        ///<summary>
+        /// Describes the actions to be performed once the supporting command behaviour class is instantiated
+        ///</summary>        
+        protected override void OnTargetAttached()
+        {
+            // The handler must keep the DockAllowEventArgs parameter to match DockAllow. Each
+            // attach to the same control adds another subscription, so the command runs once more
+            // per raise.
+            this.TargetObject.DockAllow += this.OnEventRaised;
+        }
+    }
+
+    ///<summary>
+    /// Generic class for the Behavior class DockingManagerDockAllowCommandBehavior
+    ///<summary>
+    public class DockingManagerDockAllowCommandBehavior<T> :  DockingManagerDockAllowCommandBehavior
+    {
+
+    }
+}

@@ -1,0 +1,71 @@
+using Syncfusion.Web.UI.WebControls.Shared;
+
+
+namespace Syncfusion.Web.UI.WebControls.Shared.CalendarControl
+{
+    /// <summary>
+    /// Class for calendar control ColorfulSilver autoformat setting
+    /// </summary>
+    class CalendarAutoFormatSetting_ColorfulSilver : CalendarAutoFormatSettingBase
+    {
+        private const string c_sControlRootCSSClassName = "calendarRoot_ColorfulSilver";
+
+        /// <summary>
+        /// Initializes a new instance of the CalendarAutoFormatSetting_ColorfulSilver class.
+        /// </summary>
+        /// <param name="iHost">Calendar instance</param>
+        public CalendarAutoFormatSetting_ColorfulSilver(Calendar iHost)
+            : base(iHost)
+        {
+        }
+
+        /// <summary>
+        /// Gets the Control Root CSS ClassName. 
+        /// </summary>
+        public override string ControlRootCSSClassName
+        {
+            get
+            {
+                return c_sControlRootCSSClassName;
+            }
+        }
+
+        /// <summary>
+        /// Gets Resource Id of the calendar control images
+        /// </summary>
+        public override int ImagesResourceFiles
+        {
+            get
+            {
+                // Points GetImagePath at this theme's image resource set in place of the base set
+                // 2.
+                return 7;
+            }
+        }
+
+        /// <summary>
+        /// Gets the height of header part 
+        /// </summary>
+        /// <param name="bHeader">whether header part or not</param>
+        /// <returns>calculated height</returns>
+        public override int GetHeaderPartHeight(bool bHeader)
+        {
+            // Fixed heights ignore the host styles. The day header is 28 and the title is 22.
+            int iHeight = (bHeader) ? 28 : 22;
+            return iHeight;
+        }
+
+        /// <summary>
+        /// Gets a value indicating whether to use Day Header CSS setting
+        /// </summary>
+        public override bool SetDayHeaderContCssSetting
+        {
+            get
+            {
+                // Turns on the day header container CSS setting, which the base theme leaves off.
+                return true;
+            }
+        }
+
+    }
+}

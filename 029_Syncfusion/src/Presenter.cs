@@ -1,0 +1,62 @@
+using System;
+using System.Reflection;
+
+namespace Syncfusion
+{
+    public class SharedBaseAssembly
+    {
+        public static readonly string Name;
+        public static readonly Assembly Assembly;
+        public static readonly string RootNamespace;
+
+        static SharedBaseAssembly()
+        {
+            RootNamespace = "Syncfusion.Shared.WPF.VisulStudio.Design";
+            Assembly = typeof(SharedBaseAssembly).Assembly;
+            string fullName = Assembly.FullName;
+            int separator = fullName.IndexOf(",");
+            Name = fullName.Substring(0, separator);
+        }
+
+        public static Assembly AssemblyResolver(object sender, ResolveEventArgs e)
+        {
+            // Prefix match, so a request carrying any version, culture or key token for this
+            // library resolves to the loaded copy.
+            if (e.Name.StartsWith(Name))
+            {
+                return Assembly;
+            }
+
+            if (e.Name.StartsWith(CoreAssembly.Name))
+            {
+                return CoreAssembly.Assembly;
+            }
+
+            // The whole requested string is compared with simple names, ignoring case, so only a
+            // bare name like "Foo" can match here.
+            string requestedName = e.Name.ToLower();
+            Assembly[] loaded = AppDomain.CurrentDomain.GetAssemblies();
+            for (int index = 0; index < loaded.Length; index++)
+            {
+                if (loaded[index].GetName().Name.ToLower() == requestedName)
+                {
+                    return loaded[index];
+                }
+            }
+
+            // Returning null lets the runtime carry on with its normal failure.
+            return null;
+        }
+
+        public SharedBaseAssembly()
+        {
+        }
+    }
+
+    internal class AssemblyInfo : SharedBaseAssembly
+    {
+        public AssemblyInfo()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace  Syncfusion.Windows.Forms.CellGrid.Helpers
+{
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Signature for handlers invoked after the current cell has been validated.
+    /// </summary>
+    public delegate void CurrentCellValidatedEventHandler(object sender, CurrentCellValidatedEventArgs e);
+}

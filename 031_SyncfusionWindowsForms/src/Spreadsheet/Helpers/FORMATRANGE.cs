@@ -1,0 +1,17 @@
+namespace  Syncfusion.Windows.Forms.Spreadsheet.Helpers
+{
+    using System;
+
+    /// <summary>
+    /// Holds device contexts, rectangles, and a character range for a formatting call, in that
+    /// field order.
+    /// </summary>
+    internal struct FORMATRANGE
+    {
+        internal IntPtr Hdc;
+        internal IntPtr TargetHdc;
+        internal RECT Rect;
+        internal RECT WholeRect;
+        internal CHARRANGE CharRange;
+    }
+}

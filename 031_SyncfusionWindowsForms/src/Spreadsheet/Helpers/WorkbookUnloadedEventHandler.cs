@@ -1,0 +1,7 @@
+namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
+{
+    /// <summary>
+    /// Signature for handlers invoked after a workbook is unloaded.
+    /// </summary>
+    public delegate void WorkbookUnloadedEventHandler(object sender, WorkbookUnloadedEventArgs args);
+}

@@ -1,0 +1,9 @@
+namespace Syncfusion.Windows.Forms.Spreadsheet
+{
+    /// <summary>
+    /// Empty class that exists only to carry documentation for the namespace.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

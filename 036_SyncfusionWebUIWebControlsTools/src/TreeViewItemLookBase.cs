@@ -1,0 +1,105 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Drawing.Design;
+
+using Syncfusion.Web.UI.WebControls.Shared.Common;
+using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;
+using Syncfusion.Web.UI.WebControls.Tools.Common;
+using Syncfusion.Web.UI.WebControls.Tools.TreeViewControl;
+
+namespace Syncfusion.Web.UI.WebControls.Tools
+{
+    //
+    //****************************************************************************************************
+	//
+    /// <summary>
+    /// A class holding NodeLook properties, that is applied to the nodes for various states.
+    /// </summary>
+    //
+    //
+	[Serializable()]
+    public abstract class TreeViewItemLookBase : CommonItemLook, ICloneable
+    {
+        #region Public Properties
+        /// <summary>
+        /// Gets or sets the default state parameters that shall be exhibited by the node.
+        /// </summary>
+        /// <value>A TreeViewItemLookStateData object that contains the various parameters/values 
+        /// that shall be used when rendering the node in it's default state.</value>
+        /// <remarks>Node$ $ $ Objects$ $StateData</remarks>
+        [Browsable(true), Bindable(true)]
+        [DefaultValue(typeof(CommonItemLookStateData), "(Expand to edit CSS set properties)")]
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [Description("Item look default state data. Visual properties of this object are applied to the nodes in default state.")]
+        [CategoryEx(CategoryExAttribute.ECategory.CssClasses)]
+        internal new TreeViewItemLookStateData StateDataDefault
+        {
+            // Shadows the base property with a typed view; a state object of another type reads as
+            // null.
+            get { return base.StateDataDefault as TreeViewItemLookStateData; }
+            set { base.StateDataDefault = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the hover state parameters that shall be exhibited by the node.
+        /// </summary>
+        /// <value>A TreeViewItemLookStateData object that contains the various parameters/values 
+        /// that shall be used when rendering the node in it's hover state.</value>
+        /// <remarks>Node$ $ $ Objects$ $StateData</remarks>
+        [Browsable(true), Bindable(true)]
+        [DefaultValue(typeof(TreeViewItemLookStateData), "(Expand to edit CSS set properties)")]
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [Description("Item look hover state data. Visual properties of this object are applied to the nodes in hover state.")]
+        [CategoryEx(CategoryExAttribute.ECategory.CssClasses)]
+        internal new TreeViewItemLookStateData StateDataHover
+        {
+            // The "as" cast returns null when the stored hover state is not a
+            // TreeViewItemLookStateData.
+            get { return base.StateDataHover as TreeViewItemLookStateData; }
+            set { base.StateDataHover = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the active state parameters that shall be exhibited by the node. 
+        /// </summary>
+        /// <value>A TreeViewItemLookStateData object that contains the various parameters/values 
+        /// that shall be used when rendering the node in it's active state.</value>
+        /// <remarks>Node$ $ $ Objects$ $StateData</remarks>
+        [Browsable(false), Bindable(true)]
+        [DefaultValue(typeof(TreeViewItemLookStateData), "(Expand to edit CSS set properties)")]
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [Description("Item look active state data. Visual properties of this object are applied to the nodes in active state.")]
+        [CategoryEx(CategoryExAttribute.ECategory.CssClasses)]
+        internal new TreeViewItemLookStateData StateDataActive
+        {
+            // Browsable(false) hides the active state from the property grid; the typed getter
+            // still returns null for a state object of another type.
+            get { return base.StateDataActive as TreeViewItemLookStateData; }
+            set { base.StateDataActive = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the expanded state parameters that shall be exhibited by the node. 
+        /// </summary>
+        /// <value>A TreeViewItemLookStateData object that contains the various parameters/values 
+        /// that shall be used when rendering the node in it's expanded state.</value>
+        /// <remarks>Node$ $ $ Objects$ $StateData</remarks>
+        [Browsable(true), Bindable(true)]
+        [DefaultValue(typeof(TreeViewItemLookStateData), "(Expand to edit CSS set properties)")]
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [Description("Item look expanded state data. Visual properties of this object are applied to the nodes in expanded state.")]
+        [CategoryEx(CategoryExAttribute.ECategory.CssClasses)]
+        internal new TreeViewItemLookStateData StateDataExpanded
+        {
+            // The expanded state reads as null when the stored object is not a
+            // TreeViewItemLookStateData.
+            get { return base.StateDataExpanded as TreeViewItemLookStateData; }
+            set { base.StateDataExpanded = value; }
+        }
+
+        #endregion Public Properties
+    }
+}

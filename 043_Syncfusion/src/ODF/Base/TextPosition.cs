@@ -1,0 +1,11 @@
+namespace ODF.Base
+{
+    /// <summary>
+    /// Superscript or subscript text placement.
+    /// </summary>
+    internal enum TextPosition
+    {
+        Super,
+        Sub
+    }
+}

@@ -1,0 +1,13 @@
+using Syncfusion.Compression;
+using Syncfusion.XlsIO.Implementation.RangeStructures;
+using System.ComponentModel;
+
+namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
+{
+    /// <summary>
+    /// Pivot Engine
+    /// </summary>
+    public partial class PivotEngine : INotifyPropertyChanged
+    {
+    }
+}
