@@ -8,7 +8,7 @@ namespace Syncfusion.Windows.Tools.MVVM
     /// <summary>
     /// Action class used to declair MVVM commands
     /// </summary>
-    public class DateTimeEditCalendarPopupOpenedCommand : Syncfusion.Windows.Shared.ControlCommandBase<Syncfusion.Windows.Tools.MVVM.DateTimeEditCalendarPopupOpenedCommandBehavior, Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditCalendarPopupOpenedCommand : Syncfusion.Windows.Shared.ControlCommandBase<Syncfusion.Windows.Tools.MVVM.DateTimeEditCalendarPopupOpenedCommandBehavior, Syncfusion.Windows.Shared.DateTimeEdit>
     {
     }
 }

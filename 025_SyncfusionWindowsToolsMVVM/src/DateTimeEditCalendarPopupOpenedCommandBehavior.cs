@@ -10,7 +10,7 @@ using Syncfusion.Windows.Shared;
     ///<summary>
     /// Describes the behavior class for the event CalendarPopupOpened available in the class DateTimeEdit.
     ///</summary>
-    public class DateTimeEditCalendarPopupOpenedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditCalendarPopupOpenedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Shared.DateTimeEdit>
     {
        ///<summary>
         /// executes when the event CalendarPopupOpened occurs.

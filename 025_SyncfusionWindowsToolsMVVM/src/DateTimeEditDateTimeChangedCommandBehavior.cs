@@ -10,14 +10,14 @@ using Syncfusion.Windows.Shared;
     ///<summary>
     /// Describes the base command class for the event DateTimeChanged available in the class DateTimeEdit.
     ///<summary>
-    public class DateTimeEditDateTimeChangedCommand : ControlCommandBase<DateTimeEditDateTimeChangedCommandBehavior,Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditDateTimeChangedCommand : ControlCommandBase<DateTimeEditDateTimeChangedCommandBehavior,Syncfusion.Windows.Shared.DateTimeEdit>
     {
     }
 
     ///<summary>
     /// Describes the behavior class for the event DateTimeChanged available in the class DateTimeEdit.
     ///</summary>
-    public class DateTimeEditDateTimeChangedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditDateTimeChangedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Shared.DateTimeEdit>
     {
        ///<summary>
         /// executes when the event DateTimeChanged occurs.

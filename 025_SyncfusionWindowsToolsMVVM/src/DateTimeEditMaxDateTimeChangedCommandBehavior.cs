@@ -10,14 +10,14 @@ using Syncfusion.Windows.Shared;
     ///<summary>
     /// Describes the base command class for the event MaxDateTimeChanged available in the class DateTimeEdit.
     ///<summary>
-    public class DateTimeEditMaxDateTimeChangedCommand : ControlCommandBase<DateTimeEditMaxDateTimeChangedCommandBehavior,Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditMaxDateTimeChangedCommand : ControlCommandBase<DateTimeEditMaxDateTimeChangedCommandBehavior,Syncfusion.Windows.Shared.DateTimeEdit>
     {
     }
 
     ///<summary>
     /// Describes the behavior class for the event MaxDateTimeChanged available in the class DateTimeEdit.
     ///</summary>
-    public class DateTimeEditMaxDateTimeChangedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditMaxDateTimeChangedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Shared.DateTimeEdit>
     {
        ///<summary>
         /// executes when the event MaxDateTimeChanged occurs.

@@ -10,14 +10,14 @@ using Syncfusion.Windows.Shared;
     ///<summary>
     /// Describes the base command class for the event MinDateTimeChanged available in the class DateTimeEdit.
     ///<summary>
-    public class DateTimeEditMinDateTimeChangedCommand : ControlCommandBase<DateTimeEditMinDateTimeChangedCommandBehavior,Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditMinDateTimeChangedCommand : ControlCommandBase<DateTimeEditMinDateTimeChangedCommandBehavior,Syncfusion.Windows.Shared.DateTimeEdit>
     {
     }
 
     ///<summary>
     /// Describes the behavior class for the event MinDateTimeChanged available in the class DateTimeEdit.
     ///</summary>
-    public class DateTimeEditMinDateTimeChangedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Tools.Controls.DateTimeEdit>
+    public class DateTimeEditMinDateTimeChangedCommandBehavior :  CommandBehaviorBase<Syncfusion.Windows.Shared.DateTimeEdit>
     {
        ///<summary>
         /// executes when the event MinDateTimeChanged occurs.

@@ -9,6 +9,35 @@ namespace Syncfusion.Windows.Tools.MVVM
     using System;
     
     /// <summary>
+    /// MVVM Command for NavigationPopupOpened event of HierarchyNavigator.
+    /// </summary>
+    public class HierarchyNavigatorNavigationPopupOpenedCommand : ControlCommandBase<HierarchyNavigatorNavigationPopupOpenedCommandBehavior, HierarchyNavigator>
+    {
+    }
+
+    /// <summary>
+    /// Behavior class for HierarchyNavigatorNavigationPopupOpenedCommand.
+    /// </summary>
+    public class HierarchyNavigatorNavigationPopupOpenedCommandBehavior : CommandBehaviorBase<HierarchyNavigator>
+    {
+        /// <summary>
+        /// Runs the command when the navigation popup has opened.
+        /// </summary>
+        protected virtual void OnEventRaised(object sender, EventArgs e)
+        {
+            this.ExecuteCommand();
+        }
+
+        /// <summary>
+        /// Called when [target attached].
+        /// </summary>
+        protected override void OnTargetAttached()
+        {
+            this.TargetObject.NavigationPopupOpened += OnEventRaised;
+        }
+    }
+
+    /// <summary>
     /// Behavior for HierarchyNavigatorNavigationPopupOpenedCommand
     /// </summary>
     public class HierarchyNavigatorNavigationPopupOpenedCommandBehavior<T> : HierarchyNavigatorNavigationPopupOpenedCommandBehavior

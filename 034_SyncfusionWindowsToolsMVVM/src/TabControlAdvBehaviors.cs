@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Syncfusion.Windows.Shared;
-using System.Windows.Interactivity;
 using Syncfusion.Windows.Tools.Controls;
 
 namespace Syncfusion.Windows.Tools.MVVM

@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Controls;
 using Syncfusion.Windows.Shared;
 using Syncfusion.Windows.Tools.Controls;
 
@@ -13,6 +14,37 @@ namespace Syncfusion.Windows.Tools.MVVM
 	/// <typeparam name="T"></typeparam>
 	public class TreeViewAdvDragLineVisibilityChangedCommandBehavior<T> : TreeViewAdvDragLineVisibilityChangedCommandBehavior
 	{
+	}
+
+	/// <summary>
+	/// TreeViewAdvDragLineVisibilityChangedCommand
+	/// </summary>	
+	public class TreeViewAdvDragLineVisibilityChangedCommand : ControlCommandBase<TreeViewAdvDragLineVisibilityChangedCommandBehavior, TreeViewAdv>
+	{
+	}
+
+	/// <summary>
+	/// TreeViewAdvDragLineVisibilityChangedCommandBehavior
+	/// </summary>	
+	public class TreeViewAdvDragLineVisibilityChangedCommandBehavior : CommandBehaviorBase<TreeViewAdv>
+	{
+		/// <summary>
+		/// OnEventRaised
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		protected virtual void OnEventRaised(Object sender, DependencyPropertyChangedEventArgs e)
+		{
+			this.ExecuteCommand();
+		}
+
+		/// <summary>
+		/// OnTargetAttached
+		/// </summary>
+		protected override void OnTargetAttached()
+		{
+			this.TargetObject.DragLineVisibilityChanged += OnEventRaised;
+		}
 	}
 
 	/// <summary>
