@@ -377,7 +377,11 @@ namespace Syncfusion.Windows.Shared
 			if(null != mInternal)
 				mInternal.SetShowContainer(GetTemplateChild(PART_ShowText) as AccessText, GetTemplateChild(PART_ShowContainer) as StackPanel);
 			if(null != mPopup)
+			{
 				mPopup.ValidateNewTemplate();
+				if(IsDropDownOpen)
+					mPopup.PopupState = PopupState.ShowTab;
+			}
 			if(null != mUpButton)
 				mUpButton.Click += new RoutedEventHandler(OnUpButtonClick);
 			if(null != mDownButton)
@@ -417,10 +421,12 @@ namespace Syncfusion.Windows.Shared
 		/// </summary>
 		private void OnCalendarSelectedDatesChanged(object sender, SelectionChangedEventArgs e)
 		{
-			if(!IsReadOnly && mCalendar.SelectedDate.HasValue && mCalendar.SelectedDate.Value != UnderlyingDateTime.Date)
+			// The drop-down sets the calendar to the current date when it shows it; only another day,
+			// or a day while no date is chosen, is the user's choice.
+			if(!IsReadOnly && mCalendar.SelectedDate.HasValue && (mCalendar.SelectedDate.Value != UnderlyingDateTime.Date || null == DateTime))
 			{
-				UnderlyingDateTime = mCalendar.SelectedDate.Value + UnderlyingDateTime.TimeOfDay;
-				IsDropDownOpen = false;
+				SetCurrentValue(DateTimeProperty, mCalendar.SelectedDate.Value + UnderlyingDateTime.TimeOfDay);
+				SetCurrentValue(IsDropDownOpenProperty, false);
 			}
 		}
 
@@ -496,9 +502,9 @@ namespace Syncfusion.Windows.Shared
 				DateTime? value = (DateTime?)e.NewValue;
 				if(value.HasValue)
 				{
-					ShowNoDateTime = false;
+					SetCurrentValue(ShowNoDateTimeProperty, false);
 					if(value.Value != UnderlyingDateTime)
-						UnderlyingDateTime = value.Value;
+						SetCurrentValue(UnderlyingDateTimeProperty, value.Value);
 				}
 				Raise(DateTimeChanged, e);
 			}
@@ -508,7 +514,7 @@ namespace Syncfusion.Windows.Shared
 				if(IsInternalReady && mInternal.IsNonInternalDateTimeChange)
 					mInternal.SetNewDateTime(UnderlyingDateTime, CultureInfo.DateTimeFormat);
 				if(DateTime != UnderlyingDateTime)
-					DateTime = UnderlyingDateTime;
+					SetCurrentValue(DateTimeProperty, UnderlyingDateTime);
 			}
 			else if(property == MinDateTimeProperty || property == MaxDateTimeProperty)
 			{

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 
@@ -17,7 +16,7 @@ namespace Syncfusion.UI.Xaml.TreeMap
     /// <see cref="LeafColorMapping"/> (through <see cref="ColorValuePath"/>). The arrow keys move
     /// the focus from tile to tile.
     /// </summary>
-    public class TreeMap : Control
+    public class TreeMap : FrameworkElement
     {
         private readonly List<TreeMapLeafNode> mLeafNodes = new List<TreeMapLeafNode>();
         private TreeMapLeafNode mFocusedNode;
@@ -194,7 +193,7 @@ namespace Syncfusion.UI.Xaml.TreeMap
                 }
                 else
                 {
-                    leafNode.Arrange(Rect.Empty);
+                    leafNode.Arrange(new Rect());
                 }
             }
             nodes = nodes.OrderByDescending(x => x.Weight).ToList();
