@@ -265,7 +265,7 @@ namespace Syncfusion.Mvc.Tools
             if (!string.IsNullOrEmpty(cssCode))
             {
                 var tag = new HtmlTag("link", TagRenderMode.SelfClosing).Attributes("type", "text/css")
-                    .Attributes("rel", "stylesheet").Attributes("href", string.Format(CultureInfo.InvariantCulture, "{0}{1}&minify=true", resourceManager.GetResourceManager().GetPrefixUrl(ResourceType.CSS), cssCode));
+                    .Attributes("rel", "stylesheet").Attributes("href", string.Format(CultureInfo.InvariantCulture, "{0}{1}&minify=true", resourceManager.GetResourceManager().GetPrefixUrl(ResourceType.css), cssCode));
                 tag.Attributes("id", "Captcha" + this.Model.AutoFormat.ToString());
                 tag.Attributes("reg", "0");
                 StringHelper.WriteTo(this.htmlHelper, StringHelper.NonBreakingSpace(this.htmlHelper) + tag);              

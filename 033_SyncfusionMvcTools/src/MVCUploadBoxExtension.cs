@@ -7,7 +7,6 @@ using System.Web;
 using Syncfusion.Mvc.Shared;
 using System.Web.Script.Serialization;
 using System.IO;
-using Syncfusion.Mvc.Tools.UploadBoxClasses;
 namespace Syncfusion.Mvc.Tools
 {
     /// <summary>

@@ -388,7 +388,7 @@ namespace Syncfusion.Mvc.Tools
                 HtmlTag link = new HtmlTag("link", TagRenderMode.SelfClosing)
                .Attributes("type", "text/css")
                .Attributes("rel", "stylesheet")
-               .Attributes("href", string.Format("{0}{1}&minify=true", manager.GetResourceManager().GetPrefixUrl(ResourceType.MinifiedThemes),
+               .Attributes("href", string.Format("{0}{1}&minify=true", manager.GetResourceManager().GetPrefixUrl(ResourceType.css),
                stylesheetFile));
                 link.Attributes("id", "Rating" + Model.AutoFormat.ToString());
                 link.Attributes("reg", "0");

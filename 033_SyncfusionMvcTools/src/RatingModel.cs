@@ -76,7 +76,7 @@ namespace Syncfusion.Mvc.Tools
                 // CustomCSS.
                 if (!string.IsNullOrEmpty(_customCSS))
                 {
-                    AutoFormat = Syncfusion.Mvc.Shared.Skins.CustomCSS;
+                    AutoFormat = Syncfusion.Mvc.Shared.Skins.Custom;
                 }
             }
         }

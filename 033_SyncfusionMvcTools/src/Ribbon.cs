@@ -589,7 +589,7 @@ namespace Syncfusion.Mvc.Tools
             {
                 var cssEmbeddedTag = new HtmlTag("link", TagRenderMode.SelfClosing)
                      .Attributes("type", "text/css").Attributes("rel", "stylesheet")
-                    .Attributes("href", string.Format("{0}{1}&minify=true", resourceManager.GetResourceManager().GetPrefixUrl(ResourceType.Css), baseThemeCss));
+                    .Attributes("href", string.Format("{0}{1}&minify=true", resourceManager.GetResourceManager().GetPrefixUrl(ResourceType.css), baseThemeCss));
                 cssEmbeddedTag.Attributes("id", "Ribbon" + this.Model.AutoFormat.ToString());
                 cssEmbeddedTag.Attributes("reg", "0");
 

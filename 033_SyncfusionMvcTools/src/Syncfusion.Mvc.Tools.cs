@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using Syncfusion.Shared.Mvc;
 using System.Web.UI.WebControls;
-using Syncfusion.Mvc.Tools.Helpers;
 using Syncfusion.Mvc.Tools;
-using Syncfusion.Mvc.Tools.MapperHelpers;
-using Syncfusion.Mvc.Tools.Models;
-using Syncfusion.Shared;
 using System.Web.UI;
 using System.Collections;
 using Syncfusion.Mvc;

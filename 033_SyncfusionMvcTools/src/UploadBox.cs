@@ -4,9 +4,9 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Reflection;
 using Syncfusion.Mvc.Shared.Html;
+using Html = Syncfusion.Mvc.Shared.Html;
 using System.Web.Mvc.Html;
 using Syncfusion.Mvc.Shared;
-using Syncfusion.Mvc.Tools.Common.Classes;
 using System.Web.Script.Serialization;
 using System.Collections;
 using System.Globalization;
@@ -171,7 +171,7 @@ namespace Syncfusion.Mvc.Tools
             {
 				// The href is the query-string prefix, then the resource manager's CSS code, then
 				// "&minify=true".
-				Html.HtmlTag linkTag = new Html.HtmlTag("link", TagRenderMode.SelfClosing).Attributes("type", "text/css").Attributes("rel", "stylesheet").Attributes("href", string.Format("{0}{1}&minify=true", resourceManager.GetResourceManager().GetPrefixUrl(ResourceType.QueryString), minified));
+				Html.HtmlTag linkTag = new Html.HtmlTag("link", TagRenderMode.SelfClosing).Attributes("type", "text/css").Attributes("rel", "stylesheet").Attributes("href", string.Format("{0}{1}&minify=true", resourceManager.GetResourceManager().GetPrefixUrl(ResourceType.css), minified));
                 linkTag.Attributes("id", "Uploadboxcore");
                 linkTag.Attributes("reg", "0");
                 StringHelper.WriteTo(this.htmlHelper, StringHelper.NonBreakingSpace(this.htmlHelper) + linkTag.ToString());

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
+using Syncfusion.Mvc.Shared;
 
 namespace Syncfusion.Mvc.Tools
 {

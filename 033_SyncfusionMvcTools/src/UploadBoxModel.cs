@@ -39,7 +39,7 @@ namespace Syncfusion.Mvc.Tools
             this.AsyncUpload = null;
             // CustomCSS is read first, and its setter switches AutoFormat to Custom. The "Skin"
             // value assigned next then replaces that skin.
-            Dictionary<string, object> appsettings = Common.Utils.ReadAppSettings();
+            Dictionary<string, object> appsettings = Utils.ReadAppSettings();
             if (appsettings.Keys.Contains("CustomCSS"))
                 this.CustomCSS = appsettings["CustomCSS"].ToString();            
             // The "Skin" entry is required. A missing key throws here, in every constructor call.

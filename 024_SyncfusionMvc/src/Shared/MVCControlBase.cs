@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web.UI;
-using Syncfusion.Linq;
 
 namespace Syncfusion.Mvc.Shared
 {

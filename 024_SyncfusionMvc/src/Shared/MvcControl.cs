@@ -61,7 +61,7 @@ namespace Syncfusion.Mvc.Shared
             get
             {
                 // A new manager is built on each access.
-                return new MvcResourceManager(this);
+                return new MvcResourceManager();
             }
         }
 

@@ -15,7 +15,7 @@ namespace Syncfusion.Mvc.Shared
     using System.Web.Script.Serialization;
 
     [Serializable]
-    public class MvcResourceManager
+    public partial class MvcResourceManager
     {
         /// <summary>
         /// CompositeResource URL prefix

@@ -1,7 +1,6 @@
 using System;
 using System.Web.Mvc;
 using Syncfusion.Mvc.Shared;
-using Syncfusion.Linq;
 using System.Reflection;
 using System.Web;
 using System.Configuration;

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Web.Mvc;
 using Syncfusion.Mvc.Shared;
-using Syncfusion.Linq;
 using System.Web;
 using System.Configuration;
 using System.Linq;

@@ -1,4 +1,4 @@
-using Microsoft.Ajax.Utilities;
+using NUglify; using NUglify.Css; using NUglify.JavaScript; using NUglify.JavaScript.Syntax; using NUglify.JavaScript.Visitors;
 namespace Syncfusion.Mvc.Shared
 {
     internal class ResourceMinifier
@@ -20,11 +20,11 @@ namespace Syncfusion.Mvc.Shared
             settings.MacSafariQuirks = true;
             settings.LocalRenaming = LocalRenaming.CrunchAll;
             JSParser jsparser = new JSParser(content);
-            Block block = jsparser.Parse(settings);
+            BlockStatement block = jsparser.Parse(settings);
             string result = string.Empty;
             if (block != null)
             {
-                result = block.ToCode();
+                result = OutputVisitor.Apply(block, settings);
             }
             return result;
         }

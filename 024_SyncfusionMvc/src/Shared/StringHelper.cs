@@ -26,7 +26,7 @@ namespace Syncfusion.Mvc.Shared
         /// Writes the tag as given, without encoding, into the current view's output at the point
         /// of the call.
         /// </summary>
-        public static void WriteTo(HtmlHelper helper, string tag)
+        public static void WriteTo(this HtmlHelper helper, string tag)
         {
             using (HtmlTextWriter tw = new HtmlTextWriter(helper.ViewContext.Writer))
             {

@@ -18,12 +18,12 @@ namespace Syncfusion.Mvc.Shared
         }
         public static Syncfusion.Mvc.Shared.MvcResourceRenderer EnableGlobalization(this Syncfusion.Mvc.Shared.MvcResourceRenderer manager)
         {
-            manager.EnableGlobalization = true;
+            manager.EnableGlobalizationResource = true;
             return manager;
         }
         public static Syncfusion.Mvc.Shared.MvcResourceRenderer SkipRegister(this Syncfusion.Mvc.Shared.MvcResourceRenderer manager, bool canCombine)
         {
-            manager.SkipRegister = canCombine;
+            manager.SkipRegisterResource = canCombine;
             return manager;
         }
         public static Syncfusion.Mvc.Shared.MvcResourceRenderer Register(this Syncfusion.Mvc.Shared.MvcResourceRenderer manager, System.Action<Syncfusion.Mvc.Shared.ScriptComponentBuilder> scriptComponent)

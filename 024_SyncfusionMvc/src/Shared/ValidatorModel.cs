@@ -1,10 +1,8 @@
 using System.Drawing.Design;
 using System.Speech.Recognition;
 using System.Web.UI;
-using Syncfusion.Linq;
 using System.Net.Mime;
 using Syncfusion.Mvc.Shared.Html;
-using System.Web.Optimization;
 
 namespace Syncfusion.Mvc.Shared
 {

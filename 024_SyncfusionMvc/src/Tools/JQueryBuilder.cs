@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Web.Mvc;
 using Syncfusion.Mvc.Shared;
-using Syncfusion.Mvc.Tools.Html;
 
 namespace Syncfusion.Mvc.Tools
 {

@@ -1,4 +1,3 @@
-using Syncfusion.Linq;
 using Syncfusion.Mvc.Shared;
 using System;
 using System.Collections.Generic;
