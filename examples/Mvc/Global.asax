@@ -1,0 +1,1 @@
+<%@ Application Inherits="MvcExample.MvcApplication" Language="C#" %>
