@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using Syncfusion.Mvc.Shared;
+using Syncfusion.Mvc.Tools;
+using Xunit;
+
+namespace Mvc.Tests
+{
+    public class ToolsTests
+    {
+        static ToolsTests()
+        {
+            Hosting.Init();
+        }
+
+        [Fact]
+        public void SliderSendsItsOptionsToTheWidget()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Factory.Slider("volume").Minimum(2).Maximum(8).Value(5).Orientation(jQueryModel.SliderOrientation.Vertical).Render();
+            Assert.Contains("<div id=\"volume\"", view.Output.ToString());
+            Assert.Contains("$(\"#volume\").slider({\"animate\":false,\"max\":8,\"min\":2,\"orientation\":\"vertical\",\"step\":1,\"value\":5});", view.Factory.ScriptManager().GetRenderScript());
+        }
+
+        [Fact]
+        public void DialogClampsItsSizeAndCallsButtonFunctions()
+        {
+            ViewFixture view = new ViewFixture();
+            DialogModel model = new DialogModel { MinHeight = 300, MaxHeight = 200, Height = 250, Width = 2000 };
+            model.Buttons.Add("OK", "closeIt");
+            string html = view.Factory.Dialog("notice", model).ToString();
+            Assert.Contains("id=\"notice_wrapper_Fake\"", html);
+            Assert.Equal(200, model.MinHeight);
+            Assert.Equal(200, model.Height);
+            Assert.Equal(1000, model.Width);
+            Assert.Contains("\"buttons\":{\"OK\":closeIt}", view.Factory.ScriptManager().GetRenderScript());
+        }
+
+        [Fact]
+        public void ButtonAndSplitButtonMarkup()
+        {
+            ViewFixture view = new ViewFixture();
+            string button = view.Factory.Button("save", new ButtonModel { Text = "Save", Enable = false }, new { }).ToString();
+            Assert.Contains("<button id=\"save\" type=\"button\"", button);
+            Assert.Contains("disabled=\"disabled\"", button);
+            string split = view.Factory.SplitButton("paste", new SplitButtonModel { Text = "Paste", Items = new List<MenuItem> { new MenuItem { Text = "Special" } } }, new { }).ToString();
+            Assert.Contains("<ul id=\"paste_menu\"", split);
+            Assert.Contains("<span>Special</span>", split);
+        }
+
+        [Fact]
+        public void RibbonPutsEachTabsGroupsInOrder()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Factory.Ribbon("ribbon").TabContext(contexts => contexts.Add().Tabs(tabs =>
+            {
+                tabs.Add().Text("Home").Groups(groups => groups.Add().Text("Clipboard").GroupDivision(divisions =>
+                    divisions.Add().RibbonButton(buttons => buttons.Add().Id("cut").Text("Cut"))));
+                tabs.Add().Text("View").Groups(groups => groups.Add().Text("Zoom"));
+            })).Render();
+            string html = view.Output.ToString();
+            Assert.True(html.IndexOf("<td class=\"tabtext\">Home</td>") < html.IndexOf("<td class=\"tabtext\">View</td>"));
+            Assert.True(html.IndexOf(">Clipboard<") < html.IndexOf(">Zoom<"));
+            Assert.Contains("<button id=\"cut\"", html);
+            Assert.Contains("$(\"#ribbon\").quasaTra(", view.Factory.ScriptManager().GetRenderScript());
+        }
+
+        [Fact]
+        public void RatingChecksItsRangeAndMarksSelectedStars()
+        {
+            ViewFixture view = new ViewFixture();
+            Assert.Throws<ArgumentNullException>(() => view.Factory.Rating("r", new RatingModel { MaximumValue = 5, IncrementStep = 6 }));
+            string html = view.Factory.Rating("r", new RatingModel { MaximumValue = 4, CurrentValue = 2.4 }).ToString();
+            Assert.Equal(2, html.Split(new[] { "stars selected" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, html.Split(new[] { "stars inactive" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("name=\"r\" type=\"hidden\" value=\"2\"", html);
+        }
+
+        [Fact]
+        public void UploadBoxRendersItsFileInput()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Factory.UploadBox("files").AllowMultipleFiles(false).Render();
+            string html = view.Output.ToString();
+            Assert.Contains("type=\"file\" class=\"sf_uploadinput\" name=\"files\"", html);
+            Assert.DoesNotContain("multiple", html);
+            Assert.Contains("sf.Create(Syncfusion.Mvc.Tools.UploadBox", view.Factory.ScriptManager().GetRenderScript());
+        }
+
+        [Fact]
+        public void CaptchaServiceAcceptsOnlyTheDrawnCode()
+        {
+            CaptchaModel model = new CaptchaModel { CharacterSet = "A", MaximumLength = 4 };
+            Assert.True(CaptchaService.IsValid(model.EncryptedCode, "AAAA"));
+            Assert.False(CaptchaService.IsValid(model.EncryptedCode, "AAAB"));
+            Assert.False(CaptchaService.IsValid(model.EncryptedCode, "aaaa", true));
+            Assert.True(CaptchaService.IsValid(model.EncryptedCode, "aaaa", false));
+        }
+
+        [Fact]
+        public void CaptchaImageIsDrawnAndServedByTheImageHandler()
+        {
+            CaptchaModel model = new CaptchaModel { CharacterSet = "B", MaximumLength = 3 };
+            string url;
+            HttpContext.Current = Hosting.Context("Home/Captcha", "", new StringWriter());
+            try
+            {
+                url = model.RenderCaptchaImage();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+            Assert.StartsWith("/sfgenerate_tools.axd?id=", url);
+            Assert.Equal(url + "&audio=true", model.AudioUrl);
+            HttpContext context = Hosting.Context("sfgenerate_tools.axd", url.Substring(url.IndexOf('?') + 1), new StringWriter());
+            new ImageHandler().ProcessRequest(context);
+            Assert.Equal(200, context.Response.StatusCode);
+            Assert.Equal("image/png", context.Response.ContentType);
+            HttpContext missing = Hosting.Context("sfgenerate_tools.axd", "id=none", new StringWriter());
+            new ImageHandler().ProcessRequest(missing);
+            Assert.Equal(404, missing.Response.StatusCode);
+        }
+
+        [Fact]
+        public void ResourceHandlerServesRegisteredScriptsCombinedAndMinified()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Factory.Rating("r", new RatingModel()).ToString();
+            view.Factory.UploadBox("u", new UploadBoxModel()).ToString();
+            string script = view.Factory.ScriptManager().Combine(true).Minify(true).GetRenderScript();
+            string url = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(script, "src=\"([^\"]*)\"").Groups[1].Value);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(script, "<script type=\"text/javascript\" src="));
+            string served = Hosting.Request("MvcResourceHandler.axd", url.Substring(url.IndexOf('?') + 1), context => new MvcResourceManager().ProcessRequest(context));
+            Assert.Contains("Syncfusion.Mvc.Tools\").Rating=", served);
+            Assert.Contains("Syncfusion.Mvc.Tools\").UploadBox=", served);
+            Assert.DoesNotContain("\n    ", served);
+        }
+    }
+}
