@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using System.Text.Json;
-using Syncfusion.Blazor.DocumentEditor.Convert;
 using System;
 
 namespace Syncfusion.Blazor.DocumentEditor

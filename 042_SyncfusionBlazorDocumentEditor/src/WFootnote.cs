@@ -1,4 +1,3 @@
-using Syncfusion.Blazor.DocumentEditor.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -115,7 +114,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     else 
                     {
                         ExtensionMethods.WriteUnicodeString(writer, KeyWords.FootnoteTypeProperty[WordDocument.KeyIndex],
-                            Helpers.WordExportHelper.GetFootnoteType(HelperMethods.GetFootnoteType(wFootnote.FootnoteType).ToString()));   
+                            WordExportHelper.GetFootnoteType(HelperMethods.GetFootnoteType(wFootnote.FootnoteType).ToString()));   
                     }                    
                 }
 

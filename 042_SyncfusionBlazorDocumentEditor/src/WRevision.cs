@@ -117,7 +117,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 else 
                 {
                     ExtensionMethods.WriteUnicodeString(writer, KeyWords.RevisionTypeProperty[WordDocument.KeyIndex],
-                        Helpers.WordExportHelper.GetRevisionType(HelperMethods.GetRevisionType((revision_Obj).RevisionType).ToString())); 
+                        WordExportHelper.GetRevisionType(HelperMethods.GetRevisionType((revision_Obj).RevisionType).ToString())); 
                 }
                 
                 // The revision id is always written, even when null, unlike the author, which is
