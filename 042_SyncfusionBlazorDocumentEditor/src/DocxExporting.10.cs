@@ -16,7 +16,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="inline">Inline for serialize image</param>
         /// <param name="paragraph">paragraph</param>
         /// <param name="dlsImage">Update an existing image with its properties</param>
-        internal void SerializeImage(Dictionary<string, object> inline, WParagraph paragraph, WPicture? dlsImage = null)
+        internal void SerializeImage(Dictionary<string, object> inline, DocIO.DLS.WParagraph paragraph, WPicture? dlsImage = null)
         {
             byte[]? imageBytes;
             string source = this.GetImageString(inline, false);
@@ -183,7 +183,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 this.SerializeCharacterformat(inline, image.CharacterFormat);
             }
             List<Revision> revisions = this.RetrieveItemRevisions(inline);
-            this.AddRevisionsToRange(image, revisions, image.CharacterFormat);
+            AddRevisionsToRange(image, revisions, image.CharacterFormat);
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="inline">Inline for serialize shape</param>
         /// <param name="paragraph">Paragraph</param>
         /// <param name="dlsShape">Update an existing shape with its properties</param>
-        internal void SerializeShape(Dictionary<string, object> inline, WParagraph paragraph, Shape? dlsShape = null)
+        internal void SerializeShape(Dictionary<string, object> inline, DocIO.DLS.WParagraph paragraph, Shape? dlsShape = null)
         {
             float width = float.Parse(inline[KeyWords.WidthProperty[WordDocument.KeyIndex]].ToString());
             float height = float.Parse(inline[KeyWords.HeightProperty[WordDocument.KeyIndex]].ToString());
@@ -346,7 +346,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     string lineColor = lineformat[KeyWords.ColorProperty[WordDocument.KeyIndex]].ToString();
                     if (lineColor != "#00000000")
                     {
-                        lineColor = this.GetRgbCode(lineColor);
+                        lineColor = GetRgbCode(lineColor);
                     }
                     shape.LineFormat.Color = HelperMethods.GetColor(lineColor);
                 }
@@ -367,7 +367,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     string fillColor = fillformat[KeyWords.ColorProperty[WordDocument.KeyIndex]].ToString();
                     if (fillColor != "#00000000")
                     {
-                        fillColor = this.GetRgbCode(fillColor);
+                        fillColor = GetRgbCode(fillColor);
                     }
                     shape.FillFormat.Color = HelperMethods.GetColor(fillColor);
                 }
@@ -380,7 +380,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     string foreColor = fillformat[KeyWords.ForeColorProperty[WordDocument.KeyIndex]].ToString();
                     if (foreColor != "#00000000")
                     {
-                        foreColor = this.GetRgbCode(foreColor);
+                        foreColor = GetRgbCode(foreColor);
                         shape.FillFormat.ForeColor = HelperMethods.GetColor(foreColor);
                     }
                 }
@@ -404,7 +404,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 shape.TextFrame.InternalMargin.SetKeyValue(3, float.Parse(textFrame[KeyWords.BottomMarginProperty[WordDocument.KeyIndex]].ToString()));
                 this.SerializeBlocks(textFrame[KeyWords.BlocksProperty[WordDocument.KeyIndex]], shape.TextBody);
             }
-            this.AddRevisionsToRange(shape, revisions, shape.ParaItemCharFormat);
+            AddRevisionsToRange(shape, revisions, shape.ParaItemCharFormat);
         }
     }
 }

@@ -24,15 +24,15 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// the type, character format and blocks entries must be present, while symbol code, symbol
         /// font and custom marker are applied only when their keys exist.
         /// </summary>
-        internal void SerializeFootnote(Dictionary<string, object>? inline, WParagraph paragraph)
+        internal void SerializeFootnote(Dictionary<string, object>? inline, DocIO.DLS.WParagraph paragraph)
         {
             // With key index 1 the stored type value is mapped through GetFootnoteType first;
             // otherwise it must already be a FootnoteType name, since Enum.Parse throws on any
             // other text.
             string footnoteType = WordDocument.KeyIndex == 1 ? WordExportHelper.GetFootnoteType(inline![KeyWords.FootnoteTypeProperty[WordDocument.KeyIndex]].ToString()!) : inline![KeyWords.FootnoteTypeProperty[WordDocument.KeyIndex]].ToString()!;
-            FootnoteType noteType = (FootnoteType)Enum.Parse(typeof(FootnoteType), footnoteType);
+            DocIO.DLS.FootnoteType noteType = (DocIO.DLS.FootnoteType)Enum.Parse(typeof(DocIO.DLS.FootnoteType), footnoteType);
 
-            WFootnote footnote = new WFootnote(paragraph.Document);
+            DocIO.DLS.WFootnote footnote = new DocIO.DLS.WFootnote(paragraph.Document);
 
             // Revisions are read before the footnote is built and are attached only at the end,
             // after its marker format and body are in place.
@@ -71,7 +71,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// Appends an inline content control to the paragraph and, when a parent control is passed,
         /// also adds it to that parent's items.
         /// </summary>
-        internal void SerializeInlineContentControl(Dictionary<string, object>? inline, WParagraph paragraph, IInlineContentControl parentInlineContentControl)
+        internal void SerializeInlineContentControl(Dictionary<string, object>? inline, DocIO.DLS.WParagraph paragraph, IInlineContentControl parentInlineContentControl)
         {
             ContentControlType contentControlType = ContentControlType.RichText;
 
@@ -123,7 +123,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             // already collected; otherwise the mapping is kept without binding.
             if (dictionary.ContainsKey(KeyWords.XmlMappingProperty[WordDocument.KeyIndex]))
             {
-                XmlMapping xmlMapping = new XmlMapping(paragraph!);
+                DocIO.DLS.XmlMapping xmlMapping = new DocIO.DLS.XmlMapping(paragraph!);
                 SerializeXmlProperties(inline, xmlMapping);
                 contentControl.ContentControlProperties.XmlMapping = xmlMapping;
 
@@ -131,7 +131,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
                 if (customXmlPart!.ContainsKey(storeId))
                 {
-                    CustomXMLPart xmlPart = customXmlPart[storeId];
+                    DocIO.DLS.CustomXMLPart xmlPart = customXmlPart[storeId];
                     string xpath = contentControl.ContentControlProperties.XmlMapping.XPath;
                     string prefix = contentControl.ContentControlProperties.XmlMapping.PrefixMapping;
 

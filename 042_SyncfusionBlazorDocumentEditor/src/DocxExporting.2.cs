@@ -22,7 +22,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 SerializeTableShading(jsonObject, dlsTable);
             // The `as` cast gives null for an IWTable that is not a WTable. The style lines below
             // then throw a NullReferenceException.
-            WTable table = dlsTable as WTable;
+            DocIO.DLS.WTable table = dlsTable as DocIO.DLS.WTable;
             if (jsonObject.ContainsKey(KeyWords.StyleNameProperty[WordDocument.KeyIndex]))
             {
                 string styleName = jsonObject[KeyWords.StyleNameProperty[WordDocument.KeyIndex]].ToString();

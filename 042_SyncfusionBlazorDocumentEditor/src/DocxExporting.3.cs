@@ -112,7 +112,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     if (dicinline.ContainsKey(KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]))
                     {
                         string outlineLevelProperty = WordDocument.KeyIndex == 1 ? WordExportHelper.GetOutlineLevel(dicinline[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString()) : dicinline["outlineLevel"].ToString();
-                        paragraphformat.OutlineLevel = (OutlineLevel)System.Enum.Parse(typeof(OutlineLevel), outlineLevelProperty, true);
+                        paragraphformat.OutlineLevel = (DocIO.DLS.OutlineLevel)System.Enum.Parse(typeof(DocIO.DLS.OutlineLevel), outlineLevelProperty, true);
                     }
                     // Tab stops are appended to the existing tab collection and do not replace it.
                     if (dicinline.ContainsKey(KeyWords.TabsProperty[WordDocument.KeyIndex]))
@@ -132,7 +132,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// defaults to None when absent. The stored values are enum names parsed
         /// case-insensitively, so an unknown name throws.
         /// </summary>
-        internal static void SerializeTapStop(Dictionary<string, object> dict, WParagraphFormat paragraphformat)
+        internal static void SerializeTapStop(Dictionary<string, object> dict, DocIO.DLS.WParagraphFormat paragraphformat)
         {
             List<object> silist = JsonSerializer.Deserialize<List<object>>(dict[KeyWords.TabsProperty[WordDocument.KeyIndex]].ToString());
             for (int i = 0; i < silist.Count; i++)
@@ -179,7 +179,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// key directly, so either being absent throws. Inside xmlMapping, each property is applied
         /// only when present.
         /// </summary>
-        internal static void SerializeXmlProperties(Dictionary<string, object> data, XmlMapping xmlMapping)
+        internal static void SerializeXmlProperties(Dictionary<string, object> data, DocIO.DLS.XmlMapping xmlMapping)
         {
             Dictionary<string, object> contentControlDict = JsonSerializer.Deserialize<Dictionary<string, object>>(data[KeyWords.ContentControlPropertiesProperty[WordDocument.KeyIndex]].ToString());
             Dictionary<string, object> dict = JsonSerializer.Deserialize<Dictionary<string, object>>(contentControlDict[KeyWords.XmlMappingProperty[WordDocument.KeyIndex]].ToString());
@@ -487,7 +487,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// to that new revision and the method returns at once, so later revisions in the list are
         /// not processed. An empty list leaves item untouched.
         /// </summary>
-        private static void AddRevisionsToRange(object item, List<Revision> revisions, WCharacterFormat charFormat = null)
+        private static void AddRevisionsToRange(object item, List<Revision> revisions, DocIO.DLS.WCharacterFormat charFormat = null)
         {
             if (revisions.Count > 0)
             {
@@ -508,7 +508,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     }
                     // Character and row formats hold revisions through FormatBase. Every other
                     // item is handled as an Entity.
-                    if (itemType == typeof(WCharacterFormat) || itemType == typeof(RowFormat))
+                    if (itemType == typeof(DocIO.DLS.WCharacterFormat) || itemType == typeof(RowFormat))
                     {
                         FormatBase formatBase = item as FormatBase;
                         if (revisionRangeOwner != null && revisionRangeOwner != formatBase.OwnerBase)
@@ -572,9 +572,9 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         private static void UpdateRevisionToFormat(Type type, object item, Revision revision)
         {
-            if (type == typeof(WCharacterFormat))
+            if (type == typeof(DocIO.DLS.WCharacterFormat))
             {
-                WCharacterFormat charFormat = item as WCharacterFormat;
+                DocIO.DLS.WCharacterFormat charFormat = item as DocIO.DLS.WCharacterFormat;
                 if (revision.RevisionType == Syncfusion.DocIO.DLS.RevisionType.Insertions)
                     charFormat.IsInsertRevision = true;
                 else if (revision.RevisionType == Syncfusion.DocIO.DLS.RevisionType.Deletions)

@@ -20,7 +20,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <summary>
         /// Exporting SFDT content into WordDocument.
         /// </summary>
-        internal WordDocument ConvertSfdtToDocIO(string sfdt)
+        internal DocIO.DLS.WordDocument ConvertSfdtToDocIO(string sfdt)
         {
             var _container = JsonSerializer.Deserialize<Dictionary<string, object>>(sfdt);
             // A container with exactly one entry is taken to be the compressed form: its "sfdt"
@@ -52,7 +52,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 WordDocument.KeyIndex = 0;
             }
-            WordDocument document = new WordDocument();
+            DocIO.DLS.WordDocument document = new DocIO.DLS.WordDocument();
             if (_container.ContainsKey(KeyWords.AllowHyphensInBookmarkNamesProperty[WordDocument.KeyIndex]))
             {
                 document.Settings.AllowHyphensInBookmarkNames = Helper.ParseBoolValue(_container[KeyWords.AllowHyphensInBookmarkNamesProperty[WordDocument.KeyIndex]].ToString());
@@ -120,12 +120,12 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 // The default character and paragraph formats are replaced before styles are read,
                 // so styles added afterwards sit on top of these defaults.
-                document.DefCharFormat = new WCharacterFormat(document);
+                document.DefCharFormat = new DocIO.DLS.WCharacterFormat(document);
                 SerializeCharacterformat(_container, document.DefCharFormat);
             }
             if (_container.ContainsKey(KeyWords.ParagraphFormatProperty[WordDocument.KeyIndex]))
             {
-                document.DefParaFormat = new WParagraphFormat(document);
+                document.DefParaFormat = new DocIO.DLS.WParagraphFormat(document);
                 SerializeParagraphFormat(_container, document.DefParaFormat);
             }
             // Lists are read before styles, and paragraph styles can carry a list format.
@@ -226,7 +226,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="data">Footnote data</param>
         /// <param name="document">footnote document object</param>
         /// <param name="isForFootnote">Footnote</param>
-        private void SerializeFootAndEndnotes(Dictionary<string, object> data, WordDocument document, bool isForFootnote)
+        private void SerializeFootAndEndnotes(Dictionary<string, object> data, DocIO.DLS.WordDocument document, bool isForFootnote)
         {
             // Despite its name, this dictionary holds endnote data when isForFootnote is false.
             Dictionary<string, object> footnotes;
@@ -313,7 +313,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="data">comments data</param>
         /// <param name="parentParaId">parent para Id</param>
         /// <param name="document">word document</param>
-        private void SerializeComments(object data, string parentParaId, WordDocument document)
+        private void SerializeComments(object data, string parentParaId, DocIO.DLS.WordDocument document)
         {
             var comments = JsonSerializer.Deserialize<List<object>>(data.ToString());
             for (int i = 0; i < comments.Count; i++)
@@ -323,7 +323,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 // with its replies, so an id seen twice keeps its first definition.
                 if (!commentCollection.ContainsKey(comment[KeyWords.CommentIdProperty[WordDocument.KeyIndex]].ToString()))
                 {
-                    WComment wComment = new WComment(document);
+                    DocIO.DLS.WComment wComment = new DocIO.DLS.WComment(document);
                     // Every comment gets a random para id that ties the comment, its extended
                     // record and its last paragraph together.
                     wComment.Format.TagBkmk = GenerateCommentParaId();
@@ -345,7 +345,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     // The comment is registered before its replies are processed, so a reply that
                     // repeats the parent's id is skipped.
                     commentCollection.Add(comment[KeyWords.CommentIdProperty[WordDocument.KeyIndex]].ToString(), wComment);
-                    WCommentExtended commentex = new WCommentExtended();
+                    DocIO.DLS.WCommentExtended commentex = new DocIO.DLS.WCommentExtended();
                     document.CommentsEx.Add(commentex);
                     commentex.ParaId = wComment.Format.TagBkmk;
                     // The id is recorded so that GenerateCommentParaId will not hand it out again.
@@ -354,13 +354,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                         uniqueCommentParaIds.Add(wComment.Format.TagBkmk);
                     }
 
-                    WParagraph paragraph = null;
+                    DocIO.DLS.WParagraph paragraph = null;
                     // The para id goes on the last paragraph of the comment body; an empty body
                     // first gets a paragraph added so that some paragraph can carry the id.
                     if (wComment.TextBody.ChildEntities.Count > 0)
-                        paragraph = (wComment.TextBody.LastParagraph) as WParagraph;
+                        paragraph = (wComment.TextBody.LastParagraph) as DocIO.DLS.WParagraph;
                     else
-                        paragraph = wComment.TextBody.AddParagraph() as WParagraph;
+                        paragraph = wComment.TextBody.AddParagraph() as DocIO.DLS.WParagraph;
 
                     if (paragraph != null)
                     {
@@ -414,7 +414,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="data">Revision data</param>
         /// <param name="document">word document</param>
-        internal void SerializeRevisions(object data, WordDocument document)
+        internal void SerializeRevisions(object data, DocIO.DLS.WordDocument document)
         {
             var revisions = JsonSerializer.Deserialize<List<object>>(data.ToString());
             for (int i = 0; i < revisions.Count; i++)
@@ -456,7 +456,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="data">CustomXML data</param>
         /// <param name="document">word document</param>
-        internal void SerializeXml(object data, WordDocument document)
+        internal void SerializeXml(object data, DocIO.DLS.WordDocument document)
         {
             var customXMlPart = JsonSerializer.Deserialize<List<object>>(data.ToString());
             for (int i = 0; i < customXMlPart.Count; i++)
@@ -466,7 +466,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 // Dictionary.Add throw ArgumentException.
                 string xml = custom[KeyWords.XmlProperty[WordDocument.KeyIndex]].ToString();
                 string id = custom[KeyWords.ItemIDProperty[WordDocument.KeyIndex]].ToString();
-                var item = new CustomXMLPart(document);
+                var item = new DocIO.DLS.CustomXMLPart(document);
                 item.LoadXML(xml);
                 item.Id = id;
                 customXmlPart.Add(id, item);
@@ -479,7 +479,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="data">style data</param>
         /// <param name="document">word document</param>
-        internal void SerializeStyles(object data, WordDocument document)
+        internal void SerializeStyles(object data, DocIO.DLS.WordDocument document)
         {
             var styles = JsonSerializer.Deserialize<List<object>>(data.ToString());
             for (int i = 0; i < styles.Count; i++)
@@ -492,7 +492,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 // skipped without notice.
                 if (styleType == "Paragraph")
                 {
-                    WParagraphStyle paragraphStyle = new WParagraphStyle(document);
+                    DocIO.DLS.WParagraphStyle paragraphStyle = new DocIO.DLS.WParagraphStyle(document);
                     SerializeParagraphStyle(style, paragraphStyle);
                     document.Styles.Add(paragraphStyle);
                 }
@@ -511,7 +511,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 }
                 else if (styleType == "Table")
                 {
-                    WTableStyle tableStyle = new WTableStyle(document);
+                    DocIO.DLS.WTableStyle tableStyle = new DocIO.DLS.WTableStyle(document);
                     SerializeTableStyle(style, tableStyle);
                     document.Styles.Add(tableStyle);
                 }
@@ -524,7 +524,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="tableStyle">table style data</param>
         /// <param name="dlsTableStyle">word document table style</param>
-        internal void SerializeTableStyle(Dictionary<string, object> tableStyle, WTableStyle dlsTableStyle)
+        internal void SerializeTableStyle(Dictionary<string, object> tableStyle, DocIO.DLS.WTableStyle dlsTableStyle)
         {
             string styleName = tableStyle[KeyWords.NameProperty[WordDocument.KeyIndex]].ToString();
             string newStyleName;
@@ -592,7 +592,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="parastyle">paragraph style data</param>
         /// <param name="dlsParagraphStyle">word document paragraph style</param>
-        internal void SerializeParagraphStyle(Dictionary<string, object> parastyle, WParagraphStyle dlsParagraphStyle)
+        internal void SerializeParagraphStyle(Dictionary<string, object> parastyle, DocIO.DLS.WParagraphStyle dlsParagraphStyle)
         {
             string styleName = parastyle[KeyWords.NameProperty[WordDocument.KeyIndex]].ToString();
             string newStyleName;

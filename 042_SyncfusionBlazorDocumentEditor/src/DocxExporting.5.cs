@@ -1,4 +1,3 @@
-using Syncfusion.Blazor.DocumentEditor.Syncfusion.Blazor.DocumentEditor;
 using Syncfusion.DocIO;
 using Syncfusion.DocIO.DLS;
 using System;
@@ -128,12 +127,12 @@ namespace Syncfusion.Blazor.DocumentEditor {
             List<object> Levels = JsonSerializer.Deserialize<List<object>>(levels.ToString());
             foreach (object item in Levels)
             {
-                WListLevel listLevel = new WListLevel(listStyle);
+                DocIO.DLS.WListLevel listLevel = new DocIO.DLS.WListLevel(listStyle);
                 SerializeLevel(item, listLevel);
                 listStyle.Levels.Add(listLevel);
             }
         }
-        private void SerializeLevel(object item, WListLevel listLevel)
+        private void SerializeLevel(object item, DocIO.DLS.WListLevel listLevel)
         {
             Dictionary<string, object> level = JsonSerializer.Deserialize<Dictionary<string, object>>(item.ToString());
             if (level.ContainsKey(KeyWords.ListLevelPatternProperty[WordDocument.KeyIndex]))
@@ -188,7 +187,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
             foreach (object sec in sections)
             {
                 Dictionary<string, object> section = JsonSerializer.Deserialize<Dictionary<string, object>>(sec.ToString());
-                IWSection wSection = new WSection(document);
+                IWSection wSection = new DocIO.DLS.WSection(document);
                 // The section is added to the document before its content is built, so that the
                 // blocks and the headers and footers are created under their owning document.
                 document.Sections.Add(wSection);
@@ -269,7 +268,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                         textBody.ChildEntities.Add(blockContentControl);
                         if (contentControlProperties.ContainsKey(KeyWords.XmlMappingProperty[WordDocument.KeyIndex]))
                         {
-                            XmlMapping contentControlMapping = new XmlMapping(blockContentControl);
+                            DocIO.DLS.XmlMapping contentControlMapping = new DocIO.DLS.XmlMapping(blockContentControl);
                             SerializeXmlProperties(block, contentControlMapping);
                             blockContentControl.ContentControlProperties.XmlMapping = contentControlMapping;
                             string xmlID = blockContentControl.ContentControlProperties.XmlMapping.StoreItemID;
@@ -278,7 +277,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                             // keeps its raw properties.
                             if (this.customXmlPart.ContainsKey(xmlID))
                             {
-                                CustomXMLPart part = this.customXmlPart[xmlID];
+                                DocIO.DLS.CustomXMLPart part = this.customXmlPart[xmlID];
                                 string xpath = blockContentControl.ContentControlProperties.XmlMapping.XPath;
                                 string prefix = blockContentControl.ContentControlProperties.XmlMapping.PrefixMapping;
                                 blockContentControl.ContentControlProperties.XmlMapping.SetMapping(xpath, prefix, part);
@@ -304,7 +303,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
         internal void SerializeTable(Dictionary<string, object> block, WTextBody textBody)
         {
             IWTable table = textBody.AddTable() as IWTable;
-            (table as WTable).HasOnlyParagraphs = true;
+            (table as DocIO.DLS.WTable).HasOnlyParagraphs = true;
             List<object> rows = JsonSerializer.Deserialize<List<object>>(block[KeyWords.RowsProperty[WordDocument.KeyIndex]].ToString());
             if (block.ContainsKey(KeyWords.TableFormatProperty[WordDocument.KeyIndex]))
             {
@@ -335,7 +334,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                 // so that right-to-left tables keep that direction row by row.
                 if (!rowFormat.ContainsKey(KeyWords.BidiProperty[WordDocument.KeyIndex]))
                 {
-                    var wtable = table as WTable;
+                    var wtable = table as DocIO.DLS.WTable;
                     if (wtable != null)
                     {
                         if (wtable.TableFormat.Bidi)
@@ -404,7 +403,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                             // cell.
                             if ((i == 0) && cellFormat.ContainsKey(KeyWords.VerticallyMergedCellsKeepWithNextProperty[WordDocument.KeyIndex]))
                             {
-                                WParagraph paragraph = new WParagraph(tableRow.Cells[i].Document);
+                                DocIO.DLS.WParagraph paragraph = new DocIO.DLS.WParagraph(tableRow.Cells[i].Document);
                                 paragraph.ParagraphFormat.KeepFollow = Helper.ParseBoolValue(cellFormat[KeyWords.VerticallyMergedCellsKeepWithNextProperty[WordDocument.KeyIndex]].ToString());
                                 tableRow.Cells[i].ChildEntities.Add(paragraph);
                             }

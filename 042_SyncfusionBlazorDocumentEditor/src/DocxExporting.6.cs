@@ -141,7 +141,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="dict">dict</param>
         /// <param name="textRange">TextRange</param>
-        internal void SerializeCharacterformat(Dictionary<string, object> dict, WCharacterFormat textRange)
+        internal void SerializeCharacterformat(Dictionary<string, object> dict, DocIO.DLS.WCharacterFormat textRange)
         {
             // Without a characterFormat key this method changes nothing, and no revisions are
             // read.
@@ -211,7 +211,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     if (charProps.ContainsKey(KeyWords.BdoProperty[WordDocument.KeyIndex]))
                     {
                         string direction = WordDocument.KeyIndex == 1 ? WordExportHelper.GetBiDirectionalOverride(charProps[KeyWords.BdoProperty[WordDocument.KeyIndex]].ToString()) : charProps[KeyWords.BdoProperty[WordDocument.KeyIndex]].ToString();
-                        textRange.BiDirectionalOverride = (BiDirectionalOverride)System.Enum.Parse(typeof(BiDirectionalOverride), direction, true);
+                        textRange.BiDirectionalOverride = (DocIO.DLS.BiDirectionalOverride)System.Enum.Parse(typeof(DocIO.DLS.BiDirectionalOverride), direction, true);
                     }
                     if (charProps.ContainsKey(KeyWords.BoldBidiProperty[WordDocument.KeyIndex]))
                         textRange.BoldBidi = Helper.ParseBoolValue(charProps[KeyWords.BoldBidiProperty[WordDocument.KeyIndex]].ToString());
@@ -323,7 +323,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="textBody">TextBody</param>
         internal void SerializeParagraph(Dictionary<string, object> dict, WTextBody textBody)
         {
-            WParagraph paragraph = new WParagraph(textBody.Document);
+            DocIO.DLS.WParagraph paragraph = new DocIO.DLS.WParagraph(textBody.Document);
             if (dict.ContainsKey(KeyWords.ParagraphFormatProperty[WordDocument.KeyIndex]))
             {
                 // the "paragraphFormat" data object contains listFormat, styleName, paragraph alignment
@@ -363,7 +363,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="data">data</param>
         /// <param name="dlsListFormat">DlsListFormat</param>
-        internal void SerializeListFormat(Dictionary<string, object> data, WListFormat dlsListFormat)
+        internal void SerializeListFormat(Dictionary<string, object> data, DocIO.DLS.WListFormat dlsListFormat)
         {
             Dictionary<string, object> listFormatValues = JsonSerializer.Deserialize<Dictionary<string, object>>(data[KeyWords.ListFormatProperty[WordDocument.KeyIndex]].ToString(), (JsonSerializerOptions)null);
             // The level number is set whenever its key is present, even if the list id turns out

@@ -14,7 +14,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="dict">The dict object.</param>
         /// <param name="paragraph">The paragraph.</param>
-        internal void SerializeInline(Dictionary<string, object> dict, WParagraph paragraph)
+        internal void SerializeInline(Dictionary<string, object> dict, DocIO.DLS.WParagraph paragraph)
         {
             List<object> inlines = JsonSerializer.Deserialize<List<object>>(dict[KeyWords.InlinesProperty[WordDocument.KeyIndex]].ToString());
 
@@ -36,13 +36,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                     {
                         Break pageFeed = paragraph.AppendBreak(BreakType.PageBreak);
                         textRange = pageFeed.TextRange;
-                        this.AddRevisionsToRange(pageFeed, revisions, pageFeed.CharacterFormat);
+                        AddRevisionsToRange(pageFeed, revisions, pageFeed.CharacterFormat);
                     }
                     else if (text == "\u000E")
                     {
                         Break columnBreak = paragraph.AppendBreak(BreakType.ColumnBreak);
                         textRange = columnBreak.TextRange;
-                        this.AddRevisionsToRange(columnBreak, revisions, columnBreak.CharacterFormat);
+                        AddRevisionsToRange(columnBreak, revisions, columnBreak.CharacterFormat);
                     }
                     else if (text == "\r")
                     {
@@ -50,19 +50,19 @@ namespace Syncfusion.Blazor.DocumentEditor
                         carriageReturn.TextRange.Text = "\r";
                         textRange = carriageReturn.TextRange;
                         paragraph.Items.Add(carriageReturn);
-                        this.AddRevisionsToRange(carriageReturn, revisions, carriageReturn.CharacterFormat);
+                        AddRevisionsToRange(carriageReturn, revisions, carriageReturn.CharacterFormat);
                     }
                     else if (text == "\u000B")
                     {
                         Break lineFeed = paragraph.AppendBreak(BreakType.LineBreak);
                         textRange = lineFeed.TextRange;
-                        this.AddRevisionsToRange(lineFeed, revisions, lineFeed.CharacterFormat);
+                        AddRevisionsToRange(lineFeed, revisions, lineFeed.CharacterFormat);
                     }
                     else if (paragraph.Items.Count > 0 && paragraph.LastItem is WField && string.IsNullOrEmpty((paragraph.LastItem as WField)?.FieldCode))
                     {
                         (paragraph.LastItem as WField).FieldCode = text;
                         textRange = paragraph.LastItem as IWTextRange;
-                        this.AddRevisionsToRange(textRange, revisions, textRange.CharacterFormat);
+                        AddRevisionsToRange(textRange, revisions, textRange.CharacterFormat);
                     }
                     else if (this.fieldBegin != null && paragraph.Items.Count > 0
                         && paragraph.LastItem is IWTextRange && !string.IsNullOrEmpty((paragraph.LastItem as IWTextRange)?.Text))
@@ -74,7 +74,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     {
                         // It is a regular text
                         textRange = paragraph.AppendText(text);
-                        this.AddRevisionsToRange(textRange, revisions, textRange.CharacterFormat);
+                        AddRevisionsToRange(textRange, revisions, textRange.CharacterFormat);
                     }
 
                     // Character formatting is applied after the range is chosen. This covers
@@ -89,7 +89,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     // enum name. Otherwise the stored string is used directly. The parse ignores
                     // case.
                     break1.TextRange.CharacterFormat.BreakClear = (BreakClearType)Enum.Parse(typeof(BreakClearType), WordDocument.KeyIndex == 1 ? WordExportHelper.GetBreakClearType(inline[KeyWords.BreakClearTypeProperty[WordDocument.KeyIndex]].ToString()) : inline[KeyWords.BreakClearTypeProperty[WordDocument.KeyIndex]].ToString(), true);
-                    this.AddRevisionsToRange(break1, revisions, break1.CharacterFormat);
+                    AddRevisionsToRange(break1, revisions, break1.CharacterFormat);
                 }
                 else if (inline.ContainsKey(KeyWords.BookmarkTypeProperty[WordDocument.KeyIndex]))
                 {
@@ -158,18 +158,18 @@ namespace Syncfusion.Blazor.DocumentEditor
                             if (formField.ContainsKey(KeyWords.TextInputProperty[WordDocument.KeyIndex]))
                             {
                                 this.fieldBegin = new WTextFormField(paragraph.Document);
-                                this.SerializeFormFieldData(this.fieldBegin as WTextFormField, formField);
+                                SerializeFormFieldData(this.fieldBegin as WTextFormField, formField);
                                 Dictionary<string, object> textFormField = JsonSerializer.Deserialize<Dictionary<string, object>>(formField[KeyWords.TextInputProperty[WordDocument.KeyIndex]].ToString());
                                 string type = WordDocument.KeyIndex == 1 ? WordExportHelper.GetTextFormFieldType(textFormField[KeyWords.TypeProperty[WordDocument.KeyIndex]].ToString()) : textFormField[KeyWords.TypeProperty[WordDocument.KeyIndex]].ToString();
-                                (this.fieldBegin as WTextFormField).Type = this.GetTextType(type);
+                                (this.fieldBegin as WTextFormField).Type = GetTextType(type);
                                 (this.fieldBegin as WTextFormField).MaximumLength = int.Parse(textFormField[KeyWords.MaxLengthProperty[WordDocument.KeyIndex]].ToString());
                                 (this.fieldBegin as WTextFormField).DefaultText = textFormField[KeyWords.DefaultValueProperty[WordDocument.KeyIndex]].ToString();
                                 // Only a Regular text field uses the enumerated TextFormat. The
                                 // other text types keep the format as a raw string.
-                                if ((this.fieldBegin as WTextFormField).Type == TextFormFieldType.Regular)
+                                if ((this.fieldBegin as WTextFormField).Type == TextFormFieldType.RegularText)
                                 {
                                     string textFormat = WordDocument.KeyIndex == 1 ? WordExportHelper.GetTextFormFieldFormat(textFormField[KeyWords.FormatProperty[WordDocument.KeyIndex]].ToString()) : textFormField[KeyWords.FormatProperty[WordDocument.KeyIndex]].ToString();
-                                    (this.fieldBegin as WTextFormField).TextFormat = this.GetTextFormat(textFormat);
+                                    (this.fieldBegin as WTextFormField).TextFormat = GetTextFormat(textFormat);
                                 }
                                 else
                                 {
@@ -179,10 +179,10 @@ namespace Syncfusion.Blazor.DocumentEditor
                             else if (formField.ContainsKey(KeyWords.CheckBoxProperty[WordDocument.KeyIndex]))
                             {
                                 this.fieldBegin = new WCheckBox(paragraph.Document);
-                                this.SerializeFormFieldData(this.fieldBegin as WCheckBox, formField);
+                                SerializeFormFieldData(this.fieldBegin as WCheckBox, formField);
                                 Dictionary<string, object> checkBox = JsonSerializer.Deserialize<Dictionary<string, object>>(formField[KeyWords.CheckBoxProperty[WordDocument.KeyIndex]].ToString());
                                 string sizeType = WordDocument.KeyIndex == 1 ? WordExportHelper.GetCheckBoxSizeType(checkBox[KeyWords.SizeTypeProperty[WordDocument.KeyIndex]].ToString()) : checkBox[KeyWords.SizeTypeProperty[WordDocument.KeyIndex]].ToString();
-                                (this.fieldBegin as WCheckBox).SizeType = this.GetCheckBoxType(sizeType);
+                                (this.fieldBegin as WCheckBox).SizeType = GetCheckBoxType(sizeType);
                                 // A size of zero means the size is not set, so CheckBoxSize keeps
                                 // its default. Only a non-zero value is applied.
                                 if (int.Parse(checkBox[KeyWords.SizeProperty[WordDocument.KeyIndex]].ToString()) != 0)
@@ -196,7 +196,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                             else
                             {
                                 this.fieldBegin = new WDropDownFormField(paragraph.Document);
-                                this.SerializeFormFieldData(this.fieldBegin as WDropDownFormField, formField);
+                                SerializeFormFieldData(this.fieldBegin as WDropDownFormField, formField);
                                 Dictionary<string, object> comboBox = JsonSerializer.Deserialize<Dictionary<string, object>>(formField[KeyWords.DropDownListProperty[WordDocument.KeyIndex]].ToString());
                                 List<object> listItems = JsonSerializer.Deserialize<List<object>>(comboBox[KeyWords.DropDownItemsProperty[WordDocument.KeyIndex]].ToString());
                                 for (int k = 0; k < listItems.Count; k++)
@@ -243,7 +243,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
                         // Revisions and formatting are applied to the field begin after it has
                         // been added to the paragraph, for both form fields and plain fields.
-                        this.AddRevisionsToRange(this.fieldBegin, revisions, this.fieldBegin.CharacterFormat);
+                        AddRevisionsToRange(this.fieldBegin, revisions, this.fieldBegin.CharacterFormat);
                         this.SerializeCharacterformat(inline, this.fieldBegin.CharacterFormat);
                     }
                     else
@@ -271,7 +271,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                             }
                         }
 
-                        this.AddRevisionsToRange(fieldMark, revisions, fieldMark.CharacterFormat);
+                        AddRevisionsToRange(fieldMark, revisions, fieldMark.CharacterFormat);
                         this.SerializeCharacterformat(inline, fieldMark.CharacterFormat);
                     }
                 }
@@ -281,7 +281,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     string key = inline[KeyWords.CommentIdProperty[WordDocument.KeyIndex]].ToString();
                     if (this.commentCollection.ContainsKey(key))
                     {
-                        WComment comment = this.commentCollection[key];
+                        DocIO.DLS.WComment comment = this.commentCollection[key];
                         // Comment marks are keyed by the comment's TagBkmk rather than the
                         // editor's comment id.
                         key = comment.Format.TagBkmk;
@@ -309,12 +309,12 @@ namespace Syncfusion.Blazor.DocumentEditor
                 {
                     float width = float.Parse(inline[KeyWords.WidthProperty[WordDocument.KeyIndex]].ToString());
                     float height = float.Parse(inline[KeyWords.HeightProperty[WordDocument.KeyIndex]].ToString());
-                    WChart chart = paragraph.AppendChart(width, height);
+                    DocIO.DLS.WChart chart = paragraph.AppendChart(width, height);
                     string chartType = inline[KeyWords.ChartTypeProperty[WordDocument.KeyIndex]].ToString();
                     this.SerializeChart(inline, chart, chartType);
                     // No character format is passed here. SerializeChart applies the revisions
                     // again using ParaItemCharFormat.
-                    this.AddRevisionsToRange(chart, revisions, null);
+                    AddRevisionsToRange(chart, revisions, null);
                 }
                 else if (inline.ContainsKey(KeyWords.ContentControlPropertiesProperty[WordDocument.KeyIndex]))
                 {
@@ -378,7 +378,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="inline">The inline object.</param>
         /// <param name="chart">The chart.</param>
         /// <param name="chartType">The chart type.</param>
-        internal void SerializeChart(Dictionary<string, object> inline, WChart chart, string chartType)
+        internal void SerializeChart(Dictionary<string, object> inline, DocIO.DLS.WChart chart, string chartType)
         {
             List<Revision> revisions = this.RetrieveItemRevisions(inline);
             if (inline.ContainsKey(KeyWords.ChartTypeProperty[WordDocument.KeyIndex]))
@@ -442,22 +442,22 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 // Categories are filled before the series, and both are filled before the axes are
                 // configured.
-                this.SerializeChartData(inline, chart, chart.Categories, chartType);
+                SerializeChartData(inline, chart, chart.Categories, chartType);
             }
 
             if (inline.ContainsKey(KeyWords.ChartSeriesProperty[WordDocument.KeyIndex]))
             {
-                this.SerializeChartSeries(inline, chart, chart.Series, chartType);
+                SerializeChartSeries(inline, chart, chart.Series, chartType);
             }
 
             if (inline.ContainsKey(KeyWords.ChartPrimaryCategoryAxisProperty[WordDocument.KeyIndex]))
             {
-                this.SerializePrimaryCategoryAxis(inline, chart.PrimaryCategoryAxis, chart);
+                SerializePrimaryCategoryAxis(inline, chart.PrimaryCategoryAxis, chart);
             }
 
             if (inline.ContainsKey(KeyWords.ChartPrimaryValueAxisProperty[WordDocument.KeyIndex]))
             {
-                this.SerializePrimaryValueAxis(inline, chart.PrimaryValueAxis, chart, chartType);
+                SerializePrimaryValueAxis(inline, chart.PrimaryValueAxis, chart, chartType);
             }
 
             // A data table key with a null value leaves HasDataTable unset.
@@ -467,7 +467,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 SerializeChartDataTable(inline, chart.DataTable, chart);
             }
 
-            this.AddRevisionsToRange(chart, revisions, chart.ParaItemCharFormat);
+            AddRevisionsToRange(chart, revisions, chart.ParaItemCharFormat);
         }
 
         /// <summary>
@@ -476,7 +476,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="inline">The inline object.</param>
         /// <param name="chartDataTable">The chart data table.</param>
         /// <param name="chart">The word chart.</param>
-        internal static void SerializeChartDataTable(Dictionary<string, object> inline, IOfficeChartDataTable chartDataTable, WChart chart)
+        internal static void SerializeChartDataTable(Dictionary<string, object> inline, IOfficeChartDataTable chartDataTable, DocIO.DLS.WChart chart)
         {
             Dictionary<string, object> chartdatatable = JsonSerializer.Deserialize<Dictionary<string, object>>(inline[KeyWords.ChartDataTableProperty[WordDocument.KeyIndex]].ToString());
 
@@ -506,7 +506,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         /// <param name="inline">The inline object.</param>
         /// <param name="chart">The word chart.</param>
-        internal static void SerializeChartLegend(Dictionary<string, object> inline, WChart chart)
+        internal static void SerializeChartLegend(Dictionary<string, object> inline, DocIO.DLS.WChart chart)
         {
             Dictionary<string, object> legend = JsonSerializer.Deserialize<Dictionary<string, object>>(inline[KeyWords.ChartLegendProperty[WordDocument.KeyIndex]].ToString());
             // A missing or null legend position turns the legend off completely. The legend's text

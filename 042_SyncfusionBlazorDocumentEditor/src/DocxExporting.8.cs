@@ -4,15 +4,8 @@ using System.Collections.Generic;
 using System.Text.Unicode;
 #endif
 using Syncfusion.DocIO;
-using Syncfusion.DocIO.Rendering;
 using Syncfusion.DocIO.DLS;
-using Syncfusion.DocIO.Settings;
-using Syncfusion.DocIO.Parser;
-using Syncfusion.Layouting;
 using Syncfusion.Compression.Zip;
-using Syncfusion.Compression;
-using Syncfusion.DocIO.Rendering.Figures;
-using Syncfusion.DocIO.Net.XML;
 using System.Text.Json;
 using System.Text.Encodings.Web;
 using Syncfusion.OfficeChart;
@@ -27,7 +20,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="inline">The inline</param>
         /// <param name="primaryCategoryAxis">The primary category axis</param>
         /// <param name="chart">The chart</param>
-        internal static void SerializePrimaryCategoryAxis(Dictionary<string, object> inline, IOfficeChartCategoryAxis primaryCategoryAxis, WChart chart)
+        internal static void SerializePrimaryCategoryAxis(Dictionary<string, object> inline, IOfficeChartCategoryAxis primaryCategoryAxis, DocIO.DLS.WChart chart)
         {
             Dictionary<string, object> jsonCategoryAxis = JsonSerializer.Deserialize<Dictionary<string, object>>(inline[KeyWords.ChartPrimaryCategoryAxisProperty[WordDocument.KeyIndex]].ToString());
             chart.PrimaryCategoryAxis.CategoryLabels = chart.ChartData[2, 1, chart.Categories.Count + 1, 1];
@@ -92,7 +85,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="inline">The json.</param>
         /// <param name="chartTitleArea">The chart title area.</param>
         /// <param name="chart">The chart.</param>
-        internal static void SerializeChartTitleArea(Dictionary<string, object> inline, IOfficeChartTextArea chartTitleArea, WChart chart)
+        internal static void SerializeChartTitleArea(Dictionary<string, object> inline, IOfficeChartTextArea chartTitleArea, DocIO.DLS.WChart chart)
         {
             Dictionary<string, object> jsonTitleArea = JsonSerializer.Deserialize<Dictionary<string, object>>(inline[KeyWords.ChartTitleAreaProperty[WordDocument.KeyIndex]].ToString());
             if (jsonTitleArea.ContainsKey(KeyWords.FontSizeProperty[WordDocument.KeyIndex]))
@@ -119,7 +112,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="jsonTitleArea">The json title area</param>
         /// <param name="chartTitleArea">The chart title area</param>
         /// <param name="chart">The chart param</param>
-        internal static void SerializeChartDataFormat(Dictionary<string, object> jsonTitleArea, IOfficeChartTextArea chartTitleArea, WChart chart)
+        internal static void SerializeChartDataFormat(Dictionary<string, object> jsonTitleArea, IOfficeChartTextArea chartTitleArea, DocIO.DLS.WChart chart)
         {
             Dictionary<string, object> jsonDataFormat = JsonSerializer.Deserialize<Dictionary<string, object>>(jsonTitleArea[KeyWords.DataFormatProperty[WordDocument.KeyIndex]].ToString());
             if (jsonDataFormat.ContainsKey(KeyWords.FillProperty[WordDocument.KeyIndex]))

@@ -6,7 +6,6 @@ using Syncfusion.DocIO.DLS;
 using Syncfusion.OfficeChart;
 using Syncfusion.DocIO;
 using System.Linq;
-using Syncfusion.OfficeChart.Parser.Biff_Records;
 using Color = System.Drawing.Color;
 
 namespace Syncfusion.Blazor.DocumentEditor
@@ -23,7 +22,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// container the group is appended to the paragraph; with one it is only returned, and the
         /// caller has to add it.
         /// </summary>
-        internal GroupShape SerializeGroupShape(Dictionary<string, object> inline, WParagraph paragraph, GroupShape container = null)
+        internal GroupShape SerializeGroupShape(Dictionary<string, object> inline, DocIO.DLS.WParagraph paragraph, GroupShape container = null)
         {
             GroupShape childShape = new GroupShape(paragraph.Document);
             if (container == null)
@@ -175,7 +174,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 						// coordinate origin, margins or 2007 flag.
 						float width = float.Parse(attributes[KeyWords.WidthProperty[WordDocument.KeyIndex]].ToString());
 						float height = float.Parse(attributes[KeyWords.HeightProperty[WordDocument.KeyIndex]].ToString());
-						WChart chart = new WChart(paragraph.Document);
+						DocIO.DLS.WChart chart = new DocIO.DLS.WChart(paragraph.Document);
 						chart.Height = height;
 						chart.Width = width;
 						string chartType = attributes[KeyWords.ChartTypeProperty[WordDocument.KeyIndex]].ToString();

@@ -22,7 +22,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="chart">The chart object to be updated.</param>
         /// <param name="officeChartCategories">The chart categories.</param>
         ///  <param name="chartType">The chart type.</param>
-        internal static void SerializeChartData(Dictionary<string, object> inline, WChart chart, IOfficeChartCategories officeChartCategories, string chartType)
+        internal static void SerializeChartData(Dictionary<string, object> inline, DocIO.DLS.WChart chart, IOfficeChartCategories officeChartCategories, string chartType)
         {
             string numberFormat = string.Empty;
             if(inline.ContainsKey(KeyWords.ChartPrimaryCategoryAxisProperty[WordDocument.KeyIndex]))
@@ -164,7 +164,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="chart">The chart object to be updated.</param>
         /// <param name="series">The series.</param>
         /// <param name="chartType">The chart type.</param>
-        internal static void SerializeChartSeries(Dictionary<string, object> inline, WChart chart, IOfficeChartSeries series, string chartType)
+        internal static void SerializeChartSeries(Dictionary<string, object> inline, DocIO.DLS.WChart chart, IOfficeChartSeries series, string chartType)
         {
             // Series are read in the same order as the data items of each category, so series i
             // matches the data written for item i.
@@ -394,7 +394,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="jsonChartSeries">The JSON chart series.</param>
         /// <param name="chartSeries">The chart series object.</param>
         /// <param name="chart">The chart object.</param>
-        internal static void SerializeDataLabel(Dictionary<string, object> jsonChartSeries, IOfficeChartSerie chartSeries, WChart chart)
+        internal static void SerializeDataLabel(Dictionary<string, object> jsonChartSeries, IOfficeChartSerie chartSeries, DocIO.DLS.WChart chart)
         {
             Dictionary<string, object>? jsonDataLabel = JsonSerializer.Deserialize<Dictionary<string, object>>(jsonChartSeries[KeyWords.DataLabelProperty[WordDocument.KeyIndex]].ToString());
             // Labels are set on the default data point, so each setting applies to all points of
@@ -459,7 +459,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="jsonChartSeries">The JSON chart series.</param>
         /// <param name="chartSeries">The chart series object.</param>
         /// <param name="chart">The chart object.</param>
-        internal static void SerializeChartTrendLines(Dictionary<string, object> jsonChartSeries, IOfficeChartSerie chartSeries, WChart chart)
+        internal static void SerializeChartTrendLines(Dictionary<string, object> jsonChartSeries, IOfficeChartSerie chartSeries, DocIO.DLS.WChart chart)
         {
             List<object>? jsonTrendLinesCollection = JsonSerializer.Deserialize<List<object>>(jsonChartSeries[KeyWords.TrendLinesProperty[WordDocument.KeyIndex]].ToString());
             for (int i = 0; i < jsonTrendLinesCollection.Count; i++)
@@ -507,7 +507,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// <param name="primaryValueAxis">The primary value axis object.</param>
         /// <param name="chart">The chart.</param>
         /// <param name="chartType">The chart type content.</param>
-        internal static void SerializePrimaryValueAxis(Dictionary<string, object> inline, IOfficeChartValueAxis primaryValueAxis, WChart chart, string chartType)
+        internal static void SerializePrimaryValueAxis(Dictionary<string, object> inline, IOfficeChartValueAxis primaryValueAxis, DocIO.DLS.WChart chart, string chartType)
         {
             // The primary value axis entry is required. Without it, the indexer throws
             // KeyNotFoundException.

@@ -18,7 +18,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// enforcement keys must be present, or the dictionary lookup throws. Hash, salt and each
         /// crypt setting are optional.
         /// </summary>
-        internal static void SerializeDocumentProtection(Dictionary<string, object> dict, WordDocument document)
+        internal static void SerializeDocumentProtection(Dictionary<string, object> dict, DocIO.DLS.WordDocument document)
         {
             // GetPasswordProtection returns an empty string for any value it does not list, and
             // Enum.Parse throws on an empty string. The last argument makes the enum-name match
@@ -125,7 +125,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// the font scheme key is required, along with its major and minor entries, or the lookup
         /// throws.
         /// </summary>
-        internal static void SerializeThemes(object data, WordDocument document)
+        internal static void SerializeThemes(object data, DocIO.DLS.WordDocument document)
         {
             Dictionary<string, object> dictionary = JsonSerializer.Deserialize<Dictionary<string, object>>(data.ToString(), (JsonSerializerOptions)null);
             if (dictionary.Count > 0)
@@ -172,7 +172,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             themes.SchemeColor.Add("folHlink", isWord2013 ? Color.FromArgb(149, 79, 114) : Color.FromArgb(128, 0, 128));
         }
 
-        internal static void SerializeDefaultFormatScheme(WordDocument document, bool isWord2013)
+        internal static void SerializeDefaultFormatScheme(DocIO.DLS.WordDocument document, bool isWord2013)
         {
             document.Themes.FmtScheme.FmtName = "Office";
             SerializeDefaultFillStyleList(document, isWord2013);
@@ -186,7 +186,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// gradient. The list is positional, so reordering changes which fill each style index
         /// refers to.
         /// </summary>
-        internal static void SerializeDefaultFillStyleList(WordDocument document, bool isWord2013)
+        internal static void SerializeDefaultFillStyleList(DocIO.DLS.WordDocument document, bool isWord2013)
         {
             FillFormat solidfill = CreateFillFormat(document, FillType.FillSolid, Color.Empty, isWord2013);
             document.Themes.FmtScheme.FillFormats.Add(solidfill);
@@ -230,7 +230,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// construct the format. Gradients run at 90 degrees, and they are scaled only for the
         /// pre-2013 scheme.
         /// </summary>
-        private static FillFormat CreateFillFormat(WordDocument document, FillType fillType, Color color, bool isWord2013)
+        private static FillFormat CreateFillFormat(DocIO.DLS.WordDocument document, FillType fillType, Color color, bool isWord2013)
         {
             FillFormat fill = new FillFormat(new Shape(document));
             fill.Fill = true;
@@ -290,7 +290,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             }
         }
 
-        internal static void SerializeDefaultBackgroundFillStyleList(WordDocument document, bool isWord2013)
+        internal static void SerializeDefaultBackgroundFillStyleList(DocIO.DLS.WordDocument document, bool isWord2013)
         {
             FillFormat solidfill = CreateFillFormat(document, FillType.FillSolid, Color.Empty, isWord2013);
             document.Themes.FmtScheme.BgFillFormats.Add(solidfill);
@@ -324,7 +324,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// Both branches leave three effect styles. Word 2013 uses two empty styles followed by one
         /// shadow, while the older scheme uses three shadows.
         /// </summary>
-        internal static void SerializeDefaultEffectStyleList(WordDocument document, bool isWord2013)
+        internal static void SerializeDefaultEffectStyleList(DocIO.DLS.WordDocument document, bool isWord2013)
         {
             if (isWord2013)
             {
@@ -344,7 +344,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             }
         }
 
-        private static void CreateEffectFormat(WordDocument document, double blur, double direction, double distance, float transparency)
+        private static void CreateEffectFormat(DocIO.DLS.WordDocument document, double blur, double direction, double distance, float transparency)
         {
             EffectFormat effectStyle = new EffectFormat();
             effectStyle.IsEffectListItem = true;
@@ -377,7 +377,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// Word 2013 gets three line styles of 0.5, 1 and 1.5 points. The older scheme gets a
         /// single 0.75-point style.
         /// </summary>
-        private static void SerializeDefaultLineStyleList(WordDocument document, bool isWord2013)
+        private static void SerializeDefaultLineStyleList(DocIO.DLS.WordDocument document, bool isWord2013)
         {
             if (isWord2013)
             {
@@ -391,7 +391,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             }
         }
 
-        private static void CreateLineFormat(WordDocument document, float weight, bool isWord2013)
+        private static void CreateLineFormat(DocIO.DLS.WordDocument document, float weight, bool isWord2013)
         {
             LineFormat lineFormat = new LineFormat(new Shape(document));
             lineFormat.Color = Color.Empty;
@@ -408,7 +408,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// Both keys are optional. Typeface entries are added by script key, so a duplicate key is
         /// expected to be rejected by the collection.
         /// </summary>
-        internal static void SerializeMajorMinorFont(Dictionary<string, object> fonts, MajorMinorFontScheme majorMinorFont)
+        internal static void SerializeMajorMinorFont(Dictionary<string, object> fonts, DocIO.DLS.MajorMinorFontScheme majorMinorFont)
         {
             if (fonts.ContainsKey(KeyWords.FontTypefaceProperty[WordDocument.KeyIndex]))
             {
@@ -425,7 +425,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 {
                     // Any name, typeface or panose key that is absent is left at the struct's
                     // default value.
-                    FontSchemeStruct fss = default(FontSchemeStruct);
+                    DocIO.DLS.FontSchemeStruct fss = default(DocIO.DLS.FontSchemeStruct);
                     Dictionary<string, object> dict = JsonSerializer.Deserialize<Dictionary<string, object>>(fontSchemeList[l].ToString(), (JsonSerializerOptions)null);
                     if (dict.ContainsKey(KeyWords.NameProperty[WordDocument.KeyIndex]))
                     {
@@ -465,7 +465,7 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// restartLevel when that key is present, or 1 without it. For restartLevel 0 and format
         /// "%1." the placeholder is "%1" at index 0, so the prefix is empty and the suffix is ".".
         /// </summary>
-        internal static void SerializeNumberFormat(Dictionary<string, object> levels, WListLevel listLevel)
+        internal static void SerializeNumberFormat(Dictionary<string, object> levels, DocIO.DLS.WListLevel listLevel)
         {
             int levelIndex = 1;
             if (levels.ContainsKey(KeyWords.RestartLevelProperty[WordDocument.KeyIndex]))
@@ -515,7 +515,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             listLevel.NumberSuffix = suffix;
             // A bullet level has no number, so its bullet character is the prefix and suffix
             // joined around the removed placeholder.
-            if (listLevel.PatternType == LPattern.Bullet)
+            if (listLevel.PatternType == ListPatternType.Bullet)
             {
                 listLevel.BulletCharacter = prefix;
                 listLevel.BulletCharacter += suffix;

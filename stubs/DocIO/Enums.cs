@@ -88,7 +88,6 @@ namespace Syncfusion.DocIO.DLS
 
     public enum RevisionType { None, Insertions, Deletions, Formatting, MoveFrom, MoveTo }
 
-    public enum LPattern { Arabic, Bullet }
 
     public enum TableRowHeightType { AtLeast, Exactly }
 

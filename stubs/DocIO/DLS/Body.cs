@@ -5,7 +5,7 @@ using Syncfusion.Drawing;
 
 namespace Syncfusion.DocIO.DLS
 {
-    public interface IWSection
+    public interface IWSection : IEntity
     {
         WTextBody Body { get; }
         WPageSetup PageSetup { get; }
@@ -321,6 +321,8 @@ namespace Syncfusion.DocIO.DLS
         string Description { get; set; }
         WTableRow LastRow { get; }
         WTableCell LastCell { get; }
+        List<WTableRow> Rows { get; }
+        WTableRow AddRow(bool isCopyFormat, bool autoPopulateCells);
     }
 
     public class WTable : TextBodyItem, IWTable

@@ -51,7 +51,7 @@ namespace Syncfusion.DocIO.DLS
         public XmlMapping XmlMapping { get; set; }
     }
 
-    public interface IInlineContentControl
+    public interface IInlineContentControl : IEntity
     {
         ContentControlProperties ContentControlProperties { get; }
         WCharacterFormat BreakCharacterFormat { get; }

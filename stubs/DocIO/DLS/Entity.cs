@@ -22,8 +22,14 @@ namespace Syncfusion.DocIO.DLS
         }
     }
 
+    /// <summary>An entity as the collections take it.</summary>
+    public interface IEntity
+    {
+        WordDocument Document { get; }
+    }
+
     /// <summary>A node of the document tree; its owner is the entity whose collection holds it.</summary>
-    public abstract class Entity : OwnerHolder
+    public abstract class Entity : OwnerHolder, IEntity
     {
         private readonly List<Revision> revisions = new List<Revision>();
 
@@ -84,8 +90,9 @@ namespace Syncfusion.DocIO.DLS
 
         public Entity this[int index] { get { return items[index]; } }
 
-        public int Add(Entity entity)
+        public int Add(IEntity item)
         {
+            Entity entity = (Entity)item;
             Detach(entity);
             items.Add(entity);
             Attach(entity);
