@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using System.Text.Json;
+using DocumentFormat.OpenXml.Packaging;
+using Syncfusion.Blazor.DocumentEditor;
+using Xunit;
+using W = DocumentFormat.OpenXml.Wordprocessing;
+
+namespace DocumentEditor.Tests
+{
+    /// <summary>The export of an editor document (JSON) to .docx, read back with DocumentFormat.OpenXml.</summary>
+    [Collection("KeyIndex")]
+    public class ExportTests
+    {
+        private const string Section = "\"sectionFormat\": { \"pageWidth\": 612, \"pageHeight\": 792, \"leftMargin\": 72, \"rightMargin\": 72, \"topMargin\": 72, \"bottomMargin\": 72, \"differentFirstPage\": false, \"differentOddAndEvenPages\": false, \"bidi\": false }";
+
+        internal static W.Document Export(string json, out WordprocessingDocument package)
+        {
+            Syncfusion.DocIO.DLS.WordDocument document = new DocxExporting().ConvertSfdtToDocIO(json);
+            MemoryStream stream = new MemoryStream();
+            document.Save(stream, Syncfusion.DocIO.FormatType.Docx);
+            stream.Position = 0;
+            package = WordprocessingDocument.Open(stream, false);
+            return package.MainDocumentPart.Document;
+        }
+
+        private static string Body(string blocks, string rest = "")
+        {
+            // A second key keeps the container from being taken for the compressed form.
+            return "{ \"defaultTabWidth\": 36, \"sections\": [ { " + Section + ", \"blocks\": [ " + blocks + " ] } ]" + rest + " }";
+        }
+
+        [Fact]
+        public void SampleDocumentKeepsTextBoldRunTableAndList()
+        {
+            W.Document doc = Export(File.ReadAllText("sample.json"), out WordprocessingDocument package);
+            List<W.Paragraph> top = doc.Body.Elements<W.Paragraph>().ToList();
+            Assert.Equal("A plain first paragraph.", top[0].InnerText);
+            Assert.Equal("This paragraph is bold.", top[1].InnerText);
+            W.Run bold = top[1].Elements<W.Run>().Single(r => r.InnerText == "bold");
+            Assert.NotNull(bold.RunProperties.Bold);
+            Assert.Null(top[1].Elements<W.Run>().First().RunProperties);
+
+            W.Table table = doc.Body.Elements<W.Table>().Single();
+            Assert.Equal(new[] { "Name", "Value", "Width", "42" }, table.Descendants<W.TableCell>().Select(c => c.InnerText));
+            Assert.Equal(2, table.Elements<W.TableRow>().Count());
+
+            List<W.Paragraph> items = top.Where(p => p.ParagraphProperties?.NumberingProperties != null).ToList();
+            Assert.Equal(new[] { "First item", "Second item" }, items.Select(p => p.InnerText));
+            int numId = items[0].ParagraphProperties.NumberingProperties.NumberingId.Val;
+            W.Numbering numbering = package.MainDocumentPart.NumberingDefinitionsPart.Numbering;
+            int abstractId = numbering.Elements<W.NumberingInstance>().Single(n => n.NumberID == numId).AbstractNumId.Val;
+            W.Level level = numbering.Elements<W.AbstractNum>().Single(a => a.AbstractNumberId == abstractId).Elements<W.Level>().First();
+            Assert.Equal(W.NumberFormatValues.Decimal, level.NumberingFormat.Val.Value);
+            Assert.Equal("%1.", level.LevelText.Val.Value);
+        }
+
+        [Theory]
+        [InlineData("not json")]
+        [InlineData("{ \"sections\": [ { \"blocks\": [ { \"rows\": [ { \"cells\": [] } ] } ] } ], \"x\": 1 }")]
+        [InlineData("{ \"sections\": [] }")]
+        public void MalformedDocumentIsRejected(string json)
+        {
+            // No row format, or a single entry that is not the compressed form: the conversion fails.
+            Assert.ThrowsAny<Exception>(() => new DocxExporting().ConvertSfdtToDocIO(json));
+        }
+
+        [Fact]
+        public void CompressedContainerIsUnwrapped()
+        {
+            string inner = Body("{ \"inlines\": [ { \"text\": \"zipped\" } ] }");
+            MemoryStream zip = new MemoryStream();
+            using (ZipArchive archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+            using (StreamWriter writer = new StreamWriter(archive.CreateEntry("sfdt").Open()))
+            {
+                writer.Write(inner);
+            }
+            string json = "{ \"sfdt\": \"" + Convert.ToBase64String(zip.ToArray()) + "\" }";
+            Assert.Equal("zipped", Export(json, out _).Body.Elements<W.Paragraph>().Single().InnerText);
+        }
+
+        [Fact]
+        public void MergedCellsBecomeGridSpanAndVerticalMerge()
+        {
+            string cell = "{{ \"cellFormat\": {{ \"columnSpan\": {0}, \"rowSpan\": {1}, \"cellWidth\": 100 }}, \"blocks\": [ {{ \"inlines\": [ {{ \"text\": \"{2}\" }} ] }} ] }}";
+            string rows = "{ \"rowFormat\": {}, \"cells\": [ " + string.Format(cell, 2, 1, "wide") + " ] },"
+                + "{ \"rowFormat\": {}, \"cells\": [ " + string.Format(cell, 1, 2, "tall") + ", " + string.Format(cell, 1, 1, "b") + " ] },"
+                + "{ \"rowFormat\": {}, \"cells\": [ " + string.Format(cell, 1, 1, "c") + " ] }";
+            W.Table table = Export(Body("{ \"tableFormat\": {}, \"rows\": [ " + rows + " ] }"), out _).Body.Elements<W.Table>().Single();
+            List<W.TableRow> tr = table.Elements<W.TableRow>().ToList();
+            Assert.Equal(2, tr[0].Elements<W.TableCell>().Single().TableCellProperties.GridSpan.Val.Value);
+            Assert.Equal(W.MergedCellValues.Restart, tr[1].Elements<W.TableCell>().First().TableCellProperties.VerticalMerge.Val.Value);
+            // The third row gets a continuation cell in front of its own cell.
+            List<W.TableCell> last = tr[2].Elements<W.TableCell>().ToList();
+            Assert.Equal(2, last.Count);
+            Assert.Equal(W.MergedCellValues.Continue, last[0].TableCellProperties.VerticalMerge.Val.Value);
+            Assert.Equal("c", last[1].InnerText);
+        }
+
+        [Fact]
+        public void ParagraphFormatScalesMultipleLineSpacingAndMapsAlignment()
+        {
+            string json = Body("{ \"paragraphFormat\": { \"lineSpacing\": 1.5, \"textAlignment\": \"Justify\", \"leftIndent\": 36, \"firstLineIndent\": -18, \"tabs\": [ { \"position\": 72, \"tabJustification\": \"Center\", \"tabLeader\": \"Dot\" } ] }, \"inlines\": [ { \"text\": \"x\" } ] }");
+            W.ParagraphProperties pPr = Export(json, out _).Body.Elements<W.Paragraph>().Single().ParagraphProperties;
+            Assert.Equal("360", pPr.SpacingBetweenLines.Line.Value);
+            Assert.Equal(W.LineSpacingRuleValues.Auto, pPr.SpacingBetweenLines.LineRule.Value);
+            Assert.Equal(W.JustificationValues.Both, pPr.Justification.Val.Value);
+            Assert.Equal("720", pPr.Indentation.Left.Value);
+            Assert.Equal("360", pPr.Indentation.Hanging.Value);
+            W.TabStop tab = pPr.Tabs.Elements<W.TabStop>().Single();
+            Assert.Equal(W.TabStopValues.Center, tab.Val.Value);
+            Assert.Equal(W.TabStopLeaderCharValues.Dot, tab.Leader.Value);
+        }
+
+        [Fact]
+        public void BorderWithoutStyleOrWithNoneIsLeftOut()
+        {
+            string json = Body("{ \"paragraphFormat\": { \"borders\": { \"top\": { \"lineStyle\": \"None\", \"lineWidth\": 1 }, \"bottom\": { \"lineWidth\": 1 }, \"left\": { \"lineStyle\": \"ThickThinSmallGap\", \"lineWidth\": 1.5, \"color\": \"#FF0000FF\" } } }, \"inlines\": [] }");
+            W.ParagraphBorders borders = Export(json, out _).Body.Elements<W.Paragraph>().Single().ParagraphProperties.ParagraphBorders;
+            Assert.Null(borders.TopBorder);
+            Assert.Null(borders.BottomBorder);
+            Assert.Equal("thickThinSmallGap", borders.LeftBorder.Val.ToString());
+            Assert.Equal(12u, borders.LeftBorder.Size.Value);
+            Assert.Equal("FF0000", borders.LeftBorder.Color.Value);
+        }
+
+        [Fact]
+        public void StylesWithTakenNamesAreRenumbered()
+        {
+            string styles = ", \"styles\": [ { \"name\": \"Note\", \"type\": \"Paragraph\", \"basedOn\": \"Normal\", \"characterFormat\": { \"italic\": true } }, { \"name\": \"Note\", \"type\": \"Paragraph\" }, { \"name\": \"Note\", \"type\": \"Character\" } ]";
+            Export(Body("{ \"paragraphFormat\": { \"styleName\": \"Note\" }, \"inlines\": [ { \"text\": \"n\" } ] }", styles), out WordprocessingDocument package);
+            List<W.Style> all = package.MainDocumentPart.StyleDefinitionsPart.Styles.Elements<W.Style>().ToList();
+            W.Style note = all.Single(s => s.StyleName.Val == "Note" && s.Type.Value == W.StyleValues.Paragraph);
+            Assert.Equal("Normal", note.BasedOn.Val.Value);
+            Assert.NotNull(note.StyleRunProperties.Italic);
+            Assert.Contains(all, s => s.StyleName.Val == "Note_0" && s.Type.Value == W.StyleValues.Paragraph);
+            // Another style type keeps the name.
+            Assert.Contains(all, s => s.StyleName.Val == "Note" && s.Type.Value == W.StyleValues.Character);
+        }
+
+        [Fact]
+        public void ProtectionGetsDefaultCryptSettingsOnlyWithHashAndSalt()
+        {
+            string rest = ", \"protectionType\": \"ReadOnly\", \"formatting\": false, \"enforcement\": true, \"hashValue\": \"aGFzaA==\", \"saltValue\": \"c2FsdA==\"";
+            Export(Body("{ \"inlines\": [] }", rest), out WordprocessingDocument package);
+            W.DocumentProtection protection = package.MainDocumentPart.DocumentSettingsPart.Settings.Elements<W.DocumentProtection>().Single();
+            Assert.Equal(W.DocumentProtectionValues.ReadOnly, protection.Edit.Value);
+            Assert.True(protection.Enforcement.Value);
+            Assert.Equal(100000u, protection.CryptographicSpinCount.Value);
+            Assert.Equal(14, protection.CryptographicAlgorithmSid.Value);
+
+            Export(Body("{ \"inlines\": [] }", ", \"protectionType\": \"3\", \"formatting\": false, \"enforcement\": true"), out package);
+            protection = package.MainDocumentPart.DocumentSettingsPart.Settings.Elements<W.DocumentProtection>().Single();
+            Assert.Equal(W.DocumentProtectionValues.Comments, protection.Edit.Value);
+            Assert.Null(protection.CryptographicSpinCount);
+        }
+
+        [Fact]
+        public void FieldsBookmarksAndCommentsAreKept()
+        {
+            string comments = ", \"comments\": [ { \"commentId\": \"c1\", \"author\": \"Ann\", \"date\": \"2024-01-02T03:04:05Z\", \"blocks\": [ { \"inlines\": [ { \"text\": \"Check\" } ] } ], \"done\": true } ]";
+            string inlines = "{ \"bookmarkType\": 0, \"name\": \"here\" }, { \"commentId\": \"c1\", \"commentCharacterType\": 0 }, { \"fieldType\": 0 }, { \"text\": \"PAGE\" }, { \"fieldType\": 2 }, { \"text\": \"1\" }, { \"fieldType\": 1 }, { \"commentId\": \"c1\", \"commentCharacterType\": 1 }, { \"bookmarkType\": 1, \"name\": \"here\" }";
+            W.Paragraph p = Export(Body("{ \"inlines\": [ " + inlines + " ] }", comments), out WordprocessingDocument package).Body.Elements<W.Paragraph>().Single();
+            Assert.Equal("here", p.Elements<W.BookmarkStart>().Single().Name.Value);
+            Assert.Single(p.Elements<W.BookmarkEnd>());
+            Assert.Equal(new[] { W.FieldCharValues.Begin, W.FieldCharValues.Separate, W.FieldCharValues.End }, p.Descendants<W.FieldChar>().Select(f => f.FieldCharType.Value));
+            Assert.Equal("PAGE", p.Descendants<W.FieldCode>().Single().Text);
+            W.Comment comment = package.MainDocumentPart.WordprocessingCommentsPart.Comments.Elements<W.Comment>().Single();
+            Assert.Equal("Ann", comment.Author.Value);
+            Assert.Equal("Check", comment.InnerText);
+            Assert.Equal(comment.Id.Value, p.Elements<W.CommentRangeStart>().Single().Id.Value);
+            Assert.Equal(comment.Id.Value, p.Descendants<W.CommentReference>().Single().Id.Value);
+        }
+
+        [Fact]
+        public void RevisionsMarkInsertedAndDeletedRuns()
+        {
+            string revisions = ", \"revisions\": [ { \"revisionId\": \"r1\", \"author\": \"Bo\", \"date\": \"2024-01-02T00:00:00Z\", \"revisionType\": \"Insertion\" }, { \"revisionId\": \"r2\", \"author\": \"Bo\", \"date\": \"2024-01-02T00:00:00Z\", \"revisionType\": \"Deletion\" } ]";
+            W.Paragraph p = Export(Body("{ \"inlines\": [ { \"text\": \"new\", \"revisionIds\": [\"r1\"] }, { \"text\": \"old\", \"revisionIds\": [\"r2\"] } ] }", revisions), out _).Body.Elements<W.Paragraph>().Single();
+            Assert.Equal("new", p.Elements<W.InsertedRun>().Single().InnerText);
+            Assert.Equal("Bo", p.Elements<W.InsertedRun>().Single().Author.Value);
+            Assert.Equal("old", p.Elements<W.DeletedRun>().Single().Descendants<W.DeletedText>().Single().Text);
+        }
+    }
+}
