@@ -25,6 +25,8 @@ namespace DocumentEditor.Tests
             document.Save(stream, Syncfusion.DocIO.FormatType.Docx);
             stream.Position = 0;
             package = WordprocessingDocument.Open(stream, false);
+            // Every package written must be valid WordprocessingML.
+            Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Office2019).Validate(package).Select(e => e.Path.XPath + ": " + e.Description).Take(1).Select(s => s.Replace("http://schemas.openxmlformats.org/wordprocessingml/2006/main", "w")));
             return package.MainDocumentPart.Document;
         }
 

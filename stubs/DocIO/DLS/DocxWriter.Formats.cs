@@ -38,7 +38,7 @@ namespace Syncfusion.DocIO.DLS
             }
             if (withStyle && !string.IsNullOrEmpty(format.CharStyleName))
             {
-                yield return new W.RunStyle { Val = StyleCollection.IdOf(format.CharStyleName) };
+                yield return new W.RunStyle { Val = StyleIdOf(format.CharStyleName, StyleType.CharacterStyle) };
             }
             string ascii = format.GetValue<string>(WCharacterFormat.FontNameAsciiKey, null);
             string farEast = format.GetValue<string>(WCharacterFormat.FontNameFarEastKey, null);
@@ -373,7 +373,7 @@ namespace Syncfusion.DocIO.DLS
             W.TableProperties tblPr = new W.TableProperties();
             if (!string.IsNullOrEmpty(table.DocxTableFormat.StyleName))
             {
-                tblPr.Append(new W.TableStyle { Val = StyleCollection.IdOf(table.DocxTableFormat.StyleName) });
+                tblPr.Append(new W.TableStyle { Val = StyleIdOf(table.DocxTableFormat.StyleName, StyleType.TableStyle) });
             }
             if (format.WrapTextAround)
             {

@@ -84,7 +84,7 @@ namespace Syncfusion.DocIO.DLS
             W.Level lvl = new W.Level { LevelIndex = index };
             lvl.Append(new W.StartNumberingValue { Val = startAt ?? level.StartAt });
             lvl.Append(new W.NumberingFormat { Val = PatternOf(level.PatternType) });
-            if (!string.IsNullOrEmpty(level.ParaStyleName)) lvl.Append(new W.ParagraphStyleIdInLevel { Val = StyleCollection.IdOf(level.ParaStyleName) });
+            if (!string.IsNullOrEmpty(level.ParaStyleName)) lvl.Append(new W.ParagraphStyleIdInLevel { Val = StyleIdOf(level.ParaStyleName, StyleType.ParagraphStyle) });
             if (level.IsLegalStyleNumbering) lvl.Append(new W.IsLegalNumberingStyle());
             lvl.Append(new W.LevelSuffix { Val = level.FollowCharacter == FollowCharacterType.Space ? W.LevelSuffixValues.Space : level.FollowCharacter == FollowCharacterType.Nothing ? W.LevelSuffixValues.Nothing : W.LevelSuffixValues.Tab });
             lvl.Append(new W.LevelText { Val = LevelTextOf(level) });
@@ -179,15 +179,15 @@ namespace Syncfusion.DocIO.DLS
                 {
                     continue;
                 }
-                W.Style element = new W.Style { StyleId = style.StyleId, Type = StyleTypeOf(style.StyleType) };
+                W.Style element = new W.Style { StyleId = StyleIdOf(style.Name, style.StyleType), Type = StyleTypeOf(style.StyleType) };
                 if (style.Name == "Normal" || style.Name == "Default Paragraph Font" && document.IsDefaultParagraphFontStyleDefined)
                 {
                     element.Default = OnOff(true);
                 }
                 element.Append(new W.StyleName { Val = style.Name });
-                if (style.BaseStyle != null && !string.IsNullOrEmpty(style.BaseStyle.Name)) element.Append(new W.BasedOn { Val = style.BaseStyle.StyleId });
-                if (!string.IsNullOrEmpty(style.NextStyle)) element.Append(new W.NextParagraphStyle { Val = StyleCollection.IdOf(style.NextStyle) });
-                if (!string.IsNullOrEmpty(style.LinkStyle)) element.Append(new W.LinkedStyle { Val = StyleCollection.IdOf(style.LinkStyle) });
+                if (style.BaseStyle != null && !string.IsNullOrEmpty(style.BaseStyle.Name)) element.Append(new W.BasedOn { Val = StyleIdOf(style.BaseStyle.Name, style.StyleType) });
+                if (!string.IsNullOrEmpty(style.NextStyle)) element.Append(new W.NextParagraphStyle { Val = StyleIdOf(style.NextStyle, StyleType.ParagraphStyle) });
+                if (!string.IsNullOrEmpty(style.LinkStyle)) element.Append(new W.LinkedStyle { Val = StyleIdOf(style.LinkStyle, style.StyleType == StyleType.ParagraphStyle ? StyleType.CharacterStyle : StyleType.ParagraphStyle) });
                 if (style is WParagraphStyle)
                 {
                     WParagraphStyle paragraphStyle = (WParagraphStyle)style;
@@ -205,6 +205,39 @@ namespace Syncfusion.DocIO.DLS
                 styles.Append(element);
             }
             mainPart.AddNewPart<StyleDefinitionsPart>().Styles = styles;
+        }
+
+        /// <summary>
+        /// Gives every style a style id unique across all types: its name without spaces, with a
+        /// number added when a style of another type already has that id.
+        /// </summary>
+        private void AssignStyleIds()
+        {
+            HashSet<string> taken = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (Style style in document.Styles.OfType<Style>())
+            {
+                if (string.IsNullOrEmpty(style.Name) || styleIds.ContainsKey((style.StyleType, style.Name)))
+                {
+                    continue;
+                }
+                string id = StyleCollection.IdOf(style.Name);
+                for (int i = 1; !taken.Add(id); i++)
+                {
+                    id = StyleCollection.IdOf(style.Name) + i.ToString(CultureInfo.InvariantCulture);
+                }
+                styleIds[(style.StyleType, style.Name)] = id;
+            }
+        }
+
+        /// <summary>The style id of a style given by name (or by id), for the type that refers to it.</summary>
+        private string StyleIdOf(string name, StyleType type)
+        {
+            if (styleIds.TryGetValue((type, name), out string id))
+            {
+                return id;
+            }
+            IStyle style = document.Styles.FindByName(name, type);
+            return style != null && styleIds.TryGetValue((type, style.Name), out id) ? id : StyleCollection.IdOf(name);
         }
 
         private static W.StyleValues StyleTypeOf(StyleType type)

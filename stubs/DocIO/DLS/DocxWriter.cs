@@ -29,6 +29,7 @@ namespace Syncfusion.DocIO.DLS
         private readonly Dictionary<string, int> listIds = new Dictionary<string, int>();
         private readonly Dictionary<Revision, int> revisionIds = new Dictionary<Revision, int>();
         private uint drawingId;
+        private readonly Dictionary<(StyleType, string), string> styleIds = new Dictionary<(StyleType, string), string>();
 
         internal DocxWriter(WordDocument document)
         {
@@ -40,6 +41,7 @@ namespace Syncfusion.DocIO.DLS
             using (WordprocessingDocument package = WordprocessingDocument.Create(stream, WordprocessingDocumentType.Document, true))
             {
                 mainPart = package.AddMainDocumentPart();
+                AssignStyleIds();
                 WriteNumbering();
                 W.Body body = new W.Body();
                 List<WSection> sections = document.Sections.OfType<WSection>().ToList();
@@ -109,7 +111,7 @@ namespace Syncfusion.DocIO.DLS
             W.ParagraphProperties pPr = new W.ParagraphProperties();
             if (!string.IsNullOrEmpty(paragraph.StyleName))
             {
-                pPr.Append(new W.ParagraphStyleId { Val = StyleCollection.IdOf(paragraph.StyleName) });
+                pPr.Append(new W.ParagraphStyleId { Val = StyleIdOf(paragraph.StyleName, StyleType.ParagraphStyle) });
             }
             AppendParagraphFormat(pPr, paragraph.ParagraphFormat, paragraph.ListFormat);
             List<OpenXmlElement> markProps = RunPropertyElements(paragraph.BreakCharacterFormat, false).ToList();

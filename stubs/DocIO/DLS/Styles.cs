@@ -24,9 +24,6 @@ namespace Syncfusion.DocIO.DLS
         public string NextStyle { get; set; }
         public string LinkStyle { get; set; }
 
-        /// <summary>The style id WordprocessingML refers to the style by: its name without spaces.</summary>
-        internal string StyleId { get { return StyleCollection.IdOf(Name); } }
-
         /// <summary>
         /// Bases the style on the document's style of that name and type; one not in the document
         /// yet is added as an empty style of that name.
