@@ -2,9 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using Syncfusion.XlsIO;
-using Syncfusion.XlsIO.FormulaUtil;
 using Syncfusion.XlsIO.Implementation;
-using Syncfusion.XlsIO.Implementation.CellStructures;
 
 namespace Syncfusion.Calculate
 {

@@ -348,7 +348,7 @@ namespace Syncfusion.Calculate
             {
                 // The sorted list is built once and cached. Sheets added afterwards are not
                 // reflected until sortedSheetNames is reset elsewhere.
-                var sheetFamily = this.GetSheetFamilyItem(grid);
+                var sheetFamily = GetSheetFamilyItem(grid);
                 if (this.sortedSheetNames == null && sheetFamily != null && sheetFamily.SheetNameToToken != null)
                 {
                     var sheetNames = new string[sheetFamily.SheetNameToToken.Keys.Count];
@@ -522,7 +522,7 @@ namespace Syncfusion.Calculate
             // the grd argument.
             if (modelToSheetID == null || modelToSheetID[grid] == null) return 0;
 
-            var sheetFamily = this.GetSheetFamilyItem(grd);
+            var sheetFamily = GetSheetFamilyItem(grd);
             if (sheetFamily != null && sheetFamily.SheetNameToParentObject != null && sheetFamily.SheetNameToParentObject.Count > 0)
             {
                 // The token has the form "!n!". The '!' characters are stripped and the rest is

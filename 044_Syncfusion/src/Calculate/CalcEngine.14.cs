@@ -2,9 +2,7 @@ using System;
 using System.Globalization;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using Syncfusion.CompoundFile.XlsIO.Native;
 using Syncfusion.XlsIO.Implementation;
-using Syncfusion.XlsIO.FormatParser;
 
 
 namespace Syncfusion.Calculate

@@ -2,7 +2,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Collections.Generic;
+#if UWP
 using Windows.ApplicationModel;
+#endif
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -878,7 +880,11 @@ namespace Syncfusion.Calculate
                 //Returns the path of the installed package location.
                 case "directory":
                     {
+#if UWP
                         result = Package.Current.InstalledLocation.Path;
+#else
+                        result = AppContext.BaseDirectory;
+#endif
                         break;
                     }
                 //Returns the number of sheets that are open or loaded
@@ -906,8 +912,12 @@ namespace Syncfusion.Calculate
                 //Returns the minor version number of the package.
                 case "osversion":
                     {
+#if UWP
                         PackageVersion version = Package.Current.Id.Version;
                         result = version.Minor.ToString();
+#else
+                        result = Environment.OSVersion.Version.Minor.ToString();
+#endif
                         break;
                     }
                 //Returns the calculation mode: "Automatic" or "Manual"
@@ -926,9 +936,14 @@ namespace Syncfusion.Calculate
                 //Returns the full version of the package, as text.
                 case "release":
                     {
+#if UWP
                         Package package = Package.Current;
                         PackageVersion packageVersion = package.Id.Version;
                         string str = $"{packageVersion.Major}.{packageVersion.Minor}.{packageVersion.Build}.{packageVersion.Revision}";
+#else
+                        Version packageVersion = (System.Reflection.Assembly.GetEntryAssembly() ?? typeof(CalcEngine).Assembly).GetName().Version;
+                        string str = $"{packageVersion.Major}.{packageVersion.Minor}.{packageVersion.Build}.{packageVersion.Revision}";
+#endif
                         result = str;
                         break;
                     }

@@ -903,7 +903,7 @@ namespace Syncfusion.Calculate
                     // from index 1 through the colon, end column letters and end row. The middle
                     // part is only the start row when the start reference has a one-letter column.
                     // For example, B3:C4 gives "B" + "3:" + "C" + row.
-                    args = sheetName + this.RangeInfo.GetAlphaLabel(sndStartCol) + args.Substring(1, rowSplitIndex) + this.RangeInfo.GetAlphaLabel(sndEndCol) + sndEndRow.ToString();
+                    args = sheetName + RangeInfo.GetAlphaLabel(sndStartCol) + args.Substring(1, rowSplitIndex) + RangeInfo.GetAlphaLabel(sndEndCol) + sndEndRow.ToString();
                 }
                 else
                 {
@@ -920,7 +920,7 @@ namespace Syncfusion.Calculate
                     // C1:C10. The variable named for the start row ends up holding the end row.
                     sndStartRow = sndStartRow + firstRow;
                     sndEndCol = sndEndCol + firstCol;
-                    sndEndColRef = this.RangeInfo.GetAlphaLabel(sndEndCol);
+                    sndEndColRef = RangeInfo.GetAlphaLabel(sndEndCol);
                     args = args + ":" + sndEndColRef + sndStartRow;
                 }
                 cellValues = this.GetCellsFromArgs(args);

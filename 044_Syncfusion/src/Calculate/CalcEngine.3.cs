@@ -331,7 +331,8 @@ namespace Syncfusion.Calculate
         /// </summary>
         internal void UpdateDependencies(string s)
         {
-            if (this.lockDependencies || !UseDependencies)
+            // A formula computed outside any cell (cell is empty) has no cell to depend on s.
+            if (this.lockDependencies || !UseDependencies || string.IsNullOrEmpty(cell))
                 return;
             GridSheetFamilyItem item = GetSheetFamilyItem(grid);
             string c = cell;

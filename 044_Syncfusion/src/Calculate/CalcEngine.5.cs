@@ -246,7 +246,7 @@ namespace Syncfusion.Calculate
                                     // pushed after it.
                                     if (!breakedFormulaCells.Contains(name) && UseFormulaValues)
                                     {
-                                        GridSheetFamilyItem item = this.GetSheetFamilyItem(grid);
+                                        GridSheetFamilyItem item = GetSheetFamilyItem(grid);
                                         if (!name.StartsWith("!"))//check for defined names
                                             name = "!" + this.GetSheetID(grid) + "!" + name;
                                         breakedFormulaCells.Add(name);
@@ -379,7 +379,7 @@ namespace Syncfusion.Calculate
                                             if (y == argarr.Length - 1)
                                                 newArgs.Append(argpart);
                                             else
-                                                newArgs.Append(argpart + (string)this.ParseArgumentSeparator.ToString());
+                                                newArgs.Append(argpart + (string)ParseArgumentSeparator.ToString());
                                         }
 
                                         // The rebuilt argument list is used only if some argument

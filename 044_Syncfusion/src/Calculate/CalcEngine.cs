@@ -247,7 +247,7 @@ namespace Syncfusion.Calculate
 
         bool IsArgumentIsNumber(string arg)
         {
-            string[] args = arg.Split(parseArgumentSeparator, System.StringSplitOptions.None);
+            string[] args = arg.Split(new char[] { parseArgumentSeparator }, System.StringSplitOptions.None);
             double value;
             bool result = false;
             for (int i = 0; i < args.Length; i++)

@@ -144,7 +144,7 @@ namespace Syncfusion.Calculate
                     // IFERROR/ISERROR.
                     if (UnknownFunction != null)
                     {
-                        GridSheetFamilyItem family = this.GetSheetFamilyItem(grid);
+                        GridSheetFamilyItem family = GetSheetFamilyItem(grid);
                         ICalcData gridView = grid;
                         /* sheet token of the current cell being calculated*/
                         string currentCellToken = this.SheetToken(cell);
@@ -346,18 +346,19 @@ namespace Syncfusion.Calculate
             }
         }
         /// <summary>
-        /// walk through text backwards looking for <paramref name="LEFTBRACKET"/> then <paramref name="LEFTBRACKET"/>.
+        /// walk through text backwards looking for the (char)146 block marker, skipping the
+        /// arguments between LEFTBRACKET and RIGHTBRACKET.
         /// If no range exists continue until we have looked at the whole string.
         /// </summary>
         /// <param name="text">Text to be parsed</param>
         /// <returns>the index of the next non quoted, non bracketed 
-        /// <paramref name="LEFTBRACKET"/> symbol as we move backwards through the string</returns>
+        /// block marker as we move backwards through the string</returns>
         private int FindLastNonQB(string text)
         {
-            // -1 is returned when the text has no LEFTBRACKET or no position qualifies.
+            // -1 is returned when the text has no block marker or no position qualifies.
             int pos = -1; // put at one to start
 
-            if (text.IndexOf(LEFTBRACKET) > -1)
+            if (text.IndexOf((char)146) > -1)
             {
                 int level = 0;
                 for (int i = text.Length - 1; i >= 0; i--)
@@ -366,7 +367,7 @@ namespace Syncfusion.Calculate
                         level--;
                     else if (text[i] == this.LEFTBRACKET)
                         level++;
-                    else if (text[i] == this.LEFTBRACKET && level == 0) // need to skip any text in params to a function 
+                    else if (text[i] == (char)146 && level == 0) // need to skip any text in params to a function 
                     {
                         pos = i;
                         break;
@@ -437,15 +438,16 @@ namespace Syncfusion.Calculate
             return address;
         }
         /// <summary>
-        /// walk through text looking for <paramref name="LEFTBRACKET"/> then <paramref name="LEFTBRACKET"/>
+        /// walk through text looking for the (char)146 block marker, skipping the arguments
+        /// between LEFTBRACKET and RIGHTBRACKET
         /// </summary>
         /// <param name="text">Text to be parsed</param>
-        /// <returns>the index of the first non quoted, non bracketed <paramref name="LEFTBRACKET"/> symbol</returns>
+        /// <returns>the index of the first non quoted, non bracketed block marker</returns>
         private int FindNonQB(string text)
         {
-            // -1 is returned when the text has no LEFTBRACKET or no position qualifies.
+            // -1 is returned when the text has no block marker or no position qualifies.
             int pos = -1;
-            if (text.IndexOf(this.LEFTBRACKET) > -1)
+            if (text.IndexOf((char)146) > -1)
             {
                 int level = 0;
                 for (int i = 0; i < text.Length; i++)
@@ -454,7 +456,7 @@ namespace Syncfusion.Calculate
                         level--;
                     else if (text[i] == this.LEFTBRACKET)
                         level++;
-                    else if (text[i] == this.LEFTBRACKET && level == 0) // need to skip any text in params to a function 
+                    else if (text[i] == (char)146 && level == 0) // need to skip any text in params to a function 
                     {
                         pos = i;
                         break;

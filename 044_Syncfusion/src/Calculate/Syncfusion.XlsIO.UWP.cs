@@ -863,7 +863,7 @@ namespace Syncfusion.Calculate
                 }
                 text = this.CheckForNamedRange(text);
             }
-            GridSheetFamilyItem family = this.GetSheetFamilyItem(this.grid);
+            GridSheetFamilyItem family = GetSheetFamilyItem(this.grid);
             if (this.SupportsSheetRanges)
             {
                 // Sheet ranges (Sheet1:Sheet3!A1) are expanded first, while the names are still
