@@ -112,7 +112,7 @@ namespace Syncfusion.Calculate
         /// comparison token: 'e' =, 'l' &lt;, 'g' &gt;, 'k' &lt;=, 'j' &gt;=, 'o' &lt;&gt;) and the
         /// value to compare with, without quotes.
         /// </summary>
-        private string findCriteria(string criteria, ref char op)
+        internal string findCriteria(string criteria, ref char op)
         {
             string s = criteria.Replace(TIC, string.Empty);
             op = 'e';
@@ -157,7 +157,7 @@ namespace Syncfusion.Calculate
         /// <param name="criteria">The value to compare with, upper case.</param>
         /// <param name="isNumber">Whether the criterion is a number.</param>
         /// <param name="valueNumber">The criterion as a number.</param>
-        private bool CheckForCriteriaMatch(string value, char op, string criteria, bool isNumber, double valueNumber)
+        internal bool CheckForCriteriaMatch(string value, char op, string criteria, bool isNumber, double valueNumber)
         {
             value = value.Replace(TIC, string.Empty);
             double d;
@@ -315,6 +315,17 @@ namespace Syncfusion.Calculate
                     string text = parseArg.Replace(TIC, string.Empty);
                     if (IsCellReference(arg) && (parseArg.StartsWith(TIC) || bool.TryParse(text, out boolValue)))
                         continue;
+                    // An array result, such as "5;6;6" from a function of an array formula, adds
+                    // each of its numbers.
+                    if (parseArg.StartsWith(TIC) && text.Contains(";"))
+                    {
+                        foreach (string item in text.Split(';'))
+                        {
+                            if (double.TryParse(item, NumberStyles.Any, null, out d))
+                                sum += d;
+                        }
+                        continue;
+                    }
                     if (bool.TryParse(text, out boolValue))
                         sum += boolValue ? 1 : 0;
                     else if (double.TryParse(text, NumberStyles.Any, null, out d))
