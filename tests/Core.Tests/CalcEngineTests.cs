@@ -1,0 +1,306 @@
+using System;
+using Syncfusion.Calculate;
+using Xunit;
+
+// The engine keeps its sheet families in static state, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Core.Tests
+{
+    public class CalcEngineTests
+    {
+        private static CalcEngine NewEngine(TestSheet sheet)
+        {
+            CalcEngine engine = new CalcEngine(sheet);
+            engine.ExcelLikeComputations = true;
+            engine.UseNoAmpersandQuotes = true;
+            return engine;
+        }
+
+        private static TestSheet NumbersSheet()
+        {
+            TestSheet sheet = new TestSheet();
+            sheet.Set("A1", "10");
+            sheet.Set("A2", "20");
+            sheet.Set("A3", "30");
+            sheet.Set("B1", "apple");
+            sheet.Set("B2", "banana");
+            sheet.Set("B3", "cherry");
+            return sheet;
+        }
+
+        // Jobs.
+
+        [Fact]
+        public void FormulaEnteredInACellIsComputedAndItsValueWrittenBack()
+        {
+            TestSheet sheet = new TestSheet();
+            using (NewEngine(sheet))
+            {
+                sheet.Set("A1", "4");
+                sheet.Set("A2", "6");
+                sheet.Set("B1", "=A1+A2*2");
+
+                Assert.Equal("16", sheet.Get("B1"));
+            }
+        }
+
+        [Fact]
+        public void ChangingACellRecomputesTheChainOfFormulasThatUseIt()
+        {
+            TestSheet sheet = new TestSheet();
+            using (NewEngine(sheet))
+            {
+                sheet.Set("A1", "1");
+                sheet.Set("B1", "=A1*2");
+                sheet.Set("C1", "=B1+1");
+
+                sheet.Set("A1", "5");
+
+                Assert.Equal("10", sheet.Get("B1"));
+                Assert.Equal("11", sheet.Get("C1"));
+            }
+        }
+
+        [Fact]
+        public void ParseAndComputeFormulaComputesOverTheCellsWithoutACurrentCell()
+        {
+            TestSheet sheet = NumbersSheet();
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                Assert.Equal("60", engine.ParseAndComputeFormula("=SUM(A1:A3)"));
+
+                // A formula computed outside any cell records no dependency, so later edits
+                // recompute nothing and raise nothing.
+                sheet.Set("A1", "11");
+                Assert.Equal("61", engine.ParseAndComputeFormula("=SUM(A1:A3)"));
+            }
+        }
+
+        [Fact]
+        public void PullUpdatedValueComputesACellWhoseRefreshWasSuspended()
+        {
+            TestSheet sheet = new TestSheet();
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                sheet.Set("A1", "2");
+                sheet.Set("B1", "=A1*10");
+                engine.CalculatingSuspended = true;
+                sheet.Set("A1", "3");
+                Assert.Equal("20", sheet.Get("B1"));
+
+                Assert.Equal("30", engine.PullUpdatedValue("B1"));
+                Assert.Equal("30", sheet.Get("B1"));
+            }
+        }
+
+        [Fact]
+        public void FormulasReadOtherSheetsOfTheirFamilyAndFollowTheirChanges()
+        {
+            TestSheet first = new TestSheet();
+            TestSheet second = new TestSheet();
+            try
+            {
+                int family = CalcEngine.CreateSheetFamilyID();
+                CalcEngine engine1 = NewEngine(first);
+                CalcEngine engine2 = NewEngine(second);
+                foreach (CalcEngine engine in new[] { engine1, engine2 })
+                {
+                    engine.RegisterGridAsSheet("Sheet1", first, family);
+                    engine.RegisterGridAsSheet("Sheet2", second, family);
+                }
+                second.Set("A1", "5");
+                second.Set("A2", "7");
+                first.Set("A1", "=Sheet2!A1*2");
+                first.Set("B1", "=SUM(Sheet2!A1:A2)");
+                Assert.Equal("10", first.Get("A1"));
+                Assert.Equal("12", first.Get("B1"));
+
+                second.Set("A1", "50");
+
+                Assert.Equal("100", first.Get("A1"));
+                Assert.Equal("57", first.Get("B1"));
+            }
+            finally
+            {
+                CalcEngine.ResetSheetFamilyID();
+            }
+        }
+
+        // Rules of the parser.
+
+        [Theory]
+        [InlineData("=2+3*4", "14")]
+        [InlineData("=(2+3)*4", "20")]
+        [InlineData("=2*3^2", "18")]
+        [InlineData("=10-4-3", "3")]
+        [InlineData("=8/4/2", "1")]
+        [InlineData("=2+-3", "-1")]
+        [InlineData("=-(2+3)", "-5")]
+        [InlineData("=50%*4", "2")]
+        [InlineData("=1.5E+2", "150")]
+        [InlineData("=2*1E-2", "0.02")]
+        [InlineData("=\"a\"&1+1", "a2")]
+        [InlineData("=1+2=3", "TRUE")]
+        [InlineData("=((2+3)*(4-1))^2", "225")]
+        public void OperatorsFollowTheirPrecedence(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Theory]
+        [InlineData("=A1<A2", "TRUE")]
+        [InlineData("=A1>=A2", "FALSE")]
+        [InlineData("=A1<>10", "FALSE")]
+        [InlineData("=B1=\"APPLE\"", "TRUE")]
+        [InlineData("=B2>B1", "TRUE")]
+        [InlineData("=IF(A3>A1,\"more\",\"less\")", "more")]
+        public void ComparisonsCompareNumbersByValueAndTextIgnoringCase(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        // Error paths.
+
+        [Fact]
+        public void AWrongArgumentCountGivesTheEngineMessageOrThrowsItWhenAsked()
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal("wrong number of arguments", engine.ParseAndComputeFormula("=LEFT(B1,1,2)"));
+                Assert.Equal("wrong number of arguments", engine.ParseAndComputeFormula("=SUM()"));
+
+                engine.RethrowLibraryComputationExceptions = true;
+                ArgumentException e = Assert.Throws<ArgumentException>(() => engine.ParseAndComputeFormula("=LEFT(B1,1,2)"));
+                Assert.Equal("wrong number of arguments", e.Message);
+            }
+        }
+
+        [Fact]
+        public void ErrorValuesComeFromBadOperationsAndPassThroughWhatUsesThem()
+        {
+            TestSheet sheet = NumbersSheet();
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                Assert.Equal("#NAME?", engine.ParseAndComputeFormula("=NOSUCH(A1)"));
+                Assert.Equal("#DIV/0!", engine.ParseAndComputeFormula("=A1/(A2-20)"));
+                Assert.Equal("#N/A", engine.ParseAndComputeFormula("=VLOOKUP(99,A1:B3,2,FALSE)"));
+                Assert.Equal("#VALUE!", engine.ParseAndComputeFormula("=SUM(A1,\"x\")"));
+                Assert.Equal("x", engine.ParseAndComputeFormula("=IFERROR(1/0,\"x\")"));
+
+                sheet.Set("C1", "=1/0");
+                sheet.Set("C2", "=SUM(A1,C1)");
+                Assert.Equal("#DIV/0!", sheet.Get("C2"));
+            }
+        }
+
+        [Fact]
+        public void MismatchedParenthesesThrowAndAreWrittenAsTheMessageInACell()
+        {
+            TestSheet sheet = new TestSheet();
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                ArgumentException e = Assert.Throws<ArgumentException>(() => engine.ParseAndComputeFormula("=(1+2"));
+                Assert.Equal("mismatched parentheses", e.Message);
+
+                sheet.Set("A1", "=(1+2");
+                Assert.Equal("mismatched parentheses", sheet.Get("A1"));
+            }
+        }
+
+        [Fact]
+        public void WithoutSpreadsheetRulesDivisionByZeroGivesInfinity()
+        {
+            using (CalcEngine engine = new CalcEngine(new TestSheet()))
+            {
+                Assert.Equal(double.PositiveInfinity.ToString(), engine.ParseAndComputeFormula("=1/0"));
+            }
+        }
+
+        // Rules of the library functions the core supplies.
+
+        [Fact]
+        public void SumAndCountReadNumbersOfRangesButMoreKindsOfDirectArguments()
+        {
+            TestSheet sheet = new TestSheet();
+            sheet.Set("A1", "1");
+            sheet.Set("A2", "x");
+            sheet.Set("A3", "TRUE");
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                Assert.Equal("1", engine.ParseAndComputeFormula("=SUM(A1:A4)"));
+                Assert.Equal("4", engine.ParseAndComputeFormula("=SUM(A1:A4,TRUE,\"2\")"));
+                Assert.Equal("1", engine.ParseAndComputeFormula("=COUNT(A1:A4)"));
+                Assert.Equal("2", engine.ParseAndComputeFormula("=COUNT(1,\"2\",\"x\")"));
+                Assert.Equal("3", engine.ParseAndComputeFormula("=COUNTA(A1:A4)"));
+            }
+        }
+
+        [Theory]
+        [InlineData("=COUNTIF(A1:A3,\">15\")", "2")]
+        [InlineData("=COUNTIF(A1:A3,\"<>20\")", "2")]
+        [InlineData("=COUNTIF(B1:B3,\"b*\")", "1")]
+        [InlineData("=COUNTIF(B1:B3,\"APPLE\")", "1")]
+        [InlineData("=MINIFS(A1:A3,A1:A3,\">15\")", "20")]
+        [InlineData("=MAXIFS(A1:A3,B1:B3,\"<>cherry\",A1:A3,\"<=20\")", "20")]
+        public void CriteriaCompareNumbersTextAndWildcards(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Fact]
+        public void SerialDatesCountThe1900LeapDayAndCarryMonthsOver()
+        {
+            using (CalcEngine engine = new CalcEngine(new TestSheet()))
+            {
+                Assert.Equal("45306", engine.ParseAndComputeFormula("=DATE(2024,1,15)"));
+                Assert.Equal("61", engine.ParseAndComputeFormula("=DATE(1900,3,1)"));
+                Assert.Equal("45658", engine.ParseAndComputeFormula("=DATE(2024,13,1)"));
+                Assert.Equal("0.75", engine.ParseAndComputeFormula("=TIMEVALUE(\"6:00 PM\")"));
+            }
+        }
+
+        [Theory]
+        [InlineData("=WORKDAY.INTL(45296,1)", "45299")]
+        [InlineData("=WORKDAY.INTL(45296,1,7)", "45298")]
+        [InlineData("=WORKDAY.INTL(45296,1,\"0000011\")", "45299")]
+        [InlineData("=WORKDAY.INTL(45296,1,1,45299)", "45300")]
+        [InlineData("=WORKDAY.INTL(45299,-1)", "45296")]
+        public void WorkdayIntlSkipsTheWeekendItIsGivenAndHolidays(string formula, string expected)
+        {
+            // Serial 45296 is Friday 5 January 2024.
+            using (CalcEngine engine = new CalcEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Fact]
+        public void ArrayFormulasComputeFunctionsCellByCell()
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal("11", engine.ParseAndComputeFormula("{=SUM(LEN(B1:B2))}"));
+                Assert.Equal("1;2;3", engine.ParseAndComputeFormula("{=ROW(A1:A3)}"));
+            }
+        }
+
+        [Fact]
+        public void InfoDirectoryIsTheProgramFolderOutsideUwp()
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(AppContext.BaseDirectory, engine.ParseAndComputeFormula("=INFO(\"directory\")"));
+            }
+        }
+    }
+}
