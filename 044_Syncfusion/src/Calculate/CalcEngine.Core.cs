@@ -475,15 +475,6 @@ namespace Syncfusion.Calculate
         public bool SupportLogicalOperators { get; set; }
 
         /// <summary>
-        /// Gets or sets whether a formula that is only a range is read as a range operand.
-        /// </summary>
-        public bool SupportRangeOperands
-        {
-            get { return supportRangeOperands; }
-            set { supportRangeOperands = value; }
-        }
-
-        /// <summary>
         /// Gets or sets whether ranges over several sheets ("Sheet1:Sheet3!A1") are supported.
         /// </summary>
         public bool SupportsSheetRanges { get; set; } = true;
@@ -555,71 +546,10 @@ namespace Syncfusion.Calculate
         public bool UseFormulaValues { get; set; }
 
         /// <summary>
-        /// Gets or sets whether a circular reference throws.
-        /// </summary>
-        public bool ThrowCircularException
-        {
-            get { return throwCircularException; }
-            set { throwCircularException = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets the number of passes for circular references (0: no iteration).
-        /// </summary>
-        public int IterationMaxCount
-        {
-            get { return iterationMaxCount; }
-            set
-            {
-                iterationMaxCount = value;
-                if (value > 0)
-                    throwCircularException = true;
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets the change below which iteration stops.
-        /// </summary>
-        public double IterationMaxTolerance
-        {
-            get { return iterationMaxTolerance; }
-            set { iterationMaxTolerance = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets how deeply formulas may nest.
-        /// </summary>
-        public int MaximumRecursiveCalls
-        {
-            get { return maximumRecursiveCalls; }
-            set { maximumRecursiveCalls = value; }
-        }
-
-        /// <summary>
         /// Gets the initial size of the evaluation stack, and the nesting depth from which values
         /// already computed are used.
         /// </summary>
         public int MaxStackDepth { get; set; } = 50;
-
-        /// <summary>
-        /// Gets or sets the number of rows a whole-column reference covers when the data object
-        /// cannot tell (at most 0 uses 50).
-        /// </summary>
-        public int RowMaxCount
-        {
-            get { return rowMaxCount; }
-            set { rowMaxCount = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets the number of columns a whole-row reference covers when the data object
-        /// cannot tell (at most 0 uses 16384).
-        /// </summary>
-        public int ColumnMaxCount
-        {
-            get { return columnMaxCount; }
-            set { columnMaxCount = value; }
-        }
 
         /// <summary>
         /// Gets the parser of array formulas.
@@ -658,23 +588,6 @@ namespace Syncfusion.Calculate
                 GridSheetFamilyItem item = GetSheetFamilyItem(grid);
                 return item != null && item.isSheeted;
             }
-        }
-
-        /// <summary>
-        /// Gets the data object the engine computes on.
-        /// </summary>
-        public ICalcData Grid
-        {
-            get { return grid; }
-        }
-
-        /// <summary>
-        /// Gets or sets the cell being computed ("A1", or "!n!A1" in a sheet family).
-        /// </summary>
-        public string Cell
-        {
-            get { return cell; }
-            set { cell = value; }
         }
 
         /// <summary>
