@@ -1,0 +1,14 @@
+namespace Syncfusion.SyvaBex.XForms {
+	/// <summary>
+	/// Enum SunburstLabelRotationMode is used to define sunburst label rotation mode.
+	/// </summary>
+	public enum SunburstLabelRotationMode
+	{
+		/// <summary>
+		/// Angle and Normal are the two rotation choices for labels.
+		/// </summary>
+		Angle,
+		Normal
+	}
+	
+}
