@@ -5,5 +5,14 @@ namespace Com.Syncfusion.Treemap
     /// </summary>
     public class ColorMapping
     {
+        /// <summary>
+        /// The tree map the mapping colors.
+        /// </summary>
+        internal ObviTro TreeMap;
+
+        internal void Dispose()
+        {
+            TreeMap = null;
+        }
     }
 }

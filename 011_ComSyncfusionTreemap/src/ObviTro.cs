@@ -8,7 +8,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Text;
-using Android.Text.Method;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -18,7 +17,6 @@ using Android.Animation;
 using System.Text.RegularExpressions;
 using Syncfusion.Licensing;
 using Android.Content.Res;
-using Android.Text.Style;
 using Org.Json;
 
 namespace Com.Syncfusion.Treemap

@@ -17,7 +17,6 @@ using Math = System.Math;
 using Object = Java.Lang.Object;
 
 using RectangleF = Android.Graphics.RectF;
-using Android.Text.Style;
 
 namespace Com.Syncfusion.Treemap
 {

@@ -1,0 +1,458 @@
+// Stand-in for Android.OS, Android.App, Android.Animation, Android.Views.Animations, Android.Text,
+// Android.Graphics.Drawables and Org.Json (platform APIs the parts call): a host API, not rebuilt. The main
+// looper runs what is posted to it at once, animators jump to their end values, dialogs only keep what they show.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics;
+
+namespace Android.OS
+{
+    public class Looper : Java.Lang.Object
+    {
+        public static Looper MainLooper { get; } = new Looper();
+
+        public static Looper MyLooper() => MainLooper;
+    }
+
+    /// <summary>Runs what is posted to it: the host has one thread, so at once.</summary>
+    public class Handler : Java.Lang.Object
+    {
+        public Handler()
+        {
+        }
+
+        public Handler(Looper looper)
+        {
+        }
+
+        public bool Post(Action action)
+        {
+            action();
+            return true;
+        }
+
+        public bool Post(Java.Lang.IRunnable runnable)
+        {
+            runnable.Run();
+            return true;
+        }
+
+        public bool PostDelayed(Action action, long delayMillis) => Post(action);
+
+        public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => Post(runnable);
+
+        public void RemoveCallbacks(Java.Lang.IRunnable runnable)
+        {
+        }
+    }
+
+    public enum BuildVersionCodes
+    {
+        Kitkat = 19,
+        Lollipop = 21,
+        M = 23,
+        N = 24
+    }
+
+    public static class Build
+    {
+        public static class VERSION
+        {
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.N;
+            public static int Sdk => (int)BuildVersionCodes.N;
+        }
+    }
+
+    public class Bundle : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.App
+{
+    /// <summary>A dialog: the host has no screen, so it keeps its title and message, and the dialogs shown.</summary>
+    public class AlertDialog : Java.Lang.Object
+    {
+        /// <summary>The dialogs shown so far, latest last.</summary>
+        public static IList<AlertDialog> Shown { get; } = new List<AlertDialog>();
+
+        AlertDialog(Context context)
+        {
+        }
+
+        public string Title { get; private set; }
+        public string Message { get; private set; }
+        public bool IsShowing { get; private set; }
+
+        public void SetTitle(string title) => Title = title;
+        public void SetMessage(string message) => Message = message;
+
+        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler)
+        {
+        }
+
+        public void Show()
+        {
+            IsShowing = true;
+            Shown.Add(this);
+        }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly Context context;
+
+            public Builder(Context context)
+            {
+                this.context = context;
+            }
+
+            public AlertDialog Create() => new AlertDialog(context);
+        }
+    }
+
+    public class DialogClickEventArgs : EventArgs
+    {
+    }
+
+    public class Activity : Context
+    {
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public abstract class Drawable : Java.Lang.Object
+    {
+        public Rect Bounds { get; private set; } = new Rect();
+
+        public virtual int Alpha { get; set; } = 255;
+
+        public void SetBounds(int left, int top, int right, int bottom)
+        {
+            Bounds = new Rect(left, top, right, bottom);
+            OnBoundsChange(Bounds);
+        }
+
+        protected virtual void OnBoundsChange(Rect bounds)
+        {
+        }
+
+        public abstract void Draw(Canvas canvas);
+
+        public abstract void SetAlpha(int alpha);
+
+        public abstract void SetColorFilter(ColorFilter colorFilter);
+
+        public abstract int Opacity { get; }
+
+        public void InvalidateSelf()
+        {
+        }
+    }
+
+    public class ColorDrawable : Drawable
+    {
+        public ColorDrawable(Color color)
+        {
+            Color = color;
+        }
+
+        public Color Color { get; set; }
+
+        public override int Opacity => -3;
+
+        public override void Draw(Canvas canvas)
+        {
+        }
+
+        public override void SetAlpha(int alpha) => Alpha = alpha;
+
+        public override void SetColorFilter(ColorFilter colorFilter)
+        {
+        }
+    }
+
+    /// <summary>A shape with a fill color, a stroke and corners.</summary>
+    public class GradientDrawable : Drawable
+    {
+        public enum Orientation
+        {
+            TopBottom,
+            BottomTop,
+            LeftRight,
+            RightLeft
+        }
+
+        public GradientDrawable()
+        {
+        }
+
+        public GradientDrawable(Orientation orientation, int[] colors)
+        {
+            Colors = colors;
+        }
+
+        public int[] Colors { get; private set; }
+        public Color FillColor { get; private set; }
+        public int StrokeWidth { get; private set; }
+        public Color StrokeColor { get; private set; }
+        public float CornerRadius { get; private set; }
+
+        public override int Opacity => -3;
+
+        public void SetColor(Color color) => FillColor = color;
+
+        public void SetColor(int argb) => FillColor = new Color(argb);
+
+        public void SetStroke(int width, Color color)
+        {
+            StrokeWidth = width;
+            StrokeColor = color;
+        }
+
+        public void SetCornerRadius(float radius) => CornerRadius = radius;
+
+        public void SetShape(ShapeType shape)
+        {
+        }
+
+        public override void Draw(Canvas canvas)
+        {
+        }
+
+        public override void SetAlpha(int alpha) => Alpha = alpha;
+
+        public override void SetColorFilter(ColorFilter colorFilter)
+        {
+        }
+    }
+
+    public enum ShapeType
+    {
+        Rectangle,
+        Oval
+    }
+}
+
+namespace Android.Animation
+{
+    public abstract class Animator : Java.Lang.Object
+    {
+        public event EventHandler AnimationStart;
+        public event EventHandler AnimationEnd;
+
+        public virtual void Start()
+        {
+            AnimationStart?.Invoke(this, EventArgs.Empty);
+            Run();
+            AnimationEnd?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal abstract void Run();
+
+        public virtual Animator SetDuration(long duration) => this;
+
+        public void Cancel()
+        {
+        }
+
+        public bool IsRunning => false;
+    }
+
+    /// <summary>Animates a value; the host has no frames, so the end value is reported at once.</summary>
+    public class ValueAnimator : Animator
+    {
+        object[] values;
+
+        public event EventHandler<AnimatorUpdateEventArgs> Update;
+
+        public object AnimatedValue { get; private set; }
+
+        public static ValueAnimator OfFloat(params float[] values) => new ValueAnimator { values = Array.ConvertAll(values, v => (object)v) };
+
+        public static ValueAnimator OfInt(params int[] values) => new ValueAnimator { values = Array.ConvertAll(values, v => (object)v) };
+
+        public void SetInterpolator(Android.Views.Animations.IInterpolator value)
+        {
+        }
+
+        internal override void Run()
+        {
+            AnimatedValue = values[values.Length - 1];
+            Update?.Invoke(this, new AnimatorUpdateEventArgs(this));
+        }
+
+        public class AnimatorUpdateEventArgs : EventArgs
+        {
+            public AnimatorUpdateEventArgs(ValueAnimator animation)
+            {
+                Animation = animation;
+            }
+
+            public ValueAnimator Animation { get; }
+        }
+    }
+
+    /// <summary>Animates a named property of an object: the end value is set through the property at once.</summary>
+    public class ObjectAnimator : ValueAnimator
+    {
+        object target;
+        string propertyName;
+
+        public static ObjectAnimator OfFloat(Java.Lang.Object target, string propertyName, params float[] values)
+        {
+            var animator = new ObjectAnimator { target = target, propertyName = propertyName };
+            animator.SetValues(values[values.Length - 1]);
+            return animator;
+        }
+
+        public static ObjectAnimator OfInt(Java.Lang.Object target, string propertyName, params int[] values)
+        {
+            var animator = new ObjectAnimator { target = target, propertyName = propertyName };
+            animator.SetValues(values[values.Length - 1]);
+            return animator;
+        }
+
+        object end;
+
+        void SetValues(object value) => end = value;
+
+        internal override void Run()
+        {
+            var name = char.ToUpperInvariant(propertyName[0]) + propertyName.Substring(1);
+            var property = target.GetType().GetProperty(name);
+            if (property != null && property.CanWrite)
+            {
+                property.SetValue(target, Convert.ChangeType(end, property.PropertyType));
+            }
+        }
+    }
+
+    public class AnimatorSet : Animator
+    {
+        readonly List<Animator> animators = new List<Animator>();
+
+        public void PlayTogether(params Animator[] items) => animators.AddRange(items);
+
+        public void PlaySequentially(params Animator[] items) => animators.AddRange(items);
+
+        internal override void Run()
+        {
+            foreach (var animator in animators)
+            {
+                animator.Start();
+            }
+        }
+    }
+}
+
+namespace Android.Views.Animations
+{
+    public interface IInterpolator
+    {
+    }
+
+    public class DecelerateInterpolator : Java.Lang.Object, IInterpolator
+    {
+        public DecelerateInterpolator()
+        {
+        }
+
+        public DecelerateInterpolator(float factor)
+        {
+        }
+    }
+
+    public class LinearInterpolator : Java.Lang.Object, IInterpolator
+    {
+    }
+
+    public class Animation : Java.Lang.Object
+    {
+        public long Duration { get; set; }
+    }
+
+    public static class AnimationUtils
+    {
+        public static Animation LoadAnimation(Context context, int id) => new Animation();
+    }
+}
+
+namespace Android.Text
+{
+    public static class TextUtils
+    {
+        public enum TruncateAt
+        {
+            End,
+            Middle,
+            Start
+        }
+    }
+}
+
+namespace Org.Json
+{
+    public class JSONException : Exception
+    {
+        public JSONException(string message)
+            : base(message)
+        {
+        }
+    }
+
+    /// <summary>A JSON object: named values.</summary>
+    public class JSONObject : Java.Lang.Object
+    {
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public JSONObject Put(string name, object value)
+        {
+            values[name] = value;
+            return this;
+        }
+
+        public object Get(string name)
+        {
+            object value;
+            if (name == null || !values.TryGetValue(name, out value))
+            {
+                throw new JSONException("No value for " + name);
+            }
+
+            return value;
+        }
+
+        public string GetString(string name) => Get(name).ToString();
+
+        public bool Has(string name) => name != null && values.ContainsKey(name);
+    }
+
+    /// <summary>A JSON array: values in order.</summary>
+    public class JSONArray : Java.Lang.Object
+    {
+        readonly List<object> values = new List<object>();
+
+        public JSONArray Put(object value)
+        {
+            values.Add(value);
+            return this;
+        }
+
+        public int Length() => values.Count;
+
+        public object Get(int index) => values[index];
+
+        public JSONObject GetJSONObject(int index)
+        {
+            var value = values[index] as JSONObject;
+            if (value == null)
+            {
+                throw new JSONException("Value at " + index + " is not a JSONObject");
+            }
+
+            return value;
+        }
+    }
+}
