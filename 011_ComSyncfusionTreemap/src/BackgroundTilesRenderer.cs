@@ -38,7 +38,7 @@ namespace Com.Syncfusion.Treemap
 			var density = ObviTro.DENSITY;
 			var iconWidth = (float)(settings.IconSize.Width * density);
 			var iconHeight = (float)(settings.IconSize.Height * density);
-			paint.TextSize = settings.LabelStyle.TextSize * density;
+			paint.TextSize = (float)(settings.LabelStyle.TextSize * density);
 			var gap = 5 * density;
 			var horizontal = settings.LegendPosition == LegendPosition.Top || settings.LegendPosition == LegendPosition.Bottom;
 			float x = (float)legendSize.X + gap, y = (float)legendSize.Y + gap, width = 0, height = 0;
@@ -94,7 +94,7 @@ namespace Com.Syncfusion.Treemap
 					{
 						paint.SetStyle(Paint.Style.Fill);
 						paint.Color = new Color(header.HeaderStyle.TextColor);
-						paint.TextSize = header.HeaderStyle.TextSize * ObviTro.headerDensity;
+						paint.TextSize = (float)(header.HeaderStyle.TextSize * ObviTro.headerDensity);
 						canvas.DrawText(header.Header, rect.Left + (float)header.HeaderStyle.Margin.Left, rect.Top + (float)header.Headerheight / 2 + paint.TextSize / 3, paint);
 					}
 				}
@@ -112,7 +112,7 @@ namespace Com.Syncfusion.Treemap
 					else
 						canvas.DrawRect(legend.IconBounds, paint);
 					paint.Color = new Color(settings.LabelStyle.TextColor);
-					paint.TextSize = settings.LabelStyle.TextSize * ObviTro.DENSITY;
+					paint.TextSize = (float)(settings.LabelStyle.TextSize * ObviTro.DENSITY);
 					canvas.DrawText(legend.Label, legend.LabelX, legend.LabelY, paint);
 				}
 			}

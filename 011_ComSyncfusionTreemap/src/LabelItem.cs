@@ -6,6 +6,6 @@ namespace Com.Syncfusion.Treemap
 	internal class LabelItem
 	{
 		internal string Label;
-		internal double TopPosition;
+		internal float TopPosition;
 	}
 }

@@ -31,7 +31,7 @@ namespace Com.Syncfusion.Treemap
 				return;
 			var style = TreeMapParent.LeafItemSettings.LabelStyle;
 			paint.Color = new Color(style.TextColor);
-			paint.TextSize = style.TextSize * ObviTro.DENSITY;
+			paint.TextSize = (float)(style.TextSize * ObviTro.DENSITY);
 			if (style.TextStyle != null)
 				paint.SetTypeface(style.TextStyle);
 			foreach (var label in TreeMapParent.Labels)
@@ -39,7 +39,7 @@ namespace Com.Syncfusion.Treemap
 				if (label.LabelList.Count > 0)
 				{
 					foreach (var line in label.LabelList)
-						canvas.DrawText(line.Label, (float)label.LeftPosition, (float)line.TopPosition, paint);
+						canvas.DrawText(line.Label, (float)label.LeftPosition, line.TopPosition, paint);
 				}
 				else if (!string.IsNullOrEmpty(label.LabelString))
 				{

@@ -140,6 +140,17 @@ namespace Android.Util
         }
     }
 
+    /// <summary>A named property of an object, set by animators.</summary>
+    public class Property : Java.Lang.Object
+    {
+        public Property(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+    }
+
     public static class Log
     {
         public static int Debug(string tag, string msg) => 0;

@@ -112,7 +112,7 @@ namespace Android.Graphics
         }
     }
 
-    public class Rect
+    public class Rect : Java.Lang.Object
     {
         public int Left;
         public int Top;
@@ -142,9 +142,14 @@ namespace Android.Graphics
         public int CenterY() => (Top + Bottom) / 2;
 
         public bool Contains(int x, int y) => Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom;
+
+        public bool Contains(Rect r) => Left < Right && Top < Bottom && Left <= r.Left && Top <= r.Top && Right >= r.Right && Bottom >= r.Bottom;
+
+        public float ExactCenterX() => (Left + Right) * 0.5f;
+        public float ExactCenterY() => (Top + Bottom) * 0.5f;
     }
 
-    public class RectF
+    public class RectF : Java.Lang.Object
     {
         public float Left;
         public float Top;
@@ -179,6 +184,8 @@ namespace Android.Graphics
         public float CenterY() => (Top + Bottom) / 2;
 
         public bool Contains(float x, float y) => Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom;
+
+        public bool Contains(RectF r) => Left < Right && Top < Bottom && Left <= r.Left && Top <= r.Top && Right >= r.Right && Bottom >= r.Bottom;
 
         public bool Intersects(float left, float top, float right, float bottom) => Left < right && left < Right && Top < bottom && top < Bottom;
     }
@@ -321,6 +328,19 @@ namespace Android.Graphics
 
         public void MoveTo(float x, float y) => points.Add(new PointF(x, y));
         public void LineTo(float x, float y) => points.Add(new PointF(x, y));
+        public void RLineTo(float dx, float dy)
+        {
+            var last = points.Count > 0 ? points[points.Count - 1] : new PointF();
+            points.Add(new PointF(last.X + dx, last.Y + dy));
+        }
+
+        public void RQuadTo(float dx1, float dy1, float dx2, float dy2)
+        {
+            var last = points.Count > 0 ? points[points.Count - 1] : new PointF();
+            points.Add(new PointF(last.X + dx1, last.Y + dy1));
+            points.Add(new PointF(last.X + dx2, last.Y + dy2));
+        }
+
         public void Close()
         {
         }

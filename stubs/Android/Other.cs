@@ -241,6 +241,11 @@ namespace Android.Animation
     {
         public event EventHandler AnimationStart;
         public event EventHandler AnimationEnd;
+        public event EventHandler AnimationCancel;
+
+        public void SetInterpolator(Android.Views.Animations.IInterpolator value)
+        {
+        }
 
         public virtual void Start()
         {
@@ -253,9 +258,7 @@ namespace Android.Animation
 
         public virtual Animator SetDuration(long duration) => this;
 
-        public void Cancel()
-        {
-        }
+        public void Cancel() => AnimationCancel?.Invoke(this, EventArgs.Empty);
 
         public bool IsRunning => false;
     }
@@ -272,10 +275,6 @@ namespace Android.Animation
         public static ValueAnimator OfFloat(params float[] values) => new ValueAnimator { values = Array.ConvertAll(values, v => (object)v) };
 
         public static ValueAnimator OfInt(params int[] values) => new ValueAnimator { values = Array.ConvertAll(values, v => (object)v) };
-
-        public void SetInterpolator(Android.Views.Animations.IInterpolator value)
-        {
-        }
 
         internal override void Run()
         {
@@ -299,6 +298,8 @@ namespace Android.Animation
     {
         object target;
         string propertyName;
+
+        public static ObjectAnimator OfFloat(Java.Lang.Object target, Android.Util.Property property, params float[] values) => OfFloat(target, property.Name, values);
 
         public static ObjectAnimator OfFloat(Java.Lang.Object target, string propertyName, params float[] values)
         {
@@ -326,6 +327,11 @@ namespace Android.Animation
             {
                 property.SetValue(target, Convert.ChangeType(end, property.PropertyType));
             }
+            else
+            {
+                var setter = target.GetType().GetMethod("Set" + name, new[] { end.GetType() });
+                setter?.Invoke(target, new[] { end });
+            }
         }
     }
 
@@ -334,6 +340,28 @@ namespace Android.Animation
         readonly List<Animator> animators = new List<Animator>();
 
         public void PlayTogether(params Animator[] items) => animators.AddRange(items);
+
+        public Builder Play(Animator anim)
+        {
+            animators.Add(anim);
+            return new Builder(this);
+        }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly AnimatorSet set;
+
+            internal Builder(AnimatorSet set)
+            {
+                this.set = set;
+            }
+
+            public Builder With(Animator anim)
+            {
+                set.animators.Add(anim);
+                return this;
+            }
+        }
 
         public void PlaySequentially(params Animator[] items) => animators.AddRange(items);
 
@@ -412,6 +440,8 @@ namespace Org.Json
             values[name] = value;
             return this;
         }
+
+        public double GetDouble(string name) => System.Convert.ToDouble(Get(name), System.Globalization.CultureInfo.InvariantCulture);
 
         public object Get(string name)
         {

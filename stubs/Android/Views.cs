@@ -153,17 +153,15 @@ namespace Android.Views
         public void SetX(float x) => TranslationX = x - Left;
         public void SetY(float y) => TranslationY = y - Top;
 
-        public float X
-        {
-            get => GetX();
-            set => SetX(value);
-        }
+        public float PivotX { get; set; }
+        public float PivotY { get; set; }
+        public Android.Views.Animations.Animation Animation { get; private set; }
 
-        public float Y
-        {
-            get => GetY();
-            set => SetY(value);
-        }
+        /// <summary>The animatable properties of a view, by the name an animator sets.</summary>
+        public static readonly Android.Util.Property X = new Android.Util.Property("x");
+        public static readonly Android.Util.Property Y = new Android.Util.Property("y");
+        public static readonly Android.Util.Property ScaleXs = new Android.Util.Property("scaleX");
+        public static readonly Android.Util.Property ScaleYs = new Android.Util.Property("scaleY");
 
         public Drawable Background
         {
@@ -326,7 +324,11 @@ namespace Android.Views
         {
         }
 
-        public void StartAnimation(Android.Views.Animations.Animation animation)
+        public void StartAnimation(Android.Views.Animations.Animation animation) => Animation = animation;
+
+        public bool RemoveCallbacks(Java.Lang.IRunnable action) => true;
+
+        public void SetBackgroundResource(int resid)
         {
         }
 
@@ -468,6 +470,8 @@ namespace Android.Views
         }
 
         public void RemoveViewAt(int index) => RemoveView(children[index]);
+
+        public void RemoveAllViewsInLayout() => RemoveAllViews();
 
         public void RemoveAllViews()
         {

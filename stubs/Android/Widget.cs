@@ -25,6 +25,11 @@ namespace Android.Widget
         {
         }
 
+        public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
         protected FrameLayout(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -154,6 +159,10 @@ namespace Android.Widget
         public void SetTypeface(Typeface typeface, TypefaceStyle style) => Typeface = Typeface.Create(typeface, style);
 
         public void SetTextSize(ComplexUnitType unit, float size) => TextSize = size;
+
+        public void SetWidth(int pixels) => LayoutParameters = new ViewGroup.LayoutParams(pixels, LayoutParameters?.Height ?? ViewGroup.LayoutParams.WrapContent);
+
+        public void SetHeight(int pixels) => LayoutParameters = new ViewGroup.LayoutParams(LayoutParameters?.Width ?? ViewGroup.LayoutParams.WrapContent, pixels);
 
         public void SetSingleLine(bool singleLine)
         {
