@@ -83,12 +83,12 @@ namespace Syncfusion.ObviTro.XForms.Android
             else if (propertyName == LeafItemSettings.OverflowModeProperty.PropertyName)
             {
                 // Any overflow mode other than AutoScroll or Wrap becomes None on the native side.
-                if (formLevel.OverflowMode==LabelOverflowMode.AutoScroll)
-                    nativeLevel.OverflowMode = Com.Syncfusion.Treemap.LabelOverflowMode.AutoScroll;
+                if (formLevel.OverflowMode==LabelOverflowMode.Hide)
+                    nativeLevel.OverflowMode = Com.Syncfusion.Treemap.LabelOverflowMode.Hide;
                 else if (formLevel.OverflowMode == LabelOverflowMode.Wrap)
                     nativeLevel.OverflowMode = Com.Syncfusion.Treemap.LabelOverflowMode.Wrap;
                 else
-                    nativeLevel.OverflowMode = Com.Syncfusion.Treemap.LabelOverflowMode.None;
+                    nativeLevel.OverflowMode = Com.Syncfusion.Treemap.LabelOverflowMode.Trim;
 
             }
         }

@@ -1,0 +1,3 @@
+// Build file: the platform renderers (Mobile group) and the tests reach the controls' internal native objects.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Mobile")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("XForms.Tests")]
