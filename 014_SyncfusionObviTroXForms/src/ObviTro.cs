@@ -80,6 +80,9 @@ namespace Syncfusion.ObviTro.XForms
             Items = new ObservableCollection<TreeMapItem>();
             Levels = new ObservableCollection<TreeMapLevel>();
             SelectedItems = new ObservableCollection<object>();
+            LeafItemSettings = new LeafItemSettings();
+            LegendSettings = new LegendSettings();
+            TooltipSettings = new TooltipSetting();
         }
 
         /// <summary>

@@ -1,0 +1,37 @@
+using System.Linq;
+using Android.Content;
+using Syncfusion.ObviTro.XForms;
+using Syncfusion.ObviTro.XForms.Android;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace Mobile.Tests
+{
+    public class TreeMapRendererTests
+    {
+        [Fact]
+        public void RendererPushesTheFormsItemsAndColorsToTheNativeTreeMap()
+        {
+            var context = new Context();
+            Forms.Init(context, null);
+            Registrar.Registered.Register(typeof(ObviTro), typeof(ObviTroRenderer));
+            var tree = new ObviTro { LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
+            tree.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
+            tree.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });
+
+            var renderer = (ObviTroRenderer)Platform.CreateRendererWithContext(tree, context);
+            tree.Layout(new Rectangle(0, 0, 200, 100));
+            renderer.Tracker.UpdateLayout();
+
+            var native = renderer.Control;
+            Assert.Same(native, tree.NativeObject);
+            Assert.Equal(new[] { "North", "South" }, native.Items.Select(i => i.Label));
+            Assert.Equal((int)ObviTroRenderer.GetAndroidColor(Color.Red), native.RootTreeMapItems[0].Color);
+            var north = native.RootTreeMapItems.Single(i => i.Label == "North");
+            var south = native.RootTreeMapItems.Single(i => i.Label == "South");
+            Assert.True(north.ItemWidth * north.ItemHeight > south.ItemWidth * south.ItemHeight);
+        }
+    }
+}
