@@ -20,6 +20,8 @@ namespace Android.Content
 
         public Android.Content.Res.AssetManager Assets { get; } = new Android.Content.Res.AssetManager();
 
+        public string PackageName => "app";
+
         public virtual object GetSystemService(string name)
         {
             if (name == LayoutInflaterService)
@@ -55,6 +57,9 @@ namespace Android.Content.Res
 
         public Android.Util.DisplayMetrics DisplayMetrics { get; }
 
+        /// <summary>Resource ids by name are those of the generated Resource classes: the host has no other drawables, so 0.</summary>
+        public int GetIdentifier(string name, string defType, string defPackage) => 0;
+
         public Android.Views.LayoutResource GetLayout(int id)
         {
             var layout = Android.Views.LayoutResource.Find(id);
@@ -88,7 +93,7 @@ namespace Android.Content.Res
         public int IndexCount => 0;
 
         public bool GetBoolean(int index, bool defValue) => defValue;
-        public int GetColor(int index, int defValue) => defValue;
+        public Android.Graphics.Color GetColor(int index, int defValue) => new Android.Graphics.Color(defValue);
         public float GetDimension(int index, float defValue) => defValue;
         public float GetFloat(int index, float defValue) => defValue;
         public int GetInt(int index, int defValue) => defValue;
@@ -112,9 +117,15 @@ namespace Android.Util
     public class DisplayMetrics : Java.Lang.Object
     {
         public float Density { get; set; } = 1;
+        public DisplayMetricsDensity DensityDpi => (DisplayMetricsDensity)(int)(Density * 160);
         public float ScaledDensity { get; set; } = 1;
         public int WidthPixels { get; set; }
         public int HeightPixels { get; set; }
+    }
+
+    public enum DisplayMetricsDensity
+    {
+        Medium = 160
     }
 
     public enum ComplexUnitType

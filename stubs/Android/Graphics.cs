@@ -220,6 +220,12 @@ namespace Android.Graphics
         public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path) => new Typeface(path, TypefaceStyle.Normal);
     }
 
+    /// <summary>Decodes images: the host has no drawable resources, so there is no bitmap to decode.</summary>
+    public static class BitmapFactory
+    {
+        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => null;
+    }
+
     public class ColorFilter : Java.Lang.Object
     {
     }

@@ -17,6 +17,29 @@ namespace Java.Lang
 
         public IntPtr Handle { get; protected set; }
 
+        public static implicit operator Object(int value) => new Boxed(value);
+
+        public static implicit operator Object(string value) => new Boxed(value);
+
+        public static explicit operator int(Object value) => (int)((Boxed)value).Value;
+
+        /// <summary>A value handed to the platform as an object.</summary>
+        class Boxed : Object
+        {
+            internal Boxed(object value)
+            {
+                Value = value;
+            }
+
+            internal object Value { get; }
+
+            public override bool Equals(object obj) => obj is Boxed other && Equals(Value, other.Value);
+
+            public override int GetHashCode() => Value?.GetHashCode() ?? 0;
+
+            public override string ToString() => Value?.ToString();
+        }
+
         public void Dispose()
         {
             Dispose(true);

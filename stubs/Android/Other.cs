@@ -60,7 +60,7 @@ namespace Android.OS
         public static class VERSION
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.N;
-            public static int Sdk => (int)BuildVersionCodes.N;
+            public static string Sdk => ((int)BuildVersionCodes.N).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 
@@ -203,6 +203,8 @@ namespace Android.Graphics.Drawables
 
         public void SetColor(Color color) => FillColor = color;
 
+        public void SetColors(int[] colors) => Colors = colors;
+
         public void SetColor(int argb) => FillColor = new Color(argb);
 
         public void SetStroke(int width, Color color)
@@ -298,6 +300,10 @@ namespace Android.Animation
     {
         object target;
         string propertyName;
+
+        public void RemoveAllListeners()
+        {
+        }
 
         public static ObjectAnimator OfFloat(Java.Lang.Object target, Android.Util.Property property, params float[] values) => OfFloat(target, property.Name, values);
 

@@ -83,8 +83,28 @@ namespace Android.Views
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) => new MotionEvent(action, x, y) { EventTime = eventTime };
     }
 
+    public enum TextAlignment
+    {
+        Inherit = 0,
+        Gravity = 1,
+        TextStart = 2,
+        TextEnd = 3,
+        Center = 4,
+        ViewStart = 5,
+        ViewEnd = 6
+    }
+
+    public class ViewConfiguration : Java.Lang.Object
+    {
+        public int ScaledTouchSlop => 8;
+
+        public static ViewConfiguration Get(Context context) => new ViewConfiguration();
+    }
+
     public interface IViewParent
     {
+        IViewParent Parent { get; }
+
         void RequestDisallowInterceptTouchEvent(bool disallowIntercept);
     }
 
@@ -92,6 +112,8 @@ namespace Android.Views
     public class View : Java.Lang.Object
     {
         Drawable background;
+        int scrollX;
+        int scrollY;
 
         public View(Context context)
         {
@@ -139,8 +161,10 @@ namespace Android.Views
         public int Height => Bottom - Top;
         public int MeasuredWidth { get; private set; }
         public int MeasuredHeight { get; private set; }
-        public int ScrollX { get; private set; }
-        public int ScrollY { get; private set; }
+        public int ScrollX { get => scrollX; set => ScrollTo(value, scrollY); }
+        public int ScrollY { get => scrollY; set => ScrollTo(scrollX, value); }
+        public float RotationX { get; set; }
+        public TextAlignment TextAlignment { get; set; }
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
@@ -185,6 +209,24 @@ namespace Android.Views
             public MotionEvent Event { get; }
         }
 
+        public event EventHandler<ScrollChangeEventArgs> ScrollChange;
+
+        public class ScrollChangeEventArgs : EventArgs
+        {
+            public ScrollChangeEventArgs(int scrollX, int scrollY, int oldScrollX, int oldScrollY)
+            {
+                ScrollX = scrollX;
+                ScrollY = scrollY;
+                OldScrollX = oldScrollX;
+                OldScrollY = oldScrollY;
+            }
+
+            public int ScrollX { get; }
+            public int ScrollY { get; }
+            public int OldScrollX { get; }
+            public int OldScrollY { get; }
+        }
+
         public void SetBackgroundColor(Color color) => background = new ColorDrawable(color);
         public void SetBackgroundDrawable(Drawable drawable) => background = drawable;
         public void SetBackground(Drawable drawable) => background = drawable;
@@ -214,8 +256,13 @@ namespace Android.Views
 
         public void ScrollTo(int x, int y)
         {
-            ScrollX = x;
-            ScrollY = y;
+            int oldX = scrollX, oldY = scrollY;
+            scrollX = x;
+            scrollY = y;
+            if (oldX != x || oldY != y)
+            {
+                ScrollChange?.Invoke(this, new ScrollChangeEventArgs(x, y, oldX, oldY));
+            }
         }
 
         public virtual void Invalidate()

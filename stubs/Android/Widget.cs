@@ -123,6 +123,14 @@ namespace Android.Widget
         }
     }
 
+    public class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context)
+            : base(context)
+        {
+        }
+    }
+
     public class HorizontalScrollView : FrameLayout
     {
         public HorizontalScrollView(Context context)
@@ -210,5 +218,25 @@ namespace Android.Widget
             FitCenter,
             FitXy
         }
+    }
+}
+
+namespace Android.Widget
+{
+    /// <summary>A popup window over a view: the host keeps whether it is showing.</summary>
+    public class PopupWindow : Java.Lang.Object
+    {
+        public PopupWindow(View contentView, int width, int height, bool focusable)
+        {
+            ContentView = contentView;
+        }
+
+        public View ContentView { get; }
+
+        public bool IsShowing { get; private set; }
+
+        public void ShowAsDropDown(View anchor) => IsShowing = true;
+
+        public void Dismiss() => IsShowing = false;
     }
 }
