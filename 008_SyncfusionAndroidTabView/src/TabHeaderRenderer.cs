@@ -46,6 +46,36 @@ namespace Syncfusion.Android.TabView
             }
         }
 
+        /// <summary>
+        /// Measures the header: as wide as its title and icon when the tab view sizes tabs by text, else the
+        /// tab view's header width. The item keeps the width, which lays the headers out.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            int width;
+            if (this.tabView.TabWidthMode == TabWidthMode.BasedOnText && this.TabItem != null)
+            {
+                var density = this.Resources.DisplayMetrics.Density;
+                paint.SetTypeface(this.TabItem.TitleFontStyle);
+                paint.TextSize = (float)this.TabItem.TitleFontSize * density;
+                var textWidth = string.IsNullOrEmpty(this.TabItem.Title) ? 0 : paint.MeasureText(this.TabItem.Title);
+                paint.TextSize = (float)this.TabItem.FontIconFontSize * density;
+                var iconWidth = string.IsNullOrEmpty(this.fontText) ? 0 : paint.MeasureText(this.fontText);
+                width = (int)(System.Math.Max(textWidth, iconWidth) + 2 * 16 * density);
+            }
+            else
+            {
+                width = (int)this.tabView.GetTabHeaderWidth();
+            }
+
+            if (this.TabItem != null)
+            {
+                this.TabItem.CustomTabWidth = width;
+            }
+
+            this.SetMeasuredDimension(width, MeasureSpec.GetSize(heightMeasureSpec));
+        }
+
         protected override void OnDraw(Canvas canvas)
         {
             if (this.TabItem == null || this.TabDisplayMode == TabDisplayMode.NoHeader)

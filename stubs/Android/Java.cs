@@ -7,12 +7,17 @@ namespace Java.Lang
     /// <summary>The base of objects handed to the platform.</summary>
     public class Object : IDisposable
     {
+        static long lastHandle;
+
+        /// <summary>A live object has a handle of its own; a disposed one has none.</summary>
         public Object()
         {
+            Handle = new IntPtr(System.Threading.Interlocked.Increment(ref lastHandle));
         }
 
         public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
         {
+            Handle = handle;
         }
 
         public IntPtr Handle { get; protected set; }
@@ -42,6 +47,7 @@ namespace Java.Lang
 
         public void Dispose()
         {
+            Handle = IntPtr.Zero;
             Dispose(true);
             GC.SuppressFinalize(this);
         }

@@ -528,6 +528,17 @@ namespace Android.Views
             }
         }
 
+        /// <summary>Measures each child within this view's size, then takes that size.</summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            foreach (var child in children)
+            {
+                child.Measure(widthMeasureSpec, heightMeasureSpec);
+            }
+
+            base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+        }
+
         public virtual void OnViewRemoved(View child)
         {
         }

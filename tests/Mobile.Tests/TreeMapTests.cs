@@ -6,6 +6,8 @@ using Com.Syncfusion.Treemap;
 using Org.Json;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Mobile.Tests
 {
     public class TreeMapTests
