@@ -397,11 +397,36 @@ namespace Android.Graphics
 
         public void Transform(Matrix matrix)
         {
+            foreach (var p in points)
+            {
+                p.X = matrix.ScaleX * p.X + matrix.TranslateX;
+                p.Y = matrix.ScaleY * p.Y + matrix.TranslateY;
+            }
         }
     }
 
+    /// <summary>A scale-and-translate transform: x' = sx * x + tx, y' = sy * y + ty.</summary>
     public class Matrix : Java.Lang.Object
     {
+        internal float ScaleX = 1, ScaleY = 1, TranslateX, TranslateY;
+
+        /// <summary>Scales about (px, py) before the current transform.</summary>
+        public bool PreScale(float sx, float sy, float px, float py)
+        {
+            TranslateX += ScaleX * px * (1 - sx);
+            TranslateY += ScaleY * py * (1 - sy);
+            ScaleX *= sx;
+            ScaleY *= sy;
+            return true;
+        }
+
+        /// <summary>Moves after the current transform.</summary>
+        public bool PostTranslate(float dx, float dy)
+        {
+            TranslateX += dx;
+            TranslateY += dy;
+            return true;
+        }
     }
 
     public class Region : Java.Lang.Object

@@ -130,6 +130,11 @@ namespace Android.Views
         {
         }
 
+        public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+            : this(context)
+        {
+        }
+
         protected View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
         {
         }

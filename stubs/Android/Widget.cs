@@ -155,6 +155,16 @@ namespace Android.Widget
         {
         }
 
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+            : base(context, attrs, defStyleAttr, defStyleRes)
+        {
+        }
+
         public string Text { get; set; }
         public float TextSize { get; set; } = 14;
         public Typeface Typeface { get; set; }
