@@ -18,8 +18,8 @@ internal class TabStyleEditorDialogHandler : RequestHandler<TabStyleEditorDialog
      private ListBoxData listBoxData;
      private string addMoreTabs = "Add Custom Tabs...";
      /// <summary>
-     /// Kept in fields only to decide whether the custom-tab entry is offered; they persist across
-     /// requests on this shared instance.
+     /// Kept in fields only to decide whether the custom-tab entry is offered; each request sets them
+     /// afresh, since this instance is shared.
      /// </summary>
      private object? _tabControlAdv;
      private object? _host;
@@ -27,6 +27,8 @@ internal class TabStyleEditorDialogHandler : RequestHandler<TabStyleEditorDialog
      public override TabStyleEditorDialogEndpoint.Response HandleRequest(TabStyleEditorDialogEndpoint.Request request)
      {
           Type? item;
+          _tabControlAdv = null;
+          _host = null;
           if (request.TabControl is TabControlAdv)
           {
                TabControlAdv tabControlAdv = (TabControlAdv)request.TabControl;
