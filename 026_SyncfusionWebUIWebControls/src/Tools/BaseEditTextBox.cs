@@ -13,8 +13,8 @@ using System.Text.RegularExpressions;
 
 using Syncfusion.Core.Licensing;
 using Syncfusion.Web.UI.HTML;
-using Syncfusion.Web.UI.ScriptControls;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
+using Syncfusion.Licensing;
 
 
 

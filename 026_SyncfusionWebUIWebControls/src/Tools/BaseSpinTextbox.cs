@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.HTML;
-using Syncfusion.Web.UI.WebControls.Design;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
 {

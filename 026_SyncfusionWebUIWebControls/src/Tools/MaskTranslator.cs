@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using Syncfusion.Diagnostics;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
 {

@@ -8,8 +8,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
     using System.Drawing.Design;
     using System.Drawing;
     using System.Web.UI.WebControls;
-    using Syncfusion.Web.UI.WebControls.Tools.Mask;
-    using Syncfusion.Web.UI.WebControls.Design;
+    using static Syncfusion.Web.UI.WebControls.Tools.Mask;
     using Syncfusion.Web.UI.HTML;
     using System.Globalization;
     using System.ComponentModel.Design;

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Design;
 
-using Syncfusion.Diagnostics;
 using Syncfusion.Web.UI;
 
 namespace Syncfusion.Web.UI.WebControls.Tools

@@ -19,7 +19,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	/// Static helpers shared by the web controls: style-to-CSS conversion, culture lookup, resource
 	/// extraction to disk, and small string, URL and boolean conversions.
 	/// </summary>
-	public class Utilities
+	public class Utilities : Syncfusion.Web.UI.WebControls.Tools.Common.Utilities
 	{		
 		public const char DEF_STYLE_PARAM_SEPARATOR = ';';
 

@@ -73,6 +73,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		EventManager =    0x200,
 		ControlBase =     0x400,
 		SfCommon =        0x800,
+		CorePackage =     0x1000,
+		Cultures =        0x2000,
+		Tools_CaptchaControl = 0x4000,
 		/// <summary>
 		/// Debug sits far above the script bits so it can be combined with any of them.
 		/// </summary>
@@ -94,7 +97,15 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		Min				= 0,
 		EmbeddedCommon	= Min,
 		EmbeddedSpecific = 1,
-		Max				= 2
+		Max				= 2,
+		// The names the later controls give the library's own (common) scope.
+		Embedded		= EmbeddedCommon,
+		Syncfusion		= EmbeddedCommon,
+		General			= EmbeddedCommon,
+		Global			= EmbeddedCommon,
+		Local			= EmbeddedCommon,
+		Component		= EmbeddedCommon,
+		System			= EmbeddedCommon
 	}
 
     /// <summary>
@@ -107,7 +118,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		Scripts	= 1,
 		Images	= 2,
 		HTML	= 3,
-		Max		= 4
+		Max		= 4,
+		// The names the later controls give the same file types.
+		Css		= CSS,
+		Styles	= CSS,
+		Image	= Images,
+		ImageData = Images
     }
 
     //**********************************************************

@@ -1,6 +1,6 @@
 using System.Web.UI.Design;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
-using Syncfusion.Web.UI.WebControls.Shared.Utils;
+using static Syncfusion.Web.UI.WebControls.Shared.Utils;
 
 namespace Syncfusion.Web.UI.WebControls.Shared.ColorPickerControl
 {
