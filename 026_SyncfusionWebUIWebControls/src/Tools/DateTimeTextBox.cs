@@ -1164,7 +1164,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		protected override TextBoxClientScriptManagerBase GetClientScriptManager()
 		{
-			return new DateTimeTextBoxClientScriptManager( ClientID, ClientObjectID );
+			return new DateTimeTextBoxClientScriptManager( this, ClientObjectID );
 		}
 
 		// Private methods

@@ -870,7 +870,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				case DayNameFormat.FirstLetter:
 					sWeekDay		= sWeekDay.Substring( 0, 1 );
 					break;
-				case DayNameFormat.FirstTwoLetters:
+				case DayNameFormat.FirstTwoLetter:
 					sWeekDay		= sWeekDay.Substring( 0, 2 );
 					break;
 			}
@@ -978,7 +978,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		protected override TextBoxClientScriptManagerBase GetClientScriptManager()
 		{
-			return new DropDownCalendarTextBoxClientScriptManager( ClientID, ClientObjectID );
+			return new DropDownCalendarTextBoxClientScriptManager( this, ClientObjectID );
 		}
 
 		protected void CorrectControlStyle()

@@ -125,7 +125,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		protected override TextBoxClientScriptManagerBase GetClientScriptManager()
 		{
 			// Each control gets its own manager keyed by its ClientID and client object id.
-			return new DropDownClientScriptManager(this.ClientID, ClientObjectID);
+			return new DropDownClientScriptManager(this, ClientObjectID);
 		}
 
 		/// <summary>

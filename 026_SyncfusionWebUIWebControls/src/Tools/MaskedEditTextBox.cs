@@ -1281,7 +1281,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// <returns>TextBoxClientScriptManagerBase derived object is returned.</returns>
 		protected override TextBoxClientScriptManagerBase GetClientScriptManager()
 		{
-			return new MaskedEditTextBoxClientScriptManager(this.ClientID, this.ClientObjectID);
+			return new MaskedEditTextBoxClientScriptManager(this, this.ClientObjectID);
 		}
 #endregion protected
     }

@@ -429,7 +429,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <returns></returns>
 		protected override TextBoxClientScriptManagerBase GetClientScriptManager()
 		{
-			return new NumericTextBoxClientScriptManager( this.ClientID, ClientObjectID );
+			return new NumericTextBoxClientScriptManager( this, ClientObjectID );
 		}
 		
 		

@@ -697,7 +697,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// </summary>
         protected override TextBoxClientScriptManagerBase GetClientScriptManager()
         {
-            return new PercentTextBoxClientScriptManager(ClientID, ClientObjectID);
+            return new PercentTextBoxClientScriptManager(this, ClientObjectID);
         }
 
         #endregion METHODES

@@ -1,6 +1,6 @@
 namespace Syncfusion.Web.UI.WebControls.Tools.Common
 {
-	internal class CommonAutoFormatBase 
+	public class CommonAutoFormatBase 
 	{
 
 		#region Members

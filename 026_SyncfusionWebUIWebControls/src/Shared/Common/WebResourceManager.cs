@@ -57,10 +57,14 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		{
 		}
 
-		public WebResourceManager( Page page, HttpRequest request )
+		public WebResourceManager( Page page )
 		{
 			m_pageHost = page;
 			Init();
+		}
+
+		public WebResourceManager( Page page, HttpRequest request ) : this( page )
+		{
 		}
 
 		private void Init()

@@ -13,7 +13,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Min			= 0,
 		EmbeddedCommon = Min,
 		EmbeddedSpecific = 1,
-		Max = 2
+		Max = 2,
+		EmbeddedGeneric = EmbeddedCommon
 	}
 	public enum EResourceFileType
 	{

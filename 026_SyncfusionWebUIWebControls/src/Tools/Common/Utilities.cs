@@ -41,7 +41,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			return bcBrowserCaps;
 		}
 
-		public static string GetControlHtml(HtmlControl hcCtrl)
+		public static string GetControlHtml(Control hcCtrl)
 		{
 			StringWriter swStringWriter = new StringWriter();
 			HtmlTextWriter htmlWriter = new HtmlTextWriter(swStringWriter);

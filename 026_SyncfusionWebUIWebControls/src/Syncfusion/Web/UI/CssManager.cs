@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using System.Web;
 using System.Drawing;
 using Syncfusion.Web.UI.WebControls.Shared;
+using System.Web.UI.HtmlControls;
 
 namespace Syncfusion.Web.UI
 {

@@ -1,4 +1,4 @@
-using Syncfusion.Web.UI.WebControls.Shared;
+using Syncfusion.Web.UI.WebControls.Tools;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 
 namespace Syncfusion.Web.UI
