@@ -18,7 +18,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         ImageAboveText,
         ImageBeforeText,
         TextOnly,
-        ImageOnly
+        ImageOnly,
+        ImageSplit
     }
 
     public enum PickerDisplayMode

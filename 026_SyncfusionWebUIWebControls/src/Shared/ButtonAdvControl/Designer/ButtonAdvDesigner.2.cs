@@ -2,7 +2,6 @@ using System.Web.UI;
 using System.Web.UI.Design;
 using System.Windows.Forms;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
-using Syncfusion.Web.UI.WebControls.Shared.Common.Designer;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 

@@ -43,6 +43,15 @@ namespace Syncfusion.Web.UI.HTML
 			return c_asTags[(int)eElement];
 		}
 
+		/// <summary>
+		/// The class of this element.
+		/// </summary>
+		public string ClassName
+		{
+			get { return GetClassName( this ); }
+			set { SetClassName( this, value ); }
+		}
+
 		#region Attributes
 
 		public static void SetCustomAttribute( Control ctrl, string sName, string sValue )
