@@ -15,7 +15,7 @@ using System.Web.UI.Design.WebControls;
 
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.HTML;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.Loader;
 using Syncfusion.Web.UI.WebControls.Tools.GenericDropDownControl;
 using Syncfusion.Web.UI.WebControls.Tools.Common;

@@ -6,6 +6,7 @@ using System.Runtime;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;
+using CategoryExAttribute = Syncfusion.Web.UI.WebControls.Shared.Common.Designers.CategoryExAttribute;
 
 
 namespace Syncfusion.Web.UI.WebControls.Tools

@@ -16,7 +16,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.HTML;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
 
 namespace Syncfusion.Web.UI.WebControls.Tools

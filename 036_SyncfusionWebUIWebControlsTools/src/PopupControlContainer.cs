@@ -8,6 +8,7 @@ using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
+using Syncfusion.Web.UI.WebControls.Tools.PopupControl;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
 {

@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.Design;
-using Syncfusion.Server;
 using Syncfusion.Web.UI.WebControls.Tools;
 using System.ComponentModel.Design;
 using Syncfusion.Web.UI.WebControls.Tools.RatingControl;

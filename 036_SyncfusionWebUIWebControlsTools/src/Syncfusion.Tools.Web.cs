@@ -10,7 +10,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
     using Syncfusion.Web.UI.WebControls.Tools.Common;
     using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
     using Syncfusion.Web.UI.HTML;
-    using Syncfusion.Web.UI.CSSManager;
+    using static Syncfusion.Web.UI.CSSManager;
 
     #region WaitingPopup
 	[ParseChildren(false),PersistChildren(true), ToolboxBitmap(typeof(WaitingPopup), "ToolboxIcons.WaitingPopup.bmp")]

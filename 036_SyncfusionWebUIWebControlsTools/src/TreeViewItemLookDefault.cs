@@ -11,6 +11,7 @@ using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;
 using Syncfusion.Web.UI.WebControls.Tools.TreeViewControl;
+using CategoryExAttribute = Syncfusion.Web.UI.WebControls.Shared.Common.Designers.CategoryExAttribute;
 
 
 

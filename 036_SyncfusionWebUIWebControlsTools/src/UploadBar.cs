@@ -13,7 +13,7 @@ using Syncfusion.Security;
 using Syncfusion.Diagnostics;
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.HTML;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
 {

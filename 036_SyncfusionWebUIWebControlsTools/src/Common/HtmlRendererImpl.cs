@@ -11,7 +11,7 @@ using Syncfusion;
 using Syncfusion.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Shared;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.HTML;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Common

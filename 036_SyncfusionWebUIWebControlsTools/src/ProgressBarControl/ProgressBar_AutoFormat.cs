@@ -10,7 +10,7 @@ using System.Web.UI.Design;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Shared;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Shared;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 #endregion

@@ -1,13 +1,11 @@
 using System.Web.UI;
 using System.Web;
-using Syncfusion.Shared;
 using System.Drawing.Design;
 using System.Resources;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Drawing.Imaging;
 using System.Web.Handlers;
-using Syncfusion.Web.UI.WebControls.Tools.ToolBarControl;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.RibbonControl
 {
@@ -30,7 +28,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.RibbonControl
         /// <summary>
         /// Represents the  none type
         /// </summary>
-        None
+        None,
+
+        Application = ApplicationMenu
         
     }
 }

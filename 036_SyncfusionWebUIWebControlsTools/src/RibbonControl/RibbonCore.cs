@@ -2,7 +2,6 @@ using System.Web.UI;
 using System.ComponentModel.Design;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using System.Web.UI.Design;
-using Syncfusion.Web.UI.WebControls.Tools.Design;
 using Syncfusion.Web.UI.WebControls.Tools;
 using System.Web;
 

@@ -11,7 +11,7 @@ using Syncfusion.Web.UI.WebControls.Shared.Extenders;
 using Syncfusion.Web.UI.WebControls.Shared.Extenders.FrozenPane;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.HTML;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 {

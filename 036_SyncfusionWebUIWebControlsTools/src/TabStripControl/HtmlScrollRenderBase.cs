@@ -8,7 +8,7 @@ using Syncfusion.Web.UI;
 using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.WebControls.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.Licensing;
 using HtmlControls = System.Web.UI.HtmlControls;
 

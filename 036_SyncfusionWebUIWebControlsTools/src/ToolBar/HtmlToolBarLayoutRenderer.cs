@@ -1,6 +1,6 @@
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.HTML;
 using System.Web.UI.HtmlControls;
 

@@ -3,7 +3,7 @@ using System.Web.UI.HtmlControls;
 using System.Web;
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.HTML;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar

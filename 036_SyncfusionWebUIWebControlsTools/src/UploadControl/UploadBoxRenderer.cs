@@ -4,7 +4,7 @@ using System.Web.UI;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Shared;
 

@@ -105,7 +105,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		Global			= EmbeddedCommon,
 		Local			= EmbeddedCommon,
 		Component		= EmbeddedCommon,
-		System			= EmbeddedCommon
+		System			= EmbeddedCommon,
+		RegisterStartupScript = EmbeddedCommon,
+		Common			= EmbeddedCommon,
+		Host			= EmbeddedSpecific
 	}
 
     /// <summary>

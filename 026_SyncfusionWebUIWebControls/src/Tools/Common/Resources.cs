@@ -14,7 +14,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		EmbeddedCommon = Min,
 		EmbeddedSpecific = 1,
 		Max = 2,
-		EmbeddedGeneric = EmbeddedCommon
+		EmbeddedGeneric = EmbeddedCommon,
+		// The names the controls give their own (specific) scope.
+		PluginScope = EmbeddedSpecific,
+		Control = EmbeddedSpecific
 	}
 	public enum EResourceFileType
 	{
@@ -23,7 +26,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Scripts,
 		Images,
 		HTML,
-		Max
+		Max,
+		// The names the controls give the same file types.
+		EmbeddedScript = Scripts,
+		Script = Scripts,
+		ScriptFile = Scripts,
+		Image = Images
 	}
 
 	/// <summary>

@@ -110,7 +110,8 @@ namespace Syncfusion.Web.UI
                                                                                "writing-mode",
                                                                                "cursor",
                                                                                "table-layout",
-                                                                               "white-space"
+                                                                               "white-space",
+                                                                               "float"
 
                                                                            };
         /// <summary>
@@ -754,11 +755,17 @@ namespace Syncfusion.Web.UI
             Cursor						= 47,
             TableLayout					= 48,
             WhiteSpace					= 49,
+            Float						= 50,
+            // The names the later controls give some of the same styles.
+            Eff_DISPLAY					= Display,
+            TextAlign					= HorizontalAlign,
+            HEIGHT						= Height,
+            WIDTH						= Width,
 
             /// <summary>
             /// Upper bound only; it has no entry in c_asStyles.
             /// </summary>
-            Max							= 50
+            Max							= 51
         }
 
 		

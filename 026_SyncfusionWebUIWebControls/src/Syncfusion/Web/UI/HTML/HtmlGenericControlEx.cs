@@ -112,6 +112,8 @@ namespace Syncfusion.Web.UI.HTML
 
 		public static void SetOnMouseOut( Control ctrl, string sScript ) { SetCustomAttribute( ctrl, "onmouseout", sScript ); }
 
+		public static void SetOnMouseUp( Control ctrl, string sScript ) { SetCustomAttribute( ctrl, "onmouseup", sScript ); }
+
 		#endregion
 
 		#region Styles
@@ -157,5 +159,46 @@ namespace Syncfusion.Web.UI.HTML
 			if( ctrl is HtmlControl ) return ( (HtmlControl)ctrl ).Attributes;
 			return null;
 		}
+	}
+
+	/// <summary>
+	/// The helpers of <see cref="HtmlGenericControlEx"/> called on the element itself, as in
+	/// div.SetClassName("tab").
+	/// </summary>
+	public static class HtmlControlExtensions
+	{
+		public static void SetClassName( this Control ctrl, string sClassName ) { HtmlGenericControlEx.SetClassName( ctrl, sClassName ); }
+
+		public static void SetCustomAttribute( this Control ctrl, string sName, string sValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, sValue ); }
+
+		public static string GetCustomAttribute( this Control ctrl, string sName ) { return HtmlGenericControlEx.GetCustomAttribute( ctrl, sName ); }
+
+		public static void SetStyle( this Control ctrl, CSSManager.CSSStyle eStyle, string sValue ) { HtmlGenericControlEx.SetStyle( ctrl, eStyle, sValue ); }
+
+		public static string GetStyle( this Control ctrl, CSSManager.CSSStyle eStyle ) { return HtmlGenericControlEx.GetStyle( ctrl, eStyle ); }
+
+		public static void ClearStyle( this Control ctrl, CSSManager.CSSStyle eStyle ) { HtmlGenericControlEx.ClearStyle( ctrl, eStyle ); }
+
+		public static void SetStyleVisibilityOn( this Control ctrl, bool bVisible ) { HtmlGenericControlEx.SetStyleVisibilityOn( ctrl, bVisible ); }
+
+		public static void SetStyleTextAlignment( this Control ctrl, TextAlign align ) { HtmlGenericControlEx.SetStyleTextAlignment( ctrl, align ); }
+
+		public static void SetName( this Control ctrl, string sName ) { HtmlGenericControlEx.SetName( ctrl, sName ); }
+
+		public static void SetTitle( this Control ctrl, string sTitle ) { HtmlGenericControlEx.SetTitle( ctrl, sTitle ); }
+
+		public static void SetTabIndex( this Control ctrl, int nIndex ) { HtmlGenericControlEx.SetTabIndex( ctrl, nIndex ); }
+
+		public static void SetOnClick( this Control ctrl, string sScript ) { HtmlGenericControlEx.SetOnClick( ctrl, sScript ); }
+
+		public static void SetOnMouseDown( this Control ctrl, string sScript ) { HtmlGenericControlEx.SetOnMouseDown( ctrl, sScript ); }
+
+		public static void SetOnMouseMove( this Control ctrl, string sScript ) { HtmlGenericControlEx.SetOnMouseMove( ctrl, sScript ); }
+
+		public static void SetOnMouseOver( this Control ctrl, string sScript ) { HtmlGenericControlEx.SetOnMouseOver( ctrl, sScript ); }
+
+		public static void SetOnMouseOut( this Control ctrl, string sScript ) { HtmlGenericControlEx.SetOnMouseOut( ctrl, sScript ); }
+
+		public static void SetOnMouseUp( this Control ctrl, string sScript ) { HtmlGenericControlEx.SetOnMouseUp( ctrl, sScript ); }
 	}
 }
