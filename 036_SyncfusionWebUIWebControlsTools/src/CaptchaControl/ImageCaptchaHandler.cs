@@ -121,7 +121,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
                 }
 
                 //Decryping the invalid querystring
-                string text = Encryptor.Decrypt(changeString, "CAPTCHA_PASSWORD_PLACEHOLDER", Convert.FromBase64String("SALTSALT"));
+                string text = Encryptor.Decrypt(changeString, "PASSWORD_PLACEHOLDER", Convert.FromBase64String("PLACEHOLDER="));
 
                 // Searching for exception message instead of other query string parameters
                 if (text.Contains("Stack Trace:") || captchaImageError == "BadRequest")
@@ -306,12 +306,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
                     //Calling audio constructor for proper audio by comparing Audio File flag
                     if (audioFileFlag == "True")
                     {
-                        audioObject = new Audio(Encryptor.Decrypt(encryptString, "CAPTCHA_PASSWORD_PLACEHOLDER", Convert.FromBase64String("SALTSALT")), memoryStreamObject, false);
+                        audioObject = new Audio(Encryptor.Decrypt(encryptString, "PASSWORD_PLACEHOLDER", Convert.FromBase64String("PLACEHOLDER=")), memoryStreamObject, false);
                     }
                     //if audio file flag is not true
                     else
                     {
-                        audioObject = new Audio(Encryptor.Decrypt(encryptString, "CAPTCHA_PASSWORD_PLACEHOLDER", Convert.FromBase64String("SALTSALT")), memoryStreamObject, true);
+                        audioObject = new Audio(Encryptor.Decrypt(encryptString, "PASSWORD_PLACEHOLDER", Convert.FromBase64String("PLACEHOLDER=")), memoryStreamObject, true);
                     }
 
                     //Audio file flag is false

@@ -1,0 +1,5 @@
+// browser_opera.js: the shared helpers of the Tools controls' scripts (plainest form).
+window.SF_Utils = window.SF_Utils || {
+    byId: function (id) { return document.getElementById(id); },
+    on: function (el, name, fn) { if (el.addEventListener) el.addEventListener(name, fn, false); else el.attachEvent("on" + name, fn); }
+};

@@ -1,0 +1,21 @@
+<%@ Page Language="C#" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>Web Forms controls</title></head>
+<body>
+  <h1>Web Forms controls</h1>
+  <p>One page a control; each posts back to itself.</p>
+  <ul>
+    <li><a href="EditBoxes.aspx">Edit boxes</a> (masked, numeric, percent, date-time, drop-down calendar)</li>
+    <li><a href="ButtonAdv.aspx">ButtonAdv</a></li>
+    <li><a href="ColorPicker.aspx">ColorPicker</a></li>
+    <li><a href="GalleryView.aspx">GalleryView</a></li>
+    <li><a href="Popup.aspx">Popup</a></li>
+    <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>
+    <li><a href="Rating.aspx">Rating</a></li>
+    <li><a href="Captcha.aspx">Captcha</a></li>
+    <li><a href="Ribbon.aspx">Ribbon</a></li>
+    <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
+  </ul>
+</body>
+</html>

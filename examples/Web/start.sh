@@ -1,0 +1,13 @@
+#!/bin/sh
+# Builds the Web Forms controls and the stand-in web server, copies the controls into bin/, then
+# serves this site. ADDRESS and PORT choose where (default 127.0.0.1:8090, this machine).
+set -e
+HERE=$(cd "$(dirname "$0")" && pwd)
+ROOT=$(cd "$HERE/../.." && pwd)
+ADDRESS=${ADDRESS:-127.0.0.1}
+PORT=${PORT:-8090}
+dotnet build "$ROOT/build/Web/Web.csproj" -v:q -clp:NoSummary
+dotnet build "$ROOT/stubs/Xsp/Xsp.csproj" -v:q -clp:NoSummary
+mkdir -p "$HERE/bin"
+cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$HERE/bin/"
+exec mono "$ROOT/stubs/Xsp/bin/Debug/Xsp.exe" --address "$ADDRESS" --port "$PORT" --root "$HERE" --nonstop
