@@ -1,6 +1,6 @@
 <%@ Page Language="C#" %>
 <script runat="server">
-    protected void Page_Load(object sender, EventArgs e)
+    protected void Page_PreRenderComplete(object sender, EventArgs e)
     {
         Result.Text = "Value: " + Rating1.CurrentValue;
     }

@@ -13,9 +13,16 @@ Syncfusion.Web.UI.WebControls.Tools.Rating.prototype = {
         var self = this, items = this.get_element().getElementsByTagName("li");
         for (var i = 0; i < items.length; i++) (function (index) {
             SF_Utils.on(items[index], "click", function () {
+                if (!self._EditMode) return;
                 var value = self._MinValue + (index + 1) * (self._IncrementStep || 1);
                 self._CurrValue = value;
-                __doPostBack(self._UniqueID, String(value));
+                var hidden = SF_Utils.byId(self._Id + "_HiddenField");
+                if (hidden) hidden.value = value;
+                for (var k = 0; k < items.length; k++) {
+                    var star = items[k].getElementsByTagName("div")[0];
+                    if (star) star.className = "stars " + (k <= index ? "selected" : "inactive");
+                }
+                if (self._AutoPostBack) __doPostBack(self._UniqueID, String(value));
             });
         })(i);
     }
