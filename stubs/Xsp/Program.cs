@@ -33,32 +33,55 @@ namespace Xsp
 						return 2;
 				}
 			}
-			root = Path.GetFullPath( root );
+			Server server = Server.Start( address, port, root );
+			Console.WriteLine( "Listening on address: " + address );
+			Console.WriteLine( "Root directory: " + server.Root );
+			Console.WriteLine( "Listening on port: " + port );
+			if( !nonstop ) Console.WriteLine( "Hit Return to stop the server." );
+
+			if( nonstop )
+				System.Threading.Thread.Sleep( System.Threading.Timeout.Infinite );
+			else
+				Console.ReadLine();
+			server.Stop();
+			return 0;
+		}
+	}
+
+	/// <summary>
+	/// A running site: requests to the address and port go to ASP.NET in the site's domain.
+	/// </summary>
+	public class Server
+	{
+		private HttpListener m_listener;
+		private Host m_host;
+
+		public string Root { get; private set; }
+
+		public static Server Start( string address, int port, string root )
+		{
+			Server server = new Server();
+			server.Root = Path.GetFullPath( root );
 
 			// The host type is loaded in the site's domain from the site's bin folder.
-			string binCopy = Path.Combine( Path.Combine( root, "bin" ), Path.GetFileName( typeof( Host ).Assembly.Location ) );
+			string binCopy = Path.Combine( Path.Combine( server.Root, "bin" ), Path.GetFileName( typeof( Host ).Assembly.Location ) );
 			if( !File.Exists( binCopy ) || File.GetLastWriteTimeUtc( binCopy ) < File.GetLastWriteTimeUtc( typeof( Host ).Assembly.Location ) )
 			{
 				Directory.CreateDirectory( Path.GetDirectoryName( binCopy ) );
 				File.Copy( typeof( Host ).Assembly.Location, binCopy, true );
 			}
-			Host host = (Host)ApplicationHost.CreateApplicationHost( typeof( Host ), "/", root );
+			server.m_host = (Host)ApplicationHost.CreateApplicationHost( typeof( Host ), "/", server.Root );
 
-			HttpListener listener = new HttpListener();
-			listener.Prefixes.Add( "http://" + address + ":" + port + "/" );
-			listener.Start();
-			Console.WriteLine( "Listening on address: " + address );
-			Console.WriteLine( "Root directory: " + root );
-			Console.WriteLine( "Listening on port: " + port );
-			if( !nonstop ) Console.WriteLine( "Hit Return to stop the server." );
+			server.m_listener = new HttpListener();
+			server.m_listener.Prefixes.Add( "http://" + address + ":" + port + "/" );
+			server.m_listener.Start();
+			server.m_listener.BeginGetContext( OnContext, new object[] { server.m_listener, server.m_host } );
+			return server;
+		}
 
-			listener.BeginGetContext( OnContext, new object[] { listener, host } );
-			if( nonstop )
-				System.Threading.Thread.Sleep( System.Threading.Timeout.Infinite );
-			else
-				Console.ReadLine();
-			listener.Stop();
-			return 0;
+		public void Stop()
+		{
+			m_listener.Stop();
 		}
 
 		private static void OnContext( IAsyncResult ar )

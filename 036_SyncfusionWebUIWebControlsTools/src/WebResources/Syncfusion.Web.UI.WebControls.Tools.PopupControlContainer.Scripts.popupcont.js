@@ -7,7 +7,7 @@ function SF_PopupCont(id, parentId) {
 SF_PopupCont.prototype.Create = function () {
     var popup = document.getElementById(this.id), parent = document.getElementById(this.parentId);
     if (!popup) return;
-    if (popup.getAttribute("InitiallyShown") === "true") popup.style.visibility = "visible";
+    if (popup.getAttribute("InitShown") === "True") popup.style.visibility = "visible";
     if (!parent) return;
     var shown = false;
     parent.onclick = function (e) {

@@ -1,0 +1,63 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Web.Tests
+{
+	/// <summary>
+	/// The HTTP handlers: the auto-complete answers and the generated images.
+	/// </summary>
+	[Collection( "Site" )]
+	public class HandlersTests
+	{
+		private readonly Site m_site;
+
+		public HandlersTests( Site site )
+		{
+			m_site = site;
+		}
+
+		private static string[] Matches( Response response )
+		{
+			MatchCollection cells = Regex.Matches( response.Text, "<td id=\"Actr\\d+TD\">([^<]*)</td>" );
+			string[] values = new string[cells.Count];
+			for( int i = 0; i < cells.Count; i++ ) values[i] = cells[i].Groups[1].Value;
+			return values;
+		}
+
+		[Fact]
+		public void AutoHandlerFileAnswersTheValuesThatStartWithTheKey()
+		{
+			Browser browser = m_site.Browser();
+			browser.Get( "AutoComplete.aspx" );
+
+			Response ap = browser.Get( "AutoHandlerFile.axd?SrchKey=Ap&ACID=Fruit" );
+			Assert.Equal( new[] { "Apple", "Apricot" }, Matches( ap ) );
+			Assert.EndsWith( "Fruit", ap.Text );
+
+			Assert.Empty( Matches( browser.Get( "AutoHandlerFile.axd?SrchKey=Kiwi&ACID=Fruit" ) ) );
+			// Filter characters in the key are taken as text, not as patterns.
+			Assert.Empty( Matches( browser.Get( "AutoHandlerFile.axd?SrchKey=%25&ACID=Fruit" ) ) );
+		}
+
+		[Fact]
+		public void EachGeneratedImageIsServedOnceFromWhereItWasKept()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "ImageHandlers.aspx" );
+			string cached = Regex.Match( page.Text, "src=\"(syncfusion_image_generate\\.axd\\?id=\\w+)\"" ).Groups[1].Value;
+			string session = Regex.Match( page.Text, "src=\"(syncfusion_image_generate_session\\.axd\\?id=\\w+)\"" ).Groups[1].Value;
+
+			// The session image is kept in the session of the page's visitor only.
+			Assert.Equal( 404, m_site.Browser().Get( session ).Status );
+
+			Response image = browser.Get( cached );
+			Assert.Equal( 200, image.Status );
+			Assert.Equal( "image/png", image.ContentType );
+			Assert.Equal( 404, browser.Get( cached ).Status );
+
+			Response sessionImage = browser.Get( session );
+			Assert.Equal( 200, sessionImage.Status );
+			Assert.Equal( 404, browser.Get( session ).Status );
+		}
+	}
+}
