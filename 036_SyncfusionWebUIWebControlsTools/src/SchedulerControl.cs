@@ -16,7 +16,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	using System.Web.UI.HtmlControls;
 
 	using Syncfusion.Web.UI.WebControls.Tools.Common;
-
+	using SchedulerPreRenderingContext = Syncfusion.Web.UI.WebControls.Tools.Scheduler.PreRenderingContext;
+	
 	/// <summary>
 	/// Scheduler is a server control that can be used to display the appointments in terms of time 
 	/// and resources using the Microsoft Windows based look and feel.
@@ -63,8 +64,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private readonly char[] DEF_PATTERNS = { 'd', 'D', 'f', 'F', 'g', 'G', 'm', 
 													 'M', 'r', 'R', 's','t', 'T', 'u', 'U','y','Y' };
 		private string sHeaderFormatString;
-		private ResourceCollection rcResources;
-		private AppointmentCollection acAppointments;
+		private ResourceCollection rcResources = new ResourceCollection();
+		private AppointmentCollection acAppointments = new AppointmentCollection();
 		private System.Globalization.CultureInfo cuCulture;
 
 		private DateTime[] dtDateCollection;
@@ -141,6 +142,79 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private readonly string EssentialSchedulerObjectScriptKey;
 		private readonly string EssentialSchedulerScriptKey;
 		private readonly string InitializeEssentialSchedulerObjectScriptKey;
+		#endregion
+
+		#region Constructor
+
+		/// <summary>
+		/// Checks the licence, as the scheduler of the Scheduler namespace does, then sets the
+		/// defaults the properties fall back to.
+		/// </summary>
+		public SchedulerControl()
+		{
+			AppDomain current = AppDomain.CurrentDomain;
+			try
+			{
+				current.AssemblyResolve += new ResolveEventHandler(Syncfusion.ToolsWebAssembly.AssemblyResolver);
+				Syncfusion.Core.Licensing.LicensedWebComponent component = new Syncfusion.Core.Licensing.LicensedWebComponent(typeof(SchedulerControl));
+			}
+			finally
+			{
+				current.AssemblyResolve -= new ResolveEventHandler(Syncfusion.ToolsWebAssembly.AssemblyResolver);
+			}
+
+			sHeaderFormatString = string.Empty;
+			cuCulture = new System.Globalization.CultureInfo(Utilities.ServerSideCulture.Name, true);
+			sVisibleEventsCollection = new ArrayList();
+			sVisibleAllDayEventsCollection = new ArrayList();
+			sVisibleResourceCollection = new ArrayList();
+			iVisibleDays = 1;
+			ivisibleResources = -1;
+			iColSpan = 1;
+			sFirstResourceID = "";
+			sClientScheduleClick = "";
+			sClientAppointmentClick = "";
+			sClientAllDayAppointmentClick = "";
+			eEventOverflow = ContentOverflow.Scroll;
+			dMaxDate = new DateTime(9997, 12, 31);
+			dtStartDate = DateTime.Now;
+			tsDayStartHour = TimeSpan.Zero;
+			tsDayEndHour = new TimeSpan(23, 59, 59);
+			tsStartWorkHour = new TimeSpan(7, 0, 0);
+			tsEndWorkHour = new TimeSpan(20, 0, 0);
+			tsFirstDisplayHour = new TimeSpan(7, 0, 0);
+			eTimeInterval = TimeInterval.OneHr;
+			hoHiddenDays = Holidays.None;
+			eTimeMode = TimeMode.AmPm;
+			bShowNavigator = true;
+			bAllDayAppoinmentVisible = true;
+			bAllowAppointmentDrag = true;
+			uDefaultResWidth = Unit.Pixel(150);
+			eDayNavigatorPosition = NavigatorPosition.HeaderLeft;
+			bShowHeaderBar = true;
+			bPostBackOnAppointmentClick = true;
+			bResourceBarWrapText = true;
+			bEndIndicator = true;
+			sHeaderFormat = "M";
+			sDateFormatStart = "{0:";
+			sDateFormatEnd = "}";
+			gGridlines = GridLines.Both;
+			hAlign = HorizontalAlign.Center;
+			vHeaderAlign = VerticalAlign.Bottom;
+			scellColor = "#FFFFD5";
+			sallDayColor = "#FFFFE5";
+			scellHoverColor = "#FFF4BC";
+			sWorkcellColor = "#FFFBD6";
+			sWorkcellHoverColor = "#F6FEBC";
+			imgbNextDayButton = new ImageButtonControl();
+			imgbPrevDayButton = new ImageButtonControl();
+			imgbNextResourceButton = new ImageButtonControl();
+			imgbPrevResourceButton = new ImageButtonControl();
+			EssentialSchedulerObjectScriptKey = "EssentialSchedulerObject";
+			EssentialSchedulerScriptKey = "EssentialScheduler";
+			InitializeEssentialSchedulerObjectScriptKey = "InitializeEssentialSchedulerObject";
+		}
+
 		#endregion
 
 		#region SchedulerControl Public Properties

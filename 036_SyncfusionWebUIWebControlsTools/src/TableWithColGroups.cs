@@ -7,8 +7,6 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Syncfusion.Web.UI;
-using Syncfusion.Web.UI.WebControls.Tools.Design;
-using Syncfusion.WinControls;
 
 namespace Syncfusion.Web.UI.WebControls.Tools  
 {

@@ -16,6 +16,7 @@
     <li><a href="Captcha.aspx">Captcha</a></li>
     <li><a href="Ribbon.aspx">Ribbon</a></li>
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
+    <li><a href="Scheduler.aspx">Scheduler</a></li>
   </ul>
 </body>
 </html>

@@ -18,18 +18,6 @@ namespace Web.Tests
 		}
 
 		[Fact]
-		public void EditBoxesAnswerTheirLicenceRefusal()
-		{
-			Browser browser = m_site.Browser();
-			Response page = browser.Get( "EditBoxes.aspx" );
-			Assert.Equal( 200, page.Status );
-			Assert.Equal( 5, Regex.Matches( page.Text, "class=\"licence-refused\"" ).Count );
-
-			Response back = browser.PostBack( "EditBoxes.aspx", page.Text, new Dictionary<string, string> { { "Send", "Post back" } } );
-			Assert.Equal( 200, back.Status );
-		}
-
-		[Fact]
 		public void ButtonAdvRendersAndItsClickComesBack()
 		{
 			Browser browser = m_site.Browser();

@@ -1,6 +1,5 @@
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Syncfusion.Collections;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Scheduler;
 

@@ -31,6 +31,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		EmbeddedScript = Scripts,
 		Script = Scripts,
 		ScriptFile = Scripts,
+		JavaScript = Scripts,
 		Image = Images
 	}
 
