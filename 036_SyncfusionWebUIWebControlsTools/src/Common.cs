@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using Syncfusion.Shared.Web;
-using Syncfusion.Web.UI.WebControls.Tools.SpellCheck;
 
 
 namespace Syncfusion.Web.UI.WebControls.Tools

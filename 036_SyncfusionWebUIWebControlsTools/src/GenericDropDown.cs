@@ -16,7 +16,6 @@ using System.Web.UI.Design.WebControls;
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.HTML;
 using static Syncfusion.Web.UI.CSSManager;
-using Syncfusion.Web.UI.Loader;
 using Syncfusion.Web.UI.WebControls.Tools.GenericDropDownControl;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;

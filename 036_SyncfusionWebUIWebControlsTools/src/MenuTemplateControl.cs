@@ -3,8 +3,6 @@ using System.Web.UI;
 using System.ComponentModel;
 using Syncfusion.Web;
 using System.Security.Permissions;
-using Syncfusion.Shared;
-using Syncfusion.Web.UI.WebControls.Tools.Base;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 
 

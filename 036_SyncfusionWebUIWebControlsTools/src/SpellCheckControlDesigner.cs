@@ -1,5 +1,4 @@
 using System.Web;
-using Syncfusion.Shared;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.ComponentModel.Design;

@@ -1,5 +1,4 @@
 using System.Web;
-using Syncfusion.Shared;
 using System.ComponentModel.Design;
 using System.Windows.Forms.Design;
 using System.Configuration;

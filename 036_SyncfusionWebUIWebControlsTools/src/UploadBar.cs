@@ -8,9 +8,6 @@ using System.Web.UI.HtmlControls;
 
 //-----------------------------------------------------------------------
 // SyncFusion shared classes
-using Syncfusion.Shared;
-using Syncfusion.Security;
-using Syncfusion.Diagnostics;
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.HTML;
 using static Syncfusion.Web.UI.CSSManager;

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.WebControls.Shared.LayoutControl;
-using Syncfusion.Web.UI.WebControls.Shared.ContainerControl;
 using Syncfusion.Web.UI.WebControls.Shared.LayoutControl.Designers;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Collections;
 using System.Resources;
-using Syncfusion.Web.Design.UI;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;

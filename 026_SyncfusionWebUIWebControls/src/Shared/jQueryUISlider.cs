@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Shared.jQueryUISliderControl;
-using Syncfusion.Shared;
 using Syncfusion.jQuery;
 
 namespace Syncfusion.Web.UI.WebControls.Shared

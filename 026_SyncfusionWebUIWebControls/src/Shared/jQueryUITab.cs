@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.Design;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using Syncfusion.Web.UI.WebControls.Shared.Common.Serialization;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Web.UI;
 using System.Web.UI.Design;
 using System.Security.Permissions;
-using Syncfusion.Web.UI.WebControls.Shared.Common.Serialization;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;

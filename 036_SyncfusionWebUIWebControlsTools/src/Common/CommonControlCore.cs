@@ -6,7 +6,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 	using System.Security.Permissions;
     using System.Runtime.Serialization;
 
-    using Syncfusion.Globalization;
     using Syncfusion.Web.UI.WebControls;
     using Syncfusion.Web.UI.WebControls.Shared;
     using Syncfusion.Web.UI.WebControls.Shared.Common;

@@ -1,6 +1,5 @@
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Syncfusion.Collections;
 using Syncfusion.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Tools;
 using Syncfusion.Web.UI.WebControls.Shared.Common;

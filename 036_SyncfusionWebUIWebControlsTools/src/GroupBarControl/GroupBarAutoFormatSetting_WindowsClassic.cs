@@ -2,7 +2,6 @@
 
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Syncfusion.Collections;
 
 using Syncfusion.Web.UI.WebControls.Tools;
 using Syncfusion.Web.UI.WebControls.Shared.Common;

@@ -1,6 +1,5 @@
 #region Using Directives
 
-using Syncfusion.Web.UI.WebControls.Tools.MenuControl.Typed;
 #endregion
 
 namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl

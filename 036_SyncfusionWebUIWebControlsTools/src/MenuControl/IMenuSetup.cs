@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Web.UI.WebControls;
 using Syncfusion.Web.UI;
-using Syncfusion.Web.UI.WebControls.Common;
 
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 

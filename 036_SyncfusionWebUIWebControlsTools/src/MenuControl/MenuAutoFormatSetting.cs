@@ -1,6 +1,4 @@
-using Syncfusion.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
-using Syncfusion.Web.UI.WebControls.Tools.Design;
 namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Web.UI;
 using System.Collections;
-using Syncfusion.Collections;
 using Syncfusion.Web.UI;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Web.UI;
-using Syncfusion.Data;
 using System.Reflection;
 
 using Syncfusion.Web.UI.WebControls.Tools.Common;

@@ -7,7 +7,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 
-	using Syncfusion.Shared.Base;
 	using Syncfusion.Web.UI.WebControls.Tools.Common;
     using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
 

@@ -11,9 +11,7 @@ using System.Web.UI.Design;
 using System.Web.UI.WebControls;
 
 using Syncfusion.Core.Licensing;
-using Syncfusion.Web.UI.Design;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Shared.Web;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
 using Syncfusion.Web.UI.WebControls.Tools.Menus.Designers;
 

@@ -11,7 +11,6 @@ using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Shared;
 using static Syncfusion.Web.UI.CSSManager;
-using Syncfusion.Shared;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 #endregion
 

@@ -1,13 +1,9 @@
 using System;
 
 using Syncfusion.Web.UI.WebControls;
-using Syncfusion.Web.UI.WebControls.Base;
-using Syncfusion.Web.UI.WebControls.Common.DataVisualization;
-using Syncfusion.Web.UI.WebControls.Tools.RichTextEditor;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 
 using Syncfusion.Web.UI;
-using Syncfusion.Web.UI.Common;
 
 using System.Web;
 using System.Web.UI;

@@ -3,11 +3,6 @@ using System.Collections;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Syncfusion.Web.UI.Localization;
-using Syncfusion.Web.UI.Localization.Providers;
-using Syncfusion.Web.UI.Licensing.DataUsers;
-using Syncfusion.JavaScript;
-using Syncfusion.JavaScript.Models;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.RichTextEditorControl
 {

@@ -1,4 +1,3 @@
-using Syncfusion.Shared;
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -11,7 +10,6 @@ using System.Web.UI.Design.WebControls;
 using System.Security.Permissions;
 using System.Security;
 using System.Web.UI.Design;
-using Syncfusion.Web.UI.WebControls.Design;
 using Syncfusion;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -19,12 +17,9 @@ using System.Xml.XPath;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using Syncfusion.Grid;
-using Syncfusion.Shared.Base;
 using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.WebControls.Shared;
 using System.Security.Authentication.ExtendedProtection;
-using Syncfusion.Web.UI.WebControls.Design.RichTextEditorControl;
 using System.Security.AccessControl;
 using System.Security.Principal;
 

@@ -10,8 +10,6 @@ using System.Web.UI;
 using WebControl = System.Web.UI.WebControls.WebControl;
 using System.Web.UI.HtmlControls;
 
-using Syncfusion.Shared;
-using Syncfusion.Shared.Resources;	
 using Syncfusion.Web.UI;
 
 

@@ -15,14 +15,8 @@ using System.Web.UI.HtmlControls;
 
 using Syncfusion.Web;
 using Syncfusion.Core;
-using Syncfusion.Core.HttpHandlers;
-using Syncfusion.Diagnostics.Logging;
 using Syncfusion.Web.UI.WebControls;
-using Syncfusion.Web.UI.WebControls.Design;
-using Syncfusion.Core.JSON2;
 using Syncfusion.Web.UI;
-using Syncfusion.Web.Serialization;
-using Syncfusion.Web.Licensing;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 {

@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 
 using System.Drawing.Design;
 
-using Syncfusion.Grid; 
 
 using Syncfusion.Web.UI; 
 using Syncfusion.Web.UI.HTML; 

@@ -1,5 +1,4 @@
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Web.UI.WebControls.Tools.Common.Collections;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 {

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using Syncfusion;
 using Syncfusion.Web.UI.WebControls.Tools.TabControl;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Web.UI.WebControls.Tools.Common.Collections;
 using Syncfusion.Web.UI.WebControls.Tools.Menus;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Snap

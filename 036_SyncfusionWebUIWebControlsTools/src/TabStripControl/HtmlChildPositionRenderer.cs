@@ -7,8 +7,6 @@ using System.Collections.Generic;
 
 using Syncfusion.Web.UI.WebControls.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
-using Syncfusion.Web.UI.WebControls.Shared.Extenders;
-using Syncfusion.Web.UI.WebControls.Shared.Extenders.FrozenPane;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.HTML;
 using static Syncfusion.Web.UI.CSSManager;

@@ -1,4 +1,3 @@
-using Syncfusion.Web.UI.ExceptionUtilites;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.HTML;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.WebControls.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using static Syncfusion.Web.UI.CSSManager;
-using Syncfusion.Web.UI.Licensing;
 using HtmlControls = System.Web.UI.HtmlControls;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl

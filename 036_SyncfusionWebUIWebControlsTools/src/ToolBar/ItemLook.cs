@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
-using Syncfusion.Web.UI.WebControls.Tools.Common.Designers.TypeConverters;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 {

@@ -3,7 +3,6 @@ using System.Web.UI.HtmlControls;
 
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Shared.Web.ClientScript;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 {

@@ -4,9 +4,7 @@ using System.Web;
 using System.Web.UI;
 using System.Drawing;
 
-using Syncfusion.Collections;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Web.UI.WebControls.Tools.MobileControls;
 
 #endregion
 

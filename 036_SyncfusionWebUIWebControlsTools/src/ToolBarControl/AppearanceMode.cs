@@ -1,6 +1,5 @@
 using System.Web.UI;
 using System.Web;
-using Syncfusion.Shared;
 using System.Drawing.Design;
 using System.Resources;
 using System.Web.UI.HtmlControls;

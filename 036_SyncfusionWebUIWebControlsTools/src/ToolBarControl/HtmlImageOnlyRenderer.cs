@@ -3,7 +3,6 @@
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 
-using Syncfusion.Shared;
 
 #endregion
 

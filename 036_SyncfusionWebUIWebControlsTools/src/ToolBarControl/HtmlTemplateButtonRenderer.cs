@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Interface;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 {

@@ -1,6 +1,5 @@
 using System.Web;
 using System.Web.UI.HtmlControls;
-using Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Implement;
 using Syncfusion.Web.UI.WebControls.Tools.ToolBarControl;
 using System.Web.UI;
 

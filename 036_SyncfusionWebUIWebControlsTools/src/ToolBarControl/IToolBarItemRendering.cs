@@ -1,7 +1,6 @@
 using System;
 using System.Web.UI;
 using System.Web;
-using Syncfusion.Shared;
 using System.Drawing.Design;
 using System.Resources;
 using System.Web.UI.HtmlControls;

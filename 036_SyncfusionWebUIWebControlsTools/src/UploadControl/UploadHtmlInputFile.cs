@@ -4,8 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using Syncfusion.Shared;
-using Syncfusion.Diagnostics;
 using Syncfusion.Web.UI;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl

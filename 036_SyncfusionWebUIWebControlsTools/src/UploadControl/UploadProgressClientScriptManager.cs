@@ -2,8 +2,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 {
 	using System.Web.UI;
 
-	using Syncfusion.Input;
-	using Syncfusion.DataGrid;
 	using Syncfusion.Web.UI.WebControls.Shared;
 	
 	internal class UploadProgressClientScriptManager : UploadScriptManagerBase

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Threading;
-using Syncfusion.Web.UI.WebControls.Tools.Upload.Common;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 {

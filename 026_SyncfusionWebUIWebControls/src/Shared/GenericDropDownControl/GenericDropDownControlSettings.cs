@@ -1,4 +1,3 @@
-using Syncfusion.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 
 

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Web.UI;
 
-using Syncfusion.Web.UI.WebControls.Shared.Schema.WebAutoFormat;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 
 namespace Syncfusion.Web.UI.WebControls.Shared.PopupControl

@@ -21,7 +21,6 @@ using Syncfusion.Web.UI.WebControls.Tools.Menus;
 
 
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Controls;
-using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Shapes;
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils;
 
 using Syncfusion.Web.UI.HTML;

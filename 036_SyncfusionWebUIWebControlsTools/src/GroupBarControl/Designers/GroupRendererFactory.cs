@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Security.Permissions;
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers;
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Controls;
-using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Shapes;
 
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using Syncfusion.Web.UI.WebControls.Tools.MenuControl.Design;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl.Designers

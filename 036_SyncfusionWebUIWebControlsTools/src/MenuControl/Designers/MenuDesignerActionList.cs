@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using Syncfusion.Web.UI.WebControls.Tools.MenuControl.Editors;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl.Designers
 {

@@ -7,7 +7,6 @@ using System.Reflection ;
 using Syncfusion.Web.UI.WebControls.Tools ;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Menus;
-using Syncfusion.Compatibility;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TabControl.Utils
 {

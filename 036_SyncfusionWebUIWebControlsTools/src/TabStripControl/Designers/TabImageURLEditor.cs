@@ -8,7 +8,6 @@ using System.Windows.Forms.ComponentModel;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Web.UI.Design.WebControls;
-using Syncfusion.Shared;
 using Syncfusion.Web.UI.WebControls.Tools.TabStripControl;
 using Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers ;
 

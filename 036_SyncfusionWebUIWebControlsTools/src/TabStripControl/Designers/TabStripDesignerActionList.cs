@@ -1,5 +1,4 @@
 #region Using Statements
-using Syncfusion.Shared;
 using System.ComponentModel.Design;
 #endregion
 

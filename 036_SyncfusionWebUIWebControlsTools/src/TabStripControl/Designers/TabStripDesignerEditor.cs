@@ -1,5 +1,4 @@
 #region Using Statements
-using Syncfusion.Shared;
 using System.Web.UI;
 using System.ComponentModel.Design;
 using System.Diagnostics;

@@ -6,7 +6,6 @@ using System.Web.UI.Design;
 using Syncfusion.Web.UI.WebControls.Tools;
 using Syncfusion.Web.UI.WebControls.Tools.ToolBar;
 using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
-using Syncfusion.Web.UI.WebControls.Tools.ToolBar.Controls.Controls;
 using Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers

@@ -2,7 +2,6 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Syncfusion.Web.UI.AJAX;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Tools;

@@ -19,7 +19,6 @@ using System.Drawing.Design;
 #endregion
 
 #region Syncfusion
-using Syncfusion.Shared;
 #endregion
 
 #region Tools
@@ -27,7 +26,6 @@ using Syncfusion.Shared;
 using Syncfusion.Web.UI.WebControls.Tools.Upload.Controls;
 using Syncfusion.Web.UI.WebControls.Tools.Upload.Controls.Designers;
 using Syncfusion.Web.UI.WebControls.Tools.UploadControl;
-using Syncfusion.Web.UI.WebControls.Tools.Upload.Controls.Editors;
 using System.Web.Configuration;
 
 #endregion
