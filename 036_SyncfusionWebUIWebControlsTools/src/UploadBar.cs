@@ -8,12 +8,9 @@ using System.Web.UI.HtmlControls;
 
 //-----------------------------------------------------------------------
 // SyncFusion shared classes
-using Syncfusion.Shared;
-using Syncfusion.Security;
-using Syncfusion.Diagnostics;
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.HTML;
-using Syncfusion.Web.UI.CSSManager;
+using static Syncfusion.Web.UI.CSSManager;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
 {

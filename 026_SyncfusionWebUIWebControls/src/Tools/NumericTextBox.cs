@@ -9,7 +9,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Design;
 
-using Syncfusion.Diagnostics;
 using Syncfusion.Web.UI;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
@@ -430,7 +429,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <returns></returns>
 		protected override TextBoxClientScriptManagerBase GetClientScriptManager()
 		{
-			return new NumericTextBoxClientScriptManager( this.ClientID, ClientObjectID );
+			return new NumericTextBoxClientScriptManager( this, ClientObjectID );
 		}
 		
 		

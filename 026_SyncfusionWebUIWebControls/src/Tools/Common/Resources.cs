@@ -13,7 +13,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Min			= 0,
 		EmbeddedCommon = Min,
 		EmbeddedSpecific = 1,
-		Max = 2
+		Max = 2,
+		EmbeddedGeneric = EmbeddedCommon,
+		// The names the controls give their own (specific) scope.
+		PluginScope = EmbeddedSpecific,
+		Control = EmbeddedSpecific
 	}
 	public enum EResourceFileType
 	{
@@ -22,7 +26,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Scripts,
 		Images,
 		HTML,
-		Max
+		Max,
+		// The names the controls give the same file types.
+		EmbeddedScript = Scripts,
+		Script = Scripts,
+		ScriptFile = Scripts,
+		JavaScript = Scripts,
+		Image = Images
 	}
 
 	/// <summary>
