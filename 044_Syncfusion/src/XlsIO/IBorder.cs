@@ -1,5 +1,10 @@
 using Syncfusion.XlsIO.Implementation;
 
+#if UWP
+using Color = Windows.UI.Color;
+#else
+using Color = System.Drawing.Color;
+#endif
 namespace Syncfusion.XlsIO
 {
     /// <summary>
@@ -21,10 +26,10 @@ namespace Syncfusion.XlsIO
         ColorObject ColorObject { get;}
 
         /// <summary>
-        /// Gets or sets the color of the border in MS Excel as Windows.UI.Color.
+        /// Gets or sets the color of the border in MS Excel as the platform colour (Windows.UI.Color under UWP).
         /// </summary>
         /// <value>Border color.</value>        
-        Windows.UI.Color ColorRGB { get; set; }
+        Color ColorRGB { get; set; }
 
         /// <summary>
         /// Gets or sets border's style of this <see cref="T:Syncfusion.XlsIO.IRange">IRange</see>.

@@ -1,3 +1,8 @@
+#if UWP
+using Color = Windows.UI.Color;
+#else
+using Color = System.Drawing.Color;
+#endif
 namespace Syncfusion.XlsIO
 {
     public interface IPictureShape : Syncfusion.XlsIO.IShape, Syncfusion.XlsIO.IParentApplication
@@ -246,9 +251,9 @@ namespace Syncfusion.XlsIO
         Syncfusion.XlsIO.OrderBy Order { get; set; }
 
         /// <summary>
-        /// Uses the Windows.UI.Color type of the UWP platform.
+        /// Uses the colour type of the platform (Windows.UI.Color under UWP).
         /// </summary>
-        Windows.UI.Color Color { get; set; }
+        Color Color { get; set; }
 
         void SetPriority(int priority);
     }
