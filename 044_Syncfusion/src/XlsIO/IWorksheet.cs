@@ -36,8 +36,6 @@ namespace Syncfusion.XlsIO
 
         IAutoFilters AutoFilters { get; }
 
-        IConditionalFormats ConditionalFormats { get; }
-
         IShapes Shapes { get; }
 
         IPictures Pictures { get; }

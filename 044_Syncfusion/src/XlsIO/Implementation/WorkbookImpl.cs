@@ -33,6 +33,8 @@ namespace Syncfusion.XlsIO.Implementation
 
         private string m_password;
 
+        private readonly BuiltInDocumentProperties m_properties = new BuiltInDocumentProperties();
+
         internal WorkbookImpl(ApplicationImpl application, WorkbooksCollection parent, ExcelVersion version)
         {
             m_application = application;
@@ -93,6 +95,11 @@ namespace Syncfusion.XlsIO.Implementation
         public ExtendedFormatsCollection InnerExtFormats
         {
             get { return m_extFormats; }
+        }
+
+        public IBuiltInDocumentProperties BuiltInDocumentProperties
+        {
+            get { return m_properties; }
         }
 
         public ExcelVersion Version { get; set; }

@@ -257,7 +257,7 @@ namespace Syncfusion.XlsIO.Implementation
             get
             {
                 if (m_scenarios == null)
-                    m_scenarios = new Scenarios(this);
+                    m_scenarios = new Scenarios(this, Application);
                 return m_scenarios;
             }
         }

@@ -2,7 +2,11 @@ using Syncfusion.XlsIO.Implementation.Collections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+#if UWP
 using Windows.UI;
+#else
+using System.Drawing;
+#endif
 
 namespace Syncfusion.XlsIO.Implementation.ScenarioManager
 {

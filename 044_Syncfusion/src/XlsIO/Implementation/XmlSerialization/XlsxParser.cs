@@ -9,6 +9,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Syncfusion.XlsIO.FormulaUtil;
 using Syncfusion.XlsIO.Implementation.CellStructures;
 using Syncfusion.XlsIO.Implementation.Collections;
+using ConditionalFormats = Syncfusion.XlsIO.Implementation.Collections.ConditionalFormats;
 using Syncfusion.XlsIO.Implementation.Shapes;
 using Syncfusion.XlsIO.Implementation.Tables;
 using Syncfusion.XlsIO.Parser.Biff_Records;
@@ -919,11 +920,11 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     if (rule.TimePeriod != null)
                         format.TimePeriodType = XlsxSerializator.TimePeriods[Math.Max(0, Array.IndexOf(XlsxSerializator.TimePeriodValuesList, rule.TimePeriod.Value))];
                 }
-                else if (type == ConditionalFormatValues.ColorScale && rule.ColorScale != null)
+                else if (type == ConditionalFormatValues.ColorScale && rule.GetFirstChild<ColorScale>() != null)
                 {
                     format.FormatType = ExcelCFType.ColorScale;
-                    List<ConditionalFormatValueObject> points = rule.ColorScale.Elements<ConditionalFormatValueObject>().ToList();
-                    List<Color> colors = rule.ColorScale.Elements<Color>().ToList();
+                    List<ConditionalFormatValueObject> points = rule.GetFirstChild<ColorScale>().Elements<ConditionalFormatValueObject>().ToList();
+                    List<Color> colors = rule.GetFirstChild<ColorScale>().Elements<Color>().ToList();
                     format.ColorScale.SetConditionCount(Math.Max(2, Math.Min(3, points.Count)));
                     for (int i = 0; i < format.ColorScale.Criteria.Count && i < points.Count; i++)
                     {
@@ -933,28 +934,28 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     }
                     continue;
                 }
-                else if (type == ConditionalFormatValues.DataBar && rule.DataBar != null)
+                else if (type == ConditionalFormatValues.DataBar && rule.GetFirstChild<DataBar>() != null)
                 {
                     format.FormatType = ExcelCFType.DataBar;
-                    List<ConditionalFormatValueObject> points = rule.DataBar.Elements<ConditionalFormatValueObject>().ToList();
+                    List<ConditionalFormatValueObject> points = rule.GetFirstChild<DataBar>().Elements<ConditionalFormatValueObject>().ToList();
                     if (points.Count > 0) ReadCfvo(points[0], format.DataBar.MinPoint);
                     if (points.Count > 1) ReadCfvo(points[1], format.DataBar.MaxPoint);
-                    Color color = rule.DataBar.GetFirstChild<Color>();
+                    Color color = rule.GetFirstChild<DataBar>().GetFirstChild<Color>();
                     if (color != null)
                         format.DataBar.BarColor = ColorExtension.FromArgb(ReadColor(color, ColorExtension.Black));
-                    if (rule.DataBar.ShowValue != null)
-                        format.DataBar.ShowValue = rule.DataBar.ShowValue.Value;
+                    if (rule.GetFirstChild<DataBar>().ShowValue != null)
+                        format.DataBar.ShowValue = rule.GetFirstChild<DataBar>().ShowValue.Value;
                     continue;
                 }
-                else if (type == ConditionalFormatValues.IconSet && rule.IconSet != null)
+                else if (type == ConditionalFormatValues.IconSet && rule.GetFirstChild<IconSet>() != null)
                 {
                     format.FormatType = ExcelCFType.IconSet;
-                    string name = rule.IconSet.IconSetValue != null ? rule.IconSet.IconSetValue.InnerText : "3TrafficLights1";
+                    string name = rule.GetFirstChild<IconSet>().IconSetValue != null ? rule.GetFirstChild<IconSet>().IconSetValue.InnerText : "3TrafficLights1";
                     int index = Array.IndexOf(XlsxSerializator.IconNames, name);
                     format.IconSet.IconSet = index < 0 ? ExcelIconSetType.ThreeTrafficLights1 : XlsxSerializator.IconTypes[index];
-                    format.IconSet.ReverseOrder = rule.IconSet.Reverse != null && rule.IconSet.Reverse.Value;
-                    format.IconSet.ShowIconOnly = rule.IconSet.ShowValue != null && !rule.IconSet.ShowValue.Value;
-                    List<ConditionalFormatValueObject> points = rule.IconSet.Elements<ConditionalFormatValueObject>().ToList();
+                    format.IconSet.ReverseOrder = rule.GetFirstChild<IconSet>().Reverse != null && rule.GetFirstChild<IconSet>().Reverse.Value;
+                    format.IconSet.ShowIconOnly = rule.GetFirstChild<IconSet>().ShowValue != null && !rule.GetFirstChild<IconSet>().ShowValue.Value;
+                    List<ConditionalFormatValueObject> points = rule.GetFirstChild<IconSet>().Elements<ConditionalFormatValueObject>().ToList();
                     for (int i = 0; i < points.Count && i < format.IconSet.IconCriteria.Count; i++)
                         ReadCfvo(points[i], format.IconSet.IconCriteria[i]);
                     continue;

@@ -8,6 +8,7 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Syncfusion.XlsIO.Implementation.CellStructures;
 using Syncfusion.XlsIO.Implementation.Collections;
+using ConditionalFormats = Syncfusion.XlsIO.Implementation.Collections.ConditionalFormats;
 using Syncfusion.XlsIO.Implementation.Shapes;
 using Syncfusion.XlsIO.Implementation.Tables;
 using Syncfusion.XlsIO.Parser.Biff_Records;
@@ -145,7 +146,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 worksheet.Append(new SheetProtection
                 {
                     Sheet = true,
-                    Password = string.IsNullOrEmpty(sheet.Password) ? null : HexValue.FromString(PasswordHash(sheet.Password)),
+                    Password = string.IsNullOrEmpty(sheet.Password) ? null : new HexBinaryValue(PasswordHash(sheet.Password)),
                     Objects = (allowed & ExcelSheetProtection.Objects) == 0,
                     Scenarios = (allowed & ExcelSheetProtection.Scenarios) == 0,
                     FormatCells = (allowed & ExcelSheetProtection.FormattingCells) == 0,

@@ -1,0 +1,35 @@
+using System;
+
+namespace Syncfusion.XlsIO
+{
+    /// <summary>
+    /// The document properties of a workbook that scenarios and threaded comments record.
+    /// </summary>
+    public interface IBuiltInDocumentProperties
+    {
+        string Author { get; set; }
+
+        string LastAuthor { get; set; }
+
+        DateTime CreationDate { get; set; }
+    }
+}
+
+namespace Syncfusion.XlsIO.Implementation
+{
+    public class BuiltInDocumentProperties : IBuiltInDocumentProperties
+    {
+        internal BuiltInDocumentProperties()
+        {
+            Author = Environment.UserName;
+            LastAuthor = Author;
+            CreationDate = DateTime.Now;
+        }
+
+        public string Author { get; set; }
+
+        public string LastAuthor { get; set; }
+
+        public DateTime CreationDate { get; set; }
+    }
+}
