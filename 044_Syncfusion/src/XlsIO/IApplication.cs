@@ -37,6 +37,11 @@ namespace Syncfusion.XlsIO
         string StandardFont { get; set; }
 
         double StandardFontSize { get; set; }
+
+        /// <summary>
+        /// The character that separates the arguments of a function (and the areas of an address).
+        /// </summary>
+        char ArgumentsSeparator { get; }
     }
 
     /// <summary>

@@ -1,5 +1,10 @@
 using System;
 using System.Collections.Generic;
+#if UWP
+using Color = Windows.UI.Color;
+#else
+using Color = System.Drawing.Color;
+#endif
 
 namespace Syncfusion.XlsIO
 {
@@ -216,6 +221,8 @@ namespace Syncfusion.XlsIO
         void BorderAround(ExcelLineStyle borderLine);
 
         void BorderAround(ExcelLineStyle borderLine, ExcelKnownColors borderColor);
+
+        void BorderAround(ExcelLineStyle borderLine, Color borderColor);
 
         void BorderInside();
 

@@ -21,6 +21,10 @@ namespace Syncfusion.XlsIO
 
         ExcelVersion Version { get; set; }
 
+        int MaxRowCount { get; }
+
+        int MaxColumnCount { get; }
+
         bool IsCellProtection { get; }
 
         bool IsWindowProtection { get; }

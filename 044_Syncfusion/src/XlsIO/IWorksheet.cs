@@ -110,6 +110,14 @@ namespace Syncfusion.XlsIO
 
         bool IsColumnVisible(int columnIndex);
 
+        void ShowRow(int rowIndex, bool isVisible);
+
+        void ShowColumn(int columnIndex, bool isVisible);
+
+        void HideRow(int rowIndex);
+
+        void HideColumn(int columnIndex);
+
         bool IsRowVisible(int rowIndex);
 
         IRange[] FindAll(string findValue, ExcelFindType flags);

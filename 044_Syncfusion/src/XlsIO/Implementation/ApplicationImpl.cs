@@ -52,6 +52,11 @@ namespace Syncfusion.XlsIO.Implementation
 
         public double StandardFontSize { get; set; }
 
+        public char ArgumentsSeparator
+        {
+            get { return ','; }
+        }
+
         /// <summary>
         /// Converts a size from one unit to another (pixels at 96 dots an inch).
         /// </summary>

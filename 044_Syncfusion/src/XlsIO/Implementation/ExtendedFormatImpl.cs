@@ -475,7 +475,10 @@ namespace Syncfusion.XlsIO.Implementation
     /// </summary>
     public class ExtendedFormatWrapper : ExtendedFormatBase, IStyle, IFormatHolder
     {
-        internal ExtendedFormatImpl m_xFormat;
+        /// <summary>
+        /// The format the wrapper reads (the format of the range's first cell).
+        /// </summary>
+        public ExtendedFormatImpl m_xFormat;
 
         private readonly RangeImpl m_range;
 

@@ -1082,6 +1082,17 @@ namespace Syncfusion.XlsIO.Implementation
             }
         }
 
+        public void BorderAround(ExcelLineStyle borderLine, Color borderColor)
+        {
+            ExcelBordersIndex[] edges = { ExcelBordersIndex.EdgeTop, ExcelBordersIndex.EdgeBottom, ExcelBordersIndex.EdgeLeft, ExcelBordersIndex.EdgeRight };
+            foreach (ExcelBordersIndex edge in edges)
+            {
+                IBorder border = Borders[edge];
+                border.LineStyle = borderLine;
+                border.ColorRGB = borderColor;
+            }
+        }
+
         public void BorderInside()
         {
             BorderInside(ExcelLineStyle.Thin, ExcelKnownColors.Black);

@@ -104,6 +104,19 @@ namespace Syncfusion.XlsIO.Implementation
 
         public ExcelVersion Version { get; set; }
 
+        /// <summary>
+        /// The number of rows of a sheet in the workbook's file format.
+        /// </summary>
+        public int MaxRowCount
+        {
+            get { return Version == ExcelVersion.Excel97to2003 ? 65536 : WorksheetImpl.MaxRowCount; }
+        }
+
+        public int MaxColumnCount
+        {
+            get { return Version == ExcelVersion.Excel97to2003 ? 256 : WorksheetImpl.MaxColumnCount; }
+        }
+
         public string FullFileName { get; internal set; }
 
         public string StandardFont { get; set; }

@@ -857,14 +857,24 @@ namespace Syncfusion.XlsIO.Implementation
             return info == null || (!info.IsHidden && info.ColumnWidth > 0);
         }
 
-        internal void ShowRow(int rowIndex, bool isVisible)
+        public void ShowRow(int rowIndex, bool isVisible)
         {
             GetOrCreateRow(rowIndex).IsHidden = !isVisible;
         }
 
-        internal void ShowColumn(int columnIndex, bool isVisible)
+        public void ShowColumn(int columnIndex, bool isVisible)
         {
             GetOrCreateColumnInfo(columnIndex).IsHidden = !isVisible;
+        }
+
+        public void HideRow(int rowIndex)
+        {
+            ShowRow(rowIndex, false);
+        }
+
+        public void HideColumn(int columnIndex)
+        {
+            ShowColumn(columnIndex, false);
         }
 
         #endregion

@@ -219,6 +219,11 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             Remove(m_list[index]);
         }
 
+        public int IndexOf(IConditionalFormat format)
+        {
+            return m_list.IndexOf(format as ConditionalFormatImpl);
+        }
+
         /// <summary>
         /// A copy of the block and its rules for the given sheet (or this one).
         /// </summary>
