@@ -35,6 +35,20 @@ namespace Syncfusion.XlsIO
 
         IRange[] FindAll(string findValue, ExcelFindType flags);
 
+        void Replace(string oldValue, string newValue);
+
+        void Replace(string oldValue, string newValue, ExcelFindOptions findOptions);
+
+        IDataSort CreateDataSorter();
+
+        IBuiltInDocumentProperties BuiltInDocumentProperties { get; }
+
+        /// <summary>
+        /// The password asked for when the saved file is opened (kept with the workbook; the
+        /// writer here does not encrypt the package).
+        /// </summary>
+        string PasswordToOpen { get; set; }
+
         void Close();
 
         void Close(bool saveChanges);

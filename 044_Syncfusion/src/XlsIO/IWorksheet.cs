@@ -129,6 +129,10 @@ namespace Syncfusion.XlsIO
         void Replace(string oldValue, string newValue, ExcelFindOptions findOptions);
 
         void RemovePanes();
+
+        void AutofitRow(int rowIndex);
+
+        void AutofitColumn(int columnIndex);
     }
 
     /// <summary>

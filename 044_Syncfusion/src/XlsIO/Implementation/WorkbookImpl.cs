@@ -102,6 +102,8 @@ namespace Syncfusion.XlsIO.Implementation
             get { return m_properties; }
         }
 
+        public string PasswordToOpen { get; set; }
+
         public ExcelVersion Version { get; set; }
 
         /// <summary>

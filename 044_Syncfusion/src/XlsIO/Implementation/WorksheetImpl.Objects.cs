@@ -293,6 +293,16 @@ namespace Syncfusion.XlsIO.Implementation
             VerticalSplit = 0;
         }
 
+        public void AutofitRow(int rowIndex)
+        {
+            new RangeImpl(this, rowIndex, 1, rowIndex, MaxColumnCount).AutofitRows();
+        }
+
+        public void AutofitColumn(int columnIndex)
+        {
+            new RangeImpl(this, 1, columnIndex, MaxRowCount, columnIndex).AutofitColumns();
+        }
+
         internal void FreezePanes(int row, int column)
         {
             HorizontalSplit = row - 1;
