@@ -104,6 +104,33 @@ namespace Syncfusion.XlsIO.Implementation
 
         public string PasswordToOpen { get; set; }
 
+        private readonly Dictionary<string, Person> m_persons = new Dictionary<string, Person>();
+
+        /// <summary>
+        /// The authors of threaded comments and mentions, by display name.
+        /// </summary>
+        internal Dictionary<string, Person> PersonDictionary
+        {
+            get { return m_persons; }
+        }
+
+        /// <summary>
+        /// The author of new comments: the author of the document.
+        /// </summary>
+        public string Author
+        {
+            get { return m_properties.Author; }
+            set { m_properties.Author = value; }
+        }
+
+        /// <summary>
+        /// A new identifier for a threaded comment or a person, in braces.
+        /// </summary>
+        internal string GenerateGUID()
+        {
+            return "{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}";
+        }
+
         public ExcelVersion Version { get; set; }
 
         /// <summary>

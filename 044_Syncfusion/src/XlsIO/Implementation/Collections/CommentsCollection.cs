@@ -13,14 +13,14 @@ namespace Syncfusion.XlsIO.Implementation.Collections
     {
         private readonly WorksheetImpl m_sheet;
 
-        private readonly List<ICommentShape> m_list = new List<ICommentShape>();
+        private readonly List<CommentShapeImpl> m_list = new List<CommentShapeImpl>();
 
         internal CommentsCollection(WorksheetImpl sheet)
         {
             m_sheet = sheet;
         }
 
-        public List<ICommentShape> InnerList
+        public List<CommentShapeImpl> InnerList
         {
             get { return m_list; }
         }
@@ -64,12 +64,12 @@ namespace Syncfusion.XlsIO.Implementation.Collections
 
         public int IndexOf(ICommentShape comment)
         {
-            return m_list.IndexOf(comment);
+            return m_list.IndexOf(comment as CommentShapeImpl);
         }
 
         internal void Remove(ICommentShape comment)
         {
-            m_list.Remove(comment);
+            m_list.Remove(comment as CommentShapeImpl);
         }
 
         public void Clear()
@@ -86,7 +86,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         {
             for (int i = m_list.Count - 1; i >= 0; i--)
             {
-                CommentShapeImpl comment = (CommentShapeImpl)m_list[i];
+                CommentShapeImpl comment = m_list[i];
                 int index = rows ? comment.Row : comment.Column;
                 if (!shift(ref index, false))
                     m_list.RemoveAt(i);
@@ -99,7 +99,8 @@ namespace Syncfusion.XlsIO.Implementation.Collections
 
         public IEnumerator<ICommentShape> GetEnumerator()
         {
-            return m_list.GetEnumerator();
+            foreach (CommentShapeImpl comment in m_list.ToArray())
+                yield return comment;
         }
 
         IEnumerator IEnumerable.GetEnumerator()
