@@ -252,6 +252,7 @@ namespace Syncfusion.XlsIO.Implementation
 
         public void Close()
         {
+            DropInternalEngines();
             foreach (WorksheetImpl sheet in m_worksheets.InnerList)
                 sheet.DisableSheetCalculations();
             if (m_parent != null)

@@ -250,6 +250,10 @@ namespace Syncfusion.XlsIO.Implementation
         {
             if (value == null)
                 return string.Empty;
+            // The engine writes a text result in quotes; such a result stays text even when it
+            // reads as a number.
+            if (value.Length >= 2 && value[0] == '"' && value[value.Length - 1] == '"')
+                return value.Substring(1, value.Length - 2).Replace("\"\"", "\"");
             double number;
             if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ||
                 double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out number))
@@ -391,6 +395,7 @@ namespace Syncfusion.XlsIO.Implementation
         private CalcEngine CreateEngine()
         {
             CalcEngine engine = new CalcEngine(this);
+            engine.ExcelLikeComputations = true;
             int family = ParentWorkbook.SheetFamilyId;
             foreach (WorksheetImpl sheet in ParentWorkbook.InnerWorksheets)
                 if (sheet != this)

@@ -1,0 +1,282 @@
+using System;
+using System.IO;
+using Syncfusion.Calculate;
+using Syncfusion.XlsIO;
+using Xunit;
+
+namespace Core.Tests
+{
+    /// <summary>
+    /// The spreadsheet object model: a workbook built in memory, saved as .xlsx and opened again,
+    /// with its formulas computed through the calculation engine.
+    /// </summary>
+    public class XlsIOWorkbookTests : IDisposable
+    {
+        // Workbooks register their sheets in a sheet family of the engine's static state; an
+        // engine over an unregistered sheet (as in CalcEngineTests) needs that state reset.
+        public void Dispose()
+        {
+            CalcEngine.ResetSheetFamilyID();
+        }
+
+        private static IWorkbook SaveAndOpen(ExcelEngine engine, IWorkbook book)
+        {
+            MemoryStream stream = new MemoryStream();
+            book.SaveAs(stream);
+            stream.Position = 0;
+            return engine.Excel.Workbooks.Open(stream);
+        }
+
+        // Job: a workbook with values, a formula and a style goes through a file unchanged.
+
+        [Fact]
+        public void RoundTripKeepsValuesFormulaComputedResultAndStyle()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Name = "Data";
+                sheet.Range["A1"].Text = "Total";
+                sheet.Range["B1"].Number = 2.5;
+                sheet.Range["B2"].Number = 4;
+                sheet.Range["B3"].Formula = "=SUM(B1:B2)*2";
+                sheet.Range["A1"].CellStyle.Font.Bold = true;
+                sheet.Range["A1"].CellStyle.Color = System.Drawing.Color.FromArgb(255, 255, 0, 0);
+                sheet.Range["B1:B3"].NumberFormat = "0.00";
+
+                IWorkbook opened = SaveAndOpen(engine, book);
+                IWorksheet back = opened.Worksheets["Data"];
+
+                Assert.Equal("Total", back.Range["A1"].Text);
+                Assert.Equal(2.5, back.Range["B1"].Number);
+                Assert.Equal("=SUM(B1:B2)*2", back.Range["B3"].Formula);
+                Assert.Equal(13, back.Range["B3"].FormulaNumberValue);
+                Assert.Equal("13.00", back.Range["B3"].DisplayText);
+                Assert.True(back.Range["A1"].CellStyle.Font.Bold);
+                Assert.Equal(255, back.Range["A1"].CellStyle.Color.R);
+                Assert.Equal(0, back.Range["A1"].CellStyle.Color.G);
+                Assert.False(back.Range["B1"].CellStyle.Font.Bold);
+            }
+        }
+
+        // Rules the formulas rest on.
+
+        [Fact]
+        public void FormulaValueFollowsAChangedPrecedentAndOtherSheets()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                IWorksheet first = book.Worksheets[0];
+                IWorksheet second = book.Worksheets[1];
+                second.Range["A1"].Number = 10;
+                first.Range["A1"].Formula = "=Sheet2!A1+1";
+                Assert.Equal(11, first.Range["A1"].FormulaNumberValue);
+
+                second.Range["A1"].Number = 20;
+                Assert.Equal(21, first.Range["A1"].FormulaNumberValue);
+
+                first.Range["A2"].Formula = "=A1&\"x\"";
+                Assert.Equal("21x", first.Range["A2"].FormulaStringValue);
+                Assert.True(first.Range["A2"].HasFormulaStringValue);
+            }
+        }
+
+        [Fact]
+        public void SheetCalculationsGiveTheSheetAnEngineUntilDisabled()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorksheet sheet = engine.Excel.Workbooks.Create(1).Worksheets[0];
+                Assert.Null(sheet.CalcEngine);
+                sheet.EnableSheetCalculations();
+                sheet.Range["A1"].Number = 3;
+                sheet.Range["A2"].Formula = "=A1*A1";
+                Assert.Equal("9", sheet.CalcEngine.PullUpdatedValue("A2"));
+                sheet.Range["A1"].Number = 5;
+                Assert.Equal(25, sheet.Range["A2"].FormulaNumberValue);
+                sheet.DisableSheetCalculations();
+                Assert.Null(sheet.CalcEngine);
+            }
+        }
+
+        [Fact]
+        public void ValueTextIsReadAsFormulaNumberBooleanDateOrString()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorksheet sheet = engine.Excel.Workbooks.Create(1).Worksheets[0];
+                sheet.Range["A1"].Value = "42";
+                sheet.Range["A2"].Value = "true";
+                sheet.Range["A3"].Value = "=A1/2";
+                sheet.Range["A4"].Value = "12%";
+                sheet.Range["A5"].Value = "hello";
+                sheet.Range["A6"].Text = "=not a formula";
+                sheet.Range["A7"].DateTime = new DateTime(2024, 3, 1);
+
+                Assert.True(sheet.Range["A1"].HasNumber);
+                Assert.True(sheet.Range["A2"].HasBoolean);
+                Assert.Equal(21, sheet.Range["A3"].FormulaNumberValue);
+                Assert.Equal(0.12, sheet.Range["A4"].Number, 10);
+                Assert.Equal("12%", sheet.Range["A4"].DisplayText);
+                Assert.True(sheet.Range["A5"].HasString);
+                Assert.False(sheet.Range["A6"].HasFormula);
+                Assert.True(sheet.Range["A7"].HasDateTime);
+                Assert.Equal(new DateTime(2024, 3, 1), sheet.Range["A7"].DateTime);
+            }
+        }
+
+        [Fact]
+        public void InsertingAndDeletingRowsMovesFormulasMergesAndNames()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Range["A1"].Number = 1;
+                sheet.Range["A2"].Number = 2;
+                sheet.Range["A3"].Formula = "=SUM(A1:A2)";
+                sheet.Range["B2:C2"].Merge();
+                book.Names.Add("Second", sheet.Range["A2"]);
+
+                sheet.InsertRow(2, 2);
+                Assert.Equal("=SUM(A1:A4)", sheet.Range["A5"].Formula);
+                Assert.Equal(3, sheet.Range["A5"].FormulaNumberValue);
+                Assert.Equal("B4:C4", sheet.MergedCells[0].AddressLocal);
+                Assert.Equal("A4", book.Names["Second"].RefersToRange.AddressLocal);
+
+                sheet.DeleteRow(1);
+                Assert.Equal("=SUM(A1:A3)", sheet.Range["A4"].Formula);
+                Assert.Equal(2, sheet.Range["A4"].FormulaNumberValue);
+
+                sheet.Range["B1"].Formula = "=A3";
+                sheet.DeleteRow(3);
+                Assert.Equal("=#REF!", sheet.Range["B1"].Formula);
+            }
+        }
+
+        [Fact]
+        public void StyleSetOnARangeKeepsEachCellsOtherSettings()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Range["B1"].CellStyle.Font.Italic = true;
+                sheet.Range["A1:B1"].CellStyle.Font.Bold = true;
+
+                Assert.True(sheet.Range["A1"].CellStyle.Font.Bold);
+                Assert.False(sheet.Range["A1"].CellStyle.Font.Italic);
+                Assert.True(sheet.Range["B1"].CellStyle.Font.Bold);
+                Assert.True(sheet.Range["B1"].CellStyle.Font.Italic);
+                Assert.False(sheet.Range["C1"].CellStyle.Font.Bold);
+
+                sheet.Range["A3:B4"].BorderAround(ExcelLineStyle.Thick, ExcelKnownColors.Red);
+                Assert.Equal(ExcelLineStyle.Thick, sheet.Range["A3"].Borders[ExcelBordersIndex.EdgeTop].LineStyle);
+                Assert.Equal(ExcelLineStyle.None, sheet.Range["A4"].Borders[ExcelBordersIndex.EdgeTop].LineStyle);
+                Assert.Equal(ExcelLineStyle.Thick, sheet.Range["B4"].Borders[ExcelBordersIndex.EdgeRight].LineStyle);
+            }
+        }
+
+        [Fact]
+        public void CopyMovesRelativeReferencesAndKeepsAbsoluteOnes()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorksheet sheet = engine.Excel.Workbooks.Create(1).Worksheets[0];
+                sheet.Range["A1"].Number = 1;
+                sheet.Range["A2"].Number = 5;
+                sheet.Range["B1"].Formula = "=A1*$A$1";
+                sheet.Range["B1"].CopyTo(sheet.Range["B2"]);
+                Assert.Equal("=A2*$A$1", sheet.Range["B2"].Formula);
+                Assert.Equal(5, sheet.Range["B2"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
+        public void ValidationsRulesMergesAndCommentsSurviveTheFile()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                IDataValidation validation = sheet.Range["C1:C5"].DataValidation;
+                validation.AllowType = ExcelDataType.Integer;
+                validation.CompareOperator = ExcelDataValidationComparisonOperator.Between;
+                validation.FirstFormula = "1";
+                validation.SecondFormula = "9";
+                validation.ErrorBoxText = "1 to 9";
+                IConditionalFormat rule = sheet.Range["D1:D4"].ConditionalFormats.AddCondition();
+                rule.FormatType = ExcelCFType.CellValue;
+                rule.Operator = ExcelComparisonOperator.Greater;
+                rule.FirstFormula = "10";
+                rule.IsBold = true;
+                rule.BackColorRGB = System.Drawing.Color.FromArgb(255, 0, 128, 0);
+                sheet.Range["E1:F2"].Merge();
+                sheet.Range["A1"].AddComment().Text = "note";
+
+                IWorksheet back = SaveAndOpen(engine, book).Worksheets[0];
+
+                Assert.True(back.Range["C3"].HasDataValidation);
+                Assert.False(back.Range["C6"].HasDataValidation);
+                Assert.Equal(ExcelDataType.Integer, back.Range["C3"].DataValidation.AllowType);
+                Assert.Equal("9", back.Range["C3"].DataValidation.SecondFormula);
+                Assert.Equal("1 to 9", back.Range["C3"].DataValidation.ErrorBoxText);
+                IConditionalFormats rules = back.Range["D1:D4"].ConditionalFormats;
+                Assert.Equal(1, rules.Count);
+                Assert.Equal(ExcelComparisonOperator.Greater, rules[0].Operator);
+                Assert.Equal("10", rules[0].FirstFormula);
+                Assert.True(rules[0].IsBold);
+                Assert.Equal(128, rules[0].BackColorRGB.G);
+                Assert.Equal("E1:F2", back.Range["F2"].MergeArea.AddressLocal);
+                Assert.Equal("note", back.Range["A1"].Comment.Text);
+            }
+        }
+
+        [Fact]
+        public void FilterHidesRowsAndSortOrdersThem()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Range["A1"].Text = "Fruit";
+                sheet.Range["A2"].Text = "pear";
+                sheet.Range["A3"].Text = "apple";
+                sheet.Range["A4"].Text = "fig";
+                sheet.AutoFilters.FilterRange = sheet.Range["A1:A4"];
+                sheet.AutoFilters[0].AddTextFilter(new[] { "apple", "fig" });
+                Assert.False(sheet.IsRowVisible(2));
+                Assert.True(sheet.IsRowVisible(3));
+                sheet.AutoFilters[0].RemoveDynamicFilter();
+                Assert.True(sheet.IsRowVisible(2));
+
+                IDataSort sorter = book.CreateDataSorter();
+                sorter.SortRange = sheet.AutoFilters.FilterRange;
+                sorter.SortFields.Add(0, SortOn.Values, OrderBy.Ascending);
+                sorter.Sort();
+                Assert.Equal("Fruit", sheet.Range["A1"].Text);
+                Assert.Equal("apple", sheet.Range["A2"].Text);
+                Assert.Equal("pear", sheet.Range["A4"].Text);
+            }
+        }
+
+        // Error paths.
+
+        [Fact]
+        public void BadNamesAddressesAndFilesAreRefused()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                Assert.Throws<ArgumentException>(() => book.Worksheets.Create("Sheet1"));
+                Assert.Throws<ArgumentException>(() => sheet.Range["not an address!"]);
+                Assert.Null(book.Worksheets["Missing"]);
+                Assert.Throws<ArgumentOutOfRangeException>(() => sheet[0, 1]);
+                Assert.ThrowsAny<Exception>(() => engine.Excel.Workbooks.Open(new MemoryStream(new byte[] { 1, 2, 3 })));
+            }
+        }
+    }
+}
