@@ -213,6 +213,7 @@ namespace Core.Tests
                 rule.FirstFormula = "10";
                 rule.IsBold = true;
                 rule.BackColorRGB = System.Drawing.Color.FromArgb(255, 0, 128, 0);
+                sheet.Range["D6:D8"].ConditionalFormats.AddCondition().FormatType = ExcelCFType.DataBar;
                 sheet.Range["E1:F2"].Merge();
                 sheet.Range["A1"].AddComment().Text = "note";
 
@@ -229,6 +230,7 @@ namespace Core.Tests
                 Assert.Equal("10", rules[0].FirstFormula);
                 Assert.True(rules[0].IsBold);
                 Assert.Equal(128, rules[0].BackColorRGB.G);
+                Assert.Equal(ExcelCFType.DataBar, back.Range["D6:D8"].ConditionalFormats[0].FormatType);
                 Assert.Equal("E1:F2", back.Range["F2"].MergeArea.AddressLocal);
                 Assert.Equal("note", back.Range["A1"].Comment.Text);
             }

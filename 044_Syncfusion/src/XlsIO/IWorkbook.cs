@@ -63,6 +63,10 @@ namespace Syncfusion.XlsIO
 
         void SaveAs(Stream stream, ExcelSaveType saveType);
 
+        void Protect(bool isProtectWindow, bool isProtectContent);
+
+        void Protect(bool isProtectWindow, bool isProtectContent, string password);
+
         void Unprotect();
 
         void Unprotect(string password);
@@ -88,6 +92,10 @@ namespace Syncfusion.XlsIO
         void Remove();
 
         void Move(int iNewIndex);
+
+        void Protect(string password);
+
+        void Protect(string password, ExcelSheetProtection options);
 
         void Unprotect(string password);
     }

@@ -528,7 +528,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     return element;
                 case ExcelCFType.DataBar:
                     element.Type = ConditionalFormatValues.DataBar;
-                    DataBar bar = new DataBar(Cfvo(rule.DataBar.MinPoint), Cfvo(rule.DataBar.MaxPoint), new Color { Rgb = Hex(ColorExtension.ToArgb(rule.DataBar.BarColor)) });
+                    DataBar bar = new DataBar(Cfvo(rule.DataBar.MinPoint), Cfvo(rule.DataBar.MaxPoint, true), new Color { Rgb = Hex(ColorExtension.ToArgb(rule.DataBar.BarColor)) });
                     if (!rule.DataBar.ShowValue)
                         bar.ShowValue = false;
                     element.Append(bar);
@@ -586,7 +586,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
             return new IconSetValues(IconNames[Array.IndexOf(IconTypes, type)]);
         }
 
-        private static ConditionalFormatValueObject Cfvo(IConditionValue point)
+        private static ConditionalFormatValueObject Cfvo(IConditionValue point, bool isMax = false)
         {
             ConditionalFormatValueObject cfvo = new ConditionalFormatValueObject();
             switch (point.Type)
@@ -597,12 +597,10 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 case ConditionValueType.Percentile: cfvo.Type = ConditionalFormatValueObjectValues.Percentile; break;
                 case ConditionValueType.Formula: cfvo.Type = ConditionalFormatValueObjectValues.Formula; break;
                 case ConditionValueType.Number: cfvo.Type = ConditionalFormatValueObjectValues.Number; break;
-                default: cfvo.Type = new ConditionalFormatValueObjectValues("autoMin"); break;
+                default: cfvo.Type = isMax ? ConditionalFormatValueObjectValues.Max : ConditionalFormatValueObjectValues.Min; break;
             }
             if (point.Type != ConditionValueType.LowestValue && point.Type != ConditionValueType.HighestValue && point.Type != ConditionValueType.Automatic && point.Value != null)
                 cfvo.Val = point.Value.TrimStart('=');
-            if (point.Type == ConditionValueType.Automatic)
-                cfvo.Type = ConditionalFormatValueObjectValues.Min;
             if (point.Operator == ConditionalFormatOperator.GreaterThan)
                 cfvo.GreaterThanOrEqual = false;
             return cfvo;
