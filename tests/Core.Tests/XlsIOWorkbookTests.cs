@@ -116,7 +116,7 @@ namespace Core.Tests
                 sheet.Range["A7"].DateTime = new DateTime(2024, 3, 1);
 
                 Assert.True(sheet.Range["A1"].HasNumber);
-                Assert.True(sheet.Range["A2"].HasBoolean);
+                Assert.True(sheet.Range["A2"].Boolean);
                 Assert.Equal(21, sheet.Range["A3"].FormulaNumberValue);
                 Assert.Equal(0.12, sheet.Range["A4"].Number, 10);
                 Assert.Equal("12%", sheet.Range["A4"].DisplayText);

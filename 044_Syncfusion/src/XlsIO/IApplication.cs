@@ -32,8 +32,6 @@ namespace Syncfusion.XlsIO
 
         IWorksheet ActiveSheet { get; }
 
-        ExcelVersion DefaultVersion { get; set; }
-
         string StandardFont { get; set; }
 
         double StandardFontSize { get; set; }

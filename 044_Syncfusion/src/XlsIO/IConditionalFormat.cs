@@ -43,13 +43,9 @@ namespace Syncfusion.XlsIO
 
         bool StopIfTrue { get; set; }
 
-        int Priority { get; set; }
-
         bool IsBold { get; set; }
 
         bool IsItalic { get; set; }
-
-        bool IsStrikeThrough { get; set; }
 
         ExcelUnderline Underline { get; set; }
 
@@ -98,8 +94,6 @@ namespace Syncfusion.XlsIO
         bool IsFontColorPresent { get; set; }
 
         bool IsBackgroundColorPresent { get; set; }
-
-        bool IsPatternFormatPresent { get; set; }
 
         bool IsBorderFormatPresent { get; set; }
 
@@ -163,10 +157,6 @@ namespace Syncfusion.XlsIO
         bool HasGradientFill { get; set; }
 
         bool ShowValue { get; set; }
-
-        int PercentMin { get; set; }
-
-        int PercentMax { get; set; }
 
         DataBarAxisPosition DataBarAxisPosition { get; set; }
 

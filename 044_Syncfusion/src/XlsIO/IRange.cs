@@ -76,8 +76,6 @@ namespace Syncfusion.XlsIO
 
         string Formula { get; set; }
 
-        string FormulaR1C1 { get; set; }
-
         string FormulaArray { get; set; }
 
         string FormulaStringValue { get; set; }
@@ -110,8 +108,6 @@ namespace Syncfusion.XlsIO
 
         bool HasNumber { get; }
 
-        bool HasBoolean { get; }
-
         bool HasDateTime { get; }
 
         bool HasRichText { get; }
@@ -120,19 +116,11 @@ namespace Syncfusion.XlsIO
 
         bool HasDataValidation { get; }
 
-        bool HasExternalFormula { get; }
-
-        bool IsBlank { get; }
-
-        bool IsError { get; }
-
         bool IsMerged { get; }
 
         string NumberFormat { get; set; }
 
         IStyle CellStyle { get; set; }
-
-        string CellStyleName { get; set; }
 
         BuiltInStyles? BuiltInStyle { get; set; }
 
@@ -151,12 +139,6 @@ namespace Syncfusion.XlsIO
         double RowHeight { get; set; }
 
         int ColumnGroupLevel { get; }
-
-        int RowGroupLevel { get; }
-
-        bool IsGroupedByRow { get; }
-
-        bool IsGroupedByColumn { get; }
 
         IRange MergeArea { get; }
 
@@ -196,8 +178,6 @@ namespace Syncfusion.XlsIO
 
         IRange IntersectWith(IRange range);
 
-        IRange MergeWith(IRange range);
-
         void AutofitRows();
 
         void AutofitColumns();
@@ -232,8 +212,6 @@ namespace Syncfusion.XlsIO
 
         void BorderNone();
 
-        IRange FindFirst(string findValue, ExcelFindType flags);
-
         IRange[] FindAll(string findValue, ExcelFindType flags);
     }
 
@@ -246,13 +224,7 @@ namespace Syncfusion.XlsIO
 
         string RtfText { get; set; }
 
-        bool IsFormatted { get; }
-
         IFont GetFont(int iPosition);
-
-        void SetFont(int iStartPos, int iEndPos, IFont font);
-
-        void ClearFormatting();
 
         void Clear();
 

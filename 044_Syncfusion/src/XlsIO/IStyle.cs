@@ -24,10 +24,6 @@ namespace Syncfusion.XlsIO
 
         Color Color { get; set; }
 
-        ExcelKnownColors PatternColorIndex { get; set; }
-
-        Color PatternColor { get; set; }
-
         ExcelPattern FillPattern { get; set; }
 
         bool HasBorder { get; }
@@ -49,10 +45,6 @@ namespace Syncfusion.XlsIO
         bool FormulaHidden { get; set; }
 
         string NumberFormat { get; set; }
-
-        int NumberFormatIndex { get; set; }
-
-        bool IsFirstSymbolApostrophe { get; set; }
     }
 
     /// <summary>
@@ -63,8 +55,6 @@ namespace Syncfusion.XlsIO
         string Name { get; }
 
         bool BuiltIn { get; }
-
-        bool IsInitialized { get; }
     }
 
     public interface IFont : IParentApplication, IOptimizedUpdate
@@ -90,8 +80,6 @@ namespace Syncfusion.XlsIO
         Color RGBColor { get; set; }
 
         ExcelFontVertialAlignment VerticalAlignment { get; set; }
-
-        bool IsAutoColor { get; }
     }
 
     /// <summary>
@@ -115,10 +103,6 @@ namespace Syncfusion.XlsIO
 
     public interface IInterior
     {
-        ExcelKnownColors PatternColorIndex { get; set; }
-
-        Color PatternColor { get; set; }
-
         ExcelKnownColors ColorIndex { get; set; }
 
         Color Color { get; set; }

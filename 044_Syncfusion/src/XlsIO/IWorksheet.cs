@@ -131,8 +131,6 @@ namespace Syncfusion.XlsIO
         void RemovePanes();
 
         void AutofitRow(int rowIndex);
-
-        void AutofitColumn(int columnIndex);
     }
 
     /// <summary>

@@ -33,8 +33,6 @@ namespace Syncfusion.XlsIO
 
         IRange DataRange { get; set; }
 
-        bool IsListInFormula { get; }
-
         bool IsEmptyCellAllowed { get; set; }
 
         bool IsSuppressDropDownArrow { get; set; }
@@ -57,8 +55,6 @@ namespace Syncfusion.XlsIO
     public interface IHyperLink : IParentApplication
     {
         string Address { get; set; }
-
-        string SubAddress { get; set; }
 
         string Name { get; }
 
@@ -93,8 +89,6 @@ namespace Syncfusion.XlsIO
 
         string Name { get; set; }
 
-        string AlternativeText { get; set; }
-
         ExcelShapeType ShapeType { get; }
 
         int Height { get; set; }
@@ -117,8 +111,6 @@ namespace Syncfusion.XlsIO
 
         bool IsMoveWithCell { get; set; }
 
-        bool IsSizeWithCell { get; set; }
-
         int ShapeRotation { get; set; }
 
         void Remove();
@@ -131,10 +123,6 @@ namespace Syncfusion.XlsIO
         string Text { get; set; }
 
         IRichTextString RichText { get; }
-
-        ExcelCommentHAlign HAlignment { get; set; }
-
-        ExcelCommentVAlign VAlignment { get; set; }
     }
 
     public interface ICommentShape : ITextBoxShape
@@ -199,8 +187,6 @@ namespace Syncfusion.XlsIO
         ICheckBoxShape this[int index] { get; }
 
         ICheckBoxShape this[string name] { get; }
-
-        ICheckBoxShape AddCheckBox(int row, int column, int height, int width);
     }
 
     public interface IComments : IParentApplication, IEnumerable<ICommentShape>
@@ -270,8 +256,6 @@ namespace Syncfusion.XlsIO
 
         bool ShowHeaderRow { get; set; }
 
-        bool ShowTotals { get; set; }
-
         bool ShowFirstColumn { get; set; }
 
         bool ShowLastColumn { get; set; }
@@ -308,8 +292,6 @@ namespace Syncfusion.XlsIO
 
         IFilter FilteredItems { get; }
 
-        bool IsFiltered { get; }
-
         void AddTextFilter(IEnumerable<string> filterCollection);
 
         void AddTextFilter(string filter);
@@ -331,8 +313,6 @@ namespace Syncfusion.XlsIO
         IRange SortRange { get; set; }
 
         ISortFields SortFields { get; }
-
-        bool HasHeader { get; set; }
 
         void Sort();
     }
@@ -394,8 +374,6 @@ namespace Syncfusion.XlsIO
 
         Color NegativePointColor { get; set; }
 
-        Color AxisColor { get; set; }
-
         ISparklines Add();
     }
 
@@ -409,10 +387,6 @@ namespace Syncfusion.XlsIO
         bool IsSummaryRowBelow { get; set; }
 
         bool IsSummaryColumnRight { get; set; }
-
-        bool PrintGridlines { get; set; }
-
-        string PrintArea { get; set; }
     }
 
     /// <summary>
@@ -426,8 +400,6 @@ namespace Syncfusion.XlsIO
     public interface IPivotDataField
     {
         string Name { get; set; }
-
-        PivotSubtotalTypes Subtotal { get; set; }
     }
 
     public interface IPivotTable

@@ -186,22 +186,6 @@ namespace Syncfusion.XlsIO.Implementation
             }
         }
 
-        public ExcelKnownColors PatternColorIndex
-        {
-            get { return ColorExtension.ArgbToIndex(Format.m_patternColor); }
-            set { Change(f => f.m_patternColor = ColorExtension.IndexToArgb(value)); }
-        }
-
-        public Color PatternColor
-        {
-            get { return ColorExtension.FromArgb(Format.m_patternColor); }
-            set
-            {
-                int argb = ColorExtension.ToArgb(value);
-                Change(f => f.m_patternColor = argb);
-            }
-        }
-
         public ExcelPattern FillPattern
         {
             get { return Format.m_fillPattern; }
@@ -274,22 +258,6 @@ namespace Syncfusion.XlsIO.Implementation
             set { Change(f => f.m_numberFormat = string.IsNullOrEmpty(value) ? "General" : value); }
         }
 
-        public int NumberFormatIndex
-        {
-            get { return FormatParser.FormatParserImpl.GetBuiltInIndex(Format.m_numberFormat); }
-            set
-            {
-                string format = FormatParser.FormatParserImpl.GetBuiltInFormat(value);
-                if (format != null)
-                    NumberFormat = format;
-            }
-        }
-
-        public bool IsFirstSymbolApostrophe
-        {
-            get { return Format.m_quotePrefix; }
-            set { Change(f => f.m_quotePrefix = value); }
-        }
     }
 
     /// <summary>
@@ -541,11 +509,6 @@ namespace Syncfusion.XlsIO.Implementation
             get { return StyleImpl.IsBuiltInName(m_xFormat.m_styleName); }
         }
 
-        public bool IsInitialized
-        {
-            get { return m_range.ExtendedFormatIndex != 0; }
-        }
-
         public void BeginUpdate()
         {
             m_updateCount++;
@@ -685,22 +648,6 @@ namespace Syncfusion.XlsIO.Implementation
         internal InteriorImpl(IFormatHolder holder)
         {
             m_holder = holder;
-        }
-
-        public ExcelKnownColors PatternColorIndex
-        {
-            get { return ColorExtension.ArgbToIndex(m_holder.Format.m_patternColor); }
-            set { m_holder.Change(f => f.m_patternColor = ColorExtension.IndexToArgb(value)); }
-        }
-
-        public Color PatternColor
-        {
-            get { return ColorExtension.FromArgb(m_holder.Format.m_patternColor); }
-            set
-            {
-                int argb = ColorExtension.ToArgb(value);
-                m_holder.Change(f => f.m_patternColor = argb);
-            }
         }
 
         public ExcelKnownColors ColorIndex

@@ -356,16 +356,6 @@ namespace Syncfusion.XlsIO.Implementation
             return new RangeImpl(m_worksheet, top, left, bottom, right);
         }
 
-        /// <summary>
-        /// The smallest range that holds both ranges.
-        /// </summary>
-        public IRange MergeWith(IRange range)
-        {
-            if (range == null || range.Worksheet != m_worksheet)
-                return null;
-            return new RangeImpl(m_worksheet, Math.Min(m_iTopRow, range.Row), Math.Min(m_iLeftColumn, range.Column), Math.Max(m_iBottomRow, range.LastRow), Math.Max(m_iRightColumn, range.LastColumn));
-        }
-
         internal IEnumerable<int[]> EachCell()
         {
             foreach (IRange cell in Cells)
@@ -610,12 +600,6 @@ namespace Syncfusion.XlsIO.Implementation
             }
         }
 
-        public string FormulaR1C1
-        {
-            get { return Formula; }
-            set { Formula = value; }
-        }
-
         /// <summary>
         /// An array formula over the whole range; each of its cells computes it.
         /// </summary>
@@ -810,29 +794,6 @@ namespace Syncfusion.XlsIO.Implementation
             }
         }
 
-        public bool HasExternalFormula
-        {
-            get
-            {
-                string formula = Formula;
-                return formula != null && formula.Contains("[");
-            }
-        }
-
-        public bool IsBlank
-        {
-            get
-            {
-                CellData cell = FirstCell;
-                return cell == null || cell.IsBlank;
-            }
-        }
-
-        public bool IsError
-        {
-            get { return ValueOrFormulaValue is CellError; }
-        }
-
         /// <summary>
         /// Replaces a text in the string values and formulas of the range's cells.
         /// </summary>
@@ -876,12 +837,6 @@ namespace Syncfusion.XlsIO.Implementation
             }
             result.Append(text, start, text.Length - start);
             return result.ToString();
-        }
-
-        public IRange FindFirst(string findValue, ExcelFindType flags)
-        {
-            IRange[] found = m_worksheet.Find(this, findValue, flags, ExcelFindOptions.None, true);
-            return found != null ? found[0] : null;
         }
 
         public IRange[] FindAll(string findValue, ExcelFindType flags)
@@ -1161,25 +1116,6 @@ namespace Syncfusion.XlsIO.Implementation
                 ColumnInfoRecord info = m_worksheet.ColumnInformation[m_iLeftColumn];
                 return info != null ? info.OutlineLevel : 0;
             }
-        }
-
-        public int RowGroupLevel
-        {
-            get
-            {
-                RowStorage row = m_worksheet.GetRow(m_iTopRow);
-                return row != null ? row.OutlineLevel : 0;
-            }
-        }
-
-        public bool IsGroupedByRow
-        {
-            get { return RowGroupLevel > 0; }
-        }
-
-        public bool IsGroupedByColumn
-        {
-            get { return ColumnGroupLevel > 0; }
         }
 
         public IRange Group(ExcelGroupBy groupBy)

@@ -156,7 +156,7 @@ namespace Syncfusion.XlsIO.Implementation
             target.m_fontSize = font.Size;
             target.m_fontName = font.FontName;
             target.m_fontVAlign = font.VerticalAlignment;
-            target.m_fontAutoColor = font.IsAutoColor;
+            target.m_fontAutoColor = font is FontImpl && ((FontImpl)font).IsAutoColor;
             target.m_fontColor = ColorExtension.ToArgb(font.RGBColor);
         }
 

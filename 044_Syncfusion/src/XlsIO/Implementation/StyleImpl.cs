@@ -76,11 +76,6 @@ namespace Syncfusion.XlsIO.Implementation
             get { return m_builtIn; }
         }
 
-        public bool IsInitialized
-        {
-            get { return true; }
-        }
-
         public void BeginUpdate()
         {
         }

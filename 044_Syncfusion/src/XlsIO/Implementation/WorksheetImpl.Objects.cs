@@ -298,11 +298,6 @@ namespace Syncfusion.XlsIO.Implementation
             new RangeImpl(this, rowIndex, 1, rowIndex, MaxColumnCount).AutofitRows();
         }
 
-        public void AutofitColumn(int columnIndex)
-        {
-            new RangeImpl(this, 1, columnIndex, MaxRowCount, columnIndex).AutofitColumns();
-        }
-
         internal void FreezePanes(int row, int column)
         {
             HorizontalSplit = row - 1;

@@ -154,11 +154,6 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             get { return m_combination; }
         }
 
-        public bool IsFiltered
-        {
-            get { return m_combination != null; }
-        }
-
         /// <summary>
         /// Shows the rows whose cell shows one of the texts (the empty text stands for blanks).
         /// </summary>

@@ -577,7 +577,6 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             NegativeFillColor = ColorExtension.FromArgb(unchecked((int)0xFFFF0000));
             NegativeBorderColor = ColorExtension.FromArgb(unchecked((int)0xFFFF0000));
             ShowValue = true;
-            PercentMax = 100;
             DataBarAxisPosition = DataBarAxisPosition.Automatic;
             DataBarDirection = DataBarDirection.context;
         }
@@ -624,10 +623,6 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         public bool HasGradientFill { get; set; }
 
         public bool ShowValue { get; set; }
-
-        public int PercentMin { get; set; }
-
-        public int PercentMax { get; set; }
 
         public DataBarAxisPosition DataBarAxisPosition { get; set; }
 

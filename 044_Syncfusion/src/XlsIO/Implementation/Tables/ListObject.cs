@@ -188,7 +188,6 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             SparklineColor = ColorExtension.FromArgb(unchecked((int)0xFF376092));
             NegativePointColor = ColorExtension.FromArgb(unchecked((int)0xFFD00000));
             MarkersColor = FirstPointColor = LastPointColor = HighPointColor = LowPointColor = ColorExtension.FromArgb(unchecked((int)0xFFD00000));
-            AxisColor = ColorExtension.FromArgb(ColorExtension.Black);
         }
 
         public SparklineType SparklineType { get; set; }
@@ -222,8 +221,6 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         public Color MarkersColor { get; set; }
 
         public Color NegativePointColor { get; set; }
-
-        public Color AxisColor { get; set; }
 
         public ISparklines Add()
         {
@@ -277,9 +274,5 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         public bool IsSummaryRowBelow { get; set; }
 
         public bool IsSummaryColumnRight { get; set; }
-
-        public bool PrintGridlines { get; set; }
-
-        public string PrintArea { get; set; }
     }
 }

@@ -193,7 +193,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
             if (sheet.HyperLinks.Count > 0)
             {
                 Hyperlinks links = new Hyperlinks();
-                foreach (IHyperLink link in sheet.HyperLinks)
+                foreach (HyperLinkImpl link in sheet.HyperLinks)
                 {
                     Hyperlink element = new Hyperlink { Reference = link.Range.AddressLocal, Display = link.TextToDisplay, Tooltip = link.ScreenTip };
                     if (link.Type == ExcelHyperLinkType.Workbook)
