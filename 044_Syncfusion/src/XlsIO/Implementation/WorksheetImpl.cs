@@ -83,6 +83,7 @@ namespace Syncfusion.XlsIO.Implementation
         internal CellData GetOrCreateCell(int row, int column)
         {
             CheckIndexes(row, column);
+            m_version++;
             CellData cell = m_cells.GetOrCreateCell(row, column);
             if (cell.XFIndex == 0)
             {
@@ -537,7 +538,28 @@ namespace Syncfusion.XlsIO.Implementation
             get { return UsedBounds()[3]; }
         }
 
+        private int[] m_usedBounds;
+
+        private long m_usedBoundsKey = -1;
+
+        private int m_version;
+
+        /// <summary>
+        /// The bounds of the used area (first row, first column, last row, last column), kept
+        /// until a cell, a format or a merge changes.
+        /// </summary>
         private int[] UsedBounds()
+        {
+            long key = ((long)ParentWorkbook.CalcStamp << 32) | (uint)m_version;
+            if (m_usedBounds == null || key != m_usedBoundsKey)
+            {
+                m_usedBounds = ComputeUsedBounds();
+                m_usedBoundsKey = key;
+            }
+            return m_usedBounds;
+        }
+
+        private int[] ComputeUsedBounds()
         {
             int firstRow = int.MaxValue, firstColumn = int.MaxValue, lastRow = 0, lastColumn = 0;
             foreach (KeyValuePair<long, CellData> pair in m_cells.EnumerateCells())
@@ -706,11 +728,13 @@ namespace Syncfusion.XlsIO.Implementation
                             SetBlank(r, c);
             }
             m_merges.Add(new MergedRegion(firstRow, firstColumn, lastRow, lastColumn));
+            m_version++;
         }
 
         internal void RemoveMerges(int firstRow, int firstColumn, int lastRow, int lastColumn)
         {
             m_merges.RemoveAll(m => m.Intersects(firstRow, firstColumn, lastRow, lastColumn));
+            m_version++;
         }
 
         #endregion

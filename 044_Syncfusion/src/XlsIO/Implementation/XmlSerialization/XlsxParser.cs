@@ -560,9 +560,11 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     RowStorage storage = sheet.GetOrCreateRow(rowIndex);
                     if (row.Height != null)
                     {
+                        // A height without customHeight was fitted to the row's fonts.
                         storage.Height = (ushort)Math.Round(row.Height.Value * 20);
-                        storage.HasRowHeight = row.CustomHeight != null && row.CustomHeight.Value;
-                        storage.IsBadFontHeight = storage.HasRowHeight;
+                        storage.HasRowHeight = true;
+                        storage.IsBadFontHeight = row.CustomHeight != null && row.CustomHeight.Value;
+                        storage.AutoHeight = !storage.IsBadFontHeight;
                     }
                     storage.IsHidden = row.Hidden != null && row.Hidden.Value;
                     if (row.OutlineLevel != null)

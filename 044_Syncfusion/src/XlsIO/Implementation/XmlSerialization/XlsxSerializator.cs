@@ -266,7 +266,8 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 if (storage.HasRowHeight)
                 {
                     row.Height = storage.Height / 20.0;
-                    row.CustomHeight = true;
+                    if (storage.IsBadFontHeight)
+                        row.CustomHeight = true;
                 }
                 if (storage.IsHidden)
                     row.Hidden = true;
