@@ -44,7 +44,7 @@ namespace Syncfusion.XlsIO
 
         ICheckBoxes CheckBoxes { get; }
 
-        ICharts Charts { get; }
+        IChartShapes Charts { get; }
 
         ISparklineGroups SparklineGroups { get; }
 

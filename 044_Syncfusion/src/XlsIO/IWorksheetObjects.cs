@@ -222,17 +222,11 @@ namespace Syncfusion.XlsIO
         double Left { get; set; }
     }
 
-    public interface ICharts : IParentApplication, IEnumerable<IChart>
+    /// <summary>
+    /// A chart placed on a worksheet as a shape.
+    /// </summary>
+    public interface IChartShape : IChart, IShape
     {
-        int Count { get; }
-
-        IChart this[int index] { get; }
-
-        IChart this[string name] { get; }
-
-        IChart Add();
-
-        void Remove(string name);
     }
 
     /// <summary>

@@ -237,7 +237,7 @@ namespace Syncfusion.XlsIO.Implementation
             get { return m_shapes.CheckBoxes; }
         }
 
-        public ICharts Charts
+        public IChartShapes Charts
         {
             get { return m_shapes.Charts; }
         }

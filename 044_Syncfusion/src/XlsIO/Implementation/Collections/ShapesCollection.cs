@@ -108,16 +108,16 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             get { return new ShapeView<ICheckBoxShape>(this); }
         }
 
-        internal ShapeView<IChart> Charts
+        internal ShapeView<IChartShape> Charts
         {
-            get { return new ShapeView<IChart>(this); }
+            get { return new ShapeView<IChartShape>(this); }
         }
     }
 
     /// <summary>
     /// The shapes of one kind of a sheet; adding one adds it to the sheet's shapes.
     /// </summary>
-    internal class ShapeView<T> : IPictures, ITextBoxes, ICheckBoxes, ICharts where T : class
+    internal class ShapeView<T> : IPictures, ITextBoxes, ICheckBoxes, IChartShapes where T : class
     {
         private readonly ShapesCollection m_shapes;
 
@@ -170,9 +170,9 @@ namespace Syncfusion.XlsIO.Implementation.Collections
 
         ICheckBoxShape ICheckBoxes.this[string name] { get { return (ICheckBoxShape)ByName(name); } }
 
-        IChart ICharts.this[int index] { get { return (IChart)Items[index]; } }
+        IChartShape IChartShapes.this[int index] { get { return (IChartShape)Items[index]; } }
 
-        IChart ICharts.this[string name] { get { return (IChart)ByName(name); } }
+        IChartShape IChartShapes.this[string name] { get { return (IChartShape)ByName(name); } }
 
         public IPictureShape AddPicture(int topRow, int leftColumn, Stream stream)
         {
@@ -257,16 +257,14 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             return m_shapes.Add(checkBox);
         }
 
-        public IChart Add()
+        public IChartShape Add()
         {
             return m_shapes.Add(new ChartShapeImpl(m_shapes.Sheet));
         }
 
-        public void Remove(string name)
+        public void RemoveAt(int index)
         {
-            ShapeImpl shape = ByName(name) as ShapeImpl;
-            if (shape != null)
-                m_shapes.Remove(shape);
+            m_shapes.Remove((IShape)Items[index]);
         }
 
         IEnumerator<IPictureShape> IEnumerable<IPictureShape>.GetEnumerator()
@@ -285,12 +283,6 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         {
             foreach (T item in Items)
                 yield return (ICheckBoxShape)item;
-        }
-
-        IEnumerator<IChart> IEnumerable<IChart>.GetEnumerator()
-        {
-            foreach (T item in Items)
-                yield return (IChart)item;
         }
 
         IEnumerator IEnumerable.GetEnumerator()

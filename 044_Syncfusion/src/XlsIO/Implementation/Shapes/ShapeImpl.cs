@@ -410,7 +410,7 @@ namespace Syncfusion.XlsIO.Implementation.Shapes
     /// <summary>
     /// A chart placed on a sheet.
     /// </summary>
-    public class ChartShapeImpl : ShapeImpl, IChart
+    public class ChartShapeImpl : ShapeImpl, IChartShape
     {
         internal ChartShapeImpl(WorksheetBaseImpl sheet)
             : base(sheet, ExcelShapeType.Chart)
