@@ -210,6 +210,8 @@ namespace Syncfusion.XlsIO
 
         void BorderInside(ExcelLineStyle borderLine, ExcelKnownColors borderColor);
 
+        void BorderInside(ExcelLineStyle borderLine, Color borderColor);
+
         void BorderNone();
 
         IRange[] FindAll(string findValue, ExcelFindType flags);

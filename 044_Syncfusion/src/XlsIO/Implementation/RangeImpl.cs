@@ -1063,7 +1063,16 @@ namespace Syncfusion.XlsIO.Implementation
         /// </summary>
         public void BorderInside(ExcelLineStyle borderLine, ExcelKnownColors borderColor)
         {
-            int argb = ColorExtension.IndexToArgb(borderColor);
+            BorderInside(borderLine, ColorExtension.IndexToArgb(borderColor));
+        }
+
+        public void BorderInside(ExcelLineStyle borderLine, Color borderColor)
+        {
+            BorderInside(borderLine, ColorExtension.ToArgb(borderColor));
+        }
+
+        private void BorderInside(ExcelLineStyle borderLine, int argb)
+        {
             if (m_iBottomRow > m_iTopRow)
             {
                 RangeImpl upper = new RangeImpl(m_worksheet, m_iTopRow, m_iLeftColumn, m_iBottomRow - 1, m_iRightColumn);
