@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Mobile.Tests
 {
+    [Collection("Forms platform")]
     public class TreeMapRendererTests
     {
         [Fact]

@@ -6,7 +6,6 @@ using CoreGraphics;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Syncfusion.XForms.TabView;
-using ObjCRuntime;
 using System.Runtime.CompilerServices;
 using Syncfusion.XForms.iOS.TabView;
 using System.Collections.Specialized;
