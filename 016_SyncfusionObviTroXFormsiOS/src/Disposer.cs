@@ -10,11 +10,11 @@ namespace Syncfusion.ObviTro.XForms.iOS
     {
         internal static void Dispose(ObviTro maps)
         {
-            ObviTro nativeObject = maps.NativeObject as ObviTro;
+            Syncfusion.ObviTro.iOS.ObviTro nativeObject = maps.NativeObject as Syncfusion.ObviTro.iOS.ObviTro;
             // A tree map that never received a native control has nothing to release.
             if(nativeObject != null)
             {
-                ObviTroRenderer.InvokeInternalMethod(typeof(ObviTro), nativeObject, "DisposeTreeMap", null);
+                ObviTroRenderer.InvokeInternalMethod(typeof(Syncfusion.ObviTro.iOS.ObviTro), nativeObject, "DisposeTreeMap", null);
             }
         }
 

@@ -159,6 +159,27 @@ namespace Syncfusion.ObviTro.XForms.iOS
             }
         }
 
+        /// <summary>
+        /// Builds an item's view from the template, bound to the Forms item and laid out at the item's frame
+        /// size, and returns its native view.
+        /// </summary>
+        internal static UIView ConvertFormsToNative(DataTemplate template, CGRect frame, TreeMapItem formItem)
+        {
+            var view = template.CreateContent() as View;
+            if (view == null)
+            {
+                return null;
+            }
+
+            view.BindingContext = formItem;
+            view.WidthRequest = frame.Width;
+            view.HeightRequest = frame.Height;
+            var renderer = Xamarin.Forms.Platform.iOS.Platform.CreateRenderer(view);
+            view.Layout(new Rectangle(0, 0, frame.Width, frame.Height));
+            renderer.NativeView.Frame = new CGRect(0, 0, frame.Width, frame.Height);
+            return renderer.NativeView;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (tree != null)

@@ -42,7 +42,7 @@ namespace Syncfusion.ObviTro.XForms.iOS
         /// Called with the name of one changed property; each branch reads the current Forms value,
         /// so the call order across properties does not matter.
         /// </summary>
-        public void OnTreeMapPropertiesChanged(string propertyName, ObviTro tree, ObviTro nativetree)
+        public void OnTreeMapPropertiesChanged(string propertyName, ObviTro tree, Syncfusion.ObviTro.iOS.ObviTro nativetree)
         {
 
             if (propertyName == ObviTro.WeightValuePathProperty.PropertyName)
@@ -123,11 +123,11 @@ namespace Syncfusion.ObviTro.XForms.iOS
                     // A layout value outside these four leaves the native layout type unchanged.
                     if (tree.LayoutType == LayoutTypes.Squarified)
                         nativetree.LayoutType = ObviTroLayoutType.Squarified;
-                    else if (tree.LayoutType == LayoutTypes.Sliced)
+                    else if (tree.LayoutType == LayoutTypes.SliceAndDiceHorizontal)
                         nativetree.LayoutType = ObviTroLayoutType.Sliced;
-                    else if (tree.LayoutType == LayoutTypes.Strip)
+                    else if (tree.LayoutType == LayoutTypes.SliceAndDiceVertical)
                         nativetree.LayoutType = ObviTroLayoutType.Strip;
-                    else if(tree.LayoutType == LayoutTypes.Spiral)
+                    else if(tree.LayoutType == LayoutTypes.SliceAndDiceAuto)
                         nativetree.LayoutType = ObviTroLayoutType.Spiral;
 
                 }
