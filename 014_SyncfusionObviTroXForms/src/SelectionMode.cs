@@ -15,6 +15,11 @@ namespace Syncfusion.ObviTro.XForms
         /// <summary>
         /// Refers to Multiple Selection
         /// </summary>
-        Multiple
+        Multiple,
+
+        /// <summary>
+        /// Refers to no selection.
+        /// </summary>
+        None
     }
 }

@@ -1,8 +1,6 @@
 using Windows.UI;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Media;
-using Windows.UI.Xaml.Shapes;
-using Syncfusion.ObviTro.Classes;
 namespace Syncfusion.ObviTro.XForms.UWP
 {
     /// <summary>

@@ -201,17 +201,17 @@ namespace Syncfusion.ObviTro.XForms.UWP
                 {
                     nativetree.ItemsLayoutMode = TreeMapLayoutMode.Squarified;
                 }
-                else if (tree.LayoutType == LayoutTypes.Horizontal)
+                else if (tree.LayoutType == LayoutTypes.SliceAndDiceHorizontal)
                 {
-                    // The Forms Horizontal layout maps to the native Columned mode, and Vertical
-                    // maps to Rowed.
+                    // The Forms SliceAndDiceHorizontal layout maps to the native Columned mode, and
+                    // SliceAndDiceVertical maps to Rowed.
                     nativetree.ItemsLayoutMode = TreeMapLayoutMode.Columned;
                 }
-                else if (tree.LayoutType == LayoutTypes.Vertical)
+                else if (tree.LayoutType == LayoutTypes.SliceAndDiceVertical)
                 {
                     nativetree.ItemsLayoutMode = TreeMapLayoutMode.Rowed;
                 }
-                else if (tree.LayoutType == LayoutTypes.SliceAndDice)
+                else if (tree.LayoutType == LayoutTypes.SliceAndDiceAuto)
                 {
                     nativetree.ItemsLayoutMode = TreeMapLayoutMode.SliceAndDice;
                 }

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Windows.UI;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Media;
-using Windows.UI.Xaml.Shapes;
-using Syncfusion.ObviTro.Classes;
 using System.ComponentModel;
 namespace Syncfusion.ObviTro.XForms.UWP
 {
