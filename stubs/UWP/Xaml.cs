@@ -39,8 +39,6 @@ namespace Windows.UI.Xaml
 
         public double Height { get; set; } = double.NaN;
 
-        public object DataContext { get; set; }
-
         /// <summary>Lays the element out now; the host has no layout engine.</summary>
         public void UpdateLayout()
         {
@@ -91,10 +89,6 @@ namespace Windows.UI.Xaml.Media
 
     public class SolidColorBrush : Brush
     {
-        public SolidColorBrush()
-        {
-        }
-
         public SolidColorBrush(Color color)
         {
             Color = color;

@@ -14,14 +14,11 @@ namespace Xamarin.Forms.Platform.iOS
 {
     public static class Forms
     {
-        public static bool IsInitialized { get; private set; }
-
         /// <summary>Starts Xamarin.Forms on the platform: sets its services and system resources.</summary>
         public static void Init()
         {
             Device.PlatformServices = new IOSPlatformServices();
             DependencyService.Register<ISystemResourcesProvider, IOSSystemResourcesProvider>();
-            IsInitialized = true;
         }
 
         class IOSSystemResourcesProvider : ISystemResourcesProvider

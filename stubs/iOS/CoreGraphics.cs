@@ -100,10 +100,6 @@ namespace CoreGraphics
 
         public CGSize Size => new CGSize(Width, Height);
 
-        public nfloat Right => (nfloat)(X + Width);
-
-        public nfloat Bottom => (nfloat)(Y + Height);
-
         public bool Contains(CGPoint point) => point.X >= X && point.X < X + Width && point.Y >= Y && point.Y < Y + Height;
 
         public bool Contains(CGRect rect) => rect.X >= X && rect.Y >= Y && rect.X + rect.Width <= X + Width && rect.Y + rect.Height <= Y + Height;
@@ -146,7 +142,5 @@ namespace CoreGraphics
         }
 
         public nfloat[] Components { get; }
-
-        public nfloat Alpha => Components[3];
     }
 }

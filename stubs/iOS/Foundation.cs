@@ -38,10 +38,7 @@ namespace Foundation
 
         public NSObject(IntPtr handle)
         {
-            Handle = handle;
         }
-
-        public IntPtr Handle { get; private set; }
 
         public void Dispose()
         {
@@ -83,16 +80,9 @@ namespace Foundation
         public override string ToString() => value;
     }
 
+    /// <summary>A set of objects: here, the touches of a touch event.</summary>
     public class NSSet : NSObject
     {
-        readonly NSObject[] objects;
-
-        public NSSet(params NSObject[] objects)
-        {
-            this.objects = objects ?? new NSObject[0];
-        }
-
-        public nuint Count => (nuint)objects.Length;
     }
 
     public class NSMutableArray : NSObject

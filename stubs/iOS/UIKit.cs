@@ -90,11 +90,8 @@ namespace UIKit
 
         public virtual void TouchesBegan(NSSet touches, UIEvent evt) => NextResponder?.TouchesBegan(touches, evt);
 
-        public virtual void TouchesMoved(NSSet touches, UIEvent evt) => NextResponder?.TouchesMoved(touches, evt);
-
         public virtual void TouchesEnded(NSSet touches, UIEvent evt) => NextResponder?.TouchesEnded(touches, evt);
 
-        public virtual void TouchesCancelled(NSSet touches, UIEvent evt) => NextResponder?.TouchesCancelled(touches, evt);
     }
 
     /// <summary>A rectangular view: its frame, subviews and settings. Enumerating it gives its subviews.</summary>
@@ -160,11 +157,6 @@ namespace UIKit
         public CGAffineTransform Transform { get; set; } = CGAffineTransform.MakeIdentity();
 
         public UISemanticContentAttribute SemanticContentAttribute { get; set; }
-
-        public UIGestureRecognizer[] GestureRecognizers => gestureRecognizers.ToArray();
-
-        /// <summary>True until the next display pass; the host has none, so it stays set once asked for.</summary>
-        public bool NeedsDisplay { get; private set; }
 
         protected CGPoint BoundsOrigin
         {
@@ -252,7 +244,10 @@ namespace UIKit
             gestureRecognizer.View = this;
         }
 
-        public void SetNeedsDisplay() => NeedsDisplay = true;
+        /// <summary>Asks for the view to be drawn again; the host has no screen to draw on.</summary>
+        public void SetNeedsDisplay()
+        {
+        }
 
         public void SetNeedsLayout() => needsLayout = true;
 
@@ -347,10 +342,6 @@ namespace UIKit
         public string Text { get; set; }
 
         public UITextAlignment TextAlignment { get; set; }
-
-        public UIFont Font { get; set; }
-
-        public UIColor TextColor { get; set; }
 
         public override bool UserInteractionEnabled { get; set; }
     }
@@ -467,7 +458,7 @@ namespace UIKit
     {
     }
 
-    /// <summary>A gesture recognizer: the host's touch system sets its state and points and calls its targets.</summary>
+    /// <summary>A gesture recognizer: the host's touch system (not rebuilt) sets its state and points and calls its targets.</summary>
     public class UIGestureRecognizer : NSObject
     {
         readonly List<Action> targets = new List<Action>();
@@ -486,14 +477,6 @@ namespace UIKit
 
         public CGPoint LocationInView(UIView view) => Location;
 
-        /// <summary>Calls the targets, as the touch system does when the state changes.</summary>
-        public void SendActions()
-        {
-            foreach (var target in targets)
-            {
-                target();
-            }
-        }
     }
 
     public class UIPanGestureRecognizer : UIGestureRecognizer
