@@ -20,7 +20,7 @@ using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
 using Syncfusion.XlsIO.Implementation.CellStyle;
 using Syncfusion.XlsIO.Interfaces;
-using Syncfusion.UI.Xaml.Spreadsheet.DataValidation;
+using static Syncfusion.UI.Xaml.Spreadsheet.DataValidation;
 using Syncfusion.XlsIO.Implementation.Collections;
 using Syncfusion.UI.Xaml.Grid.Utility;
 using Syncfusion.UI.Xaml.Spreadsheet.Formatting;

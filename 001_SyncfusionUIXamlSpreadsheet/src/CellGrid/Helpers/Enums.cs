@@ -9,7 +9,17 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
         Touch,
         Pen,
         Keyboard,
-        Program
+        Program,
+
+        /// <summary>
+        /// Same as <see cref="Mouse"/>.
+        /// </summary>
+        Pointer = Mouse,
+
+        /// <summary>
+        /// Same as <see cref="Program"/>.
+        /// </summary>
+        Programmatic = Program
     }
 
     /// <summary>

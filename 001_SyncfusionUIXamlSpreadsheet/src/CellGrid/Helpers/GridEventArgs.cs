@@ -182,3 +182,45 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
 
     public delegate void GridRangeRemovedEventHandler(object sender, GridRangeRemovedEventArgs e);
 }
+
+namespace Syncfusion.UI.Xaml.CellGrid.Helpers
+{
+    using Syncfusion.UI.Xaml.Grid.ScrollAxis;
+
+    /// <summary>
+    /// Raised before a cell editor opens; a handler may cancel it.
+    /// </summary>
+    public class CurrentCellBeginEditEventArgs : GridCancelEventArgs
+    {
+        public RowColumnIndex RowcolumnIndex { get; internal set; }
+    }
+
+    /// <summary>
+    /// Raised after a cell editor closed.
+    /// </summary>
+    public class CurrentCellEndEditEventArgs : GridEventArgs
+    {
+        public RowColumnIndex RowcolumnIndex { get; internal set; }
+    }
+
+    public delegate void CurrentCellBeginEditEventHandler(object sender, CurrentCellBeginEditEventArgs e);
+
+    public delegate void CurrentCellEndEditEventHandler(object sender, CurrentCellEndEditEventArgs e);
+}
+
+namespace Syncfusion.UI.Xaml.CellGrid.Helpers
+{
+    using Syncfusion.UI.Xaml.Grid.ScrollAxis;
+
+    /// <summary>
+    /// The text in the current cell's editor changed.
+    /// </summary>
+    public class CurrentCellValueChangedEventArgs : GridEventArgs
+    {
+        public RowColumnIndex RowcolumnIndex { get; internal set; }
+
+        public string ControlText { get; internal set; }
+    }
+
+    public delegate void CurrentCellValueChangedEventhandler(object sender, CurrentCellValueChangedEventArgs e);
+}

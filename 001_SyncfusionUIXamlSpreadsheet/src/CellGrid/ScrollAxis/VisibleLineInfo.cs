@@ -93,6 +93,14 @@ namespace Syncfusion.UI.Xaml.Grid.ScrollAxis
             get { return IsClippedOrigin || IsClippedCorner; }
         }
 
+        /// <summary>
+        /// True for a body line that is partly scrolled out of view.
+        /// </summary>
+        public bool IsClippedBody
+        {
+            get { return Region == ScrollAxisRegion.Body && IsClipped; }
+        }
+
         public override string ToString()
         {
             return "VisibleLineInfo " + LineIndex + " (" + Region + ") at " + Origin + ", size " + Size;
