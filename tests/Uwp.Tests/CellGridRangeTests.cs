@@ -115,3 +115,42 @@ namespace Uwp.Tests
         }
     }
 }
+
+namespace Uwp.Tests
+{
+    using System;
+    using Syncfusion.UI.Xaml.CellGrid;
+    using Xunit;
+
+    public class ConditionalFormatTests
+    {
+        private static bool Test<T>(GridConditionType type, object value1, object value2, T value)
+        {
+            var format = new GridConditionalFormat { Condition = new GridCondition(type, value1) { Value2 = value2 } };
+            bool isError;
+            var predicate = (Func<T, bool>)format.GetCompileDelegate(null, format, value.ToString(), typeof(T), out isError);
+            Assert.False(isError);
+            return predicate(value);
+        }
+
+        [Fact]
+        public void ConditionsCompareInTheValuesType()
+        {
+            Assert.True(Test(GridConditionType.Between, "10", "5", 7));
+            Assert.False(Test(GridConditionType.NotBetween, "5", "10", 10));
+            Assert.True(Test(GridConditionType.GreaterThanEqual, "=2.5", null, 2.5));
+            Assert.True(Test(GridConditionType.Equal, "abc", null, "ABC"));
+            Assert.True(Test(GridConditionType.Contains, "B", null, "abc"));
+            Assert.True(Test(GridConditionType.HasErrors, null, null, "#DIV/0!"));
+        }
+
+        [Fact]
+        public void ValueThatDoesNotFitTheTypeIsAnError()
+        {
+            var format = new GridConditionalFormat { Condition = new GridCondition(GridConditionType.LessThan, "ten") };
+            bool isError;
+            Assert.Null(format.GetCompileDelegate(null, format, "5", typeof(int), out isError));
+            Assert.True(isError);
+        }
+    }
+}

@@ -8,6 +8,7 @@ using Windows.System;
 using Windows.UI.Core;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Input;
 
 namespace Syncfusion.UI.Xaml.CellGrid
@@ -469,25 +470,55 @@ namespace Syncfusion.UI.Xaml.CellGrid
     }
 
     /// <summary>
-    /// The context menu of the cells.
+    /// The context menu of the cells: a list of items shown in a popup at a point of the window.
     /// </summary>
-    public class ContextMenu : MenuFlyout
+    public class ContextMenu
     {
+        private readonly Popup popup = new Popup { IsLightDismissEnabled = true };
+        private readonly ListView listView = new ListView { SelectionMode = ListViewSelectionMode.None, IsItemClickEnabled = true };
+
+        public ContextMenu()
+        {
+            this.Items = new System.Collections.ObjectModel.ObservableCollection<object>();
+            this.popup.Child = this.listView;
+            this.listView.ItemClick += (s, e) => ShowHidePopup(false);
+        }
+
         /// <summary>
         /// The grid the menu opens on.
         /// </summary>
         public ObdeDex CellGrid { get; set; }
 
+        /// <summary>
+        /// The menu items (menu entries or any content the list can show).
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; private set; }
+
+        /// <summary>
+        /// Fills the popup's list with the items.
+        /// </summary>
+        public void AddItemsListView()
+        {
+            listView.Items.Clear();
+            foreach (var item in Items)
+            {
+                listView.Items.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Opens the menu at a point of the window.
+        /// </summary>
+        public void SetPopupOffset(double horizontalOffset, double verticalOffset)
+        {
+            popup.HorizontalOffset = horizontalOffset;
+            popup.VerticalOffset = verticalOffset;
+            ShowHidePopup(true);
+        }
+
         public void ShowHidePopup(bool show)
         {
-            if (show && CellGrid != null)
-            {
-                ShowAt(CellGrid);
-            }
-            else
-            {
-                Hide();
-            }
+            popup.IsOpen = show && Items.Count > 0;
         }
     }
 }
