@@ -3,7 +3,7 @@ using Windows.UI;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 {
-    public static class TableFormatHelper
+    public static partial class TableFormatHelper
     {
         /// <summary>
         /// Table header and last column row background and foreground style properties are implementation is ported from Open source libraries.

@@ -4,11 +4,11 @@ using Windows.UI;
 namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 {
     /// <summary>
-    /// Both lookups are private and the class shows no other members, so this file gives no caller
-    /// for either one. The two differ only in the accent colours for TableStyleLight2 through
-    /// TableStyleLight7.
+    /// The table body's content foreground, read by ApplyTableContentStyle: the first lookup for
+    /// Excel 2013 workbooks, the "1" lookup for every other version. The two differ only in the
+    /// accent colours for TableStyleLight2 through TableStyleLight7.
     /// </summary>
-    public static class TableFormatHelper
+    public static partial class TableFormatHelper
     {
         /// <summary>
         /// Gets the table content foreground color.

@@ -7,7 +7,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
     /// Maps each built-in XlsIO table style to the fills used to paint its header row and
     /// alternating body bands.
     /// </summary>
-    public static class TableFormatHelper
+    public static partial class TableFormatHelper
     {
         /// <summary>
         /// Gets the table-content background Color1

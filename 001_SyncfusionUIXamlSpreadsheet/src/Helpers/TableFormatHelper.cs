@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 {
-    public static class TableFormatHelper
+    public static partial class TableFormatHelper
     {
         /// <summary>
         /// Returns true when the selected grid range overlaps the location of any table on the
