@@ -10,7 +10,8 @@ namespace Syncfusion.Licensing
     public enum Platform
     {
         WPF,
-        Xamarin
+        Xamarin,
+        WindowsForms
     }
 
     /// <summary>

@@ -73,16 +73,41 @@ namespace Syncfusion.Styles
 		{
 			get
 			{
-				return store.IsEmpty;
+				foreach ( StyleInfoProperty sip in store.StaticData.PropertyList )
+				{
+					if ( HasValue( sip ) )
+					{
+						return false;
+					}
+				}
+				return true;
 			}
 		}
 
 		/// <summary>
-		/// True when the value is set on this style itself, not inherited.
+		/// True when a value is set on this style itself.
+		/// </summary>
+		[Browsable( false ), DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
+		public bool IsChanged
+		{
+			get
+			{
+				return !IsEmpty;
+			}
+		}
+
+		/// <summary>
+		/// True when the value is set on this style itself, not inherited. A nested style counts
+		/// when a value is set on it.
 		/// </summary>
 		public bool HasValue( StyleInfoProperty sip )
 		{
-			return store.HasValue( sip );
+			if ( !store.HasValue( sip ) )
+			{
+				return false;
+			}
+			IStyleInfo nested = sip.IsSubObject ? store.GetValue( sip ) as IStyleInfo : null;
+			return nested == null || !nested.IsEmpty;
 		}
 
 		/// <summary>
@@ -307,7 +332,7 @@ namespace Syncfusion.Styles
 			BeginUpdate();
 			foreach ( StyleInfoProperty sip in style.Store.StaticData.PropertyList )
 			{
-				if ( style.HasValue( sip ) && Store.StaticData == style.Store.StaticData )
+				if ( style.Store.HasValue( sip ) && Store.StaticData == style.Store.StaticData )
 				{
 					SetValue( sip, style.Store.GetValue( sip ) );
 				}
@@ -329,9 +354,20 @@ namespace Syncfusion.Styles
 			return copy;
 		}
 
-		public virtual void Dispose()
+		public void Dispose()
 		{
-			store.Dispose();
+			Dispose( true );
+		}
+
+		/// <summary>
+		/// Disposes the nested styles held in the store (when disposing is true).
+		/// </summary>
+		protected virtual void Dispose( bool disposing )
+		{
+			if ( disposing )
+			{
+				store.Dispose();
+			}
 		}
 	}
 }

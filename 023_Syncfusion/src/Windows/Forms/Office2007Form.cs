@@ -11,7 +11,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Drawing.Design;
 using Syncfusion.Windows.Forms.Enums;
-using Syncfusion.WinForms.Themes;
 using Syncfusion.WinForms.Theme;
 using Microsoft.Win32;
 

@@ -10,7 +10,6 @@ using System.Reflection;
 
 using Syncfusion.Runtime.InteropServices;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Utility;
 using Syncfusion.Windows.Shared;
 
 namespace Syncfusion.Windows.Forms

@@ -44,7 +44,7 @@ namespace Syncfusion.Windows.Forms
             GraphicsState gs = g.Save();
             g.SmoothingMode = SmoothingMode.Default;
             this.FillBackground(g, rect, state, this.Button.Enabled);
-            if (this.Button.BorderStyleAdv != Syncfusion.Windows.Forms.Tools.BorderStyleAdv.None)
+            if (this.Button.BorderStyleAdv != ButtonAdvBorderStyle.None)
             {
                 this.Drawborder(g, rect, state, Button.Enabled);
             }

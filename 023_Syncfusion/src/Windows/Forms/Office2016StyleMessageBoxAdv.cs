@@ -1204,7 +1204,7 @@ namespace Syncfusion.Windows.Forms
                         // panel2.
                         panel1.Height = this.Height - panel2.Height;
                     }
-                    detailButtonSpace.BackColor = Syncfusion.Windows.Shared.ColorTable.FormBackground;
+                    detailButtonSpace.BackColor = ColorTable.FormBackground;
                     if (CustomBtnCollection != null
                     && CustomBtnCollection.Count > 0)
                         detailButtonSpace.Width = ClientSize.Width - GetCustomButtonsWidth() - detailButtonSpace.Margin.Horizontal;

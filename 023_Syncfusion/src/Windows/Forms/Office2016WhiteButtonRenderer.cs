@@ -42,7 +42,7 @@ namespace Syncfusion.Windows.Forms
 				GraphicsState initState = g.Save();
 				g.SmoothingMode = SmoothingMode.Default;
 				FillBackground(g, rect, state, this.Button.Enabled);
-				if (this.Button.BorderStyleAdv != BorderStyleAdv.None)
+				if (this.Button.BorderStyleAdv != ButtonAdvBorderStyle.None)
 				{
 					Drawborder(g, rect, state, this.Button.Enabled);
 				}

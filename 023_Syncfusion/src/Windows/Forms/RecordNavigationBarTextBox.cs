@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Syncfusion.Windows.Resources;
 
 namespace Syncfusion.Windows.Forms
 {
