@@ -445,7 +445,7 @@ namespace Syncfusion.Windows.Forms
                 {
                     // Without a stored font, a new font is built from the system caption font on
                     // each call, and the caller owns it. The system HFONT is deleted once copied,
-                    // with Control.DefaultFont as the fallback.
+                    // with a copy of Control.DefaultFont as the fallback.
                     IntPtr hfont = SystemCaptionFont;
                     Font result;
                     if ( hfont != IntPtr.Zero )
@@ -455,7 +455,7 @@ namespace Syncfusion.Windows.Forms
                     }
                     else
                     {
-                        result = Control.DefaultFont;
+                        result = (Font)Control.DefaultFont.Clone();
                     }
                     return result;
                 }

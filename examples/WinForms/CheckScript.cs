@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// Drives the example without a user: shows each window, reports what it shows, saves a
+    /// picture of it when asked, and closes it.
+    /// </summary>
+    public class CheckScript
+    {
+        private readonly MainForm main;
+        private readonly string screenshots;
+        private readonly Timer watcher = new Timer { Interval = 300 };
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private int failures;
+
+        public CheckScript(MainForm main, string screenshots)
+        {
+            this.main = main;
+            this.screenshots = screenshots;
+            if (screenshots != null)
+            {
+                Directory.CreateDirectory(screenshots);
+            }
+        }
+
+        public bool Succeeded
+        {
+            get { return failures == 0; }
+        }
+
+        public void Start()
+        {
+            Report("main window", main.GetType().Name + " \"" + main.Text + "\"");
+            Save(main, "main");
+            watcher.Tick += OnWatch;
+            watcher.Start();
+            main.BeginInvoke(new Action(Run));
+        }
+
+        private void Run()
+        {
+            foreach (MessageBoxStyle style in new[] { MessageBoxStyle.Office2013, MessageBoxStyle.Office2016, MessageBoxStyle.Metro })
+            {
+                DialogResult result = main.ShowMessageBox(style);
+                Console.WriteLine("  closed with " + result);
+            }
+            watcher.Stop();
+            main.Close();
+        }
+
+        /// <summary>
+        /// Runs inside the modal loops: handles each new window once.
+        /// </summary>
+        private void OnWatch(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form == main || !form.Visible || seen.Contains(form))
+                {
+                    continue;
+                }
+                seen.Add(form);
+                if (form.GetType().Namespace == "Syncfusion.Windows.Forms")
+                {
+                    ShowMessageBoxDetails(form);
+                }
+                else
+                {
+                    // The licence notice (the stand-in finds no licence) or another plain box.
+                    Report("notice", Describe(form));
+                    form.Close();
+                }
+            }
+        }
+
+        private void ShowMessageBoxDetails(Form box)
+        {
+            ButtonAdv details = Find<ButtonAdv>(box).FirstOrDefault(b => b.Text.Replace("&", "") == "Details");
+            MessageBoxAdvDetailsContainer pane = Find<MessageBoxAdvDetailsContainer>(box).FirstOrDefault();
+            if (details == null || pane == null)
+            {
+                failures++;
+                Report("message box", box.GetType().Name + ": no details pane");
+            }
+            else
+            {
+                details.PerformClick();
+                bool shown = pane.IsVisible && pane.RichTextBox.Text.Length > 0;
+                if (!shown)
+                {
+                    failures++;
+                }
+                Report("message box", box.GetType().Name + " \"" + box.Text + "\", buttons: "
+                    + string.Join(", ", Find<ButtonAdv>(box).Where(b => b.Visible && b != details).Select(b => b.Text.Replace("&", "")))
+                    + "; details pane " + (shown ? "expanded: " + pane.RichTextBox.Lines[0] : "missing"));
+            }
+            Save(box, box.GetType().Name);
+            box.DialogResult = DialogResult.Yes;
+        }
+
+        private static string Describe(Form form)
+        {
+            var texts = Find<Control>(form).Where(c => !(c is ButtonBase) && c.Text.Length > 0).Select(c => c.Text);
+            return "\"" + form.Text + "\": " + string.Join(" ", texts);
+        }
+
+        private static IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                {
+                    yield return (T)child;
+                }
+                foreach (T nested in Find<T>(child))
+                {
+                    yield return nested;
+                }
+            }
+        }
+
+        private static void Report(string what, string text)
+        {
+            Console.WriteLine("shown " + what + ": " + text);
+        }
+
+        private void Save(Control control, string name)
+        {
+            if (screenshots == null)
+            {
+                return;
+            }
+            control.Refresh();
+            Application.DoEvents();
+            Rectangle bounds = control.RectangleToScreen(control.ClientRectangle);
+            using (var bitmap = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height)))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
+                }
+                bitmap.Save(Path.Combine(screenshots, name + ".png"), ImageFormat.Png);
+            }
+        }
+    }
+}

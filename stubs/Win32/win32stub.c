@@ -1,0 +1,90 @@
+/*
+ * Stand-in for the Windows API libraries (user32, gdi32, dwmapi, msimg32, uxtheme, kernel32)
+ * that the WinForms controls call by P/Invoke and that mono has no copy of on Linux. Mono maps
+ * those library names onto this one (dllmap, see WinForms.dll.config). Each entry point does
+ * nothing and answers as Windows does when there is nothing to do: no composition, no theme,
+ * no window style bits, failure for handles it cannot give.
+ */
+#include <stdint.h>
+#include <string.h>
+
+typedef intptr_t HANDLE;
+typedef struct { int32_t left, top, right, bottom; } RECT;
+
+/* dwmapi */
+int32_t DwmIsCompositionEnabled(int32_t *enabled) { if (enabled) *enabled = 0; return 0; }
+int32_t DwmSetWindowAttribute(HANDLE hwnd, int32_t attr, void *value, int32_t size) { return 0x80004001; /* E_NOTIMPL */ }
+int32_t DwmExtendFrameIntoClientArea(HANDLE hwnd, void *margins) { return 0x80004001; }
+
+/* user32: windows */
+int32_t GetWindowLong(HANDLE hwnd, int32_t index) { return 0; }
+int32_t SetWindowLong(HANDLE hwnd, int32_t index, HANDLE value) { return 0; }
+int32_t GetClassLong(HANDLE hwnd, int32_t index) { return 0; }
+HANDLE GetClassLongPtr(HANDLE hwnd, int32_t index) { return 0; }
+int32_t SetClassLong(HANDLE hwnd, int32_t index, int32_t value) { return 0; }
+HANDLE SendMessage(HANDLE hwnd, int32_t msg, HANDLE wparam, HANDLE lparam) { return 0; }
+int32_t GetWindowRect(HANDLE hwnd, RECT *rect) { if (rect) memset(rect, 0, sizeof(RECT)); return 0; }
+int32_t GetClientRect(HANDLE hwnd, RECT *rect) { if (rect) memset(rect, 0, sizeof(RECT)); return 0; }
+int32_t AdjustWindowRectEx(RECT *rect, int32_t style, int32_t menu, int32_t exstyle) { return 1; }
+int32_t IsChild(HANDLE parent, HANDLE hwnd) { return 0; }
+int32_t PtInRect(RECT *rect, int64_t pt)
+{
+	int32_t x = (int32_t)(pt & 0xffffffff), y = (int32_t)(pt >> 32);
+	return rect && x >= rect->left && x < rect->right && y >= rect->top && y < rect->bottom;
+}
+int32_t SetWindowRgn(HANDLE hwnd, HANDLE rgn, int32_t redraw) { return 1; }
+int32_t SetWindowPos(HANDLE hwnd, HANDLE after, int32_t x, int32_t y, int32_t cx, int32_t cy, int32_t flags) { return 1; }
+int32_t RedrawWindow(HANDLE hwnd, void *rect, HANDLE rgn, int32_t flags) { return 1; }
+int32_t LockWindowUpdate(HANDLE hwnd) { return 1; }
+HANDLE GetWindowDC(HANDLE hwnd) { return 0; }
+HANDLE GetDCEx(HANDLE hwnd, HANDLE rgn, int32_t flags) { return 0; }
+int32_t ReleaseDC(HANDLE hwnd, HANDLE hdc) { return 0; }
+int32_t GetSystemMetrics(int32_t index) { return 0; }
+int32_t SystemParametersInfo(int32_t action, int32_t param, void *value, int32_t winini) { return 0; }
+HANDLE GetSystemMenu(HANDLE hwnd, int32_t revert) { return 0; }
+int32_t TrackPopupMenu(HANDLE menu, uint32_t flags, int32_t x, int32_t y, int32_t reserved, HANDLE hwnd, void *rect) { return 0; }
+int32_t TrackMouseEvent(void *event) { return 0; }
+HANDLE SetCursor(HANDLE cursor) { return 0; }
+int32_t DrawText(HANDLE hdc, const void *text, int32_t count, RECT *rect, int32_t format) { return 0; }
+int32_t DrawEdge(HANDLE hdc, RECT *rect, int32_t edge, int32_t flags) { return 0; }
+int32_t FillRect(HANDLE hdc, RECT *rect, HANDLE brush) { return 0; }
+int32_t DrawState(HANDLE hdc, HANDLE brush, void *proc, HANDLE ldata, HANDLE wdata, int32_t x, int32_t y, int32_t cx, int32_t cy, int32_t flags) { return 0; }
+HANDLE CopyImage(HANDLE image, int32_t type, int32_t cx, int32_t cy, int32_t flags) { return 0; }
+int32_t DestroyIcon(HANDLE icon) { return 1; }
+/* The localized captions of the message box buttons: none here, the callers keep their own. */
+void *MB_GetString(int32_t id) { return 0; }
+
+/* gdi32 */
+int32_t DeleteObject(HANDLE object) { return 1; }
+HANDLE SelectObject(HANDLE hdc, HANDLE object) { return 0; }
+HANDLE CreateCompatibleDC(HANDLE hdc) { return 0; }
+HANDLE CreateCompatibleBitmap(HANDLE hdc, int32_t cx, int32_t cy) { return 0; }
+int32_t DeleteDC(HANDLE hdc) { return 1; }
+int32_t BitBlt(HANDLE hdc, int32_t x, int32_t y, int32_t cx, int32_t cy, HANDLE src, int32_t x1, int32_t y1, int32_t rop) { return 0; }
+int32_t PatBlt(HANDLE hdc, int32_t x, int32_t y, int32_t w, int32_t h, int32_t rop) { return 0; }
+HANDLE CreateBitmap(int32_t w, int32_t h, int32_t planes, int32_t bits, void *data) { return 0; }
+HANDLE CreateBrushIndirect(void *logbrush) { return 0; }
+HANDLE CreateSolidBrush(int32_t color) { return 0; }
+HANDLE CreatePen(int32_t style, int32_t width, int32_t color) { return 0; }
+HANDLE CreateFontIndirect(void *logfont) { return 0; }
+int32_t SetBkMode(HANDLE hdc, int32_t mode) { return 0; }
+int32_t SetTextColor(HANDLE hdc, int32_t color) { return 0; }
+int32_t MoveToEx(HANDLE hdc, int32_t x, int32_t y, void *point) { return 0; }
+int32_t LineTo(HANDLE hdc, int32_t x, int32_t y) { return 0; }
+int32_t Rectangle(HANDLE hdc, int32_t left, int32_t top, int32_t right, int32_t bottom) { return 0; }
+HANDLE CreateRectRgn(int32_t x1, int32_t y1, int32_t x2, int32_t y2) { return 0; }
+HANDLE CreateRoundRectRgn(int32_t x1, int32_t y1, int32_t x2, int32_t y2, int32_t w, int32_t h) { return 0; }
+int32_t CombineRgn(HANDLE dst, HANDLE src1, HANDLE src2, int32_t mode) { return 0; /* ERROR */ }
+int32_t FillRgn(HANDLE hdc, HANDLE rgn, HANDLE brush) { return 0; }
+int32_t SelectClipRgn(HANDLE hdc, HANDLE rgn) { return 0; }
+int32_t ExcludeClipRect(HANDLE hdc, int32_t left, int32_t top, int32_t right, int32_t bottom) { return 0; }
+int32_t GetRegionData(HANDLE rgn, int32_t count, void *data) { return 0; }
+HANDLE ExtCreateRegion(void *xform, int32_t count, void *data) { return 0; }
+int32_t GetOutlineTextMetrics(HANDLE hdc, int32_t size, void *metrics) { return 0; }
+int32_t GetDeviceCaps(HANDLE hdc, int32_t index) { return 0; }
+
+/* msimg32 */
+int32_t GradientFill(HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uint32_t nmesh, uint32_t mode) { return 0; }
+
+/* kernel32 */
+HANDLE LoadLibrary(const void *name) { return 0; }
