@@ -13,7 +13,7 @@ namespace WinFormsExample
     /// Drives the example without a user: shows each window, reports what it shows, saves a
     /// picture of it when asked, and closes it.
     /// </summary>
-    public class CheckScript
+    public partial class CheckScript
     {
         private readonly MainForm main;
         private readonly string screenshots;
@@ -52,6 +52,7 @@ namespace WinFormsExample
                 DialogResult result = main.ShowMessageBox(style);
                 Console.WriteLine("  closed with " + result);
             }
+            RunTools();
             watcher.Stop();
             main.Close();
         }
@@ -63,7 +64,11 @@ namespace WinFormsExample
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (form == main || !form.Visible || seen.Contains(form))
+                if (form == main || !form.Visible || seen.Contains(form) || toolWindows.Contains(form))
+                {
+                    continue;
+                }
+                if (HandleToolWindow(form))
                 {
                     continue;
                 }
@@ -140,7 +145,8 @@ namespace WinFormsExample
             }
             control.Refresh();
             Application.DoEvents();
-            Rectangle bounds = control.RectangleToScreen(control.ClientRectangle);
+            // Only the part on the screen can be copied.
+            Rectangle bounds = Rectangle.Intersect(control.RectangleToScreen(control.ClientRectangle), Screen.PrimaryScreen.Bounds);
             using (var bitmap = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height)))
             {
                 using (Graphics g = Graphics.FromImage(bitmap))

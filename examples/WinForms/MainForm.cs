@@ -8,7 +8,7 @@ namespace WinFormsExample
     /// <summary>
     /// The main window: an Office 2007 form with one button per themed message box.
     /// </summary>
-    public class MainForm : Office2007Form
+    public partial class MainForm : Office2007Form
     {
         public MainForm()
         {
@@ -20,6 +20,7 @@ namespace WinFormsExample
             buttons.Controls.Add(MessageBoxButton("Office 2013 message box", MessageBoxStyle.Office2013));
             buttons.Controls.Add(MessageBoxButton("Office 2016 message box", MessageBoxStyle.Office2016));
             buttons.Controls.Add(MessageBoxButton("Metro message box", MessageBoxStyle.Metro));
+            AddToolButtons(buttons);
             Controls.Add(buttons);
         }
 

@@ -7,7 +7,7 @@ namespace Syncfusion.Text
     /// Wraps <see cref="T:System.Windows.Forms.TextBox"/> indirectly for common 
     /// spell checking functionality in <see cref="T:Syncfusion.Windows.Forms.Tools.SpellChecker"/>.
     /// </summary>
-    public class SpellEditorWrapper : ISpellEditor
+    public class SpellEditorWrapper : ISpellEditor, Syncfusion.Windows.Forms.Tools.ISpellCheckerAdvEditorTools
     {
         #region Delegates
 

@@ -1,4 +1,3 @@
-using Syncfusion.Shared;
 
 namespace Syncfusion.Windows.Forms
 {

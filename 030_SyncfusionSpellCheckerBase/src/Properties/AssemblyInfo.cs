@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+// The dictionaries of the WinForms tools override the internal stream accessors of the bases here.
+[assembly: InternalsVisibleTo("WinForms")]
+[assembly: InternalsVisibleTo("WinForms.Tests")]

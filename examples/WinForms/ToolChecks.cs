@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The tools' part of the run without a user: opens each tool window, does its job through
+    /// the control, reports what it shows and closes it.
+    /// </summary>
+    public partial class CheckScript
+    {
+        private readonly HashSet<Form> toolWindows = new HashSet<Form>();
+        private Form spellDialog;
+
+        private void RunTools()
+        {
+            RunSpellCheck();
+        }
+
+        /// <summary>
+        /// Takes the windows the tool checks handle; false for the others.
+        /// </summary>
+        private bool HandleToolWindow(Form form)
+        {
+            if (form.GetType().Name == "SpellCheckerMetroDialog")
+            {
+                StepSpellDialog(form);
+                return true;
+            }
+            if (spellDialog != null && form.GetType().Name.Contains("MessageBox"))
+            {
+                // The message the spell checker closes with.
+                toolWindows.Add(form);
+                Report("spell check notice", Describe(form));
+                spellDialog = null;
+                form.DialogResult = DialogResult.OK;
+                return true;
+            }
+            return false;
+        }
+
+        private T Open<T>(T window) where T : Form
+        {
+            toolWindows.Add(window);
+            window.Show(main);
+            Application.DoEvents();
+            return window;
+        }
+
+        private void RunSpellCheck()
+        {
+            var window = Open(new SpellCheckWindow());
+            Report("spell checker window", "\"" + window.TextBox.Text + "\"");
+            window.CheckSpelling();
+            Report("spell checker", "text after the check: \"" + window.TextBox.Text + "\"");
+            if (window.TextBox.Text.Contains("sentense") || window.TextBox.Text.Contains("mispelt"))
+            {
+                failures++;
+            }
+            Save(window, "SpellChecker");
+            window.Close();
+        }
+
+        /// <summary>
+        /// One step of the spell check dialog: reports the misspelt word and its suggestions and
+        /// changes it to the first suggestion.
+        /// </summary>
+        private void StepSpellDialog(Form dialog)
+        {
+            spellDialog = dialog;
+            var suggestions = Find<ListBox>(dialog).First(l => l.Name == "LBox_Suggestions");
+            var editor = Find<RichTextBox>(dialog).First(r => r.Name == "RTxt_Editor");
+            var change = Find<ButtonAdv>(dialog).First(b => b.Name == "Btn_Change");
+            if (suggestions.Items.Count == 0)
+            {
+                return;
+            }
+            string word = editor.SelectedText;
+            Report("spell check dialog", "misspelt \"" + word + "\", suggestions: "
+                + string.Join(", ", suggestions.Items.Cast<object>().Select(o => o.ToString())));
+            Save(dialog, "SpellCheckDialog_" + word);
+            if (suggestions.SelectedIndex < 0 || !change.Enabled)
+            {
+                failures++;
+                dialog.Close();
+                return;
+            }
+            // Clicked after the tick returns: the click may open a modal box the watcher must see.
+            dialog.BeginInvoke(new Action(change.PerformClick));
+        }
+    }
+}
