@@ -19,6 +19,7 @@ namespace WinFormsExample
         private void RunTools()
         {
             RunSpellCheck();
+            RunWizard();
         }
 
         /// <summary>
@@ -91,6 +92,31 @@ namespace WinFormsExample
             }
             // Clicked after the tick returns: the click may open a modal box the watcher must see.
             dialog.BeginInvoke(new Action(change.PerformClick));
+        }
+
+        private void RunWizard()
+        {
+            var window = Open(new WizardWindow());
+            var wizard = window.Wizard;
+            var titles = new List<string> { wizard.Title.Text };
+            Save(window, "Wizard_1");
+            while (wizard.NextButton.Enabled)
+            {
+                wizard.NextButton.PerformClick();
+                Application.DoEvents();
+                titles.Add(wizard.Title.Text);
+                Save(window, "Wizard_" + titles.Count);
+            }
+            wizard.BackButton.PerformClick();
+            string back = wizard.Title.Text;
+            wizard.NextButton.PerformClick();
+            bool finishEnabled = wizard.FinishButton.Enabled;
+            wizard.FinishButton.PerformClick();
+            Report("wizard", "pages " + string.Join(" > ", titles) + "; back to " + back + "; finished: " + (window.DialogResult == DialogResult.OK));
+            if (titles.Count != 3 || back != "Location" || !finishEnabled || window.DialogResult != DialogResult.OK)
+            {
+                failures++;
+            }
         }
     }
 }

@@ -15,6 +15,7 @@ namespace WinFormsExample
         private void AddToolButtons(FlowLayoutPanel buttons)
         {
             buttons.Controls.Add(ToolButton("Spell checker", () => new SpellCheckWindow()));
+            buttons.Controls.Add(ToolButton("Wizard", () => new WizardWindow()));
         }
 
         private Button ToolButton(string text, Func<Form> create)
@@ -55,5 +56,28 @@ namespace WinFormsExample
         {
             SpellChecker.SpellCheck(new SpellEditorWrapper(TextBox));
         }
+    }
+
+    /// <summary>
+    /// A three-page wizard: Back and Next step through the pages, Finish closes the window.
+    /// </summary>
+    public class WizardWindow : Form
+    {
+        public WizardWindow()
+        {
+            Text = "Wizard";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(460, 330);
+            Wizard = new WizardControl { Dock = DockStyle.Fill };
+            Wizard.Controls.Add(new WizardPage { Title = "Welcome", Description = "This wizard sets up a new project." });
+            Wizard.Controls.Add(new WizardPage { Title = "Location", Description = "Choose where the project is kept." });
+            Wizard.Controls.Add(new WizardPage { Title = "Finish", Description = "Click Finish to create the project." });
+            Wizard.WizardPages[1].Controls.Add(new TextBox { Text = @"C:\Projects\Sample", Location = new Point(24, 24), Width = 300 });
+            Wizard.Finish += (sender, e) => { DialogResult = DialogResult.OK; Close(); };
+            Wizard.Cancel += (sender, e) => Close();
+            Controls.Add(Wizard);
+        }
+
+        public WizardControl Wizard { get; private set; }
     }
 }
