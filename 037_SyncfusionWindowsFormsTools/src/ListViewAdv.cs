@@ -761,7 +761,8 @@ namespace Syncfusion.Windows.Forms.Tools
 				TextRenderer.DrawText(e.Graphics, itemText, fnt, rect, foreColor, flags);
 			}
 			// The sender passed is a new object, not this control.
-			EventDrawSubItem(new object(),e);
+			if (EventDrawSubItem != null)
+				EventDrawSubItem(new object(),e);
 		}
 
         /// <summary>
@@ -832,7 +833,8 @@ namespace Syncfusion.Windows.Forms.Tools
 		protected override void OnDrawItem(System.Windows.Forms.DrawListViewItemEventArgs e)
 		{	
 			// The base method is not called, so only EventDrawItem is raised, not DrawItem.
-			EventDrawItem(new object(), e);
+			if (EventDrawItem != null)
+				EventDrawItem(new object(), e);
 		}
 
 		/// <summary>

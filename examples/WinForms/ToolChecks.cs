@@ -20,6 +20,8 @@ namespace WinFormsExample
         {
             RunSpellCheck();
             RunWizard();
+            RunAutoComplete();
+            RunListView();
         }
 
         /// <summary>
@@ -27,6 +29,11 @@ namespace WinFormsExample
         /// </summary>
         private bool HandleToolWindow(Form form)
         {
+            if (form is PopupHost)
+            {
+                // A drop-down of a tool; the tool's check looks at it.
+                return true;
+            }
             if (form.GetType().Name == "SpellCheckerMetroDialog")
             {
                 StepSpellDialog(form);
@@ -116,6 +123,72 @@ namespace WinFormsExample
             if (titles.Count != 3 || back != "Location" || !finishEnabled || window.DialogResult != DialogResult.OK)
             {
                 failures++;
+            }
+        }
+
+        private void RunAutoComplete()
+        {
+            var window = Open(new AutoCompleteWindow());
+            window.Activate();
+            window.TextBox.Focus();
+            Application.DoEvents();
+            // Typing: the text changes as a key press would change it.
+            window.TextBox.Text = "ca";
+            window.TextBox.SelectionStart = 2;
+            Wait(500);
+            var list = window.AutoComplete.DropDownList;
+            bool shown = window.AutoComplete.IsDropDownShowing();
+            var suggestions = Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text).ToList();
+            Report("autocomplete", "typed \"" + window.TextBox.Text + "\", drop-down " + (shown ? "shows " : "missing: ") + string.Join(", ", suggestions));
+            if (shown)
+            {
+                Save(window.AutoComplete.AutoCompletePopup.PopupHost, "AutoCompleteList");
+            }
+            Save(window, "AutoComplete");
+            PressKey(window.TextBox, Keys.Down);
+            Wait(200);
+            PressKey(window.TextBox, Keys.Enter);
+            Wait(300);
+            Report("autocomplete", "chose \"" + window.TextBox.Text + "\"");
+            if (!shown || !suggestions.Contains("Canada") || suggestions.Contains("Brazil") || window.TextBox.Text != suggestions.ElementAtOrDefault(1))
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private void RunListView()
+        {
+            var window = Open(new ListViewWindow());
+            var list = window.List;
+            list.SelectItem(1, true);
+            Wait(200);
+            Report("list view", list.Items.Count + " items: " + string.Join(", ", list.Items.Cast<ListViewItem>().Select(i => i.Text))
+                + "; selected " + list.GetSelectedIndex() + " (" + list.SelectedItemsCount + " selected)");
+            if (list.Items.Count != 4 || list.GetSelectedIndex() != 1 || !list.IsItemSelected(1) || list.IsItemSelected(0))
+            {
+                failures++;
+            }
+            Save(window, "ListViewAdv");
+            window.Close();
+        }
+
+        /// <summary>
+        /// A key pressed in the control: its KeyDown handlers run as for a real key.
+        /// </summary>
+        private static void PressKey(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
+        private static void Wait(int milliseconds)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
         }
     }

@@ -16,6 +16,8 @@ namespace WinFormsExample
         {
             buttons.Controls.Add(ToolButton("Spell checker", () => new SpellCheckWindow()));
             buttons.Controls.Add(ToolButton("Wizard", () => new WizardWindow()));
+            buttons.Controls.Add(ToolButton("AutoComplete", () => new AutoCompleteWindow()));
+            buttons.Controls.Add(ToolButton("ListViewAdv", () => new ListViewWindow()));
         }
 
         private Button ToolButton(string text, Func<Form> create)
@@ -79,5 +81,99 @@ namespace WinFormsExample
         }
 
         public WizardControl Wizard { get; private set; }
+    }
+
+    /// <summary>
+    /// A text box that suggests countries from a list as the user types: AutoCompleteAdv asks
+    /// the window how many countries contain the text and which country each row shows.
+    /// </summary>
+    public class AutoCompleteWindow : Form
+    {
+        private static readonly string[] Countries =
+        {
+            "Argentina", "Australia", "Austria", "Belgium", "Brazil", "Cambodia", "Cameroon", "Canada",
+            "Chile", "China", "Colombia", "Denmark", "Egypt", "France", "Germany", "India", "Italy",
+            "Jamaica", "Japan", "Kenya", "Mexico", "Morocco", "Nepal", "Norway", "Peru", "Portugal",
+            "Spain", "Sweden", "Thailand", "Uganda"
+        };
+
+        private string[] matches = new string[0];
+
+        public AutoCompleteWindow()
+        {
+            Text = "AutoComplete";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(360, 240);
+            Controls.Add(new Label { Text = "Country:", Location = new Point(12, 15), AutoSize = true });
+            TextBox = new TextBox { Location = new Point(80, 12), Width = 200 };
+            Controls.Add(TextBox);
+
+            AutoComplete = new AutoCompleteAdv();
+            AutoComplete.Columns.Add(new AutoCompleteDataColumnInfo("Country", 200));
+            AutoComplete.FilterEventHandler += (sender, e) =>
+            {
+                matches = Array.FindAll(Countries, c => c.IndexOf(e.FilterText, StringComparison.OrdinalIgnoreCase) >= 0);
+                e.ItemCount = matches.Length;
+            };
+            AutoComplete.RetriveItem += (sender, e) => e.Item = new ListViewItem(matches[e.ItemIndex]);
+            AutoComplete.ItemSelected += (sender, e) =>
+            {
+                string country = matches[e.SelectedIndex];
+                e.SelectedValue = country;
+                e.ItemArray = new[] { country };
+                e.SelectedItemProperties = new[] { country };
+            };
+            AutoComplete.SetAutoComplete(TextBox, AutoCompleteModes.MultiSuggest);
+            // The list would widen its last column at every paint; under mono that paint asks for
+            // another paint without end, so the column keeps the width of its column info.
+            AutoComplete.DropDownList.resizableColomn = 0;
+            AutoComplete.ShowColumnHeader = false;
+            // The list draws its rows' text; the row chosen gets its highlight here.
+            AutoComplete.DropDownList.EventDrawItem += (sender, e) =>
+            {
+                if (e.Item.Selected)
+                {
+                    e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
+                }
+            };
+        }
+
+        public TextBox TextBox { get; private set; }
+
+        public AutoCompleteAdv AutoComplete { get; private set; }
+    }
+
+    /// <summary>
+    /// A ListViewAdv listing files in details view, with a selected row.
+    /// </summary>
+    public class ListViewWindow : Form
+    {
+        public ListViewWindow()
+        {
+            Text = "ListViewAdv";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(380, 220);
+            List = new ListViewAdv { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
+            // The last column keeps its width (see AutoCompleteWindow).
+            List.resizableColomn = 0;
+            List.Columns.Add("Name", 180);
+            List.Columns.Add("Size", 80);
+            List.Columns.Add("Type", 100);
+            foreach (var file in new[] { new[] { "report.docx", "24 KB", "Document" }, new[] { "budget.xlsx", "12 KB", "Workbook" }, new[] { "logo.png", "8 KB", "Image" }, new[] { "notes.txt", "1 KB", "Text" } })
+            {
+                List.Items.Add(new ListViewItem(file));
+            }
+            List.EventDrawItem += (sender, e) =>
+            {
+                if (e.Item.Selected)
+                {
+                    e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
+                }
+            };
+            List.DrawColumnHeader += (sender, e) => e.DrawDefault = true;
+            Controls.Add(List);
+        }
+
+        public ListViewAdv List { get; private set; }
     }
 }

@@ -5,8 +5,12 @@
  * nothing and answers as Windows does when there is nothing to do: no composition, no theme,
  * no window style bits, failure for handles it cannot give.
  */
+#define _GNU_SOURCE
 #include <stdint.h>
 #include <string.h>
+#include <dlfcn.h>
+#include <libgen.h>
+#include <stdio.h>
 
 typedef intptr_t HANDLE;
 typedef struct { int32_t left, top, right, bottom; } RECT;
@@ -22,7 +26,52 @@ int32_t SetWindowLong(HANDLE hwnd, int32_t index, HANDLE value) { return 0; }
 int32_t GetClassLong(HANDLE hwnd, int32_t index) { return 0; }
 HANDLE GetClassLongPtr(HANDLE hwnd, int32_t index) { return 0; }
 int32_t SetClassLong(HANDLE hwnd, int32_t index, int32_t value) { return 0; }
-HANDLE SendMessage(HANDLE hwnd, int32_t msg, HANDLE wparam, HANDLE lparam) { return 0; }
+/*
+ * Messages to the list views, whose Windows control mono replaces by a managed one, are answered
+ * by Win32Stub.Messages.Send in Win32Stub.Managed.dll beside this library; mono's embedding API
+ * (the running mono exports it) gives a pointer to that method. Other messages get 0.
+ */
+typedef HANDLE (*managed_send)(HANDLE hwnd, int32_t msg, HANDLE wparam, HANDLE lparam, void **exception);
+static managed_send send_to_managed;
+static int send_resolved;
+
+static managed_send resolve_send(void)
+{
+    if (send_resolved)
+        return send_to_managed;
+    send_resolved = 1;
+    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    void *(*assembly_open)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
+    void *(*assembly_image)(void *) = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*unmanaged_thunk)(void *) = dlsym(RTLD_DEFAULT, "mono_method_get_unmanaged_thunk");
+    Dl_info self;
+    if (!domain_get || !assembly_open || !assembly_image || !class_from_name || !method_from_name || !unmanaged_thunk
+        || !dladdr((void *)resolve_send, &self) || !self.dli_fname)
+        return 0;
+    char dir[4096], path[4200];
+    strncpy(dir, self.dli_fname, sizeof dir - 1);
+    dir[sizeof dir - 1] = 0;
+    snprintf(path, sizeof path, "%s/Win32Stub.Managed.dll", dirname(dir));
+    void *assembly = assembly_open(domain_get(), path);
+    void *klass = assembly ? class_from_name(assembly_image(assembly), "Win32Stub", "Messages") : 0;
+    void *method = klass ? method_from_name(klass, "Send", 4) : 0;
+    send_to_managed = method ? (managed_send)unmanaged_thunk(method) : 0;
+    return send_to_managed;
+}
+
+HANDLE SendMessage(HANDLE hwnd, int32_t msg, HANDLE wparam, HANDLE lparam)
+{
+    if (msg < 0x1000 || msg >= 0x1100)
+        return 0;
+    managed_send send = resolve_send();
+    void *exception = 0;
+    HANDLE result = send ? send(hwnd, msg, wparam, lparam, &exception) : 0;
+    return exception ? 0 : result;
+}
+
+int32_t PostMessage(HANDLE hwnd, int32_t msg, HANDLE wparam, HANDLE lparam) { return 1; }
 int32_t GetWindowRect(HANDLE hwnd, RECT *rect) { if (rect) memset(rect, 0, sizeof(RECT)); return 0; }
 int32_t GetClientRect(HANDLE hwnd, RECT *rect) { if (rect) memset(rect, 0, sizeof(RECT)); return 0; }
 int32_t AdjustWindowRectEx(RECT *rect, int32_t style, int32_t menu, int32_t exstyle) { return 1; }

@@ -9,7 +9,7 @@ namespace Syncfusion.Runtime.InteropServices
 	/// The Windows API entry points, messages and structures the controls use for non-client
 	/// painting, regions, window styles and GDI drawing.
 	/// </summary>
-	public static class NativeMethods
+	public static partial class NativeMethods
 	{
 		#region Messages
 
