@@ -18,5 +18,14 @@ namespace Syncfusion.Styles
 			: base( identity, store )
 		{
 		}
+
+		/// <summary>
+		/// Takes on the theme of the control: the values set on the style stay, the others come
+		/// again from the default style of the theme, and the control is repainted.
+		/// </summary>
+		public void UpdateStyles( System.Windows.Forms.Control control )
+		{
+			OnStyleChanged( null );
+		}
 	}
 }

@@ -432,7 +432,7 @@ namespace Syncfusion.Runtime.InteropServices
 		public static extern bool DrawEdge( IntPtr hdc, ref RECT qrc, DrawEdgeBorder edge, DrawEdgeFlags grfFlags );
 
 		[DllImport( "user32.dll", CharSet = CharSet.Auto )]
-		public static extern bool DrawState( IntPtr hdc, IntPtr hbr, DrawStateProc lpOutputFunc, IntPtr lData, IntPtr wData, int x, int y, int cx, int cy, int fuFlags );
+		public static extern bool DrawState( IntPtr hdc, IntPtr hbr, DrawStateProc lpOutputFunc, IntPtr lData, IntPtr wData, int x, int y, int cx, int cy, uint fuFlags );
 
 		/// <summary>
 		/// The drawing callback of <see cref="DrawState"/>; the controls pass null.
@@ -440,7 +440,7 @@ namespace Syncfusion.Runtime.InteropServices
 		public delegate bool DrawStateProc( IntPtr hdc, IntPtr lData, IntPtr wData, int cx, int cy );
 
 		[DllImport( "user32.dll" )]
-		public static extern IntPtr CopyImage( IntPtr hImage, int uType, int cxDesired, int cyDesired, int fuFlags );
+		public static extern IntPtr CopyImage( IntPtr hImage, uint uType, int cxDesired, int cyDesired, uint fuFlags );
 
 		[DllImport( "user32.dll" )]
 		public static extern bool DestroyIcon( IntPtr hIcon );

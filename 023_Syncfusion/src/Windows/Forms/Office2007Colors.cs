@@ -35,6 +35,16 @@ namespace Syncfusion.Windows.Forms
 		public Color SystemButtonBorderPressed;
 		public Color DataTimePickerCheckBoxInnerRectBorderNormalColor;
 		public Color DataTimePickerCheckBoxInnerRectFillNormalColor;
+		public Color GroupBarBorderColor;
+		public Color GroupBarItemColorLight;
+		public Color GroupBarItemColorDark;
+		public Color GroupBarItemTextColor;
+		public Color GroupBarHighlightColorLight;
+		public Color GroupBarHighlightColorDark;
+		public Color GroupBarSelectedColorLight;
+		public Color GroupBarSelectedColorDark;
+		public Color GroupBarSelectedHighlightColorLight;
+		public Color GroupBarSelectedHighlightColorDark;
 
 		/// <summary>
 		/// The table of the Blue scheme.
@@ -91,11 +101,21 @@ namespace Syncfusion.Windows.Forms
 			SystemButtonBorderPressed = Color.FromArgb( 142, 129, 101 );
 			DataTimePickerCheckBoxInnerRectBorderNormalColor = Color.FromArgb( 171, 193, 222 );
 			DataTimePickerCheckBoxInnerRectFillNormalColor = Color.FromArgb( 236, 241, 248 );
+			GroupBarHighlightColorLight = Color.FromArgb( 255, 252, 217 );
+			GroupBarHighlightColorDark = Color.FromArgb( 255, 215, 103 );
+			GroupBarSelectedColorLight = Color.FromArgb( 255, 217, 170 );
+			GroupBarSelectedColorDark = Color.FromArgb( 255, 171, 63 );
+			GroupBarSelectedHighlightColorLight = Color.FromArgb( 254, 225, 122 );
+			GroupBarSelectedHighlightColorDark = Color.FromArgb( 251, 140, 60 );
 
 			switch ( theme )
 			{
 				case Office2007Theme.Silver:
 					FormBackground = Color.FromArgb( 233, 235, 238 );
+					GroupBarBorderColor = Color.FromArgb( 111, 112, 116 );
+					GroupBarItemColorLight = Color.FromArgb( 248, 248, 249 );
+					GroupBarItemColorDark = Color.FromArgb( 219, 222, 226 );
+					GroupBarItemTextColor = Color.FromArgb( 76, 83, 92 );
 					FormTextColor = Color.FromArgb( 53, 110, 170 );
 					ActiveFormBorderColor = Off2007Colors.BorderSilver;
 					InactiveFormBorderColor = Color.FromArgb( 180, 184, 190 );
@@ -107,6 +127,10 @@ namespace Syncfusion.Windows.Forms
 
 				case Office2007Theme.Black:
 					FormBackground = Color.FromArgb( 83, 83, 83 );
+					GroupBarBorderColor = Color.FromArgb( 76, 83, 92 );
+					GroupBarItemColorLight = Color.FromArgb( 240, 241, 242 );
+					GroupBarItemColorDark = Color.FromArgb( 190, 196, 203 );
+					GroupBarItemTextColor = Color.Black;
 					FormTextColor = Color.White;
 					ActiveFormBorderColor = Off2007Colors.BorderBlack;
 					InactiveFormBorderColor = Color.FromArgb( 130, 135, 140 );
@@ -128,6 +152,10 @@ namespace Syncfusion.Windows.Forms
 						ActiveTitleGradientEnd = Blend( baseColor, Color.White, 0.6f );
 						InactiveTitleGradientBegin = Blend( baseColor, Color.White, 0.95f );
 						InactiveTitleGradientEnd = Blend( baseColor, Color.White, 0.8f );
+						GroupBarBorderColor = ActiveFormBorderColor;
+						GroupBarItemColorLight = ActiveTitleGradientBegin;
+						GroupBarItemColorDark = ActiveTitleGradientEnd;
+						GroupBarItemTextColor = FormTextColor;
 						isManagedColorNotAlive = true;
 						break;
 					}
@@ -135,6 +163,10 @@ namespace Syncfusion.Windows.Forms
 
 				default:
 					FormBackground = Color.FromArgb( 191, 219, 255 );
+					GroupBarBorderColor = Color.FromArgb( 101, 147, 207 );
+					GroupBarItemColorLight = Color.FromArgb( 227, 239, 255 );
+					GroupBarItemColorDark = Color.FromArgb( 175, 210, 255 );
+					GroupBarItemTextColor = Color.FromArgb( 21, 66, 139 );
 					FormTextColor = Color.FromArgb( 62, 106, 170 );
 					ActiveFormBorderColor = Off2007Colors.BorderBlue;
 					InactiveFormBorderColor = Color.FromArgb( 192, 211, 235 );

@@ -3,6 +3,11 @@ using System;
 namespace Syncfusion.Windows.Forms.Events
 {
     /// <summary>
+    /// Handles the change of a control's theme.
+    /// </summary>
+    public delegate void ThemeChangedEventHandler(object sender, ThemeChangedEventArgs e);
+
+    /// <summary>
     /// Specifies the arguements to provide information about a theme changes.
     /// </summary>
     /// <exclude/>

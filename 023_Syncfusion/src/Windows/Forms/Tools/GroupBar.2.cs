@@ -10,9 +10,7 @@ using Microsoft.Win32;
 
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Collections;
 using Syncfusion.Windows.Forms.Tools.Design;
-using Syncfusion.Windows.Forms.Serialization;
 
 
 namespace Syncfusion.Windows.Forms.Tools
