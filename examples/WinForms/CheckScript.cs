@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
 
 namespace WinFormsExample
 {
@@ -47,6 +48,25 @@ namespace WinFormsExample
 
         private void Run()
         {
+            GroupBar bar = main.GroupBar;
+            for (int i = 0; i < bar.GroupBarItems.Count; i++)
+            {
+                bar.SelectedItem = i;
+                Application.DoEvents();
+                GroupBarItem item = bar.GroupBarItems[i];
+                bool shown = item.Client.Visible && item.Client.Height > 0;
+                for (int j = 0; j < bar.GroupBarItems.Count; j++)
+                {
+                    shown &= j == i || !bar.GroupBarItems[j].Client.Visible;
+                }
+                if (!shown)
+                {
+                    failures++;
+                }
+                Report("group bar item", item.Text + (shown ? " selected, its list shown" : " selected, its list missing"));
+                Save(main, "groupbar-" + item.Text);
+            }
+
             foreach (MessageBoxStyle style in new[] { MessageBoxStyle.Office2013, MessageBoxStyle.Office2016, MessageBoxStyle.Metro })
             {
                 DialogResult result = main.ShowMessageBox(style);
@@ -139,7 +159,12 @@ namespace WinFormsExample
                 return;
             }
             control.Refresh();
-            Application.DoEvents();
+            // Let the X server map and paint the windows that were just shown.
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(30);
+            }
             Rectangle bounds = control.RectangleToScreen(control.ClientRectangle);
             using (var bitmap = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height)))
             {

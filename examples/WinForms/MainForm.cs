@@ -2,11 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
 
 namespace WinFormsExample
 {
     /// <summary>
-    /// The main window: an Office 2007 form with one button per themed message box.
+    /// The main window: an Office 2007 form with a GroupBar on the left and one button per
+    /// themed message box.
     /// </summary>
     public class MainForm : Office2007Form
     {
@@ -16,11 +18,35 @@ namespace WinFormsExample
             ClientSize = new Size(640, 420);
             StartPosition = FormStartPosition.CenterScreen;
 
+            GroupBar = new GroupBar { Dock = DockStyle.Left, Width = 200, VisualStyle = VisualStyle.Office2007 };
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, Padding = new Padding(12) };
             buttons.Controls.Add(MessageBoxButton("Office 2013 message box", MessageBoxStyle.Office2013));
             buttons.Controls.Add(MessageBoxButton("Office 2016 message box", MessageBoxStyle.Office2016));
             buttons.Controls.Add(MessageBoxButton("Metro message box", MessageBoxStyle.Metro));
             Controls.Add(buttons);
+            Controls.Add(GroupBar);
+        }
+
+        public GroupBar GroupBar { get; private set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // The groups are filled once the bar has its window: mono shows a control later only
+            // when its window was made inside its parent's, so each list joins the bar before it
+            // becomes a group's client.
+            foreach (string name in new[] { "Mail", "Calendar", "Contacts", "Tasks" })
+            {
+                var list = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, BackColor = Color.White };
+                for (int i = 1; i <= 3; i++)
+                {
+                    list.Controls.Add(new Label { Text = name + " " + i, AutoSize = true });
+                }
+                GroupBar.Controls.Add(list);
+                var item = new GroupBarItem { Text = name };
+                GroupBar.GroupBarItems.Add(item);
+                item.Client = list;
+            }
         }
 
         private Button MessageBoxButton(string text, MessageBoxStyle style)

@@ -950,7 +950,9 @@ namespace Syncfusion.Windows.Forms.Tools
 					return;
 				}
 			}
-			if ( item.BackgroundBrush != null )
+			// The item's own brush follows the bar's back colour unless set on the item; only a
+			// brush set there replaces the look.
+			if ( item.BackgroundBrush != null && item.isBackColorChanged )
 			{
 				gph.FillRectangle( item.BackgroundBrush, rcbar );
 				return;
