@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using Syncfusion.Serializer;
 using Syncfusion.Styles;
 using Syncfusion.WinForms.Core;
 using Syncfusion.WinForms.Theme;
