@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
 
 namespace WinFormsExample
 {
@@ -67,6 +68,21 @@ namespace WinFormsExample
                 Save(main, "groupbar-" + item.Text);
             }
 
+            main.ToolTip.Show(main.ToolTipButton);
+            Form tip = main.ToolTip.ToolTipWindowForm;
+            if (tip == null)
+            {
+                failures++;
+                Report("tooltip", "missing");
+            }
+            else
+            {
+                ToolTipInfo info = main.ToolTip.GetToolTipInfo(main.ToolTipButton);
+                Report("tooltip", info.Items.Count + " items, " + tip.Width + "x" + tip.Height + ": " + info.Items[0].Text + " / " + info.Items[1].Text);
+                Save(tip, "tooltip");
+                main.ToolTip.Hide();
+            }
+
             foreach (MessageBoxStyle style in new[] { MessageBoxStyle.Office2013, MessageBoxStyle.Office2016, MessageBoxStyle.Metro })
             {
                 DialogResult result = main.ShowMessageBox(style);
@@ -92,7 +108,7 @@ namespace WinFormsExample
                 {
                     ShowMessageBoxDetails(form);
                 }
-                else
+                else if (form.Modal)
                 {
                     // The licence notice (the stand-in finds no licence) or another plain box.
                     Report("notice", Describe(form));

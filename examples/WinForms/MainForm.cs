@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
 
 namespace WinFormsExample
 {
@@ -23,11 +24,25 @@ namespace WinFormsExample
             buttons.Controls.Add(MessageBoxButton("Office 2013 message box", MessageBoxStyle.Office2013));
             buttons.Controls.Add(MessageBoxButton("Office 2016 message box", MessageBoxStyle.Office2016));
             buttons.Controls.Add(MessageBoxButton("Metro message box", MessageBoxStyle.Metro));
+
+            // A tooltip of two items on the first button: a title, and a description under a separator.
+            ToolTip = new SfToolTip();
+            var info = new ToolTipInfo();
+            var title = new ToolTipItem { Text = "Office 2013 message box", EnableSeparator = true };
+            title.Style.Font = new Font(title.Style.Font, FontStyle.Bold);
+            info.Items.Add(title);
+            info.Items.Add(new ToolTipItem { Text = "Shows a message box in the Office 2013 look, with a details pane." });
+            ToolTipButton = buttons.Controls[0];
+            ToolTip.SetToolTipInfo(ToolTipButton, info);
             Controls.Add(buttons);
             Controls.Add(GroupBar);
         }
 
         public GroupBar GroupBar { get; private set; }
+
+        public SfToolTip ToolTip { get; private set; }
+
+        public Control ToolTipButton { get; private set; }
 
         protected override void OnLoad(EventArgs e)
         {
