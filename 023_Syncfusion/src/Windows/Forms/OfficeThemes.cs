@@ -62,4 +62,14 @@ namespace Syncfusion.Windows.Forms.Enums
 		/// </summary>
 		SameAlwaysOnMaximize
 	}
+
+	/// <summary>
+	/// Where a check box sits in its cell.
+	/// </summary>
+	public enum CheckBoxAlignment
+	{
+		Left,
+		Center,
+		Right
+	}
 }
