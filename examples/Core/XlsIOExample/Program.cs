@@ -6,7 +6,7 @@ namespace XlsIOExample
 {
     /// <summary>
     /// Creates a workbook with values, a formula and a style, saves it as .xlsx, opens the file
-    /// again and prints what came back.
+    /// again and prints what came back; then pivots a small list (PivotExample).
     /// </summary>
     internal static class Program
     {
@@ -46,6 +46,8 @@ namespace XlsIOExample
                 IStyle style = sheet.Range["A1"].CellStyle;
                 Console.WriteLine("Style A1: bold " + style.Font.Bold + ", fill " + style.Color.R + "," + style.Color.G + "," + style.Color.B + "; B2 format " + sheet.Range["B2"].NumberFormat);
             }
+
+            PivotExample.Run();
             return 0;
         }
     }

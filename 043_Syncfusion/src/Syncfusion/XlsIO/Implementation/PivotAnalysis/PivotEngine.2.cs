@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
-using Syncfusion.Compression;
 using System.Collections.Generic;
-using Syncfusion.Compression.Zip;
 using Syncfusion.XlsIO.Implementation.Shapes;
 using Syncfusion.XlsIO.Implementation.Collections;
 using Syncfusion.XlsIO.Implementation.XmlSerialization;
@@ -247,7 +245,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                         RowIndex = rowIndex,
                         ColumnIndex = 0,
                         CellType = PivotCellType.HeaderCell | PivotCellType.RowHeaderCell | PivotCellType.GrandTotalCell,
-                        FormattedText = GrandString + delimiter + " " + (PivotColumns[0] as PivotFieldInfo).TotalHeader
+                        FormattedText = GrandString + delimiter + " " + PivotColumns[0].TotalHeader
                     };
                 }
 

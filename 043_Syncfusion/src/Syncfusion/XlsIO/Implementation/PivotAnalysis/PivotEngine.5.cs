@@ -1,5 +1,3 @@
-using Syncfusion.Compression;
-using Syncfusion.XlsIO.Implementation.RangeStructures;
 using System.ComponentModel;
 
 namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
