@@ -364,7 +364,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
 
                 if (rowHeaders[i, column] != null)
                 {
-                    if ((rowHeaders[i, column].ToString().IndexOf(delimiter) > -1) || (rowHeaders[i, column].ToString().IndexOf(GrandString + delimiter) > -1))
+                    if ((rowHeaders[i, column].ToString().IndexOf(delimiter, StringComparison.Ordinal) > -1) || (rowHeaders[i, column].ToString().IndexOf(GrandString + delimiter, StringComparison.Ordinal) > -1))
                         return i - (PivotColumns.Count + (IsCalculationHeaderVisible ? 1 : 0));
                 }
             }
@@ -392,7 +392,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
 
                 if (columnHeaders[row, i] != null)
                 {
-                    if ((columnHeaders[row, i].ToString().IndexOf(delimiter) > -1) || (columnHeaders[row, i].ToString().IndexOf(GrandString + delimiter) > -1))
+                    if ((columnHeaders[row, i].ToString().IndexOf(delimiter, StringComparison.Ordinal) > -1) || (columnHeaders[row, i].ToString().IndexOf(GrandString + delimiter, StringComparison.Ordinal) > -1))
                         return i - PivotRows.Count + (currentColumn % this.PivotCalculations.Count);
                 }
             }
@@ -419,7 +419,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 {
                     for (int j = parentColumnIndex - 1; j >= 0; j--)
                     {
-                        if ((rowHeaders[i, j] != null) && (rowHeaders[i, j].ToString().IndexOf(this.delimiter) > -1))
+                        if ((rowHeaders[i, j] != null) && (rowHeaders[i, j].ToString().IndexOf(this.delimiter, StringComparison.Ordinal) > -1))
                         {
                             nextIndex[0] = i - (PivotColumns.Count + (IsCalculationHeaderVisible ? 1 : 0));
                             nextIndex[1] = j;
@@ -429,7 +429,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 }
                 else
                 {
-                    if ((rowHeaders[i, parentColumnIndex] != null) && (rowHeaders[i, parentColumnIndex].ToString().IndexOf(this.GrandString + this.delimiter) > -1))
+                    if ((rowHeaders[i, parentColumnIndex] != null) && (rowHeaders[i, parentColumnIndex].ToString().IndexOf(this.GrandString + this.delimiter, StringComparison.Ordinal) > -1))
                     {
                         nextIndex[0] = i - (PivotColumns.Count + (IsCalculationHeaderVisible ? 1 : 0));
                         nextIndex[1] = parentColumnIndex;
@@ -456,7 +456,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 {
                     for (int j = parentRowIndex - 1; j >= 0; j--)
                     {
-                        if ((columnHeaders[j, i] != null) && (columnHeaders[j, i].ToString().IndexOf(this.delimiter) > -1))
+                        if ((columnHeaders[j, i] != null) && (columnHeaders[j, i].ToString().IndexOf(this.delimiter, StringComparison.Ordinal) > -1))
                         {
                             // The result is aligned to the same calculation within the found
                             // column block, relative to currentColumnIndex's offset.
@@ -468,7 +468,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 }
                 else
                 {
-                    if ((columnHeaders[parentRowIndex, i] != null) && (columnHeaders[parentRowIndex, i].ToString().IndexOf(this.GrandString + this.delimiter) > -1))
+                    if ((columnHeaders[parentRowIndex, i] != null) && (columnHeaders[parentRowIndex, i].ToString().IndexOf(this.GrandString + this.delimiter, StringComparison.Ordinal) > -1))
                     {
                         nextIndex[1] = i - (PivotRows.Count - ((currentColumnIndex - PivotRows.Count) % this.PivotCalculations.Count));
                         nextIndex[0] = parentRowIndex;
@@ -496,7 +496,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 for (int i = 0; i < columnHeaders.GetLength(0); i++)
                 {
                     if ((columnHeaderUniqueValues[i, colIndex] != null) &&
-                        columnHeaderUniqueValues[i, colIndex].ToString().IndexOf(grandString + this.delimiter) > -1)
+                        columnHeaderUniqueValues[i, colIndex].ToString().IndexOf(grandString + this.delimiter, StringComparison.Ordinal) > -1)
                     {
                         isGrandTotalCell = true;
                         break;
@@ -508,7 +508,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 for (int i = 0; i < rowHeaders.GetLength(1); i++)
                 {
                     if ((this.rowHeaders[rowIndex, i] != null) &&
-                        rowHeaders[rowIndex, i].ToString().IndexOf(grandString + this.delimiter) > -1)
+                        rowHeaders[rowIndex, i].ToString().IndexOf(grandString + this.delimiter, StringComparison.Ordinal) > -1)
                     {
                         isGrandTotalCell = true;
                         break;
