@@ -64,3 +64,22 @@ namespace Syncfusion.XlsIO.Parser.Biff_Records
         IRange OutlineRange { get; set; }
     }
 }
+
+namespace Syncfusion.XlsIO.Parser.Biff_Records.Charts
+{
+    /// <summary>
+    /// The formatting runs of a chart text: each run gives the font from a character on.
+    /// </summary>
+    public class ChartAlrunsRecord
+    {
+        /// <summary>
+        /// One run: the first character (zero-based) it formats and the index of its font.
+        /// </summary>
+        public struct TRuns
+        {
+            public ushort FirstCharIndex;
+
+            public ushort FontIndex;
+        }
+    }
+}
