@@ -16,7 +16,6 @@ using Windows.Storage.Streams;
 using System.Windows;
 using System.Windows.Controls;
 #endif
-using Syncfusion.XlsIO.Implementation.Security;
 using Syncfusion.XlsIO.Implementation.Collections;
 namespace Syncfusion.XlsIO.Implementation
 {

@@ -1,8 +1,6 @@
 using System.IO;
 using Syncfusion.XlsIO.Implementation.XmlSerialization;
-using Syncfusion.Compression;
 using Syncfusion.XlsIO.Parser.Biff_Records;
-using Syncfusion.OfficeChart;
 namespace Syncfusion.XlsIO.Implementation
 {
 	/// <summary>
