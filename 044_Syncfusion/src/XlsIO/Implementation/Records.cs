@@ -83,3 +83,15 @@ namespace Syncfusion.XlsIO.Parser.Biff_Records.Charts
         }
     }
 }
+
+namespace Syncfusion.XlsIO.Parser.Biff_Records.Formula
+{
+    /// <summary>
+    /// A token of a formula in its binary (BIFF) form, as <see cref="Implementation.EvaluateEventArgs"/>
+    /// names it. The model keeps formulas as text and computes them through the CalcEngine, so
+    /// nothing makes tokens.
+    /// </summary>
+    public abstract class Ptg
+    {
+    }
+}
