@@ -514,6 +514,10 @@ namespace Syncfusion.XlsIO
 
     public enum ExcelSlicerStyle
     {
+        /// <summary>
+        /// No style of its own: the slicer is shown in the default style.
+        /// </summary>
+        None,
         SlicerStyleLight1,
         SlicerStyleLight2,
         SlicerStyleLight3,

@@ -502,6 +502,7 @@ namespace Syncfusion.XlsIO.Implementation
             }
             else
                 m_slicerCache = new SlicerCache(table, columnIndex);
+            ((SlicerCache)m_slicerCache).Name = m_slicerCahceName;
             m_slicerCollection = slicers;
         }
 

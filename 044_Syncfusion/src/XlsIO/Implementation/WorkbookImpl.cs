@@ -104,6 +104,27 @@ namespace Syncfusion.XlsIO.Implementation
 
         public string PasswordToOpen { get; set; }
 
+        private readonly List<ISlicerCache> m_slicerCaches = new List<ISlicerCache>();
+
+        private readonly List<string> m_slicerNames = new List<string>();
+
+        /// <summary>
+        /// The slicer caches of the workbook: what each slicer filters and its items.
+        /// </summary>
+        internal List<ISlicerCache> SlicerCacheCollection
+        {
+            get { return m_slicerCaches; }
+        }
+
+        /// <summary>
+        /// The column names the slicers were made for, one entry per slicer (new slicer names are
+        /// numbered from them).
+        /// </summary>
+        internal List<string> SlicerNames
+        {
+            get { return m_slicerNames; }
+        }
+
         private readonly Dictionary<string, Person> m_persons = new Dictionary<string, Person>();
 
         /// <summary>

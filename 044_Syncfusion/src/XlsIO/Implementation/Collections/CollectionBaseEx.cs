@@ -31,6 +31,17 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             get { return m_parent; }
         }
 
+        /// <summary>
+        /// The nearest object of the given type up the chain of parents, or null.
+        /// </summary>
+        public object FindParent(Type parentType)
+        {
+            object parent = m_parent;
+            while (parent != null && !parentType.IsInstanceOfType(parent))
+                parent = parent is IParentApplication ? ((IParentApplication)parent).Parent : null;
+            return parent;
+        }
+
         public List<T> InnerList
         {
             get { return m_list; }

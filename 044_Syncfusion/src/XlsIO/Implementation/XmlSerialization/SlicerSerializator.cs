@@ -48,7 +48,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 {
                     writer.WriteAttributeString("level", (pivotslicer as Slicer).Level.ToString());
                 }
-                if (pivotslicer.SlicerStyle != ExcelSlicerStyles.None)
+                if (pivotslicer.SlicerStyle != ExcelSlicerStyle.None)
                 {
                     writer.WriteAttributeString("style", pivotslicer.SlicerStyle.ToString());
                 }
