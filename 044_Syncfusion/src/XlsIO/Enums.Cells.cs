@@ -612,6 +612,11 @@ namespace Syncfusion.XlsIO
         Years,
     }
 
+    /// <summary>
+    /// The kind of an OLE object. The Office Open XML kinds, whose document is embedded as it is,
+    /// stand together: the Excel and PowerPoint ones from ExcelWorksheet to PowerPointPresentation,
+    /// the Word ones from WordDocument to WordMacroDocument.
+    /// </summary>
     public enum OleObjectType
     {
         Undefined,
@@ -621,32 +626,32 @@ namespace Syncfusion.XlsIO
         Equation,
         GraphChart,
         Excel_97_2003_Worksheet,
+        ExcelChart,
         ExcelWorksheet,
         ExcelMacroWorksheet,
         ExcelBinaryWorksheet,
-        ExcelChart,
+        PowerPointMacroSlide,
+        PowerPointSlide,
+        PowerPointMacroPresentation,
+        PowerPointPresentation,
+        WordDocument,
+        WordMacroDocument,
         MIDISequence,
         OpenDocumentPresentation,
         OpenDocumentSpreadsheet,
         OpenDocumentText,
         OpenOfficeSpreadsheet1_1,
         OpenOfficeText_1_1,
+        OpenOfficeSpreadsheet,
+        OpenOfficeText,
         Package,
         PowerPoint_97_2003_Presentation,
-        PowerPointMacroPresentation,
-        PowerPointPresentation,
         PowerPoint_97_2003_Slide,
-        PowerPointMacroSlide,
-        PowerPointSlide,
         VideoClip,
         VisioDrawing,
         WaveSound,
         WordPadDocument,
         Word_97_2003_Document,
-        WordMacroDocument,
-        WordDocument,
-        OpenOfficeSpreadsheet,
-        OpenOfficeText,
     }
 
     public enum OleLinkType

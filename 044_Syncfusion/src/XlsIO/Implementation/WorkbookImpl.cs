@@ -188,6 +188,24 @@ namespace Syncfusion.XlsIO.Implementation
         public bool IsConverting { get; internal set; }
 
         /// <summary>
+        /// Whether the workbook is being read from a file (as <see cref="IsConverting"/>).
+        /// </summary>
+        internal bool Loading
+        {
+            get { return IsConverting; }
+        }
+
+        private readonly ExternBookCollection m_externBooks = new ExternBookCollection();
+
+        /// <summary>
+        /// The other workbooks that formulas and linked objects of this one refer to.
+        /// </summary>
+        internal ExternBookCollection ExternWorkbooks
+        {
+            get { return m_externBooks; }
+        }
+
+        /// <summary>
         /// True once a cell was changed after the workbook was created or read.
         /// </summary>
         public bool IsCellModified { get; internal set; }

@@ -71,6 +71,14 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             return m_list.Find(s => s.ShapeId == id);
         }
 
+        /// <summary>
+        /// The OLE object shape with the given id, or null.
+        /// </summary>
+        public IShape GetOLEShapeById(int id)
+        {
+            return m_list.Find(s => s.ShapeId == id && s.ShapeType == ExcelShapeType.OleObject);
+        }
+
         public IEnumerator<IShape> GetEnumerator()
         {
             foreach (ShapeImpl shape in m_list.ToArray())
