@@ -17,6 +17,7 @@
     <li><a href="Ribbon.aspx">Ribbon</a></li>
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
+    <li><a href="ToolBar.aspx">ToolBar</a></li>
   </ul>
 </body>
 </html>

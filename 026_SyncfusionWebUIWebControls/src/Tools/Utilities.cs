@@ -864,15 +864,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			return bVal ? "true" : "false";
 		}
 
-		/// <summary>
-		/// Checks whether a string is empty (i.e. null or empty string or zero length).
-		/// </summary>
-		/// <param name="sVal">The source string.</param>
-		/// <returns>True if the source string is empty, false otherwise.</returns>
-		public static bool IsStringEmpty(string sVal)
-		{
-			return null == sVal || 0 == sVal.Length;
-		}
 
 
 

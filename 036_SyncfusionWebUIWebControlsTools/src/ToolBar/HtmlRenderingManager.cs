@@ -192,7 +192,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 
 			// The chevron image is taken from the physical resource storage folder and stored in
 			// the cache before the toolbar renders.
-			string sImagesPathOnWebServer = Utilities.GetPhysicalResourceStoragePath();
+			string sImagesPathOnWebServer = Utilities.GetPhysicalResourceStoragePath(typeof(ToolBar));
 
 			// copy down chevron image
 			string[] asImagesPath = 

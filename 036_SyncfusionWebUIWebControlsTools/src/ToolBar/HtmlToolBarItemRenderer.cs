@@ -2,6 +2,7 @@ using System;
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using static Syncfusion.Web.UI.CSSManager;
+using ECSSStyle = Syncfusion.Web.UI.CSSManager.CSSStyle;
 using Syncfusion.Web.UI.HTML;
 using System.Web.UI.HtmlControls;
 using System.Web;

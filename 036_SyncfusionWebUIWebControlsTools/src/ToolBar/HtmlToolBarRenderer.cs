@@ -4,6 +4,7 @@ using System.Web;
 using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using static Syncfusion.Web.UI.CSSManager;
+using ECSSStyle = Syncfusion.Web.UI.CSSManager.CSSStyle;
 using Syncfusion.Web.UI.HTML;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar

@@ -326,7 +326,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 
 			// First, merge in the item look css sets
 			for(EToolBarLookState eLookState = EToolBarLookState.Min;
-				eLookState < EToolBarLookState.NumOfStates;
+				eLookState < EToolBarLookState.Max;
 				eLookState++)
 			{
 				ItemLookCSSSet ilThisSet = this.GetItemLookCSS(eLookState);
@@ -415,7 +415,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 
 			// Now run trough collection of item look css sets and Reset them
 			for(EToolBarLookState eLookState = EToolBarLookState.Min;
-				eLookState < EToolBarLookState.NumOfStates;
+				eLookState < EToolBarLookState.Max;
 				eLookState++)
 			{
 				// get eLookState's CSS set

@@ -17,7 +17,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		EmbeddedGeneric = EmbeddedCommon,
 		// The names the controls give their own (specific) scope.
 		PluginScope = EmbeddedSpecific,
-		Control = EmbeddedSpecific
+		Control = EmbeddedSpecific,
+		Client = EmbeddedSpecific,
+		Local = EmbeddedSpecific,
+		ToolBar = EmbeddedSpecific,
+		// Markup registered as it is, not an embedded file.
+		createUnique = Content
 	}
 	public enum EResourceFileType
 	{
@@ -32,7 +37,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Script = Scripts,
 		ScriptFile = Scripts,
 		JavaScript = Scripts,
-		Image = Images
+		Javascript = Scripts,
+		Image = Images,
+		Gif = Images,
+		Css = CSS
 	}
 
 	/// <summary>

@@ -11,6 +11,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 	public class Utilities
 	{
         private static readonly char[] c_achSlashes = new char[] { '\\', '/' };
+
+		/// <summary>
+		/// Checks whether a string is empty (i.e. null or empty string or zero length).
+		/// </summary>
+		/// <param name="sVal">The source string.</param>
+		/// <returns>True if the source string is empty, false otherwise.</returns>
+		public static bool IsStringEmpty(string sVal)
+		{
+			return null == sVal || 0 == sVal.Length;
+		}
 	
 		/// <summary>
 		/// Creates the folder part of the path; a path with no slash, or one whose only slash is

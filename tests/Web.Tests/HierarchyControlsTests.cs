@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Web.Tests
+{
+	/// <summary>
+	/// The pages of the hierarchy controls (toolbar, tab strip, tree view, menu, group bar): the
+	/// items each renders, and the state it keeps over a post back.
+	/// </summary>
+	[Collection( "Site" )]
+	public class HierarchyControlsTests
+	{
+		private readonly Site m_site;
+
+		public HierarchyControlsTests( Site site )
+		{
+			m_site = site;
+		}
+
+		private static string ItemTag( string html, string id )
+		{
+			return Regex.Match( html, "<div id=\"" + id + "\"[^>]*>" ).Value;
+		}
+
+		[Fact]
+		public void ToolBarRendersItsItemsAndAToggleButtonStaysPushed()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "ToolBar.aspx" );
+			Assert.Contains( "<div id=\"ToolBar1\" class=\"toolbarRoot\"", page.Text );
+			Assert.Contains( "var _sfToolBar1 = new SF_ToolBar(_sfToolBar1_Definition);", page.Text );
+			foreach( string id in new[] { "NewItem", "BoldItem", "SaveItem", "PrintItem" } )
+				Assert.Contains( "_sfToolBar1.RegisterItem(\"" + id + "\");", page.Text );
+			// The shortcut's letter is underlined and registered; the disabled item takes the
+			// disabled look and no click handler.
+			Assert.Contains( "<u>S</u>ave", page.Text );
+			Assert.Contains( "_sfToolBar1.RegisterShortcut(\"Alt+S\",\"SaveItem\");", page.Text );
+			Assert.Contains( "class=\"toolbarItemDisabled\"", ItemTag( page.Text, "PrintItem" ) );
+			Assert.DoesNotContain( "onclick", ItemTag( page.Text, "PrintItem" ) );
+			Assert.Contains( "Bold pushed: False", page.Text );
+
+			Response pushed = browser.PostBack( "ToolBar.aspx", page.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "ToolBar1" }, { "__EVENTARGUMENT", "BoldItem" } } );
+			Assert.Contains( "Clicked: Bold", pushed.Text );
+			Assert.Contains( "Bold pushed: True", pushed.Text );
+			Assert.Contains( "class=\"toolbarItemPushed\"", ItemTag( pushed.Text, "BoldItem" ) );
+
+			// Another item's click leaves the toggle pushed; a second click on it lets it go.
+			Response other = browser.PostBack( "ToolBar.aspx", pushed.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "ToolBar1" }, { "__EVENTARGUMENT", "NewItem" } } );
+			Assert.Contains( "Clicked: New", other.Text );
+			Assert.Contains( "Bold pushed: True", other.Text );
+			Response released = browser.PostBack( "ToolBar.aspx", other.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "ToolBar1" }, { "__EVENTARGUMENT", "BoldItem" } } );
+			Assert.Contains( "Bold pushed: False", released.Text );
+			Assert.Contains( "class=\"toolbarItem\"", ItemTag( released.Text, "BoldItem" ) );
+		}
+	}
+}
