@@ -424,7 +424,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		[
 		Browsable(false),
 		]
-		public override EPanelSlideType CollapseType
+		public override PanelSlideType CollapseType
 		{
 			get
 			{
@@ -667,7 +667,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		[
 		Browsable(false),
 		]
-		public override Syncfusion.Web.UI.EPanelSlideType ExpandType
+		public override Syncfusion.Web.UI.PanelSlideType ExpandType
 		{
 			get
 			{
@@ -771,7 +771,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		Category("Animation"),
 		Description("The visual effect applied during menu collapse"),
 		]
-		public override ETransitionFilter CollapseTransition
+		public override TransitionFilter CollapseTransition
 		{
 			get
 			{
@@ -803,7 +803,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		Description("The visual effect applied during menu expand"),
 		Category("Animation"),
 		]
-		public override ETransitionFilter ExpandTransition
+		public override TransitionFilter ExpandTransition
 		{
 			get
 			{

@@ -1,5 +1,4 @@
 using Styles		= Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles;
-using StylesCommon = Syncfusion.Web.UI.WebControls.Tools.Common.Styles;
 
 
 namespace Syncfusion.Web.UI.WebControls.Tools

@@ -18,6 +18,7 @@
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
     <li><a href="ToolBar.aspx">ToolBar</a></li>
+    <li><a href="TabStrip.aspx">TabStrip</a></li>
   </ul>
 </body>
 </html>

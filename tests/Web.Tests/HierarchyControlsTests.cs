@@ -56,5 +56,48 @@ namespace Web.Tests
 			Assert.Contains( "Bold pushed: False", released.Text );
 			Assert.Contains( "class=\"toolbarItem\"", ItemTag( released.Text, "BoldItem" ) );
 		}
+
+		private static string TabClass( string html, string id )
+		{
+			return Regex.Match( html, "<div id=\"Tabs_" + id + "\" class=\"([^\"]*)\"" ).Groups[1].Value;
+		}
+
+		[Fact]
+		public void TabStripShowsTheSubTabsOfTheSelectedTabAndKeepsTheSelection()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TabStrip.aspx" );
+			Assert.Contains( "<div id=\"Tabs\" class=\"tabRoot\">", page.Text );
+			Assert.Equal( "tabItemPushed", TabClass( page.Text, "Home" ) );
+			Assert.Equal( "tabItemDef", TabClass( page.Text, "Products" ) );
+			Assert.Equal( "tabItemDisabled", TabClass( page.Text, "Archive" ) );
+			Assert.Contains( "S<u>u</u>pport", page.Text );
+			// With AutoPostBack only the selected tab's sub tabs are rendered.
+			Assert.DoesNotContain( "id=\"Tabs_Tools\"", page.Text );
+			Assert.Contains( "window._sfTabs = new SF_TabStrip()", page.Text );
+			Assert.Contains( "{ID:\"Tabs_Products\",Attributes:{", page.Text );
+			Assert.Contains( "name=\"Tabs\" value=\"Home,Tools\"", page.Text );
+
+			Response clicked = browser.PostBack( "TabStrip.aspx", page.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Tabs" }, { "__EVENTARGUMENT", "Products" } } );
+			Assert.Contains( "Clicked: Products", clicked.Text );
+			Assert.Contains( "Selected: Products / Tools", clicked.Text );
+			Assert.Equal( "tabItemDef", TabClass( clicked.Text, "Home" ) );
+			Assert.Equal( "tabItemPushed", TabClass( clicked.Text, "Tools" ) );
+			Assert.Matches( "<table id=\"Tabs_Item[0-9]+\"[^>]*class=\"tabSubPanel\">", clicked.Text );
+
+			// The tabs the client selected come back in the hidden field, without a click.
+			Response back = browser.PostBack( "TabStrip.aspx", clicked.Text,
+				new Dictionary<string, string> { { "Tabs", "Products,Grids" }, { "Send", "Post back" } } );
+			Assert.Contains( "Selected: Products / Grids", back.Text );
+			Assert.Equal( "tabItemDef", TabClass( back.Text, "Tools" ) );
+			Assert.Equal( "tabItemPushed", TabClass( back.Text, "Grids" ) );
+
+			// A disabled tab does not take a click.
+			Response disabled = browser.PostBack( "TabStrip.aspx", back.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Tabs" }, { "__EVENTARGUMENT", "Archive" } } );
+			Assert.Contains( "Selected: Products / Grids", disabled.Text );
+			Assert.Equal( "tabItemDisabled", TabClass( disabled.Text, "Archive" ) );
+		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Common
@@ -27,5 +28,48 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		{
 			return GetActualClientObjectId( ctrl );
 		}
+
+		/// <summary>
+		/// Joins two parts of an element ID with an underscore; an empty first part gives the
+		/// second alone.
+		/// </summary>
+		public static string CombineIDParts( string sFirst, string sSecond )
+		{
+			return IsStringEmpty( sFirst ) ? sSecond : sFirst + "_" + sSecond;
+		}
+
+		#region Serialization of the cores
+
+		/// <summary>
+		/// The type a field is stored as: a Unit is stored as its string.
+		/// </summary>
+		public static Type SerializationHelperGetDeserializedType( Type typeNonSerializable )
+		{
+			return ( typeof( Unit ) == typeNonSerializable ) ? typeof( string ) : typeNonSerializable;
+		}
+
+		/// <summary>
+		/// Reads a stored value back: the string of a Unit gives the Unit.
+		/// </summary>
+		public static object SerializationHelperConvertDeserializedObjectDelegate( Type typeNonSerializable, object oNonSerializable )
+		{
+			return ( typeof( Unit ) == typeNonSerializable ) ? new Unit( (string)oNonSerializable ) : oNonSerializable;
+		}
+
+		/// <summary>
+		/// Gives the value to store: a Unit as its string, such as "100px"; true when converted.
+		/// </summary>
+		public static bool SerializationHelperConvertToSerializableDelegate( Type typeField, object oVal, ref Type typeNew, ref object oNewVal )
+		{
+			bool bConverted = typeof( Unit ) == typeField;
+			if( bConverted )
+			{
+				typeNew = typeof( string );
+				oNewVal = ( (Unit)oVal ).ToString();
+			}
+			return bConverted;
+		}
+
+		#endregion
 	}
 }

@@ -1093,7 +1093,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				Color clrShadow = iMenuRenderingData.GetShadowColor ();
 				int iDirection = iMenuRenderingData.GetShadowDirection ();
 				
-				hcElement.SetStyleStaticFilter(EStaticFilter.Shadow, clrShadow, iDirection, iStrength);
+				hcElement.SetStyleStaticFilter(StaticFilter.Shadow, clrShadow, iDirection, iStrength);
 			}
 		}
 		

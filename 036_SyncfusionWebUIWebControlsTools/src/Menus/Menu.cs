@@ -271,15 +271,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			set{ MenuCore.ContextControlID = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.ExpandSettings), Description("Sets the type of slide effect used when the menu expands."), Bindable(true), DefaultValue(EPanelSlideType.None), Browsable(true)]
-		public virtual EPanelSlideType ExpandType
+		[CategoryEx(CategoryExAttribute.ECategory.ExpandSettings), Description("Sets the type of slide effect used when the menu expands."), Bindable(true), DefaultValue(PanelSlideType.None), Browsable(true)]
+		public virtual PanelSlideType ExpandType
 		{
 			get{ return( MenuCore.ExpandType ); }
 			set{ MenuCore.ExpandType = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.CollapseSettings), Description("Sets the type of slide effect used when the menu collapses."), Bindable(true), DefaultValue(EPanelSlideType.None), Browsable(true)]
-		public virtual EPanelSlideType CollapseType
+		[CategoryEx(CategoryExAttribute.ECategory.CollapseSettings), Description("Sets the type of slide effect used when the menu collapses."), Bindable(true), DefaultValue(PanelSlideType.None), Browsable(true)]
+		public virtual PanelSlideType CollapseType
 		{
 			get{ return( MenuCore.CollapseType ); }
 			set{ MenuCore.CollapseType = value; }
@@ -327,15 +327,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			set{ MenuCore.ExpandOnClick = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the expand animation."), Bindable(true), DefaultValue(ETransitionFilter.None), Browsable(true)]
-		public virtual ETransitionFilter ExpandTransition
+		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the expand animation."), Bindable(true), DefaultValue(TransitionFilter.None), Browsable(true)]
+		public virtual TransitionFilter ExpandTransition
 		{
 			get{ return( MenuCore.ExpandTransition ); }
 			set{ MenuCore.ExpandTransition = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the collapse animation."), Bindable(true), DefaultValue(ETransitionFilter.None), Browsable(true)]
-		public virtual ETransitionFilter CollapseTransition
+		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the collapse animation."), Bindable(true), DefaultValue(TransitionFilter.None), Browsable(true)]
+		public virtual TransitionFilter CollapseTransition
 		{
 			get{ return( MenuCore.CollapseTransition ); }
 			set{ MenuCore.CollapseTransition = value; }

@@ -448,7 +448,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			emplPanelLayout = MapXMLLayoutToLayout(eavLayout);
 		}
 
-		internal static void ProcessPanelSlideType(string sType, ref Syncfusion.Web.UI.EPanelSlideType epstSlideType) 
+		internal static void ProcessPanelSlideType(string sType, ref Syncfusion.Web.UI.PanelSlideType epstSlideType) 
 		{
 			XMLConstants.EAttrValueSlide eavSlide = XMLConstants.DecodePredefinedSlideValue(sType);
 	
@@ -464,7 +464,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// bExpandTransition only picks the starting default; every recognised value maps to an
 		/// Expand filter.
 		/// </summary>
-		internal static void ProcessPanelTransition(string sTransition, ref Syncfusion.Web.UI.ETransitionFilter etfTransition, bool bExpandTransition) 
+		internal static void ProcessPanelTransition(string sTransition, ref Syncfusion.Web.UI.TransitionFilter etfTransition, bool bExpandTransition) 
 		{
 			XMLConstants.EAttrValueTransition eavTransition = XMLConstants.DecodePredefinedTransitionValue(sTransition);
 	
@@ -492,39 +492,39 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Reaching the default case means the XML enumeration has a value this switch does not
 		/// map, so the error names both enumerations.
 		/// </summary>
-		internal static Syncfusion.Web.UI.EPanelSlideType MapXMLPanelSlideTypeToPanelSlideType(XMLConstants.EAttrValueSlide eavSlideType) 
+		internal static Syncfusion.Web.UI.PanelSlideType MapXMLPanelSlideTypeToPanelSlideType(XMLConstants.EAttrValueSlide eavSlideType) 
 		{
-			Syncfusion.Web.UI.EPanelSlideType epstRes = Syncfusion.Web.UI.EPanelSlideType.None;
+			Syncfusion.Web.UI.PanelSlideType epstRes = Syncfusion.Web.UI.PanelSlideType.None;
 
 			switch(eavSlideType) 
 			{
 				case XMLConstants.EAttrValueSlide.SlideTypeNone: 
 				{
-					epstRes = Syncfusion.Web.UI.EPanelSlideType.None;
+					epstRes = Syncfusion.Web.UI.PanelSlideType.None;
 				} 
 					break;
 
 				case XMLConstants.EAttrValueSlide.SlideTypeConstant: 
 				{
-					epstRes = Syncfusion.Web.UI.EPanelSlideType.ConstantSpeed;
+					epstRes = Syncfusion.Web.UI.PanelSlideType.Constant;
 				} 
 					break;
 
 				case XMLConstants.EAttrValueSlide.SlideTypeAccelerate: 
 				{
-					epstRes = Syncfusion.Web.UI.EPanelSlideType.Accelerate;
+					epstRes = Syncfusion.Web.UI.PanelSlideType.Accelerate;
 				} 
 					break;
 
 				case XMLConstants.EAttrValueSlide.SlideTypeDecelerate: 
 				{
-					epstRes = Syncfusion.Web.UI.EPanelSlideType.Decelerate;
+					epstRes = Syncfusion.Web.UI.PanelSlideType.Decelerate;
 				} 
 					break;
 
 				default:
 				{
-					string ex = GenerateXMLMappingTypesSyncErrorMessage(typeof(Syncfusion.Web.UI.EPanelSlideType), typeof(XMLConstants.EAttrValueSlide));
+					string ex = GenerateXMLMappingTypesSyncErrorMessage(typeof(Syncfusion.Web.UI.PanelSlideType), typeof(XMLConstants.EAttrValueSlide));
 
 					throw new HierarchyBuilderException(ex);
 				} 
@@ -592,69 +592,66 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		}
 
 		/// <summary>
-		/// Every case assigns an Expand value, so the Collapse default chosen from
-		/// bExpandTransition is overwritten for every known transition.
+		/// Expand and collapse transitions take the same filter values, so bExpandTransition does
+		/// not change the result.
 		/// </summary>
-		internal static Syncfusion.Web.UI.ETransitionFilter MapXMLTransitionToTransition(XMLConstants.EAttrValueTransition eavTransition, bool bExpandTransition) 
+		internal static Syncfusion.Web.UI.TransitionFilter MapXMLTransitionToTransition(XMLConstants.EAttrValueTransition eavTransition, bool bExpandTransition) 
 		{
-			Syncfusion.Web.UI.ETransitionFilter etfRes = bExpandTransition ? 
-																					Syncfusion.Web.UI.ETransitionFilter.ExpandNone : 
-																					Syncfusion.Web.UI.ETransitionFilter.CollapseNone;
+			Syncfusion.Web.UI.TransitionFilter etfRes = Syncfusion.Web.UI.TransitionFilter.None;
 
 			switch(eavTransition) 
 			{
 				case XMLConstants.EAttrValueTransition.TransitionNone: 
 				{
-					// TransitionNone maps to ExpandNone even when bExpandTransition is false.
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandNone;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.None;
 				}
 					break;
 
 				case XMLConstants.EAttrValueTransition.TransitionFade: 
 				{
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandFade;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.Fade;
 				}
 					break;
 
 				case XMLConstants.EAttrValueTransition.TransitionDissolve: 
 				{
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandDissolve;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.Dissolve;
 				}
 					break;
 
 				case XMLConstants.EAttrValueTransition.TransitionPixelate: 
 				{
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandPixelate;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.Pixelate;
 				}
 					break;
 
 				case XMLConstants.EAttrValueTransition.TransitionWipeDown: 
 				{
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandWipeDown;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.WipeDown;
 				}
 					break;
 
 				case XMLConstants.EAttrValueTransition.TransitionWipeLeft: 
 				{
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandWipeLeft;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.WipeLeft;
 				}
 					break;
 
 				case XMLConstants.EAttrValueTransition.TransitionWipeUp: 
 				{
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandWipeUp;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.WipeUp;
 				}
 					break;
 
 				case XMLConstants.EAttrValueTransition.TransitionWipeRight: 
 				{
-					etfRes = Syncfusion.Web.UI.ETransitionFilter.ExpandWipeRight;
+					etfRes = Syncfusion.Web.UI.TransitionFilter.WipeRight;
 				}
 					break;
 
 				default: 
 				{
-					string ex = GenerateXMLMappingTypesSyncErrorMessage(typeof(Syncfusion.Web.UI.ETransitionFilter), typeof(XMLConstants.EAttrValueTransition));
+					string ex = GenerateXMLMappingTypesSyncErrorMessage(typeof(Syncfusion.Web.UI.TransitionFilter), typeof(XMLConstants.EAttrValueTransition));
 
 					throw new HierarchyBuilderException(ex);
 				}
@@ -666,31 +663,31 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// <summary>
 		/// The reverse mappings throw on a value with no XML form instead of writing Unknown.
 		/// </summary>
-		internal static XMLConstants.EAttrValueSlide MapPanelSlideTypeToXmlPanelSlideType(Syncfusion.Web.UI.EPanelSlideType eSlideType) 
+		internal static XMLConstants.EAttrValueSlide MapPanelSlideTypeToXmlPanelSlideType(Syncfusion.Web.UI.PanelSlideType eSlideType) 
 		{
 			XMLConstants.EAttrValueSlide eavRes = XMLConstants.EAttrValueSlide.Unknown;
 
 			switch(eSlideType) 
 			{
-				case Syncfusion.Web.UI.EPanelSlideType.None: 
+				case Syncfusion.Web.UI.PanelSlideType.None: 
 				{
 					eavRes = XMLConstants.EAttrValueSlide.SlideTypeNone;
 				}
 					break;
 
-				case Syncfusion.Web.UI.EPanelSlideType.Accelerate: 
+				case Syncfusion.Web.UI.PanelSlideType.Accelerate: 
 				{
 					eavRes = XMLConstants.EAttrValueSlide.SlideTypeAccelerate;
 				}
 					break;
 
-				case Syncfusion.Web.UI.EPanelSlideType.ConstantSpeed: 
+				case Syncfusion.Web.UI.PanelSlideType.Constant: 
 				{
 					eavRes = XMLConstants.EAttrValueSlide.SlideTypeConstant;
 				}
 					break;
 
-				case Syncfusion.Web.UI.EPanelSlideType.Decelerate: 
+				case Syncfusion.Web.UI.PanelSlideType.Decelerate: 
 				{
 					eavRes = XMLConstants.EAttrValueSlide.SlideTypeDecelerate;
 				}
@@ -763,55 +760,55 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Only Expand filters have an XML form; any Collapse filter lands in the default case and
 		/// throws.
 		/// </summary>
-		internal static XMLConstants.EAttrValueTransition MapTransitonToXmlTransition(Syncfusion.Web.UI.ETransitionFilter eTransition) 
+		internal static XMLConstants.EAttrValueTransition MapTransitonToXmlTransition(Syncfusion.Web.UI.TransitionFilter eTransition) 
 		{
 			XMLConstants.EAttrValueTransition eavRes = XMLConstants.EAttrValueTransition.Unknown;
 
 			switch(eTransition) 
 			{
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandNone:
+				case Syncfusion.Web.UI.TransitionFilter.None:
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionNone;
 				}
 					break;
 
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandFade:
+				case Syncfusion.Web.UI.TransitionFilter.Fade:
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionFade;
 				}
 					break;
 
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandDissolve: 
+				case Syncfusion.Web.UI.TransitionFilter.Dissolve: 
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionDissolve;
 				}
 					break;
 
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandPixelate: 
+				case Syncfusion.Web.UI.TransitionFilter.Pixelate: 
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionPixelate;
 				}
 					break;
 
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandWipeDown: 
+				case Syncfusion.Web.UI.TransitionFilter.WipeDown: 
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionWipeDown;
 				}
 					break;
 
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandWipeLeft: 
+				case Syncfusion.Web.UI.TransitionFilter.WipeLeft: 
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionWipeLeft;
 				}
 					break;
 
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandWipeRight: 
+				case Syncfusion.Web.UI.TransitionFilter.WipeRight: 
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionWipeRight;
 				}
 					break;
 
-				case Syncfusion.Web.UI.ETransitionFilter.ExpandWipeUp: 
+				case Syncfusion.Web.UI.TransitionFilter.WipeUp: 
 				{
 					eavRes = XMLConstants.EAttrValueTransition.TransitionWipeUp;
 				}

@@ -113,7 +113,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Local copy of ExpandType.
 		/// </summary>
 		/// ---------------------------------------------------------------------------
-		private Syncfusion.Web.UI.EPanelSlideType m_eExpandType;
+		private Syncfusion.Web.UI.PanelSlideType m_eExpandType;
 
 		/// ---------------------------------------------------------------------------
 		/// <since>
@@ -123,7 +123,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Local copy of CollapseType.
 		/// </summary>
 		/// ---------------------------------------------------------------------------
-		private Syncfusion.Web.UI.EPanelSlideType m_eCollapseType;
+		private Syncfusion.Web.UI.PanelSlideType m_eCollapseType;
 		
 		/// ---------------------------------------------------------------------------
 		/// <since>
@@ -699,11 +699,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Transition effect used for expand animation.
 		/// </summary>
 		/// ---------------------------------------------------------------------------
-		[DefaultValue(ETransitionFilter.None)]
+		[DefaultValue(TransitionFilter.None)]
 		[Bindable(true)]
 		[Description("The transition effect to use for the expand animation."), Browsable(true)]
 		[CategoryEx(CategoryExAttribute.ECategory.ExpandSettings)]
-		public ETransitionFilter ExpandTransition
+		public TransitionFilter ExpandTransition
         {
             get
             {
@@ -725,11 +725,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Transition effect used for collapse animation.
 		/// </summary>
 		/// ---------------------------------------------------------------------------
-		[DefaultValue(ETransitionFilter.None)]
+		[DefaultValue(TransitionFilter.None)]
 		[Bindable(true)]
 		[Description("The transition effect to use for the collapse animation."), Browsable(true)]
 		[CategoryEx(CategoryExAttribute.ECategory.CollapseSettings)]
-		public ETransitionFilter CollapseTransition
+		public TransitionFilter CollapseTransition
         {
             get
             {
@@ -798,11 +798,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Theoretical direction of expansion of the panel for slide effect.
 		/// </summary>
 		/// ---------------------------------------------------------------------------
-        [DefaultValue(EPanelSlideType.None)]
+        [DefaultValue(PanelSlideType.None)]
         [Bindable(true)]
 		[Description("Sets the type of slide effect used when the menu expands."), Browsable(true)]
 		[CategoryEx(CategoryExAttribute.ECategory.ExpandSettings)]
-        public EPanelSlideType ExpandType
+        public PanelSlideType ExpandType
         {
             get
             {
@@ -827,7 +827,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         {
 			// The default checked here must stay in step with the DefaultValue attribute; the
 			// field itself starts at the enum's zero value.
-			return (this.ExpandType != EPanelSlideType.None);
+			return (this.ExpandType != PanelSlideType.None);
         }
 
 		/// ---------------------------------------------------------------------------
@@ -838,11 +838,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// Theoretical direction of expansion of the panel for slide effect.
 		/// </summary>
 		/// ---------------------------------------------------------------------------
-        [DefaultValue(EPanelSlideType.None)]
+        [DefaultValue(PanelSlideType.None)]
         [Bindable(true)]
 		[Description("Sets the type of slide effect used when the menu collapses."), Browsable(true)]
 		[CategoryEx(CategoryExAttribute.ECategory.CollapseSettings)]
-        public EPanelSlideType CollapseType
+        public PanelSlideType CollapseType
         {
             get
             {
@@ -865,7 +865,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// ---------------------------------------------------------------------------
         protected bool ShouldSerializeCollapseType()
         {
-			return (this.CollapseType != EPanelSlideType.None);
+			return (this.CollapseType != PanelSlideType.None);
         }
 		
 		/// ---------------------------------------------------------------------------
@@ -1731,7 +1731,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <param name="eValue"> ExpandType value.</param>
 		/// ---------------------------------------------------------------------------
-		public void SetExpandType(Syncfusion.Web.UI.EPanelSlideType eValue)
+		public void SetExpandType(Syncfusion.Web.UI.PanelSlideType eValue)
 		{
 			this.m_eExpandType = eValue;
 		}
@@ -1745,7 +1745,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <returns> ExpandType value.</returns>
 		/// ---------------------------------------------------------------------------
-		public Syncfusion.Web.UI.EPanelSlideType GetExpandType()
+		public Syncfusion.Web.UI.PanelSlideType GetExpandType()
 		{
 			return this.m_eExpandType;
 		}
@@ -1759,7 +1759,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <param name="eValue"> CollapseType value.</param>
 		/// ---------------------------------------------------------------------------
-		public void SetCollapseType(Syncfusion.Web.UI.EPanelSlideType eValue)
+		public void SetCollapseType(Syncfusion.Web.UI.PanelSlideType eValue)
 		{
 			this.m_eCollapseType = eValue;
 		}
@@ -1773,7 +1773,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <returns> CollapseType value.</returns>
 		/// ---------------------------------------------------------------------------
-		public Syncfusion.Web.UI.EPanelSlideType GetCollapseType()
+		public Syncfusion.Web.UI.PanelSlideType GetCollapseType()
 		{
 			return this.m_eCollapseType;
 		}
@@ -1900,7 +1900,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <param name="eValue"> ExpandTransition value.</param>
 		/// ---------------------------------------------------------------------------
-		public void SetExpandTransition(ETransitionFilter eValue)
+		public void SetExpandTransition(TransitionFilter eValue)
 		{
 			// Written straight through to the root panel; it throws if no tree has been created.
 			this.RootPanel.ExpandTransition = eValue;
@@ -1915,7 +1915,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <returns> ExpandTransition value.</returns>
 		/// ---------------------------------------------------------------------------
-		public ETransitionFilter GetExpandTransition()
+		public TransitionFilter GetExpandTransition()
 		{
 			return this.RootPanel.ExpandTransition;
 		}
@@ -1929,7 +1929,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <param name="eValue"> CollapseTransition value.</param>
 		/// ---------------------------------------------------------------------------
-		public void SetCollapseTransition(ETransitionFilter eValue)
+		public void SetCollapseTransition(TransitionFilter eValue)
 		{
 			this.RootPanel.CollapseTransition = eValue;
 		}
@@ -1943,7 +1943,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// </summary>
 		/// <returns> CollapseTransition value.</returns>
 		/// ---------------------------------------------------------------------------
-		public ETransitionFilter GetCollapseTransition()
+		public TransitionFilter GetCollapseTransition()
 		{
 			return this.RootPanel.CollapseTransition;
 		}

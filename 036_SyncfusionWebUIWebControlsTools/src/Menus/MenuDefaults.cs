@@ -52,12 +52,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
             /// <summary>
             /// Near id name of transition filter used to show PopUp elements 
             /// </summary>
-            public const ETransitionFilter ExpandTransition = ETransitionFilter.None;
+            public const TransitionFilter ExpandTransition = TransitionFilter.None;
 	
             /// <summary>
             /// Near id name of transition filter used to hide PopUp elements 
             /// </summary>
-            public const ETransitionFilter CollapseTransition = ETransitionFilter.None;
+            public const TransitionFilter CollapseTransition = TransitionFilter.None;
 
 
             /// <summary>
@@ -146,17 +146,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         /// <summary>
         /// Panel slide type
         /// </summary>
-        public const EPanelSlideType PanelSlideType = EPanelSlideType.None;
+        public const PanelSlideType PanelSlideType = PanelSlideType.None;
         
         /// <summary>
         /// PopUp elements display type
         /// </summary>
-        public const EPanelSlideType ExpandType = EPanelSlideType.None;
+        public const PanelSlideType ExpandType = PanelSlideType.None;
         
         /// <summary>
         /// PopUp elements hide type
         /// </summary>
-        public const EPanelSlideType CollapseType = EPanelSlideType.None;
+        public const PanelSlideType CollapseType = PanelSlideType.None;
         
 
         /// <summary>
@@ -182,12 +182,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         /// <summary>
         /// Near id name of transition filter used to show PopUp elements 
         /// </summary>
-        public const ETransitionFilter ExpandTransition = ETransitionFilter.None;
+        public const TransitionFilter ExpandTransition = TransitionFilter.None;
 	
         /// <summary>
         /// Near id name of transition filter used to hide PopUp elements 
         /// </summary>
-        public const ETransitionFilter CollapseTransition = ETransitionFilter.None;
+        public const TransitionFilter CollapseTransition = TransitionFilter.None;
         
         /// <summary>
         /// Indentation level of static submenus in horizontal orientation context menus.

@@ -365,9 +365,9 @@ public abstract class PanelBase : MenuNodeContainerBase,
 	[Description( "The transition effect to use for the expand animation." )]
 	[Browsable( true )]
 	[CategoryEx( CategoryExAttribute.ECategory.ExpandSettings )]
-	[DefaultValue( ETransitionFilter.Inherit )]
+	[DefaultValue( TransitionFilter.Inherit )]
 	[Bindable( true )]
-	public ETransitionFilter ExpandTransition
+	public TransitionFilter ExpandTransition
 	{
 		get { return GetExpandTransition(); }
 		set { SetExpandTransition( value ); }
@@ -380,18 +380,18 @@ public abstract class PanelBase : MenuNodeContainerBase,
 	{
 		// Inherit is both the getter fallback and the DefaultValue, so only explicit effects are
 		// written out.
-		return this.ExpandTransition != ETransitionFilter.Inherit;
+		return this.ExpandTransition != TransitionFilter.Inherit;
 	}
 
 	/// <summary>
 	/// Gets or sets transition effect applied to collapsing.
 	/// </summary>
 	[CategoryEx( CategoryExAttribute.ECategory.CollapseSettings )]
-	[DefaultValue( ETransitionFilter.Inherit )]
+	[DefaultValue( TransitionFilter.Inherit )]
 	[Browsable( true )]
 	[Description( "The transition effect to use for the collapse animation." )]
 	[Bindable( true )]
-	public ETransitionFilter CollapseTransition
+	public TransitionFilter CollapseTransition
 	{
 		get { return GetCollapseTransition(); }
 		set { SetCollapseTransition( value ); }
@@ -402,7 +402,7 @@ public abstract class PanelBase : MenuNodeContainerBase,
 	///</summary>
 	private bool ShouldSerializeCollapseTransition()
 	{
-		return this.CollapseTransition != ETransitionFilter.Inherit;
+		return this.CollapseTransition != TransitionFilter.Inherit;
 	}
 	#endregion
 	//
@@ -836,38 +836,38 @@ public abstract class PanelBase : MenuNodeContainerBase,
 	}
 
 
-	public void SetExpandTransition( ETransitionFilter eValue )
+	public void SetExpandTransition( TransitionFilter eValue )
 	{
 		SetOwnProperty( EInheritableProperties.ExpandTransition, eValue );
 	}
 
-	public ETransitionFilter GetExpandTransition()
+	public TransitionFilter GetExpandTransition()
 	{
-		ETransitionFilter eValue = ETransitionFilter.Inherit;
+		TransitionFilter eValue = TransitionFilter.Inherit;
     
 		object oRetVal = null;
 		if ( GetProperty( EInheritableProperties.ExpandTransition, ref oRetVal ) )
 		{
-			eValue = (ETransitionFilter)oRetVal;
+			eValue = (TransitionFilter)oRetVal;
 		}
 
 		return eValue;
 	}
 
 
-	public void SetCollapseTransition( ETransitionFilter eValue )
+	public void SetCollapseTransition( TransitionFilter eValue )
 	{
 		SetOwnProperty( EInheritableProperties.CollapseTransition, eValue );
 	}
 
-	public ETransitionFilter GetCollapseTransition()
+	public TransitionFilter GetCollapseTransition()
 	{
-		ETransitionFilter eValue = ETransitionFilter.Inherit;
+		TransitionFilter eValue = TransitionFilter.Inherit;
     
 		object oRetVal = null;
 		if ( GetProperty( EInheritableProperties.CollapseTransition, ref oRetVal ) )
 		{
-			eValue = (ETransitionFilter)oRetVal;
+			eValue = (TransitionFilter)oRetVal;
 		}
 
 		return eValue;

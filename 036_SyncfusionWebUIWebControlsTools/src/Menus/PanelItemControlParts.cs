@@ -1,6 +1,7 @@
 namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 {
     using System.Web.UI.HtmlControls;
+    using Syncfusion.Web.UI.WebControls.Tools.Common;
 
     /// <summary>
     /// Structure to hold reference to parts of the whole item visulization.

@@ -193,14 +193,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         void    SetContextMenu(EContextMenuType eValue);
         void    SetContextControlID(string sValue);
 
-		void	SetExpandType(Syncfusion.Web.UI.EPanelSlideType eValue);
-        void    SetCollapseType(Syncfusion.Web.UI.EPanelSlideType eValue);
+		void	SetExpandType(Syncfusion.Web.UI.PanelSlideType eValue);
+        void    SetCollapseType(Syncfusion.Web.UI.PanelSlideType eValue);
 		void	SetExpandDelay(int nValue);
         void    SetCollapseDelay(int nValue);
         void    SetExpandDuration(int nValue);
         void    SetCollapseDuration(int nValue);
-        void    SetExpandTransition(Syncfusion.Web.UI.ETransitionFilter eValue);
-        void    SetCollapseTransition(Syncfusion.Web.UI.ETransitionFilter eValue);
+        void    SetExpandTransition(Syncfusion.Web.UI.TransitionFilter eValue);
+        void    SetCollapseTransition(Syncfusion.Web.UI.TransitionFilter eValue);
         void    SetCollapseCascaded(bool bValue);
         void    SetExpandOnClick(bool bValue);
 
@@ -239,14 +239,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         Syncfusion.Web.UI.WebControls.Tools.Common.ERightToLeft GetRightToLeft();
         EContextMenuType    GetContextMenu();
         string              GetContextControlID();
-        Syncfusion.Web.UI.EPanelSlideType GetExpandType();
-        Syncfusion.Web.UI.EPanelSlideType GetCollapseType();
+        Syncfusion.Web.UI.PanelSlideType GetExpandType();
+        Syncfusion.Web.UI.PanelSlideType GetCollapseType();
         int                 GetExpandDelay();
         int                 GetCollapseDelay();
         int                 GetExpandDuration();
         int                 GetCollapseDuration();
-        Syncfusion.Web.UI.ETransitionFilter GetExpandTransition();
-        Syncfusion.Web.UI.ETransitionFilter GetCollapseTransition();
+        Syncfusion.Web.UI.TransitionFilter GetExpandTransition();
+        Syncfusion.Web.UI.TransitionFilter GetCollapseTransition();
         bool                GetCollapseCascaded();
         bool                GetExpandOnClick();
 
@@ -420,8 +420,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         void    SetScrollDownImage(string sValue);
         void    SetScrollDownImageHover(string sValue);
 
-        void    SetExpandTransition(Syncfusion.Web.UI.ETransitionFilter eValue);
-        void    SetCollapseTransition(Syncfusion.Web.UI.ETransitionFilter eValue);
+        void    SetExpandTransition(Syncfusion.Web.UI.TransitionFilter eValue);
+        void    SetCollapseTransition(Syncfusion.Web.UI.TransitionFilter eValue);
         void    SetSubPanelOffsetX(int nValue);
         void    SetSubPanelOffsetY(int nValue);
     }
@@ -449,8 +449,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         string              GetScrollDownImage();
         string              GetScrollDownImageHover();
         
-        Syncfusion.Web.UI.ETransitionFilter GetExpandTransition();
-        Syncfusion.Web.UI.ETransitionFilter GetCollapseTransition();
+        Syncfusion.Web.UI.TransitionFilter GetExpandTransition();
+        Syncfusion.Web.UI.TransitionFilter GetCollapseTransition();
         int                 GetSubPanelOffsetX();
         int                 GetSubPanelOffsetY();
 

@@ -28,3 +28,5 @@ using System.Web.UI;
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Ribbon.Css.Ribbon_office2010blue.css", "text/css")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Ribbon.Css.Ribbon_office2010silver.css", "text/css")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Ribbon.Scripts.Ribbon.js", "text/javascript")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Css.TabStrip_Default.css", "text/css")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Scripts.tabstrip.js", "text/javascript")]

@@ -7,6 +7,9 @@ using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.HTML;
+using WebResourceManager = Syncfusion.Web.UI.WebControls.Shared.Common.WebResourceManager;
+using EResourceScope = Syncfusion.Web.UI.WebControls.Shared.Common.EResourceScope;
+using EResourceFileType = Syncfusion.Web.UI.WebControls.Shared.Common.EResourceFileType;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 {
@@ -113,7 +116,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
             {
                 TabStrip tsTabStrip = iStripItem.TabStrip;
                 TabStripItem ciCommonItem = iStripItem as TabStripItem;
-                ScriptDataWriter sdrScriptDataWriter = tsTabStrip.ScriptDataWriter;
+                ClientScriptDataWriter sdrScriptDataWriter = tsTabStrip.ScriptDataWriter;
                 // These attributes mark the image as a close button and tie it to its item's
                 // client ID, so client script can tell which tab to close.
                 sdrScriptDataWriter.SetCustomAttribute(ctrlParent, "IsCloseImg", "true");

@@ -3,6 +3,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
     using Syncfusion.Web.UI.WebControls.Tools.Common;
     using Syncfusion.Web.UI.WebControls.Shared;
     using Syncfusion.Web.UI.WebControls.Shared.Common;
+    using Utilities = Syncfusion.Web.UI.WebControls.Shared.Utilities;
 
     /// <summary>
     /// Base preset for the tab control's auto formats. Each derived preset overrides only what

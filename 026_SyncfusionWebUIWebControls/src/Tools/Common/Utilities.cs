@@ -21,6 +21,42 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		{
 			return null == sVal || 0 == sVal.Length;
 		}
+
+		[Syncfusion.Documentation.DocumentationExcludeAttribute]
+		public static string CombineURLParts(string sUrlBaseRaw, string sUrlFileRaw)
+		{
+			string sUrlBase = sUrlBaseRaw.Trim();
+			string sUrlFile = sUrlFileRaw.Trim();
+			string sUrlPart = string.Empty;
+			
+			// A file that starts with "~/" or "~\" ignores the base, and "~/img/a.gif" becomes
+			// "img/a.gif". Any other file is joined to the base with Path.Combine, so a rooted
+			// file replaces the base.
+			if (0 == sUrlFile.IndexOf('~') && (1 == sUrlFile.IndexOf('/') || 1 == sUrlFile.IndexOf('\\')))
+			{
+				sUrlPart = sUrlFile.Substring(2);
+			}
+			else
+			{
+				sUrlPart = Path.Combine(sUrlBase, sUrlFile);
+			}
+			// Path.Combine inserts '\' on Windows, so every backslash is turned into '/' to give a
+			// URL.
+			string sVal = sUrlPart.Replace('\\', '/');
+			return sVal;
+		}
+
+		[Syncfusion.Documentation.DocumentationExcludeAttribute]
+		public static string MakeImageURL(string sImageBase, string sImagePath)
+		{
+			string sUrl = string.Empty;
+			string sImageRaw = sImagePath.Trim();
+			if (! IsStringEmpty(sImageRaw))
+			{
+				sUrl = CombineURLParts(sImageBase, sImageRaw);
+			}
+			return sUrl;
+		}
 	
 		/// <summary>
 		/// Creates the folder part of the path; a path with no slash, or one whose only slash is

@@ -2,8 +2,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
 {
 using System;
 
-using ExpandableObjectConverterBase = Syncfusion.Web.UI.WebControls.Tools.Common.Designers.ExpandableObjectConverterBase;
-
 /// <summary>
 /// Binds the expandable object converter base to CommonItemLookStateData values.
 /// </summary>

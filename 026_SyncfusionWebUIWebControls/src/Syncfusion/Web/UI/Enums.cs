@@ -23,6 +23,10 @@ namespace Syncfusion.Web.UI
         /// The transition codes run from 0 to 6 after None at -1.
         /// </summary>
         None = -1,
+        /// <summary>
+        /// A panel takes the transition of the control that holds it.
+        /// </summary>
+        Inherit = -2,
         Fade = 0,
         Dissolve = 1,
         Pixelate = 2,

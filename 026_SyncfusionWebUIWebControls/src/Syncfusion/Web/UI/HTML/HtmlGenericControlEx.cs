@@ -183,6 +183,11 @@ namespace Syncfusion.Web.UI.HTML
 
 		public static void SetStyleTextAlignment( this Control ctrl, TextAlign align ) { HtmlGenericControlEx.SetStyleTextAlignment( ctrl, align ); }
 
+		/// <summary>
+		/// Sets the element's align attribute, as in align="center".
+		/// </summary>
+		public static void SetAlign( this Control ctrl, TextAlign align ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, "align", align.ToString().ToLowerInvariant() ); }
+
 		public static void SetName( this Control ctrl, string sName ) { HtmlGenericControlEx.SetName( ctrl, sName ); }
 
 		public static void SetTitle( this Control ctrl, string sTitle ) { HtmlGenericControlEx.SetTitle( ctrl, sTitle ); }
