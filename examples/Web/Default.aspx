@@ -19,6 +19,7 @@
     <li><a href="Scheduler.aspx">Scheduler</a></li>
     <li><a href="ToolBar.aspx">ToolBar</a></li>
     <li><a href="TabStrip.aspx">TabStrip</a></li>
+    <li><a href="TreeView.aspx">TreeView</a></li>
   </ul>
 </body>
 </html>

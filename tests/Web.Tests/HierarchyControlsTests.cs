@@ -99,5 +99,52 @@ namespace Web.Tests
 			Assert.Contains( "Selected: Products / Grids", disabled.Text );
 			Assert.Equal( "tabItemDisabled", TabClass( disabled.Text, "Archive" ) );
 		}
+
+		private static string NodeClass( string html, int index )
+		{
+			return Regex.Match( html, "<table id=\"Tree_I" + index + "\"[^>]*class=\"([^\"]*)\"" ).Groups[1].Value;
+		}
+
+		private static string Hidden( string html, string name )
+		{
+			return Regex.Match( html, "name=\"" + name + "\" value=\"([^\"]*)\"" ).Groups[1].Value;
+		}
+
+		[Fact]
+		public void TreeViewRendersItsNodesAndKeepsWhatTheClientChanged()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TreeView.aspx" );
+			Assert.Contains( "<div id=\"Tree\" class=\"tvView\">", page.Text );
+			// Documents (0) is expanded; the children of Reports (2) are hidden.
+			Assert.Equal( "tvItemExpanded", NodeClass( page.Text, 0 ) );
+			Assert.Contains( "<div id=\"Tree_R0_C\">", page.Text );
+			Assert.Contains( "<div id=\"Tree_R2_C\" style=\"display:none;\">", page.Text );
+			Assert.Matches( "<input name=\"Tree_I4_B\"[^>]*checked=\"checked\"", page.Text );
+			Assert.Equal( "tvItemDisabled", NodeClass( page.Text, 6 ) );
+			Assert.Equal( "0", Hidden( page.Text, "Tree_ExpandedNodes" ) );
+			Assert.Equal( "4", Hidden( page.Text, "Tree_CheckedNodes" ) );
+			Assert.Contains( "window._sfTree = new SF_TreeView()", page.Text );
+			Assert.Contains( "Selected: none", page.Text );
+
+			// The client expanded Reports and moved the check from 2024 to 2023, then a click on
+			// Pictures (5) posted back.
+			Response back = browser.PostBack( "TreeView.aspx", page.Text, new Dictionary<string, string> {
+				{ "__EVENTTARGET", "Tree" }, { "__EVENTARGUMENT", "S:5" },
+				{ "Tree_ExpandedNodes", "0,2" }, { "Tree_CheckedNodes", "3" } } );
+			Assert.Contains( "Clicked: Pictures", back.Text );
+			Assert.Contains( "Selected: Pictures", back.Text );
+			Assert.Equal( "tvItemActive", NodeClass( back.Text, 5 ) );
+			Assert.Contains( "<div id=\"Tree_R2_C\">", back.Text );
+			Assert.Matches( "<input name=\"Tree_I3_B\"[^>]*checked=\"checked\"", back.Text );
+			Assert.DoesNotMatch( "<input name=\"Tree_I4_B\"[^>]*checked=\"checked\"", back.Text );
+			Assert.Equal( "5", Hidden( back.Text, "Tree_SelectedNode" ) );
+
+			// A disabled node is not selected.
+			Response disabled = browser.PostBack( "TreeView.aspx", back.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Tree" }, { "__EVENTARGUMENT", "S:6" } } );
+			Assert.Contains( "Selected: Pictures", disabled.Text );
+			Assert.Equal( "tvItemDisabled", NodeClass( disabled.Text, 6 ) );
+		}
 	}
 }

@@ -1,6 +1,7 @@
 using System.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
+using WebResourceManager = Syncfusion.Web.UI.WebControls.Tools.Common.WebResourceManager;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 {

@@ -5,7 +5,9 @@ namespace Syncfusion.Web.UI
         None,
         Constant,
         Accelerate,
-        Decelerate
+        Decelerate,
+        // The name the tree view's defaults give the constant-speed slide.
+        Basic = Constant
     }
 
     public enum StaticFilter

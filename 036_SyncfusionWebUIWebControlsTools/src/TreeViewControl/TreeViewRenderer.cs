@@ -1,0 +1,312 @@
+using System.Collections;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using Syncfusion.Web.UI.HTML;
+using Syncfusion.Web.UI.WebControls.Shared.Common;
+using Syncfusion.Web.UI.WebControls.Tools.Common;
+using static Syncfusion.Web.UI.CSSManager;
+using EResourceFileType = Syncfusion.Web.UI.WebControls.Shared.Common.EResourceFileType;
+using EResourceScope = Syncfusion.Web.UI.WebControls.Shared.Common.EResourceScope;
+
+namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
+{
+	/// <summary>
+	/// Builds a tree view's elements: for each node a row holding a table of the node's line
+	/// images (or indent), its expand image, check box, image and text, and below the row a
+	/// container of its child nodes, hidden while the node is collapsed. The looks of the nodes'
+	/// states and the data the client needs go to the tree's script data writer.
+	/// </summary>
+	internal class TreeViewRenderer
+	{
+		private const string c_sChildrenIDSuffix = "_C";
+
+		private readonly TreeView m_tvTree;
+		private readonly TreeViewClientIDManager m_cidManager;
+		private readonly ClientScriptDataWriter m_cdwWriter;
+		private readonly string m_sScriptObject;
+
+		public TreeViewRenderer(TreeView tvTree)
+		{
+			m_tvTree = tvTree;
+			m_cidManager = (TreeViewClientIDManager)tvTree.Core.GetService(typeof(TreeViewClientIDManager));
+			m_cdwWriter = tvTree.ScriptDataWriter;
+			m_sScriptObject = tvTree.ClientScriptManager.ScriptObjectName;
+		}
+
+		public void Render(Control ctrlParent)
+		{
+			RenderNodes(ctrlParent, m_tvTree.Items, new ArrayList());
+		}
+
+		private void RenderNodes(Control ctrlParent, TreeViewItemCollection ticNodes, ArrayList alAncestorsHaveNext)
+		{
+			for (int i = 0; i < ticNodes.Count; i++)
+			{
+				RenderNode(ctrlParent, ticNodes[i], i, ticNodes.Count, alAncestorsHaveNext);
+			}
+		}
+
+		private void RenderNode(Control ctrlParent, TreeViewNode tvnNode, int nPosition, int nCount, ArrayList alAncestorsHaveNext)
+		{
+			int nIdx = tvnNode.Index;
+			bool bHasChildren = tvnNode.HasSubNodes;
+			CommonItemLook cilLook = m_tvTree.GetCombinedItemLook(tvnNode);
+			TreeViewItemLookStateData tsdDefault = (TreeViewItemLookStateData)cilLook.GetStateData(ItemState.Default);
+			TreeViewItemControlParts tvpParts = new TreeViewItemControlParts();
+
+			tvpParts.hcItemRow = new HtmlBlockElement();
+			ctrlParent.Controls.Add(tvpParts.hcItemRow);
+			tvpParts.hcItemRow.ID = m_cidManager.GetItemRowID(nIdx, false);
+			SetClass(tvpParts.hcItemRow, tsdDefault.ItemRowCSSClass);
+
+			HtmlTableEx htTable = new HtmlTableEx();
+			tvpParts.hcItem = htTable;
+			tvpParts.hcItemRow.Controls.Add(htTable);
+			htTable.ID = m_cidManager.GetItemID(nIdx, false);
+			SetItemLook(htTable, tvnNode, cilLook, bHasChildren);
+			HtmlTableRow htrRow = new HtmlTableRow();
+			htTable.Rows.Add(htrRow);
+
+			foreach (bool bHasNext in alAncestorsHaveNext)
+			{
+				HtmlTableCell htcIndent = NewCell(htrRow);
+				if (m_tvTree.ShowLines)
+				{
+					htcIndent.Controls.Add(NewLineImage(bHasNext ? TreeViewDefaults.LineImageI : TreeViewDefaults.LineImageEmpty));
+				}
+				else
+				{
+					HtmlGenericControlEx.SetStyle(htcIndent, CSSStyle.Width, m_tvTree.NodeIndent + "px");
+				}
+			}
+			RenderExpandImage(NewCell(htrRow), tvnNode, nPosition, nCount, alAncestorsHaveNext.Count, bHasChildren);
+
+			if (m_tvTree.ShowCheckBoxes || tvnNode.ShowCheckBox)
+			{
+				tvpParts.hcCheckBoxCell = NewCell(htrRow);
+				tvpParts.hcCheckBoxCell.ID = m_cidManager.GetItemPartID_CheckBoxCell(nIdx, false);
+				SetClass(tvpParts.hcCheckBoxCell, tsdDefault.CheckBoxCellCSSClass);
+				HtmlInputCheckBox hicCheck = new HtmlInputCheckBox();
+				tvpParts.hcCheckBox = hicCheck;
+				tvpParts.hcCheckBoxCell.Controls.Add(hicCheck);
+				hicCheck.ID = m_cidManager.GetItemPartID_CheckBox(nIdx, false);
+				hicCheck.Checked = tvnNode.Checked;
+				hicCheck.Disabled = tvnNode.Disabled;
+				SetClass(hicCheck, tsdDefault.CheckBoxCSSClass);
+				HtmlGenericControlEx.SetOnClick(hicCheck, m_sScriptObject + ".Check(this, event)");
+				m_cdwWriter.SetCustomAttribute(hicCheck, "NodeIndex", nIdx);
+			}
+
+			if (tvnNode.HasImage)
+			{
+				tvpParts.hcLeftImageCell = NewCell(htrRow);
+				tvpParts.hcLeftImageCell.ID = m_cidManager.GetItemPartID_ImageCell(nIdx, false);
+				SetClass(tvpParts.hcLeftImageCell, tsdDefault.LeftImageCellCSSClass);
+				tvpParts.hcLeftImageContainer = new HtmlBlockElement();
+				tvpParts.hcLeftImageCell.Controls.Add(tvpParts.hcLeftImageContainer);
+				SetClass(tvpParts.hcLeftImageContainer, tsdDefault.LeftImageContainerCSSClass);
+				tvpParts.hcLeftImage = new HtmlImageEx();
+				tvpParts.hcLeftImageContainer.Controls.Add(tvpParts.hcLeftImage);
+				tvpParts.hcLeftImage.ID = m_cidManager.GetItemPartID_Image(nIdx, false);
+				tvpParts.hcLeftImage.Src = Utilities.MakeImageURL(m_tvTree.ImageBaseURL, tvnNode.ImagePath);
+				SetClass(tvpParts.hcLeftImage, tsdDefault.LeftImageCSSClass);
+				if (!Utilities.IsStringEmpty(tvnNode.ImageHoverPath))
+				{
+					m_cdwWriter.SetSrcClientDataAttributeValue(tvpParts.hcLeftImage, "ImgHover", Utilities.MakeImageURL(m_tvTree.ImageBaseURL, tvnNode.ImageHoverPath), m_tvTree);
+				}
+			}
+
+			tvpParts.hcTextCell = NewCell(htrRow);
+			tvpParts.hcTextCell.ID = m_cidManager.GetItemPartID_TextCell(nIdx, false);
+			SetClass(tvpParts.hcTextCell, tsdDefault.TextCellCSSClass);
+			tvpParts.hcTextContainer = new HtmlBlockElement();
+			tvpParts.hcTextCell.Controls.Add(tvpParts.hcTextContainer);
+			tvpParts.hcTextContainer.ID = m_cidManager.GetItemPartID_TextContainer(nIdx, false);
+			SetClass(tvpParts.hcTextContainer, tsdDefault.TextContainerCSSClass);
+			RenderText(tvpParts.hcTextContainer, tvnNode);
+			HtmlControl hcClickTarget = m_tvTree.ExpandOnRowClick ? (HtmlControl)htTable : tvpParts.hcTextCell;
+			HtmlGenericControlEx.SetOnClick(hcClickTarget, m_sScriptObject + ".Select(this, event)");
+			HtmlGenericControlEx.SetOnMouseOver(htTable, m_sScriptObject + ".OnMouseOver(this, event)");
+			HtmlGenericControlEx.SetOnMouseOut(htTable, m_sScriptObject + ".OnMouseOut(this, event)");
+			if (!Utilities.IsStringEmpty(tvnNode.ToolTip))
+			{
+				HtmlGenericControlEx.SetTitle(tvpParts.hcTextCell, tvnNode.ToolTip);
+			}
+
+			if (bHasChildren)
+			{
+				HtmlBlockElement hbeChildren = new HtmlBlockElement();
+				ctrlParent.Controls.Add(hbeChildren);
+				hbeChildren.ID = tvpParts.hcItemRow.ID + c_sChildrenIDSuffix;
+				if (!tvnNode.Expanded)
+				{
+					HtmlGenericControlEx.SetStyle(hbeChildren, CSSStyle.Display, "none");
+				}
+				alAncestorsHaveNext.Add(nPosition < nCount - 1);
+				RenderNodes(hbeChildren, tvnNode.Items, alAncestorsHaveNext);
+				alAncestorsHaveNext.RemoveAt(alAncestorsHaveNext.Count - 1);
+			}
+		}
+
+		/// <summary>
+		/// The item element's classes in each state, as client data, and the class of the state
+		/// the node is in: active when selected, expanded when its children show.
+		/// </summary>
+		private void SetItemLook(HtmlControl hcItem, TreeViewNode tvnNode, CommonItemLook cilLook, bool bHasChildren)
+		{
+			CommonItemLookAttributeManager lamManager = m_tvTree.LookAttributeManager;
+			SetStateClass(lamManager, hcItem, cilLook, ItemState.Default, CommonItemLookAttributeManager.EItemState.Default, tvnNode.Disabled);
+			SetStateClass(lamManager, hcItem, cilLook, ItemState.Hover, CommonItemLookAttributeManager.EItemState.Hover, tvnNode.Disabled);
+			SetStateClass(lamManager, hcItem, cilLook, ItemState.Active, CommonItemLookAttributeManager.EItemState.Active, tvnNode.Disabled);
+			SetStateClass(lamManager, hcItem, cilLook, ItemState.Expanded, CommonItemLookAttributeManager.EItemState.Expanded, tvnNode.Disabled);
+			ItemState eCurrent = ItemState.Default;
+			if (tvnNode.Selected && !tvnNode.Disabled)
+			{
+				eCurrent = ItemState.Active;
+			}
+			else if (tvnNode.Expanded && bHasChildren && !tvnNode.Disabled)
+			{
+				eCurrent = ItemState.Expanded;
+			}
+			CommonItemLookStateData cisdCurrent = cilLook.GetStateData(eCurrent) ?? cilLook.GetStateData(ItemState.Default);
+			SetClass(hcItem, cisdCurrent.ItemCSSClass);
+
+			m_cdwWriter.SetCustomAttribute(hcItem, "NodeIndex", tvnNode.Index);
+			m_cdwWriter.SetCustomAttribute(hcItem, "Selected", tvnNode.Selected);
+			m_cdwWriter.SetCustomAttribute(hcItem, "Selectable", tvnNode.Selectable && !tvnNode.Disabled);
+			m_cdwWriter.SetCustomAttribute(hcItem, "Expanded", tvnNode.Expanded);
+			if (bHasChildren)
+			{
+				m_cdwWriter.SetCustomAttribute(hcItem, "ChildrenID", m_cidManager.GetItemRowID(tvnNode.Index, true) + c_sChildrenIDSuffix);
+			}
+			if (!Utilities.IsStringEmpty(tvnNode.NavigateUrl))
+			{
+				m_cdwWriter.SetSrcClientDataAttributeValue(hcItem, "NavigateUrl", tvnNode.NavigateUrl, m_tvTree);
+			}
+			string sOnSelect = Utilities.IsStringEmpty(tvnNode.ClientOnItemSelect) ? m_tvTree.ClientSideOnNodeSelect : tvnNode.ClientOnItemSelect;
+			if (!Utilities.IsStringEmpty(sOnSelect))
+			{
+				m_cdwWriter.SetCustomAttribute(hcItem, "ClientOnNodeSelect", sOnSelect);
+			}
+		}
+
+		private static void SetStateClass(CommonItemLookAttributeManager lamManager, HtmlControl hcItem, CommonItemLook cilLook,
+			ItemState eState, CommonItemLookAttributeManager.EItemState eAttributeState, bool bDisabled)
+		{
+			CommonItemLookStateData cisdState = cilLook.GetStateData(eState);
+			if (null != cisdState)
+			{
+				lamManager.ItemState = bDisabled ? (eAttributeState | CommonItemLookAttributeManager.EItemState.Disabled) : eAttributeState;
+				lamManager.SetItemPartClassAttribute(hcItem, cisdState.ItemCSSClass, false);
+			}
+		}
+
+		/// <summary>
+		/// The image before a node: with lines, the line image of its place among its siblings
+		/// (with a plus or minus when it has children); else the expand, collapse or leaf image.
+		/// A click on it expands or collapses the node.
+		/// </summary>
+		private void RenderExpandImage(HtmlTableCell htcCell, TreeViewNode tvnNode, int nPosition, int nCount, int nLevel, bool bHasChildren)
+		{
+			HtmlImage hiImage;
+			if (m_tvTree.ShowLines)
+			{
+				string sBase;
+				if (0 == nLevel && 1 == nCount)
+				{
+					sBase = "dash";
+				}
+				else if (0 == nLevel && 0 == nPosition)
+				{
+					sBase = "r";
+				}
+				else if (nPosition == nCount - 1)
+				{
+					sBase = "l";
+				}
+				else
+				{
+					sBase = "t";
+				}
+				hiImage = NewLineImage(sBase + (bHasChildren ? (tvnNode.Expanded ? "minus" : "plus") : string.Empty) + ".gif");
+				if (bHasChildren)
+				{
+					m_cdwWriter.SetCustomAttribute(hiImage, "ExpImgSrc", GetLineImageUrl(sBase + "minus.gif"));
+					m_cdwWriter.SetCustomAttribute(hiImage, "CollImgSrc", GetLineImageUrl(sBase + "plus.gif"));
+				}
+			}
+			else
+			{
+				string sExpand = GetImageUrl(m_tvTree.ExpandImageUrl, TreeViewDefaults.LineImageDashMinus);
+				string sCollapse = GetImageUrl(m_tvTree.CollapseImageUrl, TreeViewDefaults.LineImageDashPlus);
+				hiImage = new HtmlImageEx();
+				if (bHasChildren)
+				{
+					hiImage.Src = tvnNode.Expanded ? sExpand : sCollapse;
+					m_cdwWriter.SetCustomAttribute(hiImage, "ExpImgSrc", sExpand);
+					m_cdwWriter.SetCustomAttribute(hiImage, "CollImgSrc", sCollapse);
+				}
+				else
+				{
+					hiImage.Src = Utilities.IsStringEmpty(m_tvTree.LeafNodeImageUrl) ? GetLineImageUrl(TreeViewDefaults.LineImageEmpty)
+						: Utilities.MakeImageURL(m_tvTree.ImageBaseURL, m_tvTree.LeafNodeImageUrl);
+				}
+			}
+			htcCell.Controls.Add(hiImage);
+			hiImage.ID = m_cidManager.GetItemRowID(tvnNode.Index, false) + "_E";
+			if (bHasChildren)
+			{
+				HtmlGenericControlEx.SetOnClick(hiImage, m_sScriptObject + ".Toggle(this, event)");
+				m_cdwWriter.SetCustomAttribute(hiImage, "NodeIndex", tvnNode.Index);
+			}
+		}
+
+		private void RenderText(HtmlControl hcContainer, TreeViewNode tvnNode)
+		{
+			CommonItemTemplateContainer citcTemplate = m_tvTree.FindItemTemplateContainer(tvnNode);
+			if (null != citcTemplate)
+			{
+				hcContainer.Controls.Add(citcTemplate);
+			}
+			else
+			{
+				hcContainer.Controls.Add(new LiteralControl(HttpUtility.HtmlEncode(tvnNode.Text)));
+			}
+		}
+
+		private HtmlImage NewLineImage(string sImage)
+		{
+			HtmlImage hiImage = new HtmlImageEx();
+			hiImage.Src = GetLineImageUrl(sImage);
+			HtmlGenericControlEx.SetStyle(hiImage, CSSStyle.Width, m_tvTree.LineImageWidth.ToString());
+			HtmlGenericControlEx.SetStyle(hiImage, CSSStyle.Height, m_tvTree.LineImageHeight.ToString());
+			return hiImage;
+		}
+
+		private string GetLineImageUrl(string sImage)
+		{
+			return m_tvTree.ResourceManager.GetWebResourceUrl(EResourceFileType.Images, EResourceScope.EmbeddedSpecific, sImage);
+		}
+
+		private string GetImageUrl(string sCustom, string sBuiltin)
+		{
+			return Utilities.IsStringEmpty(sCustom) ? GetLineImageUrl(sBuiltin) : Utilities.MakeImageURL(m_tvTree.ImageBaseURL, sCustom);
+		}
+
+		private static HtmlTableCell NewCell(HtmlTableRow htrRow)
+		{
+			HtmlTableCell htcCell = new HtmlTableCell();
+			htrRow.Cells.Add(htcCell);
+			return htcCell;
+		}
+
+		private static void SetClass(HtmlControl hcElement, string sClass)
+		{
+			if (!Utilities.IsStringEmpty(sClass))
+			{
+				HtmlGenericControlEx.SetClassName(hcElement, sClass);
+			}
+		}
+	}
+}
