@@ -18,6 +18,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		private ERightToLeft m_eRightToLeft = ERightToLeft.No;
 		private IItemLookCollection m_ilcItemLooks;
 		private string m_sCustomCSS = string.Empty;
+		private string m_sScriptFilesPath = string.Empty;
+		private string m_sImageFilesPath = string.Empty;
 		[NonSerialized]
 		private WebControl m_wcHostControl;
 
@@ -60,6 +62,24 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		{
 			get { return m_sCustomCSS; }
 			set { m_sCustomCSS = (null == value) ? string.Empty : value; }
+		}
+
+		/// <summary>
+		/// Folder the control's client scripts are served from; empty for the built-in ones.
+		/// </summary>
+		public string ScriptFilesPath
+		{
+			get { return m_sScriptFilesPath; }
+			set { m_sScriptFilesPath = (null == value) ? string.Empty : value; }
+		}
+
+		/// <summary>
+		/// Folder the control's images are served from; empty for the built-in ones.
+		/// </summary>
+		public string ImageFilesPath
+		{
+			get { return m_sImageFilesPath; }
+			set { m_sImageFilesPath = (null == value) ? string.Empty : value; }
 		}
 
 		public ERightToLeft RightToLeft

@@ -50,6 +50,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		/// <summary>
 		/// Takes the templates of iSrc in place of this collection's; the templates are shared.
 		/// </summary>
+		public void Copy(ITemplateCollection iSrc)
+		{
+			CopyFrom(iSrc);
+		}
+
 		public void CopyFrom(ITemplateCollection iSrc)
 		{
 			Clear();

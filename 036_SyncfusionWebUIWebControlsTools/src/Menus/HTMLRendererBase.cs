@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.HTML;
 using static Syncfusion.Web.UI.CSSManager;
+using ECSSStyle = Syncfusion.Web.UI.CSSManager.CSSStyle;
 using System.Drawing;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Menus
@@ -342,7 +343,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			if(false == iCSSs.IsRegistered(sCSSFPath))
 			{
 				string sCSSHTML = Common.Utilities.GetControlHtml(hcCtrl);
-				iCSSs.Register(sCSSFPath, sCSSHTML);
+				iCSSs.Register(sCSSFPath, sCSSHTML, EResourceScope.Content);
 			}
 		}
 		protected virtual void BuildScriptElements(PreRenderingContext prcContext)
@@ -359,7 +360,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			rcContext.CurrentStaticLevel++;
 
 			HtmlTable	hcTable = new HtmlTableEx();
-			EDirection dRTL = ERightToLeft.Yes == MenuRenderingData.GetRightToLeft() ? EDirection.RTL : EDirection.LTR;
+			ReadingOrder dRTL = ERightToLeft.Yes == MenuRenderingData.GetRightToLeft() ? ReadingOrder.rtl : ReadingOrder.ltr;
 			hcTable.SetDir(dRTL);
 
 			rcContext.PushCurrentControl(hcTable);
@@ -450,7 +451,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 
 
 				HtmlBlockElement hdPanelFrame = new HtmlBlockElement();
-				EDirection dRTL = ERightToLeft.Yes == MenuRenderingData.GetRightToLeft() ? EDirection.RTL : EDirection.LTR;
+				ReadingOrder dRTL = ERightToLeft.Yes == MenuRenderingData.GetRightToLeft() ? ReadingOrder.rtl : ReadingOrder.ltr;
 				hdPanelFrame.SetDir(dRTL);
 		
 				hdPanelFrame.SetStyle(ECSSStyle.Position, "absolute");
@@ -477,7 +478,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				HtmlTableEx hcTable = new HtmlTableEx();
 				SetupDynamicPanel(rcContext, hcTable, pbSubPanel);
 
-				EDirection dRTL = ERightToLeft.Yes == MenuRenderingData.GetRightToLeft() ? EDirection.RTL : EDirection.LTR;
+				ReadingOrder dRTL = ERightToLeft.Yes == MenuRenderingData.GetRightToLeft() ? ReadingOrder.rtl : ReadingOrder.ltr;
 				hcTable.SetDir(dRTL);
 
 				hdSlidingChild.Controls.Add(hcTable);
@@ -884,7 +885,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			// z-index. The client script shows them when the panel overflows.
 			hcElement.SetStyleVisibilityOn (false);
 			hcElement.SetStyle (ECSSStyle.Position, "absolute");
-			hcElement.SetAlign (EAlign.Left);
+			hcElement.SetAlign (TextAlign.Left);
 			hcElement.SetStyle(ECSSStyle.ZIndex, "1");
 
 			string sScriptObjectName = ScriptManager.ScriptObjectName;
@@ -1093,7 +1094,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				Color clrShadow = iMenuRenderingData.GetShadowColor ();
 				int iDirection = iMenuRenderingData.GetShadowDirection ();
 				
-				hcElement.SetStyleStaticFilter(StaticFilter.Shadow, clrShadow, iDirection, iStrength);
+				CSSManager.SetStyleStaticFilter(hcElement, StaticFilter.Shadow, clrShadow, iDirection, iStrength);
 			}
 		}
 		

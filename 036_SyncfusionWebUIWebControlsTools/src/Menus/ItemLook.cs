@@ -9,6 +9,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 
 	using Syncfusion.Web.UI.WebControls.Tools.Common;
     using Syncfusion.Web.UI.WebControls.Tools.Common.Designers;
+    using Utilities = Syncfusion.Web.UI.WebControls.Tools.Common.Utilities;
 
 	/// <summary>
 	/// Equality checks against a clone never hold, because only reference identity is used.

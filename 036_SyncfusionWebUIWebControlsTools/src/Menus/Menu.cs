@@ -22,7 +22,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 	/// </summary>
 	[ Designer( typeof( Syncfusion.Web.UI.WebControls.Tools.Menus.Designers.MenuDesigner ) ),
 			ToolboxData("<{0}:Menu runat=server></{0}:Menu>"),
-			ToolboxBitmap(typeof(Syncfusion.Web.UI.WebControls.Tools.Menus.AssemblyInfo), "ToolboxIcons.Menu.bmp")]
+			ToolboxBitmap(typeof(Syncfusion.Web.UI.WebControls.Tools.AssemblyInfo), "ToolboxIcons.Menu.bmp")]
 	public class Menu : WebControl, IPostBackEventHandler
 	{
 		#region Events
@@ -148,7 +148,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			{
 				// The root is cast with "as", so this returns null if the root is not a
 				// MenuNodeContainerBase.
-				Syncfusion.Web.UI.WebControls.Tools.Common.IHierarchyNode ihnRoot = MenuCore.TreeRoot;
+				object ihnRoot = MenuCore.TreeRoot;
 				MenuNodeContainerBase mnbBase = ihnRoot as MenuNodeContainerBase;
 				return( mnbBase );
 			}
@@ -870,7 +870,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			// PreRender state lives in the renderer created here, and Render uses the same
 			// instance.
 			EnsureAssociatedRenderer();
-			Syncfusion.Web.UI.WebControls.Tools.Common.PreRenderingContext prcCtx = m_rbRenderer.PreRenderingContext;
+			PreRenderingContext prcCtx = m_rbRenderer.PreRenderingContext;
 			m_rbRenderer.PreRender( prcCtx );
 		}
 

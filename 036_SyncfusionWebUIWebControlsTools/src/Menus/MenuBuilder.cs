@@ -97,7 +97,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			{
 				// The item text is put in the message so a failing element in a large tree can be
 				// found; the original exception is kept as the inner one.
-				throw new HierarchyBuilderException(string.Format("ProcessMenuItemSetup failed. Item \"{0}\".", oContext.CurrentNode.Text), ex);
+				throw new HierarchyBuilderException(string.Format("ProcessMenuItemSetup failed. Item \"{0}\".", GetNodeText(oContext.CurrentNode)), ex);
 			}
 
 			IPanelItemSetup iPanelItemSetup = iNode as IPanelItemSetup;
@@ -108,7 +108,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			} 
 			catch(Exception ex) 
 			{
-				throw new HierarchyBuilderException(string.Format("ProcessPanelItemSetup failed. Item \"{0}\".", oContext.CurrentNode.Text), ex);
+				throw new HierarchyBuilderException(string.Format("ProcessPanelItemSetup failed. Item \"{0}\".", GetNodeText(oContext.CurrentNode)), ex);
 			}
 
 			PanelItemBase iPanelItemBase = iNode as PanelItemBase;
@@ -121,7 +121,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			} 
 			catch(Exception ex) 
 			{
-				throw new HierarchyBuilderException(string.Format("ProcessSubPanelSetup failed. Item \"{0}\".", oContext.CurrentNode.Text), ex);
+				throw new HierarchyBuilderException(string.Format("ProcessSubPanelSetup failed. Item \"{0}\".", GetNodeText(oContext.CurrentNode)), ex);
 			}
 		}
 		
@@ -208,7 +208,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			} 
 			catch(Exception ex) 
 			{
-				throw new HierarchyBuilderException(string.Format("WriteMenuItemData failed. Item \"{0}\".", oContext.CurrentNode.Text), ex);
+				throw new HierarchyBuilderException(string.Format("WriteMenuItemData failed. Item \"{0}\".", GetNodeText(oContext.CurrentNode)), ex);
 			}
 
 			IPanelItemGenericData iPanelItemGenericData = iNode as IPanelItemGenericData;
@@ -220,7 +220,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			} 
 			catch(Exception ex) 
 			{
-				throw new HierarchyBuilderException(string.Format("WritePanelItemData failed. Item \"{0}\"", oContext.CurrentNode.Text), ex);
+				throw new HierarchyBuilderException(string.Format("WritePanelItemData failed. Item \"{0}\"", GetNodeText(oContext.CurrentNode)), ex);
 			}
 
 			// Items without a submenu get no sub-panel data, so reading them back leaves the
@@ -236,7 +236,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				} 
 				catch(Exception ex) 
 				{
-					throw new HierarchyBuilderException(string.Format("WriteSubPanelData failed. Item \"{0}\".", oContext.CurrentNode.Text), ex);
+					throw new HierarchyBuilderException(string.Format("WriteSubPanelData failed. Item \"{0}\".", GetNodeText(oContext.CurrentNode)), ex);
 				}
 			}
 		}
@@ -882,6 +882,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// <summary>
 		/// A fresh processor is made on every call; the same class serves both reading and writing.
 		/// </summary>
+		/// <summary>
+		/// The text of a node for error messages; empty for nodes without text.
+		/// </summary>
+		private static string GetNodeText(IHierarchyNode iNode)
+		{
+			IPanelItemGenericData iItem = iNode as IPanelItemGenericData;
+			return (null == iItem) ? string.Empty : iItem.GetText();
+		}
+
 		protected IMenuBuilderXMLElementReadProcessor GetXMLElementReadProcessor() 
 		{
 			IMenuBuilderXMLElementReadProcessor iProcessor = new MenuBuilderXMLElementProcessor();

@@ -10,6 +10,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		/// <summary>
 		/// Returns null, so callers cannot rely on this factory to create items.
 		/// </summary>
+		public System.Type GetItemType ()
+		{
+			return typeof (MenuItem);
+		}
+
 		public IObjectWithID CreateItem ()
 		{
 			return null;
@@ -18,6 +23,19 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		public IItemLook CreateItemLook ()
 		{
 			return new ItemLook ();
+		}
+
+		/// <summary>
+		/// A look reset to the defaults of a default-look state, or a cleared look for Max.
+		/// </summary>
+		public IItemLook CreateItemLook (DefaultLookItemState iState)
+		{
+			ItemLook ilLook = new ItemLook ();
+			if (DefaultLookItemState.Max != iState)
+			{
+				ilLook.Reset ((EDefaultLookItemState)(int)iState);
+			}
+			return ilLook;
 		}
 
 		public IItemLookCollection CreateItemLookCollection ()

@@ -40,16 +40,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		}
 #endregion // Construction/Destruction
 #region ---------- IInheritablePropertyOwner implementation
-		public bool GetProperty(Object oKey, out Object oVal)
+		public bool GetProperty(Object oKey, ref Object oVal)
 		{
 			bool bRes = false;
-			if(m_ihProperties.GetProperty(oKey, out oVal))
+			if(m_ihProperties.GetProperty(oKey, ref oVal))
 			{ 
 				bRes = true;
 			}
 			return bRes;
 		}
-		public bool GetParent(out IInheritablePropertyOwner iipoParent)
+		public bool GetParent(ref IInheritablePropertyOwner iipoParent)
 		{
 			bool bRes = false;
 			if(m_mnParentNode != null)
@@ -338,7 +338,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		protected bool GetOwnProperty(Object oKey, out Object oVal)
 		{
 			bool bRes = false;
-			if(m_ihProperties.GetOwnProperty(oKey, out oVal))
+			oVal = null;
+			if(m_ihProperties.GetOwnProperty(oKey, ref oVal))
 			{ 
 				bRes = true;
 			}

@@ -19,7 +19,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 	[ToolboxItem(false)]
 	[Serializable]
 	[ParseChildren(true, "Items")]
-	public abstract class PanelItemBase:MenuNode, IHierarchyNode, IHierarchyDOMAccess, IPanelItemSetup, IPanelItemGenericData, IPanelItemRenderingData
+	public abstract class PanelItemBase:MenuNode, IHierarchyNode, ICommonItemWithSubItems, IHierarchyDOMAccess, IPanelItemSetup, IPanelItemGenericData, IPanelItemRenderingData
 	{
 		private PanelItemBaseImpl m_pibiPanelItemBaseImpl;
 		private char m_cMnemonic;
@@ -185,7 +185,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			Object oVal = null;
 			// MIN is 0, so this key equals TemplateID; the lookup may resolve through parent
 			// nodes, unlike SetTemplateID which writes only this node's own value.
-			if(GetProperty(EInheritableProperties.MIN + (int)EInheritableProperties.TemplateID, out oVal))
+			if(GetProperty(EInheritableProperties.MIN + (int)EInheritableProperties.TemplateID, ref oVal))
 			{
 				// If the stored value is not a string this yields null, not "".
 				sRes = oVal as String;
@@ -204,7 +204,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		{
 			ETemplateAreaFill eRes = ETemplateAreaFill.TextBlockArea;
 			Object oVal = null;
-			if(GetProperty(EInheritableProperties.TemplateAreaFill, out oVal))
+			if(GetProperty(EInheritableProperties.TemplateAreaFill, ref oVal))
 			{
 				// Unboxing throws if something other than an ETemplateAreaFill was stored under
 				// this key.
@@ -296,12 +296,64 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				return mcbRes;
 			}
 		}
-		IList IHierarchyNode.Items
+		// The hierarchy builder adds the items read from XML here.
+		IList ICommonItemWithSubItems.Items
 		{
 			get
 			{
 				return Items;
 			}
+		}
+		IList IHierarchyNode.SubNodes
+		{
+			get
+			{
+				return Items;
+			}
+			set
+			{
+				throw new NotSupportedException("Sub items of a menu item are changed through its Items collection.");
+			}
+		}
+		bool IHierarchyNode.HasSubNodes
+		{
+			get
+			{
+				return HasSubmenu;
+			}
+		}
+		IHierarchyNode IHierarchyNode.ParentNode
+		{
+			get
+			{
+				return ParentNode as IHierarchyNode;
+			}
+			set
+			{
+				ParentNode = (MenuNode)value;
+			}
+		}
+		// Menu items keep no view state of their own: the menu saves its whole core, items
+		// included, as one serialized string (Menu.SaveViewState).
+		void IForceStateManager.SetDirty()
+		{
+		}
+		bool IStateManager.IsTrackingViewState
+		{
+			get
+			{
+				return false;
+			}
+		}
+		void IStateManager.LoadViewState(object state)
+		{
+		}
+		object IStateManager.SaveViewState()
+		{
+			return null;
+		}
+		void IStateManager.TrackViewState()
+		{
 		}
 		[Description("Parent item. If item is top-level then null is returned.")]
 		[Browsable(false)]

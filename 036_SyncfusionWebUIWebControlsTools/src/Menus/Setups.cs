@@ -35,6 +35,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 
 	public enum EMenuItemClass
     {
+		Undefined = -1,
 		Common,
 		Separator
 	}

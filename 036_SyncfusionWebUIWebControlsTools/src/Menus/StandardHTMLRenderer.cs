@@ -6,7 +6,7 @@ using Syncfusion.Web.UI;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 
-using ECSSStyle = Syncfusion.Web.UI.CSSManager.ECSSStyle;
+using ECSSStyle = Syncfusion.Web.UI.CSSManager.CSSStyle;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 {
@@ -93,16 +93,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			// the table below is used to create cells for submenu item parts (image, text)
 			// cells -> because we will use this layout and need to access directly cell NoWrap property
 			HtmlTableCell		hcImageCell				= new HtmlTableCell();
-			StandardCSSManager.SetClassName(hcImageCell, StandardCSSManager.GetImageCellCSSClass());
+			HtmlGenericControlEx.SetClassName(hcImageCell, StandardCSSManager.GetImageCellCSSClass());
 			hcImageCell.NoWrap = true;
 
 			HtmlTableCell		hcTextCell			= new HtmlTableCell();
-			StandardCSSManager.SetClassName(hcTextCell, StandardCSSManager.GetTextCellCSSClass());
+			HtmlGenericControlEx.SetClassName(hcTextCell, StandardCSSManager.GetTextCellCSSClass());
 			hcTextCell.NoWrap = true;
 			SetHtmlControlWidth100Percent(hcTextCell);
 
 			HtmlTableCell		hcArrowCell				= new HtmlTableCell();
-			StandardCSSManager.SetClassName(hcArrowCell, StandardCSSManager.GetArrowCellCSSClass());
+			HtmlGenericControlEx.SetClassName(hcArrowCell, StandardCSSManager.GetArrowCellCSSClass());
 			hcArrowCell.NoWrap = true;
 
 			// Separators get an image cell and a text cell only, with no arrow cell. The arrow
@@ -125,10 +125,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				//		</div>
 
 				HtmlBlockElement		hcImageContainer		= new HtmlBlockElement();
-				StandardCSSManager.SetClassName(hcImageContainer, StandardCSSManager.GetImageContainerCSSClass());
+				HtmlGenericControlEx.SetClassName(hcImageContainer, StandardCSSManager.GetImageContainerCSSClass());
 
 				HtmlBlockElement		hcTextContainer			= new HtmlBlockElement();
-				StandardCSSManager.SetClassName(hcTextContainer, StandardCSSManager.GetTextContainerCSSClass());
+				HtmlGenericControlEx.SetClassName(hcTextContainer, StandardCSSManager.GetTextContainerCSSClass());
 
 				
 				HtmlBlockElement		hcSpacerImage			= new HtmlBlockElement();
@@ -142,7 +142,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 
 				HtmlBlockElement		hcSeparatorImage		= new HtmlBlockElement();
 				hcSeparatorImage.InnerHtml	= GetNonBrakingSpaceText();
-				StandardCSSManager.SetClassName(hcSeparatorImage, StandardCSSManager.GetSeparatorImageCSSClass());
+				HtmlGenericControlEx.SetClassName(hcSeparatorImage, StandardCSSManager.GetSeparatorImageCSSClass());
 
 				hcImageContainer.Controls.Add(hcSpacerImage);
 				hcTextContainer.Controls.Add(hcSeparatorImage);
@@ -233,7 +233,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				BuildSingleSubPanelItemTemplatePart(rcContext,
 					iPanelItemData, iPanelItemRendering, hcHost, tcControl);
 			}
-			else if (ETemplateAreaFill.TextPartArea == teafAreaFill)
+			else if (ETemplateAreaFill.TextBlockArea == teafAreaFill)
 			{
 				// TEMPLATE FOR TEXT PART USED
 				// STRUCTURE
@@ -242,11 +242,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				HtmlTableRow		hcHorzTableRow			= new HtmlTableRow();
 
 				HtmlTableCell		hcImageCell			= new HtmlTableCell();
-				StandardCSSManager.SetClassName(hcImageCell, StandardCSSManager.GetImageCellCSSClass());
+				HtmlGenericControlEx.SetClassName(hcImageCell, StandardCSSManager.GetImageCellCSSClass());
 				hcImageCell.NoWrap = true;
 
 				HtmlTableCell		hcTextCell			= new HtmlTableCell();
-				StandardCSSManager.SetClassName(hcTextCell, StandardCSSManager.GetTextCellCSSClass());
+				HtmlGenericControlEx.SetClassName(hcTextCell, StandardCSSManager.GetTextCellCSSClass());
 				hcTextCell.NoWrap = true;
 				SetHtmlControlWidth100Percent(hcTextCell);
 
@@ -279,7 +279,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			PanelBase			pbPanel							= iPanelItemData.HostPanel as PanelBase;
 
             HtmlBlockElement    hcContainerCtrl                 = new HtmlBlockElement();
-			StandardCSSManager.SetClassName(hcContainerCtrl, StandardCSSManager.GetImageContainerCSSClass());
+			HtmlGenericControlEx.SetClassName(hcContainerCtrl, StandardCSSManager.GetImageContainerCSSClass());
 
 			IStandardPanelItemRenderingData	ipirItemRendering	= iPanelItemRendering as IStandardPanelItemRenderingData;
 
@@ -310,7 +310,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				string		sImageAttributeName		= c_sItemLookAttributePart_Image + 
 					GetStateAttributePart(EMenuItemState.Default);
 
-				StandardCSSManager.SetCustomAttribute(hcImage, 
+				HtmlGenericControlEx.SetCustomAttribute(hcImage, 
 					sImageAttributeName, sImageCheck); // ids set later
 				
 				ScriptManager.SetupImageRegistration(sImageCheck);
@@ -332,7 +332,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 					string		sImageAttributeName	= c_sItemLookAttributePart_Image + 
 						GetStateAttributePart(EMenuItemState.Default);
 
-					StandardCSSManager.SetCustomAttribute(hcImage, 
+					HtmlGenericControlEx.SetCustomAttribute(hcImage, 
 						sImageAttributeName, sImagePath); // ids set later
 					
 					ScriptManager.SetupImageRegistration(sImagePath);
@@ -348,7 +348,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 					string		sImageAttributeName	= c_sItemLookAttributePart_Image + 
 						GetStateAttributePart(EMenuItemState.Hover);
 
-					StandardCSSManager.SetCustomAttribute(hcImage, 
+					HtmlGenericControlEx.SetCustomAttribute(hcImage, 
 						sImageAttributeName, sImagePathHover); // ids set later
 					
 					ScriptManager.SetupImageRegistration(sImagePathHover);
@@ -362,7 +362,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				StandardCSSManager.SetStyleVisibilityOn(hcImage, false);
 			}
 
-			StandardCSSManager.SetClassName(hcImage, StandardCSSManager.GetImageCSSClass());
+			HtmlGenericControlEx.SetClassName(hcImage, StandardCSSManager.GetImageCSSClass());
 
 			StandardPanelItemControlParts		pPanelItemControlParts	= rcContext.CurrentPanelItemStructure as StandardPanelItemControlParts;
 			pPanelItemControlParts.hcImageContainer				= hcContainerCtrl;
@@ -389,7 +389,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				// this will allow consistency with image and
 				// text parts alignment - CSS issue - vertical
 				HtmlTableEx		hcTextContainerCtrl			= new HtmlTableEx();
-				StandardCSSManager.SetClassName(hcTextContainerCtrl, StandardCSSManager.GetTextContainerCSSClass());
+				HtmlGenericControlEx.SetClassName(hcTextContainerCtrl, StandardCSSManager.GetTextContainerCSSClass());
 
 				HtmlTableRow	hcTextHorzRow				= new HtmlTableRow();
 				HtmlTableCell	hcTextCell					= new HtmlTableCell();
@@ -445,7 +445,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 
 			// container
 			HtmlBlockElement		hcContainerCtrl			= new HtmlBlockElement();
-			StandardCSSManager.SetClassName(hcContainerCtrl, StandardCSSManager.GetArrowContainerCSSClass());
+			HtmlGenericControlEx.SetClassName(hcContainerCtrl, StandardCSSManager.GetArrowContainerCSSClass());
 
 			// image
 
@@ -478,7 +478,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 						sImageAttributeName					= c_sItemLookAttributePart_Image + 
 							GetStateAttributePart(EMenuItemState.Default);
 
-						StandardCSSManager.SetCustomAttribute(hcImage, 
+						HtmlGenericControlEx.SetCustomAttribute(hcImage, 
 							sImageAttributeName, sImagePath); // ids set later
 					}
 					else
@@ -497,7 +497,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			}
 
 			// set CSS class
-			StandardCSSManager.SetClassName(hcImage, StandardCSSManager.GetArrowImageCSSClass());
+			HtmlGenericControlEx.SetClassName(hcImage, StandardCSSManager.GetArrowImageCSSClass());
 
 			StandardPanelItemControlParts		pPanelItemControlParts	= rcContext.CurrentPanelItemStructure as StandardPanelItemControlParts;
 			pPanelItemControlParts.hcArrowContainer				= hcContainerCtrl;
@@ -694,7 +694,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 							// set or remove images for image and arrow
 							if (null != hcImage)
 							{ 
-								string		sImgValue			= StandardCSSManager.GetCustomAttribute(
+								string		sImgValue			= HtmlGenericControlEx.GetCustomAttribute(
 									hcImage, sImageAttrNamePart);
 
 								// For the root look, an image attribute is written only when the
@@ -857,12 +857,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			{
 				if (false == Utilities.IsStringEmpty(sValue))
 				{
-					StandardCSSManager.SetCustomAttribute(
+					HtmlGenericControlEx.SetCustomAttribute(
 						hcCtrl, sName, sValue);
 
 					if (bSetClassName)
 					{
-						StandardCSSManager.SetClassName(hcCtrl, sValue);
+						HtmlGenericControlEx.SetClassName(hcCtrl, sValue);
 					}
 				}
 			}
@@ -886,7 +886,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				// state.
 				if (false == Utilities.IsStringEmpty(sValue))
 				{
-					StandardCSSManager.SetCustomAttribute(
+					HtmlGenericControlEx.SetCustomAttribute(
 						hcCtrl, sName, sValue);
 
 					// register for preloading
@@ -903,7 +903,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 						hcImage.Src				= sValue;
 
 						// visibility
-						StandardCSSManager.ClearStyle(hcCtrl, ECSSStyle.Visibility);
+						HtmlGenericControlEx.ClearStyle(hcCtrl, ECSSStyle.Visibility);
 					}
 				}
 				else
@@ -930,7 +930,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			base.SetupStaticPanel(rcContext, hcElement, pbRootPanel);
 
 			string			sCSSClassName		= MenuRenderingData.GetStaticPanelCSSClass();
-			StandardCSSManager.SetClassName(hcElement, sCSSClassName);
+			HtmlGenericControlEx.SetClassName(hcElement, sCSSClassName);
 		}
 
 		/// <summary>
@@ -944,7 +944,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			base.SetupDynamicPanel(rcContext, hcElement, pbPanel);
 
 			string			sCSSClassName		= MenuRenderingData.GetDynamicPanelCSSClass();
-			StandardCSSManager.SetClassName(hcElement, sCSSClassName);
+			HtmlGenericControlEx.SetClassName(hcElement, sCSSClassName);
 		}
 
 		/// <summary>
@@ -969,7 +969,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			string					sCSSClass							= 
 				StandardCSSManager.GetMenuItemCSSCombinedClass(emiType,	ipidItemGeneric.CombinedState);
 
-			StandardCSSManager.SetClassName(hcpanelItem, sCSSClass);
+			HtmlGenericControlEx.SetClassName(hcpanelItem, sCSSClass);
 		}
 
 		/// <summary>
@@ -1048,7 +1048,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			if (EMenuItemClass.Separator == emcClass)
 			{
 				sThisHtmlPanelItemCSSClass					= StandardCSSManager.GetSeparatorItemCSSClass();
-				StandardCSSManager.SetClassName(rcContext.CurrentControl, sThisHtmlPanelItemCSSClass);
+				HtmlGenericControlEx.SetClassName(rcContext.CurrentControl, sThisHtmlPanelItemCSSClass);
 
 				// remove standard behaviours
 				RemoveStandardEventHandlers(rcContext.CurrentControl);
@@ -1082,7 +1082,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			// This casts HostPanel with 'as', so a host that is not a PanelBase gives null here
 			// and fails on the Layout access.
 			bool				bResult					= (
-				(iPanelItemData.HasSubmenu) && (EMenuLayout.Horizontal != pbPanel.Layout) &&
+				(iPanelItemData.HasSubmenu) && (EMenuPanelLayout.Horizontal != pbPanel.Layout) &&
 				(rcContext.CurrentStaticLevel >= MenuRenderingData.GetStaticDisplayLevels()));
 
 			return bResult;

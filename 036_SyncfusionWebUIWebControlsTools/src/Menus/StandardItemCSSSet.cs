@@ -353,7 +353,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 	/// Also introduces Equals and GetHashCode methods.
 	/// </summary>
 	[Serializable]
-	[TypeConverter( typeof( ItemLookStateDataTypeConverter ) )]
+	[TypeConverter( typeof( Syncfusion.Web.UI.WebControls.Tools.Menus.Designers.ItemLookStateDataTypeConverter ) )]
 	public class ItemLookStateData : StandardItemCSSSet, IItemLookStateData
 	{
 		#region construction

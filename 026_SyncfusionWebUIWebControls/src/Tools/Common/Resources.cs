@@ -21,6 +21,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Client = EmbeddedSpecific,
 		Local = EmbeddedSpecific,
 		ToolBar = EmbeddedSpecific,
+		// The old menu's names for its own scope.
+		Syncfusion = EmbeddedSpecific,
+		RunTime = EmbeddedSpecific,
+		Menu = EmbeddedSpecific,
 		// Markup registered as it is, not an embedded file.
 		createUnique = Content
 	}

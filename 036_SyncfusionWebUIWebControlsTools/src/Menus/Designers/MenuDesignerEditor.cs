@@ -246,8 +246,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus.Designers
             }
             else
             {
-                // cast to menu node
-                MenuNode selectNode = (MenuNode)nodeSelected;
+                // cast to menu item (the nodes of the editor's tree are items)
+                PanelItemBase selectNode = (PanelItemBase)nodeSelected;
 
                 // one of its children
                 iContainer = selectNode.SubPanel;

@@ -171,7 +171,11 @@ namespace Syncfusion.Web.UI.HTML
 
 		public static void SetCustomAttribute( this Control ctrl, string sName, string sValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, sValue ); }
 
+		public static void SetCustomAttribute( this Control ctrl, string sName, int nValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, nValue.ToString( System.Globalization.CultureInfo.InvariantCulture ) ); }
+
 		public static string GetCustomAttribute( this Control ctrl, string sName ) { return HtmlGenericControlEx.GetCustomAttribute( ctrl, sName ); }
+
+		public static void SetDir( this Control ctrl, ReadingOrder eOrder ) { HtmlGenericControlEx.SetDir( ctrl, eOrder ); }
 
 		public static void SetStyle( this Control ctrl, CSSManager.CSSStyle eStyle, string sValue ) { HtmlGenericControlEx.SetStyle( ctrl, eStyle, sValue ); }
 
