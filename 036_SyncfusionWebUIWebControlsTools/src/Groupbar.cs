@@ -22,6 +22,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Controls;
 	using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers;
 	using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils;
+	using RendererBase = Syncfusion.Web.UI.WebControls.Tools.Menus.RendererBase;
 
 	/// <summary> 
 	/// Represents the Syncfusion's GroupBar control.
@@ -2061,7 +2062,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 					// get their containers first.
 					if(m.HasSubmenu) 
 					{
-						PanelBase pb = m.SubMenu; 
+						PanelBase pb = (PanelBase)m.SubMenu; 
 						InstantiateTemplate( pb );
 					}
 

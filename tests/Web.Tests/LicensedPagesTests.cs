@@ -22,6 +22,7 @@ namespace Web.Tests
 		[InlineData( "EditBoxes.aspx", 5 )]
 		[InlineData( "Scheduler.aspx", 1 )]
 		[InlineData( "Menu.aspx", 1 )]
+		[InlineData( "Groupbar.aspx", 1 )]
 		public void EachLicensedControlAnswersItsRefusal( string pageName, int controls )
 		{
 			Browser browser = m_site.Browser();

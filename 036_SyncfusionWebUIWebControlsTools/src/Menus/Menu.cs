@@ -870,7 +870,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			// PreRender state lives in the renderer created here, and Render uses the same
 			// instance.
 			EnsureAssociatedRenderer();
-			PreRenderingContext prcCtx = m_rbRenderer.PreRenderingContext;
+			Syncfusion.Web.UI.WebControls.Tools.Common.PreRenderingContext prcCtx = m_rbRenderer.PreRenderingContext;
 			m_rbRenderer.PreRender( prcCtx );
 		}
 

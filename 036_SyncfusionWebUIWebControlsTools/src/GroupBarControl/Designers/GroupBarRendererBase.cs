@@ -18,6 +18,7 @@ using System.Web.UI.Design;
 
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Menus;
+using RenderingContext = Syncfusion.Web.UI.WebControls.Tools.Menus.RenderingContext;
 
 
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Controls;
@@ -55,7 +56,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
         /// <param name="rcContext">Rendering context.</param>
         public override void Render(Syncfusion.Web.UI.WebControls.Tools.Menus.RenderingContext rcContext)
         {
-            RenderingData rdData		= MenuRenderingData;
+            IMenuRenderingData rdData		= MenuRenderingData;
             GroupItemsTree		itTree		= (GroupItemsTree) ItemHost.ItemTree;
             PanelBase			pbMenu		= (PanelBase) itTree.RootNode;
             
@@ -123,7 +124,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
             // With a splitter, all child containers are emitted first, then the splitter bar, then
             // every root header; without one, each root header is followed directly by its own
             // child container.
-            if(gbBar.Splitter!=SplitterState.None)
+            if(gbBar.Splitter!=SplitterType.None)
             {
 
                 foreach(MenuNode mn in pb.Nodes)
@@ -253,7 +254,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
             // With a splitter the children sit apart from their root header, so a title row
             // repeating the root text is placed above them.
-            if(gbBar.Splitter!=SplitterState.None)
+            if(gbBar.Splitter!=SplitterType.None)
             {
                 HtmlTable						hte				= new HtmlTable();
                 HtmlTableRow					htr				= new HtmlTableRow();

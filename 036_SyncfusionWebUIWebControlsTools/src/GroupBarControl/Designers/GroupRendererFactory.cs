@@ -25,6 +25,7 @@ using System.Web.UI.Design;
 using Syncfusion.Web.UI.WebControls.Tools;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Menus;
+using RendererBase = Syncfusion.Web.UI.WebControls.Tools.Menus.RendererBase;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 {

@@ -9,6 +9,7 @@ using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Menus;
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils;
 using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles;
+using IIndexingProvider = Syncfusion.Web.UI.WebControls.Tools.Menus.IIndexingProvider;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 {

@@ -1,3 +1,4 @@
+using System;
 using System.Web;
 using System.Drawing.Design;
 
@@ -17,6 +18,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles
         /// Create an IObjectWithID object.
         /// </summary>
         /// <returns>Returns a null value.</returns>
+        public Type GetItemType()
+        {
+            return typeof(GroupBarItem);
+        }
+
         public IObjectWithID CreateItem()
         {
             // This factory never creates items; callers must handle a null result.
@@ -40,6 +46,19 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles
         /// Create an IItemLookCollection object.
         /// </summary>
         /// <returns>The newly created <see cref="GroupBarItemLookCollection"/> object.</returns>
+        /// <summary>
+        /// A look reset to the defaults of a default-look state, or a cleared look for Max.
+        /// </summary>
+        public IItemLook CreateItemLook(DefaultLookItemState iState)
+        {
+            GroupBarItemLook ilLook = new GroupBarItemLook();
+            if (DefaultLookItemState.Max != iState)
+            {
+                ilLook.Reset((EDefaultLookItemState)(int)iState);
+            }
+            return ilLook;
+        }
+
         public IItemLookCollection CreateItemLookCollection()
         {
             // The collection type matches the look type above, so defaults made by the collection

@@ -68,6 +68,11 @@ namespace Syncfusion.Web.UI.HTML
 			}
 		}
 
+		public static void SetCustomAttribute( Control ctrl, string sName, int nValue )
+		{
+			SetCustomAttribute( ctrl, sName, nValue.ToString( System.Globalization.CultureInfo.InvariantCulture ) );
+		}
+
 		public static string GetCustomAttribute( Control ctrl, string sName )
 		{
 			return GetAccessor( ctrl ).GetAttribute( sName );
@@ -171,7 +176,7 @@ namespace Syncfusion.Web.UI.HTML
 
 		public static void SetCustomAttribute( this Control ctrl, string sName, string sValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, sValue ); }
 
-		public static void SetCustomAttribute( this Control ctrl, string sName, int nValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, nValue.ToString( System.Globalization.CultureInfo.InvariantCulture ) ); }
+		public static void SetCustomAttribute( this Control ctrl, string sName, int nValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, nValue ); }
 
 		public static string GetCustomAttribute( this Control ctrl, string sName ) { return HtmlGenericControlEx.GetCustomAttribute( ctrl, sName ); }
 
