@@ -22,7 +22,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 	/// </summary>
 	[ Designer( typeof( Syncfusion.Web.UI.WebControls.Tools.Menus.Designers.MenuDesigner ) ),
 			ToolboxData("<{0}:Menu runat=server></{0}:Menu>"),
-			ToolboxBitmap(typeof(Syncfusion.Web.UI.WebControls.Tools.Menus.AssemblyInfo), "ToolboxIcons.Menu.bmp")]
+			ToolboxBitmap(typeof(Syncfusion.Web.UI.WebControls.Tools.AssemblyInfo), "ToolboxIcons.Menu.bmp")]
 	public class Menu : WebControl, IPostBackEventHandler
 	{
 		#region Events
@@ -148,7 +148,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			{
 				// The root is cast with "as", so this returns null if the root is not a
 				// MenuNodeContainerBase.
-				Syncfusion.Web.UI.WebControls.Tools.Common.IHierarchyNode ihnRoot = MenuCore.TreeRoot;
+				object ihnRoot = MenuCore.TreeRoot;
 				MenuNodeContainerBase mnbBase = ihnRoot as MenuNodeContainerBase;
 				return( mnbBase );
 			}
@@ -271,15 +271,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			set{ MenuCore.ContextControlID = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.ExpandSettings), Description("Sets the type of slide effect used when the menu expands."), Bindable(true), DefaultValue(EPanelSlideType.None), Browsable(true)]
-		public virtual EPanelSlideType ExpandType
+		[CategoryEx(CategoryExAttribute.ECategory.ExpandSettings), Description("Sets the type of slide effect used when the menu expands."), Bindable(true), DefaultValue(PanelSlideType.None), Browsable(true)]
+		public virtual PanelSlideType ExpandType
 		{
 			get{ return( MenuCore.ExpandType ); }
 			set{ MenuCore.ExpandType = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.CollapseSettings), Description("Sets the type of slide effect used when the menu collapses."), Bindable(true), DefaultValue(EPanelSlideType.None), Browsable(true)]
-		public virtual EPanelSlideType CollapseType
+		[CategoryEx(CategoryExAttribute.ECategory.CollapseSettings), Description("Sets the type of slide effect used when the menu collapses."), Bindable(true), DefaultValue(PanelSlideType.None), Browsable(true)]
+		public virtual PanelSlideType CollapseType
 		{
 			get{ return( MenuCore.CollapseType ); }
 			set{ MenuCore.CollapseType = value; }
@@ -327,15 +327,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			set{ MenuCore.ExpandOnClick = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the expand animation."), Bindable(true), DefaultValue(ETransitionFilter.None), Browsable(true)]
-		public virtual ETransitionFilter ExpandTransition
+		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the expand animation."), Bindable(true), DefaultValue(TransitionFilter.None), Browsable(true)]
+		public virtual TransitionFilter ExpandTransition
 		{
 			get{ return( MenuCore.ExpandTransition ); }
 			set{ MenuCore.ExpandTransition = value; }
 		}
 
-		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the collapse animation."), Bindable(true), DefaultValue(ETransitionFilter.None), Browsable(true)]
-		public virtual ETransitionFilter CollapseTransition
+		[CategoryEx(CategoryExAttribute.ECategory.Appearance), Description("The transition effect to use for the collapse animation."), Bindable(true), DefaultValue(TransitionFilter.None), Browsable(true)]
+		public virtual TransitionFilter CollapseTransition
 		{
 			get{ return( MenuCore.CollapseTransition ); }
 			set{ MenuCore.CollapseTransition = value; }

@@ -68,6 +68,11 @@ namespace Syncfusion.Web.UI.HTML
 			}
 		}
 
+		public static void SetCustomAttribute( Control ctrl, string sName, int nValue )
+		{
+			SetCustomAttribute( ctrl, sName, nValue.ToString( System.Globalization.CultureInfo.InvariantCulture ) );
+		}
+
 		public static string GetCustomAttribute( Control ctrl, string sName )
 		{
 			return GetAccessor( ctrl ).GetAttribute( sName );
@@ -171,7 +176,11 @@ namespace Syncfusion.Web.UI.HTML
 
 		public static void SetCustomAttribute( this Control ctrl, string sName, string sValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, sValue ); }
 
+		public static void SetCustomAttribute( this Control ctrl, string sName, int nValue ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, sName, nValue ); }
+
 		public static string GetCustomAttribute( this Control ctrl, string sName ) { return HtmlGenericControlEx.GetCustomAttribute( ctrl, sName ); }
+
+		public static void SetDir( this Control ctrl, ReadingOrder eOrder ) { HtmlGenericControlEx.SetDir( ctrl, eOrder ); }
 
 		public static void SetStyle( this Control ctrl, CSSManager.CSSStyle eStyle, string sValue ) { HtmlGenericControlEx.SetStyle( ctrl, eStyle, sValue ); }
 
@@ -182,6 +191,11 @@ namespace Syncfusion.Web.UI.HTML
 		public static void SetStyleVisibilityOn( this Control ctrl, bool bVisible ) { HtmlGenericControlEx.SetStyleVisibilityOn( ctrl, bVisible ); }
 
 		public static void SetStyleTextAlignment( this Control ctrl, TextAlign align ) { HtmlGenericControlEx.SetStyleTextAlignment( ctrl, align ); }
+
+		/// <summary>
+		/// Sets the element's align attribute, as in align="center".
+		/// </summary>
+		public static void SetAlign( this Control ctrl, TextAlign align ) { HtmlGenericControlEx.SetCustomAttribute( ctrl, "align", align.ToString().ToLowerInvariant() ); }
 
 		public static void SetName( this Control ctrl, string sName ) { HtmlGenericControlEx.SetName( ctrl, sName ); }
 

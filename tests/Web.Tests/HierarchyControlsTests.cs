@@ -1,0 +1,150 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Web.Tests
+{
+	/// <summary>
+	/// The pages of the hierarchy controls (toolbar, tab strip, tree view, menu, group bar): the
+	/// items each renders, and the state it keeps over a post back.
+	/// </summary>
+	[Collection( "Site" )]
+	public class HierarchyControlsTests
+	{
+		private readonly Site m_site;
+
+		public HierarchyControlsTests( Site site )
+		{
+			m_site = site;
+		}
+
+		private static string ItemTag( string html, string id )
+		{
+			return Regex.Match( html, "<div id=\"" + id + "\"[^>]*>" ).Value;
+		}
+
+		[Fact]
+		public void ToolBarRendersItsItemsAndAToggleButtonStaysPushed()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "ToolBar.aspx" );
+			Assert.Contains( "<div id=\"ToolBar1\" class=\"toolbarRoot\"", page.Text );
+			Assert.Contains( "var _sfToolBar1 = new SF_ToolBar(_sfToolBar1_Definition);", page.Text );
+			foreach( string id in new[] { "NewItem", "BoldItem", "SaveItem", "PrintItem" } )
+				Assert.Contains( "_sfToolBar1.RegisterItem(\"" + id + "\");", page.Text );
+			// The shortcut's letter is underlined and registered; the disabled item takes the
+			// disabled look and no click handler.
+			Assert.Contains( "<u>S</u>ave", page.Text );
+			Assert.Contains( "_sfToolBar1.RegisterShortcut(\"Alt+S\",\"SaveItem\");", page.Text );
+			Assert.Contains( "class=\"toolbarItemDisabled\"", ItemTag( page.Text, "PrintItem" ) );
+			Assert.DoesNotContain( "onclick", ItemTag( page.Text, "PrintItem" ) );
+			Assert.Contains( "Bold pushed: False", page.Text );
+
+			Response pushed = browser.PostBack( "ToolBar.aspx", page.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "ToolBar1" }, { "__EVENTARGUMENT", "BoldItem" } } );
+			Assert.Contains( "Clicked: Bold", pushed.Text );
+			Assert.Contains( "Bold pushed: True", pushed.Text );
+			Assert.Contains( "class=\"toolbarItemPushed\"", ItemTag( pushed.Text, "BoldItem" ) );
+
+			// Another item's click leaves the toggle pushed; a second click on it lets it go.
+			Response other = browser.PostBack( "ToolBar.aspx", pushed.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "ToolBar1" }, { "__EVENTARGUMENT", "NewItem" } } );
+			Assert.Contains( "Clicked: New", other.Text );
+			Assert.Contains( "Bold pushed: True", other.Text );
+			Response released = browser.PostBack( "ToolBar.aspx", other.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "ToolBar1" }, { "__EVENTARGUMENT", "BoldItem" } } );
+			Assert.Contains( "Bold pushed: False", released.Text );
+			Assert.Contains( "class=\"toolbarItem\"", ItemTag( released.Text, "BoldItem" ) );
+		}
+
+		private static string TabClass( string html, string id )
+		{
+			return Regex.Match( html, "<div id=\"Tabs_" + id + "\" class=\"([^\"]*)\"" ).Groups[1].Value;
+		}
+
+		[Fact]
+		public void TabStripShowsTheSubTabsOfTheSelectedTabAndKeepsTheSelection()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TabStrip.aspx" );
+			Assert.Contains( "<div id=\"Tabs\" class=\"tabRoot\">", page.Text );
+			Assert.Equal( "tabItemPushed", TabClass( page.Text, "Home" ) );
+			Assert.Equal( "tabItemDef", TabClass( page.Text, "Products" ) );
+			Assert.Equal( "tabItemDisabled", TabClass( page.Text, "Archive" ) );
+			Assert.Contains( "S<u>u</u>pport", page.Text );
+			// With AutoPostBack only the selected tab's sub tabs are rendered.
+			Assert.DoesNotContain( "id=\"Tabs_Tools\"", page.Text );
+			Assert.Contains( "window._sfTabs = new SF_TabStrip()", page.Text );
+			Assert.Contains( "{ID:\"Tabs_Products\",Attributes:{", page.Text );
+			Assert.Contains( "name=\"Tabs\" value=\"Home,Tools\"", page.Text );
+
+			Response clicked = browser.PostBack( "TabStrip.aspx", page.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Tabs" }, { "__EVENTARGUMENT", "Products" } } );
+			Assert.Contains( "Clicked: Products", clicked.Text );
+			Assert.Contains( "Selected: Products / Tools", clicked.Text );
+			Assert.Equal( "tabItemDef", TabClass( clicked.Text, "Home" ) );
+			Assert.Equal( "tabItemPushed", TabClass( clicked.Text, "Tools" ) );
+			Assert.Matches( "<table id=\"Tabs_Item[0-9]+\"[^>]*class=\"tabSubPanel\">", clicked.Text );
+
+			// The tabs the client selected come back in the hidden field, without a click.
+			Response back = browser.PostBack( "TabStrip.aspx", clicked.Text,
+				new Dictionary<string, string> { { "Tabs", "Products,Grids" }, { "Send", "Post back" } } );
+			Assert.Contains( "Selected: Products / Grids", back.Text );
+			Assert.Equal( "tabItemDef", TabClass( back.Text, "Tools" ) );
+			Assert.Equal( "tabItemPushed", TabClass( back.Text, "Grids" ) );
+
+			// A disabled tab does not take a click.
+			Response disabled = browser.PostBack( "TabStrip.aspx", back.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Tabs" }, { "__EVENTARGUMENT", "Archive" } } );
+			Assert.Contains( "Selected: Products / Grids", disabled.Text );
+			Assert.Equal( "tabItemDisabled", TabClass( disabled.Text, "Archive" ) );
+		}
+
+		private static string NodeClass( string html, int index )
+		{
+			return Regex.Match( html, "<table id=\"Tree_I" + index + "\"[^>]*class=\"([^\"]*)\"" ).Groups[1].Value;
+		}
+
+		private static string Hidden( string html, string name )
+		{
+			return Regex.Match( html, "name=\"" + name + "\" value=\"([^\"]*)\"" ).Groups[1].Value;
+		}
+
+		[Fact]
+		public void TreeViewRendersItsNodesAndKeepsWhatTheClientChanged()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TreeView.aspx" );
+			Assert.Contains( "<div id=\"Tree\" class=\"tvView\">", page.Text );
+			// Documents (0) is expanded; the children of Reports (2) are hidden.
+			Assert.Equal( "tvItemExpanded", NodeClass( page.Text, 0 ) );
+			Assert.Contains( "<div id=\"Tree_R0_C\">", page.Text );
+			Assert.Contains( "<div id=\"Tree_R2_C\" style=\"display:none;\">", page.Text );
+			Assert.Matches( "<input name=\"Tree_I4_B\"[^>]*checked=\"checked\"", page.Text );
+			Assert.Equal( "tvItemDisabled", NodeClass( page.Text, 6 ) );
+			Assert.Equal( "0", Hidden( page.Text, "Tree_ExpandedNodes" ) );
+			Assert.Equal( "4", Hidden( page.Text, "Tree_CheckedNodes" ) );
+			Assert.Contains( "window._sfTree = new SF_TreeView()", page.Text );
+			Assert.Contains( "Selected: none", page.Text );
+
+			// The client expanded Reports and moved the check from 2024 to 2023, then a click on
+			// Pictures (5) posted back.
+			Response back = browser.PostBack( "TreeView.aspx", page.Text, new Dictionary<string, string> {
+				{ "__EVENTTARGET", "Tree" }, { "__EVENTARGUMENT", "S:5" },
+				{ "Tree_ExpandedNodes", "0,2" }, { "Tree_CheckedNodes", "3" } } );
+			Assert.Contains( "Clicked: Pictures", back.Text );
+			Assert.Contains( "Selected: Pictures", back.Text );
+			Assert.Equal( "tvItemActive", NodeClass( back.Text, 5 ) );
+			Assert.Contains( "<div id=\"Tree_R2_C\">", back.Text );
+			Assert.Matches( "<input name=\"Tree_I3_B\"[^>]*checked=\"checked\"", back.Text );
+			Assert.DoesNotMatch( "<input name=\"Tree_I4_B\"[^>]*checked=\"checked\"", back.Text );
+			Assert.Equal( "5", Hidden( back.Text, "Tree_SelectedNode" ) );
+
+			// A disabled node is not selected.
+			Response disabled = browser.PostBack( "TreeView.aspx", back.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Tree" }, { "__EVENTARGUMENT", "S:6" } } );
+			Assert.Contains( "Selected: Pictures", disabled.Text );
+			Assert.Equal( "tvItemDisabled", NodeClass( disabled.Text, 6 ) );
+		}
+	}
+}
