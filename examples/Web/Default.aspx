@@ -11,12 +11,14 @@
     <li><a href="ColorPicker.aspx">ColorPicker</a></li>
     <li><a href="GalleryView.aspx">GalleryView</a></li>
     <li><a href="Popup.aspx">Popup</a></li>
+    <li><a href="WaitingPopup.aspx">Waiting popup</a></li>
     <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>
     <li><a href="Rating.aspx">Rating</a></li>
     <li><a href="Captcha.aspx">Captcha</a></li>
     <li><a href="Ribbon.aspx">Ribbon</a></li>
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
+    <li><a href="RichTextEditor.aspx">Rich text editor</a></li>
   </ul>
 </body>
 </html>

@@ -27,6 +27,8 @@ namespace Web.Tests
 		[InlineData( "Captcha.aspx" )]
 		[InlineData( "Ribbon.aspx" )]
 		[InlineData( "AutoComplete.aspx" )]
+		[InlineData( "WaitingPopup.aspx" )]
+		[InlineData( "RichTextEditor.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

@@ -77,5 +77,38 @@ namespace Web.Tests
 			Response right = browser.PostBack( "Captcha.aspx", page.Text, new Dictionary<string, string> { { "Answer", challenge.ToUpperInvariant() }, { "Check", "Check" } } );
 			Assert.Contains( "Right answer", right.Text );
 		}
+
+		[Fact]
+		public void WaitingPopupRendersHiddenWithTheOverlayAndItsClientObject()
+		{
+			Response page = m_site.Browser().Get( "WaitingPopup.aspx" );
+			Assert.Matches( "<div id=\"Wait1\"[^>]*InitShown=\"False\" style=\"visibility:hidden;position:absolute;z-index:999;\"", page.Text );
+			Assert.Matches( "<div id=\"Wait1_Disable\" style=\"position:absolute;visibility:hidden;z-index:998;", page.Text );
+			Assert.Contains( "window._sfWait1 = new SF_WaitingPopup(\"Wait1\")", page.Text );
+			// The element to grey out is named by its server ID and handed to the script by its client ID.
+			Assert.Contains( "_sfWait1.SetDisableOnShowElID (\"Work\");", page.Text );
+			Assert.Contains( "_sfWait1.SetAlign(7);", page.Text );
+			Assert.Contains( "_sfWait1.SetCloseTimeOut(3000);", page.Text );
+			Assert.Contains( "_sfWait1.Create();", page.Text );
+		}
+
+		[Fact]
+		public void RichTextEditorKeepsThePostedHtmlAndItsValidatorRefusesNone()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "RichTextEditor.aspx" );
+			Assert.Contains( "<div id=\"Editor_Editor\" class=\"rteRoot_area\" contenteditable=\"true\">", page.Text );
+			Assert.Contains( "<p>Some <b>bold</b> text.</p>", page.Text );
+
+			Response empty = browser.PostBack( "RichTextEditor.aspx", page.Text, new Dictionary<string, string> { { "Editor", "" }, { "Send", "Save" } } );
+			Assert.Contains( "Nothing saved.", empty.Text );
+			Assert.Contains( "The text is required.", empty.Text );
+
+			// The editor's script posts the area's HTML escaped.
+			Response saved = browser.PostBack( "RichTextEditor.aspx", page.Text,
+				new Dictionary<string, string> { { "Editor", HttpUtility.HtmlEncode( "<i>new</i>" ) }, { "Send", "Save" } } );
+			Assert.Contains( "Saved: &lt;i&gt;new&lt;/i&gt;", saved.Text );
+			Assert.Contains( "<i>new</i>", saved.Text );
+		}
 	}
 }
