@@ -29,6 +29,7 @@ namespace Web.Tests
 		[InlineData( "AutoComplete.aspx" )]
 		[InlineData( "WaitingPopup.aspx" )]
 		[InlineData( "RichTextEditor.aspx" )]
+		[InlineData( "Upload.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

@@ -105,6 +105,29 @@ namespace Web.Tests
 			return Send( "POST", path, Encoding.ASCII.GetBytes( body.ToString() ), "application/x-www-form-urlencoded" );
 		}
 
+		/// <summary>
+		/// Posts a page back as a browser sends a form with a file: multipart, with the page's form
+		/// fields (some changed) and the file.
+		/// </summary>
+		public Response PostFile( string path, string html, IDictionary<string, string> changes, string fileField, string fileName, byte[] content )
+		{
+			Dictionary<string, string> fields = html == null ? new Dictionary<string, string>() : Fields( html );
+			foreach( KeyValuePair<string, string> change in changes ) fields[change.Key] = change.Value;
+			string boundary = "----form" + Guid.NewGuid().ToString( "N" );
+			MemoryStream body = new MemoryStream();
+			Action<string> write = delegate( string s ) { byte[] b = Encoding.UTF8.GetBytes( s ); body.Write( b, 0, b.Length ); };
+			foreach( KeyValuePair<string, string> field in fields )
+			{
+				if( field.Key == fileField ) continue;
+				write( "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field.Key + "\"\r\n\r\n" + field.Value + "\r\n" );
+			}
+			write( "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\n" +
+				"Content-Type: application/octet-stream\r\n\r\n" );
+			body.Write( content, 0, content.Length );
+			write( "\r\n--" + boundary + "--\r\n" );
+			return Send( "POST", path, body.ToArray(), "multipart/form-data; boundary=" + boundary );
+		}
+
 		public Response Send( string method, string path, byte[] body, string contentType )
 		{
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create( path.StartsWith( "http" ) ? path : m_base + path.TrimStart( '/' ) );

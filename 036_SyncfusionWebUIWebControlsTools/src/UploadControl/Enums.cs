@@ -43,7 +43,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl{
 		/// <summary>
 		/// Unlike the other members this marks an upload still in progress, not a final outcome.
 		/// </summary>
-		ReceivingDataNormal
+		ReceivingDataNormal,
+
+		ReceivingData
 	}
 
      internal enum UploadProgressMode

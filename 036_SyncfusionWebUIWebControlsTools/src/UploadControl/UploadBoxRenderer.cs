@@ -11,6 +11,8 @@ using Syncfusion.Web.UI.WebControls.Shared;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 {
+	using PreRenderingContext = Syncfusion.Web.UI.WebControls.Shared.Common.PreRenderingContext;
+
 	/// <summary>
 	/// Implements the renderer class which handles rendering logic of the owner control -  standard user interface .
 	/// Which handle interaction with <see cref="WebResourceManager"/> and <see cref="ClientScriptManager"/>

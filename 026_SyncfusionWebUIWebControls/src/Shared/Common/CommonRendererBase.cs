@@ -27,6 +27,95 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		}
 
 		/// <summary>
+		/// Whether the host shows one of its auto formats (an <see cref="IAutoFormat"/> host with
+		/// a format other than None).
+		/// </summary>
+		protected bool UseAutoFormat
+		{
+			get
+			{
+				IAutoFormat iAutoFormat = m_ctrlHost as IAutoFormat;
+				return iAutoFormat != null && iAutoFormat.AutoFormat != "None";
+			}
+		}
+
+		/// <summary>
+		/// Registers the scripts and resources the control needs, before it renders.
+		/// </summary>
+		public virtual void PreRender( PreRenderingContext prcContext )
+		{
+		}
+
+		/// <summary>
+		/// Builds the control's output.
+		/// </summary>
+		public virtual void Render( RenderingContext rcContext )
+		{
+		}
+
+		/// <summary>
+		/// Adds the host's style sheets to the host's output.
+		/// </summary>
+		public void RenderStylesIntoControl( RenderingContext rcContext, string sCustomCSS, string sDefaultCSS, string sBaseCSS )
+		{
+			RenderControlBuiltinStyle( m_ctrlHost, m_ctrlHost, rcContext.WebResources, sCustomCSS, sDefaultCSS, sBaseCSS );
+		}
+
+		/// <summary>
+		/// Adds a control's style sheets, as links, to a container of its output.
+		/// </summary>
+		public static void RenderControlBuiltinStyle( WebControl ctrlHost, Control ctrlContainer, WebResourceManager wrmResources,
+			string sCustomCSS, string sDefaultCSS, string sBaseCSS )
+		{
+			foreach( string sUrl in GetBuiltinStyleUrls( ctrlHost, wrmResources, sCustomCSS, sDefaultCSS, sBaseCSS ) )
+				RenderStyleLinkElement( ctrlContainer, sUrl );
+		}
+
+		/// <summary>
+		/// Writes a control's style sheets, as links, to the output.
+		/// </summary>
+		public static void RenderControlBuiltinStyle( WebControl ctrlHost, HtmlTextWriter writer, WebResourceManager wrmResources,
+			string sCustomCSS, string sDefaultCSS, string sBaseCSS )
+		{
+			foreach( string sUrl in GetBuiltinStyleUrls( ctrlHost, wrmResources, sCustomCSS, sDefaultCSS, sBaseCSS ) )
+			{
+				HtmlLinkElement link = new HtmlLinkElement();
+				link.HRef = sUrl;
+				link.RenderControl( writer );
+			}
+		}
+
+		/// <summary>
+		/// The style sheets of a control: its auto format's, else its custom ones (paths of the
+		/// site), else its default one; then its base one.
+		/// </summary>
+		private static System.Collections.Generic.List<string> GetBuiltinStyleUrls( WebControl ctrlHost, WebResourceManager wrmResources,
+			string sCustomCSS, string sDefaultCSS, string sBaseCSS )
+		{
+			System.Collections.Generic.List<string> arrUrls = new System.Collections.Generic.List<string>();
+			IAutoFormat iAutoFormat = ctrlHost as IAutoFormat;
+			if( iAutoFormat != null && iAutoFormat.AutoFormat != "None" )
+			{
+				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, EResourceScope.Min, iAutoFormat.GetAutoFormatCSSLink( iAutoFormat.AutoFormat ) ) );
+			}
+			else if( !Utilities.IsStringEmpty( sCustomCSS ) )
+			{
+				foreach( string sCss in Utilities.SplitCustomCSSString( sCustomCSS ) )
+				{
+					if( !Utilities.IsStringEmpty( sCss ) )
+						arrUrls.Add( ctrlHost.ResolveClientUrl( sCss ) );
+				}
+			}
+			else if( !Utilities.IsStringEmpty( sDefaultCSS ) )
+			{
+				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, EResourceScope.Min, sDefaultCSS ) );
+			}
+			if( !Utilities.IsStringEmpty( sBaseCSS ) )
+				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, EResourceScope.Min, sBaseCSS ) );
+			return arrUrls;
+		}
+
+		/// <summary>
 		/// Adds a style sheet link to the control's output.
 		/// </summary>
 		public static void RenderStyleLinkElement( Control ctrl, string sUrl )

@@ -183,6 +183,14 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			RegisterCommonScriptSet( DefaultScriptResources );
 		}
 
+		/// <summary>
+		/// The scripts the script controls are built on: jQuery and the control base.
+		/// </summary>
+		public void RegisterScriptControlBaseScriptSet()
+		{
+			RegisterCommonScriptSet( EResourceScript.JQuery | EResourceScript.ControlBase );
+		}
+
 		public void RegisterClientScriptResource( string sLink, EResourceScope eResourceScope )
 		{
 			RegisterClientScriptResource( (int)EResourceFileType.Scripts, sLink, eResourceScope );
