@@ -10,6 +10,7 @@
     <li><a href="ButtonAdv.aspx">ButtonAdv</a></li>
     <li><a href="ColorPicker.aspx">ColorPicker</a></li>
     <li><a href="GalleryView.aspx">GalleryView</a></li>
+    <li><a href="Calendar.aspx">Calendar</a></li>
     <li><a href="Popup.aspx">Popup</a></li>
     <li><a href="WaitingPopup.aspx">Waiting popup</a></li>
     <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>

@@ -30,6 +30,7 @@ namespace Web.Tests
 		[InlineData( "WaitingPopup.aspx" )]
 		[InlineData( "RichTextEditor.aspx" )]
 		[InlineData( "Upload.aspx" )]
+		[InlineData( "Calendar.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();
