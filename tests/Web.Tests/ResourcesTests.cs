@@ -31,6 +31,7 @@ namespace Web.Tests
 		[InlineData( "RichTextEditor.aspx" )]
 		[InlineData( "Upload.aspx" )]
 		[InlineData( "Calendar.aspx" )]
+		[InlineData( "GenericDropDown.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

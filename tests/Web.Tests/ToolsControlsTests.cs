@@ -110,5 +110,23 @@ namespace Web.Tests
 			Assert.Contains( "Saved: &lt;i&gt;new&lt;/i&gt;", saved.Text );
 			Assert.Contains( "<i>new</i>", saved.Text );
 		}
+
+		[Fact]
+		public void GenericDropDownRendersItsPopupAndTakesTheChangedText()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "GenericDropDown.aspx" );
+			Assert.Matches( "<span id=\"Drop_popup\" class=\"ddcPopup\"[^>]*style=\"visibility:hidden;position:absolute;\"><p>The popup's content", page.Text );
+			Assert.Contains( "<input name=\"Drop_value\" id=\"Drop_value\" type=\"hidden\" value=\"Apple\" />", page.Text );
+			Assert.Contains( "window._sfDrop = new SF_DropDownCtrl(_sfDrop_Definition)", page.Text );
+
+			// The script posts the new text in the value field, and the old text with the event.
+			Response changed = browser.PostBack( "GenericDropDown.aspx", page.Text, new Dictionary<string, string> {
+				{ "Drop_value", "Banana" }, { "__EVENTTARGET", "Drop" }, { "__EVENTARGUMENT", "textchange|Apple" } } );
+			Assert.Contains( "Text changed from 'Apple' to 'Banana'", changed.Text );
+			Response kept = browser.PostBack( "GenericDropDown.aspx", changed.Text, new Dictionary<string, string>() );
+			Assert.Contains( "id=\"Drop_text\" type=\"text\" name=\"\" value=\"Banana\"", kept.Text );
+			Assert.DoesNotContain( "Text changed", kept.Text );
+		}
 	}
 }

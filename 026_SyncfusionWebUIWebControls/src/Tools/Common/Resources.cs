@@ -15,6 +15,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		EmbeddedSpecific = 1,
 		Max = 2,
 		EmbeddedGeneric = EmbeddedCommon,
+		GlobalSettings = EmbeddedSpecific,
+		// Markup registered as it is.
+		Inline = Content,
 		// The names the controls give their own (specific) scope.
 		PluginScope = EmbeddedSpecific,
 		Control = EmbeddedSpecific
@@ -29,6 +32,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Max,
 		// The names the controls give the same file types.
 		EmbeddedScript = Scripts,
+		EmbeddedCSS = CSS,
+		EmbeddedImages = Images,
+		Style = CSS,
 		Script = Scripts,
 		ScriptFile = Scripts,
 		JavaScript = Scripts,
