@@ -32,6 +32,7 @@ namespace Web.Tests
 		[InlineData( "Upload.aspx" )]
 		[InlineData( "Calendar.aspx" )]
 		[InlineData( "GenericDropDown.aspx" )]
+		[InlineData( "Layout.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

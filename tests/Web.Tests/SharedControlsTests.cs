@@ -52,5 +52,17 @@ namespace Web.Tests
 				Assert.Contains( ">" + name + "<", page.Text );
 			Assert.Contains( "id=\"Gallery_Item_2\"", page.Text );
 		}
+
+		[Fact]
+		public void LayoutPanelAndTableRenderTheirPartsAndClientComponents()
+		{
+			Response page = m_site.Browser().Get( "Layout.aspx" );
+			Assert.Contains( "<table cellspacing=\"0\" cellpadding=\"0\" class=\"LayoutPanel_Default LayoutPanelBase\" id=\"Panel1\"", page.Text );
+			Assert.Contains( "<div id=\"Panel1_text\" class=\"HeaderText\">A panel</div>", page.Text );
+			Assert.Matches( "<div id=\"Panel1_content\" class=\"ContentElement\"[^>]*>\\s*<p>The panel's content.</p>", page.Text );
+			Assert.Equal( 2, Regex.Matches( page.Text, "class=\"LayoutTableCell_Default LayoutTableCellBase\"" ).Count );
+			Assert.Contains( "$create(Syncfusion.Web.UI.LayoutPanel, {\"name\":\"Panel1\",\"originalHeight\":\"120px\",\"originalWidth\":\"300px\"", page.Text );
+			Assert.Contains( "$create(Syncfusion.Web.UI.LayoutTable, {\"name\":\"Table1\",\"originalWidth\":\"400px\"", page.Text );
+		}
 	}
 }

@@ -11,6 +11,7 @@ using Syncfusion.Web.UI.WebControls.Shared.LayoutControl.Designers;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;
 using Syncfusion.Web.UI.HTML;
+using DescribeComponentEventArgs = Syncfusion.Web.UI.WebControls.Shared.Common.CommonControlBaseImpl<Syncfusion.Web.UI.WebControls.Shared.LayoutControl.LayoutControlBase>.DescribeComponentEventArgs;
 
 
 namespace Syncfusion.Web.UI.WebControls.Shared

@@ -93,10 +93,13 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			string sCustomCSS, string sDefaultCSS, string sBaseCSS )
 		{
 			System.Collections.Generic.List<string> arrUrls = new System.Collections.Generic.List<string>();
+			// The style sheets are in the control's own scope when its manager sets a root there.
+			EResourceScope eScope = Utilities.IsStringEmpty( wrmResources.GetResourceRoot( EResourceFileType.CSS, EResourceScope.EmbeddedSpecific ) ) ?
+				EResourceScope.Min : EResourceScope.EmbeddedSpecific;
 			IAutoFormat iAutoFormat = ctrlHost as IAutoFormat;
 			if( iAutoFormat != null && iAutoFormat.AutoFormat != "None" )
 			{
-				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, EResourceScope.Min, iAutoFormat.GetAutoFormatCSSLink( iAutoFormat.AutoFormat ) ) );
+				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, eScope, iAutoFormat.GetAutoFormatCSSLink( iAutoFormat.AutoFormat ) ) );
 			}
 			else if( !Utilities.IsStringEmpty( sCustomCSS ) )
 			{
@@ -108,10 +111,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			}
 			else if( !Utilities.IsStringEmpty( sDefaultCSS ) )
 			{
-				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, EResourceScope.Min, sDefaultCSS ) );
+				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, eScope, sDefaultCSS ) );
 			}
 			if( !Utilities.IsStringEmpty( sBaseCSS ) )
-				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, EResourceScope.Min, sBaseCSS ) );
+				arrUrls.Add( wrmResources.GetWebResourceUrl( EResourceFileType.CSS, eScope, sBaseCSS ) );
 			return arrUrls;
 		}
 

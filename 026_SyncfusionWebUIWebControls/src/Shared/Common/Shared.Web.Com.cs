@@ -887,9 +887,18 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
     }
 
     /// <summary>
+    /// What a control's client component is described with: its properties and its events.
+    /// </summary>
+    public interface IScriptDescriptor
+    {
+        void AddProperty(string name, object value);
+        void AddEvent(string name, string handler);
+    }
+
+    /// <summary>
     /// CommonScriptControlDescriptor is a ScriptControlDescriptor with helper members and use to generate the client script component.
     /// </summary>
-    public class CommonScriptControlDescriptor : ScriptControlDescriptor
+    public class CommonScriptControlDescriptor : ScriptControlDescriptor, IScriptDescriptor
     {
         /// <summary>
         /// CommonScriptControlDescriptor constructor to initialize this class.

@@ -89,12 +89,25 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 
 		public Page Page { get { return ( m_ctrlHost != null ) ? m_ctrlHost.Page : m_pageHost; } }
 
+		/// <summary>
+		/// What the browser of the current request is.
+		/// </summary>
+		public BrowserCapabilities Browser { get { return new BrowserCapabilities( Page.Request ); } }
+
 	#endregion
 
 	#region Protected Properties
 		protected EResourceScript DefaultScriptResources
 		{
 			get { return EResourceScript.Utils | EResourceScript.BrowserBase | EResourceScript.BrowserSpec; }
+		}
+
+		/// <summary>
+		/// The scripts the script (Ajax) controls are built on.
+		/// </summary>
+		protected EResourceScript AjaxControlResources
+		{
+			get { return EResourceScript.JQuery | EResourceScript.EventManager | EResourceScript.ControlBase | EResourceScript.SfCommon; }
 		}
 	#endregion
 
@@ -199,7 +212,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		public void RegisterClientScriptResource( int nFileType, string sLink, EResourceScope eResourceScope )
 		{
 			string sUrl = GetWebResourceUrl( nFileType, eResourceScope, sLink );
-			RegisterLink( EResourceFileType.Scripts, sLink, "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>", eResourceScope );
+			RegisterScript( sLink, sUrl, eResourceScope );
 		}
 
 		public void RegisterClientCSSResource( string sLink, EResourceScope eResourceScope )
@@ -246,7 +259,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 					Page page = Page;
 					string sUrl = ( page == null ) ? sFile :
 						page.ClientScript.GetWebResourceUrl( typeof( WebResourceManager ), c_sDefaultScriptResourceRoot + "." + sFile );
-					RegisterLink( EResourceFileType.Scripts, sFile, "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>", EResourceScope.EmbeddedCommon );
+					RegisterScript( sFile, sUrl, EResourceScope.EmbeddedCommon );
 				}
 			}
 		}
@@ -308,6 +321,24 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		private static string GetRootKey( int nResType, EResourceScope eScope )
 		{
 			return nResType.ToString() + ":" + ( (int)eScope ).ToString();
+		}
+
+		/// <summary>
+		/// A script of a script (Ajax) control is one of the control's script references, which
+		/// the page's script manager loads before it creates the control's client object; other
+		/// controls' scripts are written into the page.
+		/// </summary>
+		private void RegisterScript( string sKey, string sUrl, EResourceScope eScope )
+		{
+			IAjaxResourceProvider provider = m_ctrlHost as IAjaxResourceProvider;
+			if( provider != null )
+			{
+				ScriptReference reference = new ScriptReference( sUrl );
+				reference.Name = sKey;
+				provider.RegisterControlScriptReference( reference );
+				return;
+			}
+			RegisterLink( EResourceFileType.Scripts, sKey, "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>", eScope );
 		}
 
 		private void RegisterLink( EResourceFileType eType, string sKey, string sHTML, EResourceScope eScope )
