@@ -12,6 +12,7 @@
     <li><a href="GalleryView.aspx">GalleryView</a></li>
     <li><a href="Calendar.aspx">Calendar</a></li>
     <li><a href="Layout.aspx">Layout</a> (layout panel and table)</li>
+    <li><a href="MultiPage.aspx">Multi-page</a></li>
     <li><a href="Popup.aspx">Popup</a></li>
     <li><a href="GenericDropDown.aspx">Generic drop-down</a></li>
     <li><a href="WaitingPopup.aspx">Waiting popup</a></li>

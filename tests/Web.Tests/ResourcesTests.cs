@@ -33,6 +33,7 @@ namespace Web.Tests
 		[InlineData( "Calendar.aspx" )]
 		[InlineData( "GenericDropDown.aspx" )]
 		[InlineData( "Layout.aspx" )]
+		[InlineData( "MultiPage.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

@@ -128,5 +128,23 @@ namespace Web.Tests
 			Assert.Contains( "id=\"Drop_text\" type=\"text\" name=\"\" value=\"Banana\"", kept.Text );
 			Assert.DoesNotContain( "Text changed", kept.Text );
 		}
+
+		[Fact]
+		public void MultiPageShowsOnePageAndTakesThePostedIndex()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "MultiPage.aspx" );
+			Assert.Contains( "<div id=\"Pages_First\" pageview=\"true\">", page.Text );
+			Assert.Contains( "<div id=\"Pages_Second\" pageview=\"true\" style=\"display:none;\">", page.Text );
+			Assert.Contains( "window._sfPages = new SF_MultiPage(\"Pages\", \"Pages_selected\");", page.Text );
+
+			Response second = browser.PostBack( "MultiPage.aspx", page.Text, new Dictionary<string, string> { { "Pages_selected", "1" } } );
+			Assert.Contains( "Now showing page 2", second.Text );
+			Assert.Contains( "<div id=\"Pages_First\" pageview=\"true\" style=\"display:none;\">", second.Text );
+			// An index past the pages is not taken.
+			Response wrong = browser.PostBack( "MultiPage.aspx", second.Text, new Dictionary<string, string> { { "Pages_selected", "5" } } );
+			Assert.DoesNotContain( "Now showing", wrong.Text );
+			Assert.Contains( "value=\"1\"", Regex.Match( wrong.Text, "<input type=\"hidden\" id=\"Pages_selected\"[^>]*>" ).Value );
+		}
 	}
 }

@@ -76,6 +76,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		CorePackage =     0x1000,
 		Cultures =        0x2000,
 		Tools_CaptchaControl = 0x4000,
+		// The name the multi-page gives the controls' shared script helpers.
+		ClientGridActionsScript = ControlBase,
 		/// <summary>
 		/// Debug sits far above the script bits so it can be combined with any of them.
 		/// </summary>
@@ -126,6 +128,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		Css		= CSS,
 		Styles	= CSS,
 		Image	= Images,
+		Script	= Scripts,
 		ImageData = Images
     }
 
