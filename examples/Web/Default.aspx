@@ -20,6 +20,7 @@
     <li><a href="Rating.aspx">Rating</a></li>
     <li><a href="Captcha.aspx">Captcha</a></li>
     <li><a href="Ribbon.aspx">Ribbon</a></li>
+    <li><a href="Rotator.aspx">Rotator</a></li>
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
     <li><a href="RichTextEditor.aspx">Rich text editor</a></li>

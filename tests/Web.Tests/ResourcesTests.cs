@@ -34,6 +34,7 @@ namespace Web.Tests
 		[InlineData( "GenericDropDown.aspx" )]
 		[InlineData( "Layout.aspx" )]
 		[InlineData( "MultiPage.aspx" )]
+		[InlineData( "Rotator.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

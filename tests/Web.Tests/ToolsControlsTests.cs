@@ -146,5 +146,20 @@ namespace Web.Tests
 			Assert.DoesNotContain( "Now showing", wrong.Text );
 			Assert.Contains( "value=\"1\"", Regex.Match( wrong.Text, "<input type=\"hidden\" id=\"Pages_selected\"[^>]*>" ).Value );
 		}
+
+		[Fact]
+		public void RotatorShowsItsItemsThroughTheSlideTemplateAndKeepsThemOverAPostBack()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Rotator.aspx" );
+			Assert.Contains( "<td align=\"center\" class=\"slide\" id=\"News_Slide2\"><b>Third news</b></td>", page.Text );
+			Assert.Matches( "<div align=\"center\" class=\"\" id=\"Show_Slide1\" style=\"visibility:hidden;\">\\s*<i>Slide two</i>", page.Text );
+			Assert.Contains( "window._sfNews = new SF_Rotator(\"News\", \"ContentScroll\", \"Up\", 2000, 3);", page.Text );
+
+			// Bound once: the slides are made again from the view state.
+			Response back = browser.PostBack( "Rotator.aspx", page.Text, new Dictionary<string, string>() );
+			Assert.Contains( "id=\"News_Slide0\"><b>First news</b></td>", back.Text );
+			Assert.Contains( "<i>Slide one</i>", back.Text );
+		}
 	}
 }

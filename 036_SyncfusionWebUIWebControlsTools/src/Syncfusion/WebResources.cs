@@ -34,6 +34,7 @@ using System.Web.UI;
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Ribbon.Css.Ribbon_office2010silver.css", "text/css")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Ribbon.Scripts.Ribbon.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.RichTextEditor.Scripts.rte.js", "text/javascript")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Rotator.Scripts.rotator.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Upload.CSS.progress_base.css", "text/css")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Upload.CSS.progress_default.css", "text/css")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Upload.CSS.upload_base.css", "text/css")]
