@@ -24,6 +24,7 @@
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
     <li><a href="RichTextEditor.aspx">Rich text editor</a></li>
+    <li><a href="Window.aspx">Window</a></li>
     <li><a href="Upload.aspx">Upload</a> (upload box and progress)</li>
   </ul>
 </body>

@@ -35,6 +35,7 @@ namespace Web.Tests
 		[InlineData( "Layout.aspx" )]
 		[InlineData( "MultiPage.aspx" )]
 		[InlineData( "Rotator.aspx" )]
+		[InlineData( "Window.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

@@ -64,5 +64,28 @@ namespace Web.Tests
 			Assert.Contains( "$create(Syncfusion.Web.UI.LayoutPanel, {\"name\":\"Panel1\",\"originalHeight\":\"120px\",\"originalWidth\":\"300px\"", page.Text );
 			Assert.Contains( "$create(Syncfusion.Web.UI.LayoutTable, {\"name\":\"Table1\",\"originalWidth\":\"400px\"", page.Text );
 		}
+
+		[Fact]
+		public void WindowRendersItsPartsAndKeepsWhetherItIsShown()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Window.aspx" );
+			Assert.Contains( "<div class=\"Wnd\" id=\"Wnd\" style=\"height:150px;width:300px;position:absolute;\">", page.Text );
+			Assert.Contains( "<span id=\"Wnd_title\" class=\"WndTitle\">A window</span>", page.Text );
+			Assert.Contains( "<input type=\"text\" name=\"Wnd$Note\" id=\"Wnd_Note\" />", page.Text );
+			Assert.Contains( "<div id=\"Wnd_status\" class=\"WndStatus\">Ready</div>", page.Text );
+			// The themed window: its look's class, a frame for its source, and its parts narrowed
+			// by the widths its look takes off.
+			Assert.Contains( "<div class=\"Wnd WndVista\" id=\"Themed\" style=\"height:300px;width:400px;position:absolute;display:none;\">", page.Text );
+			Assert.Contains( "<span id=\"Themed_title\" class=\"WndTitle\" style=\"width:383px;\">Help</span>", page.Text );
+			Assert.Contains( "<div id=\"Themed_content\" class=\"WndContent\" style=\"width:365px;overflow:auto;\"><iframe id=\"Themed_frame\"", page.Text );
+			Assert.Contains( "window._sfWnd = new SF_Window(\"Wnd\", false, \"CenterScreen\", 0, 0);", page.Text );
+
+			// Closed in the browser: its state field says so, and it stays closed.
+			Response closed = browser.PostBack( "Window.aspx", page.Text, new Dictionary<string, string> { { "Wnd$state", "0" }, { "Wnd$Note", "kept" } } );
+			Assert.Contains( "The window is closed.", closed.Text );
+			Assert.Contains( "<div class=\"Wnd\" id=\"Wnd\" style=\"height:150px;width:300px;position:absolute;display:none;\">", closed.Text );
+			Assert.Contains( "<input type=\"text\" value=\"kept\" name=\"Wnd$Note\" id=\"Wnd_Note\" />", closed.Text );
+		}
 	}
 }

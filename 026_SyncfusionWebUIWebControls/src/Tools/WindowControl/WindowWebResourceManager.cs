@@ -1,7 +1,7 @@
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using Syncfusion.Web.UI.WebControls.Tools.Common;
+using Syncfusion.Web.UI.WebControls.Shared.Common;
 
 
 namespace Syncfusion.Web.UI.WebControls.Tools.WindowControl
