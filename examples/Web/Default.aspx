@@ -15,6 +15,7 @@
     <li><a href="MultiPage.aspx">Multi-page</a></li>
     <li><a href="Popup.aspx">Popup</a></li>
     <li><a href="GenericDropDown.aspx">Generic drop-down</a></li>
+    <li><a href="MultiColumnDropDownCombo.aspx">Multi-column drop-down combo</a></li>
     <li><a href="WaitingPopup.aspx">Waiting popup</a></li>
     <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>
     <li><a href="Rating.aspx">Rating</a></li>

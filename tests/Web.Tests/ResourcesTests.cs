@@ -36,6 +36,7 @@ namespace Web.Tests
 		[InlineData( "MultiPage.aspx" )]
 		[InlineData( "Rotator.aspx" )]
 		[InlineData( "Window.aspx" )]
+		[InlineData( "MultiColumnDropDownCombo.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

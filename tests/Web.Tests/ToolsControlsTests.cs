@@ -161,5 +161,21 @@ namespace Web.Tests
 			Assert.Contains( "id=\"News_Slide0\"><b>First news</b></td>", back.Text );
 			Assert.Contains( "<i>Slide one</i>", back.Text );
 		}
+
+		[Fact]
+		public void MultiColumnComboShowsItsRowsAndTakesThePickedRow()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "MultiColumnDropDownCombo.aspx" );
+			Assert.Matches( "<tr id=\"Combo_grid_I1\" IsGridItem=\"True\" ClientIndex=\"1\" ClientText=\"Banana \\(Yellow\\)\"", page.Text );
+			Assert.Contains( "<td>Plum</td><td>Purple</td>", page.Text );
+			Assert.Contains( "window._sfCombo = new SF_MultiColumnDropDown(_sfCombo_Definition)", page.Text );
+
+			// The script posts the row's index and text with the item-changed event.
+			Response picked = browser.PostBack( "MultiColumnDropDownCombo.aspx", page.Text, new Dictionary<string, string> {
+				{ "Combo_selected", "1" }, { "Combo_value", "Banana (Yellow)" }, { "__EVENTTARGET", "Combo" }, { "__EVENTARGUMENT", "itemchanged" } } );
+			Assert.Contains( "Picked row 1: Banana (Yellow)", picked.Text );
+			Assert.Contains( "<td>Banana</td><td>Yellow</td>", picked.Text );
+		}
 	}
 }

@@ -7,6 +7,7 @@ using System.Web.UI;
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Captcha.Scripts.AudioCaptcha.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.GenericDropDown.Images.btndown.gif", "image/gif")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.GenericDropDown.Scripts.genericdropdown.js", "text/javascript")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.MultiColumnDropDownCombo.Scripts.multicolumndropdown.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.MultiPage.Scripts.multipage.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.PopupControlContainer.Images.disable.png", "image/png")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.PopupControlContainer.Scripts.popupcont.js", "text/javascript")]

@@ -16,6 +16,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Max = 2,
 		EmbeddedGeneric = EmbeddedCommon,
 		GlobalSettings = EmbeddedSpecific,
+		Tools = EmbeddedSpecific,
 		// Markup registered as it is.
 		Inline = Content,
 		// The names the controls give their own (specific) scope.
@@ -35,6 +36,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		EmbeddedCSS = CSS,
 		EmbeddedImages = Images,
 		Style = CSS,
+		// The multi-column combo's scripts: the file type after the generic drop-down's own.
+		MultiColumnDropDownComboScripts = 7,
 		Script = Scripts,
 		ScriptFile = Scripts,
 		JavaScript = Scripts,
