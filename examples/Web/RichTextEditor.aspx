@@ -11,7 +11,7 @@
 <head runat="server"><title>Rich text editor</title></head>
 <body>
   <form id="form1" runat="server">
-    <tools:RichTextEditor ID="Editor" runat="server" Html="&lt;p&gt;Some &lt;b&gt;bold&lt;/b&gt; text.&lt;/p&gt;" />
+    <tools:RichTextEditor ID="Editor" runat="server" ShowStandardToolbar="false" Html="&lt;p&gt;Some &lt;b&gt;bold&lt;/b&gt; text.&lt;/p&gt;" />
     <tools:RequiredFieldValidator ID="EditorRequired" runat="server" ControlToValidate="Editor" ErrorMessage="The text is required." />
     <asp:Button ID="Send" runat="server" Text="Save" />
     <p><asp:Label ID="Saved" runat="server" /></p>

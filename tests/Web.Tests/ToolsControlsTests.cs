@@ -99,6 +99,10 @@ namespace Web.Tests
 			Response page = browser.Get( "RichTextEditor.aspx" );
 			Assert.Contains( "<div id=\"Editor_Editor\" class=\"rteRoot_area\" contenteditable=\"true\">", page.Text );
 			Assert.Contains( "<p>Some <b>bold</b> text.</p>", page.Text );
+			// The toolbars shown, with their buttons; the standard toolbar is turned off.
+			Assert.Contains( "<button type=\"button\" class=\"rteRoot_button\" data-command=\"Bold\" title=\"Bold\">Bold</button>", page.Text );
+			Assert.Contains( "data-toolbar=\"Edit\"", page.Text );
+			Assert.DoesNotContain( "data-toolbar=\"Standard\"", page.Text );
 
 			Response empty = browser.PostBack( "RichTextEditor.aspx", page.Text, new Dictionary<string, string> { { "Editor", "" }, { "Send", "Save" } } );
 			Assert.Contains( "Nothing saved.", empty.Text );

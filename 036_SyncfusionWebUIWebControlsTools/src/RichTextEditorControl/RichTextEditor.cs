@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using Syncfusion.Web.UI.WebControls.Tools.RichTextEditorControl;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
 {
@@ -11,6 +12,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	/// Editor of HTML text: an editable area whose HTML comes back with the form. The area's
 	/// script keeps a hidden field in step with it, holding the HTML escaped (so that the page's
 	/// request validation lets it through), and the posted field, unescaped, is the new Html.
+	/// Above the area stand the toolbars shown, with the buttons of the commands the browser's
+	/// editing runs.
 	/// </summary>
 	[
 	ToolboxData("<{0}:RichTextEditor runat=server></{0}:RichTextEditor>"),
@@ -25,6 +28,27 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private const string c_sEditAreaSuffix = "_Editor";
 		private const string c_sHtmlFieldSuffix = "_Html";
 		private const string c_sAttachScript = "SF_RichTextEditor.Attach(\"{0}\");\n";
+
+		/// <summary>
+		/// The buttons of each toolbar, in EToolbar order: the commands the browser's editing runs.
+		/// </summary>
+		private static readonly string[][] c_aasToolbarButtons = new string[][] {
+			new string[] { EToolbarStandard.New.ToString(), EToolbarStandard.Print.ToString() },
+			new string[] { EToolbarEdit.Undo.ToString(), EToolbarEdit.Redo.ToString(), EToolbarEdit.Cut.ToString(),
+				EToolbarEdit.Copy.ToString(), EToolbarEdit.Paste.ToString(), EToolbarEdit.SelectAll.ToString() },
+			new string[] { EToolbarFormat.Bold.ToString(), EToolbarFormat.Italic.ToString(), EToolbarFormat.Underline.ToString(),
+				EToolbarFormat.Strike.ToString(), EToolbarFormat.LeftAligment.ToString(), EToolbarFormat.CenterAligment.ToString(),
+				EToolbarFormat.RightAligment.ToString(), EToolbarFormat.JustifyAligment.ToString(), EToolbarFormat.OrderList.ToString(),
+				EToolbarFormat.UnorderList.ToString(), EToolbarFormat.Indent.ToString(), EToolbarFormat.Outdent.ToString(),
+				EToolbarFormat.Superscript.ToString(), EToolbarFormat.Subscript.ToString(), EToolbarFormat.Upper.ToString(),
+				EToolbarFormat.Lower.ToString(), EToolbarFormat.Remove.ToString() },
+			new string[] { EToolbarInsert.InsertImage.ToString(), EToolbarInsert.InsertDate.ToString(), EToolbarInsert.InsertTime.ToString(),
+				EToolbarInsert.InsertRule.ToString(), EToolbarInsert.InsertParagraph.ToString(), EToolbarInsert.Link.ToString(),
+				EToolbarInsert.Unlink.ToString() },
+			new string[] { EToolbarTable.InsertTable.ToString() },
+			new string[] { EToolbarStyle.ForeColor.ToString(), EToolbarStyle.BackColor.ToString() },
+			new string[] { EToolbarTools.IncSize.ToString(), EToolbarTools.DecSize.ToString() },
+			new string[] { } };
 		#endregion
 
 		#region Constructor
@@ -63,6 +87,79 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			get { return (bool)(ViewState["Editable"] ?? true); }
 			set { ViewState["Editable"] = value; }
 		}
+
+		[Category("Behavior"), DefaultValue(false), Description("Whether the text runs from right to left.")]
+		public bool IsRTL
+		{
+			get { return (bool)(ViewState["IsRTL"] ?? false); }
+			set { ViewState["IsRTL"] = value; }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the standard toolbar (new, print) is shown.")]
+		public bool ShowStandardToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Standard); }
+			set { SetToolbarShown(EToolbar.Standard, value); }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the edit toolbar (undo, redo, clipboard) is shown.")]
+		public bool ShowEditToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Edit); }
+			set { SetToolbarShown(EToolbar.Edit, value); }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the format toolbar is shown.")]
+		public bool ShowFormatToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Format); }
+			set { SetToolbarShown(EToolbar.Format, value); }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the insert toolbar is shown.")]
+		public bool ShowInsertToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Insert); }
+			set { SetToolbarShown(EToolbar.Insert, value); }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the table toolbar is shown.")]
+		public bool ShowTableToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Table); }
+			set { SetToolbarShown(EToolbar.Table, value); }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the style toolbar (text and back colours) is shown.")]
+		public bool ShowStyleToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Style); }
+			set { SetToolbarShown(EToolbar.Style, value); }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the tools toolbar (zoom) is shown.")]
+		public bool ShowToolsToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Tools); }
+			set { SetToolbarShown(EToolbar.Tools, value); }
+		}
+
+		[Category("Toolbars"), DefaultValue(true), Description("Whether the help toolbar is shown.")]
+		public bool ShowHelpToolbar
+		{
+			get { return GetToolbarShown(EToolbar.Help); }
+			set { SetToolbarShown(EToolbar.Help, value); }
+		}
+
+		private bool GetToolbarShown(EToolbar eToolbar)
+		{
+			return (bool)(ViewState["Show" + eToolbar + "Toolbar"] ?? true);
+		}
+
+		private void SetToolbarShown(EToolbar eToolbar, bool bShown)
+		{
+			ViewState["Show" + eToolbar + "Toolbar"] = bShown;
+		}
 		#endregion
 
 		#region Overridden methods
@@ -91,9 +188,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				writer.Write(Html);
 				return;
 			}
+			RenderToolbars(writer);
 			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + c_sEditAreaSuffix);
 			writer.AddAttribute(HtmlTextWriterAttribute.Class, c_sControlRootCssClass + "_area");
 			writer.AddAttribute("contenteditable", "true");
+			if (IsRTL)
+				writer.AddAttribute(HtmlTextWriterAttribute.Dir, "rtl");
 			writer.RenderBeginTag(HtmlTextWriterTag.Div);
 			writer.Write(Html);
 			writer.RenderEndTag();
@@ -104,6 +204,33 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			writer.AddAttribute(HtmlTextWriterAttribute.Value, HttpUtility.HtmlEncode(Html));
 			writer.RenderBeginTag(HtmlTextWriterTag.Input);
 			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// A row of buttons for each toolbar shown that has any.
+		/// </summary>
+		private void RenderToolbars(HtmlTextWriter writer)
+		{
+			for (EToolbar eToolbar = EToolbar.Min; eToolbar < EToolbar.Max; eToolbar++)
+			{
+				string[] asButtons = c_aasToolbarButtons[(int)eToolbar];
+				if (!GetToolbarShown(eToolbar) || asButtons.Length == 0)
+					continue;
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, c_sControlRootCssClass + "_tb");
+				writer.AddAttribute("data-toolbar", eToolbar.ToString());
+				writer.RenderBeginTag(HtmlTextWriterTag.Div);
+				foreach (string sButton in asButtons)
+				{
+					writer.AddAttribute(HtmlTextWriterAttribute.Type, "button");
+					writer.AddAttribute(HtmlTextWriterAttribute.Class, c_sControlRootCssClass + "_button");
+					writer.AddAttribute("data-command", sButton);
+					writer.AddAttribute(HtmlTextWriterAttribute.Title, sButton);
+					writer.RenderBeginTag(HtmlTextWriterTag.Button);
+					writer.WriteEncodedText(sButton);
+					writer.RenderEndTag();
+				}
+				writer.RenderEndTag();
+			}
 		}
 		#endregion
 

@@ -1,5 +1,6 @@
 // The client side of the rich text editor: the editable area's HTML is copied, escaped, into
-// the hidden field that the form posts, whenever the area changes.
+// the hidden field that the form posts, whenever the area changes; the toolbars' buttons run
+// their commands on the area through the browser's editing.
 var SF_RichTextEditor = {
     Attach: function (id) {
         var area = document.getElementById(id + "_Editor"), field = document.getElementById(id + "_Html");
@@ -10,5 +11,44 @@ var SF_RichTextEditor = {
         area.oninput = sync;
         area.onblur = sync;
         area.onkeyup = sync;
+        var root = document.getElementById(id), buttons = root ? root.getElementsByTagName("button") : [];
+        for (var i = 0; i < buttons.length; i++) {
+            buttons[i].onmousedown = function (e) { if (e && e.preventDefault) e.preventDefault(); };
+            buttons[i].onclick = function () {
+                SF_RichTextEditor.Run(area, this.getAttribute("data-command"));
+                sync();
+                return false;
+            };
+        }
+    },
+    // The browser's editing command of each button.
+    Commands: {
+        Undo: "undo", Redo: "redo", Cut: "cut", Copy: "copy", Paste: "paste", SelectAll: "selectAll",
+        Bold: "bold", Italic: "italic", Underline: "underline", Strike: "strikeThrough",
+        LeftAligment: "justifyLeft", CenterAligment: "justifyCenter", RightAligment: "justifyRight", JustifyAligment: "justifyFull",
+        OrderList: "insertOrderedList", UnorderList: "insertUnorderedList", Indent: "indent", Outdent: "outdent",
+        Superscript: "superscript", Subscript: "subscript", Remove: "removeFormat",
+        InsertRule: "insertHorizontalRule", InsertParagraph: "insertParagraph", Unlink: "unlink"
+    },
+    Run: function (area, command) {
+        area.focus();
+        var selection = window.getSelection ? window.getSelection().toString() : "";
+        switch (command) {
+            case "New": area.innerHTML = ""; return;
+            case "Print": window.print(); return;
+            case "Upper": document.execCommand("insertText", false, selection.toUpperCase()); return;
+            case "Lower": document.execCommand("insertText", false, selection.toLowerCase()); return;
+            case "InsertDate": document.execCommand("insertText", false, new Date().toLocaleDateString()); return;
+            case "InsertTime": document.execCommand("insertText", false, new Date().toLocaleTimeString()); return;
+            case "Link": var url = prompt("Link address:", "http://"); if (url) document.execCommand("createLink", false, url); return;
+            case "InsertImage": var src = prompt("Image address:", "http://"); if (src) document.execCommand("insertImage", false, src); return;
+            case "InsertTable": document.execCommand("insertHTML", false, "<table border='1'><tr><td>&nbsp;</td><td>&nbsp;</td></tr><tr><td>&nbsp;</td><td>&nbsp;</td></tr></table>"); return;
+            case "ForeColor": case "BackColor": var colour = prompt("Colour:", "#000000"); if (colour) document.execCommand(command === "ForeColor" ? "foreColor" : "hiliteColor", false, colour); return;
+            case "IncSize": case "DecSize":
+                var size = parseFloat(area.style.fontSize) || 100;
+                area.style.fontSize = Math.max(50, size + (command === "IncSize" ? 10 : -10)) + "%";
+                return;
+        }
+        if (SF_RichTextEditor.Commands[command]) document.execCommand(SF_RichTextEditor.Commands[command], false, null);
     }
 };
