@@ -27,6 +27,16 @@ namespace Web.Tests
 		[InlineData( "Captcha.aspx" )]
 		[InlineData( "Ribbon.aspx" )]
 		[InlineData( "AutoComplete.aspx" )]
+		[InlineData( "WaitingPopup.aspx" )]
+		[InlineData( "RichTextEditor.aspx" )]
+		[InlineData( "Upload.aspx" )]
+		[InlineData( "Calendar.aspx" )]
+		[InlineData( "GenericDropDown.aspx" )]
+		[InlineData( "Layout.aspx" )]
+		[InlineData( "MultiPage.aspx" )]
+		[InlineData( "Rotator.aspx" )]
+		[InlineData( "Window.aspx" )]
+		[InlineData( "MultiColumnDropDownCombo.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

@@ -77,5 +77,109 @@ namespace Web.Tests
 			Response right = browser.PostBack( "Captcha.aspx", page.Text, new Dictionary<string, string> { { "Answer", challenge.ToUpperInvariant() }, { "Check", "Check" } } );
 			Assert.Contains( "Right answer", right.Text );
 		}
+
+		[Fact]
+		public void WaitingPopupRendersHiddenWithTheOverlayAndItsClientObject()
+		{
+			Response page = m_site.Browser().Get( "WaitingPopup.aspx" );
+			Assert.Matches( "<div id=\"Wait1\"[^>]*InitShown=\"False\" style=\"visibility:hidden;position:absolute;z-index:999;\"", page.Text );
+			Assert.Matches( "<div id=\"Wait1_Disable\" style=\"position:absolute;visibility:hidden;z-index:998;", page.Text );
+			Assert.Contains( "window._sfWait1 = new SF_WaitingPopup(\"Wait1\")", page.Text );
+			// The element to grey out is named by its server ID and handed to the script by its client ID.
+			Assert.Contains( "_sfWait1.SetDisableOnShowElID (\"Work\");", page.Text );
+			Assert.Contains( "_sfWait1.SetAlign(7);", page.Text );
+			Assert.Contains( "_sfWait1.SetCloseTimeOut(3000);", page.Text );
+			Assert.Contains( "_sfWait1.Create();", page.Text );
+		}
+
+		[Fact]
+		public void RichTextEditorKeepsThePostedHtmlAndItsValidatorRefusesNone()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "RichTextEditor.aspx" );
+			Assert.Contains( "<div id=\"Editor_Editor\" class=\"rteRoot_area\" contenteditable=\"true\">", page.Text );
+			Assert.Contains( "<p>Some <b>bold</b> text.</p>", page.Text );
+			// The toolbars shown, with their buttons; the standard toolbar is turned off.
+			Assert.Contains( "<button type=\"button\" class=\"rteRoot_button\" data-command=\"Bold\" title=\"Bold\">Bold</button>", page.Text );
+			Assert.Contains( "data-toolbar=\"Edit\"", page.Text );
+			Assert.DoesNotContain( "data-toolbar=\"Standard\"", page.Text );
+
+			Response empty = browser.PostBack( "RichTextEditor.aspx", page.Text, new Dictionary<string, string> { { "Editor", "" }, { "Send", "Save" } } );
+			Assert.Contains( "Nothing saved.", empty.Text );
+			Assert.Contains( "The text is required.", empty.Text );
+
+			// The editor's script posts the area's HTML escaped.
+			Response saved = browser.PostBack( "RichTextEditor.aspx", page.Text,
+				new Dictionary<string, string> { { "Editor", HttpUtility.HtmlEncode( "<i>new</i>" ) }, { "Send", "Save" } } );
+			Assert.Contains( "Saved: &lt;i&gt;new&lt;/i&gt;", saved.Text );
+			Assert.Contains( "<i>new</i>", saved.Text );
+		}
+
+		[Fact]
+		public void GenericDropDownRendersItsPopupAndTakesTheChangedText()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "GenericDropDown.aspx" );
+			Assert.Matches( "<span id=\"Drop_popup\" class=\"ddcPopup\"[^>]*style=\"visibility:hidden;position:absolute;\"><p>The popup's content", page.Text );
+			Assert.Contains( "<input name=\"Drop_value\" id=\"Drop_value\" type=\"hidden\" value=\"Apple\" />", page.Text );
+			Assert.Contains( "window._sfDrop = new SF_DropDownCtrl(_sfDrop_Definition)", page.Text );
+
+			// The script posts the new text in the value field, and the old text with the event.
+			Response changed = browser.PostBack( "GenericDropDown.aspx", page.Text, new Dictionary<string, string> {
+				{ "Drop_value", "Banana" }, { "__EVENTTARGET", "Drop" }, { "__EVENTARGUMENT", "textchange|Apple" } } );
+			Assert.Contains( "Text changed from 'Apple' to 'Banana'", changed.Text );
+			Response kept = browser.PostBack( "GenericDropDown.aspx", changed.Text, new Dictionary<string, string>() );
+			Assert.Contains( "id=\"Drop_text\" type=\"text\" name=\"\" value=\"Banana\"", kept.Text );
+			Assert.DoesNotContain( "Text changed", kept.Text );
+		}
+
+		[Fact]
+		public void MultiPageShowsOnePageAndTakesThePostedIndex()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "MultiPage.aspx" );
+			Assert.Contains( "<div id=\"Pages_First\" pageview=\"true\">", page.Text );
+			Assert.Contains( "<div id=\"Pages_Second\" pageview=\"true\" style=\"display:none;\">", page.Text );
+			Assert.Contains( "window._sfPages = new SF_MultiPage(\"Pages\", \"Pages_selected\");", page.Text );
+
+			Response second = browser.PostBack( "MultiPage.aspx", page.Text, new Dictionary<string, string> { { "Pages_selected", "1" } } );
+			Assert.Contains( "Now showing page 2", second.Text );
+			Assert.Contains( "<div id=\"Pages_First\" pageview=\"true\" style=\"display:none;\">", second.Text );
+			// An index past the pages is not taken.
+			Response wrong = browser.PostBack( "MultiPage.aspx", second.Text, new Dictionary<string, string> { { "Pages_selected", "5" } } );
+			Assert.DoesNotContain( "Now showing", wrong.Text );
+			Assert.Contains( "value=\"1\"", Regex.Match( wrong.Text, "<input type=\"hidden\" id=\"Pages_selected\"[^>]*>" ).Value );
+		}
+
+		[Fact]
+		public void RotatorShowsItsItemsThroughTheSlideTemplateAndKeepsThemOverAPostBack()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Rotator.aspx" );
+			Assert.Contains( "<td align=\"center\" class=\"slide\" id=\"News_Slide2\"><b>Third news</b></td>", page.Text );
+			Assert.Matches( "<div align=\"center\" class=\"\" id=\"Show_Slide1\" style=\"visibility:hidden;\">\\s*<i>Slide two</i>", page.Text );
+			Assert.Contains( "window._sfNews = new SF_Rotator(\"News\", \"ContentScroll\", \"Up\", 2000, 3);", page.Text );
+
+			// Bound once: the slides are made again from the view state.
+			Response back = browser.PostBack( "Rotator.aspx", page.Text, new Dictionary<string, string>() );
+			Assert.Contains( "id=\"News_Slide0\"><b>First news</b></td>", back.Text );
+			Assert.Contains( "<i>Slide one</i>", back.Text );
+		}
+
+		[Fact]
+		public void MultiColumnComboShowsItsRowsAndTakesThePickedRow()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "MultiColumnDropDownCombo.aspx" );
+			Assert.Matches( "<tr id=\"Combo_grid_I1\" IsGridItem=\"True\" ClientIndex=\"1\" ClientText=\"Banana \\(Yellow\\)\"", page.Text );
+			Assert.Contains( "<td>Plum</td><td>Purple</td>", page.Text );
+			Assert.Contains( "window._sfCombo = new SF_MultiColumnDropDown(_sfCombo_Definition)", page.Text );
+
+			// The script posts the row's index and text with the item-changed event.
+			Response picked = browser.PostBack( "MultiColumnDropDownCombo.aspx", page.Text, new Dictionary<string, string> {
+				{ "Combo_selected", "1" }, { "Combo_value", "Banana (Yellow)" }, { "__EVENTTARGET", "Combo" }, { "__EVENTARGUMENT", "itemchanged" } } );
+			Assert.Contains( "Picked row 1: Banana (Yellow)", picked.Text );
+			Assert.Contains( "<td>Banana</td><td>Yellow</td>", picked.Text );
+		}
 	}
 }

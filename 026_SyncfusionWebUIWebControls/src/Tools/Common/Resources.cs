@@ -15,6 +15,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		EmbeddedSpecific = 1,
 		Max = 2,
 		EmbeddedGeneric = EmbeddedCommon,
+		GlobalSettings = EmbeddedSpecific,
+		Tools = EmbeddedSpecific,
+		// Markup registered as it is.
+		Inline = Content,
 		// The names the controls give their own (specific) scope.
 		PluginScope = EmbeddedSpecific,
 		Control = EmbeddedSpecific,
@@ -38,6 +42,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Max,
 		// The names the controls give the same file types.
 		EmbeddedScript = Scripts,
+		EmbeddedCSS = CSS,
+		EmbeddedImages = Images,
+		Style = CSS,
+		// The multi-column combo's scripts: the file type after the generic drop-down's own.
+		MultiColumnDropDownComboScripts = 7,
 		Script = Scripts,
 		ScriptFile = Scripts,
 		JavaScript = Scripts,
