@@ -7,9 +7,7 @@ using System.Linq;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Syncfusion.Windows.Forms;
 using System.Security.Cryptography;
-using Syncfusion.Windows.Tools.Controls;
 using Syncfusion.Runtime.Serialization;
-using Syncfusion.Windows.Forms.Tools.Radial;
 namespace Syncfusion.Windows.Forms.Tools
 {
   #region RadialMenu

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Drawing;
 using Syncfusion.Runtime;
-using Syncfusion.Windows.Forms.PropertyGridInternal;
 
 namespace Syncfusion.Windows.Forms.Tools
 {

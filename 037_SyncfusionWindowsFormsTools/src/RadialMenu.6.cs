@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Syncfusion.Windows.Forms.Tools;
 using System.Drawing.Text;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Drawing;
-using Syncfusion.Globalization;
 using System.Drawing;
 
 namespace Syncfusion.Windows.Forms.Tools

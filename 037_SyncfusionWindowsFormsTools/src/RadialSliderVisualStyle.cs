@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Syncfusion.Styles;
 using Syncfusion.Windows.Forms;
-using Syncfusion.WinForms.Theme.Enums;
 using Syncfusion.WinForms.Theme;
 
 namespace Syncfusion.Windows.Forms.Tools

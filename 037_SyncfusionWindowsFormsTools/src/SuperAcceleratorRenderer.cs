@@ -1,4 +1,3 @@
-using Syncfusion.Windows.Tools;
 using System.Drawing;
 
 namespace Syncfusion.Windows.Forms.Tools

@@ -18,6 +18,7 @@ namespace WinFormsExample
             buttons.Controls.Add(ToolButton("Wizard", () => new WizardWindow()));
             buttons.Controls.Add(ToolButton("AutoComplete", () => new AutoCompleteWindow()));
             buttons.Controls.Add(ToolButton("ListViewAdv", () => new ListViewWindow()));
+            AddMenuButtons(buttons);
         }
 
         private Button ToolButton(string text, Func<Form> create)
