@@ -1,6 +1,5 @@
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.Theme;
-using Syncfusion.Windows.Forms.Tools.Ribbon;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,15 +9,9 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Linq;
-using Syncfusion.Windows.Forms.Tools.RibbonControlAdvPanel.Accessibility;
 using Syncfusion.Licensing;
-using Syncfusion.Windows.Forms.Tools.Ribbon.Helpers;
-using Syncfusion.Windows.Interop;
 using Syncfusion.Windows.Forms.Localization;
-using Syncfusion.Windows.Forms.Tools.Ribbon.Localization;
 using System.ComponentModel.Design.Serialization;
-using Syncfusion.Shared;
-using Syncfusion.Windows.Forms.Tools.RibbonControlAdvPanel;
 using Syncfusion.WinForms.Controls;
 
 namespace Syncfusion.Windows.Forms.Tools

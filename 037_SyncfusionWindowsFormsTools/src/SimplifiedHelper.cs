@@ -10,7 +10,6 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
-using Syncfusion.Serialization;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 

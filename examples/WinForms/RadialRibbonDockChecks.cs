@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 
 namespace WinFormsExample
@@ -15,6 +16,52 @@ namespace WinFormsExample
         private void RunMenus()
         {
             RunRadialMenu();
+            RunRibbon();
+        }
+
+        private void RunRibbon()
+        {
+            var window = Open(new RibbonWindow());
+            RibbonControlAdv ribbon = window.Ribbon;
+            var tabs = ribbon.Header.MainItems.Cast<ToolStripTabItem>().ToList();
+            string home = Describe(tabs[0]);
+            Save(window, "Ribbon_Home");
+            Click(ribbon.Header, Centre(tabs[1].Bounds));
+            string insert = ribbon.SelectedTab.Text + (tabs[1].Panel.Visible && !tabs[0].Panel.Visible ? " shown" : " not shown") + ": " + Describe(tabs[1]);
+            var table = (ToolStripEx)tabs[1].Panel.Controls[0];
+            Click(table, Centre(table.Items[0].Bounds));
+            string clicked = window.Status.Text;
+            Save(window, "Ribbon_Insert");
+            Click(ribbon.Header, Centre(ribbon.Header.MenuButton.Bounds));
+            bool backStageShown = ribbon.BackStageView.IsVisible;
+            BackStage backStage = window.BackStage;
+            var recent = backStage.Controls.OfType<BackStageTab>().First(t => t.Text == "Recent");
+            Click(backStage, Centre(backStage.GetItemBounds(recent)));
+            string selected = backStage.SelectedTab.Text;
+            Save(window, "Ribbon_BackStage");
+            var save = backStage.Controls.OfType<BackStageButton>().First(b => b.Text == "Save");
+            Click(save, new Point(10, 10));
+            bool hiddenBySave = !ribbon.BackStageView.IsVisible;
+            Click(ribbon.Header, Centre(ribbon.Header.MenuButton.Bounds));
+            Click(backStage, Centre(backStage.BackArrowBounds));
+            bool hiddenByArrow = !ribbon.BackStageView.IsVisible;
+            Report("ribbon", "Home " + home + "; " + insert + "; " + clicked + "; backstage " + (backStageShown ? "shown" : "missing")
+                + ", tab " + selected + " selected, " + window.Status.Text + (hiddenBySave ? " closed it" : " left it open") + "; back arrow " + (hiddenByArrow ? "closes it" : "leaves it open"));
+            if (ribbon.SelectedTab != tabs[1] || clicked != "Clicked Table" || !backStageShown || selected != "Recent" || window.Status.Text != "Clicked Save" || !hiddenBySave || !hiddenByArrow)
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private static string Describe(ToolStripTabItem tab)
+        {
+            return string.Join(", ", tab.Panel.Controls.Cast<ToolStripEx>().Select(g => g.Text + " (" + string.Join(" ", g.Items.Cast<ToolStripItem>().Select(i => i is ToolStripPanelItem ? string.Join(" ", ((ToolStripPanelItem)i).Items.Cast<ToolStripItem>().Select(p => p.Text)) : i.Text)) + ")"));
+        }
+
+        private static Point Centre(Rectangle bounds)
+        {
+            return new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
         }
 
         private void RunRadialMenu()
@@ -59,15 +106,17 @@ namespace WinFormsExample
         }
 
         /// <summary>
-        /// A click of the left button at the point: the control's mouse handlers run as for a real click.
+        /// A click of the left button at the point: the mouse messages go through the control's
+        /// window procedure as for a real click.
         /// </summary>
         private static void Click(Control control, Point point)
         {
-            var args = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
-            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            IntPtr position = (IntPtr)((point.Y << 16) | (point.X & 0xffff));
+            foreach (int message in new[] { 0x200, 0x201, 0x202 })
             {
-                control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
-                    .Invoke(control, new object[] { args });
+                var args = new object[] { Message.Create(control.Handle, message, message == 0x202 ? IntPtr.Zero : (IntPtr)1, position) };
+                wndProc.Invoke(control, args);
             }
             Application.DoEvents();
         }

@@ -14,6 +14,7 @@ namespace WinFormsExample
         private void AddMenuButtons(FlowLayoutPanel buttons)
         {
             buttons.Controls.Add(ToolButton("RadialMenu", () => new RadialMenuWindow()));
+            buttons.Controls.Add(ToolButton("RibbonControlAdv", () => new RibbonWindow()));
         }
     }
 
@@ -70,6 +71,86 @@ namespace WinFormsExample
             var item = new RadialMenuItem { Text = text, Font = new Font("Arial", 9f) };
             item.Click += (sender, e) => Picked.Text = "Picked: " + text;
             return item;
+        }
+    }
+
+    /// <summary>
+    /// A ribbon over a text: Home and Insert tabs with their groups, and a backstage behind the
+    /// File button with Info and Recent tabs and Save and Exit buttons. The status line tells
+    /// what was clicked.
+    /// </summary>
+    public class RibbonWindow : RibbonForm
+    {
+        public RibbonWindow()
+        {
+            Text = "RibbonControlAdv";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(640, 380);
+            Status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Ready" };
+            Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "A document under a ribbon." });
+            Controls.Add(Status);
+
+            Ribbon = new RibbonControlAdv();
+            Ribbon.BeginInit();
+            var home = new ToolStripTabItem { Text = "Home" };
+            var panel = new ToolStripPanelItem { Size = new Size(60, 66), RowCount = 2 };
+            panel.Items.AddRange(new ToolStripItem[] { Button("Cut", false), Button("Copy", false) });
+            home.Panel.Controls.Add(Group("Clipboard", Button("Paste", true), panel));
+            home.Panel.Controls.Add(Group("Font", Button("Bold", false), Button("Italic", false), Button("Underline", false)));
+            var insert = new ToolStripTabItem { Text = "Insert" };
+            insert.Panel.Controls.Add(Group("Tables", Button("Table", true)));
+            insert.Panel.Controls.Add(Group("Illustrations", Button("Picture", true), Button("Shapes", true)));
+            Ribbon.Header.AddMainItem(home);
+            Ribbon.Header.AddMainItem(insert);
+            Ribbon.Header.AddQuickItem(Button("Undo", false));
+
+            BackStage = new BackStage();
+            var info = new BackStageTab { Text = "Info" };
+            info.Controls.Add(new Label { Text = "A document under a ribbon: 7 words.", AutoSize = true, Location = new Point(24, 24) });
+            var recent = new BackStageTab { Text = "Recent" };
+            recent.Controls.Add(new ListBox { Location = new Point(24, 24), Size = new Size(300, 120), DataSource = new[] { "report.docx", "budget.xlsx", "notes.txt" } });
+            var save = new BackStageButton { Text = "Save" };
+            save.Click += (sender, e) => { Status.Text = "Clicked Save"; Ribbon.HideRibbonBackStage(); };
+            var exit = new BackStageButton { Text = "Exit" };
+            exit.Click += (sender, e) => Close();
+            BackStage.Controls.AddRange(new Control[] { info, recent, save, exit });
+            Ribbon.BackStageView = new BackStageView { BackStage = BackStage };
+            Ribbon.EndInit();
+            Controls.Add(Ribbon);
+        }
+
+        public RibbonControlAdv Ribbon { get; private set; }
+
+        public BackStage BackStage { get; private set; }
+
+        public Label Status { get; private set; }
+
+        private static ToolStripEx Group(string text, params ToolStripItem[] items)
+        {
+            var group = new ToolStripEx { Text = text, ShowLauncher = false };
+            group.Items.AddRange(items);
+            int width = 8;
+            foreach (ToolStripItem item in items)
+            {
+                width += item.Width + item.Margin.Horizontal;
+            }
+            group.Width = Math.Max(width, TextRenderer.MeasureText(text, group.Font).Width + 16);
+            return group;
+        }
+
+        private ToolStripButton Button(string text, bool large)
+        {
+            var button = new ToolStripButton(text) { Name = text };
+            if (large)
+            {
+                button.TextImageRelation = TextImageRelation.ImageAboveText;
+                button.Image = new Bitmap(32, 32);
+                button.ImageScaling = ToolStripItemImageScaling.None;
+                button.AutoSize = false;
+                button.Size = new Size(Math.Max(48, TextRenderer.MeasureText(text, button.Font).Width + 10), 66);
+            }
+            button.Click += (sender, e) => Status.Text = "Clicked " + text;
+            return button;
         }
     }
 }

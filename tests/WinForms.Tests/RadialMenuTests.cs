@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
@@ -200,13 +199,7 @@ namespace WinForms.Tests
 
         private static void Click(Control control, Point point)
         {
-            var args = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
-            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
-            {
-                control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
-                    .Invoke(control, new object[] { args });
-            }
-            Application.DoEvents();
+            Mouse.Click(control, point);
         }
     }
 }
