@@ -17,6 +17,50 @@ namespace WinFormsExample
         {
             RunRadialMenu();
             RunRibbon();
+            RunDocking();
+        }
+
+        private void RunDocking()
+        {
+            var window = Open(new DockingWindow());
+            DockingManager docking = window.Docking;
+            Func<Control, string> where = c => c.Name + " " + (docking.IsFloating(c) ? "floats" : docking.GetDockStyle(c).ToString().ToLower()) + (docking.GetDockVisibility(c) ? "" : " (hidden)");
+            string docked = string.Join(", ", new Control[] { window.Solution, window.Properties, window.Output }.Select(where));
+            bool edges = window.Solution.Parent.Left == 0 && window.Properties.Parent.Right == window.ClientSize.Width && window.Output.Parent.Bottom == window.ClientSize.Height;
+            Save(window, "Docking");
+            DockHost outputHost = docking.GetController(window.Output).HostControl;
+            Drag(outputHost, new Point(40, 10), new Point(120, -60));
+            FloatingForm floating = docking.GetController(window.Output).FloatingForm;
+            bool floated = docking.IsFloating(window.Output) && floating != null && floating.Visible && window.Output.FindForm() == floating;
+            Save(window, "Docking_Floating");
+            docking.DockControl(window.Output, window, DockingStyle.Bottom, 110);
+            bool back = !docking.IsFloating(window.Output) && window.Output.FindForm() == window && !floating.Visible;
+            DockHost propertiesHost = docking.GetController(window.Properties).HostControl;
+            Click(propertiesHost, Centre(propertiesHost.CloseButtonBounds));
+            bool closed = !docking.GetDockVisibility(window.Properties) && !propertiesHost.Visible;
+            Save(window, "Docking_Closed");
+            Report("docking manager", "docked " + docked + (edges ? " at the edges" : " off the edges") + "; Output dragged: " + (floated ? "floats in its own window" : "still docked")
+                + ", docked again: " + back + "; Properties closed: " + closed);
+            if (!edges || !floated || !back || !closed)
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        /// <summary>
+        /// A drag with the left button from the point by the offset.
+        /// </summary>
+        private static void Drag(Control control, Point from, Point by)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<Point, IntPtr> position = p => (IntPtr)((p.Y << 16) | (p.X & 0xffff));
+            Point to = new Point(from.X + by.X, from.Y + by.Y);
+            foreach (var step in new[] { Tuple.Create(0x200, from, 0), Tuple.Create(0x201, from, 1), Tuple.Create(0x200, to, 1), Tuple.Create(0x202, to, 0) })
+            {
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position(step.Item2)) });
+            }
+            Application.DoEvents();
         }
 
         private void RunRibbon()

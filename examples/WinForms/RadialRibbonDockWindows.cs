@@ -15,6 +15,7 @@ namespace WinFormsExample
         {
             buttons.Controls.Add(ToolButton("RadialMenu", () => new RadialMenuWindow()));
             buttons.Controls.Add(ToolButton("RibbonControlAdv", () => new RibbonWindow()));
+            buttons.Controls.Add(ToolButton("DockingManager", () => new DockingWindow()));
         }
     }
 
@@ -152,5 +153,47 @@ namespace WinFormsExample
             button.Click += (sender, e) => Status.Text = "Clicked " + text;
             return button;
         }
+    }
+
+    /// <summary>
+    /// An editor with three docking windows: Solution at the left, Properties at the right,
+    /// Output at the bottom. A drag of a window's caption floats it, a double click on the
+    /// floating window's caption docks it again, and its close button hides it.
+    /// </summary>
+    public class DockingWindow : Form
+    {
+        public DockingWindow()
+        {
+            Text = "DockingManager";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(720, 460);
+            Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "class Program { }" });
+
+            Solution = new ListBox { Name = "Solution", Text = "Solution" };
+            Solution.Items.AddRange(new object[] { "Program.cs", "MainForm.cs", "App.config" });
+            Properties = new ListBox { Name = "Properties", Text = "Properties" };
+            Properties.Items.AddRange(new object[] { "Name: MainForm", "Text: Editor", "Size: 720, 460" });
+            Output = new TextBox { Name = "Output", Text = "Build succeeded.", Multiline = true };
+
+            Docking = new DockingManager { HostControl = this };
+            Docking.BeginInit();
+            foreach (Control window in new Control[] { Solution, Properties, Output })
+            {
+                Docking.SetEnableDocking(window, true);
+                Docking.SetDockLabel(window, window.Name);
+            }
+            Docking.DockControl(Solution, this, DockingStyle.Left, 170);
+            Docking.DockControl(Properties, this, DockingStyle.Right, 190);
+            Docking.DockControl(Output, this, DockingStyle.Bottom, 110);
+            Docking.EndInit();
+        }
+
+        public DockingManager Docking { get; private set; }
+
+        public ListBox Solution { get; private set; }
+
+        public ListBox Properties { get; private set; }
+
+        public TextBox Output { get; private set; }
     }
 }

@@ -1,0 +1,158 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The docking manager: windows dock at the edges, float by a drag of their caption, dock
+    /// again and close; then the rules of visibility, nesting, floating forms and docking taken
+    /// away.
+    /// </summary>
+    [Collection("Windows")]
+    public class DockingTests
+    {
+        [Fact]
+        public void DockingManagerDocksFloatsAndClosesAPanel()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var content = new TextBox { Multiline = true, Dock = DockStyle.Fill };
+                form.Controls.Add(content);
+                var solution = new ListBox { Name = "Solution" };
+                var output = new TextBox { Name = "Output", Multiline = true };
+                var docking = new DockingManager { HostControl = form };
+                docking.SetEnableDocking(solution, true);
+                docking.SetEnableDocking(output, true);
+                docking.DockControl(solution, form, DockingStyle.Left, 150);
+                docking.DockControl(output, form, DockingStyle.Bottom, 100);
+                form.Show();
+                Application.DoEvents();
+
+                DockHost solutionHost = docking.GetController(solution).HostControl;
+                DockHost outputHost = docking.GetController(output).HostControl;
+                Assert.Equal(new Point(0, 0), solutionHost.Location);
+                Assert.Equal(150, solutionHost.Width);
+                Assert.Equal(new Rectangle(0, 300, 600, 100), outputHost.Bounds);
+                Assert.True(solutionHost.Bottom <= outputHost.Top);
+                Assert.True(content.Left >= solutionHost.Right && content.Bottom <= outputHost.Top);
+
+                Drag(outputHost, new Point(30, 10), new Point(100, -80));
+                Assert.True(docking.IsFloating(output));
+                FloatingForm floating = docking.GetController(output).FloatingForm;
+                Assert.Same(floating, output.FindForm());
+                Assert.True(floating.Visible);
+                Assert.False(form.Controls.Contains(outputHost));
+
+                docking.DockControl(output, form, DockingStyle.Bottom, 100);
+                Assert.False(docking.IsFloating(output));
+                Assert.Same(form, output.FindForm());
+                Assert.False(floating.Visible);
+
+                bool? shown = null;
+                docking.DockVisibilityChanged += (s, e) => shown = e.Visible;
+                Mouse.Click(solutionHost, Mouse.Centre(solutionHost.CloseButtonBounds));
+                Assert.False(docking.GetDockVisibility(solution));
+                Assert.False(solutionHost.Visible);
+                Assert.False(shown);
+                Application.DoEvents();
+                Assert.Equal(0, content.Left);
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ACancelledHideKeepsTheWindowAndAHiddenOneShowsWhereItWas()
+        {
+            using (var form = new Form())
+            {
+                var panel = new Panel { Name = "Panel" };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(panel, form, DockingStyle.Right, 120);
+                form.Show();
+                DockHost host = docking.GetController(panel).HostControl;
+
+                DockVisibilityChangingEventHandler cancel = (s, e) => e.Cancel = true;
+                docking.DockVisibilityChanging += cancel;
+                docking.SetDockVisibility(panel, false);
+                Assert.True(docking.GetDockVisibility(panel));
+                Assert.True(host.Visible);
+                docking.DockVisibilityChanging -= cancel;
+
+                docking.SetDockVisibility(panel, false);
+                docking.SetDockVisibility(panel, true);
+                Assert.True(host.Visible);
+                Assert.Equal(DockStyle.Right, host.Dock);
+                Assert.Equal(120, host.Width);
+
+                docking.FloatControl(panel, new Rectangle(50, 50, 200, 150));
+                FloatingForm floating = docking.GetController(panel).FloatingForm;
+                floating.Close();
+                Assert.False(floating.IsDisposed);
+                Assert.False(floating.Visible);
+                Assert.False(docking.GetDockVisibility(panel));
+                docking.SetDockVisibility(panel, true);
+                Assert.True(floating.Visible);
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DoubleClickOnTheFloatingCaptionDocksTheWindowWhereItWas()
+        {
+            using (var form = new Form())
+            {
+                var panel = new Panel { Name = "Panel" };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(panel, form, DockingStyle.Top, 80);
+                form.Show();
+                docking.FloatControl(panel, new Rectangle(50, 50, 200, 150));
+                FloatingForm floating = docking.GetController(panel).FloatingForm;
+                var wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                wndProc.Invoke(floating, new object[] { Message.Create(floating.Handle, 0x00A3, (IntPtr)2, IntPtr.Zero) });
+                Assert.False(docking.IsFloating(panel));
+                Assert.Equal(DockingStyle.Top, docking.GetDockStyle(panel));
+                Assert.Equal(80, docking.GetController(panel).HostControl.Height);
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AWindowDocksInsideAnotherAndTakingDockingAwayGivesTheControlBack()
+        {
+            using (var form = new Form())
+            {
+                var outer = new Panel { Name = "Outer" };
+                var inner = new Panel { Name = "Inner" };
+                form.Controls.Add(inner);
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(outer, form, DockingStyle.Left, 200);
+                docking.DockControl(inner, outer, DockingStyle.Bottom, 90);
+                Assert.Same(docking.GetController(outer).HostControl, docking.GetController(inner).HostControl.Parent);
+
+                docking.SetEnableDocking(inner, false);
+                Assert.False(docking.GetEnableDocking(inner));
+                Assert.Same(form, inner.Parent);
+                Assert.Throws<ArgumentException>(() => docking.SetDockVisibility(inner, false));
+                Assert.False(docking.CanExtend(form));
+                Assert.True(docking.CanExtend(inner));
+                docking.Dispose();
+            }
+        }
+
+        private static void Drag(Control control, Point from, Point by)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Point to = new Point(from.X + by.X, from.Y + by.Y);
+            foreach (var step in new[] { Tuple.Create(0x200, from, 0), Tuple.Create(0x201, from, 1), Tuple.Create(0x200, to, 1), Tuple.Create(0x202, to, 0) })
+            {
+                IntPtr position = (IntPtr)((step.Item2.Y << 16) | (step.Item2.X & 0xffff));
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position) });
+            }
+            Application.DoEvents();
+        }
+    }
+}
