@@ -154,6 +154,58 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void PaletteTakesAHueFromItsWedgeAndAShadeFromTheHueOpened()
+        {
+            using (var form = new Form())
+            using (var menu = Open(form))
+            {
+                var palette = new RadialColorPalette { Text = "Colour" };
+                menu.Items.Add(palette);
+                menu.WedgeCount = 1;
+                menu.Refresh();
+                Click(menu, Wedge(menu, 0, 1));
+                menu.Refresh();
+
+                var hues = palette.DefaultColorPaletteItemCollection;
+                // The first hue's wedge is at the right; its inner part picks it.
+                Click(menu, Wedge(menu, 0, hues.Count));
+                Assert.Equal(((ColorCollection)hues[0]).Color1, palette.SelectedColor);
+                // Its outer arc opens its eight shades; the third shade is at 90 degrees.
+                Click(menu, Rim(menu, 0, hues.Count));
+                menu.Refresh();
+                Click(menu, Wedge(menu, 2, 8));
+                Assert.Equal(((ColorCollection)hues[0]).Color3, palette.SelectedColor);
+            }
+        }
+
+        [Fact]
+        public void FontListOpensOverTheMenuAndItsHeaderGoesBack()
+        {
+            using (var form = new Form())
+            using (var menu = Open(form))
+            {
+                var fonts = new RadialFontListBox { Text = "Font" };
+                string chosen = null;
+                fonts.SelectedIndexChanged += (s, e) => chosen = fonts.SelectedItem;
+                menu.Items.Add(fonts);
+                menu.WedgeCount = 1;
+                menu.Refresh();
+                Click(menu, Wedge(menu, 0, 1));
+
+                var host = fonts.RadialMenuFontListBox;
+                Assert.True(host.Visible);
+                Assert.Same(menu, host.Parent.Parent);
+                var list = (ListBox)host.Controls[0];
+                Assert.True(list.Items.Count > 0);
+                list.SelectedIndex = 0;
+                Assert.Equal(list.Items[0], chosen);
+
+                Click(host.Controls[1], new Point(5, 5));
+                Assert.False(host.Parent != null && host.Parent.Visible);
+            }
+        }
+
         /// <summary>
         /// A menu with the wedges, popped up over the form and opened.
         /// </summary>
