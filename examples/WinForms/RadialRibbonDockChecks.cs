@@ -1,0 +1,168 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The run without a user of the radial menu, the ribbon and the docking manager.
+    /// </summary>
+    public partial class CheckScript
+    {
+        private void RunMenus()
+        {
+            RunRadialMenu();
+            RunRibbon();
+            RunDocking();
+        }
+
+        private void RunDocking()
+        {
+            var window = Open(new DockingWindow());
+            DockingManager docking = window.Docking;
+            Func<Control, string> where = c => c.Name + " " + (docking.IsFloating(c) ? "floats" : docking.GetDockStyle(c).ToString().ToLower()) + (docking.GetDockVisibility(c) ? "" : " (hidden)");
+            string docked = string.Join(", ", new Control[] { window.Solution, window.Properties, window.Output }.Select(where));
+            bool edges = window.Solution.Parent.Left == 0 && window.Properties.Parent.Right == window.ClientSize.Width && window.Output.Parent.Bottom == window.ClientSize.Height;
+            Save(window, "Docking");
+            DockHost outputHost = docking.GetController(window.Output).HostControl;
+            Drag(outputHost, new Point(40, 10), new Point(120, -60));
+            FloatingForm floating = docking.GetController(window.Output).FloatingForm;
+            bool floated = docking.IsFloating(window.Output) && floating != null && floating.Visible && window.Output.FindForm() == floating;
+            Save(window, "Docking_Floating");
+            docking.DockControl(window.Output, window, DockingStyle.Bottom, 110);
+            bool back = !docking.IsFloating(window.Output) && window.Output.FindForm() == window && !floating.Visible;
+            DockHost propertiesHost = docking.GetController(window.Properties).HostControl;
+            Click(propertiesHost, Centre(propertiesHost.CloseButtonBounds));
+            bool closed = !docking.GetDockVisibility(window.Properties) && !propertiesHost.Visible;
+            Save(window, "Docking_Closed");
+            Report("docking manager", "docked " + docked + (edges ? " at the edges" : " off the edges") + "; Output dragged: " + (floated ? "floats in its own window" : "still docked")
+                + ", docked again: " + back + "; Properties closed: " + closed);
+            if (!edges || !floated || !back || !closed)
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        /// <summary>
+        /// A drag with the left button from the point by the offset.
+        /// </summary>
+        private static void Drag(Control control, Point from, Point by)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<Point, IntPtr> position = p => (IntPtr)((p.Y << 16) | (p.X & 0xffff));
+            Point to = new Point(from.X + by.X, from.Y + by.Y);
+            foreach (var step in new[] { Tuple.Create(0x200, from, 0), Tuple.Create(0x201, from, 1), Tuple.Create(0x200, to, 1), Tuple.Create(0x202, to, 0) })
+            {
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position(step.Item2)) });
+            }
+            Application.DoEvents();
+        }
+
+        private void RunRibbon()
+        {
+            var window = Open(new RibbonWindow());
+            RibbonControlAdv ribbon = window.Ribbon;
+            var tabs = ribbon.Header.MainItems.Cast<ToolStripTabItem>().ToList();
+            string home = Describe(tabs[0]);
+            Save(window, "Ribbon_Home");
+            Click(ribbon.Header, Centre(tabs[1].Bounds));
+            string insert = ribbon.SelectedTab.Text + (tabs[1].Panel.Visible && !tabs[0].Panel.Visible ? " shown" : " not shown") + ": " + Describe(tabs[1]);
+            var table = (ToolStripEx)tabs[1].Panel.Controls[0];
+            Click(table, Centre(table.Items[0].Bounds));
+            string clicked = window.Status.Text;
+            Save(window, "Ribbon_Insert");
+            Click(ribbon.Header, Centre(ribbon.Header.MenuButton.Bounds));
+            bool backStageShown = ribbon.BackStageView.IsVisible;
+            BackStage backStage = window.BackStage;
+            var recent = backStage.Controls.OfType<BackStageTab>().First(t => t.Text == "Recent");
+            Click(backStage, Centre(backStage.GetItemBounds(recent)));
+            string selected = backStage.SelectedTab.Text;
+            Save(window, "Ribbon_BackStage");
+            var save = backStage.Controls.OfType<BackStageButton>().First(b => b.Text == "Save");
+            Click(save, new Point(10, 10));
+            bool hiddenBySave = !ribbon.BackStageView.IsVisible;
+            Click(ribbon.Header, Centre(ribbon.Header.MenuButton.Bounds));
+            Click(backStage, Centre(backStage.BackArrowBounds));
+            bool hiddenByArrow = !ribbon.BackStageView.IsVisible;
+            Report("ribbon", "Home " + home + "; " + insert + "; " + clicked + "; backstage " + (backStageShown ? "shown" : "missing")
+                + ", tab " + selected + " selected, " + window.Status.Text + (hiddenBySave ? " closed it" : " left it open") + "; back arrow " + (hiddenByArrow ? "closes it" : "leaves it open"));
+            if (ribbon.SelectedTab != tabs[1] || clicked != "Clicked Table" || !backStageShown || selected != "Recent" || window.Status.Text != "Clicked Save" || !hiddenBySave || !hiddenByArrow)
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private static string Describe(ToolStripTabItem tab)
+        {
+            return string.Join(", ", tab.Panel.Controls.Cast<ToolStripEx>().Select(g => g.Text + " (" + string.Join(" ", g.Items.Cast<ToolStripItem>().Select(i => i is ToolStripPanelItem ? string.Join(" ", ((ToolStripPanelItem)i).Items.Cast<ToolStripItem>().Select(p => p.Text)) : i.Text)) + ")"));
+        }
+
+        private static Point Centre(Rectangle bounds)
+        {
+            return new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+        }
+
+        private void RunRadialMenu()
+        {
+            var window = Open(new RadialMenuWindow());
+            RadialMenu menu = window.RadialMenu;
+            window.ShowMenu();
+            Wait(200);
+            bool popped = menu.IsShowing();
+            Click(menu, new Point(menu.Width / 2, menu.Height / 2));
+            bool opened = menu.MenuVisibility;
+            Save(menu.PopupHost, "RadialMenu");
+            Click(menu, WedgePoint(menu, 1, menu.Items.Count));
+            string copy = window.Picked.Text;
+            Click(menu, WedgePoint(menu, 5, menu.Items.Count));
+            string level = menu.ItemOnLoad == null ? "first level" : menu.ItemOnLoad.Text + ": " + string.Join(", ", menu.ItemOnLoad.Items.Cast<Control>().Select(c => c.Text));
+            Save(menu.PopupHost, "RadialMenu_Align");
+            Click(menu, WedgePoint(menu, 1, menu.ItemOnLoad == null ? menu.Items.Count : menu.ItemOnLoad.Items.Count));
+            string center = window.Picked.Text;
+            bool centerChecked = menu.ItemOnLoad != null && ((RadialMenuItem)menu.ItemOnLoad.Items[1]).Checked;
+            Click(menu, new Point(menu.Width / 2, menu.Height / 2));
+            bool back = menu.ItemOnLoad == null;
+            Click(menu, new Point(menu.Width / 2, menu.Height / 2));
+            Report("radial menu", (popped ? "popped up" : "not shown") + ", " + (opened ? "opened" : "closed") + "; " + copy + "; Align opened " + level
+                + "; " + center + (centerChecked ? " (checked)" : "") + "; back to the first level: " + back + "; closed: " + !menu.MenuVisibility);
+            if (!popped || !opened || copy != "Picked: Copy" || center != "Picked: Center" || !centerChecked || !back || menu.MenuVisibility)
+            {
+                failures++;
+            }
+            menu.HidePopup(Syncfusion.Windows.Forms.PopupCloseType.Done);
+            window.Close();
+        }
+
+        /// <summary>
+        /// The middle of the wedge at the index, on a ring of the given number of wedges.
+        /// </summary>
+        private static Point WedgePoint(RadialMenu menu, int index, int count)
+        {
+            double radians = index * 2 * Math.PI / count;
+            double radius = (menu.CenterCircleRadiusFactor.Width / 2.0 + menu.Width / 2.0 - menu.OuterRimThickness) / 2;
+            return new Point(menu.Width / 2 + (int)(radius * Math.Cos(radians)), menu.Height / 2 + (int)(radius * Math.Sin(radians)));
+        }
+
+        /// <summary>
+        /// A click of the left button at the point: the mouse messages go through the control's
+        /// window procedure as for a real click.
+        /// </summary>
+        private static void Click(Control control, Point point)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            IntPtr position = (IntPtr)((point.Y << 16) | (point.X & 0xffff));
+            foreach (int message in new[] { 0x200, 0x201, 0x202 })
+            {
+                var args = new object[] { Message.Create(control.Handle, message, message == 0x202 ? IntPtr.Zero : (IntPtr)1, position) };
+                wndProc.Invoke(control, args);
+            }
+            Application.DoEvents();
+        }
+    }
+}
