@@ -7,7 +7,6 @@ using System.ComponentModel.Design;
 using System.Resources;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Drawing;
 
 
 namespace Syncfusion.Windows.Forms
