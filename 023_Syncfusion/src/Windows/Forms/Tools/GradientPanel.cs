@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Events;
+using Syncfusion.WinForms.Core;
 using Syncfusion.WinForms.Theme;
 
 namespace Syncfusion.Windows.Forms.Tools
@@ -22,6 +23,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private bool canOverrideStyle;
         private bool isVisualStyleEnabled;
         private GradientPanelVisualStyle themeStyle;
+        private BrushInfo backgroundColor;
 
         public GradientPanel()
         {
@@ -72,9 +74,44 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 if (themeStyle == null)
                 {
-                    themeStyle = new GradientPanelVisualStyle(new GradientPanelStyleInfoIdentity(this));
+                    themeStyle = CreateThemeStyle();
                 }
                 return themeStyle;
+            }
+        }
+
+        /// <summary>
+        /// Creates the visual style of the panel (GradientPanelExt makes its own).
+        /// </summary>
+        protected virtual GradientPanelVisualStyle CreateThemeStyle()
+        {
+            return new GradientPanelVisualStyle(new GradientPanelStyleInfoIdentity(this));
+        }
+
+        /// <summary>
+        /// Gets or sets the brush (a gradient, a pattern or a colour) the background is filled with;
+        /// null fills it with BackColor.
+        /// </summary>
+        [DefaultValue(null)]
+        public BrushInfo BackgroundColor
+        {
+            get { return backgroundColor ?? new BrushInfo(BackColor); }
+            set
+            {
+                backgroundColor = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            if (backgroundColor != null && !isVisualStyleEnabled)
+            {
+                BrushPainter.FillRectangle(e.Graphics, ClientRectangle, backgroundColor);
+            }
+            else
+            {
+                base.OnPaintBackground(e);
             }
         }
 
@@ -92,25 +129,38 @@ namespace Syncfusion.Windows.Forms.Tools
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            DrawBorder(e.Graphics);
+        }
+
+        /// <summary>
+        /// Draws the border of the panel.
+        /// </summary>
+        protected virtual void DrawBorder(Graphics graphics)
+        {
             Rectangle bounds = new Rectangle(0, 0, Width - 1, Height - 1);
             if (isVisualStyleEnabled)
             {
                 using (Pen pen = new Pen(Enabled ? ThemeStyle.BorderColor : ThemeStyle.DisabledBorderColor))
                 {
-                    e.Graphics.DrawRectangle(pen, bounds);
+                    graphics.DrawRectangle(pen, bounds);
                 }
             }
             else if (borderStyle == BorderStyle.FixedSingle)
             {
                 using (Pen pen = new Pen(borderColor))
                 {
-                    e.Graphics.DrawRectangle(pen, bounds);
+                    graphics.DrawRectangle(pen, bounds);
                 }
             }
             else if (borderStyle == BorderStyle.Fixed3D)
             {
-                ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);
+                ControlPaint.DrawBorder3D(graphics, ClientRectangle, Border3DStyle.Sunken);
             }
+        }
+
+        protected override AccessibleObject CreateAccessibilityInstance()
+        {
+            return new GradientPanelAccessibility(this);
         }
 
         #region IThemeProvider
