@@ -57,6 +57,8 @@ namespace Syncfusion.WinForms.Controls.Styles
                 if (this.defaultStyle == null)
                 {
                     this.defaultStyle = new FormVisualStyle();
+                    // The default is its own default, so unset values end there.
+                    this.defaultStyle.defaultStyle = this.defaultStyle;
 
                     this.defaultStyle.BackColor = Color.White;
                     this.defaultStyle.ForeColor = Color.Black;
