@@ -89,6 +89,7 @@ namespace WinFormsExample
                 Console.WriteLine("  closed with " + result);
             }
             RunTools();
+            RunBase();
             watcher.Stop();
             main.Close();
         }

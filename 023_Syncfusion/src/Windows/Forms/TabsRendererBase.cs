@@ -102,6 +102,24 @@ namespace Syncfusion.Windows.Forms
 		}
 
 		/// <summary>
+		/// Gets the colour of the label: in a tab bar splitter drawn in an Office 2016 look, the
+		/// look's colour for the tab's state, else <see cref="ForeColor"/>.
+		/// </summary>
+		private Color TextColor
+		{
+			get
+			{
+				TabBarSplitterControl splitter = parent.Owner != null ? parent.Owner.Parent as TabBarSplitterControl : null;
+				Office2016TabsRenderer table = splitter != null ? splitter.Office2016TabsRenderer : null;
+				if ( table == null )
+				{
+					return ForeColor;
+				}
+				return parent.Pushed ? table.PushedTabForeColor : parent.Hovered ? table.HoverTabForeColor : table.NormalTabForeColor;
+			}
+		}
+
+		/// <summary>
 		/// Draws the whole tab: background, borders, then image and label.
 		/// </summary>
 		public void Draw( Graphics g )
@@ -166,7 +184,7 @@ namespace Syncfusion.Windows.Forms
 				rectText.Width -= rectImage.Right - rectText.X;
 				rectText.X = rectImage.Right;
 			}
-			DrawText( g, TabText, parent.Pushed ? ActiveTabFont : InactiveTabFont, ForeColor, rectText, parent.Enabled );
+			DrawText( g, TabText, parent.Pushed ? ActiveTabFont : InactiveTabFont, TextColor, rectText, parent.Enabled );
 		}
 
 		/// <summary>

@@ -1,0 +1,99 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The base controls' part of the run without a user: opens their window, shows each page
+    /// through its tab and does the page's job.
+    /// </summary>
+    public partial class CheckScript
+    {
+        private void RunBase()
+        {
+            var window = Open(new BaseControlsWindow());
+            window.Refresh();
+            Report("SfForm", "\"" + window.Text + "\", title bar " + window.GetCaptionBarHeight() + " px high, controls from y " + window.Padding.Top);
+            if (window.Padding.Top < window.GetCaptionBarHeight() || window.Tabs.Top != window.Padding.Top)
+            {
+                failures++;
+            }
+
+            ShowPage(window, "Numbers");
+            window.DoubleBox.Text = "1234.5";
+            window.IntegerBox.Text = "250";
+            window.PercentBox.Text = "abc";
+            window.ValidateChildren();
+            Report("number boxes", "typed 1234.5, 250, abc; kept " + window.DoubleBox.Text + " (" + window.DoubleBox.DoubleValue + "), "
+                + window.IntegerBox.Text + " (" + window.IntegerBox.IntegerValue + "), " + window.PercentBox.Text);
+            if (window.DoubleBox.DoubleValue != 1000 || window.IntegerBox.IntegerValue != 100 || window.PercentBox.PercentValue != 0)
+            {
+                failures++;
+            }
+            Save(window, "Base_Numbers");
+
+            ShowPage(window, "Progress");
+            window.StepButton.PerformClick();
+            window.StepButton.PerformClick();
+            Report("progress bar", "two steps of " + window.Progress.Step + ": " + window.Progress.Value + " of " + window.Progress.Maximum);
+            if (window.Progress.Value != 50)
+            {
+                failures++;
+            }
+            Save(window, "Base_Progress");
+
+            ShowPage(window, "Colours");
+            window.ColorPicker.PerformClick();
+            Wait(200);
+            ColorUIControl colours = Application.OpenForms.OfType<PopupHost>().SelectMany(h => Find<ColorUIControl>(h)).FirstOrDefault(c => c.Visible);
+            if (colours == null)
+            {
+                failures++;
+                Report("colour picker", "no drop-down");
+            }
+            else
+            {
+                Save(colours.FindForm(), "Base_ColourDropDown");
+                colours.SelectedColorGroup = ColorUISelectedGroup.StandardColors;
+                Find<ListBox>(colours).First(l => l.Items.Contains(Color.Teal)).SelectedItem = Color.Teal;
+                Wait(100);
+                Report("colour picker", "picked " + window.ColorPicker.SelectedColor.Name + ", drop-down " + (window.ColorPicker.IsDroppedDown ? "still open" : "closed") + ", label \"" + window.ColorLabel.Text + "\"");
+                if (window.ColorPicker.SelectedColor != Color.Teal || window.ColorPicker.IsDroppedDown)
+                {
+                    failures++;
+                }
+            }
+            Save(window, "Base_Colours");
+
+            ShowPage(window, "Panel");
+            Report("rounded panel", window.RoundedPanel.Size + ", corner radius " + window.RoundedPanel.CornerRadius + ", content from " + window.RoundedPanel.Padding.Left + " px in");
+            Save(window, "Base_Panel");
+            window.Close();
+        }
+
+        /// <summary>
+        /// Clicks the page's tab, as the user does, and checks that its page is the one shown.
+        /// </summary>
+        private void ShowPage(BaseControlsWindow window, string text)
+        {
+            TabBar bar = window.Tabs.Controls.OfType<TabBar>().Single();
+            bar.LayoutTabs();
+            InternalTab tab = bar.Tabs.Cast<InternalTab>().First(t => t.Label == text);
+            Point at = new Point(tab.Bounds.X + tab.Bounds.Width / 2, tab.Bounds.Height / 2);
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            Application.DoEvents();
+            TabBarPage page = window.Tabs.ActivePage;
+            bool shown = page != null && page.Text == text && page.Visible && window.Tabs.TabBarPages.Cast<TabBarPage>().Count(p => p.Visible) == 1;
+            Report("tab bar", "clicked \"" + text + "\": " + (shown ? "its page shown" : "page missing"));
+            if (!shown)
+            {
+                failures++;
+            }
+        }
+    }
+}
