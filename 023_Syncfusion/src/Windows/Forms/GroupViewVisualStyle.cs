@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 using Syncfusion.Styles;
 using Syncfusion.Windows.Forms;
-using Syncfusion.WinForms.Theme.Delegates;
 using Syncfusion.WinForms.Theme;
 
 namespace Syncfusion.Windows.Forms
