@@ -86,6 +86,7 @@ int32_t SetWindowPos(HANDLE hwnd, HANDLE after, int32_t x, int32_t y, int32_t cx
 int32_t RedrawWindow(HANDLE hwnd, void *rect, HANDLE rgn, int32_t flags) { return 1; }
 int32_t LockWindowUpdate(HANDLE hwnd) { return 1; }
 HANDLE GetWindowDC(HANDLE hwnd) { return 0; }
+HANDLE GetWindow(HANDLE hwnd, uint32_t cmd) { return 0; }
 HANDLE GetDCEx(HANDLE hwnd, HANDLE rgn, int32_t flags) { return 0; }
 int32_t ReleaseDC(HANDLE hwnd, HANDLE hdc) { return 0; }
 int32_t GetSystemMetrics(int32_t index) { return 0; }

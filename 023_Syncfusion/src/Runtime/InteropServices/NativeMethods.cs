@@ -405,6 +405,11 @@ namespace Syncfusion.Runtime.InteropServices
 		public static extern IntPtr GetWindowDC( IntPtr hWnd );
 
 		[DllImport( "user32.dll" )]
+		public static extern IntPtr GetWindow( IntPtr hWnd, int uCmd );
+
+		public const int GW_CHILD = 5;
+
+		[DllImport( "user32.dll" )]
 		public static extern IntPtr GetDCEx( IntPtr hWnd, IntPtr hrgnClip, GetDCExFlags flags );
 
 		[DllImport( "user32.dll" )]
