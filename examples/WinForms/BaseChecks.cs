@@ -69,6 +69,36 @@ namespace WinFormsExample
             }
             Save(window, "Base_Colours");
 
+            ShowPage(window, "Items");
+            window.Items.SelectItem(2);
+            Report("group view", window.Items.GroupViewItems.Count + " items, selected " + window.Items.SelectedItem + ": \"" + window.ItemLabel.Text + "\"");
+            if (window.ItemLabel.Text != "Sent chosen")
+            {
+                failures++;
+            }
+            Save(window, "Base_Items");
+
+            ShowPage(window, "Choose");
+            window.Fruit.ShowDropDown();
+            Wait(200);
+            ListBox fruits = Find<ListBox>(window.Fruit.PopupControl).Single();
+            Report("combo drop-down", "dropped down: " + window.Fruit.DroppedDown + ", " + fruits.Items.Count + " fruits");
+            Save(window.Fruit.PopupControl.PopupHost, "Base_DropDown");
+            fruits.SelectedIndex = 2;
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fruits, new object[] { EventArgs.Empty });
+            Report("combo drop-down", "chose \"" + window.Fruit.Text + "\", closed: " + !window.Fruit.DroppedDown);
+            window.Names.SelectedIndex = 1;
+            window.Names.Button.PerformClick();
+            window.Names.TextBox.Text = "Bert";
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.Names.TextBox, new object[] { new KeyEventArgs(Keys.Enter) });
+            Report("editable list", "edited: " + string.Join(", ", window.Names.Items.Cast<object>()));
+            Report("banner text", "\"" + window.Banner.GetBannerText(window.Search).Text + "\" in the empty search box");
+            if (window.Fruit.Text != "Plums" || window.Fruit.DroppedDown || (string)window.Names.Items[1] != "Bert")
+            {
+                failures++;
+            }
+            Save(window, "Base_Choose");
+
             ShowPage(window, "Panel");
             Report("rounded panel", window.RoundedPanel.Size + ", corner radius " + window.RoundedPanel.CornerRadius + ", content from " + window.RoundedPanel.Padding.Left + " px in");
             Save(window, "Base_Panel");

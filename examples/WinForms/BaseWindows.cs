@@ -20,7 +20,8 @@ namespace WinFormsExample
 
     /// <summary>
     /// A form with its own title bar holding sheet tabs, one page per control: number boxes, a
-    /// progress bar, a colour picker and a rounded panel.
+    /// progress bar, a colour picker, a group view, a drop-down, an editable list and a text box
+    /// with a banner text (each with an auto label), and a rounded panel.
     /// </summary>
     public class BaseControlsWindow : SfForm
     {
@@ -54,6 +55,39 @@ namespace WinFormsExample
             colours.Controls.Add(ColorPicker);
             colours.Controls.Add(ColorLabel);
 
+            TabBarPage items = AddPage("Items");
+            Items = new GroupView { Location = new Point(16, 16), Size = new Size(160, 200), SmallImageView = true, ButtonView = true, Style = VisualStyle.Office2016Colorful };
+            foreach (string name in new[] { "Inbox", "Drafts", "Sent", "Archive", "Junk" })
+            {
+                Items.GroupViewItems.Add(new GroupViewItem(name, -1));
+            }
+            ItemLabel = new Label { Location = new Point(200, 24), AutoSize = true, Text = "No folder chosen" };
+            Items.GroupViewItemSelected += (sender, e) => ItemLabel.Text = Items.GroupViewItems[Items.SelectedItem].Text + " chosen";
+            items.Controls.Add(Items);
+            items.Controls.Add(ItemLabel);
+
+            TabBarPage choose = AddPage("Choose");
+            Fruit = new ComboDropDown { Location = new Point(110, 16), Width = 180, DropDownStyle = ComboBoxStyle.DropDownList };
+            var fruitList = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+            fruitList.Items.AddRange(new object[] { "Apples", "Pears", "Plums", "Cherries" });
+            var fruitPopup = new PopupControlContainer { Size = new Size(180, 90) };
+            fruitPopup.Controls.Add(fruitList);
+            fruitList.Click += (sender, e) =>
+            {
+                Fruit.Text = (string)fruitList.SelectedItem;
+                fruitPopup.HidePopup(PopupCloseType.Done);
+            };
+            Fruit.PopupControl = fruitPopup;
+            var fruitLabel = new AutoLabel { Text = "Fruit", LabeledControl = Fruit };
+            Names = new EditableList { Location = new Point(110, 56), Size = new Size(180, 90) };
+            Names.Items.AddRange(new object[] { "Anna", "Ben", "Carla" });
+            var namesLabel = new AutoLabel { Text = "Names", LabeledControl = Names, Position = AutoLabelPosition.Left };
+            Search = new TextBox { Location = new Point(110, 160), Width = 180 };
+            Banner = new BannerTextProvider();
+            Banner.SetBannerText(Search, new BannerTextInfo("Search", true, null, SystemColors.GrayText, BannerTextMode.FocusMode));
+            var searchLabel = new AutoLabel { Text = "Search", LabeledControl = Search };
+            choose.Controls.AddRange(new Control[] { Fruit, Names, Search, fruitLabel, namesLabel, searchLabel });
+
             TabBarPage panel = AddPage("Panel");
             RoundedPanel = new GradientPanelExt { Location = new Point(16, 16), Size = new Size(260, 140), CornerRadius = 16, BorderColor = Color.SteelBlue, BorderThickness = 2 };
             RoundedPanel.Controls.Add(new Label { Text = "A panel with rounded corners", Dock = DockStyle.Top, AutoSize = true });
@@ -77,6 +111,18 @@ namespace WinFormsExample
         public Label ColorLabel { get; private set; }
 
         public GradientPanelExt RoundedPanel { get; private set; }
+
+        public GroupView Items { get; private set; }
+
+        public Label ItemLabel { get; private set; }
+
+        public ComboDropDown Fruit { get; private set; }
+
+        public EditableList Names { get; private set; }
+
+        public TextBox Search { get; private set; }
+
+        public BannerTextProvider Banner { get; private set; }
 
         private TabBarPage AddPage(string text)
         {
