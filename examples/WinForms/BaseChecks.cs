@@ -39,8 +39,12 @@ namespace WinFormsExample
             ShowPage(window, "Progress");
             window.StepButton.PerformClick();
             window.StepButton.PerformClick();
-            Report("progress bar", "two steps of " + window.Progress.Step + ": " + window.Progress.Value + " of " + window.Progress.Maximum);
-            if (window.Progress.Value != 50)
+            var right = window.Stepper.GetButtonBounds(ScrollButton.Right);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, right.X + right.Width / 2, right.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.Stepper, new object[] { click });
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.Stepper, new object[] { click });
+            Report("progress bar", "two steps of " + window.Progress.Step + " and one scroll button press: " + window.Progress.Value + " of " + window.Progress.Maximum);
+            if (window.Progress.Value != 51)
             {
                 failures++;
             }

@@ -45,8 +45,11 @@ namespace WinFormsExample
             Progress = new ProgressBarAdv { Location = new Point(16, 16), Size = new Size(300, 24), Step = 25, ProgressStyle = ProgressBarStyles.Office2016Colorful };
             StepButton = new ButtonAdv { Text = "Step", Location = new Point(16, 52), Size = new Size(90, 28) };
             StepButton.Click += (sender, e) => Progress.PerformStep();
+            Stepper = new ScrollButtons { ScrollButtonAppearance = ScrollButtonAppearance.Horizontal, Location = new Point(120, 52), Size = new Size(48, 28), Style = VisualStyle.Office2016Colorful };
+            Stepper.Scroll += (sender, e) => Progress.Value += e.Type == ScrollEventType.SmallIncrement ? 1 : -1;
             progress.Controls.Add(Progress);
             progress.Controls.Add(StepButton);
+            progress.Controls.Add(Stepper);
 
             TabBarPage colours = AddPage("Colours");
             ColorPicker = new ColorPickerButton { Text = "Pick a colour", Location = new Point(16, 16), Size = new Size(140, 32) };
@@ -105,6 +108,8 @@ namespace WinFormsExample
         public ProgressBarAdv Progress { get; private set; }
 
         public ButtonAdv StepButton { get; private set; }
+
+        public ScrollButtons Stepper { get; private set; }
 
         public ColorPickerButton ColorPicker { get; private set; }
 
