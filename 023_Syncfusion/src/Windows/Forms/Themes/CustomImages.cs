@@ -9,12 +9,12 @@ namespace Syncfusion.Windows.Forms.Themes
 	/// </summary>
 	public static class CustomImages
 	{
-		private static readonly Dictionary<string, Image> images = new Dictionary<string, Image>();
+		private static readonly Dictionary<string, Bitmap> images = new Dictionary<string, Bitmap>();
 
 		/// <summary>
 		/// Gets the skin's images by key.
 		/// </summary>
-		public static Dictionary<string, Image> Images
+		public static Dictionary<string, Bitmap> Images
 		{
 			get { return images; }
 		}
@@ -22,9 +22,9 @@ namespace Syncfusion.Windows.Forms.Themes
 		/// <summary>
 		/// Gets the skin's image for the key, or null when the skin has none.
 		/// </summary>
-		public static Image GetImage( string key )
+		public static Bitmap GetImage( string key )
 		{
-			Image image;
+			Bitmap image;
 			return images.TryGetValue( key, out image ) ? image : null;
 		}
 	}
@@ -96,5 +96,9 @@ namespace Syncfusion.Windows.Forms.Themes
 		public const string CaptionBorderUpActive = "CaptionBorderUpActive";
 		public const string TabAutoHidePanelBackground = "TabAutoHidePanelBackground";
 		public const string GridHeaderBackgroundSelected = "GridHeaderBackgroundSelected";
+		public const string SideBarItemHeaderLeft = "SideBarItemHeaderLeft";
+		public const string SideBarItemHeaderRight = "SideBarItemHeaderRight";
+		public const string SideBarItemHeaderExpandedLeft = "SideBarItemHeaderExpandedLeft";
+		public const string SideBarItemHeaderExpandedRight = "SideBarItemHeaderExpandedRight";
 	}
 }
