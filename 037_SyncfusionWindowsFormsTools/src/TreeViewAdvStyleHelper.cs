@@ -1,4 +1,3 @@
-using Syncfusion.Windows.Forms.Drawing;
 using Syncfusion.Windows.Forms.Enums;
 using System;
 using System.Drawing;

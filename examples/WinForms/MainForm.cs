@@ -25,6 +25,7 @@ namespace WinFormsExample
             buttons.Controls.Add(MessageBoxButton("Office 2016 message box", MessageBoxStyle.Office2016));
             buttons.Controls.Add(MessageBoxButton("Metro message box", MessageBoxStyle.Metro));
             AddToolButtons(buttons);
+            AddNavigationButtons(buttons);
 
             // A tooltip of two items on the first button: a title, and a description under a separator.
             ToolTip = new SfToolTip();

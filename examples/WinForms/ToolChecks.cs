@@ -22,6 +22,7 @@ namespace WinFormsExample
             RunWizard();
             RunAutoComplete();
             RunListView();
+            RunNavigation();
         }
 
         /// <summary>

@@ -1,0 +1,64 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The navigation tools' jobs of the example (tree, tab controls, XP menus), through the
+    /// controls as a program uses them.
+    /// </summary>
+    [Collection("Windows")]
+    public class NavigationJobTests
+    {
+        [Fact]
+        public void TreeViewAdvShowsNodesAndExpandsOneByAClickOnItsArrow()
+        {
+            using (var form = new Form { ClientSize = new Size(300, 300) })
+            {
+                var tree = new TreeViewAdv { Dock = DockStyle.Fill };
+                tree.Nodes.Add(new TreeNodeAdv("Documents", new[] { new TreeNodeAdv("Reports") }));
+                tree.Nodes.Add(new TreeNodeAdv("Pictures", new[] { new TreeNodeAdv("Holiday.png"), new TreeNodeAdv("Logo.png") }));
+                form.Controls.Add(tree);
+                form.Show();
+                Assert.Equal(new[] { "Documents", "Pictures" }, ShownNodes(tree));
+
+                Rectangle text = tree.Nodes[1].Bounds;
+                MouseDown(tree, text.Left - 10, text.Top + text.Height / 2);
+
+                Assert.True(tree.Nodes[1].Expanded);
+                Assert.Equal(new[] { "Documents", "Pictures", "Holiday.png", "Logo.png" }, ShownNodes(tree));
+            }
+        }
+
+        internal static string[] ShownNodes(TreeViewAdv tree)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            for (int y = 1; y < tree.ClientSize.Height; y += tree.ItemHeight)
+            {
+                TreeNodeAdv node = tree.GetNodeAtPoint(1, y);
+                if (node == null)
+                {
+                    break;
+                }
+                texts.Add(node.Text);
+            }
+            return texts.ToArray();
+        }
+
+        internal static void MouseDown(Control control, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        internal static void KeyDown(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+    }
+}
