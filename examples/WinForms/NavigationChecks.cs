@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
 
 namespace WinFormsExample
 {
@@ -15,6 +17,7 @@ namespace WinFormsExample
         private void RunNavigation()
         {
             RunTree();
+            RunXPMenus();
         }
 
         private void RunTree()
@@ -35,6 +38,40 @@ namespace WinFormsExample
                 failures++;
             }
             window.Close();
+        }
+
+        private void RunXPMenus()
+        {
+            var window = Open(new XPMenusWindow());
+            XPToolBar[] bars = window.Manager.ToolBars;
+            Report("xp menus", bars.Length + " bars: " + string.Join("; ", bars.Select(b => b.Bar.BarName + " (" + string.Join(", ", b.Items.Select(i => i.Text.Replace("&", ""))) + ", " + b.HiddenItems.Length + " hidden)")));
+            // The File menu opens under its button and lists its items.
+            bars[0].ShowMenu(window.File);
+            Application.DoEvents();
+            PopupHost menu = Application.OpenForms.OfType<PopupHost>().FirstOrDefault(f => f.Visible);
+            Save(window, "XPMenus");
+            if (menu != null)
+            {
+                Save(menu, "XPMenus_File");
+                // A click on the second row, "Open...", closes the menu and clicks the command.
+                Control panel = menu.Controls[0];
+                int row = panel.Font.Height + 8;
+                MouseUp(panel, 20, 2 + row + row / 2);
+                Application.DoEvents();
+            }
+            bool closed = menu != null && !menu.Visible;
+            Report("xp menus", "File menu " + (menu == null ? "missing" : "shown " + menu.Width + "x" + menu.Height + ", " + (closed ? "closed" : "still open")) + "; status: " + window.Status.Text);
+            if (bars.Length != 2 || menu == null || !closed || window.Status.Text != "Clicked Open..." || bars.Any(b => b.HiddenItems.Length > 0))
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private static void MouseUp(Control control, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
         /// <summary>

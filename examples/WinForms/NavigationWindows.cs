@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
 
 namespace WinFormsExample
 {
@@ -14,6 +15,7 @@ namespace WinFormsExample
         private void AddNavigationButtons(FlowLayoutPanel buttons)
         {
             buttons.Controls.Add(ToolButton("TreeViewAdv", () => new TreeWindow()));
+            buttons.Controls.Add(ToolButton("XP menus", () => new XPMenusWindow()));
         }
     }
 
@@ -41,5 +43,68 @@ namespace WinFormsExample
         }
 
         public TreeViewAdv Tree { get; private set; }
+    }
+
+    /// <summary>
+    /// A form with a main menu and a tool bar of XP menus: the File menu lists its commands and
+    /// opens the Recent files beside it; the tool bar has buttons, a checked one and a zoom box.
+    /// The last command clicked shows in the status line.
+    /// </summary>
+    public class XPMenusWindow : Form
+    {
+        public XPMenusWindow()
+        {
+            Text = "XP menus";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(460, 260);
+            Status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Ready" };
+            Controls.Add(Status);
+
+            Manager = new MainFrameBarManager(this) { Style = VisualStyle.Office2016White };
+            var menuBar = new Bar(Manager, "Main menu");
+            File = new ParentBarItem("&File");
+            File.Items.AddRange(new[] { Command("New"), Command("Open..."), Command("Save") });
+            var recent = new ParentBarItem("Recent files");
+            recent.Items.AddRange(new[] { Command("report.docx"), Command("budget.xlsx") });
+            File.Items.Add(recent);
+            File.Items.Add(Command("Exit"));
+            File.SeparatorIndices.Add(3);
+            File.SeparatorIndices.Add(4);
+            var edit = new ParentBarItem("&Edit");
+            edit.Items.AddRange(new[] { Command("Cut"), Command("Copy"), Command("Paste") });
+            menuBar.Items.Add(File);
+            menuBar.Items.Add(edit);
+
+            var toolBar = new Bar(Manager, "Standard");
+            toolBar.Items.AddRange(new[] { Command("New"), Command("Open"), Command("Save") });
+            Bold = Command("Bold");
+            Bold.Checked = true;
+            Bold.Click += (sender, e) => Bold.Checked = !Bold.Checked;
+            toolBar.Items.Add(Bold);
+            Zoom = new ComboBoxBarItem("Zoom") { MinWidth = 80 };
+            Zoom.ChoiceList.AddRange(new[] { "50%", "100%", "200%" });
+            Zoom.SelectedIndex = 1;
+            Zoom.Click += (sender, e) => Status.Text = "Zoom " + Zoom.TextBoxValue;
+            toolBar.Items.Add(Zoom);
+            toolBar.SeparatorIndices.Add(3);
+            toolBar.SeparatorIndices.Add(4);
+        }
+
+        public MainFrameBarManager Manager { get; private set; }
+
+        public ParentBarItem File { get; private set; }
+
+        public BarItem Bold { get; private set; }
+
+        public ComboBoxBarItem Zoom { get; private set; }
+
+        public Label Status { get; private set; }
+
+        private BarItem Command(string text)
+        {
+            var item = new BarItem(text);
+            item.Click += (sender, e) => Status.Text = "Clicked " + text;
+            return item;
+        }
     }
 }

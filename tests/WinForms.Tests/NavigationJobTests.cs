@@ -2,7 +2,9 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
 
 namespace WinForms.Tests
@@ -32,6 +34,56 @@ namespace WinForms.Tests
                 Assert.True(tree.Nodes[1].Expanded);
                 Assert.Equal(new[] { "Documents", "Pictures", "Holiday.png", "Logo.png" }, ShownNodes(tree));
             }
+        }
+
+        [Fact]
+        public void XPMenuShowsTheItemsOfAParentItemAndClicksTheOneChosen()
+        {
+            string clicked = null;
+            using (var form = new Form { ClientSize = new Size(300, 200) })
+            {
+                var toolBar = new XPToolBar();
+                var file = new ParentBarItem("File");
+                foreach (string text in new[] { "New", "Open", "Save" })
+                {
+                    var item = new BarItem(text);
+                    item.Click += (s, e) => clicked = text;
+                    file.Items.Add(item);
+                }
+                toolBar.Items.Add(file);
+                form.Controls.Add(toolBar);
+                form.Show();
+
+                toolBar.ShowMenu(file);
+                PopupHost menu = OpenPopups();
+                Assert.NotNull(menu);
+                Control panel = menu.Controls[0];
+                int row = panel.Font.Height + 8;
+                Assert.Equal(2 + 3 * row + 2, panel.Height);
+
+                MouseUp(panel, 20, 2 + 2 * row + row / 2);
+                Assert.Equal("Save", clicked);
+                Assert.False(menu.Visible);
+            }
+        }
+
+        internal static PopupHost OpenPopups()
+        {
+            Application.DoEvents();
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f is PopupHost && f.Visible)
+                {
+                    return (PopupHost)f;
+                }
+            }
+            return null;
+        }
+
+        internal static void MouseUp(Control control, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
         internal static string[] ShownNodes(TreeViewAdv tree)

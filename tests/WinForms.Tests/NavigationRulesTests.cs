@@ -1,6 +1,11 @@
+using System.Collections;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
 
 namespace WinForms.Tests
@@ -87,6 +92,116 @@ namespace WinForms.Tests
                 Rectangle b = tree.Nodes[1].Bounds;
                 NavigationJobTests.MouseDown(tree, b.Left + 2, b.Top + 2);
                 Assert.Null(tree.SelectedNode);
+            }
+        }
+    
+        /// <summary>
+        /// The bounds the tool bar gave the item (its layout is internal to the tool bar).
+        /// </summary>
+        private static Rectangle ItemBounds(XPToolBar toolBar, BarItem item)
+        {
+            var renderer = (BarRenderer)typeof(XPToolBar).GetProperty("BarRenderer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolBar, null);
+            var itemRenderer = renderer.BarItemRenderers.Cast<BarItemRenderer>().First(r => r.BarItem == item);
+            return Rectangle.Round(itemRenderer.Bounds);
+        }
+
+        [Fact]
+        public void ToolBarClicksAnItemReleasedOverItAndNotADisabledOne()
+        {
+            using (var form = new Form { ClientSize = new Size(300, 100) })
+            {
+                var toolBar = new XPToolBar();
+                var open = new BarItem("Open");
+                var save = new BarItem("Save") { Enabled = false };
+                int opens = 0, saves = 0;
+                open.Click += (s, e) => opens++;
+                save.Click += (s, e) => saves++;
+                toolBar.Items.Add(open);
+                toolBar.Items.Add(save);
+                form.Controls.Add(toolBar);
+                form.Show();
+
+                Rectangle o = ItemBounds(toolBar, open);
+                NavigationJobTests.MouseDown(toolBar, o.Left + 2, o.Top + 2);
+                NavigationJobTests.MouseUp(toolBar, o.Left + 3, o.Top + 3);
+                NavigationJobTests.MouseDown(toolBar, o.Left + 2, o.Top + 2);
+                NavigationJobTests.MouseUp(toolBar, o.Right + 50, o.Top + 3);
+                Rectangle s2 = ItemBounds(toolBar, save);
+                NavigationJobTests.MouseDown(toolBar, s2.Left + 2, s2.Top + 2);
+                NavigationJobTests.MouseUp(toolBar, s2.Left + 3, s2.Top + 3);
+
+                Assert.Equal(1, opens);
+                Assert.Equal(0, saves);
+            }
+        }
+
+        [Fact]
+        public void ToolBarLeavesOutTheItemsThatDoNotFitAndThoseAfterThemUnlessReorderingIsAllowed()
+        {
+            using (var form = new Form { ClientSize = new Size(400, 100) })
+            {
+                var toolBar = new XPToolBar { Dock = DockStyle.None, Width = 400 };
+                var wide = new BarItem(new string('W', 15));
+                var small = new BarItem("S");
+                toolBar.Items.Add(new BarItem("A"));
+                toolBar.Items.Add(wide);
+                toolBar.Items.Add(small);
+                form.Controls.Add(toolBar);
+                form.Show();
+                Assert.Empty(toolBar.HiddenItems);
+
+                int needed = ItemBounds(toolBar, wide).Right;
+                toolBar.Width = needed - 5;
+                Assert.Equal(new[] { wide, small }, toolBar.HiddenItems);
+
+                toolBar.Bar.AllowItemsReorderOnShrunk = true;
+                toolBar.Width = needed - 4;
+                Assert.Equal(new[] { wide }, toolBar.HiddenItems);
+            }
+        }
+
+        [Fact]
+        public void ComboBoxItemChoosesFromItsListAndSubMenusOpenBesideTheirParent()
+        {
+            using (var form = new Form { ClientSize = new Size(300, 200) })
+            {
+                var toolBar = new XPToolBar();
+                var zoom = new ComboBoxBarItem("Zoom");
+                zoom.ChoiceList.AddRange(new[] { "50%", "100%" });
+                int clicks = 0;
+                zoom.Click += (s, e) => clicks++;
+                var file = new ParentBarItem("File");
+                var recent = new ParentBarItem("Recent");
+                recent.Items.Add(new BarItem("a.txt"));
+                file.Items.Add(recent);
+                toolBar.Items.Add(file);
+                toolBar.Items.Add(zoom);
+                form.Controls.Add(toolBar);
+                form.Show();
+
+                Rectangle z = ItemBounds(toolBar, zoom);
+                NavigationJobTests.MouseDown(toolBar, z.Right - 5, z.Top + z.Height / 2);
+                PopupHost list = NavigationJobTests.OpenPopups();
+                var box = (ListBox)list.Controls[0].Controls[0];
+                Assert.Equal(2, box.Items.Count);
+                box.SelectedIndex = 1;
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { System.EventArgs.Empty });
+                Assert.Equal("100%", zoom.TextBoxValue);
+                Assert.Equal(1, clicks);
+                Assert.False(list.Visible);
+
+                toolBar.ShowMenu(file);
+                PopupHost menu = NavigationJobTests.OpenPopups();
+                Control panel = menu.Controls[0];
+                int row = panel.Font.Height + 8;
+                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.None, 0, 20, 2 + row / 2, 0) });
+                Application.DoEvents();
+                PopupHost sub = Application.OpenForms.OfType<PopupHost>().FirstOrDefault(f => f.Visible && f != menu);
+                Assert.NotNull(sub);
+                Assert.True(sub.Left >= menu.Right - 4);
+                NavigationJobTests.MouseUp(sub.Controls[0], 20, 2 + row / 2);
+                Assert.False(menu.Visible || sub.Visible);
             }
         }
     }

@@ -1,4 +1,3 @@
-using Syncfusion.Windows.Forms.Tools.XPMenus.Helpers;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using System.Drawing;
 

@@ -1,4 +1,3 @@
-using Syncfusion.WinForms.Controls.Base;
 using System;
 using System.Collections;
 using System.Drawing;
@@ -6,15 +5,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
-using Syncfusion.Windows.Forms.Tools.XPMenus.Helpers;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
-using Syncfusion.Windows.Tools;
-using Syncfusion.Windows.Tools.Controls;
 
 using Syncfusion.Drawing;
-using Syncfusion.Windows.Serialization;
 using System.Security.Permissions;
 
 
