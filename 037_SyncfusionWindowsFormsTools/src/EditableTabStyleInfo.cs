@@ -5,14 +5,11 @@ namespace Syncfusion.Windows.Forms.Tools
     using System.Drawing.Design;
     using Syncfusion.Styles;
     using Syncfusion.Windows.Shared;
-    using Syncfusion.Shared;
     using Syncfusion.Windows.Forms;
     using System.ComponentModel.Design.Serialization;
     using System.ComponentModel.Design;
     using System.Resources;
     using Syncfusion.WinForms.Theme;
-    using Syncfusion.WinForms.InputValidation.Interfaces;
-    using Syncfusion.WinForms.InputValidation;
     using Syncfusion.WinForms.Controls;
 
     /// <summary>
