@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Syncfusion.Drawing;
 using System.Drawing.Design;
-using Syncfusion.Windows.Forms.Tools.Implementation;
 
 namespace Syncfusion.Windows.Forms.Tools
 {

@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Drawing;
-using Syncfusion.Windows.Forms.Shared;
 using System.Drawing.Imaging;
 
 

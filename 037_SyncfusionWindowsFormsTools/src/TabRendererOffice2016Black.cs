@@ -2,7 +2,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Syncfusion.Windows.Forms.Shared;
 
 namespace Syncfusion.Windows.Forms.Tools
 {

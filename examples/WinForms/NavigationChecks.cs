@@ -18,7 +18,13 @@ namespace WinFormsExample
         {
             RunTree();
             RunXPMenus();
+            RunTabs();
         }
+
+        /// <summary>
+        /// Runs the tab windows (TabChecks.cs), when they are built.
+        /// </summary>
+        partial void RunTabs();
 
         private void RunTree()
         {

@@ -16,7 +16,13 @@ namespace WinFormsExample
         {
             buttons.Controls.Add(ToolButton("TreeViewAdv", () => new TreeWindow()));
             buttons.Controls.Add(ToolButton("XP menus", () => new XPMenusWindow()));
+            AddTabButtons(buttons);
         }
+
+        /// <summary>
+        /// Adds the buttons of the tab windows (TabWindows.cs), when they are built.
+        /// </summary>
+        partial void AddTabButtons(FlowLayoutPanel buttons);
     }
 
     /// <summary>

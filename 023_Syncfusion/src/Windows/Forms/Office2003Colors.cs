@@ -34,6 +34,28 @@ namespace Syncfusion.Windows.Forms
 		public Color GroupBarSelectedColorDark;
 		public Color GroupBarSelectedHighlightColorLight;
 		public Color GroupBarSelectedHighlightColorDark;
+		public Color TabPanelColor;
+		public Color TabPanelBorderColor;
+		public Color TabPanelBackColor;
+		public Color DockTabBackgroundColor;
+		public Color TabDefaultBorderColor;
+
+		private static Office2010Colors defaultTable;
+
+		/// <summary>
+		/// The colours of the Blue theme.
+		/// </summary>
+		public static Office2010Colors Default
+		{
+			get
+			{
+				if ( defaultTable == null )
+				{
+					defaultTable = GetColorTable( Office2010Theme.Blue );
+				}
+				return defaultTable;
+			}
+		}
 
 		public static Office2010Colors GetColorTable( Office2010Theme theme )
 		{
@@ -50,16 +72,31 @@ namespace Syncfusion.Windows.Forms
 					table.GroupBarItemColorLight = Color.FromArgb( 113, 113, 113 );
 					table.GroupBarItemColorDark = Color.FromArgb( 71, 71, 71 );
 					table.GroupBarItemTextColor = Color.White;
+					table.TabPanelColor = Color.FromArgb( 83, 83, 83 );
+					table.TabPanelBackColor = Color.FromArgb( 83, 83, 83 );
+					table.TabPanelBorderColor = Color.FromArgb( 46, 46, 46 );
+					table.DockTabBackgroundColor = Color.FromArgb( 113, 113, 113 );
+					table.TabDefaultBorderColor = Color.FromArgb( 46, 46, 46 );
 					break;
 				case Office2010Theme.Silver:
 					table.GroupBarItemColorLight = Color.FromArgb( 247, 248, 249 );
 					table.GroupBarItemColorDark = Color.FromArgb( 223, 227, 232 );
 					table.GroupBarItemTextColor = Color.FromArgb( 59, 59, 59 );
+					table.TabPanelColor = Color.FromArgb( 233, 237, 241 );
+					table.TabPanelBackColor = Color.FromArgb( 233, 237, 241 );
+					table.TabPanelBorderColor = Color.FromArgb( 164, 171, 180 );
+					table.DockTabBackgroundColor = Color.FromArgb( 223, 227, 232 );
+					table.TabDefaultBorderColor = Color.FromArgb( 164, 171, 180 );
 					break;
 				default:
 					table.GroupBarItemColorLight = Color.FromArgb( 239, 245, 252 );
 					table.GroupBarItemColorDark = Color.FromArgb( 207, 221, 238 );
 					table.GroupBarItemTextColor = Color.FromArgb( 30, 57, 91 );
+					table.TabPanelColor = Color.FromArgb( 207, 221, 238 );
+					table.TabPanelBackColor = Color.FromArgb( 207, 221, 238 );
+					table.TabPanelBorderColor = Color.FromArgb( 132, 158, 202 );
+					table.DockTabBackgroundColor = Color.FromArgb( 188, 207, 232 );
+					table.TabDefaultBorderColor = Color.FromArgb( 132, 158, 202 );
 					break;
 			}
 			return table;
@@ -80,7 +117,8 @@ namespace Syncfusion.Windows.Forms
 		Office2016Colorful,
 		Office2016White,
 		Office2016DarkGray,
-		Office2016Black
+		Office2016Black,
+		Office2013
 	}
 
 	/// <summary>
