@@ -18,6 +18,7 @@ namespace WinFormsExample
         {
             RunTree();
             RunXPMenus();
+            RunCommandBars();
             RunTabs();
         }
 
@@ -68,6 +69,33 @@ namespace WinFormsExample
             bool closed = menu != null && !menu.Visible;
             Report("xp menus", "File menu " + (menu == null ? "missing" : "shown " + menu.Width + "x" + menu.Height + ", " + (closed ? "closed" : "still open")) + "; status: " + window.Status.Text);
             if (bars.Length != 2 || menu == null || !closed || window.Status.Text != "Clicked Open..." || bars.Any(b => b.HiddenItems.Length > 0))
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private void RunCommandBars()
+        {
+            var window = Open(new CommandBarsWindow());
+            CommandBar standard = window.Standard, format = window.Format;
+            bool docked = standard.Parent != null && standard.Parent.Dock == DockStyle.Top && format.Parent == standard.Parent && format.Left >= standard.Right;
+            string items = string.Join(", ", ((XPToolBar)standard.AttachedControl).Items.Select(i => i.Text));
+            Save(window, "CommandBars");
+            format.DockState = CommandBarDockState.Float;
+            Application.DoEvents();
+            Form floating = format.FindForm();
+            bool floated = floating != window && floating != null && floating.Visible;
+            if (floated)
+            {
+                Save(floating, "CommandBars_Floating");
+            }
+            format.DockState = CommandBarDockState.Top;
+            Application.DoEvents();
+            bool back = format.FindForm() == window;
+            Report("command bars", (docked ? "Standard (" + items + ") and Format docked at the top" : "not docked")
+                + "; Format " + (floated ? "floats in its own window" : "does not float") + (back ? ", docked again" : ", not docked again"));
+            if (!docked || !floated || !back)
             {
                 failures++;
             }

@@ -16,6 +16,7 @@ namespace WinFormsExample
         {
             buttons.Controls.Add(ToolButton("TreeViewAdv", () => new TreeWindow()));
             buttons.Controls.Add(ToolButton("XP menus", () => new XPMenusWindow()));
+            buttons.Controls.Add(ToolButton("Command bars", () => new CommandBarsWindow()));
             AddTabButtons(buttons);
         }
 
@@ -112,5 +113,46 @@ namespace WinFormsExample
             item.Click += (sender, e) => Status.Text = "Clicked " + text;
             return item;
         }
+    }
+
+    /// <summary>
+    /// Two command bars at the top of the form: a tool bar of XP menu items and a font box. A
+    /// bar's gripper drags it out to float; a double click on the floating caption docks it again.
+    /// </summary>
+    public class CommandBarsWindow : Form
+    {
+        public CommandBarsWindow()
+        {
+            Text = "Command bars";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(460, 240);
+            Status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Ready" };
+            Controls.Add(Status);
+
+            var toolBar = new XPToolBar { Width = 150 };
+            foreach (string text in new[] { "New", "Open", "Save" })
+            {
+                var item = new BarItem(text);
+                item.Click += (sender, e) => Status.Text = "Clicked " + text;
+                toolBar.Items.Add(item);
+            }
+            Standard = new CommandBar { Text = "Standard", AttachedControl = toolBar };
+            var font = new ComboBox { Width = 120, DropDownStyle = ComboBoxStyle.DropDownList };
+            font.Items.AddRange(new object[] { "Arial", "Courier New", "Times New Roman" });
+            font.SelectedIndex = 0;
+            Format = new CommandBar { Text = "Format", AttachedControl = font, AllowQuickCustomizing = true };
+
+            Controller = new CommandBarController { Style = VisualStyle.Office2016White, HostForm = this };
+            Controller.CommandBars.Add(Standard);
+            Controller.CommandBars.Add(Format);
+        }
+
+        public CommandBarController Controller { get; private set; }
+
+        public CommandBar Standard { get; private set; }
+
+        public CommandBar Format { get; private set; }
+
+        public Label Status { get; private set; }
     }
 }

@@ -204,5 +204,31 @@ namespace WinForms.Tests
                 Assert.False(menu.Visible || sub.Visible);
             }
         }
+    
+        [Fact]
+        public void CommandBarFloatsWhenItsGripperIsDraggedAndDocksAgainOnADoubleClick()
+        {
+            using (var form = new Form { ClientSize = new Size(400, 200) })
+            {
+                var bar = new CommandBar { Text = "Format", AttachedControl = new TextBox { Width = 100 } };
+                var controller = new CommandBarController { HostForm = form };
+                controller.CommandBars.Add(bar);
+                form.Show();
+                Assert.Equal(DockStyle.Top, bar.Parent.Dock);
+                Assert.True(bar.Width > 100 && bar.AttachedControl.Left > 0);
+
+                NavigationJobTests.MouseDown(bar, 3, 5);
+                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 40, 30, 0) });
+                Assert.Equal(CommandBarDockState.Float, bar.DockState);
+                Assert.NotSame(form, bar.FindForm());
+                Assert.True(bar.FindForm().Visible);
+
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 5, 0) });
+                Assert.Equal(CommandBarDockState.Top, bar.DockState);
+                Assert.Same(form, bar.FindForm());
+            }
+        }
     }
 }

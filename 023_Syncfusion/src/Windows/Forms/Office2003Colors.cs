@@ -10,6 +10,13 @@ namespace Syncfusion.Windows.Forms
 		public static Color MenuMarginColorLight = Color.FromArgb( 227, 239, 255 );
 		public static Color MenuMarginColorDark = Color.FromArgb( 135, 173, 228 );
 		public static Color CommandBarDropDownColorDark = Color.FromArgb( 0, 45, 150 );
+		public static Color CommandBarDropDownColorLight = Color.FromArgb( 117, 166, 241 );
+		public static Color ControlBorderColorDark = Color.FromArgb( 59, 97, 156 );
+		public static Color ControlGripperColor = Color.FromArgb( 39, 65, 118 );
+		public static Color MenuItemHotColorLight = Color.FromArgb( 255, 255, 220 );
+		public static Color MenuItemHotColorDark = Color.FromArgb( 247, 192, 91 );
+		public static Color MenuItemPressedColorLight = Color.FromArgb( 254, 128, 62 );
+		public static Color MenuItemPressedColorDark = Color.FromArgb( 255, 223, 154 );
 		public static Color GroupBarItemTextColor = Color.Black;
 		public static Color GroupBarItemTextSelectedHighlightColor = Color.Black;
 		public static Color GroupBarHighlightColorLight = Color.FromArgb( 255, 255, 220 );
