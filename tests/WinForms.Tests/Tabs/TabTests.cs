@@ -163,5 +163,46 @@ namespace WinForms.Tests
                 Assert.Equal(new[] { "B" }, tabs.TabPages.Cast<TabPageAdv>().Select(p => p.Text));
             }
         }
+    
+        [Fact]
+        public void TabbedFormTabsMoveWhenDraggedUnlessTabDraggingCancelsAndOnlyWhenAllowed()
+        {
+            using (var form = new Form { ClientSize = new Size(500, 300) })
+            {
+                var control = new SfTabbedFormControl();
+                foreach (string name in new[] { "A", "B", "C" })
+                {
+                    control.Tabs.Add(new TabPageAdv(name));
+                }
+                form.Controls.Add(control);
+                form.Show();
+                var inner = control.Controls.OfType<TabControlAdv>().Single();
+                System.Action<int, int> drag = (from, to) =>
+                {
+                    Rectangle a = TabBounds(inner, from), b = TabBounds(inner, to);
+                    NavigationJobTests.MouseDown(inner, a.Left + 5, a.Top + a.Height / 2);
+                    typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(inner, new object[] { new MouseEventArgs(MouseButtons.Left, 0, b.Left + 5, b.Top + b.Height / 2, 0) });
+                    NavigationJobTests.MouseUp(inner, b.Left + 5, b.Top + b.Height / 2);
+                };
+                System.Func<string> order = () => string.Join("", inner.TabPages.Cast<TabPageAdv>().Select(p => p.Text));
+
+                drag(0, 2);
+                Assert.Equal("ABC", order());
+
+                control.AllowDraggingTabs = true;
+                bool cancel = true;
+                int raised = 0;
+                control.TabDragging += (s, e) => { raised++; e.Cancel = cancel; };
+                drag(0, 2);
+                Assert.Equal("ABC", order());
+                cancel = false;
+                drag(0, 2);
+                Assert.Equal("BCA", order());
+                Assert.Equal(2, raised);
+                Assert.Equal("A", control.SelectedTab.Text);
+            }
+        }
     }
 }
+
