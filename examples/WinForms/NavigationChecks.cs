@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The navigation tools' part of the run without a user.
+    /// </summary>
+    public partial class CheckScript
+    {
+        private void RunNavigation()
+        {
+            RunTree();
+            RunXPMenus();
+            RunCommandBars();
+            RunTabs();
+        }
+
+        /// <summary>
+        /// Runs the tab windows (TabChecks.cs), when they are built.
+        /// </summary>
+        partial void RunTabs();
+
+        private void RunTree()
+        {
+            var window = Open(new TreeWindow());
+            var tree = window.Tree;
+            string before = ShownNodes(tree);
+            // A click on the arrow of "Pictures" expands it.
+            TreeNodeAdv pictures = tree.Nodes[1];
+            Rectangle text = pictures.Bounds;
+            Click(tree, text.Left - 10, text.Top + text.Height / 2);
+            Application.DoEvents();
+            string after = ShownNodes(tree);
+            Report("tree", "shown " + before + "; after a click on the arrow of Pictures: " + after);
+            Save(window, "TreeViewAdv");
+            if (!pictures.Expanded || !after.Contains("Holiday.png") || before.Contains("Holiday.png") || !before.Contains("Letters"))
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private void RunXPMenus()
+        {
+            var window = Open(new XPMenusWindow());
+            XPToolBar[] bars = window.Manager.ToolBars;
+            Report("xp menus", bars.Length + " bars: " + string.Join("; ", bars.Select(b => b.Bar.BarName + " (" + string.Join(", ", b.Items.Select(i => i.Text.Replace("&", ""))) + ", " + b.HiddenItems.Length + " hidden)")));
+            // The File menu opens under its button and lists its items.
+            bars[0].ShowMenu(window.File);
+            Application.DoEvents();
+            PopupHost menu = Application.OpenForms.OfType<PopupHost>().FirstOrDefault(f => f.Visible);
+            Save(window, "XPMenus");
+            if (menu != null)
+            {
+                Save(menu, "XPMenus_File");
+                // A click on the second row, "Open...", closes the menu and clicks the command.
+                Control panel = menu.Controls[0];
+                int row = panel.Font.Height + 8;
+                MouseUp(panel, 20, 2 + row + row / 2);
+                Application.DoEvents();
+            }
+            bool closed = menu != null && !menu.Visible;
+            Report("xp menus", "File menu " + (menu == null ? "missing" : "shown " + menu.Width + "x" + menu.Height + ", " + (closed ? "closed" : "still open")) + "; status: " + window.Status.Text);
+            if (bars.Length != 2 || menu == null || !closed || window.Status.Text != "Clicked Open..." || bars.Any(b => b.HiddenItems.Length > 0))
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private void RunCommandBars()
+        {
+            var window = Open(new CommandBarsWindow());
+            CommandBar standard = window.Standard, format = window.Format;
+            bool docked = standard.Parent != null && standard.Parent.Dock == DockStyle.Top && format.Parent == standard.Parent && format.Left >= standard.Right;
+            string items = string.Join(", ", ((XPToolBar)standard.AttachedControl).Items.Select(i => i.Text));
+            Save(window, "CommandBars");
+            format.DockState = CommandBarDockState.Float;
+            Application.DoEvents();
+            Form floating = format.FindForm();
+            bool floated = floating != window && floating != null && floating.Visible;
+            if (floated)
+            {
+                Save(floating, "CommandBars_Floating");
+            }
+            format.DockState = CommandBarDockState.Top;
+            Application.DoEvents();
+            bool back = format.FindForm() == window;
+            Report("command bars", (docked ? "Standard (" + items + ") and Format docked at the top" : "not docked")
+                + "; Format " + (floated ? "floats in its own window" : "does not float") + (back ? ", docked again" : ", not docked again"));
+            if (!docked || !floated || !back)
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private static void MouseUp(Control control, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        /// <summary>
+        /// The texts of the nodes whose rows show, in order.
+        /// </summary>
+        private static string ShownNodes(TreeViewAdv tree)
+        {
+            var texts = new List<string>();
+            for (int y = 1; y < tree.ClientSize.Height; y += tree.ItemHeight)
+            {
+                TreeNodeAdv node = tree.GetNodeAtPoint(1, y);
+                if (node == null)
+                {
+                    break;
+                }
+                texts.Add(node.Text);
+            }
+            return string.Join(", ", texts);
+        }
+
+        /// <summary>
+        /// A click of the left button at the point of the control: its MouseDown handlers run as
+        /// for a real click.
+        /// </summary>
+        private static void Click(Control control, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+    }
+}
