@@ -13,6 +13,7 @@ using Syncfusion.UI.Xaml.Spreadsheet.Resources;
 using Syncfusion.UI.Xaml.Grid.ScrollAxis;
 using Syncfusion.UI.Xaml.CellGrid;
 using System.Threading.Tasks;
+using CalcEngineHelper = Syncfusion.Calculate.CalcEngineHelper;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet
 {

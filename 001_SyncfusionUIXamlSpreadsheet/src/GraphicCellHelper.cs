@@ -2,6 +2,7 @@ using System.IO;
 using Syncfusion.UI.Xaml.CellGrid;
 using Syncfusion.UI.Xaml.Grid.ScrollAxis;
 using Syncfusion.UI.Xaml.Spreadsheet.CellRenderer;
+using Syncfusion.UI.Xaml.Spreadsheet.GraphicCells;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation.Shapes;
 using Windows.Foundation;

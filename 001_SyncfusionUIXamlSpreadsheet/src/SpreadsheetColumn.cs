@@ -18,12 +18,10 @@ using s = System.Math;
 using Syncfusion.UI.Xaml.Spreadsheet.Converter;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
-using Syncfusion.XlsIO.Implementation.CellStyle;
 using Syncfusion.XlsIO.Interfaces;
 using static Syncfusion.UI.Xaml.Spreadsheet.DataValidation;
 using Syncfusion.XlsIO.Implementation.Collections;
 using Syncfusion.UI.Xaml.Grid.Utility;
-using Syncfusion.UI.Xaml.Spreadsheet.Formatting;
 using Syncfusion.XlsIO.Parser.Biff_Records;
 using System.Linq;
 

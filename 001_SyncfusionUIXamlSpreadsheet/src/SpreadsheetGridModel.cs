@@ -12,10 +12,10 @@ using Syncfusion.XlsIO;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Syncfusion.UI.Xaml.Grid;
 using Syncfusion.UI.Xaml.Spreadsheet.History;
-using Syncfusion.UI.Xaml.Spreadsheet.XlsIOExtension;
 using Syncfusion.UI.Xaml.Grid.ScrollAxis;
 using Syncfusion.UI.Xaml.Grid.Helpers;
 using Syncfusion.UI.Xaml.Spreadsheet.Resources;
+using CalcEngineHelper = Syncfusion.Calculate.CalcEngineHelper;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet
 {

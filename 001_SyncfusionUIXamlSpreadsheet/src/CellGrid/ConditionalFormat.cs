@@ -101,6 +101,16 @@ namespace Syncfusion.UI.Xaml.CellGrid
         public int StartRow { get; set; }
 
         public int StartColumn { get; set; }
+
+        /// <summary>
+        /// The range a cached value (such as a percentile) was computed for.
+        /// </summary>
+        public string Range { get; set; }
+
+        /// <summary>
+        /// The percentile computed for <see cref="Range"/>, or null while it is not known.
+        /// </summary>
+        public double? PercentileValue { get; set; }
     }
 
     /// <summary>
@@ -108,9 +118,105 @@ namespace Syncfusion.UI.Xaml.CellGrid
     /// </summary>
     public class GridConditionalFormat
     {
+        public GridConditionalFormat()
+        {
+            this.Condition = new GridCondition();
+        }
+
         public GridConditionalFormatType ConditionalFormatType { get; set; }
 
         public GridCondition Condition { get; set; }
+
+        /// <summary>
+        /// Computes the values of the condition that are formulas or cell references ("=$B$1",
+        /// "A2*2"), for the cell the rule is read for: relative references move with that cell
+        /// away from the top-left cell of the rule's range. Returns the value of that cell as the
+        /// grid's formula engine computes it.
+        /// </summary>
+        public object CalculateReference(ObdeDex grid, GridConditionalFormatType formatType, object value1, GridCondition condition)
+        {
+            condition = condition ?? this.Condition;
+            var engine = grid.FormulaEngine;
+            if (engine == null)
+            {
+                return value1 ?? string.Empty;
+            }
+
+            condition.Value1 = ComputeOperand(engine, condition, value1);
+            condition.Value2 = ComputeOperand(engine, condition, condition.Value2);
+            string cellValue = engine.GetValueFromArg(GridRangeInfo.GetAlphaLabel(condition.ColumnIndex) + condition.RowIndex);
+            return cellValue ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The value of an operand: a number or a quoted text stays as it is, anything else is
+        /// computed as a formula at the cell the rule is read for.
+        /// </summary>
+        private static object ComputeOperand(Syncfusion.Calculate.CalcEngine engine, GridCondition condition, object operand)
+        {
+            string text = operand == null ? string.Empty : Convert.ToString(operand, CultureInfo.InvariantCulture).Trim();
+            double number;
+            if (text.Length == 0 || text.StartsWith("\"", StringComparison.Ordinal) || double.TryParse(text.TrimStart('='), NumberStyles.Any, CultureInfo.InvariantCulture, out number))
+            {
+                return operand;
+            }
+
+            string formula = MoveReferences(text.TrimStart('='), condition.RowIndex - condition.StartRow, condition.ColumnIndex - condition.StartColumn);
+            try
+            {
+                return engine.ParseAndComputeFormula("=" + formula);
+            }
+            catch (Exception)
+            {
+                return operand;
+            }
+        }
+
+        /// <summary>
+        /// Moves the relative references of a formula (those without '$') by the given rows and
+        /// columns: "A1+$B$2" moved by one row gives "A2+$B$2". Text in quotes is left alone.
+        /// </summary>
+        internal static string MoveReferences(string formula, int rows, int columns)
+        {
+            if (rows == 0 && columns == 0)
+            {
+                return formula;
+            }
+
+            var parts = formula.Split('"');
+            for (int i = 0; i < parts.Length; i += 2)
+            {
+                parts[i] = System.Text.RegularExpressions.Regex.Replace(parts[i], @"(?<![A-Za-z0-9_!])(\$?)([A-Za-z]{1,3})(\$?)(\d+)(?![A-Za-z0-9_(])", match =>
+                {
+                    string column = match.Groups[2].Value;
+                    int row = int.Parse(match.Groups[4].Value, CultureInfo.InvariantCulture);
+                    if (match.Groups[1].Value.Length == 0)
+                    {
+                        column = GridRangeInfo.GetAlphaLabel(ColumnNumber(column) + columns);
+                    }
+
+                    if (match.Groups[3].Value.Length == 0)
+                    {
+                        row += rows;
+                    }
+
+                    return match.Groups[1].Value + column + match.Groups[3].Value + row.ToString(CultureInfo.InvariantCulture);
+                });
+            }
+
+            return string.Join("\"", parts);
+        }
+
+        private static int ColumnNumber(string letters)
+        {
+            int number = 0;
+            foreach (char c in letters.ToUpperInvariant())
+            {
+                number = (number * 26) + (c - 'A' + 1);
+            }
+
+            return number;
+        }
 
         /// <summary>
         /// A predicate over values of valueType that tells whether a value meets the condition;
@@ -211,5 +317,15 @@ namespace Syncfusion.UI.Xaml.CellGrid
         {
             return value == null ? string.Empty : Convert.ToString(value, CultureInfo.InvariantCulture);
         }
+    }
+}
+
+namespace Syncfusion.UI.Xaml.CellGrid
+{
+    /// <summary>
+    /// The conditional formats of a grid, with the values computed for them.
+    /// </summary>
+    public class GridConditionalFormats : List<GridConditionalFormat>
+    {
     }
 }

@@ -116,6 +116,11 @@ namespace Syncfusion.UI.Xaml.CellGrid
             get { return VisualContainer.ScrollColumns; }
         }
 
+        /// <summary>
+        /// Gets or sets the engine that computes the formulas of the grid's cells.
+        /// </summary>
+        public FormulaEngine FormulaEngine { get; protected set; }
+
         public GridCurrentCell CurrentCell
         {
             get { return currentCell ?? (currentCell = CreateCurrentCell()); }

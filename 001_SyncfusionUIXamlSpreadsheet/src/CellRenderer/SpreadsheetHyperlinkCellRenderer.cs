@@ -24,7 +24,6 @@ using Syncfusion.UI.Xaml.CellGrid.Interactivity;
 using Syncfusion.UI.Xaml.Spreadsheet.Resources;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Syncfusion.UI.Xaml.Spreadsheet.Converter;
-using Syncfusion.UI.Xaml.Spreadsheet.Interfaces;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
 {

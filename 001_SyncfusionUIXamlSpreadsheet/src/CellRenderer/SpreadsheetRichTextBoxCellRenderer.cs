@@ -15,7 +15,6 @@ using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Syncfusion.UI.Xaml.Spreadsheet;
 using Syncfusion.UI.Xaml.Spreadsheet.Converter;
 using Syncfusion.XlsIO;
-using Syncfusion.UI.Xaml.Spreadsheet.Interfaces;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
 {

@@ -25,15 +25,12 @@ using Syncfusion.Windows.Controls.Input;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;
 #if UWP
-using Syncfusion.Windows.Shared;
 using Syncfusion.UI.Xaml.CellGrid.Helpers;
 #else
 using System.Windows.Interop;
 #endif
 using Windows.UI.Xaml.Input;
 using System.Runtime.InteropServices.WindowsRuntime;
-using Syncfusion.UI.Xaml.Spreadsheet.Command;
-using Syncfusion.UI.Xaml.Spreadsheet.RangeFormulaHelper;
 namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
 {
     /// <summary>

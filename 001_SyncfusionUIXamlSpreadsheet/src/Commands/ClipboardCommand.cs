@@ -1,4 +1,3 @@
-using Syncfusion.Collections;
 using Syncfusion.UI.Xaml.CellGrid;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Windows.ApplicationModel.DataTransfer;

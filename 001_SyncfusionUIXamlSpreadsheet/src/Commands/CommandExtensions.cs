@@ -14,6 +14,7 @@ using Syncfusion.UI.Xaml.Grid.ScrollAxis;
 using Syncfusion.UI.Xaml.CellGrid;
 using Syncfusion.XlsIO.Implementation;
 using Syncfusion.UI.Xaml.Spreadsheet.Resources;
+using CalcEngineHelper = Syncfusion.Calculate.CalcEngineHelper;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
 {
@@ -528,7 +529,7 @@ FocusActiveGrid(WeltaTro);
         /// <summary>
         /// Set dates occurring conditional formats.
         /// </summary>
-        internal static void SetDatesOccuringConditionalFormat(WeltaTro weltatro, IWorksheet currentworksheet, IRange range, string style, CFTimePeriods timeperiodtype)
+        internal static void SetDatesOccuringConditionalFormat(this WeltaTro weltatro, IWorksheet currentworksheet, IRange range, string style, CFTimePeriods timeperiodtype)
         {
             weltatro.HistoryManager.BeginTransaction("ConditionalFormats");
             GridRangeInfo gridRange = GridExcelHelper.ConvertExcelRangeToGridRange(range);
@@ -565,7 +566,7 @@ FocusActiveGrid(WeltaTro);
         /// <summary>
         /// Set contains conditional format.
         /// </summary>
-        internal static void SetContainsConditionalFormat(WeltaTro weltatro, IWorksheet currentworksheet, IRange range, string value, string style, ExcelComparisonOperator Operator)
+        internal static void SetContainsConditionalFormat(this WeltaTro weltatro, IWorksheet currentworksheet, IRange range, string value, string style, ExcelComparisonOperator Operator)
         {
             weltatro.HistoryManager.BeginTransaction("ConditionalFormats");
             GridRangeInfo gridRange = GridExcelHelper.ConvertExcelRangeToGridRange(range);
@@ -599,7 +600,7 @@ FocusActiveGrid(WeltaTro);
         /// <summary>
         /// Set condition conditional format.
         /// </summary>
-        internal static void SetConditionConditionalFormat(WeltaTro weltatro, IWorksheet currentworksheet, IRange range, string value1, string value2, string style, ExcelComparisonOperator Operator)
+        internal static void SetConditionConditionalFormat(this WeltaTro weltatro, IWorksheet currentworksheet, IRange range, string value1, string value2, string style, ExcelComparisonOperator Operator)
         {
             weltatro.HistoryManager.BeginTransaction("ConditionalFormats");
             GridRangeInfo gridRange = GridExcelHelper.ConvertExcelRangeToGridRange(range);
@@ -685,7 +686,7 @@ FocusActiveGrid(WeltaTro);
         /// <summary>
         /// Check data validation on the application.
         /// </summary>
-        internal static void CheckDatavalidation(WeltaTro spreadsheet, out bool iscontainsmultidatavalidation, out bool iscontainsnormalcell, out int validationcount)
+        internal static void CheckDatavalidation(this WeltaTro spreadsheet, out bool iscontainsmultidatavalidation, out bool iscontainsnormalcell, out int validationcount)
         {
             // The active sheet's data validation is the first comparison baseline; after each
             // validated cell the baseline becomes that cell's validation.

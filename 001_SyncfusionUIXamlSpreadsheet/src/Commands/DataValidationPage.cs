@@ -188,7 +188,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     double date;
                     if (double.TryParse(this.firstValueTxtBox.Text, out date))
                     {
-                        firstDateTime = Syncfusion.UI.Xaml.CellGrid.CalcEngineHelper.FromOADate(date);
+                        firstDateTime = Syncfusion.Calculate.CalcEngineHelper.FromOADate(date);
                     }
                     else
                     {
@@ -331,7 +331,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                                     double date;
                                     if (double.TryParse(this.secondValueTxtBox.Text, out date))
                                     {
-                                        secondDateTime = Syncfusion.UI.Xaml.CellGrid.CalcEngineHelper.FromOADate(date);
+                                        secondDateTime = Syncfusion.Calculate.CalcEngineHelper.FromOADate(date);
                                     }
                                     else
                                     {

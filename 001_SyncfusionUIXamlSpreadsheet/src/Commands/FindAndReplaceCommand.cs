@@ -6,7 +6,6 @@ using System;
 using System.Linq;
 
 #if NETFX_CORE
-using ContentDialog = Syncfusion.UI.Xaml.Spreadsheet.UwpMessageBox;
 using System.Windows;
 using MessageBoxResult = Windows.UI.Popups.IUICommand;
 using Windows.UI.Popups;

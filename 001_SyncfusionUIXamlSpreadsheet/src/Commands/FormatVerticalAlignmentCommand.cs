@@ -3,7 +3,6 @@ using Syncfusion.UI.Xaml.CellGrid;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Syncfusion.UI.Xaml.Spreadsheet.History;
 using Syncfusion.XlsIO;
-using static Syncfusion.UI.Xaml.Spreadsheet.History.HistoryEventArgs;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
 {

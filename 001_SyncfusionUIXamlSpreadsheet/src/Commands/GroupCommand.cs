@@ -1,6 +1,5 @@
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Windows.UI.Xaml;
-using static Syncfusion.UI.Xaml.Spreadsheet.History.HistoryEventArgs;
 using Syncfusion.UI.Xaml.Spreadsheet.Resources;
 using Syncfusion.XlsIO;
 

@@ -3,7 +3,6 @@ using Syncfusion.UI.Xaml.Grid.ScrollAxis;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Syncfusion.UI.Xaml.Spreadsheet.History;
 using Syncfusion.XlsIO;
-using static Syncfusion.UI.Xaml.Spreadsheet.History.HistoryEventArgs;
 using Windows.UI.Xaml;
 using Syncfusion.XlsIO.Parser.Biff_Records;
 

@@ -1,6 +1,5 @@
 using Syncfusion.UI.Xaml.Spreadsheet.CellRenderer;
 using Windows.Foundation;
-using Syncfusion.UI.Xaml.Editors;
 using Syncfusion.XlsIO;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
 using Syncfusion.UI.Xaml.Spreadsheet.Resources;

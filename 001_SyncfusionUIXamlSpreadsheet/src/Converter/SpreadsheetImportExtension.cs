@@ -671,7 +671,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Converter
         /// Unlike GetHorizontalAlignment, General maps to left here whatever the cell holds, and a
         /// null style also gives left.
         /// </summary>
-        internal static HorizontalAlignment ConvertExcelHorizontalAlign(IStyle excelStyle)
+        internal static HorizontalAlignment ConvertExcelHorizontalAlign(this IStyle excelStyle)
         {
             if (excelStyle == null)
             {
@@ -690,7 +690,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Converter
             }
         }
 
-        internal static VerticalAlignment ConvertExcelVerticalAlign(IStyle excelStyle)
+        internal static VerticalAlignment ConvertExcelVerticalAlign(this IStyle excelStyle)
         {
             if (excelStyle == null)
             {

@@ -3,6 +3,7 @@ using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation.Shapes;
 using System.Threading.Tasks;
 using Windows.UI.Xaml.Controls;
+using Image = Windows.UI.Xaml.Controls.Image;
 using Windows.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.Spreadsheet.Converter;
 using Windows.UI.Xaml.Media.Imaging;

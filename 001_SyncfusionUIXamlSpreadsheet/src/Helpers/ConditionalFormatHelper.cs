@@ -10,10 +10,10 @@ using System.Text.RegularExpressions;
 using Windows.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.CellGrid;
 using Windows.UI.Xaml.Controls;
+using Image = Windows.UI.Xaml.Controls.Image;
 using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Markup;
 using Syncfusion.UI.Xaml.Spreadsheet.Converter;
-using Syncfusion.UI.Xaml.Utility;
 namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 {
     /// <summary>

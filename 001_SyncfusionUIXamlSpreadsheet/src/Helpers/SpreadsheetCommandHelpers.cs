@@ -1,5 +1,4 @@
 using Syncfusion.UI.Xaml.Grid.ScrollAxis;
-using Syncfusion.UI.Xaml.Spreadsheet.Command;
 using Syncfusion.XlsIO;
 using Syncfusion.UI.Xaml.Grid;
 using System.ComponentModel;
@@ -7,13 +6,9 @@ using System.ComponentModel;
 using Windows.UI;
 using Syncfusion.UI.Xaml.Grid.Helpers;
 using Syncfusion.UI.Xaml.Spreadsheet.History;
-using Syncfusion.UI.Xaml.Spreadsheet.UndoRedoFramework;
 using Syncfusion.UI.Xaml.CellGrid;
-using Syncfusion.UI.Xaml.Spreadsheet.Helpers.FilterController;
 using Syncfusion.XlsIO.Implementation;
 #endif
-using Syncfusion.Office;
-using PageOrientation = Syncfusion.XlsIO.PageOrientation;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 {

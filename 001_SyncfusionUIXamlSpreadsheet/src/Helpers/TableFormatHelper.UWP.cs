@@ -1,4 +1,3 @@
-using Syncfusion.XlsIO.Implementation.PivotAnalysis;
 using Windows.UI;
 #if !WinUI
 using Windows.UI.Popups;
@@ -25,7 +24,6 @@ using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Controls;
 #endif
 using Syncfusion.XlsIO;
-using Microsoft.Toolkit.Uwp;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 {

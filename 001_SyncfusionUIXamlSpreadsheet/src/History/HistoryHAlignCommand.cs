@@ -6,7 +6,6 @@ using Syncfusion.UI.Xaml.CellGrid;
 using Syncfusion.UI.Xaml.CellGrid.Helpers;
 using Windows.System;
 using Windows.UI.Xaml.Media;
-using Syncfusion.UI.Xaml.Spreadsheet.ViewModel;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.History
 {

@@ -4,7 +4,6 @@ using Syncfusion.XlsIO;
 using Syncfusion.UI.Xaml.CellGrid;
 using System.Collections;
 using Syncfusion.UI.Xaml.Spreadsheet.Helpers;
-using Syncfusion.Drawing;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.History
 {

@@ -750,6 +750,10 @@ namespace Syncfusion.XlsIO
         ClearAll,
         ClearConditionalFormats,
         ClearDataValidations,
+#if UWP
+        // The UWP object model's name of ClearComment.
+        ClearComments = ClearComment,
+#endif
     }
     
     
@@ -1125,6 +1129,14 @@ namespace Syncfusion.XlsIO
         TimeSpan,
         Error,
         Formula,
+#if UWP
+        // The UWP object model's kinds: an integer is read as it is stored; the others are the
+        // kinds above under their UWP names.
+        Int,
+        String = Text,
+        Boolean = Bool,
+        Double = Number,
+#endif
     }
     
     

@@ -455,6 +455,12 @@ namespace Syncfusion.XlsIO
         None,
         Automatic,
         Middle,
+#if UWP
+        // The UWP object model names the same positions in lower case.
+        none = None,
+        automatic = Automatic,
+        middle = Middle,
+#endif
     }
 
     public enum ExcelDataType

@@ -63,6 +63,13 @@ namespace Syncfusion.XlsIO
 
         void SaveAs(Stream stream, ExcelSaveType saveType);
 
+#if UWP
+        /// <summary>
+        /// Saves the workbook into a file of the app's storage.
+        /// </summary>
+        System.Threading.Tasks.Task<bool> SaveAsAsync(Windows.Storage.StorageFile file);
+#endif
+
         void Protect(bool isProtectWindow, bool isProtectContent);
 
         void Protect(bool isProtectWindow, bool isProtectContent, string password);

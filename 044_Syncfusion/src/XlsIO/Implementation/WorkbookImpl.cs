@@ -299,6 +299,23 @@ namespace Syncfusion.XlsIO.Implementation
             new XmlSerialization.XlsxSerializator(this).Serialize(stream);
         }
 
+#if UWP
+        /// <summary>
+        /// Saves the workbook into a file of the app's storage, replacing what the file held.
+        /// </summary>
+        public async System.Threading.Tasks.Task<bool> SaveAsAsync(Windows.Storage.StorageFile file)
+        {
+            if (file == null)
+                throw new ArgumentNullException("file");
+            using (Stream stream = await file.OpenStreamForWriteAsync())
+            {
+                stream.SetLength(0);
+                SaveAs(stream);
+            }
+            return true;
+        }
+#endif
+
         public void Protect(bool isProtectWindow, bool isProtectContent)
         {
             Protect(isProtectWindow, isProtectContent, null);

@@ -308,6 +308,14 @@ namespace Syncfusion.XlsIO.Implementation.Shapes
                 return m_picture;
             }
         }
+#else
+        /// <summary>
+        /// The image of the picture (its file's bytes).
+        /// </summary>
+        public Image Picture
+        {
+            get { return m_imageData != null ? new Image(m_imageData) : null; }
+        }
 #endif
 
         public void Remove(bool removeImage)

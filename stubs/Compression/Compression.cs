@@ -1,5 +1,6 @@
-// Stand-in for the maker's compression library: the zip reader the document editor (042) opens
-// compressed documents with, handed on to System.IO.Compression.
+// Stand-in for the maker's compression library: the zip reader the document editor (042) and the
+// spreadsheet (001) open packages with, handed on to System.IO.Compression.
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -18,7 +19,7 @@ namespace Syncfusion.Compression.Zip
         public Stream DataStream { get; private set; }
     }
 
-    public class ZipArchive
+    public class ZipArchive : IDisposable
     {
         private readonly List<ZipArchiveItem> items = new List<ZipArchiveItem>();
 
@@ -42,9 +43,26 @@ namespace Syncfusion.Compression.Zip
             }
         }
 
+        /// <summary>The item of that name, or null.</summary>
+        public ZipArchiveItem this[string itemName]
+        {
+            get
+            {
+                foreach (ZipArchiveItem item in items)
+                    if (item.ItemName == itemName)
+                        return item;
+                return null;
+            }
+        }
+
         public void Close()
         {
             items.Clear();
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
     }
 }
