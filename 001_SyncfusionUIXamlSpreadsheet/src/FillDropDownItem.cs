@@ -301,6 +301,31 @@ using System;
             if(FillYearsButton != null)
                 FillYearsButton.Checked += RadioButtonChecked;
         }
+
+        /// <summary>
+        /// Unwires the events wired by <see cref="WireEvents"/>.
+        /// </summary>
+        private void UnWireEvents()
+        {
+            if (Ribbongallery != null)
+                Ribbongallery.Click -= Ribbongallery_Click;
+            if (FillSeriesButton != null)
+                FillSeriesButton.Checked -= RadioButtonChecked;
+            if (CopySeriesButton != null)
+                CopySeriesButton.Checked -= RadioButtonChecked;
+            if (FillFormatOnlyButton != null)
+                FillFormatOnlyButton.Checked -= RadioButtonChecked;
+            if (FillWithoutFormatButton != null)
+                FillWithoutFormatButton.Checked -= RadioButtonChecked;
+            if (FillDaysButton != null)
+                FillDaysButton.Checked -= RadioButtonChecked;
+            if (FillWeekdaysButton != null)
+                FillWeekdaysButton.Checked -= RadioButtonChecked;
+            if (FillMonthsButton != null)
+                FillMonthsButton.Checked -= RadioButtonChecked;
+            if (FillYearsButton != null)
+                FillYearsButton.Checked -= RadioButtonChecked;
+        }
         public void Dispose()
         {
             Dispose(true);

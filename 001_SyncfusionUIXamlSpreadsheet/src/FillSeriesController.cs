@@ -2017,6 +2017,14 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             this.FillOptionPopup.PointerMoved += this.FillOptionPopup_PointerMoved;
         }
 
+        void UnWireEvents()
+        {
+            this.spreadsheetGrid.CurrentCellActivated -= this.spreadsheetGrid_CurrentCellActivated;
+            this.spreadsheetGrid.SelectionChanged -= this.spreadsheetGrid_SelectionChanged;
+            if (this.FillOptionPopup != null)
+                this.FillOptionPopup.PointerMoved -= this.FillOptionPopup_PointerMoved;
+        }
+
         #endregion WireEvents
 
         #region IDisposable implementation

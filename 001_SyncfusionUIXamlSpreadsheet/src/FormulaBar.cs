@@ -492,6 +492,41 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         }
 
         /// <summary>
+        /// Unwires the events wired by <see cref="WireEvents"/>.
+        /// </summary>
+        private void UnWireEvents()
+        {
+            if (this.FormulaTextBox != null)
+            {
+                this.FormulaTextBox.RemoveHandler(TextBox.PointerPressedEvent, new PointerEventHandler(this.OnFormulaTextBoxLeftMouseButtonDown));
+                this.FormulaTextBox.RemoveHandler(TextBox.PointerReleasedEvent, new PointerEventHandler(this.OnFormulaTextBoxLeftMouseButtonUp));
+                this.FormulaTextBox.TextChanged -= this.OnFormulaBarTextChanged;
+                this.FormulaTextBox.KeyDown -= this.OnFormulaTextBoxKeyDown;
+                this.FormulaTextBox.GotFocus -= this.OnFormulaTextBoxGotFocus;
+                this.FormulaTextBox.LostFocus -= this.OnFormulaTextBoxLostFocus;
+            }
+
+            if (this.EndEditButton != null)
+            {
+                this.EndEditButton.Click -= this.EndEditButton_Click;
+            }
+
+            if (this.CancelEditButton != null)
+            {
+                this.CancelEditButton.Click -= this.CancelEditButton_Click;
+            }
+
+            if (this.NameBox != null)
+            {
+                this.NameBox.KeyDown -= this.OnNameBoxKeyDown;
+                this.NameBox.DropDownClosed -= this.OnNameBoxDropDownClosed;
+                this.NameBox.GotFocus -= this.OnNameBoxGotFocus;
+                this.NameBox.Loaded -= this.NameBox_Loaded;
+                this.NameBox.SelectionChanged -= OnNameBoxSelectionChanged;
+            }
+        }
+
+        /// <summary>
         /// Updates the formula text box when the cell is editing or not
         /// </summary>
         /// <param name="isEditing">True, if the mode is set as Begin editing</param>

@@ -20,7 +20,18 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             this.name = name;
             this.refersTo = refersTo;
             this.scope = string.IsNullOrEmpty(scope) ? "Workbook" : scope;
+            this.Visible = true;
         }
+
+        /// <summary>
+        /// Gets or sets whether the name is shown in the name box and the name manager.
+        /// </summary>
+        public bool Visible { get; set; }
+
+        /// <summary>
+        /// Gets or sets the cells the name refers to, or null when it refers to no cells.
+        /// </summary>
+        public Syncfusion.XlsIO.IRange RefersToRange { get; set; }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -289,6 +289,37 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             }
         }
 
+        /// <summary>
+        /// Unwires the events wired by <see cref="WireEvents"/>.
+        /// </summary>
+        private void UnWireEvents()
+        {
+            if (this.PasteButton != null)
+                this.PasteButton.Click -= PasteButton_Click;
+            if (this.PasteFormulaButton != null)
+                this.PasteFormulaButton.Click -= PasteFormulaButton_Click;
+            if (this.PasteValueButton != null)
+                this.PasteValueButton.Click -= PasteValueButton_Click;
+            if (this.PasteAllButton != null)
+                this.PasteAllButton.Click -= PasteAllButton_Click;
+            if (this.PasteFormulaFormatButton != null)
+                this.PasteFormulaFormatButton.Click -= PasteFormulaFormatButton_Click;
+            if (this.PasteValueFormatButton != null)
+                this.PasteValueFormatButton.Click -= PasteValueFormatButton_Click;
+            if (this.PasteFormatButton != null)
+                this.PasteFormatButton.Click -= PasteFormatButton_Click;
+        }
+
+        /// <summary>
+        /// Unwires the buttons of the drop-down (managed cleanup only).
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!disposing)
+                return;
+            UnWireEvents();
+        }
+
         #endregion
 
         /// <summary>

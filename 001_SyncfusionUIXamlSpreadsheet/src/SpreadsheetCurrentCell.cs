@@ -21,7 +21,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
     /// <summary>
     /// Represents the class used to modify the cells of spreadsheet.
     /// </summary>
-    public class SpreadsheetCurrentCell : GridCurrentCell
+    public partial class SpreadsheetCurrentCell : GridCurrentCell
     {
         #region Fields
 

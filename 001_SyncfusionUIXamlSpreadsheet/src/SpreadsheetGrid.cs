@@ -53,9 +53,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             FormulaEngine = new FormulaEngine(this);
             AllowExcelLikeKeyNavigation = true;
             CurrentCellActivated += (s, e) => OnCurrentCellActivated();
-            SelectionChanged += (s, e) => { if (Spreadsheet != null) Spreadsheet.Commands.OnSelectionChanged(); };
+            SelectionChanged += (s, e) => OnSelectionChanged();
             CellClick += (s, e) => { if (Spreadsheet != null) Spreadsheet.Commands.OnCellClick(); };
-            CurrentCellEndEdit += (s, e) => { if (Spreadsheet != null) Spreadsheet.Commands.OnCurrentCellEndEdit(); };
+            CurrentCellEndEdit += (s, e) => OnCurrentCellEndEdit();
             CellRequestNavigate += OnCellRequestNavigate;
             PointerWheelChanged += OnPointerWheelChanged;
         }
@@ -150,7 +150,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         {
             get
             {
-                return RowHeights.LineCount == 0 || !RowHeights.IsHidden(0);
+                return RowHeights.LineCount == 0 || !RowHeights.GetHidden(0);
             }
             set
             {
@@ -179,7 +179,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                     this.ResetHeightAndWidth(Worksheet);
                     InvalidateCells(true);
                     if (GraphicModel != null)
-                        GraphicModel.InvalidateGraphicVisual(true);
+                        GraphicModel.InvalidateGraphicVisual();
                 }
             }
         }
@@ -204,14 +204,37 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (Spreadsheet == null || Spreadsheet.ActiveGrid != this)
                 return;
             Spreadsheet.RefreshCurrentCell();
+            if (Spreadsheet.FormulaBar != null)
+                Spreadsheet.FormulaBar.OnCurrentCellActivated();
             Spreadsheet.Commands.OnCurrentCellActivated();
+        }
+
+        private void OnSelectionChanged()
+        {
+            if (Spreadsheet == null || Spreadsheet.ActiveGrid != this)
+                return;
+            if (Spreadsheet.FormulaBar != null)
+                Spreadsheet.FormulaBar.OnSelectionChanged();
+            Spreadsheet.Commands.OnSelectionChanged();
         }
 
         protected internal override void OnCurrentCellEditing()
         {
             base.OnCurrentCellEditing();
-            if (Spreadsheet != null)
-                Spreadsheet.Commands.OnCurrentCellEditing();
+            if (Spreadsheet == null)
+                return;
+            if (Spreadsheet.FormulaBar != null)
+                Spreadsheet.FormulaBar.OnCurrentCellEditing();
+            Spreadsheet.Commands.OnCurrentCellEditing();
+        }
+
+        private void OnCurrentCellEndEdit()
+        {
+            if (Spreadsheet == null)
+                return;
+            if (Spreadsheet.FormulaBar != null)
+                Spreadsheet.FormulaBar.OnCurrentCellEndEdit();
+            Spreadsheet.Commands.OnCurrentCellEndEdit();
         }
 
         /// <summary>
@@ -296,8 +319,24 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (range == null)
                 return string.Empty;
             if (range.HasFormula)
-                return range.CalculatedValue ?? string.Empty;
+                return Convert.ToString(range.CalculatedValue, CultureInfo.CurrentCulture) ?? string.Empty;
             return range.Value;
+        }
+
+        /// <summary>
+        /// Clears the values of the selected cells, with undo.
+        /// </summary>
+        internal void DeleteValuesFromSelectedRanges()
+        {
+            Model.DeleteValuesFromSelectedRanges();
+        }
+
+        /// <summary>
+        /// The text a cell shows.
+        /// </summary>
+        internal string GetDisplayText(int rowIndex, int columnIndex)
+        {
+            return Model.GetDisplayText(rowIndex, columnIndex);
         }
 
         /// <summary>

@@ -45,6 +45,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         private FormulaRangeSelectionController formulaRangeSelectionController;
         private SearchManager searchManager;
         private bool showBusyIndicator;
+        private IStyle formatStyle;
 
         /// <summary>
         /// Whether the spreadsheet is being torn down; formula parsing still queued stops then.
@@ -307,6 +308,31 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         internal Dictionary<string, string> SheetCollection { get; private set; }
 
         /// <summary>
+        /// Whether recalculation is switched off (while a workbook is loaded).
+        /// </summary>
+        internal bool SuspendCalculation { get; set; }
+
+        /// <summary>
+        /// Gets or sets the style handed with the row and column headers to the QueryRange
+        /// handlers.
+        /// </summary>
+        public IStyle HeaderStyle { get; set; }
+
+        /// <summary>
+        /// Gets the style the cells of tables and conditional formats are drawn with: a style of
+        /// the workbook that belongs to no cell, written again for each cell shown.
+        /// </summary>
+        internal IStyle FormatStyle
+        {
+            get
+            {
+                if (formatStyle == null && workbook != null)
+                    formatStyle = new StyleImpl(workbook as WorkbookImpl, string.Empty, new ExtendedFormatImpl(workbook as WorkbookImpl), false);
+                return formatStyle;
+            }
+        }
+
+        /// <summary>
         /// Whether the formulas of the workbook are still being parsed.
         /// </summary>
         internal bool IsFormulaParsingInProgress { get; set; }
@@ -518,21 +544,30 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         {
             UnloadWorkbook();
             workbook = newWorkbook;
+            formatStyle = null;
             copyPaste.ActiveGrid = null;
-            SpreadsheetGrid[] grids = this.ImportExcelToGrid(workbook, SpreadsheetImportExtension.SheetFamilyId++);
-            for (int i = 0; i < grids.Length; i++)
+            SuspendCalculation = true;
+            try
             {
-                SpreadsheetGrid grid = grids[i];
-                if (grid == null)
-                    continue;
-                string name = workbook.TabSheets[i].Name;
-                if (grid.Worksheet != null)
-                    EnsureDefaultSize(grid);
-                grid.SheetName = name;
-                GridCollection[name] = grid;
-                AddTab(name, grid, workbook.TabSheets[i].Visibility != WorksheetVisibility.Visible);
+                SpreadsheetGrid[] grids = this.ImportExcelToGrid(workbook, SpreadsheetImportExtension.SheetFamilyId++);
+                for (int i = 0; i < grids.Length; i++)
+                {
+                    SpreadsheetGrid grid = grids[i];
+                    if (grid == null)
+                        continue;
+                    string name = workbook.TabSheets[i].Name;
+                    if (grid.Worksheet != null)
+                        EnsureDefaultSize(grid);
+                    grid.SheetName = name;
+                    GridCollection[name] = grid;
+                    AddTab(name, grid, workbook.TabSheets[i].Visibility != WorksheetVisibility.Visible);
+                }
+                ImportNamedRanges();
             }
-            ImportNamedRanges();
+            finally
+            {
+                SuspendCalculation = false;
+            }
 
             IWorksheet active = workbook.ActiveSheet ?? (workbook.Worksheets.Count > 0 ? workbook.Worksheets[0] : null);
             if (active != null && GridCollection.ContainsKey(active.Name))
@@ -575,7 +610,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             {
                 if (name.Value == null)
                     continue;
-                NamedRanges.Add(new NameRange(name.Name, name.Value, name.Scope));
+                NamedRanges.Add(GetNameRange(name));
             }
             SpreadsheetGrid first = GridCollection.Values.FirstOrDefault(grid => grid.FormulaEngine != null);
             if (first != null)
@@ -716,8 +751,10 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                 RefreshOutlines(true, true);
             }
             grid.InvalidateCells(true);
+            if (formulaBar != null)
+                formulaBar.OnActiveGridChanged();
             RefreshCurrentCell();
-            this.FocusActiveGrid();
+            Syncfusion.UI.Xaml.Spreadsheet.Commands.CommandExtensions.FocusActiveGrid(this);
             OnPropertyChanged("ActiveSheet");
         }
 
@@ -784,8 +821,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (activeGrid == null)
                 return;
             activeGrid.CurrentCell.Refresh();
-            if (formulaBar != null)
-                formulaBar.UpdateFormulaBar();
+            OnPropertyChanged("CurrentCellValue");
             OnPropertyChanged("CurrentCellStyle");
         }
 
@@ -1051,6 +1087,34 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         #endregion
 
         #region Named ranges
+
+        /// <summary>
+        /// The name of the name box and the name manager for a name of the workbook.
+        /// </summary>
+        internal NameRange GetNameRange(IName name)
+        {
+            return new NameRange(name.Name, name.Value, name.Scope) { Visible = name.Visible, RefersToRange = name.RefersToRange };
+        }
+
+        /// <summary>
+        /// Takes the references of the defined names again from the workbook, after rows or
+        /// columns of the grid were inserted or removed.
+        /// </summary>
+        internal void UpdateNameRanges(SpreadsheetGrid grid, GridRangeInfo range)
+        {
+            if (workbook == null)
+                return;
+            foreach (NameRange nameRange in NamedRanges)
+            {
+                IName name = nameRange.Scope == "Workbook" || workbook.Worksheets[nameRange.Scope] == null
+                    ? workbook.Names[nameRange.Name]
+                    : workbook.Worksheets[nameRange.Scope].Names[nameRange.Name];
+                if (name == null)
+                    continue;
+                nameRange.RefersTo = name.Value;
+                nameRange.RefersToRange = name.RefersToRange;
+            }
+        }
 
         /// <summary>
         /// The defined name with the given name, or null.

@@ -747,6 +747,52 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         }
 
         /// <summary>
+        /// Detaches the handlers attached by <see cref="WireEvents"/> and by the loaded handlers
+        /// of the font boxes.
+        /// </summary>
+        protected virtual void UnWireEvents()
+        {
+            if (!this.isEventsFired)
+                return;
+            this.isEventsFired = false;
+
+            if (Ribbon != null)
+            {
+                Ribbon.Loaded -= Ribbon_Loaded;
+                Ribbon.PointerPressed -= Ribbon_PointerPressed;
+            }
+            if (File_ShowPropertiesButton != null)
+                File_ShowPropertiesButton.Click -= File_ShowPropertiesButton_Click;
+            if (Font_FontFamily != null)
+            {
+                Font_FontFamily.Loaded -= Font_FontFamily_Loaded;
+                Font_FontFamily.SelectionChanged -= Font_FontFamily_SelectionChanged;
+            }
+            if (Font_FontSize != null)
+            {
+                Font_FontSize.Loaded -= Font_FontSize_Loaded;
+                Font_FontSize.SelectionChanged -= Font_FontSize_SelectionChanged;
+                Font_FontSize.KeyDown -= Font_FontSize_KeyDown;
+            }
+            if (Font_FontSizeTextBox != null)
+            {
+                Font_FontSizeTextBox.TextChanged -= Font_FontSizeTextBox_TextChanged;
+                Font_FontSizeTextBox.LostFocus -= Font_FontSizeTextBox_LostFocus;
+            }
+            if (Font_FillColorPicker != null)
+                Font_FillColorPicker.SelectedColorChanged -= Font_FillColorPicker_ColorChanged;
+            if (Font_FontColorPicker != null)
+                Font_FontColorPicker.SelectedColorChanged -= Font_FontColorPicker_ColorChanged;
+            if (Number_NumberFormat != null)
+            {
+                Number_NumberFormat.SelectionChanged -= NumberNumberFormatSelectionChanged;
+                Number_NumberFormat.Loaded -= NumberNumberFormatLoaded;
+            }
+            if (Insert_Link != null)
+                Insert_Link.Click -= Insert_Link_Click;
+        }
+
+        /// <summary>
         /// The inner text box only exists once the combo box has loaded. This is why the size
         /// handlers are attached here and not in WireEvents. In design mode the text box is not
         /// looked up.

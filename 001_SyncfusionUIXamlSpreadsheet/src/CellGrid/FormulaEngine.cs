@@ -19,7 +19,8 @@ namespace Syncfusion.UI.Xaml.CellGrid
         /// </summary>
         public bool isFormulainConditionalFormat;
 
-        private PrecedentCellTable precedentCells;
+        private CellTable precedentCells;
+        private CellTable dependentCells;
 
         /// <summary>
         /// Creates the engine of a grid.
@@ -47,8 +48,22 @@ namespace Syncfusion.UI.Xaml.CellGrid
             get
             {
                 if (precedentCells == null)
-                    precedentCells = new PrecedentCellTable(this);
+                    precedentCells = new CellTable(this, true);
                 return precedentCells;
+            }
+        }
+
+        /// <summary>
+        /// The cells each formula cell refers to: formula cell key to a table whose keys are the
+        /// cells of its formula (views of the engine's own lists, like <see cref="PrecedentCells"/>).
+        /// </summary>
+        public new Hashtable DependentCells
+        {
+            get
+            {
+                if (dependentCells == null)
+                    dependentCells = new CellTable(this, false);
+                return dependentCells;
             }
         }
 
@@ -83,30 +98,38 @@ namespace Syncfusion.UI.Xaml.CellGrid
         }
 
         /// <summary>
-        /// The dependents of each cell, as tables over the engine's dependency lists.
+        /// A table over one of the engine's dependency lists: the cells each cell's formula
+        /// dependents are (the engine's DependentCells, lists) or the cells each formula cell
+        /// refers to (the engine's DependentFormulaCells, tables).
         /// </summary>
-        private sealed class PrecedentCellTable : Hashtable
+        private sealed class CellTable : Hashtable
         {
-            private readonly FormulaEngine engine;
+            private readonly CalcEngine engine;
+            private readonly bool dependents;
 
-            internal PrecedentCellTable(FormulaEngine engine)
+            internal CellTable(CalcEngine engine, bool dependents)
             {
                 this.engine = engine;
+                this.dependents = dependents;
             }
 
             private Dictionary<object, object> Source
             {
-                get { return engine.DependentCells; }
+                get { return dependents ? engine.DependentCells : engine.DependentFormulaCells; }
             }
 
             public override object this[object key]
             {
                 get
                 {
-                    object list;
-                    if (key == null || !Source.TryGetValue(key, out list) || !(list is List<object>))
+                    object cells;
+                    if (key == null || !Source.TryGetValue(key, out cells))
                         return null;
-                    return new DependentList((List<object>)list);
+                    if (cells is List<object>)
+                        return new DependentList((List<object>)cells);
+                    if (cells is Dictionary<object, object>)
+                        return new ReferenceTable((Dictionary<object, object>)cells);
+                    return null;
                 }
                 set
                 {
@@ -116,7 +139,10 @@ namespace Syncfusion.UI.Xaml.CellGrid
                         Source.Remove(key);
                         return;
                     }
-                    Source[key] = table.Keys.Cast<object>().ToList();
+                    if (dependents)
+                        Source[key] = table.Keys.Cast<object>().ToList();
+                    else
+                        Source[key] = table.Keys.Cast<object>().ToDictionary(k => k, k => (object)string.Empty);
                 }
             }
 
@@ -160,7 +186,6 @@ namespace Syncfusion.UI.Xaml.CellGrid
             public override void Clear()
             {
                 Source.Clear();
-                engine.DependentFormulaCells.Clear();
             }
 
             public override object Clone()
@@ -174,6 +199,47 @@ namespace Syncfusion.UI.Xaml.CellGrid
             public override IDictionaryEnumerator GetEnumerator()
             {
                 return ((Hashtable)Clone()).GetEnumerator();
+            }
+        }
+
+        /// <summary>
+        /// The cells one formula cell refers to, as the keys of a table.
+        /// </summary>
+        private sealed class ReferenceTable : Hashtable
+        {
+            private readonly Dictionary<object, object> cells;
+
+            internal ReferenceTable(Dictionary<object, object> cells)
+            {
+                this.cells = cells;
+                foreach (var pair in cells)
+                    base.Add(pair.Key, pair.Value);
+            }
+
+            public override void Remove(object key)
+            {
+                base.Remove(key);
+                cells.Remove(key);
+            }
+
+            public override void Add(object key, object value)
+            {
+                base.Add(key, value);
+                cells[key] = value;
+            }
+
+            public override void Clear()
+            {
+                base.Clear();
+                cells.Clear();
+            }
+
+            public override object Clone()
+            {
+                Hashtable copy = new Hashtable();
+                foreach (DictionaryEntry entry in (IDictionary)this)
+                    copy.Add(entry.Key, entry.Value);
+                return copy;
             }
         }
 
@@ -237,6 +303,17 @@ namespace Syncfusion.UI.Xaml.CellGrid
             if (token == null || item.TokenToParentObject == null || !item.TokenToParentObject.TryGetValue(token, out model))
                 return null;
             return model;
+        }
+
+        /// <summary>
+        /// The sheet token of a grid (data object), or an empty string.
+        /// </summary>
+        internal static string GetTokenForGridModel(this GridSheetFamilyItem item, object model)
+        {
+            object token;
+            if (model == null || item.ParentObjectToToken == null || !item.ParentObjectToToken.TryGetValue(model, out token))
+                return string.Empty;
+            return token as string ?? string.Empty;
         }
 
         /// <summary>

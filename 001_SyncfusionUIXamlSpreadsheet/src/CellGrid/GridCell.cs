@@ -83,7 +83,7 @@ namespace Syncfusion.UI.Xaml.CellGrid
         /// <summary>
         /// The column (cell) this element currently shows.
         /// </summary>
-        public GridColumn Column { get; internal set; }
+        public GridColumn GridColumn { get; internal set; }
 
         public int RowIndex { get; set; }
 
@@ -144,7 +144,7 @@ namespace Syncfusion.UI.Xaml.CellGrid
         /// </summary>
         public RowColumnIndex CheckFloodCell(Point position)
         {
-            var column = this.Column;
+            var column = this.GridColumn;
             if (column != null && column.IsFloodCell)
             {
                 var floating = Helpers.GridFloatingCellHelper.GetFloatingCell(column);

@@ -152,7 +152,7 @@ namespace Syncfusion.UI.Xaml.CellGrid
         {
             if (Element != null)
             {
-                Element.Column = this;
+                Element.GridColumn = this;
                 Element.Grid = CellGrid;
                 Element.RowIndex = RowIndex;
                 Element.ColumnIndex = ColumnIndex;

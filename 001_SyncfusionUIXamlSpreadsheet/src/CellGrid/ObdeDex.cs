@@ -153,7 +153,7 @@ namespace Syncfusion.UI.Xaml.CellGrid
 
         public ContextMenu CellContextMenu { get; set; }
 
-        public GridRangeInfoList SelectedRanges { get; private set; }
+        public GridRangeInfoList SelectedRanges { get; set; }
 
         public CoveredCellInfoCollection CoveredCells { get; private set; }
 

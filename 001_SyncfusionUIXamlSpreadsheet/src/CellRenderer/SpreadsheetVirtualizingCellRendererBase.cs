@@ -742,6 +742,16 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
             }
         }
 
+        private void WireEditUIElement(E uiElement)
+        {
+            this.OnWireEditUIElement(uiElement);
+        }
+
+        private void UnwireEditUIElement(E uiElement)
+        {
+            this.OnUnwireEditUIElement(uiElement);
+        }
+
         private void WireDisplayUIElement(D uiElement)
         {
             this.OnWireDisplayUIElement(uiElement);
@@ -864,9 +874,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
             IStyle style = column.ExcelStyle;
 
             double rotateAngle = 0.0;
-            // CanRotateText sets rotateAngle through its ref argument; the angle is used below
+            // CanRotateText sets rotateAngle through its out argument; the angle is used below
             // only when rotation applies.
-            bool canRotate = SpreadsheetTextBoxPaint.CanRotateText(column.ExcelStyle, ref rotateAngle);
+            bool canRotate = SpreadsheetTextBoxPaint.CanRotateText(column.ExcelStyle, out rotateAngle);
 
             uiElement.TextTrimming = TextTrimming.None;
 

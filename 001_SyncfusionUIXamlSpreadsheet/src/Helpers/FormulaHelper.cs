@@ -11,6 +11,7 @@ using Syncfusion.XlsIO.Implementation;
 using Windows.UI.Core;
 using Windows.UI.Xaml.Controls;
 using XLSIORange = Syncfusion.XlsIO.IRange;
+using GridSheetFamilyItem = Syncfusion.Calculate.GridSheetFamilyItem;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 {

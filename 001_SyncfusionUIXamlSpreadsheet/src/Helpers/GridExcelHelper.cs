@@ -499,7 +499,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
             return range;
         }
 
-        internal static ConditionalFormats GetConditionalFormats(IRange range)
+        internal static ConditionalFormats GetConditionalFormats(this IRange range)
         {
             WorksheetConditionalFormats formats = ((range.Worksheet as WorksheetImpl).ConditionalFormats) as
                 WorksheetConditionalFormats;

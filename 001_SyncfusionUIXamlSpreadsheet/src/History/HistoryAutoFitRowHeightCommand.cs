@@ -20,7 +20,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
 
         private bool IsBadFontHeight { get; set; }
 
-        public HistoryAutoFitRowHeightCommand(IRange range,WeltaTro weltaTro, bool isAutofit)
+        public HistoryAutoFitRowHeightCommand(IRange range,WeltaTro weltaTro, bool isAutofit = false)
         {           
             Range = range;
             this.WeltaTro = weltaTro;

@@ -16,7 +16,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
         /// <param name="weltaTro">The WeltaTro instance.</param>
         /// <param name="nameRange">The name range.</param>
         /// <param name="oldNameRange">The old name range.</param>
-        public HistoryNameRangeCommand(IRange range, WeltaTro weltaTro, NameRange nameRange, NameRange oldNameRange)
+        public HistoryNameRangeCommand(IRange range, WeltaTro weltaTro, NameRange nameRange, NameRange oldNameRange = null)
         {
             this.Range = range;
             this.WeltaTro = weltaTro;

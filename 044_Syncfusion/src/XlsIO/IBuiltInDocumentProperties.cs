@@ -12,6 +12,11 @@ namespace Syncfusion.XlsIO
         string LastAuthor { get; set; }
 
         DateTime CreationDate { get; set; }
+
+        /// <summary>
+        /// Gets or sets the name of the program that wrote the workbook.
+        /// </summary>
+        string ApplicationName { get; set; }
     }
 }
 
@@ -31,5 +36,7 @@ namespace Syncfusion.XlsIO.Implementation
         public string LastAuthor { get; set; }
 
         public DateTime CreationDate { get; set; }
+
+        public string ApplicationName { get; set; }
     }
 }

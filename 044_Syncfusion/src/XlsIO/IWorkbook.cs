@@ -35,6 +35,13 @@ namespace Syncfusion.XlsIO
 
         IRange[] FindAll(string findValue, ExcelFindType flags);
 
+        IRange[] FindAll(string findValue, ExcelFindType flags, ExcelFindOptions findOptions);
+
+        /// <summary>
+        /// Gets the custom XML parts kept in the workbook's package.
+        /// </summary>
+        ICustomXmlParts CustomXmlparts { get; }
+
         void Replace(string oldValue, string newValue);
 
         void Replace(string oldValue, string newValue, ExcelFindOptions findOptions);
@@ -87,6 +94,8 @@ namespace Syncfusion.XlsIO
         string Name { get; set; }
 
         int Index { get; }
+
+        int TabIndex { get; }
 
         IWorkbook Workbook { get; }
 

@@ -75,6 +75,8 @@ namespace Syncfusion.XlsIO
 
         IHyperLink Add(IRange range);
 
+        IHyperLink Add(IShape shape);
+
         IHyperLink Add(IRange range, ExcelHyperLinkType hyperlinkType, string address, string screenTip);
 
         void RemoveAt(int index);

@@ -152,6 +152,16 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
             return RowColumnIndex.Empty;
         }
 
+        internal static void EnsureFloatingCellSize(GridColumn column, List<GridColumn> elements, Size cellSize, TextWrapping textWrapping, HorizontalAlignment textAlignment, int arrayIndex)
+        {
+            EnsureFloatingCellSize(column, elements, cellSize, textWrapping != TextWrapping.NoWrap, textAlignment, arrayIndex);
+        }
+
+        internal static void EnsureFloatingCellSize(GridColumn column, string text, Size cellSize, Size textSize, TextWrapping textWrapping, HorizontalAlignment textAlignment)
+        {
+            EnsureFloatingCellSize(column, text, cellSize, textSize, textWrapping != TextWrapping.NoWrap, textAlignment);
+        }
+
         internal static void EnsureFloatingCellSize(GridColumn column, List<GridColumn> elements, Size cellSize, bool textWrapping, HorizontalAlignment textAlignment, int arrayIndex)
         {
             Size textSize = column.DisplayTextSize;
@@ -226,6 +236,25 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
 
             ColumnElements = null;
             ArrayIndex = -1;
+        }
+
+        /// <summary>
+        /// Whether Alt is held (Alt+Enter breaks the line of a floating cell being edited).
+        /// </summary>
+        internal static bool CheckAltKeyPressed()
+        {
+            return SelectionHelper.CheckAltKeyPressed();
+        }
+
+        /// <summary>
+        /// Sizes the floating cell of the cell's column to the text being edited.
+        /// </summary>
+        internal static void UpdateFloatingCellSize(string text, GridCell cell, bool isAltEnterEditing)
+        {
+            if (cell != null && cell.GridColumn != null)
+            {
+                UpdateFloatingCellSize(text, cell.GridColumn, isAltEnterEditing);
+            }
         }
 
         internal static void UpdateFloatingCellSize(string text, GridColumn column, bool isAltEnterEditing)

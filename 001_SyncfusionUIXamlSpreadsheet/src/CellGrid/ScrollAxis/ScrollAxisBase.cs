@@ -169,6 +169,15 @@ namespace Syncfusion.UI.Xaml.Grid.ScrollAxis
             visibleLines = null;
         }
 
+        /// <summary>
+        /// The lines in view; the grid lays them out left to right only, so the order is the
+        /// same either way.
+        /// </summary>
+        public VisibleLinesCollection GetVisibleLines(bool isRightToLeft)
+        {
+            return GetVisibleLines();
+        }
+
         public VisibleLinesCollection GetVisibleLines()
         {
             if (visibleLines == null)

@@ -925,7 +925,11 @@ namespace Syncfusion.XlsIO.Implementation
 
         public IStyle CellStyle
         {
+#if UWP
+            get { return new CellStyle(this); }
+#else
             get { return new ExtendedFormatWrapper(this); }
+#endif
             set
             {
                 ExtendedFormatBase style = value as ExtendedFormatBase;

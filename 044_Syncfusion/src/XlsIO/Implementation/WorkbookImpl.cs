@@ -35,6 +35,8 @@ namespace Syncfusion.XlsIO.Implementation
 
         private readonly BuiltInDocumentProperties m_properties = new BuiltInDocumentProperties();
 
+        private readonly Collections.CustomXmlPartsCollection m_customXmlParts = new Collections.CustomXmlPartsCollection();
+
         internal WorkbookImpl(ApplicationImpl application, WorkbooksCollection parent, ExcelVersion version)
         {
             m_application = application;
@@ -95,6 +97,11 @@ namespace Syncfusion.XlsIO.Implementation
         public ExtendedFormatsCollection InnerExtFormats
         {
             get { return m_extFormats; }
+        }
+
+        public ICustomXmlParts CustomXmlparts
+        {
+            get { return m_customXmlParts; }
         }
 
         public IBuiltInDocumentProperties BuiltInDocumentProperties
@@ -224,10 +231,18 @@ namespace Syncfusion.XlsIO.Implementation
 
         public IRange[] FindAll(string findValue, ExcelFindType flags)
         {
+            return FindAll(findValue, flags, ExcelFindOptions.None);
+        }
+
+        /// <summary>
+        /// The cells of every worksheet that match, sheet by sheet.
+        /// </summary>
+        public IRange[] FindAll(string findValue, ExcelFindType flags, ExcelFindOptions findOptions)
+        {
             List<IRange> result = new List<IRange>();
             foreach (IWorksheet sheet in m_worksheets)
             {
-                IRange[] found = sheet.FindAll(findValue, flags);
+                IRange[] found = sheet.FindAll(findValue, flags, findOptions);
                 if (found != null)
                     result.AddRange(found);
             }

@@ -76,6 +76,15 @@ namespace Syncfusion.XlsIO.Implementation
 
         public int Index { get; internal set; }
 
+        /// <summary>
+        /// The position of the sheet among the sheet tabs (every tab of this model is a
+        /// worksheet, so it is its index).
+        /// </summary>
+        public int TabIndex
+        {
+            get { return Index; }
+        }
+
         public WorksheetVisibility Visibility { get; set; }
 
         public ExcelKnownColors TabColor { get; set; }

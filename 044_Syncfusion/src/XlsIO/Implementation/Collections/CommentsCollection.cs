@@ -174,6 +174,17 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             return link;
         }
 
+        /// <summary>
+        /// Gives a shape a hyperlink (replacing the one it had); the link belongs to the shape
+        /// and to no range.
+        /// </summary>
+        public IHyperLink Add(IShape shape)
+        {
+            HyperLinkImpl link = new HyperLinkImpl(m_sheet, null);
+            ((Shapes.ShapeImpl)shape).Hyperlink = link;
+            return link;
+        }
+
         public IHyperLink Add(IRange range, ExcelHyperLinkType hyperlinkType, string address, string screenTip)
         {
             IHyperLink link = Add(range);
@@ -251,7 +262,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
 
         public string Name
         {
-            get { return Range.AddressLocal; }
+            get { return Range != null ? Range.AddressLocal : string.Empty; }
         }
 
         public string ScreenTip { get; set; }
@@ -269,7 +280,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             set
             {
                 m_textToDisplay = value;
-                if (value != null && string.IsNullOrEmpty(Range.Value))
+                if (value != null && Range != null && string.IsNullOrEmpty(Range.Value))
                     Range.Text = value;
             }
         }

@@ -116,7 +116,11 @@ namespace Syncfusion.XlsIO.Implementation.Collections
     /// <summary>
     /// The rules of one range (its address may list several areas, separated by spaces).
     /// </summary>
+#if UWP
+    public class ConditionalFormats : CollectionBase<IConditionalFormat>, IConditionalFormats
+#else
     public class ConditionalFormats : IConditionalFormats
+#endif
     {
         private WorksheetImpl m_sheet;
 
@@ -219,7 +223,11 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             Remove(m_list[index]);
         }
 
+#if UWP
+        public override int IndexOf(IConditionalFormat format)
+#else
         public int IndexOf(IConditionalFormat format)
+#endif
         {
             return m_list.IndexOf(format as ConditionalFormatImpl);
         }

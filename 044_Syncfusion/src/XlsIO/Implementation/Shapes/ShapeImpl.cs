@@ -15,7 +15,11 @@ namespace Syncfusion.XlsIO.Implementation.Shapes
     /// A shape of a sheet: its place (top-left cell and offset, in pixels), size, fill, line
     /// and an optional hyperlink.
     /// </summary>
+#if UWP
+    public class ShapeImpl : CommonObject, IShape
+#else
     public class ShapeImpl : IShape, IDisposable
+#endif
     {
         private static int s_nextId = 1;
 
@@ -223,7 +227,11 @@ namespace Syncfusion.XlsIO.Implementation.Shapes
         {
         }
 
+#if UWP
+        public override void Dispose()
+#else
         public virtual void Dispose()
+#endif
         {
             m_sheet = null;
         }

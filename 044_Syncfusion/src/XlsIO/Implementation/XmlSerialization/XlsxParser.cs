@@ -18,6 +18,10 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
+#if UWP
+    // The UWP object model has a CellStyle of its own in the enclosing namespace.
+    using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
+#endif
     /// <summary>
     /// Reads an .xlsx package (SpreadsheetML) into a workbook through the Open XML SDK: what
     /// <see cref="XlsxSerializator"/> writes, as other programs write it.
@@ -51,6 +55,17 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 WorkbookPart workbookPart = document.WorkbookPart;
                 if (workbookPart == null)
                     throw new InvalidDataException("The package holds no workbook.");
+                if (document.ExtendedFilePropertiesPart != null && document.ExtendedFilePropertiesPart.Properties != null && document.ExtendedFilePropertiesPart.Properties.Application != null)
+                    m_book.BuiltInDocumentProperties.ApplicationName = document.ExtendedFilePropertiesPart.Properties.Application.Text;
+                foreach (DocumentFormat.OpenXml.Packaging.CustomXmlPart xmlPart in workbookPart.CustomXmlParts)
+                {
+                    using (Stream data = xmlPart.GetStream())
+                    using (MemoryStream bytes = new MemoryStream())
+                    {
+                        data.CopyTo(bytes);
+                        m_book.CustomXmlparts.Add(xmlPart.Uri.ToString()).Data = bytes.ToArray();
+                    }
+                }
                 ReadTheme(workbookPart.ThemePart);
                 if (workbookPart.SharedStringTablePart != null && workbookPart.SharedStringTablePart.SharedStringTable != null)
                     m_sharedStrings = workbookPart.SharedStringTablePart.SharedStringTable.Elements<SharedStringItem>().ToList();

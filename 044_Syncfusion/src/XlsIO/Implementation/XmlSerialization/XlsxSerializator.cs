@@ -17,6 +17,10 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
+#if UWP
+    // The UWP object model has a CellStyle of its own in the enclosing namespace.
+    using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
+#endif
     /// <summary>
     /// Writes a workbook as an .xlsx package (SpreadsheetML) through the Open XML SDK: sheets,
     /// cells with formulas and their computed values, formats, named styles, names, merges,
@@ -36,6 +40,13 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
         private readonly List<DifferentialFormat> m_dxfs = new List<DifferentialFormat>();
 
         private uint m_tableId = 1;
+
+        /// <summary>
+        /// The formula cells written, in the order they were written: the calculation chain.
+        /// </summary>
+        private readonly CalculationChain m_calcChain = new CalculationChain();
+
+        private uint m_currentSheetId;
 
         internal XlsxSerializator(WorkbookImpl book)
         {
@@ -60,6 +71,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     foreach (WorksheetImpl sheet in m_book.InnerWorksheets)
                     {
                         WorksheetPart part = workbookPart.AddNewPart<WorksheetPart>();
+                        m_currentSheetId = sheetId;
                         WriteWorksheet(part, sheet);
                         Sheet entry = new Sheet { Name = sheet.Name, SheetId = sheetId++, Id = workbookPart.GetIdOfPart(part) };
                         if (sheet.Visibility != WorksheetVisibility.Visible)
@@ -80,6 +92,19 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     {
                         SharedStringTablePart stringsPart = workbookPart.AddNewPart<SharedStringTablePart>();
                         stringsPart.SharedStringTable = new SharedStringTable(m_sharedItems) { Count = (uint)m_sharedItems.Count, UniqueCount = (uint)m_sharedItems.Count };
+                    }
+                    if (!string.IsNullOrEmpty(m_book.BuiltInDocumentProperties.ApplicationName))
+                    {
+                        ExtendedFilePropertiesPart properties = document.AddExtendedFilePropertiesPart();
+                        properties.Properties = new DocumentFormat.OpenXml.ExtendedProperties.Properties(new DocumentFormat.OpenXml.ExtendedProperties.Application(m_book.BuiltInDocumentProperties.ApplicationName));
+                    }
+                    if (m_calcChain.HasChildren)
+                        workbookPart.AddNewPart<CalculationChainPart>().CalculationChain = m_calcChain;
+                    foreach (ICustomXmlPart xmlPart in m_book.CustomXmlparts)
+                    {
+                        DocumentFormat.OpenXml.Packaging.CustomXmlPart packagePart = workbookPart.AddCustomXmlPart(CustomXmlPartType.CustomXml);
+                        using (MemoryStream data = new MemoryStream(xmlPart.Data ?? new byte[0]))
+                            packagePart.FeedData(data);
                     }
                     workbook.Save();
                 }
@@ -313,7 +338,10 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     }
                 }
                 if (formula != null)
+                {
                     cell.Append(formula);
+                    m_calcChain.Append(new CalculationCell { CellReference = cell.CellReference.Value, SheetId = (int)m_currentSheetId });
+                }
                 object value = sheet.GetFormulaValue(data, row, column);
                 WriteValue(cell, value, true);
                 return cell;

@@ -1,0 +1,37 @@
+// The part of the page that the XAML compiler would generate from DateOccurringCondition.xaml (no XAML compiler runs
+// here): the named elements of the page, read from the loaded XAML, and the handlers the XAML names.
+namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
+{
+    partial class DateOccurringCondition
+    {
+        private global::Syncfusion.UI.Xaml.Spreadsheet.Commands.CommandPage formatWindow;
+
+        private global::Windows.UI.Xaml.Controls.Button Apply;
+
+        private global::Windows.UI.Xaml.Controls.Button Cancel;
+
+        private global::Windows.UI.Xaml.Controls.ComboBox dateoptioncombobox;
+
+        private global::Windows.UI.Xaml.Controls.ComboBox comboCellStyle;
+
+        private bool _contentLoaded;
+
+        /// <summary>
+        /// Loads the page from its XAML and finds its named elements.
+        /// </summary>
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+
+            _contentLoaded = true;
+            global::System.Uri resourceLocator = new global::System.Uri("ms-appx:///Syncfusion.WeltaTro.UWP/Commands/DateOccurringCondition.xaml");
+            global::Windows.UI.Xaml.Application.LoadComponent(this, resourceLocator, global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
+            this.formatWindow = (global::Syncfusion.UI.Xaml.Spreadsheet.Commands.CommandPage)this.FindName("formatWindow");
+            this.Apply = (global::Windows.UI.Xaml.Controls.Button)this.FindName("Apply");
+            this.Cancel = (global::Windows.UI.Xaml.Controls.Button)this.FindName("Cancel");
+            this.dateoptioncombobox = (global::Windows.UI.Xaml.Controls.ComboBox)this.FindName("dateoptioncombobox");
+            this.comboCellStyle = (global::Windows.UI.Xaml.Controls.ComboBox)this.FindName("comboCellStyle");
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// The part of the page that the XAML compiler would generate from UnprotectSheetPage.xaml (no XAML compiler runs
+// here): the named elements of the page, read from the loaded XAML, and the handlers the XAML names.
+namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
+{
+    partial class UnprotectSheetPage
+    {
+        private global::Windows.UI.Xaml.Controls.Button Apply;
+
+        private global::Windows.UI.Xaml.Controls.Button Cancel;
+
+        private global::Windows.UI.Xaml.Controls.TextBlock Password;
+
+        private global::Windows.UI.Xaml.Controls.PasswordBox txtValue;
+
+        private bool _contentLoaded;
+
+        /// <summary>
+        /// Loads the page from its XAML and finds its named elements.
+        /// </summary>
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+
+            _contentLoaded = true;
+            global::System.Uri resourceLocator = new global::System.Uri("ms-appx:///Syncfusion.WeltaTro.UWP/Commands/UnprotectSheetPage.xaml");
+            global::Windows.UI.Xaml.Application.LoadComponent(this, resourceLocator, global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
+            this.Apply = (global::Windows.UI.Xaml.Controls.Button)this.FindName("Apply");
+            this.Cancel = (global::Windows.UI.Xaml.Controls.Button)this.FindName("Cancel");
+            this.Password = (global::Windows.UI.Xaml.Controls.TextBlock)this.FindName("Password");
+            this.txtValue = (global::Windows.UI.Xaml.Controls.PasswordBox)this.FindName("txtValue");
+        }
+    }
+}
