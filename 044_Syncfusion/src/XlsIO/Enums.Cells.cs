@@ -520,6 +520,10 @@ namespace Syncfusion.XlsIO
 
     public enum ExcelSlicerStyle
     {
+        /// <summary>
+        /// No style of its own: the slicer is shown in the default style.
+        /// </summary>
+        None,
         SlicerStyleLight1,
         SlicerStyleLight2,
         SlicerStyleLight3,
@@ -614,6 +618,11 @@ namespace Syncfusion.XlsIO
         Years,
     }
 
+    /// <summary>
+    /// The kind of an OLE object. The Office Open XML kinds, whose document is embedded as it is,
+    /// stand together: the Excel and PowerPoint ones from ExcelWorksheet to PowerPointPresentation,
+    /// the Word ones from WordDocument to WordMacroDocument.
+    /// </summary>
     public enum OleObjectType
     {
         Undefined,
@@ -623,32 +632,32 @@ namespace Syncfusion.XlsIO
         Equation,
         GraphChart,
         Excel_97_2003_Worksheet,
+        ExcelChart,
         ExcelWorksheet,
         ExcelMacroWorksheet,
         ExcelBinaryWorksheet,
-        ExcelChart,
+        PowerPointMacroSlide,
+        PowerPointSlide,
+        PowerPointMacroPresentation,
+        PowerPointPresentation,
+        WordDocument,
+        WordMacroDocument,
         MIDISequence,
         OpenDocumentPresentation,
         OpenDocumentSpreadsheet,
         OpenDocumentText,
         OpenOfficeSpreadsheet1_1,
         OpenOfficeText_1_1,
+        OpenOfficeSpreadsheet,
+        OpenOfficeText,
         Package,
         PowerPoint_97_2003_Presentation,
-        PowerPointMacroPresentation,
-        PowerPointPresentation,
         PowerPoint_97_2003_Slide,
-        PowerPointMacroSlide,
-        PowerPointSlide,
         VideoClip,
         VisioDrawing,
         WaveSound,
         WordPadDocument,
         Word_97_2003_Document,
-        WordMacroDocument,
-        WordDocument,
-        OpenOfficeSpreadsheet,
-        OpenOfficeText,
     }
 
     public enum OleLinkType

@@ -64,3 +64,34 @@ namespace Syncfusion.XlsIO.Parser.Biff_Records
         IRange OutlineRange { get; set; }
     }
 }
+
+namespace Syncfusion.XlsIO.Parser.Biff_Records.Charts
+{
+    /// <summary>
+    /// The formatting runs of a chart text: each run gives the font from a character on.
+    /// </summary>
+    public class ChartAlrunsRecord
+    {
+        /// <summary>
+        /// One run: the first character (zero-based) it formats and the index of its font.
+        /// </summary>
+        public struct TRuns
+        {
+            public ushort FirstCharIndex;
+
+            public ushort FontIndex;
+        }
+    }
+}
+
+namespace Syncfusion.XlsIO.Parser.Biff_Records.Formula
+{
+    /// <summary>
+    /// A token of a formula in its binary (BIFF) form, as <see cref="Implementation.EvaluateEventArgs"/>
+    /// names it. The model keeps formulas as text and computes them through the CalcEngine, so
+    /// nothing makes tokens.
+    /// </summary>
+    public abstract class Ptg
+    {
+    }
+}

@@ -111,6 +111,27 @@ namespace Syncfusion.XlsIO.Implementation
 
         public string PasswordToOpen { get; set; }
 
+        private readonly List<ISlicerCache> m_slicerCaches = new List<ISlicerCache>();
+
+        private readonly List<string> m_slicerNames = new List<string>();
+
+        /// <summary>
+        /// The slicer caches of the workbook: what each slicer filters and its items.
+        /// </summary>
+        internal List<ISlicerCache> SlicerCacheCollection
+        {
+            get { return m_slicerCaches; }
+        }
+
+        /// <summary>
+        /// The column names the slicers were made for, one entry per slicer (new slicer names are
+        /// numbered from them).
+        /// </summary>
+        internal List<string> SlicerNames
+        {
+            get { return m_slicerNames; }
+        }
+
         private readonly Dictionary<string, Person> m_persons = new Dictionary<string, Person>();
 
         /// <summary>
@@ -172,6 +193,24 @@ namespace Syncfusion.XlsIO.Implementation
         /// True while the workbook is being read from a file.
         /// </summary>
         public bool IsConverting { get; internal set; }
+
+        /// <summary>
+        /// Whether the workbook is being read from a file (as <see cref="IsConverting"/>).
+        /// </summary>
+        internal bool Loading
+        {
+            get { return IsConverting; }
+        }
+
+        private readonly ExternBookCollection m_externBooks = new ExternBookCollection();
+
+        /// <summary>
+        /// The other workbooks that formulas and linked objects of this one refer to.
+        /// </summary>
+        internal ExternBookCollection ExternWorkbooks
+        {
+            get { return m_externBooks; }
+        }
 
         /// <summary>
         /// True once a cell was changed after the workbook was created or read.
