@@ -959,6 +959,27 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         #region Protection
 
         /// <summary>
+        /// Protects the worksheet with the password and the allowed actions.
+        /// </summary>
+        public void ProtectSheet(IWorksheet worksheet, string password, ExcelSheetProtection options)
+        {
+            worksheet.Protect(password, options);
+            SpreadsheetGrid grid;
+            if (GridCollection.TryGetValue(worksheet.Name, out grid))
+                grid.CurrentCell.OnProtectSheet();
+            commands.OnProtectSheet(worksheet);
+        }
+
+        /// <summary>
+        /// Protects the windows or the structure of the workbook.
+        /// </summary>
+        public void Protect(bool isProtectWindow, bool isProtectContent, string password)
+        {
+            workbook.Protect(isProtectWindow, isProtectContent, password);
+            commands.OnProtecWorkbook();
+        }
+
+        /// <summary>
         /// Removes the protection of the worksheet; false when the password does not match.
         /// </summary>
         public bool UnProtectSheet(IWorksheet worksheet, string password)
@@ -992,6 +1013,44 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         #endregion
 
         #region Sizes
+
+        /// <summary>
+        /// Sets the height (in pixels) of the rows of the range, with undo.
+        /// </summary>
+        public void ChangeRowHeight(GridRangeInfo range, double height)
+        {
+            GridRangeInfo expanded = GridExcelHelper.GetExpandRange(range, activeGrid);
+            historyManager.BeginTransaction("RowHeight");
+            for (int row = expanded.Top; row <= expanded.Bottom; row++)
+            {
+                if (historyManager.Enabled)
+                    historyManager.Push(new HistoryResizeRowCommand(ActiveSheet.Range[row, 1], this));
+                ActiveSheet.SetRowHeightInPixels(row, height);
+                activeGrid.SetRowHeight(row, row, activeGrid.GetRowHeightFromSheet(row));
+                if (!activeGrid.RowResizingController.ResizedRowCollection.Contains(row))
+                    activeGrid.RowResizingController.ResizedRowCollection.Add(row);
+            }
+            historyManager.CommitTransaction();
+            activeGrid.InvalidateCells(true);
+        }
+
+        /// <summary>
+        /// Sets the width (in pixels) of the columns of the range, with undo.
+        /// </summary>
+        public void ChangeColumnWidth(GridRangeInfo range, double width)
+        {
+            GridRangeInfo expanded = GridExcelHelper.GetExpandRange(range, activeGrid);
+            historyManager.BeginTransaction("ColumnWidth");
+            for (int column = expanded.Left; column <= expanded.Right; column++)
+            {
+                if (historyManager.Enabled)
+                    historyManager.Push(new HistoryResizeColumnCommand(ActiveSheet.Range[1, column], this));
+                ActiveSheet.SetColumnWidthInPixels(column, (int)Math.Round(width));
+                activeGrid.SetColumnWidth(column, column, activeGrid.GetColumnWidthFromSheet(column));
+            }
+            historyManager.CommitTransaction();
+            activeGrid.InvalidateCells(true);
+        }
 
         /// <summary>
         /// Sets the standard column width of the worksheet (in characters), with undo.
@@ -1087,6 +1146,71 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         #endregion
 
         #region Named ranges
+
+        /// <summary>
+        /// Defines a name for a reference (scope: "Workbook" or a sheet name), with undo.
+        /// </summary>
+        public void AddNamedRange(string name, string refersTo, string scope)
+        {
+            IRange range = workbook.Worksheets[0].Range[refersTo.TrimStart('=')];
+            IName defined;
+            if (scope == "Workbook" || workbook.Worksheets[scope] == null)
+                defined = workbook.Names.Add(name, range);
+            else
+                defined = workbook.Worksheets[scope].Names.Add(name, range);
+            NameRange nameRange = GetNameRange(defined);
+            if (historyManager.Enabled)
+                historyManager.Push(new HistoryNameRangeCommand(range, this, nameRange, null));
+            NamedRanges.Add(nameRange);
+            foreach (SpreadsheetGrid grid in GridCollection.Values)
+                grid.FormulaEngine.AddNamedRange(name.ToUpper(), refersTo.TrimStart('=').Replace("'", string.Empty), scope);
+        }
+
+        /// <summary>
+        /// Changes the name or the reference of a defined name, with undo.
+        /// </summary>
+        public void EditNamedRange(string name, string refersTo, IName oldName)
+        {
+            if (oldName == null)
+                return;
+            NameRange old = GetNameRange(oldName.Name);
+            string scope = old != null ? old.Scope : "Workbook";
+            IRange range = workbook.Worksheets[0].Range[refersTo.TrimStart('=')];
+            foreach (SpreadsheetGrid grid in GridCollection.Values)
+                grid.FormulaEngine.RemoveNamedRange(oldName.Name.ToUpper());
+            workbook.Names.Remove(oldName.Name);
+            NameRange nameRange = GetNameRange(workbook.Names.Add(name, range));
+            nameRange.Scope = scope;
+            if (historyManager.Enabled)
+                historyManager.Push(new HistoryNameRangeCommand(range, this, nameRange, old));
+            if (old != null)
+                NamedRanges[NamedRanges.IndexOf(old)] = nameRange;
+            else
+                NamedRanges.Add(nameRange);
+            foreach (SpreadsheetGrid grid in GridCollection.Values)
+                grid.FormulaEngine.AddNamedRange(name.ToUpper(), refersTo.TrimStart('=').Replace("'", string.Empty), scope);
+        }
+
+        /// <summary>
+        /// Removes a defined name, with undo.
+        /// </summary>
+        public void DeleteNamedRange(string name)
+        {
+            NameRange old = GetNameRange(name);
+            if (old == null)
+                return;
+            IRange range = old.RefersToRange ?? workbook.Worksheets[0].Range[old.RefersTo.TrimStart('=')];
+            if (historyManager.Enabled)
+                historyManager.Push(new HistoryNameRangeCommand(range, this, null, old));
+            NamedRanges.Remove(old);
+            if (old.Scope != "Workbook" && workbook.Worksheets[old.Scope] != null)
+                workbook.Worksheets[old.Scope].Names.Remove(old.Name);
+            else if (workbook.Names.Contains(old.Name))
+                workbook.Names.Remove(old.Name);
+            foreach (SpreadsheetGrid grid in GridCollection.Values)
+                grid.FormulaEngine.RemoveNamedRange(old.Name.ToUpper());
+            this.OnDeletingNameRange(old.RefersTo);
+        }
 
         /// <summary>
         /// The name of the name box and the name manager for a name of the workbook.

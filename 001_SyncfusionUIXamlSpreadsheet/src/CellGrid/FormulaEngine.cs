@@ -288,47 +288,4 @@ namespace Syncfusion.UI.Xaml.CellGrid
             }
         }
     }
-
-    /// <summary>
-    /// The lookups between the sheets of a family, their tokens and their grids.
-    /// </summary>
-    internal static class GridSheetFamilyItemExtensions
-    {
-        /// <summary>
-        /// The grid (data object) of a sheet token such as "!0!", or null.
-        /// </summary>
-        internal static object GetGridModelForToken(this GridSheetFamilyItem item, string token)
-        {
-            object model;
-            if (token == null || item.TokenToParentObject == null || !item.TokenToParentObject.TryGetValue(token, out model))
-                return null;
-            return model;
-        }
-
-        /// <summary>
-        /// The sheet token of a grid (data object), or an empty string.
-        /// </summary>
-        internal static string GetTokenForGridModel(this GridSheetFamilyItem item, object model)
-        {
-            object token;
-            if (model == null || item.ParentObjectToToken == null || !item.ParentObjectToToken.TryGetValue(model, out token))
-                return string.Empty;
-            return token as string ?? string.Empty;
-        }
-
-        /// <summary>
-        /// The sheet name (upper case) of a sheet token, or an empty string.
-        /// </summary>
-        internal static string GetSheetNameForToken(this GridSheetFamilyItem item, string token)
-        {
-            if (token == null || item.SheetNameToToken == null)
-                return string.Empty;
-            foreach (var pair in item.SheetNameToToken)
-            {
-                if (token.Equals(pair.Value as string))
-                    return pair.Key as string ?? string.Empty;
-            }
-            return string.Empty;
-        }
-    }
 }

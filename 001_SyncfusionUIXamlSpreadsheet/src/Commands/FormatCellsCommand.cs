@@ -714,7 +714,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
         internal void ApplyCellBorders(FormatBorderCommand.ExcelBorderStyle borderstyle, Line line)
         {
             Color Style = ((line.Stroke as SolidColorBrush) as SolidColorBrush).Color;
-            var value = borderstyle;
+            // The line's Tag holds the line style ApplyBorderLineStyle gave it.
+            var value = line.Tag is ExcelLineStyle ? (ExcelLineStyle)line.Tag : ExcelLineStyle.Thin;
             switch (borderstyle)
             {
                 case FormatBorderCommand.ExcelBorderStyle.LeftBorder:

@@ -1046,7 +1046,7 @@ namespace Syncfusion.Calculate
                 return false;
         }
 
-        private void MarkColonsInQuotes(ref string args)
+        internal void MarkColonsInQuotes(ref string args)
         {
             bool inQuote = false;
             if (args.IndexOf(':') == -1)

@@ -1035,6 +1035,10 @@ namespace Syncfusion.XlsIO
         
         
         LessOrEqual,
+        Greater_Than = Greater,
+        Less_Than = Less,
+        GreaterThanorEqual = GreaterOrEqual,
+        LessThanEqual = LessOrEqual,
     }
     
     
@@ -1118,6 +1122,7 @@ namespace Syncfusion.XlsIO
         
         
         Info,
+        Information = Info,
     }
     
     public enum ExcelExportType

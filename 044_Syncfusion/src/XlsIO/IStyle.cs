@@ -45,6 +45,10 @@ namespace Syncfusion.XlsIO
         bool FormulaHidden { get; set; }
 
         string NumberFormat { get; set; }
+
+#if UWP
+        INumberFormat NumberFormatSettings { get; }
+#endif
     }
 
     /// <summary>

@@ -258,6 +258,15 @@ namespace Syncfusion.XlsIO.Implementation
             set { Change(f => f.m_numberFormat = string.IsNullOrEmpty(value) ? "General" : value); }
         }
 
+#if UWP
+        /// <summary>
+        /// Gets the number format with the kind of values it shows.
+        /// </summary>
+        public INumberFormat NumberFormatSettings
+        {
+            get { return new NumberFormatSettings(NumberFormat); }
+        }
+#endif
     }
 
     /// <summary>

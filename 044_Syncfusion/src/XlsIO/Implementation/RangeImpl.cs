@@ -925,11 +925,7 @@ namespace Syncfusion.XlsIO.Implementation
 
         public IStyle CellStyle
         {
-#if UWP
             get { return new CellStyle(this); }
-#else
-            get { return new ExtendedFormatWrapper(this); }
-#endif
             set
             {
                 ExtendedFormatBase style = value as ExtendedFormatBase;

@@ -43,7 +43,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             DataValidationImpl found = Find(range.Row, range.Column);
             if (found != null && found.Covers(range))
                 return found;
-            DataValidationImpl validation = new DataValidationImpl(this, m_sheet);
+            DataValidationImpl validation = new DataValidationWrapper(this, m_sheet);
             if (found != null)
                 validation.CopyRules(found);
             validation.AddArea(range.Row, range.Column, range.LastRow, range.LastColumn);
@@ -92,7 +92,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
                     int bottom = Math.Min(area[2], source.LastRow), right = Math.Min(area[3], source.LastColumn);
                     if (top > bottom || left > right)
                         continue;
-                    DataValidationImpl copy = new DataValidationImpl(target.DataValidations, target);
+                    DataValidationImpl copy = new DataValidationWrapper(target.DataValidations, target);
                     copy.CopyRules(validation);
                     copy.AddArea(top + rowOffset, left + columnOffset, bottom + rowOffset, right + columnOffset);
                     target.DataValidations.Attach(copy);

@@ -18,10 +18,9 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
-#if UWP
-    // The UWP object model has a CellStyle of its own in the enclosing namespace.
+    // The package's cell style element, not the range style of the object model.
     using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
-#endif
+
     /// <summary>
     /// Reads an .xlsx package (SpreadsheetML) into a workbook through the Open XML SDK: what
     /// <see cref="XlsxSerializator"/> writes, as other programs write it.
@@ -1065,7 +1064,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
         {
             if (validation.SequenceOfReferences == null)
                 return;
-            DataValidationImpl created = new DataValidationImpl(sheet.DataValidations, sheet);
+            DataValidationImpl created = new DataValidationWrapper(sheet.DataValidations, sheet);
             foreach (StringValue reference in validation.SequenceOfReferences.Items)
             {
                 int r1, c1, r2, c2;

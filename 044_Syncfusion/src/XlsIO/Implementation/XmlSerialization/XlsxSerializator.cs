@@ -17,10 +17,9 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
-#if UWP
-    // The UWP object model has a CellStyle of its own in the enclosing namespace.
+    // The package's cell style element, not the range style of the object model.
     using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
-#endif
+
     /// <summary>
     /// Writes a workbook as an .xlsx package (SpreadsheetML) through the Open XML SDK: sheets,
     /// cells with formulas and their computed values, formats, named styles, names, merges,
