@@ -107,8 +107,49 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     }
                     workbook.Save();
                 }
+                if (m_book.CustomXmlparts.Count > 0)
+                    NameFirstCustomXmlPartAsExcelDoes(buffer);
                 buffer.Position = 0;
                 buffer.CopyTo(stream);
+            }
+        }
+
+        /// <summary>
+        /// Excel numbers the custom XML parts from one (customXml/item1.xml, item2.xml, ...),
+        /// and readers of the package look for item1.xml; the Open XML SDK names the first one
+        /// customXml/item.xml and the next ones item2.xml, item3.xml, so the first is renamed
+        /// here, with the relationship and content type that point at it.
+        /// </summary>
+        private static void NameFirstCustomXmlPartAsExcelDoes(MemoryStream buffer)
+        {
+            const string sdkName = "customXml/item.xml";
+            const string excelName = "customXml/item1.xml";
+            buffer.Position = 0;
+            using (var archive = new System.IO.Compression.ZipArchive(buffer, System.IO.Compression.ZipArchiveMode.Update, true))
+            {
+                var part = archive.GetEntry(sdkName);
+                if (part == null || archive.GetEntry(excelName) != null)
+                    return;
+                var renamed = archive.CreateEntry(excelName);
+                using (Stream from = part.Open())
+                using (Stream to = renamed.Open())
+                    from.CopyTo(to);
+                part.Delete();
+                foreach (var entry in archive.Entries.ToList())
+                {
+                    if (!entry.FullName.EndsWith(".rels", StringComparison.Ordinal) && entry.FullName != "[Content_Types].xml")
+                        continue;
+                    string text;
+                    using (var reader = new StreamReader(entry.Open()))
+                        text = reader.ReadToEnd();
+                    string changed = text.Replace(sdkName + "\"", excelName + "\"");
+                    if (changed == text)
+                        continue;
+                    string name = entry.FullName;
+                    entry.Delete();
+                    using (var writer = new StreamWriter(archive.CreateEntry(name).Open()))
+                        writer.Write(changed);
+                }
             }
         }
 
