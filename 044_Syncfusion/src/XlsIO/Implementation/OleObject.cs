@@ -7,7 +7,7 @@ using Syncfusion.CompoundFile.XlsIO.Net;
 using Syncfusion.XlsIO.Implementation.Shapes;
 using Syncfusion.XlsIO.Implementation.WINRT;
 using Syncfusion.CompoundFile.XlsIO;
-#if !SIMPLIFIED && (WINDOWS || NETSTANDARD)
+#if !SIMPLIFIED && (WINDOWS || NETSTANDARD || NET)
 using System.Drawing;
 #endif
 #if SIMPLIFIED
