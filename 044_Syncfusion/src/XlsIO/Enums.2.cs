@@ -750,6 +750,10 @@ namespace Syncfusion.XlsIO
         ClearAll,
         ClearConditionalFormats,
         ClearDataValidations,
+#if UWP
+        // The UWP object model's name of ClearComment.
+        ClearComments = ClearComment,
+#endif
     }
     
     
@@ -1031,6 +1035,10 @@ namespace Syncfusion.XlsIO
         
         
         LessOrEqual,
+        Greater_Than = Greater,
+        Less_Than = Less,
+        GreaterThanorEqual = GreaterOrEqual,
+        LessThanEqual = LessOrEqual,
     }
     
     
@@ -1114,6 +1122,7 @@ namespace Syncfusion.XlsIO
         
         
         Info,
+        Information = Info,
     }
     
     public enum ExcelExportType
@@ -1125,6 +1134,14 @@ namespace Syncfusion.XlsIO
         TimeSpan,
         Error,
         Formula,
+#if UWP
+        // The UWP object model's kinds: an integer is read as it is stored; the others are the
+        // kinds above under their UWP names.
+        Int,
+        String = Text,
+        Boolean = Bool,
+        Double = Number,
+#endif
     }
     
     

@@ -35,6 +35,13 @@ namespace Syncfusion.XlsIO
 
         IRange[] FindAll(string findValue, ExcelFindType flags);
 
+        IRange[] FindAll(string findValue, ExcelFindType flags, ExcelFindOptions findOptions);
+
+        /// <summary>
+        /// Gets the custom XML parts kept in the workbook's package.
+        /// </summary>
+        ICustomXmlParts CustomXmlparts { get; }
+
         void Replace(string oldValue, string newValue);
 
         void Replace(string oldValue, string newValue, ExcelFindOptions findOptions);
@@ -63,6 +70,13 @@ namespace Syncfusion.XlsIO
 
         void SaveAs(Stream stream, ExcelSaveType saveType);
 
+#if UWP
+        /// <summary>
+        /// Saves the workbook into a file of the app's storage.
+        /// </summary>
+        System.Threading.Tasks.Task<bool> SaveAsAsync(Windows.Storage.StorageFile file);
+#endif
+
         void Protect(bool isProtectWindow, bool isProtectContent);
 
         void Protect(bool isProtectWindow, bool isProtectContent, string password);
@@ -80,6 +94,8 @@ namespace Syncfusion.XlsIO
         string Name { get; set; }
 
         int Index { get; }
+
+        int TabIndex { get; }
 
         IWorkbook Workbook { get; }
 

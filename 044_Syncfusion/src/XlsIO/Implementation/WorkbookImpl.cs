@@ -35,6 +35,8 @@ namespace Syncfusion.XlsIO.Implementation
 
         private readonly BuiltInDocumentProperties m_properties = new BuiltInDocumentProperties();
 
+        private readonly Collections.CustomXmlPartsCollection m_customXmlParts = new Collections.CustomXmlPartsCollection();
+
         internal WorkbookImpl(ApplicationImpl application, WorkbooksCollection parent, ExcelVersion version)
         {
             m_application = application;
@@ -95,6 +97,11 @@ namespace Syncfusion.XlsIO.Implementation
         public ExtendedFormatsCollection InnerExtFormats
         {
             get { return m_extFormats; }
+        }
+
+        public ICustomXmlParts CustomXmlparts
+        {
+            get { return m_customXmlParts; }
         }
 
         public IBuiltInDocumentProperties BuiltInDocumentProperties
@@ -263,10 +270,18 @@ namespace Syncfusion.XlsIO.Implementation
 
         public IRange[] FindAll(string findValue, ExcelFindType flags)
         {
+            return FindAll(findValue, flags, ExcelFindOptions.None);
+        }
+
+        /// <summary>
+        /// The cells of every worksheet that match, sheet by sheet.
+        /// </summary>
+        public IRange[] FindAll(string findValue, ExcelFindType flags, ExcelFindOptions findOptions)
+        {
             List<IRange> result = new List<IRange>();
             foreach (IWorksheet sheet in m_worksheets)
             {
-                IRange[] found = sheet.FindAll(findValue, flags);
+                IRange[] found = sheet.FindAll(findValue, flags, findOptions);
                 if (found != null)
                     result.AddRange(found);
             }
@@ -337,6 +352,23 @@ namespace Syncfusion.XlsIO.Implementation
                 Version = ExcelVersion.Excel2013;
             new XmlSerialization.XlsxSerializator(this).Serialize(stream);
         }
+
+#if UWP
+        /// <summary>
+        /// Saves the workbook into a file of the app's storage, replacing what the file held.
+        /// </summary>
+        public async System.Threading.Tasks.Task<bool> SaveAsAsync(Windows.Storage.StorageFile file)
+        {
+            if (file == null)
+                throw new ArgumentNullException("file");
+            using (Stream stream = await file.OpenStreamForWriteAsync())
+            {
+                stream.SetLength(0);
+                SaveAs(stream);
+            }
+            return true;
+        }
+#endif
 
         public void Protect(bool isProtectWindow, bool isProtectContent)
         {
