@@ -151,8 +151,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             // header line is frozen, so no separator is needed.
             if (this.ActiveGrid.FrozenRows > 1)
             {
-                Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                    ScrollAxis.ScrollAxisRegion.Header,
+                Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                    CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                     GridRangeInfo.Row(
                     this.ActiveGrid.FrozenRows - 1), true, true);
 
@@ -164,8 +164,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             }
             if (this.ActiveGrid.FrozenColumns > 1)
             {
-                Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                    ScrollAxis.ScrollAxisRegion.Header,
+                Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                    CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                     GridRangeInfo.Col(
                     this.ActiveGrid.FrozenColumns - 1), true, true);
 
@@ -212,8 +212,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                         {
                             outlineRowIndex.Add(index, range);
                             Rectangle rect = this.ConvertRangeToRect(range);
-                            Rectangle frozenRowRect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                                ScrollAxis.ScrollAxisRegion.Header,
+                            Rectangle frozenRowRect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                                CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                                 GridRangeInfo.Row(
                                 this.ActiveGrid.FrozenRows - 1), true, true);
                             // Centre of the level's band: level 2 gives 2 * 20 - 10 = 30.
@@ -308,8 +308,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                     if (ActiveGrid.ScrollRows.GetVisibleLineAtLineIndex(dots.Key) != null)
                     {
                         Rectangle rect = this.ConvertRangeToRect(GridRangeInfo.Row(dots.Key));
-                        Rectangle visibleFreezeRect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                                    ScrollAxis.ScrollAxisRegion.Header,
+                        Rectangle visibleFreezeRect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                                    CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                                     GridRangeInfo.Row(
                                     this.ActiveGrid.FrozenRows - 1), true, true);
                         // Sits one band past the row's deepest level: level 2 gives 2 * 20 + 10 =
@@ -363,8 +363,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                             double y = wrapper.OutlineLevel * 20 - 10;
                             Rectangle rect = this.ConvertRangeToRect(range);
 
-                            Rectangle frozenColumnRect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                                ScrollAxis.ScrollAxisRegion.Header,
+                            Rectangle frozenColumnRect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                                CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                                 GridRangeInfo.Col(
                                 this.ActiveGrid.FrozenColumns - 1), true, true);
                             // Clamps the bracket start between the row-header width and 20 pixels
@@ -451,8 +451,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                     if (ActiveGrid.ScrollColumns.GetVisibleLineAtLineIndex(dots.Key) != null)
                     {
                         Rectangle rect = this.ConvertRangeToRect(GridRangeInfo.Col(dots.Key));
-                        Rectangle visibleFreezeRect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                                    ScrollAxis.ScrollAxisRegion.Header,
+                        Rectangle visibleFreezeRect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                                    CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                                     GridRangeInfo.Col(
                                     this.ActiveGrid.FrozenColumns - 1), true, true);
                         // Sits one band past the column's deepest level, as for rows.
@@ -582,8 +582,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                             // group.
                             Rectangle rect = this.ConvertRangeToRect(IsSummaryRowBelow ?
                                 GridRangeInfo.Row(range.Bottom + 1) : GridRangeInfo.Row(range.Top - 1));
-                            Rectangle adjRangeFrozenRowRect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                              ScrollAxis.ScrollAxisRegion.Header,
+                            Rectangle adjRangeFrozenRowRect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                              CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                               GridRangeInfo.Row(
                               this.ActiveGrid.FrozenRows - 1), true, true);
                             //Gets the height of the adjacent row of grouping.
@@ -679,8 +679,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                                 GridExcelHelper.ConvertExcelRangeToGridRange(button.OutlineWrapper.OutlineRange);
                             Rectangle rect = this.ConvertRangeToRect(IsSummaryColumnRight ?
                                 GridRangeInfo.Col(range.Right + 1) : GridRangeInfo.Col(range.Left - 1));
-                            Rectangle adjRangeFrozenColRect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                              ScrollAxis.ScrollAxisRegion.Header,
+                            Rectangle adjRangeFrozenColRect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                              CellGrid.ScrollAxis.ScrollAxisRegion.Header,
                               GridRangeInfo.Col(
                               this.ActiveGrid.FrozenColumns - 1), true, true);
                             //Gets the width of the adjacent Col of grouping.
@@ -863,46 +863,46 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                     // A range wholly inside the frozen rows stays fixed while scrolling, so it is
                     // measured in the Header region.
                     if (range.Bottom < this.ActiveGrid.FrozenRows)
-                        return this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                            ScrollAxis.ScrollAxisRegion.Header, range, true, true);
+                        return this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                            CellGrid.ScrollAxis.ScrollAxisRegion.Header, range, true, true);
                     else if (range.Top < this.ActiveGrid.FrozenRows && range.Bottom >= this.ActiveGrid.FrozenRows)
                     {
-                        Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                            ScrollAxis.ScrollAxisRegion.Header, range, true, true);
+                        Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                            CellGrid.ScrollAxis.ScrollAxisRegion.Header, range, true, true);
                         //Gives visible part of Height when Frozen Rows and scrolled.
                         rect.Height = (int)(from line in this.ActiveGrid.ScrollRows.GetVisibleLines() where (line.LineIndex >= range.Top && line.LineIndex <= range.Bottom) select line.ClippedSize).Sum();
                         return rect;
                     }
                     else
-                        return this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Body,
-                                ScrollAxis.ScrollAxisRegion.Body, range, true, true);
+                        return this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Body,
+                                CellGrid.ScrollAxis.ScrollAxisRegion.Body, range, true, true);
                 }
                 else
-                    return this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Body,
-                            ScrollAxis.ScrollAxisRegion.Body, range, true, true);
+                    return this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Body,
+                            CellGrid.ScrollAxis.ScrollAxisRegion.Body, range, true, true);
             }
             else if (Orientation == GroupingOrientaion.Horizontal)
             {
                 if (this.ActiveGrid.FrozenColumns > 1)
                 {
                     if (range.Right < this.ActiveGrid.FrozenColumns)
-                        return this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                            ScrollAxis.ScrollAxisRegion.Header, range, true, true);
+                        return this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                            CellGrid.ScrollAxis.ScrollAxisRegion.Header, range, true, true);
                     else if (range.Left < this.ActiveGrid.FrozenColumns && range.Right >= this.ActiveGrid.FrozenColumns)
                     {
-                        Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Header,
-                            ScrollAxis.ScrollAxisRegion.Header, range, true, true);
+                        Rectangle rect = this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Header,
+                            CellGrid.ScrollAxis.ScrollAxisRegion.Header, range, true, true);
                         //Gives visible part of Width when Frozen Columns and scrolled.
                         rect.Width = (int)(from line in this.ActiveGrid.ScrollColumns.GetVisibleLines() where (line.LineIndex >= range.Left && line.LineIndex <= range.Right) select line.ClippedSize).Sum();
                         return rect;
                     }
                     else
-                        return this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Body,
-                                ScrollAxis.ScrollAxisRegion.Body, range, true, true);
+                        return this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Body,
+                                CellGrid.ScrollAxis.ScrollAxisRegion.Body, range, true, true);
                 }
                 else
-                    return this.ActiveGrid.VisualContainer.RangeToRect(ScrollAxis.ScrollAxisRegion.Body,
-                            ScrollAxis.ScrollAxisRegion.Body, range, true, true);
+                    return this.ActiveGrid.VisualContainer.RangeToRect(CellGrid.ScrollAxis.ScrollAxisRegion.Body,
+                            CellGrid.ScrollAxis.ScrollAxisRegion.Body, range, true, true);
             }
             return Rectangle.Empty;
         }

@@ -6,7 +6,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
 	using System.Text.RegularExpressions;
 	using Syncfusion.Windows.Forms.Tools;
 	using Converter;
-	using Spreadsheet;
 	using Syncfusion.Windows.Forms.CellGrid;
 	using Syncfusion.Windows.Forms.CellGrid.CellRenderer;
 	using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;

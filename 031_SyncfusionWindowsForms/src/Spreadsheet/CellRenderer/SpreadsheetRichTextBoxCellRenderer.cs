@@ -4,7 +4,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
 	using System.Windows.Forms;
 	using Syncfusion.Windows.Forms.Tools;
 	using Converter;
-	using Spreadsheet;
     using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
     using Syncfusion.Windows.Forms.CellGrid;
     using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;

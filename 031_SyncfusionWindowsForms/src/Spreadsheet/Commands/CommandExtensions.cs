@@ -511,7 +511,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         {
                             if (range1.HasNumber || range1.HasDateTime)
                             {
-                                GridColumn gridColumn = SelectionHelper.GetGridColumn(WeltaTro.ActiveGrid, new ScrollAxis.RowColumnIndex(i, j));
+                                GridColumn gridColumn = SelectionHelper.GetGridColumn(WeltaTro.ActiveGrid, new CellGrid.ScrollAxis.RowColumnIndex(i, j));
                                 WeltaTro.ActiveGrid.AdjustColumnWidth(gridColumn as SpreadsheetColumn, range1.DisplayText, range1.CellStyle, range1.HasNumber);
                             }
                         }

@@ -13,7 +13,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Represents the font strikethrough format control.
     /// </summary>
-    public class FormatFontStrikethroughCommand : Commands.FontCommand
+    public class FormatFontStrikethroughCommand : FontCommand
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="FormatFontStrikethroughCommand"/> class.

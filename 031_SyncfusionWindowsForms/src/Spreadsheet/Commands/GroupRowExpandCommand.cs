@@ -1,4 +1,5 @@
 using Syncfusion.Windows.Forms.CellGrid;
+using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 using Syncfusion.Windows.Forms.Spreadsheet.History;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;

@@ -13,7 +13,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Represents insert hyperlink command.
     /// </summary>
-    public class InsertHyperlinkCommand : Commands.HyperlinkCommand
+    public class InsertHyperlinkCommand : HyperlinkCommand
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="InsertHyperlinkCommand"/> class.

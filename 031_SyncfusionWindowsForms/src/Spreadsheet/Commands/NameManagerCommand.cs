@@ -10,7 +10,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Represents the name manager command.
     /// </summary>
-    public class NameManagerCommand : Commands.CommandBase
+    public class NameManagerCommand : CommandBase
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="NameManagerCommand"/> class.

@@ -9,7 +9,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Represents the new name range command.
     /// </summary>
-    public class NewNameRangeCommand : Commands.CommandBase
+    public class NewNameRangeCommand : CommandBase
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="NewNameRangeCommand"/> class.

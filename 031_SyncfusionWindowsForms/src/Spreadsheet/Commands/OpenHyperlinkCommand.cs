@@ -11,7 +11,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Represents open hyperlink command.
     /// </summary>
-    public class OpenHyperlinkCommand : Commands.HyperlinkCommand
+    public class OpenHyperlinkCommand : HyperlinkCommand
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="OpenHyperlinkCommand"/> class.

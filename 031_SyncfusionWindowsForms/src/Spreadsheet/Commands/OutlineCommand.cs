@@ -7,7 +7,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Represents outline command.
     /// </summary>
-    public class OutlineCommand : Commands.CommandBase
+    public class OutlineCommand : CommandBase
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="OutlineCommand"/> class.

@@ -13,7 +13,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Represents remove hyperlink command.
     /// </summary>
-    public class RemoveHyperlinkCommand : Commands.HyperlinkCommand
+    public class RemoveHyperlinkCommand : HyperlinkCommand
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="RemoveHyperlinkCommand"/> class.

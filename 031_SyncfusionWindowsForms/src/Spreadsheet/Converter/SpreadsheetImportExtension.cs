@@ -775,7 +775,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
         #endregion Appearance
 
         #region Alignment
-        internal static HorizontalAlignment ConvertExcelHorizontalAlign(IStyle excelStyle)
+        internal static HorizontalAlignment ConvertExcelHorizontalAlign(this IStyle excelStyle)
         {
             ////Excel default text alignment
             if (excelStyle == null)
@@ -1119,7 +1119,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
         /// <param name="lineStyle">Excel line style.</param>
         /// <param name="color">Excel border color</param>
         /// <returns>returns pen instance</returns>
-        internal static Pen ConvertExcelBorder(ExcelLineStyle lineStyle, Color color)
+        internal static Pen ConvertExcelBorder(this ExcelLineStyle lineStyle, Color color)
         {
             Color penColor = Color.FromArgb(255, color.R, (int)color.G, color.B);
             switch (lineStyle)
@@ -1162,7 +1162,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
         /// <param name="excelRange">Specified range</param>
         /// <param name="gridRange">Grid Range</param>
         /// <returns>Returns grid conditional format</returns>
-        internal static GridConditionalFormat ConvertExcelConditionalFormat(IConditionalFormat format, IRange excelRange, GridRangeInfo gridRange)
+        internal static GridConditionalFormat ConvertExcelConditionalFormat(this IConditionalFormat format, IRange excelRange, GridRangeInfo gridRange)
         {
             var conditionalFormat = new GridConditionalFormat();
             if (format.FormatType == ExcelCFType.CellValue)

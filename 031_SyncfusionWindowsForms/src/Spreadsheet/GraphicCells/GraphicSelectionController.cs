@@ -69,11 +69,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         internal void AddSelection(List<ShapeImpl> shapes)
         {
             List<ShapeImpl> oldshapes = this.SelectedShapes.ToList();
-            if (this.RaiseSelectionChangingEvent(oldshapes, shapes, Helpers.ActivationTrigger.Keyboard))
+            if (this.RaiseSelectionChangingEvent(oldshapes, shapes, CellGrid.Helpers.ActivationTrigger.Keyboard))
             {
                 this.SelectedShapes.Clear();
                 this.SelectedShapes = shapes;
-                this.RaiseSelectionChangedEvent(oldshapes, shapes, Helpers.ActivationTrigger.Keyboard);
+                this.RaiseSelectionChangedEvent(oldshapes, shapes, CellGrid.Helpers.ActivationTrigger.Keyboard);
             }
         }
 
@@ -124,11 +124,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
                         List<ShapeImpl> oldShapes = this.SelectedShapes.ToList();
                         // Escape empties the selection. The changed event then moves the selection
                         // back to the grid cells.
-                        if (this.RaiseSelectionChangingEvent(oldShapes, newShapes, Helpers.ActivationTrigger.Keyboard))
+                        if (this.RaiseSelectionChangingEvent(oldShapes, newShapes, CellGrid.Helpers.ActivationTrigger.Keyboard))
                         {
                             this.SelectedShapes.Clear();
                             this.SelectedShapes = newShapes;
-                            this.RaiseSelectionChangedEvent(oldShapes, newShapes, Helpers.ActivationTrigger.Keyboard);
+                            this.RaiseSelectionChangedEvent(oldShapes, newShapes, CellGrid.Helpers.ActivationTrigger.Keyboard);
                         }
                         e.IsInputKey = true;
                         break;
@@ -172,7 +172,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         /// Returns false to cancel the change. An active current cell is asked first, so it can
         /// refuse before the public changing event is raised.
         /// </summary>
-        internal bool RaiseSelectionChangingEvent(List<ShapeImpl> oldshapes, List<ShapeImpl> newshapes, Helpers.ActivationTrigger trigger)
+        internal bool RaiseSelectionChangingEvent(List<ShapeImpl> oldshapes, List<ShapeImpl> newshapes, CellGrid.Helpers.ActivationTrigger trigger)
         {
             if (model.SpreadsheetGrid.CurrentCell.HasCurrentCell &&
                 !this.Model.SpreadsheetGrid.CurrentCell.OnGraphicSelectionChanging())
@@ -189,7 +189,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             return model.OnGraphicSelectionChanging(args);
         }
 
-        internal void RaiseSelectionChangedEvent(List<ShapeImpl> oldshapes, List<ShapeImpl> newshapes, Helpers.ActivationTrigger trigger)
+        internal void RaiseSelectionChangedEvent(List<ShapeImpl> oldshapes, List<ShapeImpl> newshapes, CellGrid.Helpers.ActivationTrigger trigger)
         {
             // Saves the current cell and grid ranges before they are cleared. MoveSelectionToGrid
             // needs them to restore the cells once no shape is selected.
@@ -225,7 +225,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         /// Returns true when there is nothing to clear, and false only when a handler cancelled.
         /// Callers use the result to cancel the grid's own click or selection change.
         /// </summary>
-        internal bool ClearSelection(Helpers.ActivationTrigger trigger)
+        internal bool ClearSelection(CellGrid.Helpers.ActivationTrigger trigger)
         {
             if (SelectedShapes.Count <= 0)
             {
@@ -247,7 +247,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         protected virtual void ProcessTabKeyNavigation(GraphicCell cell)
         {
             bool shift = SelectionHelper.CheckShiftKeyPressed();
-            Helpers.ActivationTrigger trigger = Helpers.ActivationTrigger.Keyboard;
+            CellGrid.Helpers.ActivationTrigger trigger = CellGrid.Helpers.ActivationTrigger.Keyboard;
             ShapeImpl shapeToBeSelected = null;
 
             // Tab order follows the order of GraphicObjects and wraps at both ends. With a single
@@ -341,11 +341,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             List<ShapeImpl> newshapes = model.GraphicObjects.Select(cell =>
                                                        cell.Shape).ToList();
             List<ShapeImpl> oldshapes = SelectedShapes.ToList();
-            if (this.RaiseSelectionChangingEvent(oldshapes, newshapes, Helpers.ActivationTrigger.Keyboard))
+            if (this.RaiseSelectionChangingEvent(oldshapes, newshapes, CellGrid.Helpers.ActivationTrigger.Keyboard))
             {
                 this.SelectedShapes.Clear();
                 this.SelectedShapes = newshapes;
-                this.RaiseSelectionChangedEvent(oldshapes, newshapes, Helpers.ActivationTrigger.Keyboard);
+                this.RaiseSelectionChangedEvent(oldshapes, newshapes, CellGrid.Helpers.ActivationTrigger.Keyboard);
             }
         }
 
@@ -394,7 +394,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             if (this.model == null || this.model.SpreadsheetGrid == null)
                 return;
 
-            this.model.SpreadsheetGrid.CellClick += new Helpers.GridCellClickEventHandler(CellGrid_CellClick);
+            this.model.SpreadsheetGrid.CellClick += new CellGrid.Helpers.GridCellClickEventHandler(CellGrid_CellClick);
             this.model.SpreadsheetGrid.SelectionChanging += Grid_SelectionChanging;
 
         }
@@ -404,18 +404,18 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             if (this.model == null || this.model.SpreadsheetGrid == null)
                 return;
 
-            this.model.SpreadsheetGrid.CellClick -= new Helpers.GridCellClickEventHandler(CellGrid_CellClick);
+            this.model.SpreadsheetGrid.CellClick -= new CellGrid.Helpers.GridCellClickEventHandler(CellGrid_CellClick);
             this.model.SpreadsheetGrid.SelectionChanging -= Grid_SelectionChanging;
         }
 
-        private void CellGrid_CellClick(object sender, Helpers.GridCellClickEventArgs args)
+        private void CellGrid_CellClick(object sender, CellGrid.Helpers.GridCellClickEventArgs args)
         {
             // Clicking a cell deselects all shapes. The click is cancelled if a handler refused
             // that change.
-            args.Cancel = !this.ClearSelection(Helpers.ActivationTrigger.Mouse);
+            args.Cancel = !this.ClearSelection(CellGrid.Helpers.ActivationTrigger.Mouse);
         }
 
-        private void Grid_SelectionChanging(object sender, Helpers.SelectionChangingEventArgs e)
+        private void Grid_SelectionChanging(object sender, CellGrid.Helpers.SelectionChangingEventArgs e)
         {
             // Only a non-empty new range clears the shapes. A cancel set by an earlier handler is
             // kept as it is.
@@ -430,7 +430,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
 
         private void ProcessPointerSelection(MouseEventArgs args, GraphicCell cell)
         {
-            Helpers.ActivationTrigger trigger = Helpers.ActivationTrigger.Mouse;
+            CellGrid.Helpers.ActivationTrigger trigger = CellGrid.Helpers.ActivationTrigger.Mouse;
             // A plain click selects just this shape. Clicking a shape that is already selected
             // keeps the current multiple selection. Ctrl or Shift instead adds or removes the
             // clicked shape.

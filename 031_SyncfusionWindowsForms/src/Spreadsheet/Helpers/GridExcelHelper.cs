@@ -214,7 +214,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 }
                 catch
                 {
-                    if (Grid.Spreadsheet.DisplayMessageBox(GridResourceWrapper.ValidationMessage_FileOpen, GridResourceWrapper.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation) == DialogResult.OK)
+                    if (Grid.Spreadsheet.DisplayMessageBox(GridResourceWrapper.ValidationMessage_FileOpen, GridResourceWrapper.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation))
                         return true;
                 }
                 return true;

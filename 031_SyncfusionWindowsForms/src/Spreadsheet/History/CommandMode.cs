@@ -2,8 +2,6 @@ using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
 using Syncfusion.XlsIO.Implementation.CommonObject.Shapes;
 using Syncfusion.XlsIO.Implementation.Shapes;
-using Point = Syncfusion.Drawing.Point;
-using Color = Syncfusion.Drawing.Color;
 using Syncfusion.XlsIO.Implementation.Comments;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet.History

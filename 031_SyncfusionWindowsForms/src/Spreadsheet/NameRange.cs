@@ -1,0 +1,65 @@
+using System.ComponentModel;
+
+namespace Syncfusion.Windows.Forms.Spreadsheet
+{
+    /// <summary>
+    /// A name defined in the workbook, as listed in the name box and the name manager.
+    /// </summary>
+    public class NameRange : INotifyPropertyChanged
+    {
+        private string name;
+        private string refersTo;
+        private string scope;
+
+        public NameRange()
+        {
+        }
+
+        public NameRange(string name, string refersTo, string scope)
+        {
+            this.name = name;
+            this.refersTo = refersTo;
+            this.scope = string.IsNullOrEmpty(scope) ? "Workbook" : scope;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Gets or sets the name.
+        /// </summary>
+        public string Name
+        {
+            get { return name; }
+            set { name = value; OnPropertyChanged("Name"); }
+        }
+
+        /// <summary>
+        /// Gets or sets the reference the name stands for, such as "Sheet1!$A$1:$B$4".
+        /// </summary>
+        public string RefersTo
+        {
+            get { return refersTo; }
+            set { refersTo = value; OnPropertyChanged("RefersTo"); }
+        }
+
+        /// <summary>
+        /// Gets or sets where the name is known: "Workbook" or the name of a sheet.
+        /// </summary>
+        public string Scope
+        {
+            get { return scope; }
+            set { scope = value; OnPropertyChanged("Scope"); }
+        }
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+}
