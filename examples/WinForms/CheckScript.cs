@@ -6,6 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
 
 namespace WinFormsExample
 {
@@ -47,6 +49,40 @@ namespace WinFormsExample
 
         private void Run()
         {
+            GroupBar bar = main.GroupBar;
+            for (int i = 0; i < bar.GroupBarItems.Count; i++)
+            {
+                bar.SelectedItem = i;
+                Application.DoEvents();
+                GroupBarItem item = bar.GroupBarItems[i];
+                bool shown = item.Client.Visible && item.Client.Height > 0;
+                for (int j = 0; j < bar.GroupBarItems.Count; j++)
+                {
+                    shown &= j == i || !bar.GroupBarItems[j].Client.Visible;
+                }
+                if (!shown)
+                {
+                    failures++;
+                }
+                Report("group bar item", item.Text + (shown ? " selected, its list shown" : " selected, its list missing"));
+                Save(main, "groupbar-" + item.Text);
+            }
+
+            main.ToolTip.Show(main.ToolTipButton);
+            Form tip = main.ToolTip.ToolTipWindowForm;
+            if (tip == null)
+            {
+                failures++;
+                Report("tooltip", "missing");
+            }
+            else
+            {
+                ToolTipInfo info = main.ToolTip.GetToolTipInfo(main.ToolTipButton);
+                Report("tooltip", info.Items.Count + " items, " + tip.Width + "x" + tip.Height + ": " + info.Items[0].Text + " / " + info.Items[1].Text);
+                Save(tip, "tooltip");
+                main.ToolTip.Hide();
+            }
+
             foreach (MessageBoxStyle style in new[] { MessageBoxStyle.Office2013, MessageBoxStyle.Office2016, MessageBoxStyle.Metro })
             {
                 DialogResult result = main.ShowMessageBox(style);
@@ -72,7 +108,7 @@ namespace WinFormsExample
                 {
                     ShowMessageBoxDetails(form);
                 }
-                else
+                else if (form.Modal)
                 {
                     // The licence notice (the stand-in finds no licence) or another plain box.
                     Report("notice", Describe(form));
@@ -139,7 +175,12 @@ namespace WinFormsExample
                 return;
             }
             control.Refresh();
-            Application.DoEvents();
+            // Let the X server map and paint the windows that were just shown.
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(30);
+            }
             Rectangle bounds = control.RectangleToScreen(control.ClientRectangle);
             using (var bitmap = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height)))
             {
