@@ -44,7 +44,7 @@ namespace Syncfusion.XlsIO
 
         ICheckBoxes CheckBoxes { get; }
 
-        ICharts Charts { get; }
+        IChartShapes Charts { get; }
 
         ISparklineGroups SparklineGroups { get; }
 
@@ -131,8 +131,6 @@ namespace Syncfusion.XlsIO
         void RemovePanes();
 
         void AutofitRow(int rowIndex);
-
-        void AutofitColumn(int columnIndex);
     }
 
     /// <summary>

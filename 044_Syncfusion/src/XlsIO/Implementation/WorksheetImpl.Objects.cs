@@ -237,7 +237,7 @@ namespace Syncfusion.XlsIO.Implementation
             get { return m_shapes.CheckBoxes; }
         }
 
-        public ICharts Charts
+        public IChartShapes Charts
         {
             get { return m_shapes.Charts; }
         }
@@ -296,11 +296,6 @@ namespace Syncfusion.XlsIO.Implementation
         public void AutofitRow(int rowIndex)
         {
             new RangeImpl(this, rowIndex, 1, rowIndex, MaxColumnCount).AutofitRows();
-        }
-
-        public void AutofitColumn(int columnIndex)
-        {
-            new RangeImpl(this, 1, columnIndex, MaxRowCount, columnIndex).AutofitColumns();
         }
 
         internal void FreezePanes(int row, int column)
