@@ -11,7 +11,7 @@ namespace WinFormsExample
     /// The main window: an Office 2007 form with a GroupBar on the left and one button per
     /// themed message box.
     /// </summary>
-    public class MainForm : Office2007Form
+    public partial class MainForm : Office2007Form
     {
         public MainForm()
         {
@@ -24,6 +24,7 @@ namespace WinFormsExample
             buttons.Controls.Add(MessageBoxButton("Office 2013 message box", MessageBoxStyle.Office2013));
             buttons.Controls.Add(MessageBoxButton("Office 2016 message box", MessageBoxStyle.Office2016));
             buttons.Controls.Add(MessageBoxButton("Metro message box", MessageBoxStyle.Metro));
+            AddToolButtons(buttons);
 
             // A tooltip of two items on the first button: a title, and a description under a separator.
             ToolTip = new SfToolTip();

@@ -10,8 +10,7 @@ using System.Web.UI.Design;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.HTML;
 using Syncfusion.Web.UI.WebControls.Shared;
-using Syncfusion.Web.UI.CSSManager;
-using Syncfusion.Shared;
+using static Syncfusion.Web.UI.CSSManager;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 #endregion
 

@@ -1,4 +1,3 @@
-using Syncfusion.Web.UI.ExceptionUtilites;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.HTML;
 using System.Windows.Forms;
@@ -8,8 +7,7 @@ using Syncfusion.Web.UI;
 using System.Web.UI.HtmlControls;
 using Syncfusion.Web.UI.WebControls.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
-using Syncfusion.Web.UI.CSSManager;
-using Syncfusion.Web.UI.Licensing;
+using static Syncfusion.Web.UI.CSSManager;
 using HtmlControls = System.Web.UI.HtmlControls;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
