@@ -1,4 +1,5 @@
 using System;
+using Syncfusion.Calculate;
 using System.Windows.Forms;
 using System.Collections;
 using System.Text;

@@ -1,4 +1,5 @@
 using System;
+using Syncfusion.Calculate;
 using System.Collections;
 using System.Globalization;
 using System.Text;

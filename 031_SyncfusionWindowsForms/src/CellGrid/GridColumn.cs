@@ -47,6 +47,14 @@ namespace Syncfusion.Windows.Forms.CellGrid
         }
 
         /// <summary>
+        /// Whether this is the cell of the grid's current cell.
+        /// </summary>
+        public bool IsCurrentColumn
+        {
+            get { return grid != null && grid.CurrentCell != null && grid.CurrentCell.RowIndex == RowIndex && grid.CurrentCell.ColumnIndex == ColumnIndex; }
+        }
+
+        /// <summary>
         /// The covered (merged) block this cell belongs to, or null.
         /// </summary>
         public CoveredCellInfo CoveredCellInfo { get; internal set; }

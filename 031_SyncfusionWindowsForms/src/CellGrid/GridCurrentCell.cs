@@ -71,12 +71,12 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// <summary>
         /// Whether the edited value is being validated.
         /// </summary>
-        public bool IsValidating { get; protected set; }
+        public bool IsValidating { get; set; }
 
         /// <summary>
         /// Whether the edited value passed validation (reset when editing begins).
         /// </summary>
-        public bool IsValidated { get; protected set; }
+        public bool IsValidated { get; set; }
 
         /// <summary>
         /// Gets or sets the value of the cell when editing ended.

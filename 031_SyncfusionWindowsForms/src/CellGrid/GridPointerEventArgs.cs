@@ -8,6 +8,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
     public enum PointerOperation
     {
         Pressed,
+        Press = Pressed,
         Released,
         Tapped,
         DoubleTapped,

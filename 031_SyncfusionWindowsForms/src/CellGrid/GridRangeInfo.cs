@@ -63,6 +63,14 @@ namespace Syncfusion.Windows.Forms.CellGrid
         {
         }
 
+        /// <summary>
+        /// A copy of the range (ranges do not change, so the copy equals it).
+        /// </summary>
+        public object Clone()
+        {
+            return new GridRangeInfo(rangeType, top, left, bottom, right);
+        }
+
         private GridRangeInfo(GridRangeInfoType rangeType, int top, int left, int bottom, int right)
         {
             this.rangeType = rangeType;

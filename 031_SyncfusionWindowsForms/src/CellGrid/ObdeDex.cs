@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -259,12 +260,21 @@ namespace Syncfusion.Windows.Forms.CellGrid
         }
 
         /// <summary>
+        /// The element of a cell in view, or null when the cell is not in view.
+        /// </summary>
+        public GridColumn GetGridColumn(RowColumnIndex rowColumnIndex)
+        {
+            return SelectionHelper.GetGridColumn(this, rowColumnIndex);
+        }
+
+        /// <summary>
         /// Raises <see cref="CellRequestNavigate"/> for a hyperlink or reference that asks to move.
         /// </summary>
-        public virtual void OnCellRequestNavigate(CellRequestNavigateEventArgs e)
+        public virtual bool OnCellRequestNavigate(CellRequestNavigateEventArgs e)
         {
             if (CellRequestNavigate != null)
                 CellRequestNavigate(this, e);
+            return e.Handled;
         }
 
         #endregion
@@ -441,6 +451,17 @@ namespace Syncfusion.Windows.Forms.CellGrid
         public GridRangeInfoList SelectedRanges
         {
             get { return selectedRanges; }
+            set
+            {
+                if (ReferenceEquals(value, selectedRanges))
+                    return;
+                GridRangeInfo active = value == null ? null : value.ActiveRange;
+                List<GridRangeInfo> ranges = value == null ? new List<GridRangeInfo>() : new List<GridRangeInfo>(value);
+                selectedRanges.Clear();
+                selectedRanges.AddRange(ranges);
+                if (active != null && !active.IsEmpty)
+                    selectedRanges.ActiveRange = active;
+            }
         }
 
         [Browsable(false)]

@@ -58,6 +58,22 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// <summary>
         /// Subscribes to the changes of the scroll axes.
         /// </summary>
+        /// <summary>
+        /// How far the body is scrolled to the right, in pixels.
+        /// </summary>
+        public double HorizontalOffset
+        {
+            get { return ScrollColumns == null ? 0 : ScrollColumns.ScrollBar.Value; }
+        }
+
+        /// <summary>
+        /// How far the body is scrolled down, in pixels.
+        /// </summary>
+        public double VerticalOffset
+        {
+            get { return ScrollRows == null ? 0 : ScrollRows.ScrollBar.Value; }
+        }
+
         protected virtual void WireEvents()
         {
             scrollRows.Changed += OnScrollRows_Changed;

@@ -25,6 +25,19 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// </summary>
         public ObdeDex Grid { get; set; }
 
+        /// <summary>
+        /// The rectangle of a range of cells on the panel (empty when the range is not in view);
+        /// the same rectangle is given out.
+        /// </summary>
+        public Rectangle CalculateSelectedCellsRect(GridRangeInfo range, out Rectangle rectangle)
+        {
+            rectangle = Rectangle.Empty;
+            if (Grid == null || range == null || range.IsEmpty)
+                return rectangle;
+            rectangle = Grid.RangeToRect(range);
+            return rectangle;
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Syncfusion.XlsIO;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {
@@ -10,9 +11,20 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         private string name;
         private string refersTo;
         private string scope;
+        private bool visible = true;
 
         public NameRange()
         {
+        }
+
+        /// <summary>
+        /// The entry of a name of the workbook.
+        /// </summary>
+        public NameRange(IName name)
+            : this(name.Name, name.Value, name.Scope)
+        {
+            visible = name.Visible;
+            RefersToRange = name.RefersToRange;
         }
 
         public NameRange(string name, string refersTo, string scope)
@@ -50,6 +62,20 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             get { return scope; }
             set { scope = value; OnPropertyChanged("Scope"); }
         }
+
+        /// <summary>
+        /// Gets or sets whether the name is shown (hidden names are not listed in the name box).
+        /// </summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; OnPropertyChanged("Visible"); }
+        }
+
+        /// <summary>
+        /// Gets or sets the cells the name refers to (null when it refers to no cells).
+        /// </summary>
+        public IRange RefersToRange { get; set; }
 
         private void OnPropertyChanged(string propertyName)
         {

@@ -141,16 +141,16 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             if (ZoomFactorChanging == null)
                 return true;
-            ZoomFactorChangingEventArgs args = new ZoomFactorChangingEventArgs(zoomFactor, grid.Worksheet.Zoom, trigger);
+            ZoomFactorChangingEventArgs args = new ZoomFactorChangingEventArgs(grid.SheetName, zoomFactor, trigger);
             ZoomFactorChanging(this, args);
-            zoomFactor = args.NewZoomFactor;
+            zoomFactor = args.ZoomFactor;
             return !args.Cancel;
         }
 
         internal void OnZoomFactorChanged(SpreadsheetGrid grid, int zoomFactor, ZoomTrigger trigger)
         {
             if (ZoomFactorChanged != null)
-                ZoomFactorChanged(this, new ZoomFactorChangedEventArgs(zoomFactor, trigger));
+                ZoomFactorChanged(this, new ZoomFactorChangedEventArgs(grid.SheetName, zoomFactor, trigger));
         }
 
         #endregion
@@ -233,6 +233,21 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             get { return formulaBar; }
         }
+
+        /// <summary>
+        /// Gets or sets the renderer of the charts on the sheets (none: charts are not drawn).
+        /// </summary>
+        public GraphicCells.IGraphicCellRenderer GraphicChartCellRenderer { get; set; }
+
+        /// <summary>
+        /// Gets or sets the renderer of the 3-D charts on the sheets.
+        /// </summary>
+        public GraphicCells.IGraphicCellRenderer Graphic3DChartCellRenderer { get; set; }
+
+        /// <summary>
+        /// Gets or sets the renderer of the cells with sparklines.
+        /// </summary>
+        public CellRenderer.ISpreadsheetCellRenderer SparklineCellRenderer { get; set; }
 
         /// <summary>
         /// Gets or sets whether the formula bar is shown.
@@ -475,8 +490,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             get
             {
-                if (formatStyle == null && workbook != null)
-                    formatStyle = new ExtendedFormatWrapper(workbook as WorkbookImpl);
+                WorkbookImpl book = workbook as WorkbookImpl;
+                if (formatStyle == null && book != null)
+                    formatStyle = new StyleImpl(book, "SpreadsheetFormatStyle", book.InnerExtFormats[0].Clone(), false);
                 return formatStyle;
             }
         }
@@ -636,11 +652,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 TabBarPage page = HistoryManagerHelper.GetTab(active.Name, this);
                 SelectedTabItem = page;
             }
-            if (stream != null)
-                FormulaHelper.OpenWorkbookInZipArchive(stream, this);
+            FormulaHelper.OpenWorkbookInZipArchive(stream, this);
             historyManager.Reset();
             if (WorkbookLoaded != null)
-                WorkbookLoaded(this, new WorkbookLoadedEventArgs(workbook));
+                WorkbookLoaded(this, new WorkbookLoadedEventArgs(workbook, GridCollection.Values.ToList()));
         }
 
         /// <summary>
@@ -677,14 +692,15 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             {
                 if (name.Value == null)
                     continue;
-                NamedRanges.Add(new NameRange(name.Name, name.Value, name.Scope));
-                foreach (SpreadsheetGrid grid in GridCollection.Values)
+                NamedRanges.Add(new NameRange(name));
+            }
+            // The grids of the workbook are one family of sheets, which shares its named ranges.
+            foreach (SpreadsheetGrid grid in GridCollection.Values)
+            {
+                if (grid.FormulaEngine != null)
                 {
-                    if (grid.FormulaEngine != null)
-                    {
-                        grid.FormulaEngine.ImportNamedRange(workbook);
-                        break;
-                    }
+                    grid.FormulaEngine.ImportNamedRange(workbook);
+                    break;
                 }
             }
         }
@@ -697,6 +713,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             if (workbook == null)
                 return;
             IWorkbook old = workbook;
+            List<SpreadsheetGrid> oldGrids = GridCollection.Values.ToList();
             if (activeGrid != null && activeGrid.CurrentCell.IsEditing)
                 activeGrid.CurrentCell.EndEdit(false);
             this.UnregisterFromFormulaEngine();
@@ -713,7 +730,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             activeGrid = null;
             workbook = null;
             if (WorkbookUnloaded != null)
-                WorkbookUnloaded(this, new WorkbookUnloadedEventArgs(old));
+                WorkbookUnloaded(this, new WorkbookUnloadedEventArgs(old, oldGrids));
             old.Close();
         }
 
@@ -806,6 +823,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             }
             grid.UpdateScrollBars();
             grid.InvalidateCells(true);
+            if (formulaBar != null)
+                formulaBar.OnActiveGridChanged();
             OnCurrentCellChanged(grid);
             FocusActiveGrid();
         }
@@ -816,7 +835,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         internal void OnCurrentCellChanged(SpreadsheetGrid grid)
         {
             if (grid == activeGrid && formulaBar != null)
-                formulaBar.UpdateFormulaBar();
+                formulaBar.OnCurrentCellActivated();
         }
 
         /// <summary>
@@ -861,7 +880,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             int number = workbook.Worksheets.Count + 1;
             while (workbook.Worksheets[name] != null)
                 name = "Sheet" + (++number);
-            WorksheetAddingEventArgs adding = new WorksheetAddingEventArgs(name);
+            WorksheetAddingEventArgs adding = new WorksheetAddingEventArgs { SheetName = name };
             if (WorksheetAdding != null)
                 WorksheetAdding(this, adding);
             if (adding.Cancel)
@@ -882,7 +901,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             AddTab(name, grid, false);
             SelectedTabItem = HistoryManagerHelper.GetTab(name, this);
             if (WorksheetAdded != null)
-                WorksheetAdded(this, new WorksheetAddedEventArgs(name));
+                WorksheetAdded(this, new WorksheetAddedEventArgs { SheetName = name });
             return sheet;
         }
 
@@ -893,7 +912,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             if (workbook == null || workbook.Worksheets.Count <= 1)
                 return;
-            WorksheetRemovingEventArgs removing = new WorksheetRemovingEventArgs(sheetName);
+            WorksheetRemovingEventArgs removing = new WorksheetRemovingEventArgs { SheetName = sheetName };
             if (WorksheetRemoving != null)
                 WorksheetRemoving(this, removing);
             if (removing.Cancel)
@@ -918,7 +937,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 SelectedTabItem = next;
             }
             if (WorksheetRemoved != null)
-                WorksheetRemoved(this, new WorksheetRemovedEventArgs(sheetName));
+                WorksheetRemoved(this, new WorksheetRemovedEventArgs { SheetName = sheetName });
         }
 
         /// <summary>
@@ -1123,23 +1142,44 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         /// <summary>
         /// Groups the rows or columns of the range, with undo.
         /// </summary>
-        public void Group(IWorksheet worksheet, IRange range, ExcelGroupBy groupBy)
+        public void Group(IWorksheet worksheet, GridRangeInfo range, ExcelGroupBy groupBy)
         {
+            IRange excelRange = ToExcelRange(worksheet, range);
+            if (excelRange == null)
+                return;
             if (historyManager.Enabled)
-                historyManager.Push(new HistoryOutlinesCommand(range, this));
-            range.Group(groupBy);
+                historyManager.Push(new HistoryOutlinesCommand(excelRange, this));
+            excelRange.Group(groupBy);
             RefreshOutlines(groupBy == ExcelGroupBy.ByRows, groupBy == ExcelGroupBy.ByColumns);
         }
 
         /// <summary>
         /// Ungroups the rows or columns of the range, with undo.
         /// </summary>
-        public void UnGroup(IWorksheet worksheet, IRange range, ExcelGroupBy groupBy)
+        public void UnGroup(IWorksheet worksheet, GridRangeInfo range, ExcelGroupBy groupBy)
         {
+            IRange excelRange = ToExcelRange(worksheet, range);
+            if (excelRange == null)
+                return;
             if (historyManager.Enabled)
-                historyManager.Push(new HistoryOutlinesCommand(range, this));
-            range.Ungroup(groupBy);
+                historyManager.Push(new HistoryOutlinesCommand(excelRange, this));
+            excelRange.Ungroup(groupBy);
             RefreshOutlines(groupBy == ExcelGroupBy.ByRows, groupBy == ExcelGroupBy.ByColumns);
+        }
+
+        /// <summary>
+        /// The cells of the sheet a grid range covers (whole rows or columns start at the first
+        /// column or row).
+        /// </summary>
+        private static IRange ToExcelRange(IWorksheet worksheet, GridRangeInfo range)
+        {
+            if (worksheet == null || range == null || range.IsEmpty)
+                return null;
+            int top = range.IsCols ? 1 : Math.Max(1, range.Top);
+            int bottom = range.IsCols ? 1 : Math.Max(top, range.Bottom);
+            int left = range.IsRows ? 1 : Math.Max(1, range.Left);
+            int right = range.IsRows ? 1 : Math.Max(left, range.Right);
+            return worksheet[top, left, bottom, right];
         }
 
         /// <summary>
@@ -1208,7 +1248,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 defined = workbook.Names.Add(name, range);
             else
                 defined = workbook.Worksheets[scope].Names.Add(name, range);
-            NameRange nameRange = new NameRange(name, refersTo.TrimStart('='), scope);
+            NameRange nameRange = new NameRange(name, refersTo.TrimStart('='), scope) { RefersToRange = range };
             if (historyManager.Enabled)
                 historyManager.Push(new HistoryNameRangeCommand(range, this, nameRange, null));
             NamedRanges.Add(nameRange);
@@ -1227,7 +1267,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             NameRange old = NamedRanges.FirstOrDefault(n => n.Name == oldName.Name);
             string scope = old != null ? old.Scope : "Workbook";
             IRange range = workbook.Worksheets[0].Range[refersTo.TrimStart('=')];
-            NameRange nameRange = new NameRange(name, refersTo.TrimStart('='), scope);
+            NameRange nameRange = new NameRange(name, refersTo.TrimStart('='), scope) { RefersToRange = range };
             if (historyManager.Enabled)
                 historyManager.Push(new HistoryNameRangeCommand(range, this, nameRange, old));
             foreach (SpreadsheetGrid grid in GridCollection.Values)
@@ -1264,6 +1304,23 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         }
 
         /// <summary>
+        /// Removes a defined name of the workbook, with undo.
+        /// </summary>
+        public void DeleteNamedRange(IName name)
+        {
+            if (name != null)
+                DeleteNamedRange(name.Name);
+        }
+
+        /// <summary>
+        /// The entry of a name of the workbook, as the name box and the name manager list it.
+        /// </summary>
+        public NameRange GetNameRange(IName name)
+        {
+            return name == null ? null : new NameRange(name);
+        }
+
+        /// <summary>
         /// The defined name with the given name, or null.
         /// </summary>
         public NameRange GetNameRange(string name)
@@ -1289,74 +1346,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
 
         #endregion
 
-        #region Conditional formats
-
-        /// <summary>
-        /// Adds a "dates occurring" rule to the range, with undo.
-        /// </summary>
-        internal void SetDatesOccuringConditionalFormat(IWorksheet worksheet, IRange range, IConditionalFormat format, CFTimePeriods timePeriod)
-        {
-            if (historyManager.Enabled)
-                historyManager.Push(new HistoryConditionalFormatCommand(range, this));
-            IConditionalFormat rule = range.ConditionalFormats.AddCondition();
-            rule.FormatType = ExcelCFType.TimePeriod;
-            rule.TimePeriodType = timePeriod;
-            CopyFormat(format, rule);
-            InvalidateRange(range);
-        }
-
-        /// <summary>
-        /// Adds a "text contains" rule to the range, with undo.
-        /// </summary>
-        internal void SetContainsConditionalFormat(IWorksheet worksheet, IRange range, IConditionalFormat format, ExcelCFType type, ExcelComparisonOperator comparison)
-        {
-            if (historyManager.Enabled)
-                historyManager.Push(new HistoryConditionalFormatCommand(range, this));
-            IConditionalFormat rule = range.ConditionalFormats.AddCondition();
-            rule.FormatType = type;
-            rule.Operator = comparison;
-            rule.Text = format.Text;
-            CopyFormat(format, rule);
-            InvalidateRange(range);
-        }
-
-        /// <summary>
-        /// Adds a comparison rule (greater than, between, …) to the range, with undo.
-        /// </summary>
-        internal void SetConditionConditionalFormat(IWorksheet worksheet, IRange range, IConditionalFormat format, IConditionalFormat saveFormat, ExcelCFType type, ExcelComparisonOperator comparison)
-        {
-            if (historyManager.Enabled)
-                historyManager.Push(new HistoryConditionalFormatCommand(range, this));
-            IConditionalFormat rule = range.ConditionalFormats.AddCondition();
-            rule.FormatType = type;
-            rule.Operator = comparison;
-            rule.FirstFormula = format.FirstFormula;
-            rule.SecondFormula = format.SecondFormula;
-            CopyFormat(saveFormat ?? format, rule);
-            InvalidateRange(range);
-        }
-
-        private static void CopyFormat(IConditionalFormat from, IConditionalFormat to)
-        {
-            if (from == null)
-                return;
-            to.BackColorRGB = from.BackColorRGB;
-            to.FontColorRGB = from.FontColorRGB;
-            to.IsBold = from.IsBold;
-            to.IsItalic = from.IsItalic;
-            to.Underline = from.Underline;
-            to.FillPattern = from.FillPattern;
-        }
-
-        private void InvalidateRange(IRange range)
-        {
-            if (activeGrid == null)
-                return;
-            activeGrid.GridConditionalFormats = null;
-            activeGrid.InvalidateCell(range.ConvertExcelRangeToGridRange(), true);
-        }
-
-        #endregion
 
         #region Messages and menus
 
@@ -1383,12 +1372,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             menu.Items.Add(MenuItem("Paste", GridResourceWrapper.Paste, (s, e) => commands.Paste.Execute(null)));
             menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add(MenuItem("InsertCells", GridResourceWrapper.InsertCells, (s, e) => commands.InsertCells.Execute(null)));
-            menu.Items.Add(MenuItem("InsertCopiedCells", GridResourceWrapper.InsertCopiedCells, (s, e) => commands.InsertCopiedCells.Execute(null)));
-            menu.Items.Add(MenuItem("InsertCutCells", GridResourceWrapper.InsertCutCells, (s, e) => commands.InsertCutCells.Execute(null)));
+            menu.Items.Add(MenuItem("InsertCutCopiedCells", GridResourceWrapper.InsertCopiedCells, (s, e) => commands.InsertCutCopiedCells.Execute(null)));
             menu.Items.Add(MenuItem("DeleteCells", GridResourceWrapper.DeleteCells, (s, e) => commands.DeleteCells.Execute(null)));
             menu.Items.Add(MenuItem("ClearContents", GridResourceWrapper.ClearAll, (s, e) => commands.ClearContents.Execute(null)));
             menu.Items.Add(new ToolStripSeparator());
-            menu.Items.Add(MenuItem("InsertComment", GridResourceWrapper.NewComment, (s, e) => commands.InsertComment.Execute(null)));
+            menu.Items.Add(MenuItem("InsertComment", GridResourceWrapper.NewComment, (s, e) => commands.NewComment.Execute(null)));
             menu.Items.Add(MenuItem("FormatCells", GridResourceWrapper.Context_FormatCells, (s, e) => commands.FormatCells.Execute(null)));
             menu.Items.Add(MenuItem("DefineName", GridResourceWrapper.NewName, (s, e) => commands.NewNameRange.Execute(null)));
             return menu;

@@ -14,6 +14,7 @@ using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.Windows.Forms.Spreadsheet.History;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
+using Syncfusion.XlsIO.Implementation.Collections;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {
@@ -59,7 +60,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             CurrentCellActivated += OnCurrentCellActivatedChanged;
             SelectionChanged += OnSelectionChangedChanged;
             CellClick += OnCellClicked;
-            CurrentCellEndEdit += (s, e) => { if (Spreadsheet != null) Spreadsheet.Commands.OnCurrentCellEndEdit(); };
+            CurrentCellEndEdit += OnCurrentCellEndEditChanged;
         }
 
         protected override VisualContainer CreateVisualContainer()
@@ -252,7 +253,21 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         private void OnSelectionChangedChanged(object sender, SelectionChangedEventArgs e)
         {
             if (Spreadsheet != null)
+            {
+                if (Spreadsheet.ActiveGrid == this && Spreadsheet.FormulaBar != null)
+                    Spreadsheet.FormulaBar.OnSelectionChanged();
                 Spreadsheet.Commands.OnSelectionChanged();
+            }
+        }
+
+        private void OnCurrentCellEndEditChanged(object sender, CurrentCellEndEditEventArgs e)
+        {
+            if (Spreadsheet != null)
+            {
+                if (Spreadsheet.ActiveGrid == this && Spreadsheet.FormulaBar != null)
+                    Spreadsheet.FormulaBar.OnCurrentCellEndEdit();
+                Spreadsheet.Commands.OnCurrentCellEndEdit();
+            }
         }
 
         private void OnCellClicked(object sender, GridCellClickEventArgs e)
@@ -264,7 +279,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         internal void OnCurrentCellEditing()
         {
             if (Spreadsheet != null)
+            {
+                if (Spreadsheet.ActiveGrid == this && Spreadsheet.FormulaBar != null)
+                    Spreadsheet.FormulaBar.OnCurrentCellEditing();
                 Spreadsheet.Commands.OnCurrentCellEditing();
+            }
         }
 
         protected internal override bool RaiseResizingColumns(ResizingColumnsEventArgs e)
@@ -347,7 +366,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             if (range == null)
                 return string.Empty;
             if (range.HasFormula)
-                return range.CalculatedValue ?? string.Empty;
+                return range.CalculatedValue == null ? string.Empty : range.CalculatedValue.ToString();
             return range.Value;
         }
 
@@ -373,25 +392,24 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         public event Syncfusion.Calculate.ValueChangedEventHandler ValueChanged;
 
         /// <summary>
-        /// The content of a cell for the formula engine: the formula of a formula cell, else its value.
+        /// The value of a cell for the formula engine: the value of a formula cell is its result
+        /// (computed again when it is out of date).
         /// </summary>
         public object GetValueRowCol(int row, int col)
         {
             if (worksheet == null)
                 return string.Empty;
-            IRange range = worksheet[row, col];
-            if (range.HasFormula)
-                return range.Formula;
-            return range.Value;
+            return GetDependentCellValue(row, col);
         }
 
+        /// <summary>
+        /// Puts a value into a cell (the spreadsheet computes the formulas depending on it).
+        /// </summary>
         public void SetValueRowCol(object value, int row, int col)
         {
             if (worksheet == null)
                 return;
             SetCellValue(worksheet[row, col], value == null ? string.Empty : value.ToString());
-            if (ValueChanged != null)
-                ValueChanged(this, new Syncfusion.Calculate.ValueChangedEventArgs(row, col, value == null ? string.Empty : value.ToString()));
         }
 
         public void WireParentObject()

@@ -520,7 +520,7 @@ namespace Syncfusion.Calculate
         /// Returns the leading "!N!" token, for example "!2!" from "!2!B3". Returns empty when s
         /// does not start with '!'. Throws when s is empty or has nothing after the token.
         /// </summary>
-        private string SheetToken(string s)
+        internal string SheetToken(string s)
         {
             int count = 0;
             string token = string.Empty;
@@ -1046,7 +1046,7 @@ namespace Syncfusion.Calculate
                 return false;
         }
 
-        private void MarkColonsInQuotes(ref string args)
+        internal void MarkColonsInQuotes(ref string args)
         {
             bool inQuote = false;
             if (args.IndexOf(':') == -1)

@@ -862,7 +862,7 @@ namespace Syncfusion.Calculate
         /// A space between ranges is the intersection operator, e.g. "NAME1 B1:C3". The method
         /// returns true only when the UpdateNamedRange event resolves the rebuilt expression.
         /// </summary>
-        private bool CheckIfNameRangesIntersect(string formula, out string finalValue)
+        internal bool CheckIfNameRangesIntersect(string formula, out string finalValue)
         {
             string[] splitRanges = null;
             string parsedFormula = string.Empty;

@@ -276,7 +276,7 @@ namespace Syncfusion.Calculate
         private bool inRecalculateRange = false;
         private bool forceRefreshCall = false;
         internal bool findNamedRange = false;
-        private bool findRangeIfIntersect = false;
+        internal bool findRangeIfIntersect = false;
         internal bool ignoreBracet = false;
         private bool errorFormula = false;
         private bool exteriorFormula = false;

@@ -623,7 +623,7 @@ namespace Syncfusion.Calculate
         /// Type of arguments in a formula
         /// </summary>
         [FlagsAttribute]
-        private enum FormulaArgumentType
+        internal enum FormulaArgumentType
         {
             None = 0x00000000,
             Range = 0x00000001,

@@ -22,7 +22,7 @@ namespace Syncfusion.Calculate
         /// <param name="args">Formula arguments</param>
         /// <param name="argumentType">Formula argument type </param>
         /// <returns>string value</returns>
-        string FormulaErrorStringCheck(string args, FormulaArgumentType argumentType)
+        internal string FormulaErrorStringCheck(string args, FormulaArgumentType argumentType)
         {
             // The argument list is split on separators outside quotes so commas inside text
             // literals are not taken as separators.

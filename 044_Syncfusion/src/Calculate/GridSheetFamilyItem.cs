@@ -6,7 +6,7 @@ namespace Syncfusion.Calculate
     /// Holds what the sheets of one family share: the sheet names and their tokens ("!n!"), the
     /// data object of each sheet, and the dependencies between cells across the sheets.
     /// </summary>
-    public class GridSheetFamilyItem
+    public partial class GridSheetFamilyItem
     {
         /// <summary>
         /// Whether sheets have been registered in this family.

@@ -1031,6 +1031,10 @@ namespace Syncfusion.XlsIO
         
         
         LessOrEqual,
+        Greater_Than = Greater,
+        Less_Than = Less,
+        GreaterThanorEqual = GreaterOrEqual,
+        LessThanEqual = LessOrEqual,
     }
     
     
@@ -1114,6 +1118,7 @@ namespace Syncfusion.XlsIO
         
         
         Info,
+        Information = Info,
     }
     
     public enum ExcelExportType

@@ -108,6 +108,18 @@ namespace Syncfusion.XlsIO
 
         void SetRowHeight(int iRowIndex, double value);
 
+        int GetColumnWidthInPixels(int iColumnIndex);
+
+        int GetRowHeightInPixels(int iRowIndex);
+
+        void SetColumnWidthInPixels(int iColumnIndex, int value);
+
+        void SetRowHeightInPixels(int iRowIndex, double value);
+
+        void AutofitColumn(int colIndex);
+
+        void Activate();
+
         bool IsColumnVisible(int columnIndex);
 
         void ShowRow(int rowIndex, bool isVisible);

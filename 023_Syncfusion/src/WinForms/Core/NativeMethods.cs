@@ -87,6 +87,18 @@ namespace Syncfusion.WinForms.Core
 				Right = x + width;
 				Bottom = y + height;
 			}
+
+			/// <summary>The width of the rectangle (right less left).</summary>
+			public int Width
+			{
+				get { return Right - Left; }
+			}
+
+			/// <summary>The height of the rectangle (bottom less top).</summary>
+			public int Height
+			{
+				get { return Bottom - Top; }
+			}
 		}
 
 		[StructLayout(LayoutKind.Sequential)]

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.Helpers;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
+using Syncfusion.Windows.Forms.Spreadsheet.Converter;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;
 
@@ -28,7 +29,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
         /// <summary>
         /// The character typed to start editing; it replaces the text of the cell.
         /// </summary>
-        protected object PreviewInputText { get; set; }
+        protected string PreviewInputText { get; set; }
 
         public SpreadsheetCellRendererBase()
         {

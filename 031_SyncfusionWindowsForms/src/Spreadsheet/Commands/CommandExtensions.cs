@@ -531,7 +531,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
         /// This adds a new time-period condition; it never replaces an existing one. The prior
         /// conditional formats of the range are recorded first so undo restores them.
         /// </summary>
-        internal static void SetDatesOccuringConditionalFormat(Spreadsheet weltatro, IWorksheet currentworksheet, IRange range, string style, CFTimePeriods timeperiodtype)
+        internal static void SetDatesOccuringConditionalFormat(this Spreadsheet weltatro, IWorksheet currentworksheet, IRange range, string style, CFTimePeriods timeperiodtype)
         {
             weltatro.HistoryManager.BeginTransaction("ConditionalFormats");
             GridRangeInfo gridrange = GridExcelHelper.ConvertExcelRangeToGridRange(range);
@@ -575,7 +575,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
         /// <param name="value">The value.</param>
         /// <param name="style">The style.</param>
         /// <param name="Operator">The operator.</param>
-        internal static void SetContainsConditionalFormat(Spreadsheet weltatro, IWorksheet currentworksheet, IRange range, string value, string style, ExcelComparisonOperator Operator)
+        internal static void SetContainsConditionalFormat(this Spreadsheet weltatro, IWorksheet currentworksheet, IRange range, string value, string style, ExcelComparisonOperator Operator)
         {
             weltatro.HistoryManager.BeginTransaction("ConditionalFormats");
             GridRangeInfo gridrange = GridExcelHelper.ConvertExcelRangeToGridRange(range);
@@ -620,7 +620,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
         /// <param name="value2">The value2.</param>
         /// <param name="style">The style.</param>
         /// <param name="Operator">The operator.</param>
-        internal static void SetConditionConditionalFormat(Spreadsheet weltatro, IWorksheet currentworksheet, IRange range, string value1, string value2, string style, ExcelComparisonOperator Operator)
+        internal static void SetConditionConditionalFormat(this Spreadsheet weltatro, IWorksheet currentworksheet, IRange range, string value1, string value2, string style, ExcelComparisonOperator Operator)
         {
             weltatro.HistoryManager.BeginTransaction("ConditionalFormats");
             GridRangeInfo gridrange = GridExcelHelper.ConvertExcelRangeToGridRange(range);

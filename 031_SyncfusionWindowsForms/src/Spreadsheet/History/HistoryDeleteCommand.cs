@@ -72,7 +72,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
             }
 
             //Shuffle the excel objects and the shepherd objects from the Undo stack to the Redo stack.
-            HistoryCommand deleteCommand = this.Pop(mode);
+            HistoryCommandBase deleteCommand = this.Pop(mode);
 
             //Method that removes the row or column from the range address and sets the style to default.
             deleteCommand.Execute(mode);

@@ -3265,5 +3265,302 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
                 return SR.GetString(CultureInfo.CurrentUICulture, "YellowFillWithDarkYellowText");
             }
         }
+
+        /// <summary>
+        /// Gets Copy Cells
+        /// </summary>
+        public static string FillOption_CopyCells
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_CopyCells");
+            }
+        }
+
+        /// <summary>
+        /// Gets Fill Series
+        /// </summary>
+        public static string FillOption_FillSeries
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_FillSeries");
+            }
+        }
+
+        /// <summary>
+        /// Gets Fill Formatting Only
+        /// </summary>
+        public static string FillOption_FormatOnly
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_FormatOnly");
+            }
+        }
+
+        /// <summary>
+        /// Gets Fill Without Formatting
+        /// </summary>
+        public static string FillOption_WithoutFormat
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_WithoutFormat");
+            }
+        }
+
+        /// <summary>
+        /// Gets Fill Days
+        /// </summary>
+        public static string FillOption_FillDays
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_FillDays");
+            }
+        }
+
+        /// <summary>
+        /// Gets Fill Weekdays
+        /// </summary>
+        public static string FillOption_FillWeekDays
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_FillWeekDays");
+            }
+        }
+
+        /// <summary>
+        /// Gets Fill Months
+        /// </summary>
+        public static string FillOption_FillMonths
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_FillMonths");
+            }
+        }
+
+        /// <summary>
+        /// Gets Fill Years
+        /// </summary>
+        public static string FillOption_FillYears
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "FillOption_FillYears");
+            }
+        }
+
+        /// <summary>
+        /// Gets Cell style not available in excel 97 to 2003 version
+        /// </summary>
+        public static string CellStyles_97to2003Warning
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "CellStyles_97to2003Warning");
+            }
+        }
+
+        /// <summary>
+        /// Gets To prevent possible loss of data, non-blank cells cannot be shifted off the worksheet.
+        /// </summary>
+        public static string ValidationMessage_InsertRowsColumns
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "ValidationMessage_InsertRowsColumns");
+            }
+        }
+
+        /// <summary>
+        /// Gets and
+        /// </summary>
+        public static string And
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "And");
+            }
+        }
+
+        /// <summary>
+        /// Gets Select a place in this document
+        /// </summary>
+        public static string HLink_SelectInDocument
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_SelectInDocument");
+            }
+        }
+
+        /// <summary>
+        /// Gets A1
+        /// </summary>
+        public static string HLink_DefaultCell
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_DefaultCell");
+            }
+        }
+
+        /// <summary>
+        /// Gets The reference is not valid. Please type a cell reference.
+        /// </summary>
+        public static string ValidationMessage_InvalidRerence
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "ValidationMessage_InvalidRerence");
+            }
+        }
+
+        /// <summary>
+        /// Gets Address:
+        /// </summary>
+        public static string HLink_Address
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_Address");
+            }
+        }
+
+        /// <summary>
+        /// Gets Text to display:
+        /// </summary>
+        public static string HLink_TextToDisplay
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_TextToDisplay");
+            }
+        }
+
+        /// <summary>
+        /// Gets ScreenTip:
+        /// </summary>
+        public static string HLink_ScreenTip
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_ScreenTip");
+            }
+        }
+
+        /// <summary>
+        /// Gets Existing File or Web Page
+        /// </summary>
+        public static string HLink_WebPage
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_WebPage");
+            }
+        }
+
+        /// <summary>
+        /// Gets Place in This Document
+        /// </summary>
+        public static string HLink_PlaceInDocument
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_PlaceInDocument");
+            }
+        }
+
+        /// <summary>
+        /// Gets E-mail Address
+        /// </summary>
+        public static string HLink_EmailAddress
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_EmailAddress");
+            }
+        }
+
+        /// <summary>
+        /// Gets Subject:
+        /// </summary>
+        public static string HLink_Subject
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_Subject");
+            }
+        }
+
+        /// <summary>
+        /// Gets Remove Link
+        /// </summary>
+        public static string HLink_Remove
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "HLink_Remove");
+            }
+        }
+
+        /// <summary>
+        /// Gets Sort Smallest to Largest
+        /// </summary>
+        public static string SortAtoZ
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "SortAtoZ");
+            }
+        }
+
+        /// <summary>
+        /// Gets Sort Largest to Smallest
+        /// </summary>
+        public static string SortZtoA
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "SortZtoA");
+            }
+        }
+
+        /// <summary>
+        /// Gets No matches
+        /// </summary>
+        public static string NoMatches
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "NoMatches");
+            }
+        }
+
+        /// <summary>
+        /// Gets No items
+        /// </summary>
+        public static string NoItems
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "NoItems");
+            }
+        }
+
+        /// <summary>
+        /// Gets Number
+        /// </summary>
+        public static string Number
+        {
+            get
+            {
+                return SR.GetString(CultureInfo.CurrentUICulture, "Number");
+            }
+        }
     }
 }

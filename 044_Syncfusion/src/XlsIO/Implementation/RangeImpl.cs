@@ -925,7 +925,7 @@ namespace Syncfusion.XlsIO.Implementation
 
         public IStyle CellStyle
         {
-            get { return new ExtendedFormatWrapper(this); }
+            get { return new CellStyle(this); }
             set
             {
                 ExtendedFormatBase style = value as ExtendedFormatBase;

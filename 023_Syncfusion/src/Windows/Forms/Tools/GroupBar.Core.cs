@@ -34,7 +34,9 @@ namespace Syncfusion.Windows.Forms.Tools
 	{
 		Left,
 		Center,
-		Right
+		Right,
+		/// <summary>Text at the left and numbers at the right (cells of the spreadsheet).</summary>
+		AlignGeneral
 	}
 
 	public delegate void GroupBarItemEventHandler( object sender, GroupBarItemEventArgs args );

@@ -43,7 +43,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             DataValidationImpl found = Find(range.Row, range.Column);
             if (found != null && found.Covers(range))
                 return found;
-            DataValidationImpl validation = new DataValidationImpl(this, m_sheet);
+            DataValidationImpl validation = new DataValidationWrapper(this, m_sheet);
             if (found != null)
                 validation.CopyRules(found);
             validation.AddArea(range.Row, range.Column, range.LastRow, range.LastColumn);

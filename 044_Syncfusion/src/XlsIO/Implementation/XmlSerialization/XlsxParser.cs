@@ -18,6 +18,9 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
+    // The package's cell style element, not the range style of the object model.
+    using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
+
     /// <summary>
     /// Reads an .xlsx package (SpreadsheetML) into a workbook through the Open XML SDK: what
     /// <see cref="XlsxSerializator"/> writes, as other programs write it.

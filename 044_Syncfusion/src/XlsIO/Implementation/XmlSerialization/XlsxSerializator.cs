@@ -17,6 +17,9 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
+    // The package's cell style element, not the range style of the object model.
+    using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
+
     /// <summary>
     /// Writes a workbook as an .xlsx package (SpreadsheetML) through the Open XML SDK: sheets,
     /// cells with formulas and their computed values, formats, named styles, names, merges,
