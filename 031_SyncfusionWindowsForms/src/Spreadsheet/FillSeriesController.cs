@@ -7,7 +7,6 @@ using Syncfusion.Windows.Forms.Spreadsheet;
 using Syncfusion.XlsIO;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.Helpers;
-using Syncfusion.UI.Xaml.Spreadsheet;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;

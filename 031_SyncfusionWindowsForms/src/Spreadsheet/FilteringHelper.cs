@@ -3,7 +3,6 @@ using System.Reflection;
 using Syncfusion.XlsIO;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
-using Syncfusion.Windows.Forms.Spreadsheet.Properties;
 using System.Drawing;
 using Syncfusion.XlsIO.Implementation;
 

@@ -12,7 +12,6 @@ using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.XlsIO.Parser;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
-using Syncfusion.Windows.Forms.CellGrid.Visuals;
 using Syncfusion.Windows.Forms.Spreadsheet.Commands;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet

@@ -1,11 +1,9 @@
-using Syncfusion.Compression;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
 using Syncfusion.XlsIO.Implementation.Collections;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.Helpers;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Spreadsheet.CellRenderer;
 using Syncfusion.Windows.Forms.Spreadsheet.Converter;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
@@ -16,7 +14,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Spreadsheet.Implementation;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {

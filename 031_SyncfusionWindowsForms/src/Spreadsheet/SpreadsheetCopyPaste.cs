@@ -1,4 +1,3 @@
-using Syncfusion.Compression;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 using Syncfusion.Windows.Forms.Spreadsheet;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Syncfusion.XlsIO.Parser.Biff_Records;
-using Syncfusion.XlsIO.Parser.Biff_Records.Escher;
 using Syncfusion.XlsIO.Implementation.XmlSerialization;
 using Syncfusion.XlsIO.Parser.Biff_Records.Formula;
 using Syncfusion.XlsIO.Implementation;

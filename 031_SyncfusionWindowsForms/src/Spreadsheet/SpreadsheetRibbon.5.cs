@@ -12,9 +12,7 @@ using System.Reflection;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 using SlidingHelper;
 using Syncfusion.Globalization;
-using Syncfusion.Windows.Forms.Spreadsheet.Implementation;
 using SystemColors = System.Drawing.SystemColors;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Spreadsheet.Utilities;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet

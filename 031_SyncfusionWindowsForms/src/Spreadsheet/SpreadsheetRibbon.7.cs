@@ -4,10 +4,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Syncfusion.Compression;
 using Syncfusion.Globalization;
 using Syncfusion.Windows.Forms.Spreadsheet;
-using Syncfusion.Windows.Forms.Spreadsheet.Properties;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {

@@ -7,7 +7,6 @@ using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 
 using System.Windows.Forms.Design;
 using Syncfusion.Windows.Forms.Tools.Design;
-using Syncfusion.Collections;
 
 namespace Syncfusion.Windows.Forms.CellGrid.Helpers
 {

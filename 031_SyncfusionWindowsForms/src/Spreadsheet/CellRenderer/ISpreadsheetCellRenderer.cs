@@ -1,9 +1,7 @@
 namespace  Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
 {
-    using Syncfusion.Windows.Forms.CellGrid.Renderer;
     using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
     using Syncfusion.Windows.Forms.Spreadsheet;
-    using Syncfusion.Windows.Forms.Spreadsheet.Null;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

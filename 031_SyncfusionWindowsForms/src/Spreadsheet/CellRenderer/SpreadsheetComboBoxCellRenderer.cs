@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Syncfusion.Windows.Forms.CellGrid;
-using Syncfusion.Windows.Forms.CellGrid.Renderers;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Spreadsheet.Converter;

@@ -7,7 +7,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
 	using Syncfusion.Windows.Forms.Tools;
 	using Converter;
 	using Syncfusion.Windows.Forms.CellGrid;
-	using Syncfusion.Windows.Forms.CellGrid.CellRenderer;
 	using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 	using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 	using Syncfusion.XlsIO;

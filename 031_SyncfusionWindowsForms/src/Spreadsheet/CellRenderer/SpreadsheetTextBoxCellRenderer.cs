@@ -1,5 +1,3 @@
-using Syncfusion.Windows.Forms.CellGrid.Renderers;
-using Syncfusion.Windows.Forms.CellGrid.UIModel;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using System;
 using System.Linq;

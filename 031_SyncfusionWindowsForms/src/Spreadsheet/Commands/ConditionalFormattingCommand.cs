@@ -1,13 +1,10 @@
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Spreadsheet.Controls;
-using Syncfusion.Windows.Forms.Spreadsheet.Dialog;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;
 #if UWP
 using Syncfusion.UI.Xaml.Spreadsheet.Resources;
 #elif WinUI
 using Syncfusion.UI.Xaml.Spreadsheet.Resources;
-using Syncfusion.UI.Xaml.Spreadsheet;
 #else
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 #endif

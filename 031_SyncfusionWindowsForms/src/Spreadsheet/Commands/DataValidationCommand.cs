@@ -2,7 +2,6 @@ using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 using Syncfusion.WinForms.Controls;
-using Syncfusion.WinForms.Controls.Base;
 using Syncfusion.XlsIO;
 using System;
 using System.Windows.Forms;

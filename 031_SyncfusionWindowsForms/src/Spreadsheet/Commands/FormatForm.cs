@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 using Syncfusion.Windows.Forms.Spreadsheet;
-using Syncfusion.Windows.Forms.Spreadsheet.Controls;
 using System.ComponentModel;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Spreadsheet;
-using Syncfusion.Windows.Forms.Spreadsheet.Controls;
 using System.ComponentModel;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 using Syncfusion.XlsIO;

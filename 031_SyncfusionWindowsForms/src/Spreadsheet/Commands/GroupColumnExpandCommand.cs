@@ -1,6 +1,5 @@
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
-using Syncfusion.Windows.Forms.ImageListChecks;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Parser.Biff_Records;

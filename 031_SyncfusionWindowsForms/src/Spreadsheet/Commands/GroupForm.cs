@@ -4,7 +4,6 @@ using Syncfusion.XlsIO;
 using Syncfusion.Windows.Forms.Spreadsheet;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
-using Syncfusion.Windows.Forms.Spreadsheet.Controls;
 using System.ComponentModel;
 using Syncfusion.Windows.Forms.CellGrid;
 

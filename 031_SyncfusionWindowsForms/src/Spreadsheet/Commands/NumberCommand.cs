@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Spreadsheet.Dialog;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;
 #if UWP

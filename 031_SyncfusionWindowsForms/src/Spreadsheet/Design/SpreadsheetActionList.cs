@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using Syncfusion.Windows.Forms.Spreadsheet;
-using Syncfusion.Windows.Forms.Spreadsheet.Interactivity;
 using Syncfusion.Windows.Forms.Tools;
 using System.ComponentModel.Design.Serialization;
 

@@ -1,4 +1,3 @@
-using Syncfusion.Shared;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 using Syncfusion.Windows.Forms.Spreadsheet.Commands;
 using Syncfusion.Windows.Forms.Spreadsheet.CellRenderer;

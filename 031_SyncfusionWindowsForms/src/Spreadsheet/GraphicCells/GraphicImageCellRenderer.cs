@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Syncfusion.Shared;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Syncfusion.Shared;
 using Syncfusion.Windows.Forms.CellGrid;
-using Syncfusion.Windows.Forms.Spreadsheet.Commands.TextOptions;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation.Shapes;
 

@@ -1,5 +1,4 @@
 using Syncfusion.Windows.Forms.CellGrid;
-using Syncfusion.Windows.Forms.CellGrid.Renderer;
 using System;
 using System.Windows.Forms;
 

@@ -7,11 +7,9 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.Helpers;
-using Syncfusion.Windows.Forms.CellGrid.Rendering;
 
 using Syncfusion.XlsIO;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
-using Syncfusion.Windows.Forms.Spreadsheet.Rendering;
 #endregion
 
 namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers

@@ -1,8 +1,6 @@
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
-using Syncfusion.XlsIO.Implementation.CommonObject.Shapes;
 using Syncfusion.XlsIO.Implementation.Shapes;
-using Syncfusion.XlsIO.Implementation.Comments;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet.History
 {
