@@ -138,3 +138,36 @@ int32_t GradientFill(HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uin
 
 /* kernel32 */
 HANDLE LoadLibrary(const void *name) { return 0; }
+
+/*
+ * The spreadsheet's (031) text and shape calls. Text is measured as if each character were 7
+ * pixels wide and a line 15 pixels high (an 11-point UI font), so widths fitted to text stay
+ * sensible; drawing does nothing.
+ */
+typedef struct { int32_t cx, cy; } SIZE;
+int32_t GetTextExtentPoint32(HANDLE hdc, const uint16_t *text, int32_t count, SIZE *size)
+{
+    if (size) { size->cx = count > 0 ? count * 7 : 0; size->cy = 15; }
+    return 1;
+}
+int32_t GetTextExtentExPoint(HANDLE hdc, const uint16_t *text, int32_t count, int32_t max_extent, int32_t *fit, int32_t *dx, SIZE *size)
+{
+    int32_t i, n = 0;
+    for (i = 0; i < count; i++)
+    {
+        if (dx) dx[i] = (i + 1) * 7;
+        if ((i + 1) * 7 <= max_extent) n = i + 1;
+    }
+    if (fit) *fit = n;
+    if (size) { size->cx = count > 0 ? count * 7 : 0; size->cy = 15; }
+    return 1;
+}
+int32_t TextOut(HANDLE hdc, int32_t x, int32_t y, const uint16_t *text, int32_t count) { return 1; }
+int32_t ExtTextOut(HANDLE hdc, int32_t x, int32_t y, uint32_t options, RECT *rect, const uint16_t *text, uint32_t count, int32_t *dx) { return 1; }
+uint32_t SetTextAlign(HANDLE hdc, uint32_t mode) { return 0; }
+int32_t SetBkColor(HANDLE hdc, int32_t color) { return 0; }
+int32_t Polygon(HANDLE hdc, void *points, int32_t count) { return 1; }
+int32_t GdiAlphaBlend(HANDLE dst, int32_t x, int32_t y, int32_t w, int32_t h, HANDLE src, int32_t xs, int32_t ys, int32_t ws, int32_t hs, uint32_t blend) { return 1; }
+int32_t GdiGradientFill(HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uint32_t nmesh, uint32_t mode) { return 1; }
+int16_t GetKeyState(int32_t key) { return 0; }
+int32_t GetGestureInfo(HANDLE info, void *gesture) { return 0; }

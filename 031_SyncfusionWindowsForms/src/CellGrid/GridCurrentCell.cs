@@ -188,7 +188,13 @@ namespace Syncfusion.Windows.Forms.CellGrid
             }
 
             ScrollInView(target);
-            SetColumn(SelectionHelper.GetGridColumn(grid, target));
+            GridColumn element = SelectionHelper.GetGridColumn(grid, target);
+            if (element == null)
+            {
+                grid.EnsureCellElements();
+                element = SelectionHelper.GetGridColumn(grid, target);
+            }
+            SetColumn(element);
             if (!previous.IsEmpty)
                 grid.InvalidateCell(previous.RowIndex, previous.ColumnIndex);
             grid.InvalidateCell(row, column);

@@ -260,6 +260,32 @@ namespace Syncfusion.Windows.Forms.CellGrid
         }
 
         /// <summary>
+        /// Makes the elements of the cells in view now, as the next paint would (so a cell just
+        /// scrolled into view has its element for editing).
+        /// </summary>
+        internal void EnsureCellElements()
+        {
+            VisualContainer container = VisualContainer;
+            if (container == null || !container.IsHandleCreated || container.ClientSize.Width <= 0 || container.ClientSize.Height <= 0)
+                return;
+            using (Graphics graphics = container.CreateGraphics())
+            {
+                Syncfusion.Windows.Forms.Spreadsheet.Helpers.SpreadsheetPaint paint = new Syncfusion.Windows.Forms.Spreadsheet.Helpers.SpreadsheetPaint(graphics);
+                Syncfusion.Windows.Forms.Spreadsheet.Helpers.SpreadsheetPaint previous = container.SpreadsheetPaint;
+                container.SpreadsheetPaint = paint;
+                try
+                {
+                    container.MeasureNow(container.ClientSize);
+                }
+                finally
+                {
+                    container.SpreadsheetPaint = previous;
+                    paint.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
         /// The element of a cell in view, or null when the cell is not in view.
         /// </summary>
         public GridColumn GetGridColumn(RowColumnIndex rowColumnIndex)

@@ -126,6 +126,14 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// <summary>
         /// Gives the axes the size available to the frame and returns that size.
         /// </summary>
+        /// <summary>
+        /// Lays the frame out for its size now (not waiting for the next paint).
+        /// </summary>
+        internal Size MeasureNow(Size availableSize)
+        {
+            return MeasureOverride(availableSize);
+        }
+
         protected virtual Size MeasureOverride(Size availableSize)
         {
             UpdateAxis(availableSize);

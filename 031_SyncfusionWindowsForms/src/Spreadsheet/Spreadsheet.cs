@@ -625,7 +625,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             try
             {
                 copyPaste.ActiveGrid = null;
-                SpreadsheetGrid[] grids = this.ImportExcelToGrid(workbook, SpreadsheetImportExtension.SheetFamilyId++);
+                // Each workbook is its own family of sheets in the formula engine (the sheets of
+                // two spreadsheets with the same names stay apart).
+                int familyId = FormulaEngine.CreateSheetFamilyID();
+                SpreadsheetImportExtension.SheetFamilyId = familyId + 1;
+                SpreadsheetGrid[] grids = this.ImportExcelToGrid(workbook, familyId);
                 excelTabControl.SuspendLayout();
                 for (int i = 0; i < grids.Length; i++)
                 {

@@ -167,9 +167,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
 
             // The cached column can refer to an earlier cell, so it is refreshed before its style
             // is checked.
-            if (CellRowColumnIndex != Column.CellRowColumnIndex)
+            if (Column == null || CellRowColumnIndex != Column.CellRowColumnIndex)
             {
                 var column = SelectionHelper.GetGridColumn(grid, CellRowColumnIndex);
+                if (column == null)
+                {
+                    grid.EnsureCellElements();
+                    column = SelectionHelper.GetGridColumn(grid, CellRowColumnIndex);
+                }
                 SetColumn(column);
             }
 

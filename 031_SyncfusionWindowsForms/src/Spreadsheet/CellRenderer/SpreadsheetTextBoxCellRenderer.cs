@@ -126,7 +126,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
                     case EditorSelectionBehavior.Default:
                         // A mouse start puts the caret at the clicked character; F2 puts it at the
                         // end.
-                        if (!Win32API.IsKeyDown(Keys.F2))
+                        if (!Win32API.IsKeyDown(Keys.F2) && uiElement.TextLength > 0)
                         {
                             System.Drawing.Point cursorLocation = uiElement.PointToClient(System.Windows.Forms.Cursor.Position);
                             int cursorCharIndex = uiElement.GetCharIndexFromPosition(cursorLocation);

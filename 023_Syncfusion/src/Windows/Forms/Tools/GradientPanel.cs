@@ -12,7 +12,7 @@ namespace Syncfusion.Windows.Forms.Tools
     /// A panel that draws its border in a colour of its own (FixedSingle) and takes a theme, whose
     /// visual style then gives its back and border colours.
     /// </summary>
-    public class GradientPanel : Panel, IThemeProvider
+    public class GradientPanel : Panel, IThemeProvider, System.ComponentModel.ISupportInitialize
     {
         private Color borderColor = SystemColors.ControlDark;
         private BorderStyle borderStyle = BorderStyle.None;
@@ -156,6 +156,22 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 ControlPaint.DrawBorder3D(graphics, ClientRectangle, Border3DStyle.Sunken);
             }
+        }
+
+        /// <summary>
+        /// Starts the initialization of the panel by a designer: its layout waits until EndInit.
+        /// </summary>
+        public void BeginInit()
+        {
+            SuspendLayout();
+        }
+
+        /// <summary>
+        /// Ends the initialization of the panel and lays it out.
+        /// </summary>
+        public void EndInit()
+        {
+            ResumeLayout(false);
         }
 
         protected override AccessibleObject CreateAccessibilityInstance()

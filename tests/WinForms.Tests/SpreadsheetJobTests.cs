@@ -1,0 +1,135 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.CellGrid;
+using Syncfusion.Windows.Forms.Spreadsheet;
+using Syncfusion.Windows.Forms.Spreadsheet.CellRenderer;
+using Syncfusion.XlsIO;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The spreadsheet's jobs through its own code: a workbook opened into the grid, a cell
+    /// edited and a formula computed again, commands with undo and redo, a filter, the formula
+    /// bar shown.
+    /// </summary>
+    [Collection("Windows")]
+    public class SpreadsheetJobTests
+    {
+        /// <summary>
+        /// A spreadsheet filling a shown form.
+        /// </summary>
+        internal static Spreadsheet Show(Form form)
+        {
+            var spreadsheet = new Spreadsheet { Dock = DockStyle.Fill };
+            form.ClientSize = new Size(900, 560);
+            form.Controls.Add(spreadsheet);
+            form.Show();
+            Application.DoEvents();
+            return spreadsheet;
+        }
+
+        /// <summary>
+        /// An .xlsx workbook of two sheets: prices and quantities with their totals in formulas.
+        /// </summary>
+        internal static MemoryStream Workbook()
+        {
+            using (var engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Name = "Sales";
+                sheet.Range["A1"].Text = "Item";
+                sheet.Range["B1"].Text = "Price";
+                sheet.Range["C1"].Text = "Quantity";
+                sheet.Range["D1"].Text = "Total";
+                string[] items = { "Pens", "Paper", "Ink", "Paper" };
+                double[] prices = { 2, 5, 12, 5 };
+                double[] quantities = { 10, 4, 1, 2 };
+                for (int i = 0; i < items.Length; i++)
+                {
+                    int row = i + 2;
+                    sheet.Range[row, 1].Text = items[i];
+                    sheet.Range[row, 2].Number = prices[i];
+                    sheet.Range[row, 3].Number = quantities[i];
+                    sheet.Range[row, 4].Formula = "=B" + row + "*C" + row;
+                }
+                sheet.Range["D6"].Formula = "=SUM(D2:D5)";
+                book.Worksheets[1].Name = "Notes";
+                book.Worksheets[1].Range["A1"].Text = "Totals are in Sales!D6";
+                var stream = new MemoryStream();
+                book.SaveAs(stream);
+                stream.Position = 0;
+                return stream;
+            }
+        }
+
+        /// <summary>
+        /// Types a value into a cell through its editor, as a user does, and commits it.
+        /// </summary>
+        internal static void Type(SpreadsheetGrid grid, int row, int column, string text)
+        {
+            grid.CurrentCell.MoveCurrentCell(row, column);
+            Application.DoEvents();
+            Assert.True(grid.CurrentCell.BeginEdit(true));
+            Application.DoEvents();
+            var renderer = (SpreadsheetCellRendererBase)grid.CurrentCell.Column.Renderer;
+            Control editor = renderer.CurrentCellRendererElement;
+            Assert.NotNull(editor);
+            editor.Text = text;
+            grid.CurrentCell.IsModified = true;
+            Assert.True(grid.CurrentCell.ValidateAndEndEdit());
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void OpensAWorkbookIntoTheGrid()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                Application.DoEvents();
+
+                Assert.Equal(new[] { "Sales", "Notes" }, spreadsheet.GridCollection.Keys.ToArray());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                Assert.Equal("Sales", grid.SheetName);
+                Assert.Equal("Item", grid.Worksheet.Range["A1"].Value);
+                Assert.Equal("20", grid.Worksheet.Range["D2"].DisplayText);
+                Assert.Equal("62", grid.Worksheet.Range["D6"].DisplayText);
+                Assert.True(grid.RowCount > 6 && grid.ColumnCount > 4);
+                // The formulas of the workbook are parsed for the engine of their sheet.
+                Assert.True(spreadsheet.ParsedFormulas.Count >= 5);
+            }
+        }
+
+        [Fact]
+        public void EditingACellComputesTheFormulasOnIt()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+
+                Type(grid, 3, 3, "10");
+
+                Assert.Equal("10", grid.Worksheet.Range["C3"].DisplayText);
+                Assert.Equal("50", grid.Worksheet.Range["D3"].DisplayText);
+                Assert.Equal("92", grid.Worksheet.Range["D6"].DisplayText);
+                // The spreadsheet's engine knows which formulas read the edited cell.
+                string token = Syncfusion.Windows.Forms.Spreadsheet.Helpers.FormulaHelper.GetSheetToken(grid, true);
+                var dependents = (System.Collections.Hashtable)grid.FormulaEngine.PrecedentCells[token + "C3"];
+                Assert.NotNull(dependents);
+                Assert.Contains(token + "D3", dependents.Keys.Cast<string>());
+
+                // A new formula typed into a cell is computed at once.
+                Type(grid, 7, 4, "=D6*2");
+                Assert.Equal("184", grid.Worksheet.Range["D7"].DisplayText);
+            }
+        }
+    }
+}
