@@ -131,5 +131,134 @@ namespace WinForms.Tests
                 Assert.Equal("184", grid.Worksheet.Range["D7"].DisplayText);
             }
         }
+
+        /// <summary>
+        /// Selects a range of the grid, its top-left cell current.
+        /// </summary>
+        internal static void Select(SpreadsheetGrid grid, GridRangeInfo range)
+        {
+            grid.CurrentCell.MoveCurrentCell(Math.Max(1, range.Top), Math.Max(1, range.Left));
+            grid.SelectionController.ClearSelection();
+            grid.SelectionController.AddSelection(range);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void CommandsChangeTheSheetAndUndoRedoTakeThemBack()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+
+                // Bold.
+                Select(grid, GridRangeInfo.Cell(2, 1));
+                spreadsheet.Commands.FormatFontBold.Execute(null);
+                Assert.True(sheet.Range["A2"].CellStyle.Font.Bold);
+                spreadsheet.HistoryManager.Undo();
+                Assert.False(sheet.Range["A2"].CellStyle.Font.Bold);
+                spreadsheet.HistoryManager.Redo();
+                Assert.True(sheet.Range["A2"].CellStyle.Font.Bold);
+
+                // Insert a row above row 3: the rows below move down and the total follows them.
+                Select(grid, GridRangeInfo.Row(3));
+                spreadsheet.Commands.InsertSheetRows.Execute(null);
+                Assert.Equal(string.Empty, sheet.Range["A3"].Value);
+                Assert.Equal("Paper", sheet.Range["A4"].Value);
+                Assert.Equal("=SUM(D2:D6)", sheet.Range["D7"].Formula);
+                Assert.Equal("62", sheet.Range["D7"].DisplayText);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("Paper", sheet.Range["A3"].Value);
+                Assert.Equal("=SUM(D2:D5)", sheet.Range["D6"].Formula);
+
+                // Merge two cells.
+                Select(grid, GridRangeInfo.Cells(8, 2, 8, 3));
+                spreadsheet.Commands.MergeCells.Execute("MergeCells");
+                Assert.True(sheet.Range["B8"].IsMerged);
+                Assert.NotNull(grid.CoveredCells.GetCoveredCell(8, 3));
+                spreadsheet.HistoryManager.Undo();
+                Assert.False(sheet.Range["B8"].IsMerged);
+                Assert.Null(grid.CoveredCells.GetCoveredCell(8, 3));
+
+                // One decimal place more in the prices.
+                Select(grid, GridRangeInfo.Cells(2, 2, 5, 2));
+                spreadsheet.Commands.IncreaseDecreaseDecimalCommand.Execute(true);
+                Assert.Equal("0.0", sheet.Range["B2"].NumberFormat);
+                Assert.Equal("2.0", sheet.Range["B2"].DisplayText);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("General", sheet.Range["B2"].NumberFormat);
+            }
+        }
+
+        [Fact]
+        public void TheFormulaBarShowsTheCurrentCell()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+
+                Assert.True(spreadsheet.FormulaBar.Visible);
+                grid.CurrentCell.MoveCurrentCell(2, 4);
+                Application.DoEvents();
+                Assert.Equal("=B2*C2", spreadsheet.FormulaBar.FormulaTextBox.Text);
+                grid.CurrentCell.MoveCurrentCell(3, 1);
+                Application.DoEvents();
+                Assert.Equal("Paper", spreadsheet.FormulaBar.FormulaTextBox.Text);
+            }
+        }
+
+        private static bool Hidden(SpreadsheetGrid grid, int row)
+        {
+            int repeat;
+            return grid.RowHeights.GetHidden(row, out repeat);
+        }
+
+        [Fact]
+        public void AFilterHidesTheRowsOfTheValuesLeftOut()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+
+                Select(grid, GridRangeInfo.Cells(1, 1, 5, 4));
+                spreadsheet.Commands.Filter.Execute(null);
+                Assert.NotNull(sheet.AutoFilters.FilterRange);
+                Assert.Equal("A1:D5", sheet.AutoFilters.FilterRange.AddressLocal);
+
+                grid.CurrentCell.MoveCurrentCell(1, 1);
+                var filter = spreadsheet.FilterControl;
+                filter.InitializeFilterPopup();
+                var until = DateTime.Now.AddSeconds(10);
+                while (filter.DistinctCollection.Count == 0 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+                // The values of the column, and the blank of the totals row under the range.
+                Assert.Equal(new[] { "Blanks", "Ink", "Paper", "Pens" }, filter.DistinctCollection.Select(e => e.DisplayText).Distinct().OrderBy(t => t).ToArray());
+                foreach (var element in filter.DistinctCollection)
+                {
+                    element.IsSelected = element.DisplayText != "Paper";
+                }
+                filter.InvokeCheckboxFilter();
+                Application.DoEvents();
+
+                Assert.True(Hidden(grid, 3));
+                Assert.True(Hidden(grid, 5));
+                Assert.False(Hidden(grid, 2));
+                Assert.False(Hidden(grid, 4));
+
+                // The filter taken off shows every row again.
+                spreadsheet.Commands.Filter.Execute(null);
+                Assert.Null(sheet.AutoFilters.FilterRange);
+                Assert.False(Hidden(grid, 3));
+            }
+        }
     }
 }

@@ -791,9 +791,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             // population code call Invoke and BeginInvoke on this control.
             if (!IsHandleCreated)
                 CreateHandle();
+            // The values are read on the window's thread: the sheet is not read from two threads
+            // at once (the grid paints from it meanwhile).
             if (!bgWorkertoPopulate.IsBusy)
             {
-                bgWorkertoPopulate.RunWorkerAsync();
+                bgWorker_DoWork(bgWorkertoPopulate, new DoWorkEventArgs(null));
+                bgWorker_RunWorkerCompleted(bgWorkertoPopulate, new RunWorkerCompletedEventArgs(null, null, false));
             }
             // EnableClearFilter is reset after it is applied to the button; population sets it
             // again when the column holds a combination filter.

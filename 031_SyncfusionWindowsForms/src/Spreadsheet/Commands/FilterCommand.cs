@@ -11,7 +11,7 @@ namespace  Syncfusion.Windows.Forms.Spreadsheet.Commands
     /// <summary>
     /// Command for Insert Filter.
     /// </summary>
-    public class FilterCommand : CommandBase
+    public partial class FilterCommand : CommandBase
     {
         /// <summary>
         /// Constructor of Filter command.

@@ -263,7 +263,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
         /// The block of filled cells around a cell (bounded by empty rows and columns), or the
         /// cell itself.
         /// </summary>
-        private static GridRangeInfo CurrentRegion(IWorksheet sheet, int row, int column)
+        internal static GridRangeInfo CurrentRegion(IWorksheet sheet, int row, int column)
         {
             int top = row, bottom = row, left = column, right = column;
             bool grown = true;

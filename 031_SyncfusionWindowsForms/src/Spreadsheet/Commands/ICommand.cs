@@ -831,7 +831,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         break;
                 }
                 // Listeners receive the raw parameter text, even when it fell to the default case.
-                this.WeltaTro.SpreadsheetListener.OnChangeCellBorders.Invoke(parameter.ToString());
+                if (this.WeltaTro.SpreadsheetListener != null && this.WeltaTro.SpreadsheetListener.OnChangeCellBorders != null)
+                    this.WeltaTro.SpreadsheetListener.OnChangeCellBorders.Invoke(parameter.ToString());
             }
             base.OnExecute(parameter);
         }

@@ -52,7 +52,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
             }
             IRange preSelectedRange = ActiveSheet.AutoFilters.FilterRange;
             ActiveSheet.AutoFilters.FilterRange = Range;
-            WeltaTro.SpreadsheetListener.OnFilterToggleButtonChanged();
+            if (WeltaTro.SpreadsheetListener != null && WeltaTro.SpreadsheetListener.OnFilterToggleButtonChanged != null)
+                WeltaTro.SpreadsheetListener.OnFilterToggleButtonChanged();
             // When no filter was active, the row to repaint falls back to the restored range so
             // that its header cells still redraw.
             if (preSelectedRange == null)
