@@ -90,6 +90,7 @@ namespace WinFormsExample
             }
             RunTools();
             RunBase();
+            RunSheet();
             watcher.Stop();
             main.Close();
         }

@@ -26,6 +26,7 @@ namespace WinFormsExample
             buttons.Controls.Add(MessageBoxButton("Metro message box", MessageBoxStyle.Metro));
             AddToolButtons(buttons);
             AddBaseButtons(buttons);
+            AddSheetButtons(buttons);
 
             // A tooltip of two items on the first button: a title, and a description under a separator.
             ToolTip = new SfToolTip();

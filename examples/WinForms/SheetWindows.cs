@@ -1,0 +1,82 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Spreadsheet;
+using Syncfusion.XlsIO;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The spreadsheet's window of the example.
+    /// </summary>
+    public partial class MainForm
+    {
+        private void AddSheetButtons(FlowLayoutPanel buttons)
+        {
+            buttons.Controls.Add(ToolButton("Spreadsheet", () => new SpreadsheetWindow()));
+        }
+    }
+
+    /// <summary>
+    /// A spreadsheet (formula bar, grid, sheet tabs) showing a small sales workbook: items with
+    /// their price, quantity and total in formulas, and the sum of the totals.
+    /// </summary>
+    public class SpreadsheetWindow : Form
+    {
+        public SpreadsheetWindow()
+        {
+            Text = "Spreadsheet";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(900, 560);
+            Spreadsheet = new Spreadsheet { Dock = DockStyle.Fill };
+            Controls.Add(Spreadsheet);
+        }
+
+        public Spreadsheet Spreadsheet { get; private set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Spreadsheet.Open(SalesWorkbook());
+        }
+
+        /// <summary>
+        /// The workbook shown: a sheet of sales with formulas, and a sheet of notes.
+        /// </summary>
+        public static Stream SalesWorkbook()
+        {
+            using (var engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Name = "Sales";
+                string[] headers = { "Item", "Price", "Quantity", "Total" };
+                for (int c = 0; c < headers.Length; c++)
+                {
+                    sheet.Range[1, c + 1].Text = headers[c];
+                    sheet.Range[1, c + 1].CellStyle.Font.Bold = true;
+                }
+                string[] items = { "Pens", "Paper", "Ink", "Paper" };
+                double[] prices = { 2, 5, 12, 5 };
+                double[] quantities = { 10, 4, 1, 2 };
+                for (int i = 0; i < items.Length; i++)
+                {
+                    int row = i + 2;
+                    sheet.Range[row, 1].Text = items[i];
+                    sheet.Range[row, 2].Number = prices[i];
+                    sheet.Range[row, 3].Number = quantities[i];
+                    sheet.Range[row, 4].Formula = "=B" + row + "*C" + row;
+                }
+                sheet.Range["C6"].Text = "Sum";
+                sheet.Range["D6"].Formula = "=SUM(D2:D5)";
+                book.Worksheets[1].Name = "Notes";
+                book.Worksheets[1].Range["A1"].Text = "The sum of the totals is in Sales!D6.";
+                var stream = new MemoryStream();
+                book.SaveAs(stream);
+                stream.Position = 0;
+                return stream;
+            }
+        }
+    }
+}
