@@ -220,6 +220,16 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         }
 
         /// <summary>
+        /// Makes the sheet of the given name the active one (its tab selected, its grid shown).
+        /// </summary>
+        public void SetActiveSheet(string sheetName)
+        {
+            TabBarPage page = HistoryManagerHelper.GetTab(sheetName, this);
+            if (page != null)
+                SelectedTabItem = page;
+        }
+
+        /// <summary>
         /// Gets the index of the active sheet.
         /// </summary>
         [Browsable(false)]

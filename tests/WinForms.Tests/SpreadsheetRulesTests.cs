@@ -1,0 +1,192 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.CellGrid;
+using Syncfusion.Windows.Forms.Spreadsheet;
+using Syncfusion.Windows.Forms.Spreadsheet.Commands;
+using Syncfusion.XlsIO;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The spreadsheet's rules: what undo and redo take back, when commands refuse to run, how
+    /// the filter picks its range, and the formulas of the spreadsheet's engine (names, other
+    /// sheets, circular references, its own functions).
+    /// </summary>
+    [Collection("Windows")]
+    public class SpreadsheetRulesTests
+    {
+        private static Spreadsheet Open(Form form)
+        {
+            Spreadsheet spreadsheet = SpreadsheetJobTests.Show(form);
+            spreadsheet.Open(SpreadsheetJobTests.Workbook());
+            Application.DoEvents();
+            return spreadsheet;
+        }
+
+        [Fact]
+        public void UndoOfAnEditTakesBackTheValueAndItsFormulas()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+
+                SpreadsheetJobTests.Type(grid, 3, 3, "10");
+                Assert.Equal("92", sheet.Range["D6"].DisplayText);
+
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("4", sheet.Range["C3"].DisplayText);
+                Assert.Equal("20", sheet.Range["D3"].DisplayText);
+                Assert.Equal("62", sheet.Range["D6"].DisplayText);
+
+                spreadsheet.HistoryManager.Redo();
+                Assert.Equal("10", sheet.Range["C3"].DisplayText);
+                Assert.Equal("92", sheet.Range["D6"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void ACommandOnSeveralRangesIsOneUndoStepAndANewCommandEmptiesTheRedo()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+
+                // Each range takes the opposite of the current cell's state as it is then, so the
+                // current cell is in the range done last.
+                grid.CurrentCell.MoveCurrentCell(5, 1);
+                grid.SelectionController.ClearSelection();
+                grid.SelectionController.AddSelection(GridRangeInfo.Cells(2, 1, 3, 1));
+                grid.SelectionController.AddSelection(GridRangeInfo.Cells(5, 1, 5, 1));
+                spreadsheet.Commands.FormatFontItalic.Execute(null);
+                Assert.True(sheet.Range["A2"].CellStyle.Font.Italic);
+                Assert.True(sheet.Range["A5"].CellStyle.Font.Italic);
+
+                spreadsheet.HistoryManager.Undo();
+                Assert.False(sheet.Range["A2"].CellStyle.Font.Italic);
+                Assert.False(sheet.Range["A3"].CellStyle.Font.Italic);
+                Assert.False(sheet.Range["A5"].CellStyle.Font.Italic);
+                Assert.True(spreadsheet.HistoryManager.RedoStack.Count > 0);
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(4, 1));
+                spreadsheet.Commands.FormatFontBold.Execute(null);
+                Assert.False(spreadsheet.HistoryManager.RedoStack.Count > 0);
+            }
+        }
+
+        [Fact]
+        public void CommandsRefuseWhatTheSelectionOrTheSheetDoesNotAllow()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+
+                // Whole columns selected: rows can not be inserted there, columns can.
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cols(2, 3));
+                Assert.False(spreadsheet.Commands.InsertSheetRows.CanExecute(null));
+                Assert.True(spreadsheet.Commands.InsertSheetColumns.CanExecute(null));
+
+                // While a cell is being edited, formatting waits.
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(2, 1));
+                Assert.True(grid.CurrentCell.BeginEdit(true));
+                Assert.False(spreadsheet.Commands.FormatFontBold.CanExecute(null));
+                grid.CurrentCell.EndEdit(false);
+                Assert.True(spreadsheet.Commands.FormatFontBold.CanExecute(null));
+
+                // A protected sheet takes no filter and no new rows.
+                spreadsheet.ProtectSheet(grid.Worksheet, "secret");
+                Assert.False(spreadsheet.Commands.Filter.CanExecute(null));
+                Assert.False(spreadsheet.Commands.InsertCells.CanExecute(null));
+                spreadsheet.UnProtectSheet(grid.Worksheet, "secret");
+                Assert.True(spreadsheet.Commands.Filter.CanExecute(null));
+            }
+        }
+
+        [Fact]
+        public void TheFilterOfOneCellTakesTheBlockOfDataAroundItAndUndoTakesItOff()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(3, 2));
+                spreadsheet.Commands.Filter.Execute(null);
+                Assert.Equal("A1:D6", sheet.AutoFilters.FilterRange.AddressLocal);
+
+                spreadsheet.HistoryManager.Undo();
+                Assert.Null(sheet.AutoFilters.FilterRange);
+                spreadsheet.HistoryManager.Redo();
+                Assert.Equal("A1:D6", sheet.AutoFilters.FilterRange.AddressLocal);
+            }
+        }
+
+        [Fact]
+        public void FormulasReadNamesOtherSheetsAndTheEnginesOwnFunctions()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid sales = spreadsheet.ActiveGrid;
+
+                // A name defined in the spreadsheet is read by a formula.
+                spreadsheet.AddNamedRange("Quantities", "Sales!$C$2:$C$5", "Workbook");
+                SpreadsheetJobTests.Type(sales, 8, 1, "=SUM(Quantities)");
+                Assert.Equal("17", sales.Worksheet.Range["A8"].DisplayText);
+
+                // A formula of another sheet follows the cell it reads.
+                SpreadsheetGrid notes = spreadsheet.GridCollection["Notes"];
+                spreadsheet.SetActiveSheet("Notes");
+                Application.DoEvents();
+                Assert.Same(notes, spreadsheet.ActiveGrid);
+                SpreadsheetJobTests.Type(notes, 2, 1, "=Sales!D6*2");
+                Assert.Equal("124", notes.Worksheet.Range["A2"].DisplayText);
+                spreadsheet.SetActiveSheet("Sales");
+                Application.DoEvents();
+                SpreadsheetJobTests.Type(sales, 2, 3, "20");
+                Assert.Equal("164", notes.Worksheet.Range["A2"].DisplayText);
+
+                // The grid engine's own text functions.
+                SpreadsheetJobTests.Type(sales, 11, 1, "north-east");
+                SpreadsheetJobTests.Type(sales, 9, 1, "=TEXTAFTER(A11,\"-\")");
+                Assert.Equal("east", sales.Worksheet.Range["A9"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 10, 1, "=TEXTBEFORE(A11,\"-\")");
+                Assert.Equal("north", sales.Worksheet.Range["A10"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void AFormulaReadingItselfIsACircularReference()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Type(grid, 8, 2, "=B8+1");
+                string shown = grid.Worksheet.Range["B8"].DisplayText;
+                Assert.True(shown.Length > 0 && !char.IsDigit(shown[0]), "shown: " + shown);
+            }
+        }
+
+        [Theory]
+        [InlineData("0", true, "0.0")]
+        [InlineData("0.00", true, "0.000")]
+        [InlineData("0.00", false, "0.0")]
+        [InlineData("0.0", false, "0")]
+        [InlineData("#,##0", true, "#,##0.0")]
+        [InlineData("0.00%", false, "0.0%")]
+        [InlineData("$#,##0.00_);($#,##0.00)", true, "$#,##0.000_);($#,##0.000)")]
+        [InlineData("0", false, null)]
+        public void DecimalPlacesAreAddedOrTakenInEachSectionOfTheFormat(string format, bool increase, string expected)
+        {
+            Assert.Equal(expected, IncreaseDecreaseDecimalCommand.AdjustDecimals(format, null, increase));
+        }
+    }
+}
