@@ -22,6 +22,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Controls;
 	using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers;
 	using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils;
+	using RendererBase = Syncfusion.Web.UI.WebControls.Tools.Menus.RendererBase;
 
 	/// <summary> 
 	/// Represents the Syncfusion's GroupBar control.
@@ -424,7 +425,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		[
 		Browsable(false),
 		]
-		public override EPanelSlideType CollapseType
+		public override PanelSlideType CollapseType
 		{
 			get
 			{
@@ -667,7 +668,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		[
 		Browsable(false),
 		]
-		public override Syncfusion.Web.UI.EPanelSlideType ExpandType
+		public override Syncfusion.Web.UI.PanelSlideType ExpandType
 		{
 			get
 			{
@@ -771,7 +772,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		Category("Animation"),
 		Description("The visual effect applied during menu collapse"),
 		]
-		public override ETransitionFilter CollapseTransition
+		public override TransitionFilter CollapseTransition
 		{
 			get
 			{
@@ -803,7 +804,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		Description("The visual effect applied during menu expand"),
 		Category("Animation"),
 		]
-		public override ETransitionFilter ExpandTransition
+		public override TransitionFilter ExpandTransition
 		{
 			get
 			{
@@ -2061,7 +2062,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 					// get their containers first.
 					if(m.HasSubmenu) 
 					{
-						PanelBase pb = m.SubMenu; 
+						PanelBase pb = (PanelBase)m.SubMenu; 
 						InstantiateTemplate( pb );
 					}
 

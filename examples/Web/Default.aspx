@@ -10,13 +10,28 @@
     <li><a href="ButtonAdv.aspx">ButtonAdv</a></li>
     <li><a href="ColorPicker.aspx">ColorPicker</a></li>
     <li><a href="GalleryView.aspx">GalleryView</a></li>
+    <li><a href="Calendar.aspx">Calendar</a></li>
+    <li><a href="Layout.aspx">Layout</a> (layout panel and table)</li>
+    <li><a href="MultiPage.aspx">Multi-page</a></li>
     <li><a href="Popup.aspx">Popup</a></li>
+    <li><a href="GenericDropDown.aspx">Generic drop-down</a></li>
+    <li><a href="MultiColumnDropDownCombo.aspx">Multi-column drop-down combo</a></li>
+    <li><a href="WaitingPopup.aspx">Waiting popup</a></li>
     <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>
     <li><a href="Rating.aspx">Rating</a></li>
     <li><a href="Captcha.aspx">Captcha</a></li>
     <li><a href="Ribbon.aspx">Ribbon</a></li>
+    <li><a href="Rotator.aspx">Rotator</a></li>
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
+    <li><a href="Menu.aspx">Menu</a> (items from Menu.xml)</li>
+    <li><a href="Groupbar.aspx">Groupbar</a> (groups from Groupbar.xml)</li>
+    <li><a href="ToolBar.aspx">ToolBar</a></li>
+    <li><a href="TabStrip.aspx">TabStrip</a></li>
+    <li><a href="TreeView.aspx">TreeView</a></li>
+    <li><a href="RichTextEditor.aspx">Rich text editor</a></li>
+    <li><a href="Window.aspx">Window</a></li>
+    <li><a href="Upload.aspx">Upload</a> (upload box and progress)</li>
   </ul>
 </body>
 </html>

@@ -15,9 +15,22 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		EmbeddedSpecific = 1,
 		Max = 2,
 		EmbeddedGeneric = EmbeddedCommon,
+		GlobalSettings = EmbeddedSpecific,
+		Tools = EmbeddedSpecific,
+		// Markup registered as it is.
+		Inline = Content,
 		// The names the controls give their own (specific) scope.
 		PluginScope = EmbeddedSpecific,
-		Control = EmbeddedSpecific
+		Control = EmbeddedSpecific,
+		Client = EmbeddedSpecific,
+		Local = EmbeddedSpecific,
+		ToolBar = EmbeddedSpecific,
+		// The old menu's names for its own scope.
+		Syncfusion = EmbeddedSpecific,
+		RunTime = EmbeddedSpecific,
+		Menu = EmbeddedSpecific,
+		// Markup registered as it is, not an embedded file.
+		createUnique = Content
 	}
 	public enum EResourceFileType
 	{
@@ -29,10 +42,18 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		Max,
 		// The names the controls give the same file types.
 		EmbeddedScript = Scripts,
+		EmbeddedCSS = CSS,
+		EmbeddedImages = Images,
+		Style = CSS,
+		// The multi-column combo's scripts: the file type after the generic drop-down's own.
+		MultiColumnDropDownComboScripts = 7,
 		Script = Scripts,
 		ScriptFile = Scripts,
 		JavaScript = Scripts,
-		Image = Images
+		Javascript = Scripts,
+		Image = Images,
+		Gif = Images,
+		Css = CSS
 	}
 
 	/// <summary>

@@ -1,0 +1,199 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The windows of the radial menu, the ribbon and the docking manager.
+    /// </summary>
+    public partial class MainForm
+    {
+        private void AddMenuButtons(FlowLayoutPanel buttons)
+        {
+            buttons.Controls.Add(ToolButton("RadialMenu", () => new RadialMenuWindow()));
+            buttons.Controls.Add(ToolButton("RibbonControlAdv", () => new RibbonWindow()));
+            buttons.Controls.Add(ToolButton("DockingManager", () => new DockingWindow()));
+        }
+    }
+
+    /// <summary>
+    /// A text with a radial menu: the button pops the menu up over the window; a click on its
+    /// centre opens it, a click on a wedge picks the wedge (Align opens three wedges of its own).
+    /// </summary>
+    public class RadialMenuWindow : Form
+    {
+        public RadialMenuWindow()
+        {
+            Text = "RadialMenu";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(420, 360);
+            Picked = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Picked: nothing" };
+            var open = new ButtonAdv { Text = "Radial menu", Dock = DockStyle.Top, Height = 30 };
+            open.Click += (sender, e) => ShowMenu();
+            Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "Open the radial menu and pick a command." });
+            Controls.Add(Picked);
+            Controls.Add(open);
+
+            RadialMenu = new RadialMenu { Size = new Size(300, 300), AutoSize = true, Style = RadialMenuStyle.Office2016Colorful, DisplayStyle = DisplayStyle.Text };
+            foreach (string command in new[] { "Cut", "Copy", "Paste", "Bold", "Italic" })
+            {
+                RadialMenu.Items.Add(Item(command));
+            }
+            var align = Item("Align");
+            foreach (string side in new[] { "Left", "Center", "Right" })
+            {
+                var item = Item(side);
+                item.CheckMode = CheckMode.Option;
+                item.GroupName = "Align";
+                align.Items.Add(item);
+            }
+            RadialMenu.Items.Add(align);
+            RadialMenu.ParentControl = this;
+        }
+
+        public RadialMenu RadialMenu { get; private set; }
+
+        public Label Picked { get; private set; }
+
+        /// <summary>
+        /// Pops the menu up in the middle of the window.
+        /// </summary>
+        public void ShowMenu()
+        {
+            Point centre = PointToScreen(new Point(ClientSize.Width / 2, ClientSize.Height / 2));
+            RadialMenu.ShowPopup(new Point(centre.X - RadialMenu.Width / 2, centre.Y - RadialMenu.Height / 2));
+        }
+
+        private RadialMenuItem Item(string text)
+        {
+            var item = new RadialMenuItem { Text = text, Font = new Font("Arial", 9f) };
+            item.Click += (sender, e) => Picked.Text = "Picked: " + text;
+            return item;
+        }
+    }
+
+    /// <summary>
+    /// A ribbon over a text: Home and Insert tabs with their groups, and a backstage behind the
+    /// File button with Info and Recent tabs and Save and Exit buttons. The status line tells
+    /// what was clicked.
+    /// </summary>
+    public class RibbonWindow : RibbonForm
+    {
+        public RibbonWindow()
+        {
+            Text = "RibbonControlAdv";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(640, 380);
+            Status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Ready" };
+            Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "A document under a ribbon." });
+            Controls.Add(Status);
+
+            Ribbon = new RibbonControlAdv();
+            Ribbon.BeginInit();
+            var home = new ToolStripTabItem { Text = "Home" };
+            var panel = new ToolStripPanelItem { Size = new Size(60, 66), RowCount = 2 };
+            panel.Items.AddRange(new ToolStripItem[] { Button("Cut", false), Button("Copy", false) });
+            home.Panel.Controls.Add(Group("Clipboard", Button("Paste", true), panel));
+            home.Panel.Controls.Add(Group("Font", Button("Bold", false), Button("Italic", false), Button("Underline", false)));
+            var insert = new ToolStripTabItem { Text = "Insert" };
+            insert.Panel.Controls.Add(Group("Tables", Button("Table", true)));
+            insert.Panel.Controls.Add(Group("Illustrations", Button("Picture", true), Button("Shapes", true)));
+            Ribbon.Header.AddMainItem(home);
+            Ribbon.Header.AddMainItem(insert);
+            Ribbon.Header.AddQuickItem(Button("Undo", false));
+
+            BackStage = new BackStage();
+            var info = new BackStageTab { Text = "Info" };
+            info.Controls.Add(new Label { Text = "A document under a ribbon: 7 words.", AutoSize = true, Location = new Point(24, 24) });
+            var recent = new BackStageTab { Text = "Recent" };
+            recent.Controls.Add(new ListBox { Location = new Point(24, 24), Size = new Size(300, 120), DataSource = new[] { "report.docx", "budget.xlsx", "notes.txt" } });
+            var save = new BackStageButton { Text = "Save" };
+            save.Click += (sender, e) => { Status.Text = "Clicked Save"; Ribbon.HideRibbonBackStage(); };
+            var exit = new BackStageButton { Text = "Exit" };
+            exit.Click += (sender, e) => Close();
+            BackStage.Controls.AddRange(new Control[] { info, recent, save, exit });
+            Ribbon.BackStageView = new BackStageView { BackStage = BackStage };
+            Ribbon.EndInit();
+            Controls.Add(Ribbon);
+        }
+
+        public RibbonControlAdv Ribbon { get; private set; }
+
+        public BackStage BackStage { get; private set; }
+
+        public Label Status { get; private set; }
+
+        private static ToolStripEx Group(string text, params ToolStripItem[] items)
+        {
+            var group = new ToolStripEx { Text = text, ShowLauncher = false };
+            group.Items.AddRange(items);
+            int width = 8;
+            foreach (ToolStripItem item in items)
+            {
+                width += item.Width + item.Margin.Horizontal;
+            }
+            group.Width = Math.Max(width, TextRenderer.MeasureText(text, group.Font).Width + 16);
+            return group;
+        }
+
+        private ToolStripButton Button(string text, bool large)
+        {
+            var button = new ToolStripButton(text) { Name = text };
+            if (large)
+            {
+                button.TextImageRelation = TextImageRelation.ImageAboveText;
+                button.Image = new Bitmap(32, 32);
+                button.ImageScaling = ToolStripItemImageScaling.None;
+                button.AutoSize = false;
+                button.Size = new Size(Math.Max(48, TextRenderer.MeasureText(text, button.Font).Width + 10), 66);
+            }
+            button.Click += (sender, e) => Status.Text = "Clicked " + text;
+            return button;
+        }
+    }
+
+    /// <summary>
+    /// An editor with three docking windows: Solution at the left, Properties at the right,
+    /// Output at the bottom. A drag of a window's caption floats it, a double click on the
+    /// floating window's caption docks it again, and its close button hides it.
+    /// </summary>
+    public class DockingWindow : Form
+    {
+        public DockingWindow()
+        {
+            Text = "DockingManager";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(720, 460);
+            Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "class Program { }" });
+
+            Solution = new ListBox { Name = "Solution", Text = "Solution" };
+            Solution.Items.AddRange(new object[] { "Program.cs", "MainForm.cs", "App.config" });
+            Properties = new ListBox { Name = "Properties", Text = "Properties" };
+            Properties.Items.AddRange(new object[] { "Name: MainForm", "Text: Editor", "Size: 720, 460" });
+            Output = new TextBox { Name = "Output", Text = "Build succeeded.", Multiline = true };
+
+            Docking = new DockingManager { HostControl = this };
+            Docking.BeginInit();
+            foreach (Control window in new Control[] { Solution, Properties, Output })
+            {
+                Docking.SetEnableDocking(window, true);
+                Docking.SetDockLabel(window, window.Name);
+            }
+            Docking.DockControl(Solution, this, DockingStyle.Left, 170);
+            Docking.DockControl(Properties, this, DockingStyle.Right, 190);
+            Docking.DockControl(Output, this, DockingStyle.Bottom, 110);
+            Docking.EndInit();
+        }
+
+        public DockingManager Docking { get; private set; }
+
+        public ListBox Solution { get; private set; }
+
+        public ListBox Properties { get; private set; }
+
+        public TextBox Output { get; private set; }
+    }
+}
