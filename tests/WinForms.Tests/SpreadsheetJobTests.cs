@@ -260,5 +260,37 @@ namespace WinForms.Tests
                 Assert.False(Hidden(grid, 3));
             }
         }
+
+        [Fact]
+        public void ThePicturesOfTheSheetAreGraphicCellsOfTheGrid()
+        {
+            using (var form = new Form())
+            {
+                var stream = new MemoryStream();
+                using (var engine = new ExcelEngine())
+                {
+                    IWorkbook book = engine.Excel.Workbooks.Create(1);
+                    using (var bitmap = new Bitmap(40, 30))
+                    using (var png = new MemoryStream())
+                    {
+                        using (Graphics g = Graphics.FromImage(bitmap))
+                            g.Clear(Color.SteelBlue);
+                        bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        png.Position = 0;
+                        book.Worksheets[0].Pictures.AddPicture(2, 2, png);
+                    }
+                    book.SaveAs(stream);
+                }
+                stream.Position = 0;
+
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(stream);
+                Application.DoEvents();
+                var graphics = spreadsheet.ActiveGrid.GraphicModel.GraphicObjects;
+                Assert.Single(graphics);
+                Assert.Equal(ExcelShapeType.Picture, graphics[0].Shape.ShapeType);
+                Assert.IsType<Bitmap>(graphics[0].Content);
+            }
+        }
     }
 }
