@@ -27,6 +27,7 @@ namespace WinFormsExample
             AddToolButtons(buttons);
             AddBaseButtons(buttons);
             AddNavigationButtons(buttons);
+            AddSheetButtons(buttons);
 
             // A tooltip of two items on the first button: a title, and a description under a separator.
             ToolTip = new SfToolTip();

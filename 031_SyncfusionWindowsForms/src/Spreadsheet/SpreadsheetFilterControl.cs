@@ -5,20 +5,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Syncfusion.Windows.ScrollBar;
-using Syncfusion.Windows.Grid;
-using Syncfusion.Windows.Grid.Grouping;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
-using Syncfusion.WinForms.ListView;
-using Syncfusion.WinForms.ListView.Events;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
-using Syncfusion.WinForms.ListView.Enums;
-using Syncfusion.WinForms.Controls;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
-using Syncfusion.XlsIO.Implementation.WorksheetHelpers;
 using Syncfusion.XlsIO.Parser.Biff_Records;
 using Syncfusion.Windows.Forms.Spreadsheet.Filtering;
 using Syncfusion.Windows.Forms.Spreadsheet.History;
@@ -800,9 +791,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             // population code call Invoke and BeginInvoke on this control.
             if (!IsHandleCreated)
                 CreateHandle();
+            // The values are read on the window's thread: the sheet is not read from two threads
+            // at once (the grid paints from it meanwhile).
             if (!bgWorkertoPopulate.IsBusy)
             {
-                bgWorkertoPopulate.RunWorkerAsync();
+                bgWorker_DoWork(bgWorkertoPopulate, new DoWorkEventArgs(null));
+                bgWorker_RunWorkerCompleted(bgWorkertoPopulate, new RunWorkerCompletedEventArgs(null, null, false));
             }
             // EnableClearFilter is reset after it is applied to the button; population sets it
             // again when the column holds a combination filter.
