@@ -62,6 +62,15 @@ namespace Syncfusion.Web.UI.WebControls
 				m_cceCallbackEnabler.ClientObjectPrefix = clientObjectPrefix;
 		}
 
+		/// <summary>
+		/// Constructs an instance whose callback answers the default client method handles.
+		/// </summary>
+		/// <param name="clientObjectPrefix"></param>
+		protected CallbackWebControl( string clientObjectPrefix )
+			: this( clientObjectPrefix, CallbackControlEnablerDefaults.ScriptCallbackHandlerMethod )
+		{
+		}
+
 		#endregion
 
         #region Public properties

@@ -23,6 +23,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
     public enum NavigatorPosition
     {
         HeaderLeft,
-        HeaderLeftRight
+        HeaderLeftRight,
+        // No navigator: the callback scheduler's default for the resource navigator.
+        None
     }
 }

@@ -180,6 +180,14 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 			return af;
 		}
 
+		/// <summary>
+		/// The container's client object is bound to its parent element.
+		/// </summary>
+		internal override PopupClientScriptManager CreateClientScriptManager()
+		{
+			return new PopupControlContainerClientScriptManager( this, ClientObjectId, GetOutsideControlClientID( ParentControlID ) );
+		}
+
 		protected override void RegisterResourceFiles()
 		{
 			// Scripts are built here too, since this path can run apart from OnPreRender.

@@ -121,6 +121,17 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		/// <summary>
 		/// Adds a style sheet link to the control's output.
 		/// </summary>
+		/// <summary>
+		/// Hands the data written for a control to its client object, once the page is built: the
+		/// script manager's code loading the attributes, then creating the object.
+		/// </summary>
+		public static void WriteScriptAtributes( Control ctrl, ClientScriptDataWriter oDataWriter, CommonClientScriptManager mgrScript )
+		{
+			if( ctrl.Page == null ) return;
+			string sCode = mgrScript.BuildControlSetAttributesCode( oDataWriter.Serialize(), true );
+			ctrl.Page.ClientScript.RegisterStartupScript( typeof( CommonRendererBase ), ctrl.UniqueID, sCode, true );
+		}
+
 		public static void RenderStyleLinkElement( Control ctrl, string sUrl )
 		{
 			HtmlLinkElement link = new HtmlLinkElement();

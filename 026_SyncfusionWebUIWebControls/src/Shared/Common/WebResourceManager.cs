@@ -204,6 +204,30 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			RegisterCommonScriptSet( EResourceScript.JQuery | EResourceScript.ControlBase );
 		}
 
+		/// <summary>
+		/// Registers jQuery with the page at once: one script link a page.
+		/// </summary>
+		public void RegisterJQueryScriptSet()
+		{
+			Page page = Page;
+			if( page == null ) return;
+			string sFile = c_asCommonScriptFiles[Array.IndexOf( c_aeCommonScripts, EResourceScript.JQuery )];
+			string sUrl = page.ClientScript.GetWebResourceUrl( typeof( WebResourceManager ), c_sDefaultScriptResourceRoot + "." + sFile );
+			string sPageKey = typeof( WebResourceManager ).FullName + ":" + sFile;
+			if( !page.ClientScript.IsClientScriptBlockRegistered( typeof( WebResourceManager ), sPageKey ) )
+				page.ClientScript.RegisterClientScriptBlock( typeof( WebResourceManager ), sPageKey, "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>", false );
+		}
+
+		/// <summary>
+		/// Registers a script of a control, by its manifest name in the assembly of the type given,
+		/// with the control's page.
+		/// </summary>
+		public static void RegisterControlResource( Control ctrl, string sResourceName, Type type )
+		{
+			if( ctrl.Page != null )
+				ctrl.Page.ClientScript.RegisterClientScriptResource( type, sResourceName );
+		}
+
 		public void RegisterClientScriptResource( string sLink, EResourceScope eResourceScope )
 		{
 			RegisterClientScriptResource( (int)EResourceFileType.Scripts, sLink, eResourceScope );

@@ -13,5 +13,13 @@ namespace Syncfusion.Web.UI.WebControls.Shared.PopupControl
 			// Stops the base script manager from adding creation code to the client constructor.
 			this.AddCreateCodeToConstructor = false;
 		}
+
+		/// <summary>
+		/// The popup the script is written for.
+		/// </summary>
+		public new PopupBase HostControl
+		{
+			get { return (PopupBase)base.HostControl; }
+		}
 	}
 }

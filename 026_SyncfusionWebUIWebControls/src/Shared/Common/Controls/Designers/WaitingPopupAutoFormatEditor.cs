@@ -14,6 +14,8 @@ using Syncfusion.Web.UI.WebControls.Shared.CallbackControl ;
 
 namespace Syncfusion.Web.UI.WebControls.Shared.Common.Controls.Designers
 {
+    using ContentAlignment = System.Drawing.ContentAlignment;
+
     /// <summary>
     /// UITypeEditor for editing the WaitingPopupAutoFormat property.
     /// </summary>
