@@ -278,7 +278,7 @@ namespace Syncfusion.Web.UI.WebControls
 			m_bLoadingViewState = true;
 			try
 			{
-				( (IStateManager)m_ctrlHost ).LoadViewState( pState != null ? pState.First : savedState );
+				InvokeHostViewStateMethod( "LoadViewState", new object[] { pState != null ? pState.First : savedState } );
 			}
 			finally
 			{
@@ -297,7 +297,7 @@ namespace Syncfusion.Web.UI.WebControls
 			m_bSavingViewState = true;
 			try
 			{
-				oState = ( (IStateManager)m_ctrlHost ).SaveViewState();
+				oState = InvokeHostViewStateMethod( "SaveViewState", null );
 			}
 			finally
 			{
@@ -306,6 +306,27 @@ namespace Syncfusion.Web.UI.WebControls
 			if( oState == null && string.IsNullOrEmpty( m_sCallbackArgs ) )
 				return null;
 			return new Pair( oState, m_sCallbackArgs );
+		}
+		#endregion
+
+		#region Host view state
+		/// <summary>
+		/// Runs the control's own view-state method (it is protected: reached by reflection); the
+		/// control sees the enabler loading or saving and takes its base class's way.
+		/// </summary>
+		private object InvokeHostViewStateMethod( string sMethod, object[] aoArgs )
+		{
+			System.Reflection.MethodInfo method = typeof( Control ).GetMethod( sMethod,
+				System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null,
+				aoArgs == null ? Type.EmptyTypes : new Type[] { typeof( object ) }, null );
+			try
+			{
+				return method.Invoke( m_ctrlHost, aoArgs );
+			}
+			catch( System.Reflection.TargetInvocationException e )
+			{
+				throw e.InnerException;
+			}
 		}
 		#endregion
 

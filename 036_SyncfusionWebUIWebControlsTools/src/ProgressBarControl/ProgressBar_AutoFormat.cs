@@ -16,6 +16,8 @@ using Syncfusion.Web.UI.WebControls.Tools.Common;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.ProgressBarControl
 {
+    using BrowserCapabilities = Syncfusion.Web.UI.WebControls.Shared.Common.BrowserCapabilities;
+
     #region ProgressBar Auto-Format CONTROLLER class
     /// <summary>
     /// Maps the control's AutoFormat name to a settings object and keeps that object until the name
