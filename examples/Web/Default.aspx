@@ -18,6 +18,7 @@
     <li><a href="MultiColumnDropDownCombo.aspx">Multi-column drop-down combo</a></li>
     <li><a href="WaitingPopup.aspx">Waiting popup</a></li>
     <li><a href="SharedPopups.aspx">Shared popups</a> (popup container and waiting popup with their auto formats)</li>
+    <li><a href="Splitter.aspx">Splitter</a> (panes, bars, a sliding zone; pane sizes kept over post backs)</li>
     <li><a href="ProgressBar.aspx">Progress bar</a> (its value asked for by callback)</li>
     <li><a href="Callback.aspx">Callback</a> (callback multiplexer with its waiting popup)</li>
     <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>

@@ -16,6 +16,9 @@ using Syncfusion.Web.UI.WebControls.Shared.Common;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using ELayout = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Implements all the styles/images, class names for the splitter control
     /// </summary>
@@ -569,9 +572,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
         public String GetSlidingPaneResizeBarCssClass(SlidingZone slZone, bool bHover)
 		{
 			SplitterSlideDirection eSlideDirection = slZone.SlideDirection;
-            // Up and Left zones use the _Vertical resize-bar classes; Down, Right and any other
+            // Top and Left zones use the _Vertical resize-bar classes; Down, Right and any other
             // direction use the plain ones. Hover selects the _Hover variant within each group.
-            string sCssClass = ( eSlideDirection == SplitterSlideDirection.Up ||
+            string sCssClass = ( eSlideDirection == SplitterSlideDirection.Top ||
                                  eSlideDirection == SplitterSlideDirection.Left ) ?
                                  ( (bHover)?  c_sSlidingPaneResizeBarHoverCssClass_Vertical: 
                                               c_sSlidingPaneResizeBarCssClass_Vertical ): 

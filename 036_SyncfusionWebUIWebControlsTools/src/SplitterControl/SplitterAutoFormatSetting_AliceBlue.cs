@@ -8,6 +8,9 @@ using System.Web.UI.Design;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using SplitterLayoutType = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme for the AliceBlue look. It is the only one shown whose normal arrows are .gif files,
     /// while its hover arrows are .png files.

@@ -1,5 +1,8 @@
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using ControlLayout = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme settings for the Black style. It shares image names, sizes and the separator colour
     /// with Office2007Silver and differs in class suffix and resource set number. Only the split

@@ -8,6 +8,9 @@ using System.Web.UI.Design;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using SplitterLayoutType = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme for the DeepSkyBlue look. Unlike the others, it adds a third arrow state for when the
     /// pointer is over the bar.

@@ -11,6 +11,9 @@ using System.Web.UI.HtmlControls;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using ELayout = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Implements the styles/images/classes for office2003 blue style.
     /// </summary>

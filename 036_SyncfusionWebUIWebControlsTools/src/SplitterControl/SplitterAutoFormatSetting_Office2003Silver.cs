@@ -8,6 +8,9 @@ using System.Web.UI.Design;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using SplitterLayoutType = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme for the splitter in the Office2003Silver look. Every value is fixed, and only the
     /// split bar class names and the sliding zone class depend on the host control.

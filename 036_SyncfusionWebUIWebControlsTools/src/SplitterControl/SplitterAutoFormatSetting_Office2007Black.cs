@@ -8,6 +8,9 @@ using System.Web.UI.Design;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using SplitterLayoutType = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme for the Office2007Black look. It shares file names and image sizes with
     /// Office2007Blue, so its look comes from the "_Office2007Black" classes and resource set 11.

@@ -8,6 +8,9 @@ using System.Web.UI.Design;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using SplitterLayoutType = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme for the Office2007Blue look. It uses the same image names and sizes as
     /// Office2003Silver and Office2007Black, and differs only in class suffix, colour and resource

@@ -1,5 +1,8 @@
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using ControlLayout = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme settings for the Office2007Silver style. Every value is fixed and nothing depends on
     /// request state. The only exceptions are the split bar classes, which follow the host's

@@ -1,5 +1,8 @@
 namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 {
+    // The splitter's layout, under the name this file gives it.
+    using ControlLayout = Syncfusion.Web.UI.WebControls.Tools.SplitterLayout;
+
     /// <summary>
     /// Theme settings for the Vista style. The structure is identical to the other styles; only the
     /// class suffix, the separator colour and the resource set number differ. Every value is fixed

@@ -110,7 +110,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		System			= EmbeddedCommon,
 		RegisterStartupScript = EmbeddedCommon,
 		Common			= EmbeddedCommon,
-		Host			= EmbeddedSpecific
+		Host			= EmbeddedSpecific,
+		// The splitter's names for its own scope.
+		Tools			= EmbeddedSpecific,
+		Private			= EmbeddedSpecific
 	}
 
     /// <summary>

@@ -122,13 +122,17 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		/// Adds a style sheet link to the control's output.
 		/// </summary>
 		/// <summary>
-		/// Hands the data written for a control to its client object, once the page is built: the
-		/// script manager's code loading the attributes, then creating the object.
+		/// Hands the data written for a control to its client object, once the page is built (for a
+		/// script control, once the application has loaded): the script manager's code loading the
+		/// attributes, then creating the object.
 		/// </summary>
 		public static void WriteScriptAtributes( Control ctrl, ClientScriptDataWriter oDataWriter, CommonClientScriptManager mgrScript )
 		{
 			if( ctrl.Page == null ) return;
 			string sCode = mgrScript.BuildControlSetAttributesCode( oDataWriter.Serialize(), true );
+			// A script (Ajax) control's client object exists once the application has loaded.
+			if( ctrl is IScriptControl )
+				sCode = "Sys.Application.add_load(function() {\n" + sCode + "});\n";
 			ctrl.Page.ClientScript.RegisterStartupScript( typeof( CommonRendererBase ), ctrl.UniqueID, sCode, true );
 		}
 

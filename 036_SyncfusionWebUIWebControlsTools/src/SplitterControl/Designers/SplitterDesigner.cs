@@ -15,7 +15,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl.Designers
 	/// <summary>
 	/// This class is the designer class for the <see cref="Splitter"/> control
 	/// </summary>
-	internal class SplitterDesigner : SplitContainerControlsDesigner, IRootDesigner
+	internal class SplitterDesigner : SplitContainerControlsDesigner
 	{
 		#region Fields
 
