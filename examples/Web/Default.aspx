@@ -33,7 +33,8 @@
     <li><a href="ToolBar.aspx">ToolBar</a></li>
     <li><a href="TabStrip.aspx">TabStrip</a></li>
     <li><a href="TreeView.aspx">TreeView</a></li>
-    <li><a href="RichTextEditor.aspx">Rich text editor</a></li>
+    <li><a href="RichTextEditor.aspx">Rich text editor</a> (its spell check marks misspelt words)</li>
+    <li><a href="SpellCheck.aspx">Spell check</a> (by callback and by its handler)</li>
     <li><a href="Window.aspx">Window</a></li>
     <li><a href="Upload.aspx">Upload</a> (upload box and progress)</li>
   </ul>

@@ -9,5 +9,5 @@ PORT=${PORT:-8090}
 dotnet build "$ROOT/build/Web/Web.csproj" -v:q -clp:NoSummary
 dotnet build "$ROOT/stubs/Xsp/Xsp.csproj" -v:q -clp:NoSummary
 mkdir -p "$HERE/bin"
-cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$HERE/bin/"
+cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$ROOT/build/Web/bin/Debug/Core.dll" "$HERE/bin/"
 exec mono "$ROOT/stubs/Xsp/bin/Debug/Xsp.exe" --address "$ADDRESS" --port "$PORT" --root "$HERE" --nonstop

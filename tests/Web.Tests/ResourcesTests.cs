@@ -37,6 +37,11 @@ namespace Web.Tests
 		[InlineData( "Rotator.aspx" )]
 		[InlineData( "Window.aspx" )]
 		[InlineData( "MultiColumnDropDownCombo.aspx" )]
+		[InlineData( "Callback.aspx" )]
+		[InlineData( "SharedPopups.aspx" )]
+		[InlineData( "ProgressBar.aspx" )]
+		[InlineData( "Splitter.aspx" )]
+		[InlineData( "SpellCheck.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

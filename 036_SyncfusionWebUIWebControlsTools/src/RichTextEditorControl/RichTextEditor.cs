@@ -24,17 +24,19 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	{
 		#region Constants
 		private const string c_sScriptResource = "Syncfusion.Web.UI.WebControls.Tools.RichTextEditor.Scripts.rte.js";
+		private const string c_sSpellCheckScriptResource = "Syncfusion.Web.UI.WebControls.Tools.SpellCheck.Scripts.spellcheck.js";
 		private const string c_sControlRootCssClass = "rteRoot";
 		private const string c_sEditAreaSuffix = "_Editor";
 		private const string c_sHtmlFieldSuffix = "_Html";
-		private const string c_sAttachScript = "SF_RichTextEditor.Attach(\"{0}\");\n";
+		private const string c_sAttachScript = "SF_RichTextEditor.Attach(\"{0}\", \"{1}\");\n";
 
 		/// <summary>
-		/// The buttons of each toolbar, in EToolbar order: the commands the browser's editing runs.
+		/// The buttons of each toolbar, in EToolbar order: the commands the browser's editing runs,
+		/// and the spell check (the spell check handler marks the misspelt words).
 		/// </summary>
 		private static readonly string[][] c_aasToolbarButtons = new string[][] {
 			new string[] { EToolbarStandard.New.ToString(), EToolbarStandard.Print.ToString() },
-			new string[] { EToolbarEdit.Undo.ToString(), EToolbarEdit.Redo.ToString(), EToolbarEdit.Cut.ToString(),
+			new string[] { nameof(EToolbarEdit.SpellCheck), EToolbarEdit.Undo.ToString(), EToolbarEdit.Redo.ToString(), EToolbarEdit.Cut.ToString(),
 				EToolbarEdit.Copy.ToString(), EToolbarEdit.Paste.ToString(), EToolbarEdit.SelectAll.ToString() },
 			new string[] { EToolbarFormat.Bold.ToString(), EToolbarFormat.Italic.ToString(), EToolbarFormat.Underline.ToString(),
 				EToolbarFormat.Strike.ToString(), EToolbarFormat.LeftAligment.ToString(), EToolbarFormat.CenterAligment.ToString(),
@@ -170,7 +172,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			{
 				Page.RegisterRequiresPostBack(this);
 				Page.ClientScript.RegisterClientScriptResource(typeof(RichTextEditor), c_sScriptResource);
-				Page.ClientScript.RegisterStartupScript(typeof(RichTextEditor), ClientID, string.Format(c_sAttachScript, ClientID), true);
+				if (GetToolbarShown(EToolbar.Edit))
+					Page.ClientScript.RegisterClientScriptResource(typeof(SpellCheckControl), c_sSpellCheckScriptResource);
+				Page.ClientScript.RegisterStartupScript(typeof(RichTextEditor), ClientID, string.Format(c_sAttachScript, ClientID, ResolveClientUrl(SpellCheckHandler.DefaultUrl)), true);
 			}
 		}
 

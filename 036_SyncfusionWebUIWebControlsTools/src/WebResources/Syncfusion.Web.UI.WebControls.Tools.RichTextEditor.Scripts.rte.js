@@ -1,8 +1,9 @@
 // The client side of the rich text editor: the editable area's HTML is copied, escaped, into
 // the hidden field that the form posts, whenever the area changes; the toolbars' buttons run
-// their commands on the area through the browser's editing.
+// their commands on the area through the browser's editing; the spell check asks the spell check
+// handler about the area's text and marks the misspelt words.
 var SF_RichTextEditor = {
-    Attach: function (id) {
+    Attach: function (id, spellCheckUrl) {
         var area = document.getElementById(id + "_Editor"), field = document.getElementById(id + "_Html");
         if (!area || !field) return;
         var sync = function () {
@@ -15,6 +16,7 @@ var SF_RichTextEditor = {
         for (var i = 0; i < buttons.length; i++) {
             buttons[i].onmousedown = function (e) { if (e && e.preventDefault) e.preventDefault(); };
             buttons[i].onclick = function () {
+                if (this.getAttribute("data-command") === "SpellCheck") { SF_RichTextEditor.SpellCheck(area, spellCheckUrl, sync); return false; }
                 SF_RichTextEditor.Run(area, this.getAttribute("data-command"));
                 sync();
                 return false;
@@ -29,6 +31,16 @@ var SF_RichTextEditor = {
         OrderList: "insertOrderedList", UnorderList: "insertUnorderedList", Indent: "indent", Outdent: "outdent",
         Superscript: "superscript", Subscript: "subscript", Remove: "removeFormat",
         InsertRule: "insertHorizontalRule", InsertParagraph: "insertParagraph", Unlink: "unlink"
+    },
+    SpellCheck: function (area, url, sync) {
+        SF_SpellCheck.Post(url, area.innerText, null, function (result) {
+            var words = JSON.parse(result), html = area.innerHTML;
+            for (var i = 0; i < words.length; i++)
+                html = html.replace(new RegExp("\\b" + words[i].Word + "\\b(?![^<]*>)", "g"),
+                    "<span class=\"rteMisspelt\" style=\"border-bottom:1px dotted red\" title=\"" + words[i].Suggestions.join(", ") + "\">" + words[i].Word + "</span>");
+            area.innerHTML = html;
+            sync();
+        });
     },
     Run: function (area, command) {
         area.focus();
