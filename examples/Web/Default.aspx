@@ -20,6 +20,8 @@
     <li><a href="SharedPopups.aspx">Shared popups</a> (popup container and waiting popup with their auto formats)</li>
     <li><a href="Splitter.aspx">Splitter</a> (panes, bars, a sliding zone; pane sizes kept over post backs)</li>
     <li><a href="ProgressBar.aspx">Progress bar</a> (its value asked for by callback)</li>
+    <li><a href="jQueryUI.aspx">jQuery UI controls</a> (accordion, tabs, date picker, slider, dialog; <code>npm install</code> in this folder brings jQuery and jQuery UI)</li>
+    <li><a href="Snap.aspx">Snap panel</a> (docked, collapsed and expanded)</li>
     <li><a href="Callback.aspx">Callback</a> (callback multiplexer with its waiting popup)</li>
     <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>
     <li><a href="Rating.aspx">Rating</a></li>

@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Shared.CalendarControl;
 using Syncfusion.Web.UI.WebControls.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common.Designers;
-using Utilities = Syncfusion.Web.UI.WebControls.Shared.Common.Designers.Utilities;
+using Utilities = Syncfusion.Web.UI.WebControls.Shared.Utilities;
 using Syncfusion.Web.UI.WebControls.Shared.jQueryUIDialogControl;
 using Common = Syncfusion.Web.UI.WebControls.Shared.Common;
 using System.ComponentModel.Design;
@@ -876,7 +876,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// <returns></returns>
         protected override IEnumerable<ScriptReference> GetScriptReferences()
         {
-            yield return null;
+            // No script file is referenced from here (none at all: the page's script manager takes no
+            // empty reference); OnPreRender registers jQuery and jQuery UI instead.
+            yield break;
         }
         #endregion
 

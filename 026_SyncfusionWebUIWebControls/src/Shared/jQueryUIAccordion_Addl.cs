@@ -427,10 +427,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// </summary>
         /// <returns>List of ScriptReference.</returns>
         protected override IEnumerable<ScriptReference> GetScriptReferences()
-        {            
-			// No script file is referenced from here; OnPreRender registers jQuery and jQuery UI
-			// instead.
-			yield return null; 
+        {
+            // No script file is referenced from here (none at all: the page's script manager takes no
+            // empty reference); OnPreRender registers jQuery and jQuery UI instead.
+            yield break; 
         }       
        
 

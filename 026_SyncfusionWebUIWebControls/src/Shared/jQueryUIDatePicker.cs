@@ -1288,9 +1288,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// <returns></returns>
         protected override IEnumerable<ScriptReference> GetScriptReferences()
         {
-            // A single null reference is yielded. The jQuery and jQuery UI scripts are instead
-            // registered in OnPreRender.
-            yield return null;
+            // No script file is referenced from here (none at all: the page's script manager takes no
+            // empty reference); OnPreRender registers jQuery and jQuery UI instead.
+            yield break;
         }
 
         #endregion

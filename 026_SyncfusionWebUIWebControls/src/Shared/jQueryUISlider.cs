@@ -466,9 +466,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// <returns>Return object as a enumerable type of script reference</returns>
         protected override IEnumerable<ScriptReference> GetScriptReferences()
         {
-            // Yields one null reference. The scripts are registered in OnPreRender through
-            // WebResourceManager instead.
-            yield return null;
+            // No script file is referenced from here (none at all: the page's script manager takes no
+            // empty reference); OnPreRender registers jQuery and jQuery UI instead.
+            yield break;
         }
     }
 }

@@ -595,8 +595,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// </summary>
         protected override IEnumerable<ScriptReference> GetScriptReferences()
         {
-            // Returns a single null entry because the scripts are registered in OnPreRender.
-            yield return null;
+            // No script file is referenced from here (none at all: the page's script manager takes no
+            // empty reference); OnPreRender registers jQuery and jQuery UI instead.
+            yield break;
         }
 
         #endregion           

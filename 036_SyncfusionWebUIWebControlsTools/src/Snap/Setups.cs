@@ -80,11 +80,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 		/// minimize is set through separate members.
 		/// </summary>
 		int CollapseDuration { get;}
-        Syncfusion.Web.UI.EPanelSlideType CollapseType { get;}
-        Syncfusion.Web.UI.ETransitionFilter CollapseTransition { get;}
+        Syncfusion.Web.UI.PanelSlideType CollapseType { get;}
+        Syncfusion.Web.UI.TransitionFilter CollapseTransition { get;}
 		int ExpandDuration {get;}
-        Syncfusion.Web.UI.EPanelSlideType ExpandType {get;}        
-        Syncfusion.Web.UI.ETransitionFilter ExpandTransition { get;}
+        Syncfusion.Web.UI.PanelSlideType ExpandType {get;}        
+        Syncfusion.Web.UI.TransitionFilter ExpandTransition { get;}
 		/// <summary>
 		/// A single string naming the containers the panel may dock into.
 		/// </summary>
@@ -94,7 +94,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
         ESnapDraggingStyleType DraggingStyle {get;}
 		bool IsCollapsed {get;}
 		bool MustBeDocked {get;}
-        Syncfusion.Web.UI.EPanelSlideType MinimizeSlide {get;}
+        Syncfusion.Web.UI.PanelSlideType MinimizeSlide {get;}
 		int MinimizeDuration {get;}
 		bool IsMinimized {get;}
 		/// <summary>
@@ -136,18 +136,18 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 		bool ClientSideCookieEnabled {set;}
 		string ClientSideCookieName {set;}
 		int CollapseDuration {set;}
-		Syncfusion.Web.UI.EPanelSlideType CollapseType {set;}
-		Syncfusion.Web.UI.ETransitionFilter CollapseTransition {set;}
+		Syncfusion.Web.UI.PanelSlideType CollapseType {set;}
+		Syncfusion.Web.UI.TransitionFilter CollapseTransition {set;}
 		int ExpandDuration {set;}
-		Syncfusion.Web.UI.EPanelSlideType ExpandType {set;}
-		Syncfusion.Web.UI.ETransitionFilter ExpandTransition {set;}
+		Syncfusion.Web.UI.PanelSlideType ExpandType {set;}
+		Syncfusion.Web.UI.TransitionFilter ExpandTransition {set;}
 		string DockingContainers {set;}
 		ESnapDockingStyleType DockingStyle {set;}
 		ESnapDraggingType DraggingMode {set;}
 		ESnapDraggingStyleType DraggingStyle {set;}
 		bool IsCollapsed {set;}
 		bool MustBeDocked {set;}
-		Syncfusion.Web.UI.EPanelSlideType MinimizeSlide {set;}
+		Syncfusion.Web.UI.PanelSlideType MinimizeSlide {set;}
 		int MinimizeDuration {set;}
 		bool IsMinimized {set;}
 		string MinimizeDirectionElementID { set;}

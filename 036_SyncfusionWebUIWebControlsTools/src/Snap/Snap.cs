@@ -20,7 +20,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
   // ----------------------------------------------------------------------
   [
     ToolboxData("<{0}:Snap runat=server></{0}:Snap>"),
-    System.Drawing.ToolboxBitmap(typeof(Syncfusion.Web.UI.AssemblyInfo),"ToolboxIcons.Snap.bmp")
+    System.Drawing.ToolboxBitmap(typeof(Syncfusion.Web.UI.WebControls.Tools.AssemblyInfo),"ToolboxIcons.Snap.bmp")
   ]
   public class Snap : WebControl, 
     ISnapSetup, ISnapRenderingData, IPostBackEventHandler
@@ -169,11 +169,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
       "/Syncfusion/Resources/ToolsWeb/Scripts",
 
       200, 
-      EPanelSlideType.None,
-      ETransitionFilter.None,     
+      PanelSlideType.None,
+      TransitionFilter.None,     
       200, 
-      EPanelSlideType.None,
-      ETransitionFilter.None,      
+      PanelSlideType.None,
+      TransitionFilter.None,      
       
       "",
       "",
@@ -206,7 +206,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
       ESnapDraggingStyleType.Original,
       ESnapDraggingType.FreeStyle, 
 
-      EPanelSlideType.None,
+      PanelSlideType.None,
       200, 
       false, 
 
@@ -782,17 +782,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 
     // ------------------------------------------------------------------
     [ Bindable(true),
-      DefaultValue(EPanelSlideType.None), 
+      DefaultValue(PanelSlideType.None), 
       Browsable(true), 
       CategoryEx(CategoryExAttribute.ECategory.CollapseSettings), 
       Description("The slide type to use for collapse animation.") 
     ]
-    public EPanelSlideType CollapseType
+    public PanelSlideType CollapseType
     {
       get 
       { 
         object oCompare = GetViewStateValue(EViewStateKeys.CollapseType);
-        return (EPanelSlideType) oCompare;
+        return (PanelSlideType) oCompare;
       }
       set 
       {
@@ -802,17 +802,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 
     // ------------------------------------------------------------------
     [ Bindable(true),
-      DefaultValue(ETransitionFilter.None), 
+      DefaultValue(TransitionFilter.None), 
       Browsable(true),
       CategoryEx(CategoryExAttribute.ECategory.Appearance), 
       Description("The transition effect to use for collapse animation.") 
     ]
-    public ETransitionFilter CollapseTransition
+    public TransitionFilter CollapseTransition
     {
       get 
       {
         object oCompare = GetViewStateValue(EViewStateKeys.CollapseTransition);
-        return (ETransitionFilter) oCompare;
+        return (TransitionFilter) oCompare;
       }
       set 
       {
@@ -842,17 +842,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 
     // ------------------------------------------------------------------
     [ Bindable(true),
-      DefaultValue(EPanelSlideType.None),
+      DefaultValue(PanelSlideType.None),
       Browsable(true), 
       CategoryEx(CategoryExAttribute.ECategory.ExpandSettings), 
       Description("The slide type to use for expand animation.") 
     ]
-    public EPanelSlideType ExpandType
+    public PanelSlideType ExpandType
     {
       get 
       { 
         object oCompare = GetViewStateValue(EViewStateKeys.ExpandType);
-        return (EPanelSlideType) oCompare;
+        return (PanelSlideType) oCompare;
       }
       set 
       {
@@ -862,17 +862,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 
     // ------------------------------------------------------------------
     [ Bindable(true),
-      DefaultValue(ETransitionFilter.None),
+      DefaultValue(TransitionFilter.None),
       Browsable(true), 
       CategoryEx(CategoryExAttribute.ECategory.Appearance), 
       Description("The transition effect to use for expand animation.") 
     ]
-    public ETransitionFilter ExpandTransition
+    public TransitionFilter ExpandTransition
     {
       get 
       {
         object oCompare = GetViewStateValue(EViewStateKeys.ExpandTransition);
-        return (ETransitionFilter) oCompare;
+        return (TransitionFilter) oCompare;
       }
       set 
       {
@@ -1023,17 +1023,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
 
     // ------------------------------------------------------------------
     [ Bindable(true),
-      DefaultValue(EPanelSlideType.None),
+      DefaultValue(PanelSlideType.None),
       Browsable(true), 
       CategoryEx(CategoryExAttribute.ECategory.Behavior), 
       Description("The slide type to use for the minimize animation.") 
     ]
-    public EPanelSlideType MinimizeSlide
+    public PanelSlideType MinimizeSlide
     {
       get 
       { 
         object oCompare = GetViewStateValue(EViewStateKeys.MinimizeSlide);
-        return (EPanelSlideType) oCompare;
+        return (PanelSlideType) oCompare;
       }
       set 
       {
@@ -1580,7 +1580,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
       
       // Position absolutely when an alignment is set. 
       if(ESnapAlignType.Default != iRenderingData.Alignment)
-        HtmlGenericControlEx.SetStyle(hcElement, CSSManager.ECSSStyle.Position, "absolute");
+        HtmlGenericControlEx.SetStyle(hcElement, CSSManager.CSSStyle.Position, "absolute");
   
       // The normal class is stored in an attribute alongside the undocked class, presumably so the
       // client can switch between them when docking.
@@ -1643,7 +1643,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
       if(Unit.Empty != Width)
       {
         HtmlGenericControlEx.SetStyle(
-          hcElement, CSSManager.ECSSStyle.Width, Width.ToString());
+          hcElement, CSSManager.CSSStyle.Width, Width.ToString());
       } // if
       
       // Map styles from our own rendering to our root element as well; necessary for designtime support. 
@@ -1751,7 +1751,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
       HtmlControl hcSlidingHost = m_hcContentSlidingHostControl; 
       // The "snapSlidingHost" and "snapSlidingChild" class names are fixed strings.
       HtmlGenericControlEx.SetClassName(hcSlidingHost, "snapSlidingHost"); 
-      HtmlGenericControlEx.SetStyle(hcSlidingHost, CSSManager.ECSSStyle.Overflow, "hidden"); 
+      HtmlGenericControlEx.SetStyle(hcSlidingHost, CSSManager.CSSStyle.Overflow, "hidden"); 
       
       // Hide the content as early as possible when collapsed.
       if(IsCollapsed)
@@ -1762,10 +1762,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
       HtmlControl hcContentTransitioner = m_hcContentControl;
 
       // Track ExpandTransition filter on div element used for expanding. 
-      ETransitionFilter eExpandTransition = ExpandTransition;
+      TransitionFilter eExpandTransition = ExpandTransition;
       // Each filter is written as an attribute on the content element only when it is set. None
       // leaves no attribute.
-      if(ETransitionFilter.None != eExpandTransition)
+      if(TransitionFilter.None != eExpandTransition)
       {
         string sTransitionFilterString = CSSManager.GetStyleTransitionFilter(eExpandTransition);
         HtmlGenericControlEx.SetCustomAttribute(hcContentTransitioner,
@@ -1773,8 +1773,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
       } // if
 
       // Track CollapseTransition filter on div element used for collapsing. 
-      ETransitionFilter eCollapseTransition = CollapseTransition;
-      if(ETransitionFilter.None != eCollapseTransition)
+      TransitionFilter eCollapseTransition = CollapseTransition;
+      if(TransitionFilter.None != eCollapseTransition)
       {
         string sTransitionFilterString = CSSManager.GetStyleTransitionFilter(eCollapseTransition);
         HtmlGenericControlEx.SetCustomAttribute(hcContentTransitioner,

@@ -53,22 +53,22 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
         /// passed to the script through SetupRenderingData, they go in as plain integers.
         /// </summary>
         public const int                    CollapseDuration    = 200;
-        public const EPanelSlideType        CollapseType        = EPanelSlideType.Linear;
+        public const PanelSlideType        CollapseType        = PanelSlideType.Linear;
         /// <summary>
         /// With None, the transition reaches the script as disabled only if the numeric value of
         /// None is -1. Otherwise it is sent as enabled.
         /// </summary>
-        public const ETransitionFilter      CollapseTransition  = ETransitionFilter.None;
+        public const TransitionFilter      CollapseTransition  = TransitionFilter.None;
         
         public const int                    ExpandDuration      = 200;
-        public const EPanelSlideType        ExpandType          = EPanelSlideType.Linear;
-        public const ETransitionFilter      ExpandTransition    = ETransitionFilter.None;
+        public const PanelSlideType        ExpandType          = PanelSlideType.Linear;
+        public const TransitionFilter      ExpandTransition    = TransitionFilter.None;
         
         public const ESnapDraggingType      DraggingType        = ESnapDraggingType.FreeStyle;
         public const ESnapDockingStyleType  DockingStyle        = ESnapDockingStyleType.SolidOutline;
         public const ESnapDraggingStyleType DraggingStyle       = ESnapDraggingStyleType.Original;
         
-        public const EPanelSlideType        MinimizeSlide       = EPanelSlideType.Linear;
+        public const PanelSlideType        MinimizeSlide       = PanelSlideType.Linear;
         public const int                    MinimizeDuration    = 200;
         
         public const ESnapAlignType         Alignment           = ESnapAlignType.Default;

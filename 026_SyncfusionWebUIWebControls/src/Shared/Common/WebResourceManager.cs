@@ -36,6 +36,11 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			"resizemgr.js", "selectmgr.js", "panningmgr.js",
 			"controlbase.js", "sfcommon.js", "corepackage.js",
 			"cultures.js", "captcha.js" };
+		/// <summary>
+		/// jQuery and jQuery UI, as the site's npm packages hold them.
+		/// </summary>
+		private static readonly string[] c_asJQueryUIScripts = new string[] {
+			"~/node_modules/jquery/dist/jquery.min.js", "~/node_modules/jquery-ui/dist/jquery-ui.min.js" };
 	#endregion
 
 	#region Private Fields
@@ -216,6 +221,24 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			string sPageKey = typeof( WebResourceManager ).FullName + ":" + sFile;
 			if( !page.ClientScript.IsClientScriptBlockRegistered( typeof( WebResourceManager ), sPageKey ) )
 				page.ClientScript.RegisterClientScriptBlock( typeof( WebResourceManager ), sPageKey, "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>", false );
+		}
+
+		/// <summary>
+		/// Registers with the page at once jQuery and jQuery UI, which the jQuery UI controls run
+		/// on: the site's copies of the npm packages jquery and jquery-ui (~/node_modules), once a
+		/// page, after the controls' own helpers.
+		/// </summary>
+		public void RegisterJQueryUIScriptSet()
+		{
+			Page page = Page;
+			if( page == null ) return;
+			foreach( string sPath in c_asJQueryUIScripts )
+			{
+				string sPageKey = typeof( WebResourceManager ).FullName + ":" + sPath;
+				if( !page.ClientScript.IsClientScriptBlockRegistered( typeof( WebResourceManager ), sPageKey ) )
+					page.ClientScript.RegisterClientScriptBlock( typeof( WebResourceManager ), sPageKey,
+						"<script type=\"text/javascript\" src=\"" + page.ResolveClientUrl( sPath ) + "\"></script>", false );
+			}
 		}
 
 		/// <summary>

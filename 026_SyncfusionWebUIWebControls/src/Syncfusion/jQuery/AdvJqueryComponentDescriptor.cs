@@ -12,7 +12,7 @@ namespace Syncfusion.jQuery
     /// This class is used to create the script that initializes
     /// a control.
     /// </summary>
-    public class AdvJqueryComponentDescriptor : ScriptDescriptor
+    public class jQueryComponentDescriptor : ScriptDescriptor
     {        
         /// <summary>
         /// Constant used for generating exception message.
@@ -34,7 +34,7 @@ namespace Syncfusion.jQuery
         /// Constructor for the script descriptor.
         /// </summary>
         /// <param name="type">Name of the widget.</param>
-        public AdvJqueryComponentDescriptor(string type)
+        public jQueryComponentDescriptor(string type)
         {
             _type = type;
             _cssClass = "";
@@ -50,7 +50,7 @@ namespace Syncfusion.jQuery
         /// <param name="elementID">ID of the i/p HTML element that is associated with 
         /// the control.</param>
         /// </summary>
-        public AdvJqueryComponentDescriptor(string type, string elementID)
+        public jQueryComponentDescriptor(string type, string elementID)
             : this(type)
         {            
             _elementID = elementID;

@@ -30,7 +30,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		RunTime = EmbeddedSpecific,
 		Menu = EmbeddedSpecific,
 		// Markup registered as it is, not an embedded file.
-		createUnique = Content
+		createUnique = Content,
+		// The snap panel's name for its own scope.
+		Custom = EmbeddedSpecific
 	}
 	public enum EResourceFileType
 	{
@@ -67,6 +69,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		BrowserBase = 1 << 1,
 		BrowserSpec = 1 << 2,
 		DragDropManager = 1 << 3,
+		// The snap panel's name for the drag and drop script it docks with.
+		Oven = DragDropManager,
 		Debug	= 1 << 30
 	}
 

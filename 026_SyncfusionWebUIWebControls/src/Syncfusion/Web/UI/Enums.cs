@@ -6,8 +6,9 @@ namespace Syncfusion.Web.UI
         Constant,
         Accelerate,
         Decelerate,
-        // The name the tree view's defaults give the constant-speed slide.
-        Basic = Constant
+        // The names the tree view's defaults and the snap panel give the constant-speed slide.
+        Basic = Constant,
+        Linear = Constant
     }
 
     public enum StaticFilter

@@ -3,7 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Runtime.Serialization.Formatters.Binary;
 
-namespace Syncfusion.Web.UI.WebControls.Shared.Common
+namespace Syncfusion.Web.UI.WebControls.Shared
 {
 	/// <summary>
 	/// Keeps a serializable control's data in its view state as text: the object serialized,

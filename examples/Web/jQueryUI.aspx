@@ -1,0 +1,32 @@
+<%@ Page Language="C#" %>
+<script runat="server">
+    protected void Page_Init(object sender, EventArgs e)
+    {
+        // The date picker's first date (mono's page compiler takes no dates from the markup).
+        if (!IsPostBack)
+            Picker.DefaultDate = new DateTime(2024, 5, 15);
+    }
+</script>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>jQuery UI controls</title></head>
+<body>
+  <form id="form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <sf:jQueryUIAccordion ID="Accordion" runat="server" Active="1" Collapsible="true">
+      <sf:jQueryUIAccordionItem runat="server" Text="First section"><p>The first section.</p></sf:jQueryUIAccordionItem>
+      <sf:jQueryUIAccordionItem runat="server" Text="Second section"><p>The second section.</p></sf:jQueryUIAccordionItem>
+    </sf:jQueryUIAccordion>
+    <sf:jQueryUITab ID="Tabs" runat="server" Selected="1">
+      <sf:jQueryUITabItem runat="server" Text="First tab"><p>The first tab.</p></sf:jQueryUITabItem>
+      <sf:jQueryUITabItem runat="server" Text="Second tab"><p>The second tab.</p></sf:jQueryUITabItem>
+    </sf:jQueryUITab>
+    <sf:jQueryUIDatePicker ID="Picker" runat="server" />
+    <sf:jQueryUISlider ID="Slider" runat="server" Min="0" Max="50" Value="20" />
+    <sf:jQueryUIDialog ID="Dialog" runat="server" HeaderText="A dialog" AutoOpen="true">
+      <DialogContent><p>The dialog's content.</p></DialogContent>
+    </sf:jQueryUIDialog>
+    <asp:Button ID="Send" runat="server" Text="Post back" />
+  </form>
+</body>
+</html>
