@@ -16,6 +16,7 @@
     <li><a href="Popup.aspx">Popup</a></li>
     <li><a href="GenericDropDown.aspx">Generic drop-down</a></li>
     <li><a href="MultiColumnDropDownCombo.aspx">Multi-column drop-down combo</a></li>
+    <li><a href="MultiSelectionDropDown.aspx">Multi-selection drop-down</a></li>
     <li><a href="WaitingPopup.aspx">Waiting popup</a></li>
     <li><a href="SharedPopups.aspx">Shared popups</a> (popup container and waiting popup with their auto formats)</li>
     <li><a href="Splitter.aspx">Splitter</a> (panes, bars, a sliding zone; pane sizes kept over post backs)</li>

@@ -242,3 +242,4 @@ using System.Web.UI;
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Splitter.Images.undock.gif", "image/gif")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Splitter.Scripts.splitter.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.Snap.Scripts.snap.js", "text/javascript")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.MultiSelectionDropDown.Scripts.multiselectiondropdown.js", "text/javascript")]
