@@ -42,6 +42,8 @@ namespace Web.Tests
 		[InlineData( "ProgressBar.aspx" )]
 		[InlineData( "Splitter.aspx" )]
 		[InlineData( "SpellCheck.aspx" )]
+		[InlineData( "MultiSelectionDropDown.aspx" )]
+		[InlineData( "Snap.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();
