@@ -1,6 +1,7 @@
 #!/bin/sh
-# Builds the Web Forms controls and the stand-in web server, copies the controls into bin/, then
-# serves this site. ADDRESS and PORT choose where (default 127.0.0.1:8090, this machine).
+# Builds the Web Forms controls and the stand-in web server, copies the controls into bin/, fetches
+# jQuery and jQuery UI from npm (once), then serves this site. ADDRESS and PORT choose where
+# (default 127.0.0.1:8090, this machine).
 set -e
 HERE=$(cd "$(dirname "$0")" && pwd)
 ROOT=$(cd "$HERE/../.." && pwd)
@@ -9,5 +10,7 @@ PORT=${PORT:-8090}
 dotnet build "$ROOT/build/Web/Web.csproj" -v:q -clp:NoSummary
 dotnet build "$ROOT/stubs/Xsp/Xsp.csproj" -v:q -clp:NoSummary
 mkdir -p "$HERE/bin"
+# jQuery and jQuery UI for the jQuery UI controls' page (npm packages, once).
+[ -d "$HERE/node_modules" ] || (cd "$HERE" && npm install --no-audit --no-fund)
 cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$ROOT/build/Web/bin/Debug/Core.dll" "$HERE/bin/"
 exec mono "$ROOT/stubs/Xsp/bin/Debug/Xsp.exe" --address "$ADDRESS" --port "$PORT" --root "$HERE" --nonstop
