@@ -261,7 +261,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                 dcbHost.RemoveChild(delayedactivate);
                                 if (dcbHost is FloatingFormController)
                                 {
-                                    ((dcbHost.HostControl as FloatingForm).Disable());
+                                    (dcbHost.HostControl as FloatingForm).Disable();
                                 }
                                 // The tab index is the panel's position in the saved list. With
                                 // duplicate names, IndexOf gives the first occurrence.

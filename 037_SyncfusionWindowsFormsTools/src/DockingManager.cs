@@ -8,7 +8,7 @@ namespace Syncfusion.Windows.Forms.Tools
     using System.Drawing;
     using System.Drawing.Design;
     using System.Windows.Forms;
-    using Syncfusion.Windows.Forms.Accessibility;
+    using Syncfusion.Windows.Forms.Tools.Accessibility;
     using Syncfusion.WinForms.Theme;
 
     public partial class DockingManager : Syncfusion.Windows.Forms.Core.BaseComponent, IExtenderProvider, ISupportInitialize, IDockingManagerDesignerInvoke, IGetMsgProcListener, ICallWndProcListener, IThemeProvider, IVisualStyle

@@ -186,12 +186,22 @@ namespace Syncfusion.Windows.Forms.Tools
             return IsMirrored && (alignment == TabAlignment.Top || alignment == TabAlignment.Bottom);
         }
 
-        private SizeF GetTabSize(Graphics g, ITabRenderer renderer)
+        /// <summary>
+        /// The size of a tab: the set tab size, where its width or height is not zero, or the
+        /// size the tab asks for.
+        /// </summary>
+        protected virtual SizeF GetTabSize(Graphics g, ITabRenderer renderer)
         {
             ITabPanelData data = TabPanelData;
             if (data.SizeMode == TabSizeMode.Fixed || (data.SizeMode == TabSizeMode.AutoSize && data.TabSize != Size.Empty))
             {
-                return data.TabSize;
+                SizeF size = data.TabSize;
+                if (size.Width == 0 || size.Height == 0)
+                {
+                    SizeF preferred = renderer.GetPreferredSize(g);
+                    size = new SizeF(size.Width == 0 ? preferred.Width : size.Width, size.Height == 0 ? preferred.Height : size.Height);
+                }
+                return size;
             }
             return renderer.GetPreferredSize(g);
         }

@@ -28,14 +28,14 @@ namespace WinFormsExample
             string docked = string.Join(", ", new Control[] { window.Solution, window.Properties, window.Output }.Select(where));
             bool edges = window.Solution.Parent.Left == 0 && window.Properties.Parent.Right == window.ClientSize.Width && window.Output.Parent.Bottom == window.ClientSize.Height;
             Save(window, "Docking");
-            DockHost outputHost = docking.GetController(window.Output).HostControl;
+            DockHost outputHost = (DockHost)docking.GetController(window.Output).HostControl;
             Drag(outputHost, new Point(40, 10), new Point(120, -60));
             FloatingForm floating = docking.GetController(window.Output).FloatingForm;
             bool floated = docking.IsFloating(window.Output) && floating != null && floating.Visible && window.Output.FindForm() == floating;
             Save(window, "Docking_Floating");
             docking.DockControl(window.Output, window, DockingStyle.Bottom, 110);
             bool back = !docking.IsFloating(window.Output) && window.Output.FindForm() == window && !floating.Visible;
-            DockHost propertiesHost = docking.GetController(window.Properties).HostControl;
+            DockHost propertiesHost = (DockHost)docking.GetController(window.Properties).HostControl;
             Click(propertiesHost, Centre(propertiesHost.CloseButtonBounds));
             bool closed = !docking.GetDockVisibility(window.Properties) && !propertiesHost.Visible;
             Save(window, "Docking_Closed");

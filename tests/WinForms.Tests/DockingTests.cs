@@ -32,8 +32,8 @@ namespace WinForms.Tests
                 form.Show();
                 Application.DoEvents();
 
-                DockHost solutionHost = docking.GetController(solution).HostControl;
-                DockHost outputHost = docking.GetController(output).HostControl;
+                DockHost solutionHost = (DockHost)docking.GetController(solution).HostControl;
+                DockHost outputHost = (DockHost)docking.GetController(output).HostControl;
                 Assert.Equal(new Point(0, 0), solutionHost.Location);
                 Assert.Equal(150, solutionHost.Width);
                 Assert.Equal(new Rectangle(0, 300, 600, 100), outputHost.Bounds);
@@ -73,7 +73,7 @@ namespace WinForms.Tests
                 var docking = new DockingManager { HostControl = form };
                 docking.DockControl(panel, form, DockingStyle.Right, 120);
                 form.Show();
-                DockHost host = docking.GetController(panel).HostControl;
+                DockHost host = (DockHost)docking.GetController(panel).HostControl;
 
                 DockVisibilityChangingEventHandler cancel = (s, e) => e.Cancel = true;
                 docking.DockVisibilityChanging += cancel;
@@ -131,11 +131,22 @@ namespace WinForms.Tests
                 var docking = new DockingManager { HostControl = form };
                 docking.DockControl(outer, form, DockingStyle.Left, 200);
                 docking.DockControl(inner, outer, DockingStyle.Bottom, 90);
-                Assert.Same(docking.GetController(outer).HostControl, docking.GetController(inner).HostControl.Parent);
+                Control outerHost = docking.GetController(outer).HostControl;
+                Control innerHost = docking.GetController(inner).HostControl;
+                Assert.IsType<SizingPanel>(innerHost.Parent);
+                Assert.Same(outerHost.Parent, innerHost.Parent);
+                Assert.Equal(DockStyle.Bottom, innerHost.Dock);
+                Assert.Equal(90, innerHost.Height);
+                Assert.Equal(DockingStyle.Left, docking.GetDockStyle(outer));
+                Assert.Equal(DockingStyle.Bottom, docking.GetDockStyle(inner));
 
                 docking.SetEnableDocking(inner, false);
                 Assert.False(docking.GetEnableDocking(inner));
                 Assert.Same(form, inner.Parent);
+                // The group gives way: the other window takes its place at the left of the form.
+                Assert.Same(form, outerHost.Parent);
+                Assert.Equal(DockStyle.Left, outerHost.Dock);
+                Assert.Equal(200, outerHost.Width);
                 Assert.Throws<ArgumentException>(() => docking.SetDockVisibility(inner, false));
                 Assert.False(docking.CanExtend(form));
                 Assert.True(docking.CanExtend(inner));

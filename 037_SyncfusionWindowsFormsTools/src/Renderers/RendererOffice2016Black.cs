@@ -3,7 +3,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Tools.DockTabStrip;
 using Syncfusion.Windows.Forms.Tools.Navigation;
 using Syncfusion.Drawing;
 

@@ -3,10 +3,8 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Tools.DockTabStrip;
 using Syncfusion.Windows.Forms.Tools.Navigation;
 using Syncfusion.Drawing;
-using Syncfusion.Windows.Forms.PageLayout;
 
 namespace Syncfusion.Windows.Forms.Tools.Renderers
 {

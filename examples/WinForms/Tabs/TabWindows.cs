@@ -1,7 +1,3 @@
-// The tab windows of the example. This folder joins the example's sources once the tab family of
-// part 037 is in the WinForms build (it waits for docking's DockTabControl, AHTabControl and
-// DockingManager, and for 023's SfForm and FontUtil); MainForm and CheckScript call it through
-// partial methods. tests/WinForms.Tests/Tabs/TabTests.cs joins the tests then.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -368,6 +368,10 @@ namespace Syncfusion.Runtime.InteropServices
 		[DllImport( "user32.dll", CharSet = CharSet.Auto )]
 		public static extern int GetWindowLong( IntPtr hWnd, int nIndex );
 
+		[DllImport( "user32.dll" )]
+		[return: MarshalAs( UnmanagedType.Bool )]
+		public static extern bool IsWindowVisible( IntPtr hWnd );
+
 		[DllImport( "user32.dll", CharSet = CharSet.Auto )]
 		public static extern int SetWindowLong( IntPtr hWnd, int nIndex, IntPtr dwNewLong );
 

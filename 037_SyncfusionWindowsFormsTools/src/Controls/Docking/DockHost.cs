@@ -6,119 +6,171 @@ using System.Windows.Forms;
 namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>
-    /// The frame of a docking window: a caption bar with the window's label and a close button
-    /// above the docked control. A drag of the caption floats the window, a double click floats
-    /// it too, and the close button hides it.
+    /// The frame of a docking window: its border and caption, painted by the manager's renderer,
+    /// around the docked control. The caption carries the window's label, a pin button (docked
+    /// windows of the host form: auto-hide, or dock again) and a close button. A drag of the
+    /// caption floats the window, a double click takes it to its other state.
     /// </summary>
     [ToolboxItem(false)]
     public class DockHost : Panel
     {
-        internal const int CaptionHeight = 22;
+        /// <summary>The controller of the window.</summary>
+        internal DockHostController dcInternal;
 
-        private readonly DockHostController controller;
-        private bool captionVisible = true;
-        private bool closeHovered;
+        private Rectangle dragRectangle = Rectangle.Empty;
+        private int hotButton = -1;
+        private int pushedButton = -1;
         private Point dragStart = Point.Empty;
         private bool dragging;
 
         internal DockHost(DockHostController controller)
         {
-            this.controller = controller;
+            dcInternal = controller;
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
-            Padding = new Padding(1, CaptionHeight, 1, 1);
         }
 
-        /// <summary>
-        /// Gets the controller of the docking window.
-        /// </summary>
+        /// <summary>Gets the controller of the window.</summary>
         [Browsable(false)]
         public DockHostController InternalController
         {
-            get { return controller; }
+            get { return dcInternal; }
         }
 
         /// <summary>
-        /// Gets or sets whether the caption bar shows (not while the window floats in its own form).
+        /// Gets or sets the bounds the window takes when it floats after a drag.
         /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Rectangle DragRectangle
+        {
+            get { return dragRectangle; }
+            set { dragRectangle = value; }
+        }
+
+        /// <summary>Gets whether the caption shows.</summary>
         internal bool CaptionVisible
         {
-            get { return captionVisible; }
-            set
-            {
-                captionVisible = value;
-                Padding = value ? new Padding(1, CaptionHeight, 1, 1) : Padding.Empty;
-                Invalidate();
-            }
+            get { return !dcInternal.HideCaption; }
         }
 
-        internal Rectangle CaptionBounds
+        /// <summary>Gets the bounds of the close button on the caption.</summary>
+        public Rectangle CloseButtonBounds
         {
-            get { return captionVisible ? new Rectangle(0, 0, Width, CaptionHeight) : Rectangle.Empty; }
+            get { return ButtonBounds(CaptionButtonType.Close); }
+        }
+
+        /// <summary>Gets the bounds of the pin button on the caption.</summary>
+        public Rectangle AutoHideButtonBounds
+        {
+            get { return ButtonBounds(CaptionButtonType.AutoHide); }
+        }
+
+        private Rectangle ButtonBounds(CaptionButtonType type)
+        {
+            CustomRenderer renderer = Arrange();
+            foreach (CaptionButton button in renderer.Layout.Table.Buttons)
+            {
+                if (button.Type == type)
+                {
+                    return button.Bounds;
+                }
+            }
+            return Rectangle.Empty;
         }
 
         /// <summary>
-        /// Gets the bounds of the close button on the caption bar.
+        /// What the renderer paints the window with now.
         /// </summary>
-        public Rectangle CloseButtonBounds
+        private PaintDockControlArgs GetPaintArgs()
         {
-            get { return captionVisible ? new Rectangle(Width - CaptionHeight, 2, CaptionHeight - 4, CaptionHeight - 4) : Rectangle.Empty; }
+            DockingManager manager = dcInternal.DockingManager;
+            PaintDockControlArgs args = new PaintDockControlArgs();
+            args.Floating = dcInternal.Floating;
+            args.AutoHidden = dcInternal.AutoHideMode;
+            args.Caption = new CaptionPaintInfo
+            {
+                Enabled = CaptionVisible,
+                Text = dcInternal.DockLabel,
+                Font = manager.DockedCaptionFont,
+                TextAlignment = DockLabelAlignmentStyle.Left,
+                CaptionState = ContainsFocus ? CaptionState.Active : CaptionState.InActive
+            };
+            args.CaptionButtons.Add(CaptionButtonType.Close);
+            if (!args.Floating && dcInternal.ToplevelController is HostFormController)
+            {
+                args.CaptionButtons.Add(CaptionButtonType.AutoHide);
+            }
+            args.ProvideGraphicsItemsArgs = manager.GetGraphicsItems(dcInternal.Control);
+            return args;
+        }
+
+        /// <summary>
+        /// Lays the window's parts out in the renderer for the bounds the window has.
+        /// </summary>
+        private CustomRenderer Arrange()
+        {
+            CustomRenderer renderer = dcInternal.DockingManager.DockRenderer;
+            renderer.RefreshPaintInfo(ClientRectangle, GetPaintArgs());
+            return renderer;
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            CustomRenderer renderer = Arrange();
+            Rectangle client = renderer.Layout.ClientBounds;
+            Padding padding = new Padding(client.Left, client.Top, Math.Max(0, Width - client.Right), Math.Max(0, Height - client.Bottom));
+            if (padding != Padding)
+            {
+                Padding = padding;
+            }
+            base.OnLayout(levent);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            bool active = ContainsFocus;
-            using (Pen border = new Pen(SystemColors.ControlDark))
-            {
-                e.Graphics.DrawRectangle(border, 0, 0, Width - 1, Height - 1);
-            }
-            if (!captionVisible)
-            {
-                return;
-            }
-            Rectangle caption = CaptionBounds;
-            using (SolidBrush back = new SolidBrush(active ? SystemColors.ActiveCaption : SystemColors.ControlLight))
-            {
-                e.Graphics.FillRectangle(back, caption);
-            }
-            Color fore = active ? SystemColors.ActiveCaptionText : SystemColors.ControlText;
-            TextRenderer.DrawText(e.Graphics, controller.DockLabel, Font, new Rectangle(4, 0, Width - CaptionHeight - 6, CaptionHeight), fore,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
-            Rectangle close = CloseButtonBounds;
-            if (closeHovered)
-            {
-                using (SolidBrush hover = new SolidBrush(SystemColors.ControlDark))
-                {
-                    e.Graphics.FillRectangle(hover, close);
-                }
-            }
-            using (Pen pen = new Pen(fore, 1.6f))
-            {
-                close.Inflate(-5, -5);
-                e.Graphics.DrawLine(pen, close.Left, close.Top, close.Right, close.Bottom);
-                e.Graphics.DrawLine(pen, close.Left, close.Bottom, close.Right, close.Top);
-            }
+            CustomRenderer renderer = dcInternal.DockingManager.DockRenderer;
+            PaintDockControlArgs args = GetPaintArgs();
+            renderer.RefreshPaintInfo(ClientRectangle, args);
+            renderer.Layout.ActiveButtonIndex = hotButton;
+            renderer.Layout.PushedButtonIndex = pushedButton;
+            renderer.PaintDockedControl(e.Graphics, ClientRectangle, args);
         }
+
+        #region Mouse
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (e.Button == MouseButtons.Left && CaptionBounds.Contains(e.Location) && !CloseButtonBounds.Contains(e.Location))
+            if (e.Button != MouseButtons.Left || !CaptionVisible)
+            {
+                return;
+            }
+            CustomRenderer renderer = Arrange();
+            int button = renderer.ButtonHitTest(e.Location);
+            if (button >= 0)
+            {
+                pushedButton = button;
+                Invalidate();
+            }
+            else if (renderer.Layout.CaptionBounds.Contains(e.Location))
             {
                 dragStart = e.Location;
                 dragging = true;
-                controller.Control.Focus();
+                if (dcInternal.Control.CanFocus)
+                {
+                    dcInternal.Control.Focus();
+                }
             }
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            bool hovered = CloseButtonBounds.Contains(e.Location);
-            if (hovered != closeHovered)
+            int hot = CaptionVisible ? Arrange().ButtonHitTest(e.Location) : -1;
+            if (hot != hotButton)
             {
-                closeHovered = hovered;
-                Invalidate(CaptionBounds);
+                hotButton = hot;
+                Invalidate();
             }
             if (dragging && e.Button == MouseButtons.Left)
             {
@@ -126,9 +178,13 @@ namespace Syncfusion.Windows.Forms.Tools
                 if (Math.Abs(e.X - dragStart.X) > drag.Width || Math.Abs(e.Y - dragStart.Y) > drag.Height)
                 {
                     dragging = false;
-                    Point screen = PointToScreen(e.Location);
-                    Size size = controller.FloatingSize;
-                    controller.Manager.FloatControl(controller.Control, new Rectangle(screen.X - dragStart.X, screen.Y - dragStart.Y, size.Width, size.Height));
+                    DockingManager manager = dcInternal.DockingManager;
+                    if (!manager.DisallowFloating)
+                    {
+                        Point screen = PointToScreen(e.Location);
+                        Size size = dragRectangle.Width > 0 ? dragRectangle.Size : dcInternal.FloatingSize;
+                        manager.FloatControl(dcInternal.Control, new Rectangle(screen.X - dragStart.X, screen.Y - dragStart.Y, size.Width, size.Height));
+                    }
                 }
             }
         }
@@ -137,57 +193,94 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             base.OnMouseUp(e);
             dragging = false;
-            if (e.Button == MouseButtons.Left && CloseButtonBounds.Contains(e.Location))
+            int pushed = pushedButton;
+            pushedButton = -1;
+            if (pushed < 0)
             {
-                controller.Manager.SetDockVisibility(controller.Control, false);
+                return;
+            }
+            Invalidate();
+            CustomRenderer renderer = Arrange();
+            if (e.Button != MouseButtons.Left || renderer.ButtonHitTest(e.Location) != pushed)
+            {
+                return;
+            }
+            CaptionButton button = (CaptionButton)renderer.Layout.Table.Buttons[pushed];
+            if (button.Type == CaptionButtonType.Close)
+            {
+                dcInternal.DockingManager.SetDockVisibility(dcInternal.Control, false);
+            }
+            else
+            {
+                dcInternal.ToggleAutoHideMode();
             }
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            if (closeHovered)
+            if (hotButton >= 0)
             {
-                closeHovered = false;
-                Invalidate(CaptionBounds);
+                hotButton = -1;
+                Invalidate();
             }
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
-            if (e.Button == MouseButtons.Left && CaptionBounds.Contains(e.Location) && !CloseButtonBounds.Contains(e.Location))
+            dragging = false;
+            if (e.Button != MouseButtons.Left || !CaptionVisible || dcInternal.AutoHideMode || dcInternal.DockingManager.DisallowFloating)
             {
-                dragging = false;
-                controller.Manager.FloatControl(controller.Control, new Rectangle(PointToScreen(Point.Empty), controller.FloatingSize));
+                return;
+            }
+            CustomRenderer renderer = Arrange();
+            if (renderer.Layout.CaptionBounds.Contains(e.Location) && renderer.ButtonHitTest(e.Location) < 0)
+            {
+                if (dcInternal.DIPrevious.DP != DockingPosition.None)
+                {
+                    dcInternal.DIPrevious = new DockInfo();
+                }
+                dcInternal.InvokePrevDockFloatTransition(true);
             }
         }
+
+        #endregion
 
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            Invalidate(CaptionBounds);
+            Invalidate();
         }
 
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
-            Invalidate(CaptionBounds);
+            Invalidate();
+        }
+
+        protected override AccessibleObject CreateAccessibilityInstance()
+        {
+            return new Accessibility.DockHostAccessibility(this);
         }
     }
 
     /// <summary>
-    /// The form a docking window floats in; a double click on its caption docks the window
-    /// again where it was, and closing it hides the window.
+    /// The form docking windows float in; a double click on its caption docks its window again
+    /// where it stood, and closing it hides its windows.
     /// </summary>
     [ToolboxItem(false)]
     public class FloatingForm : Form
     {
-        private readonly DockHostController controller;
+        /// <summary>The controller of the form's layout.</summary>
+        internal FloatingFormController dcInternal;
 
-        internal FloatingForm(DockHostController controller)
+        private readonly DockingManager dockingManager;
+        private DockStateControllerBase formOwner;
+
+        internal FloatingForm(DockingManager manager)
         {
-            this.controller = controller;
+            dockingManager = manager;
             FormBorderStyle = FormBorderStyle.SizableToolWindow;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
@@ -195,34 +288,171 @@ namespace Syncfusion.Windows.Forms.Tools
             MaximizeBox = false;
         }
 
-        /// <summary>
-        /// Gets the controller of the window that floats.
-        /// </summary>
+        /// <summary>Gets the controller of the form's layout.</summary>
         [Browsable(false)]
-        public DockHostController InternalController
+        public DockControllerBase InternalController
         {
-            get { return controller; }
+            get { return dcInternal; }
+        }
+
+        /// <summary>Gets or sets the window or group the form was shared for.</summary>
+        [Browsable(false)]
+        public DockStateControllerBase FormOwner
+        {
+            get { return formOwner; }
+            set { formOwner = value; }
+        }
+
+        /// <summary>
+        /// Closes the form for good once its windows have left it.
+        /// </summary>
+        public void Disable()
+        {
+            dockingManager.alFFControllers.Remove(dcInternal);
+            Hide();
+            Dispose();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            if (e.CloseReason == CloseReason.UserClosing && !controller.Manager.IsDisposing)
+            if (e.CloseReason == CloseReason.UserClosing && !dockingManager.IsDisposing && !IsDisposed)
             {
                 e.Cancel = true;
-                controller.Manager.SetDockVisibility(controller.Control, false);
+                foreach (DockHostController controller in dcInternal.HostControllers())
+                {
+                    if (controller.DockVisibility)
+                    {
+                        dockingManager.SetDockVisibility(controller.Control, false);
+                    }
+                }
             }
         }
 
         protected override void WndProc(ref Message m)
         {
             const int WM_NCLBUTTONDBLCLK = 0x00A3;
-            if (m.Msg == WM_NCLBUTTONDBLCLK)
+            if (m.Msg == WM_NCLBUTTONDBLCLK && dcInternal != null)
             {
-                controller.Manager.DockControl(controller.Control, controller.DockParent, controller.DockStyle, controller.DockSize);
+                DockHostController only = dcInternal.dcChild as DockHostController;
+                if (only != null && !only.FloatOnly)
+                {
+                    only.InvokePrevDockFloatTransition(true);
+                }
                 return;
             }
             base.WndProc(ref m);
+        }
+
+        protected override AccessibleObject CreateAccessibilityInstance()
+        {
+            return new Accessibility.FloatingFormAccessibility(this);
+        }
+    }
+
+    /// <summary>
+    /// The splitter on the inner side of a docked window or group: a drag sizes it (unless the
+    /// manager freezes resizing), telling the drag-feedback events when the manager asks.
+    /// </summary>
+    [ToolboxItem(false)]
+    public class DragSplitter : Splitter
+    {
+        /// <summary>The controller the splitter sizes.</summary>
+        internal DockControllerBase dcInternal;
+
+        private int splitterWidth = 4;
+
+        internal DragSplitter(DockControllerBase controller)
+        {
+            dcInternal = controller;
+            MinSize = ControllerSizeCalculator.MinimumSize;
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        /// <summary>Gets or sets the thickness of the splitter.</summary>
+        internal int SplitterWidth
+        {
+            get { return splitterWidth; }
+            set
+            {
+                splitterWidth = value;
+                ApplyWidth();
+            }
+        }
+
+        private void ApplyWidth()
+        {
+            if (Dock == DockStyle.Left || Dock == DockStyle.Right)
+            {
+                Width = splitterWidth;
+            }
+            else if (Dock == DockStyle.Top || Dock == DockStyle.Bottom)
+            {
+                Height = splitterWidth;
+            }
+        }
+
+        protected override void OnDockChanged(EventArgs e)
+        {
+            base.OnDockChanged(e);
+            ApplyWidth();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            DockingManager manager = dcInternal.DockingManager;
+            if (manager.FreezeResizing)
+            {
+                return;
+            }
+            if (manager.DragFeedbackEventsOnSplitters && e.Button == MouseButtons.Left)
+            {
+                manager.FireDragFeedbackEvent("DragFeedbackStart");
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnSplitterMoved(SplitterEventArgs sevent)
+        {
+            base.OnSplitterMoved(sevent);
+            DockingManager manager = dcInternal.DockingManager;
+            if (manager.DragFeedbackEventsOnSplitters)
+            {
+                manager.FireDragFeedbackEvent("DragFeedbackStop");
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Orientation orientation = Dock == DockStyle.Left || Dock == DockStyle.Right ? Orientation.Vertical : Orientation.Horizontal;
+            dcInternal.DockingManager.DockRenderer.PaintSplitter(e.Graphics, ClientRectangle, orientation);
+        }
+
+        protected override AccessibleObject CreateAccessibilityInstance()
+        {
+            return new Accessibility.DragSplitterAccessibility(this);
+        }
+    }
+
+    /// <summary>
+    /// The MDI child form a docking window is shown in while it is an MDI child of the host form.
+    /// </summary>
+    [ToolboxItem(false)]
+    public class DockingWrapperForm : Form
+    {
+        /// <summary>The control the form shows.</summary>
+        internal Control ctrlChildRef;
+
+        internal DockingWrapperForm(Control child)
+        {
+            ctrlChildRef = child;
+            if (child.Parent != null)
+            {
+                child.Parent.Controls.Remove(child);
+            }
+            child.Dock = DockStyle.Fill;
+            Controls.Add(child);
         }
     }
 }

@@ -1,29 +1,127 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools.Renderers;
 
 namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>
-    /// The docking of the manager's windows: a control given docking gets a frame
-    /// (<see cref="DockHost"/>) with a caption and a close button; the frame docks at an edge of
-    /// the host control, or of another window, with a splitter to size it, floats in its own form
-    /// (<see cref="FloatingForm"/>), and hides when closed. The designer's extender properties
-    /// (EnableDocking, DockLabel) and initialization are here too.
+    /// The docking of the manager's windows, on the layout of controllers
+    /// (<see cref="DockControllerBase"/>): a control given docking gets a frame
+    /// (<see cref="DockHost"/>) with a caption; the frame docks at an edge of the host control or
+    /// beside another window, with a splitter to size it, joins another window as a tab, floats
+    /// in its own form (<see cref="FloatingForm"/>), hides behind an auto-hide strip, and hides
+    /// when closed. The designer's extender properties (EnableDocking, DockLabel), the look
+    /// (VisualStyle, caption fonts and colours) and initialization are here too.
     /// </summary>
     [ProvideProperty("EnableDocking", typeof(Control))]
     [ProvideProperty("DockLabel", typeof(Control))]
-    public partial class DockingManager : Syncfusion.Windows.Forms.Core.BaseComponent, IExtenderProvider, ISupportInitialize
+    public partial class DockingManager
     {
+        #region Fields
+
         private ContainerControl hostControl;
         private readonly Dictionary<Control, DockHostController> dockControllers = new Dictionary<Control, DockHostController>();
         private bool initializing;
         private bool disposing;
 
+        /// <summary>The layout of the host form.</summary>
+        internal HostFormController dcHostForm;
+
+        /// <summary>The controls given docking.</summary>
+        internal ArrayList alEnableDocking = new ArrayList();
+
+        /// <summary>The windows of the manager.</summary>
+        internal ArrayList alDockAreaControllers = new ArrayList();
+
+        /// <summary>The floating forms.</summary>
+        internal ArrayList alFFControllers = new ArrayList();
+
+        /// <summary>The auto-hidden windows.</summary>
+        internal ArrayList alautohide = new ArrayList();
+
+        /// <summary>Whether a saved layout is being read back.</summary>
+        internal bool m_bLoadingDockState;
+
+        private readonly ControllerSizeCalculator sizeCalculator = new ControllerSizeCalculator();
+        private bool bDockToFill;
+        private bool bDisallowFloating;
+        private bool bAutoHideActiveControl;
+        private bool bMDIActivatedVisibility = true;
+        private bool bHostActivatedVisibility = true;
+        private bool bThemesEnabled;
+        private bool bFreezeResizing;
+        private bool bAllowTabsMoving = true;
+        private bool m_ShowCaption = true;
+        private bool m_FullCaptionsInAutoHideMode;
+        private bool m_EnableAutoAdjustCaption = true;
+        private bool m_DragFeedbackEventsOnSplitters = true;
+        private bool reduceFlicker;
+        private bool isDockable = true;
+        private bool isFloatable = true;
+        private bool accessibilityEnabled;
+        private bool showCustomButtonsInFloating;
+        private bool enableDocumentMode;
+        private int nShowInterval = 400;
+        private int nHideInterval = 400;
+        private int splitterWidth = 4;
+        private int nDockTabHeight;
+        private int nAutoHideTabHeight;
+        private int captionHeight = SystemInformation.ToolWindowCaptionHeight;
+        private float fpadX = 5f;
+        private float scaleFactor = 1f;
+        private DockingStyle dsDockFillAHBorder = DockingStyle.Fill;
+        private DockBehavior m_dockbehavior = DockBehavior.VS2008;
+        private readonly Font ftSysInfoMenuFont = SystemInformation.MenuFont;
+        private Font ftDockTab;
+        private Font ftAutoHideTab;
+        private Font dockedcaptionfont;
+        private Font m_CaptionTextFont;
+        private Font activeCaptionFont;
+        private Font inActiveCaptionFont;
+        private Color m_DockTabForeColor = Color.Empty;
+        private Color m_DockTabPanelBackColor = Color.Empty;
+        private Color m_DockTabSeparatorColor = Color.Empty;
+        private Color m_ActiveDockTabBackColor = Color.Empty;
+        private Color m_DockTabBackColor = Color.Empty;
+        private Color m_ActiveDockTabForeColor = Color.Empty;
+        private Color m_AHTabForeColor = Color.Empty;
+        private Color activeCaptionButtonForeColor = SystemColors.ActiveCaptionText;
+        private Color inActiveCaptionButtonForeColor = SystemColors.ControlText;
+        private Syncfusion.Drawing.BrushInfo activeCaptionBackground = new Syncfusion.Drawing.BrushInfo(SystemColors.ActiveCaption);
+        private Syncfusion.Drawing.BrushInfo inActiveCaptionBackground = new Syncfusion.Drawing.BrushInfo(SystemColors.Control);
+        private VisualStyle visualStyle = VisualStyle.Default;
+        private Office2010Theme office2010Theme = Office2010Theme.Blue;
+        private CustomRenderer dockRenderer = new CustomRenderer();
+        private DockingManagerVisualStyle themeStyle;
+        private readonly DocumentContainer documentContainer;
+
+        /// <summary>How far a dragged window may come from an edge and still dock there.</summary>
+        internal int MaxRedockFactor = 2;
+
+        /// <summary>Whether the active caption font was set.</summary>
+        internal bool isActiveCaptionFontChanged;
+
+        /// <summary>Whether the inactive caption font was set.</summary>
+        internal bool isInActiveCaptionFontChanged;
+
+        #endregion
+
         public DockingManager()
         {
+            nDockTabHeight = ftSysInfoMenuFont.Height + 8;
+            nAutoHideTabHeight = ftSysInfoMenuFont.Height + 8;
+            ftDockTab = ftSysInfoMenuFont;
+            ftAutoHideTab = ftSysInfoMenuFont;
+            dockedcaptionfont = ftSysInfoMenuFont;
+            m_CaptionTextFont = ftSysInfoMenuFont;
+            activeCaptionFont = ftSysInfoMenuFont;
+            inActiveCaptionFont = ftSysInfoMenuFont;
+            dockRenderer.CaptionHeight = captionHeight;
+            documentContainer = new DocumentContainer(this);
         }
 
         public DockingManager(IContainer container)
@@ -37,7 +135,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
         #region Events
 
-        /// <summary>Occurs when a window has docked or floated.</summary>
+        /// <summary>Occurs when a window has docked, floated or joined a tab group.</summary>
         public event DockStateChangeEventHandler DockStateChanged;
 
         /// <summary>Occurs before a window shows or hides; a handler may cancel it.</summary>
@@ -46,7 +144,18 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>Occurs when a window has shown or hidden.</summary>
         public event DockVisibilityChangedEventHandler DockVisibilityChanged;
 
+        /// <summary>Occurs when a drag of a window or splitter starts.</summary>
+        public event EventHandler DragFeedbackStart;
+
+        /// <summary>Occurs when a drag of a window or splitter ends.</summary>
+        public event EventHandler DragFeedbackStop;
+
+        /// <summary>Occurs before a window's caption is painted: a handler may give its font and colours.</summary>
+        public event ProvideGraphicsItemsEventHandler ProvideGraphicsItems;
+
         #endregion Events
+
+        #region Host and windows
 
         /// <summary>
         /// Gets or sets the control (usually the form) the windows dock in.
@@ -55,7 +164,15 @@ namespace Syncfusion.Windows.Forms.Tools
         public ContainerControl HostControl
         {
             get { return hostControl; }
-            set { hostControl = value; }
+            set
+            {
+                if (hostControl == value)
+                {
+                    return;
+                }
+                hostControl = value;
+                dcHostForm = value != null ? new HostFormController(this, value) : null;
+            }
         }
 
         /// <summary>
@@ -67,10 +184,245 @@ namespace Syncfusion.Windows.Forms.Tools
             get { return dockControllers.Keys; }
         }
 
+        /// <summary>Gets the document area of the host form.</summary>
+        [Browsable(false)]
+        public DocumentContainer DocumentContainer
+        {
+            get { return documentContainer; }
+        }
+
+        /// <summary>
+        /// Gets or sets whether windows docked as tabs of the host form become its documents, in
+        /// the document area that fills the form.
+        /// </summary>
+        [DefaultValue(false), Category("Behavior")]
+        public bool EnableDocumentMode
+        {
+            get { return enableDocumentMode; }
+            set
+            {
+                if (enableDocumentMode != value)
+                {
+                    enableDocumentMode = value;
+                    UpdateControllers();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets whether the floating forms show the custom caption buttons.
+        /// </summary>
+        [DefaultValue(false), Category("Behavior")]
+        public bool ShowCustomButtonsInFloating
+        {
+            get { return showCustomButtonsInFloating; }
+            set { showCustomButtonsInFloating = value; }
+        }
+
         internal bool IsDisposing
         {
             get { return disposing; }
         }
+
+        /// <summary>Gets the calculator of the windows' sizes.</summary>
+        internal ControllerSizeCalculator ControllerSizeCalculator
+        {
+            get { return sizeCalculator; }
+        }
+
+        /// <summary>Gets whether the host is laid out from right to left.</summary>
+        internal bool IsMirrored
+        {
+            get { return RightToLeft == RightToLeft.Yes; }
+        }
+
+        #endregion
+
+        #region Look
+
+        /// <summary>
+        /// Gets or sets the look of the windows: their captions, tabs and splitters.
+        /// </summary>
+        [DefaultValue(VisualStyle.Default), Category("Appearance")]
+        public VisualStyle VisualStyle
+        {
+            get { return visualStyle; }
+            set
+            {
+                if (visualStyle == value)
+                {
+                    return;
+                }
+                visualStyle = value;
+                dockRenderer.Dispose();
+                dockRenderer = (CustomRenderer)RendererOffice2016.GetColortable(value) ?? new CustomRenderer();
+                dockRenderer.CaptionHeight = captionHeight;
+                foreach (DockControllerBase controller in AllTabGroups())
+                {
+                    DockTabControl tabs = ((DockTabController)controller).TabControl;
+                    tabs.TabStyle = tabs.GetRendererType();
+                }
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the colour scheme of the Office 2010 look.
+        /// </summary>
+        [DefaultValue(Office2010Theme.Blue), Category("Appearance")]
+        public Office2010Theme Office2010Theme
+        {
+            get { return office2010Theme; }
+            set
+            {
+                office2010Theme = value;
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets the style of the windows in the visual-style themes.
+        /// </summary>
+        [Category("Appearance"), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public DockingManagerVisualStyle ThemeStyle
+        {
+            get
+            {
+                if (themeStyle == null)
+                {
+                    themeStyle = new DockingManagerVisualStyle(this);
+                }
+                return themeStyle;
+            }
+        }
+
+        /// <summary>Gets the renderer painting the windows.</summary>
+        internal CustomRenderer DockRenderer
+        {
+            get { return dockRenderer; }
+        }
+
+        /// <summary>Gets the Office 2016 renderer, when the look is one of the Office 2016 ones.</summary>
+        internal RendererOffice2016 RendererOffice2016
+        {
+            get { return dockRenderer as RendererOffice2016; }
+        }
+
+        /// <summary>
+        /// Gets or sets the height of the windows' captions.
+        /// </summary>
+        [Category("Appearance-Caption")]
+        public int CaptionHeight
+        {
+            get { return captionHeight; }
+            set
+            {
+                captionHeight = value;
+                dockRenderer.CaptionHeight = value;
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the caption font of the window holding the focus.
+        /// </summary>
+        [Category("Appearance-Caption")]
+        public Font ActiveCaptionFont
+        {
+            get { return activeCaptionFont; }
+            set
+            {
+                activeCaptionFont = value ?? ftSysInfoMenuFont;
+                isActiveCaptionFontChanged = true;
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the caption font of the other windows.
+        /// </summary>
+        [Category("Appearance-Caption")]
+        public Font InActiveCaptionFont
+        {
+            get { return inActiveCaptionFont; }
+            set
+            {
+                inActiveCaptionFont = value ?? ftSysInfoMenuFont;
+                isInActiveCaptionFontChanged = true;
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the caption background of the window holding the focus.
+        /// </summary>
+        [Category("Appearance-Caption")]
+        public Syncfusion.Drawing.BrushInfo ActiveCaptionBackground
+        {
+            get { return activeCaptionBackground; }
+            set
+            {
+                activeCaptionBackground = value ?? new Syncfusion.Drawing.BrushInfo(SystemColors.ActiveCaption);
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the caption background of the other windows.
+        /// </summary>
+        [Category("Appearance-Caption")]
+        public Syncfusion.Drawing.BrushInfo InActiveCaptionBackground
+        {
+            get { return inActiveCaptionBackground; }
+            set
+            {
+                inActiveCaptionBackground = value ?? new Syncfusion.Drawing.BrushInfo(SystemColors.Control);
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the colour of the caption buttons of the window holding the focus.
+        /// </summary>
+        [Category("Appearance-Caption")]
+        public Color ActiveCaptionButtonForeColor
+        {
+            get { return activeCaptionButtonForeColor; }
+            set
+            {
+                activeCaptionButtonForeColor = value;
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the colour of the caption buttons of the other windows.
+        /// </summary>
+        [Category("Appearance-Caption")]
+        public Color InActiveCaptionButtonForeColor
+        {
+            get { return inActiveCaptionButtonForeColor; }
+            set
+            {
+                inActiveCaptionButtonForeColor = value;
+                UpdateControllers();
+            }
+        }
+
+        /// <summary>
+        /// Asks the application for the caption font and colours of the window's control.
+        /// </summary>
+        internal ProvideGraphicsItemsArgs GetGraphicsItems(Control control)
+        {
+            ProvideGraphicsItemsArgs args = new ProvideGraphicsItemsArgs(control);
+            if (ProvideGraphicsItems != null)
+            {
+                ProvideGraphicsItems(this, args);
+            }
+            return args;
+        }
+
+        #endregion
 
         #region IExtenderProvider
 
@@ -93,8 +445,8 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gives the control docking: its frame docks at the left of the host with the control's
-        /// width. Taking docking away puts the control back in the host as it was.
+        /// Gives the control docking: it docks at the left of the host with its width. Taking
+        /// docking away puts the control back in the host as it was.
         /// </summary>
         public void SetEnableDocking(Control ctrl, bool enable)
         {
@@ -104,6 +456,14 @@ namespace Syncfusion.Windows.Forms.Tools
                 {
                     DockHostController controller = new DockHostController(this, ctrl);
                     dockControllers.Add(ctrl, controller);
+                    alEnableDocking.Add(ctrl);
+                    alDockAreaControllers.Add(controller);
+                    if (ctrl.Parent != null)
+                    {
+                        ctrl.Parent.Controls.Remove(ctrl);
+                    }
+                    ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
+                    controller.HostControl.Controls.Add(ctrl);
                     DockControl(ctrl, hostControl, DockingStyle.Left, ctrl.Width);
                 }
             }
@@ -112,19 +472,26 @@ namespace Syncfusion.Windows.Forms.Tools
                 DockHostController controller;
                 if (dockControllers.TryGetValue(ctrl, out controller))
                 {
-                    Detach(controller);
+                    if (controller.AutoHideMode)
+                    {
+                        controller.ToggleAutoHideMode();
+                    }
+                    controller.SetMDIMode(false, null);
+                    LeaveParent(controller);
                     controller.HostControl.Controls.Remove(ctrl);
                     dockControllers.Remove(ctrl);
+                    alEnableDocking.Remove(ctrl);
+                    alDockAreaControllers.Remove(controller);
+                    controller.ctrlReference = null;
                     if (hostControl != null)
                     {
                         hostControl.Controls.Add(ctrl);
                     }
-                    controller.HostControl.Dispose();
-                    controller.Splitter.Dispose();
-                    if (controller.FloatingForm != null)
+                    if (controller.HasSplitter)
                     {
-                        controller.FloatingForm.Dispose();
+                        controller.Splitter.Dispose();
                     }
+                    controller.HostControl.Dispose();
                 }
             }
         }
@@ -159,13 +526,15 @@ namespace Syncfusion.Windows.Forms.Tools
         #region Docking
 
         /// <summary>
-        /// Docks the window at an edge of the parent (the host control or another window), with
-        /// the width (left, right) or height (top, bottom) given; Fill and Tabbed fill the parent.
-        /// A floating window leaves its form.
+        /// Docks the window at an edge of the parent: the host control, another window (the two
+        /// share the other's place, this one at the edge given), or a floating window. Fill takes
+        /// the room the host's own controls leave; Tabbed makes it a tab of the other window
+        /// (in document mode, a document of the host). The width (left, right) or height (top,
+        /// bottom) is the size given.
         /// </summary>
         public bool DockControl(Control ctrl, Control parent, DockingStyle style, int size)
         {
-            if (style == DockingStyle.None)
+            if (style == DockingStyle.None || !isDockable)
             {
                 return false;
             }
@@ -174,51 +543,228 @@ namespace Syncfusion.Windows.Forms.Tools
                 SetEnableDocking(ctrl, true);
             }
             DockHostController controller = dockControllers[ctrl];
-            Control container = ContainerOf(parent, controller);
-            if (container == null)
+            if (controller.FloatOnly)
             {
                 return false;
             }
-            Detach(controller);
-            DockHost host = controller.HostControl;
-            Splitter splitter = controller.Splitter;
-            host.CaptionVisible = true;
-            if (ctrl.Parent != host)
+            DockControllerBase target = TargetOf(parent, controller);
+            if (target == null)
             {
-                host.Controls.Add(ctrl);
+                return false;
             }
-            ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
-            bool fill = style == DockingStyle.Fill || style == DockingStyle.Tabbed;
-            host.Dock = ToDockStyle(style);
-            if (!fill)
+            InternalDockControl(ctrl, target, style, size);
+            return true;
+        }
+
+        /// <summary>
+        /// Docks the window beside (or as a tab of) the controller given: at the host form's or a
+        /// floating form's top, it docks at that edge, outermost; beside a window or group, the
+        /// two share its place in a new group.
+        /// </summary>
+        internal void InternalDockControl(Control ctrl, DockControllerBase target, DockingStyle style, int size)
+        {
+            DockHostController controller = Controller(ctrl);
+            if (controller == target)
             {
-                if (style == DockingStyle.Left || style == DockingStyle.Right)
+                return;
+            }
+            if (controller.AutoHideMode)
+            {
+                controller.ToggleAutoHideMode();
+            }
+            LeaveParent(controller);
+            if (style == DockingStyle.Tabbed && target is HostFormController && enableDocumentMode)
+            {
+                documentContainer.AddDocument(controller);
+            }
+            else if (style == DockingStyle.Tabbed && target is DockHostController)
+            {
+                controller.DINew.nDockIndex = -1;
+                ((DockHostController)target).InvokeTabbedDocking(controller);
+                return;
+            }
+            else if (style == DockingStyle.Tabbed && target is DockTabController)
+            {
+                target.AddChild(controller, DockingStyle.Tabbed);
+            }
+            else if (target is HostFormController || (target is FloatingFormController && target.ChildCount == 0))
+            {
+                DockingStyle edge = style == DockingStyle.Tabbed ? DockingStyle.Fill : style;
+                controller.SetDockSize(edge, size);
+                target.InsertChild(controller, 0, edge);
+            }
+            else
+            {
+                if (target.ParentController is DockTabController)
                 {
-                    host.Width = size;
+                    target = target.ParentController;
+                }
+                DockControllerBase parent = target.ParentController;
+                DockingStyle edge = style == DockingStyle.Tabbed || style == DockingStyle.Fill ? DockingStyle.Bottom : style;
+                SizingController group = new SizingController(this, target.ToplevelController.HostControl, DockInfo.PositionOf(edge));
+                parent.ReplaceChild(target, group);
+                group.AddChild(target, DockingStyle.Fill);
+                controller.SetDockSize(edge, size > 0 ? size : target.GetDockSize(edge) / 2);
+                group.InsertChild(controller, 0, edge);
+                controller.PerformSizeCorrection(group);
+            }
+            if (controller.Floating)
+            {
+                FloatingForm form = controller.FloatingForm;
+                if (controller.DockVisibility && !form.Visible && hostControl != null && hostControl.Visible)
+                {
+                    ShowFloatingForm(form);
+                }
+            }
+            OnDockStateChanged(new DockStateChangeEventArgs(ctrl, style, controller.Floating));
+        }
+
+        /// <summary>
+        /// The controller a window docks to for the parent control given: the host's layout, the
+        /// window of a control with docking, or the layout of a floating form.
+        /// </summary>
+        private DockControllerBase TargetOf(Control parent, DockHostController controller)
+        {
+            if (parent == null || parent == hostControl || parent == controller.Control)
+            {
+                return dcHostForm;
+            }
+            DockHostController other;
+            if (dockControllers.TryGetValue(parent, out other))
+            {
+                return other;
+            }
+            FloatingForm form = parent as FloatingForm;
+            if (form != null && form.dcInternal != null)
+            {
+                return form.dcInternal.dcChild ?? form.dcInternal;
+            }
+            return dcHostForm;
+        }
+
+        /// <summary>
+        /// Takes the window out of where it stands: a floating form keeps its bounds as the
+        /// floating place, a docked window keeps its place as the one it docks back to. The
+        /// group it leaves is tidied.
+        /// </summary>
+        internal void LeaveParent(DockHostController controller)
+        {
+            if (controller.ParentController == null)
+            {
+                return;
+            }
+            if (controller.Floating)
+            {
+                controller.ExitFloatingFrame();
+            }
+            else
+            {
+                UndockFromController(controller);
+            }
+            DockControllerBase parent = controller.ParentController;
+            if (parent != null)
+            {
+                parent.RemoveChild(controller);
+                parent.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Keeps where the docked window stands as the place it comes back to (its group, or the
+        /// window beside it when its group gives way, its edge, size and index); a tabbed window
+        /// leaves its tab group for the group's parent.
+        /// </summary>
+        internal void UndockFromController(DockHostController controller)
+        {
+            DockControllerBase parent = controller.ParentController;
+            if (parent == null || controller.Floating)
+            {
+                return;
+            }
+            DockInfo place = new DockInfo();
+            place.SetStyle(controller.DICurrent.dStyle);
+            place.rcDockArea = controller.LayoutRect;
+            place.nDockIndex = parent.IndexOf(controller);
+            place.dController = parent;
+            if ((parent is SizingController || parent is DockTabController) && parent.ChildCount == 2)
+            {
+                // The group gives way once the window leaves: the window beside it stands in its
+                // place.
+                DockControllerBase other = parent.GetChildAt(place.nDockIndex == 0 ? 1 : 0);
+                place.dController = other;
+                if (parent is SizingController && other.DICurrent.dStyle != DockingStyle.Fill)
+                {
+                    place.SetStyle(Opposite(other.DICurrent.dStyle));
+                }
+            }
+            if (parent is DockTabController)
+            {
+                place.SetStyle(DockingStyle.Tabbed);
+                ((DockTabController)parent).RemoveDockHostFromTab(controller, false);
+            }
+            controller.DIPrevious = place;
+        }
+
+        private static DockingStyle Opposite(DockingStyle style)
+        {
+            switch (style)
+            {
+                case DockingStyle.Left:
+                    return DockingStyle.Right;
+                case DockingStyle.Right:
+                    return DockingStyle.Left;
+                case DockingStyle.Top:
+                    return DockingStyle.Bottom;
+                case DockingStyle.Bottom:
+                    return DockingStyle.Top;
+                default:
+                    return style;
+            }
+        }
+
+        /// <summary>
+        /// Docks the window at the place kept for it: its stand-in, its old group, the window
+        /// that stood beside it, or the host form's edge.
+        /// </summary>
+        internal void DockInPlace(DockHostController controller, DockInfo place)
+        {
+            if (controller.InternalDockWrapper != null && controller.InternalDockWrapper.ToplevelController == dcHostForm)
+            {
+                controller.InternalDockWrapper.ReplaceBy(controller);
+                controller.InternalDockWrapper = null;
+                OnDockStateChanged(new DockStateChangeEventArgs(controller.Control, controller.DockEdge, false));
+                return;
+            }
+            DockControllerBase target = place.dController;
+            bool alive = target != null && target.ToplevelController == dcHostForm;
+            int size = place.dStyle == DockingStyle.Top || place.dStyle == DockingStyle.Bottom ? place.rcDockArea.Height : place.rcDockArea.Width;
+            if (alive && target is DockHostController)
+            {
+                if (place.dStyle == DockingStyle.Tabbed)
+                {
+                    controller.DINew.nDockIndex = place.nDockIndex;
+                    ((DockHostController)target).InvokeTabbedDocking(controller);
                 }
                 else
                 {
-                    host.Height = size;
+                    InternalDockControl(controller.Control, target, place.dStyle, size);
                 }
-                splitter.Dock = host.Dock;
-                // The splitter docks inside the frame: it must come after the frame in the
-                // docking order, which runs from the last control to the first.
-                container.Controls.Add(splitter);
-                splitter.Visible = controller.DockVisibility;
             }
-            container.Controls.Add(host);
-            if (fill)
+            else if (alive && target != dcHostForm && place.dStyle != DockingStyle.None)
             {
-                container.Controls.SetChildIndex(host, 0);
+                LeaveParent(controller);
+                controller.SetDockSize(place.dStyle, size);
+                target.InsertChild(controller, place.nDockIndex, place.dStyle);
+                OnDockStateChanged(new DockStateChangeEventArgs(controller.Control, place.dStyle, false));
             }
-            host.Visible = controller.DockVisibility;
-            controller.DockStyle = style;
-            controller.DockSize = size;
-            controller.DockParent = container == hostControl ? (Control)hostControl : parent;
-            controller.Floating = false;
-            container.PerformLayout();
-            OnDockStateChanged(new DockStateChangeEventArgs(ctrl, style, false));
-            return true;
+            else
+            {
+                DockingStyle edge = place.dStyle == DockingStyle.None || place.dStyle == DockingStyle.Tabbed ? DockingStyle.Left : place.dStyle;
+                LeaveParent(controller);
+                controller.SetDockSize(edge, size);
+                dcHostForm.InsertChild(controller, place.nDockIndex < 0 ? 0 : place.nDockIndex, edge);
+                OnDockStateChanged(new DockStateChangeEventArgs(controller.Control, edge, false));
+            }
         }
 
         /// <summary>
@@ -226,36 +772,43 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         public bool FloatControl(Control ctrl, Rectangle rect)
         {
+            if (bDisallowFloating || !isFloatable)
+            {
+                return false;
+            }
             if (!dockControllers.ContainsKey(ctrl))
             {
                 SetEnableDocking(ctrl, true);
             }
             DockHostController controller = dockControllers[ctrl];
-            Detach(controller);
-            FloatingForm form = controller.EnsureFloatingForm();
-            DockHost host = controller.HostControl;
-            host.CaptionVisible = false;
-            host.Dock = System.Windows.Forms.DockStyle.Fill;
-            form.Controls.Add(host);
-            host.Visible = true;
-            form.Bounds = rect;
-            controller.FloatingSize = rect.Size;
-            controller.Floating = true;
-            if (controller.DockVisibility)
+            if (controller.AutoHideMode)
             {
-                Form owner = hostControl != null ? hostControl.FindForm() : null;
-                if (owner != null && owner != form.Owner)
-                {
-                    form.Owner = owner;
-                }
-                form.Show();
+                controller.ToggleAutoHideMode();
             }
-            OnDockStateChanged(new DockStateChangeEventArgs(ctrl, controller.DockStyle, true));
+            DockingStyle style = controller.DockEdge;
+            LeaveParent(controller);
+            controller.FloatingSize = rect.Size;
+            FloatingForm form = controller.CreateFloatingFrame(rect.Location, true);
+            form.Bounds = rect;
+            OnDockStateChanged(new DockStateChangeEventArgs(ctrl, style, true));
             return true;
         }
 
         /// <summary>
-        /// Shows or hides the window, where it is docked or floats.
+        /// Shows a floating form over the host's form.
+        /// </summary>
+        internal void ShowFloatingForm(FloatingForm form)
+        {
+            Form owner = hostControl != null ? hostControl.FindForm() : null;
+            if (owner != null && owner != form.Owner)
+            {
+                form.Owner = owner;
+            }
+            form.Show();
+        }
+
+        /// <summary>
+        /// Shows or hides the window, where it is docked, floats or is auto-hidden.
         /// </summary>
         public void SetDockVisibility(Control ctrl, bool visible)
         {
@@ -273,22 +826,24 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 return;
             }
-            controller.DockVisibility = visible;
-            if (controller.Floating)
+            if (!visible && controller.AutoHideMode)
             {
-                if (visible)
-                {
-                    controller.FloatingForm.Show();
-                }
-                else
-                {
-                    controller.FloatingForm.Hide();
-                }
+                controller.ToggleAutoHideMode();
             }
-            else
+            controller.DockVisibility = visible;
+            DockControllerBase top = controller.ToplevelController;
+            top.AdjustLayout();
+            FloatingFormController floating = top as FloatingFormController;
+            if (floating != null)
             {
-                controller.HostControl.Visible = visible;
-                controller.Splitter.Visible = visible && controller.Splitter.Parent != null;
+                if (visible && !floating.Form.Visible)
+                {
+                    ShowFloatingForm(floating.Form);
+                }
+                else if (!visible && !floating.IsShown)
+                {
+                    floating.Form.Hide();
+                }
             }
             if (DockVisibilityChanged != null)
             {
@@ -313,12 +868,13 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Where the window is docked; None while it floats.
+        /// Where the window is docked: its edge of the host form (or of the window it shares a
+        /// place with), Tabbed in a tab group; None while it floats.
         /// </summary>
         public DockingStyle GetDockStyle(Control ctrl)
         {
             DockHostController controller = Controller(ctrl);
-            return controller.Floating ? DockingStyle.None : controller.DockStyle;
+            return controller.Floating ? DockingStyle.None : controller.DockEdge;
         }
 
         /// <summary>
@@ -340,68 +896,7 @@ namespace Syncfusion.Windows.Forms.Tools
             return controller;
         }
 
-        /// <summary>
-        /// The control a window docks in: the host control, the frame of another window, or
-        /// the window's last parent when none is given.
-        /// </summary>
-        private Control ContainerOf(Control parent, DockHostController controller)
-        {
-            if (parent == null)
-            {
-                parent = controller.DockParent ?? hostControl;
-            }
-            if (parent == null || parent == controller.Control)
-            {
-                return hostControl;
-            }
-            DockHostController other;
-            if (dockControllers.TryGetValue(parent, out other))
-            {
-                return other.Floating ? (Control)other.FloatingForm : other.HostControl;
-            }
-            return parent is ContainerControl || parent is Panel ? parent : hostControl;
-        }
-
-        /// <summary>
-        /// Takes the window's frame and splitter out of where they are docked or float.
-        /// </summary>
-        private void Detach(DockHostController controller)
-        {
-            DockHost host = controller.HostControl;
-            Control oldParent = host.Parent;
-            if (controller.Splitter.Parent != null)
-            {
-                controller.Splitter.Parent.Controls.Remove(controller.Splitter);
-            }
-            if (oldParent != null)
-            {
-                oldParent.Controls.Remove(host);
-            }
-            if (controller.FloatingForm != null && controller.FloatingForm.Visible && oldParent == controller.FloatingForm)
-            {
-                controller.FloatingSize = controller.FloatingForm.Size;
-                controller.FloatingForm.Hide();
-            }
-        }
-
-        private static System.Windows.Forms.DockStyle ToDockStyle(DockingStyle style)
-        {
-            switch (style)
-            {
-                case DockingStyle.Left:
-                    return System.Windows.Forms.DockStyle.Left;
-                case DockingStyle.Right:
-                    return System.Windows.Forms.DockStyle.Right;
-                case DockingStyle.Top:
-                    return System.Windows.Forms.DockStyle.Top;
-                case DockingStyle.Bottom:
-                    return System.Windows.Forms.DockStyle.Bottom;
-                default:
-                    return System.Windows.Forms.DockStyle.Fill;
-            }
-        }
-
-        protected virtual void OnDockStateChanged(DockStateChangeEventArgs e)
+        protected internal virtual void OnDockStateChanged(DockStateChangeEventArgs e)
         {
             if (DockStateChanged != null && !initializing)
             {
@@ -409,7 +904,175 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        /// <summary>
+        /// Raises DragFeedbackStart or DragFeedbackStop, by name.
+        /// </summary>
+        internal void FireDragFeedbackEvent(string name)
+        {
+            EventHandler handler = name == "DragFeedbackStart" ? DragFeedbackStart : name == "DragFeedbackStop" ? DragFeedbackStop : null;
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+
         #endregion Docking
+
+        #region Layout helpers
+
+        /// <summary>
+        /// The tab groups of the host form and the floating forms.
+        /// </summary>
+        private IEnumerable<DockControllerBase> AllTabGroups()
+        {
+            List<DockControllerBase> groups = new List<DockControllerBase>();
+            foreach (object item in alDockAreaControllers)
+            {
+                DockHostController controller = item as DockHostController;
+                if (controller != null && controller.ParentController is DockTabController && !groups.Contains(controller.ParentController))
+                {
+                    groups.Add(controller.ParentController);
+                }
+            }
+            return groups;
+        }
+
+        /// <summary>
+        /// Lays every window out again and repaints it with the manager's settings.
+        /// </summary>
+        internal void UpdateControllers()
+        {
+            if (dcHostForm != null)
+            {
+                foreach (AHTabControl strip in new[] { dcHostForm.ahTabCtrlL, dcHostForm.ahTabCtrlT, dcHostForm.ahTabCtrlR, dcHostForm.ahTabCtrlB })
+                {
+                    strip.InActiveTabForeColor = m_AHTabForeColor;
+                    strip.ForceLayout();
+                }
+            }
+            foreach (DockControllerBase group in AllTabGroups())
+            {
+                ((DockTabController)group).TabControl.Invalidate();
+            }
+            foreach (object item in alDockAreaControllers)
+            {
+                DockHostController controller = item as DockHostController;
+                if (controller != null)
+                {
+                    controller.HostControl.PerformLayout();
+                    controller.HostControl.Invalidate();
+                }
+            }
+            RecalcHostFormLayout();
+            foreach (FloatingFormController floating in alFFControllers)
+            {
+                floating.UpdateControl();
+            }
+        }
+
+        /// <summary>
+        /// Repaints the host at design time after its layout changed.
+        /// </summary>
+        internal void UpdateDesigner()
+        {
+            if (hostControl != null)
+            {
+                hostControl.Invalidate(true);
+            }
+        }
+
+        /// <summary>
+        /// Gives every splitter between windows the width given.
+        /// </summary>
+        internal void ResizeSplitters(int width)
+        {
+            foreach (object item in alDockAreaControllers)
+            {
+                DockControllerBase controller = item as DockControllerBase;
+                for (DockControllerBase node = controller; node != null; node = node.ParentController)
+                {
+                    if (node.HasSplitter)
+                    {
+                        node.Splitter.SplitterWidth = width;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lays the host form out again: its windows, auto-hide strips and own controls.
+        /// </summary>
+        internal void RecalcHostFormLayout()
+        {
+            if (dcHostForm != null)
+            {
+                dcHostForm.AdjustLayout();
+            }
+        }
+
+        /// <summary>
+        /// Gives a group without a size the size of its largest window.
+        /// </summary>
+        internal void RefreshEmptySize(SizingController controller)
+        {
+            Rectangle bounds = controller.LayoutRect;
+            if (bounds.Width > 0 && bounds.Height > 0)
+            {
+                return;
+            }
+            Size size = Size.Empty;
+            for (int i = 0; i < controller.ChildCount; i++)
+            {
+                Rectangle child = controller.GetChildAt(i).LayoutRect;
+                size = new Size(Math.Max(size.Width, child.Width), Math.Max(size.Height, child.Height));
+            }
+            controller.LayoutRect = new Rectangle(bounds.Location, size);
+        }
+
+        /// <summary>
+        /// Slides any auto-hidden window shown back into its strip at once.
+        /// </summary>
+        internal void StopAutoHideAnimation()
+        {
+            AHTabControl.HideActive(false);
+        }
+
+        /// <summary>
+        /// Makes the window of the control an MDI child of the host form, or takes it back.
+        /// </summary>
+        internal void SetAsMDIChild(Control ctrl, bool mdi)
+        {
+            DockHostController controller = GetController(ctrl);
+            if (controller == null)
+            {
+                return;
+            }
+            controller.SetMDIMode(mdi, hostControl as Form);
+            controller.ToplevelController.AdjustLayout();
+        }
+
+        /// <summary>
+        /// Gives the window of the control the size given: the size it docks with, or its
+        /// floating form's.
+        /// </summary>
+        internal void SetControlSize(Control ctrl, Size size)
+        {
+            DockHostController controller = GetController(ctrl);
+            if (controller == null)
+            {
+                return;
+            }
+            if (controller.ParentController is FloatingFormController)
+            {
+                controller.FloatingForm.Size = size;
+                return;
+            }
+            DockControllerBase node = controller.ParentController is DockTabController ? controller.ParentController : controller;
+            node.SetDockSize(node.DICurrent.dStyle, node.DICurrent.dStyle == DockingStyle.Top || node.DICurrent.dStyle == DockingStyle.Bottom ? size.Height : size.Width);
+            node.ToplevelController.AdjustLayout();
+        }
+
+        #endregion
 
         #region ISupportInitialize
 
@@ -441,16 +1104,19 @@ namespace Syncfusion.Windows.Forms.Tools
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && !this.disposing)
             {
                 this.disposing = true;
-                foreach (DockHostController controller in dockControllers.Values)
+                StopAutoHideAnimation();
+                foreach (FloatingFormController floating in new ArrayList(alFFControllers))
                 {
-                    if (controller.FloatingForm != null && !controller.FloatingForm.IsDisposed)
+                    if (!floating.Form.IsDisposed)
                     {
-                        controller.FloatingForm.Dispose();
+                        floating.Form.Dispose();
                     }
                 }
+                alFFControllers.Clear();
+                dockRenderer.Dispose();
             }
             base.Dispose(disposing);
         }
