@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
@@ -152,6 +153,138 @@ namespace WinForms.Tests
                 Assert.True(docking.CanExtend(inner));
                 docking.Dispose();
             }
+        }
+
+        [Fact]
+        public void AWindowDockedAsATabJoinsATabGroupThatGivesWayToTheLastWindow()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var solution = new ListBox { Name = "Solution" };
+                var classes = new ListBox { Name = "Classes" };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(solution, form, DockingStyle.Left, 160);
+                docking.DockControl(classes, solution, DockingStyle.Tabbed, 0);
+                docking.SetDockLabel(solution, "Solution");
+                docking.SetDockLabel(classes, "Classes");
+                form.Show();
+                Application.DoEvents();
+
+                Control solutionHost = docking.GetController(solution).HostControl;
+                Control classesHost = docking.GetController(classes).HostControl;
+                var tabs = Assert.IsType<DockTabControl>(solutionHost.Parent.Parent);
+                Assert.Same(tabs, classesHost.Parent.Parent);
+                Assert.Same(form, tabs.Parent);
+                Assert.Equal(DockStyle.Left, tabs.Dock);
+                Assert.Equal(160, tabs.Width);
+                Assert.Equal(DockingStyle.Tabbed, docking.GetDockStyle(classes));
+                Assert.Equal(new[] { "Solution", "Classes" }, new[] { tabs.TabPages[0].Text, tabs.TabPages[1].Text });
+                Assert.Same(classesHost.Parent, tabs.SelectedTab);
+
+                Mouse.Click(tabs, Mouse.Centre(tabs.GetTabRect(0)));
+                Assert.Same(solutionHost.Parent, tabs.SelectedTab);
+                Assert.True(solutionHost.Visible);
+                Assert.False(classesHost.Parent.Visible);
+
+                // A hidden window's tab goes, and the other tab is shown.
+                docking.SetDockVisibility(solution, false);
+                Assert.False(tabs.TabPages[0].TabVisible);
+                Assert.Same(classesHost.Parent, tabs.SelectedTab);
+                docking.SetDockVisibility(solution, true);
+
+                // Floating one window leaves the other alone: it takes the group's place.
+                docking.FloatControl(classes, new Rectangle(100, 100, 200, 200));
+                Assert.True(tabs.IsDisposed);
+                Assert.Same(form, solutionHost.Parent);
+                Assert.Equal(DockStyle.Left, solutionHost.Dock);
+                Assert.Equal(160, solutionHost.Width);
+
+                // Docked back, it joins the window it was tabbed with again.
+                docking.GetController(classes).FloatingForm.Close();
+                docking.SetDockVisibility(classes, true);
+                WndProc(docking.GetController(classes).FloatingForm, 0x00A3);
+                Assert.Equal(DockingStyle.Tabbed, docking.GetDockStyle(classes));
+                Assert.Same(solutionHost.Parent.Parent, classesHost.Parent.Parent);
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ThePinButtonHidesAWindowBehindATabOfItsEdgeThatSlidesItOut()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var content = new TextBox { Multiline = true, Dock = DockStyle.Fill };
+                form.Controls.Add(content);
+                var output = new TextBox { Name = "Output", Multiline = true };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(output, form, DockingStyle.Bottom, 120);
+                docking.SetDockLabel(output, "Output");
+                form.Show();
+                Application.DoEvents();
+                var host = (DockHost)docking.GetController(output).HostControl;
+
+                Mouse.Click(host, Mouse.Centre(host.AutoHideButtonBounds));
+                Assert.True(docking.GetController(output).AutoHideMode);
+                Assert.False(host.Visible);
+                AHTabControl strip = form.Controls.OfType<AHTabControl>().Single();
+                Assert.Equal(DockStyle.Bottom, strip.Dock);
+                Assert.Equal("Output", strip.TabPages[0].Text);
+                Application.DoEvents();
+                Assert.Equal(strip.Top, content.Bottom);
+
+                // A click on the tab slides the window out above the strip, over the content.
+                Mouse.Click(strip, Mouse.Centre(strip.GetTabRect(0)));
+                Assert.Same(docking.GetController(output), strip.ShownController);
+                Assert.True(host.Visible);
+                Assert.Equal(new Rectangle(0, strip.Top - 120, 600, 120), host.Bounds);
+                Assert.Equal(0, form.Controls.GetChildIndex(host));
+
+                // The pin docks it again where it was.
+                Mouse.Click(host, Mouse.Centre(host.AutoHideButtonBounds));
+                Assert.False(docking.GetController(output).AutoHideMode);
+                Assert.False(form.Controls.Contains(strip));
+                Assert.Equal(DockStyle.Bottom, host.Dock);
+                Assert.Equal(120, host.Height);
+                Assert.True(host.Visible);
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SplitterWidthAndTabHeightsReachTheWindowsAndAWrongWidthIsRefused()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var left = new Panel { Name = "Left" };
+                var other = new Panel { Name = "Other" };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(left, form, DockingStyle.Left, 150);
+                docking.DockControl(other, left, DockingStyle.Tabbed, 0);
+                form.Show();
+                Control group = docking.GetController(left).HostControl.Parent.Parent;
+                Splitter splitter = form.Controls.OfType<Splitter>().Single();
+                Assert.Equal(4, splitter.Width);
+
+                docking.SplitterWidth = 9;
+                Assert.Equal(9, splitter.Width);
+                Assert.Throws<SplitterWidthException>(() => docking.SplitterWidth = 31);
+                Assert.Equal(9, docking.SplitterWidth);
+
+                docking.DockTabHeight = 30;
+                Assert.Equal(new Size(0, 30), ((DockTabControl)group).ItemSize);
+                docking.AutoHideTabHeight = 28;
+                Mouse.Click(docking.GetController(left).HostControl, Mouse.Centre(((DockHost)docking.GetController(left).HostControl).AutoHideButtonBounds));
+                AHTabControl strip = form.Controls.OfType<AHTabControl>().Single();
+                Assert.Equal(28, strip.Width);
+                docking.Dispose();
+            }
+        }
+
+        private static void WndProc(Control control, int message)
+        {
+            var wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)2, IntPtr.Zero) });
         }
 
         private static void Drag(Control control, Point from, Point by)

@@ -232,7 +232,7 @@ namespace Syncfusion.Windows.Forms.Tools
             child.DICurrent.dController = this;
             child.DICurrent.nDockIndex = index;
             AttachChild(child);
-            AdjustLayout();
+            ToplevelController.AdjustLayout();
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace Syncfusion.Windows.Forms.Tools
             children.Remove(child);
             DetachChild(child);
             child.parentController = null;
-            AdjustLayout();
+            ToplevelController.AdjustLayout();
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 newChild.LayoutRect = bounds;
             }
             AttachChild(newChild);
-            AdjustLayout();
+            ToplevelController.AdjustLayout();
         }
 
         /// <summary>

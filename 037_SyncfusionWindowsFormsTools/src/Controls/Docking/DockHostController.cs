@@ -373,6 +373,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 DockingStyle edge = HostEdge();
                 DINew.SetStyle(edge);
                 autoHideMode = true;
+                HideFrame();
                 dockingManager.alautohide.Add(this);
                 if (ParentController is DockTabController)
                 {
@@ -388,6 +389,18 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             ToplevelController.AdjustLayout();
             DockHost.Invalidate();
+        }
+
+        /// <summary>
+        /// Hides the frame and splitter where the window stood: it shows elsewhere now.
+        /// </summary>
+        private void HideFrame()
+        {
+            hostControl.Visible = false;
+            if (HasSplitter)
+            {
+                Splitter.Visible = false;
+            }
         }
 
         /// <summary>
@@ -413,6 +426,7 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 mdiForm = new DockingWrapperForm(ctrlReference) { Text = dockLabel, MdiParent = mdiParent };
                 bInMDIMode = true;
+                HideFrame();
                 mdiForm.Show();
             }
             else if (!mdi && bInMDIMode)

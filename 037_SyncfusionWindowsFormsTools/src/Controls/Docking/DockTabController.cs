@@ -138,10 +138,15 @@ namespace Syncfusion.Windows.Forms.Tools
             DockTabControl tabs = TabControl;
             foreach (DockHostController window in children)
             {
-                if (window.DockTab == null)
+                if (window.AutoHideMode || window.bInMDIMode)
                 {
-                    AttachChild(window);
+                    if (window.DockTab != null)
+                    {
+                        window.DockTab.TabVisible = false;
+                    }
+                    continue;
                 }
+                AttachChild(window);
                 window.DockTab.Text = window.DockLabel;
                 window.DockTab.TabVisible = window.IsShown;
                 window.HostControl.Visible = true;

@@ -701,6 +701,7 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 place.SetStyle(DockingStyle.Tabbed);
                 ((DockTabController)parent).RemoveDockHostFromTab(controller, false);
+                parent.Refresh();
             }
             controller.DIPrevious = place;
         }
