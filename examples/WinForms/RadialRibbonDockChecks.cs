@@ -25,8 +25,14 @@ namespace WinFormsExample
             var window = Open(new DockingWindow());
             DockingManager docking = window.Docking;
             Func<Control, string> where = c => c.Name + " " + (docking.IsFloating(c) ? "floats" : docking.GetDockStyle(c).ToString().ToLower()) + (docking.GetDockVisibility(c) ? "" : " (hidden)");
-            string docked = string.Join(", ", new Control[] { window.Solution, window.Properties, window.Output }.Select(where));
-            bool edges = window.Solution.Parent.Left == 0 && window.Properties.Parent.Right == window.ClientSize.Width && window.Output.Parent.Bottom == window.ClientSize.Height;
+            string docked = string.Join(", ", new Control[] { window.Solution, window.Classes, window.Properties, window.Output }.Select(where));
+            Control group = window.Solution.Parent.Parent.Parent;
+            bool edges = group.Left == 0 && window.Properties.Parent.Right == window.ClientSize.Width && window.Output.Parent.Bottom == window.ClientSize.Height;
+            // The Solution tab of the Solution and Classes group shows its window.
+            var tabs = (DockTabControl)group;
+            Rectangle solutionTab = tabs.GetTabRect(0);
+            Click(tabs, solutionTab.Left + solutionTab.Width / 2, solutionTab.Top + solutionTab.Height / 2);
+            bool tabbed = tabs.SelectedTab == window.Solution.Parent.Parent && window.Solution.Visible && !window.Classes.Visible;
             Save(window, "Docking");
             DockHost outputHost = (DockHost)docking.GetController(window.Output).HostControl;
             Drag(outputHost, new Point(40, 10), new Point(120, -60));
@@ -39,9 +45,9 @@ namespace WinFormsExample
             Click(propertiesHost, Centre(propertiesHost.CloseButtonBounds));
             bool closed = !docking.GetDockVisibility(window.Properties) && !propertiesHost.Visible;
             Save(window, "Docking_Closed");
-            Report("docking manager", "docked " + docked + (edges ? " at the edges" : " off the edges") + "; Output dragged: " + (floated ? "floats in its own window" : "still docked")
-                + ", docked again: " + back + "; Properties closed: " + closed);
-            if (!edges || !floated || !back || !closed)
+            Report("docking manager", "docked " + docked + (edges ? " at the edges" : " off the edges") + "; Solution tab clicked: " + (tabbed ? "Solution shown" : "not shown")
+                + "; Output dragged: " + (floated ? "floats in its own window" : "still docked") + ", docked again: " + back + "; Properties closed: " + closed);
+            if (!edges || !tabbed || !floated || !back || !closed)
             {
                 failures++;
             }

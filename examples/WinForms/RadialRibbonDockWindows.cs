@@ -156,9 +156,10 @@ namespace WinFormsExample
     }
 
     /// <summary>
-    /// An editor with three docking windows: Solution at the left, Properties at the right,
-    /// Output at the bottom. A drag of a window's caption floats it, a double click on the
-    /// floating window's caption docks it again, and its close button hides it.
+    /// An editor with four docking windows: Solution and Classes as two tabs at the left,
+    /// Properties at the right, Output at the bottom. A drag of a window's caption floats it, a
+    /// double click on the floating window's caption docks it again, its close button hides it
+    /// and its pin button hides it behind a tab at its edge.
     /// </summary>
     public class DockingWindow : Form
     {
@@ -174,10 +175,12 @@ namespace WinFormsExample
             Properties = new ListBox { Name = "Properties", Text = "Properties" };
             Properties.Items.AddRange(new object[] { "Name: MainForm", "Text: Editor", "Size: 720, 460" });
             Output = new TextBox { Name = "Output", Text = "Build succeeded.", Multiline = true };
+            Classes = new ListBox { Name = "Classes" };
+            Classes.Items.AddRange(new object[] { "Program", "MainForm" });
 
             Docking = new DockingManager { HostControl = this };
             Docking.BeginInit();
-            foreach (Control window in new Control[] { Solution, Properties, Output })
+            foreach (Control window in new Control[] { Solution, Properties, Output, Classes })
             {
                 Docking.SetEnableDocking(window, true);
                 Docking.SetDockLabel(window, window.Name);
@@ -185,6 +188,7 @@ namespace WinFormsExample
             Docking.DockControl(Solution, this, DockingStyle.Left, 170);
             Docking.DockControl(Properties, this, DockingStyle.Right, 190);
             Docking.DockControl(Output, this, DockingStyle.Bottom, 110);
+            Docking.DockControl(Classes, Solution, DockingStyle.Tabbed, 170);
             Docking.EndInit();
         }
 
@@ -195,5 +199,7 @@ namespace WinFormsExample
         public ListBox Properties { get; private set; }
 
         public TextBox Output { get; private set; }
+
+        public ListBox Classes { get; private set; }
     }
 }
