@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 
@@ -277,6 +278,33 @@ namespace WinForms.Tests
                 Mouse.Click(docking.GetController(left).HostControl, Mouse.Centre(((DockHost)docking.GetController(left).HostControl).AutoHideButtonBounds));
                 AHTabControl strip = form.Controls.OfType<AHTabControl>().Single();
                 Assert.Equal(28, strip.Width);
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheOffice2016LookPaintsCaptionsAndTabsInItsColours()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var solution = new ListBox { Name = "Solution" };
+                var classes = new ListBox { Name = "Classes" };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(solution, form, DockingStyle.Left, 160);
+                docking.DockControl(classes, solution, DockingStyle.Tabbed, 0);
+                form.Show();
+                var tabs = (DockTabControl)docking.GetController(solution).HostControl.Parent.Parent;
+                Assert.Equal(typeof(TabRenderer2D), tabs.TabStyle);
+
+                docking.VisualStyle = VisualStyle.Office2016White;
+                Assert.Equal(typeof(TabRendererOffice2016White), tabs.TabStyle);
+                var host = (DockHost)docking.GetController(classes).HostControl;
+                using (var bitmap = new Bitmap(host.Width, host.Height))
+                {
+                    host.DrawToBitmap(bitmap, new Rectangle(Point.Empty, host.Size));
+                    // An inactive caption of the Office 2016 White look.
+                    Assert.Equal(ColorTranslator.FromHtml("#e1e1e1").ToArgb(), bitmap.GetPixel(host.Width / 3, 5).ToArgb());
+                }
                 docking.Dispose();
             }
         }
