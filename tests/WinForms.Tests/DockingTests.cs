@@ -309,6 +309,32 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void InDocumentModeWindowsDockedAsTabsOfTheFormBecomeItsDocuments()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var docking = new DockingManager { HostControl = form };
+                Assert.Equal(DockBehavior.VS2008, docking.DockBehavior);
+                docking.EnableDocumentMode = true;
+                Assert.Equal(DockBehavior.VS2010, docking.DockBehavior);
+                var first = new TextBox { Name = "First" };
+                var second = new TextBox { Name = "Second" };
+                docking.DockControl(first, form, DockingStyle.Tabbed, 0);
+                Assert.Null(docking.DocumentContainer.DocumentTabControl);
+                Assert.Equal(DockStyle.Fill, docking.GetController(first).HostControl.Dock);
+
+                docking.DockControl(second, form, DockingStyle.Tabbed, 0);
+                DockTabControl documents = docking.DocumentContainer.DocumentTabControl;
+                Assert.Equal(2, documents.TabPages.Count);
+                Assert.Equal(DockStyle.Fill, documents.Dock);
+                Assert.True(documents.UserMoveTabs);
+                docking.AllowTabsMoving = false;
+                Assert.False(documents.UserMoveTabs);
+                docking.Dispose();
+            }
+        }
+
         private static void WndProc(Control control, int message)
         {
             var wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);

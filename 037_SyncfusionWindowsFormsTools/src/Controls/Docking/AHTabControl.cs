@@ -67,12 +67,6 @@ namespace Syncfusion.Windows.Forms.Tools
             set { dockingManager = value; }
         }
 
-        /// <summary>Gets the edge of the host form the strip lies at.</summary>
-        public DockingStyle DockEdge
-        {
-            get { return edge; }
-        }
-
         /// <summary>Gets the window slid out of the strip, or null.</summary>
         public DockHostController ShownController
         {
@@ -289,7 +283,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 tmrHideController.Tick += HideTick;
             }
             tmrShowController.Interval = dockingManager.AutoHideInterval;
-            tmrHideController.Interval = dockingManager.AutoHideInterval;
+            tmrHideController.Interval = dockingManager.nHideInterval;
         }
 
         protected override void OnMouseMove(MouseEventArgs e)

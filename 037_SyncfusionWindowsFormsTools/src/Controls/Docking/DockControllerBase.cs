@@ -574,12 +574,6 @@ namespace Syncfusion.Windows.Forms.Tools
             ((SizingPanel)hostControl).Controller = this;
         }
 
-        /// <summary>Gets the direction the group arranges its windows in.</summary>
-        public DockingPosition Orientation
-        {
-            get { return DICurrent.DP; }
-        }
-
         /// <summary>
         /// Gives way when one child or none is left: the child takes the group's place.
         /// </summary>

@@ -171,12 +171,12 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gets whether the window's caption is hidden: the floating form it fills alone shows
-        /// its label.
+        /// Gets whether the window's caption is hidden: captions are off, or the floating form it
+        /// fills alone shows its label (unless floating windows keep their buttons).
         /// </summary>
         public bool HideCaption
         {
-            get { return ParentController is FloatingFormController || !dockingManager.ShowCaption; }
+            get { return (ParentController is FloatingFormController && !dockingManager.ShowCustomButtonsInFloating) || !dockingManager.ShowCaption; }
         }
 
         /// <summary>Gets or sets the size the window floats with.</summary>

@@ -60,9 +60,7 @@ namespace Syncfusion.Windows.Forms.Tools
     /// </summary>
     public enum DragProviderStyle
     {
-        Default,
         Office2016Colorful,
-        Office2016White,
         Office2016DarkGray,
         Office2016Black
     }

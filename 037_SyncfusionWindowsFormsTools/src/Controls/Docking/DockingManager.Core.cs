@@ -66,7 +66,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private bool showCustomButtonsInFloating;
         private bool enableDocumentMode;
         private int nShowInterval = 400;
-        private int nHideInterval = 400;
+        internal int nHideInterval = 400;
         private int splitterWidth = 4;
         private int nDockTabHeight;
         private int nAutoHideTabHeight;
@@ -210,13 +210,18 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gets or sets whether the floating forms show the custom caption buttons.
+        /// Gets or sets whether a window floating alone in its form keeps its caption with its
+        /// buttons.
         /// </summary>
         [DefaultValue(false), Category("Behavior")]
         public bool ShowCustomButtonsInFloating
         {
             get { return showCustomButtonsInFloating; }
-            set { showCustomButtonsInFloating = value; }
+            set
+            {
+                showCustomButtonsInFloating = value;
+                UpdateControllers();
+            }
         }
 
         internal bool IsDisposing
@@ -228,12 +233,6 @@ namespace Syncfusion.Windows.Forms.Tools
         internal ControllerSizeCalculator ControllerSizeCalculator
         {
             get { return sizeCalculator; }
-        }
-
-        /// <summary>Gets whether the host is laid out from right to left.</summary>
-        internal bool IsMirrored
-        {
-            get { return RightToLeft == RightToLeft.Yes; }
         }
 
         #endregion
