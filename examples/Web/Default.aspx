@@ -16,7 +16,14 @@
     <li><a href="Popup.aspx">Popup</a></li>
     <li><a href="GenericDropDown.aspx">Generic drop-down</a></li>
     <li><a href="MultiColumnDropDownCombo.aspx">Multi-column drop-down combo</a></li>
+    <li><a href="MultiSelectionDropDown.aspx">Multi-selection drop-down</a></li>
     <li><a href="WaitingPopup.aspx">Waiting popup</a></li>
+    <li><a href="SharedPopups.aspx">Shared popups</a> (popup container and waiting popup with their auto formats)</li>
+    <li><a href="Splitter.aspx">Splitter</a> (panes, bars, a sliding zone; pane sizes kept over post backs)</li>
+    <li><a href="ProgressBar.aspx">Progress bar</a> (its value asked for by callback)</li>
+    <li><a href="jQueryUI.aspx">jQuery UI controls</a> (accordion, tabs, date picker, slider, dialog; <code>npm install</code> in this folder brings jQuery and jQuery UI)</li>
+    <li><a href="Snap.aspx">Snap panel</a> (docked, collapsed and expanded)</li>
+    <li><a href="Callback.aspx">Callback</a> (callback multiplexer with its waiting popup)</li>
     <li><a href="ImageHandlers.aspx">Image handlers</a> (cached and session images)</li>
     <li><a href="Rating.aspx">Rating</a></li>
     <li><a href="Captcha.aspx">Captcha</a></li>
@@ -29,7 +36,8 @@
     <li><a href="ToolBar.aspx">ToolBar</a></li>
     <li><a href="TabStrip.aspx">TabStrip</a></li>
     <li><a href="TreeView.aspx">TreeView</a></li>
-    <li><a href="RichTextEditor.aspx">Rich text editor</a></li>
+    <li><a href="RichTextEditor.aspx">Rich text editor</a> (its spell check marks misspelt words)</li>
+    <li><a href="SpellCheck.aspx">Spell check</a> (by callback and by its handler)</li>
     <li><a href="Window.aspx">Window</a></li>
     <li><a href="Upload.aspx">Upload</a> (upload box and progress)</li>
   </ul>

@@ -18,6 +18,9 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
+    // The package's cell style element, not the range style of the object model.
+    using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
+
     /// <summary>
     /// Reads an .xlsx package (SpreadsheetML) into a workbook through the Open XML SDK: what
     /// <see cref="XlsxSerializator"/> writes, as other programs write it.
@@ -51,6 +54,17 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 WorkbookPart workbookPart = document.WorkbookPart;
                 if (workbookPart == null)
                     throw new InvalidDataException("The package holds no workbook.");
+                if (document.ExtendedFilePropertiesPart != null && document.ExtendedFilePropertiesPart.Properties != null && document.ExtendedFilePropertiesPart.Properties.Application != null)
+                    m_book.BuiltInDocumentProperties.ApplicationName = document.ExtendedFilePropertiesPart.Properties.Application.Text;
+                foreach (DocumentFormat.OpenXml.Packaging.CustomXmlPart xmlPart in workbookPart.CustomXmlParts)
+                {
+                    using (Stream data = xmlPart.GetStream())
+                    using (MemoryStream bytes = new MemoryStream())
+                    {
+                        data.CopyTo(bytes);
+                        m_book.CustomXmlparts.Add(xmlPart.Uri.ToString()).Data = bytes.ToArray();
+                    }
+                }
                 ReadTheme(workbookPart.ThemePart);
                 if (workbookPart.SharedStringTablePart != null && workbookPart.SharedStringTablePart.SharedStringTable != null)
                     m_sharedStrings = workbookPart.SharedStringTablePart.SharedStringTable.Elements<SharedStringItem>().ToList();
@@ -1050,7 +1064,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
         {
             if (validation.SequenceOfReferences == null)
                 return;
-            DataValidationImpl created = new DataValidationImpl(sheet.DataValidations, sheet);
+            DataValidationImpl created = new DataValidationWrapper(sheet.DataValidations, sheet);
             foreach (StringValue reference in validation.SequenceOfReferences.Items)
             {
                 int r1, c1, r2, c2;

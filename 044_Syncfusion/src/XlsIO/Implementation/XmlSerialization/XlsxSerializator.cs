@@ -17,6 +17,9 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 {
+    // The package's cell style element, not the range style of the object model.
+    using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
+
     /// <summary>
     /// Writes a workbook as an .xlsx package (SpreadsheetML) through the Open XML SDK: sheets,
     /// cells with formulas and their computed values, formats, named styles, names, merges,
@@ -36,6 +39,13 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
         private readonly List<DifferentialFormat> m_dxfs = new List<DifferentialFormat>();
 
         private uint m_tableId = 1;
+
+        /// <summary>
+        /// The formula cells written, in the order they were written: the calculation chain.
+        /// </summary>
+        private readonly CalculationChain m_calcChain = new CalculationChain();
+
+        private uint m_currentSheetId;
 
         internal XlsxSerializator(WorkbookImpl book)
         {
@@ -60,6 +70,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     foreach (WorksheetImpl sheet in m_book.InnerWorksheets)
                     {
                         WorksheetPart part = workbookPart.AddNewPart<WorksheetPart>();
+                        m_currentSheetId = sheetId;
                         WriteWorksheet(part, sheet);
                         Sheet entry = new Sheet { Name = sheet.Name, SheetId = sheetId++, Id = workbookPart.GetIdOfPart(part) };
                         if (sheet.Visibility != WorksheetVisibility.Visible)
@@ -81,10 +92,64 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                         SharedStringTablePart stringsPart = workbookPart.AddNewPart<SharedStringTablePart>();
                         stringsPart.SharedStringTable = new SharedStringTable(m_sharedItems) { Count = (uint)m_sharedItems.Count, UniqueCount = (uint)m_sharedItems.Count };
                     }
+                    if (!string.IsNullOrEmpty(m_book.BuiltInDocumentProperties.ApplicationName))
+                    {
+                        ExtendedFilePropertiesPart properties = document.AddExtendedFilePropertiesPart();
+                        properties.Properties = new DocumentFormat.OpenXml.ExtendedProperties.Properties(new DocumentFormat.OpenXml.ExtendedProperties.Application(m_book.BuiltInDocumentProperties.ApplicationName));
+                    }
+                    if (m_calcChain.HasChildren)
+                        workbookPart.AddNewPart<CalculationChainPart>().CalculationChain = m_calcChain;
+                    foreach (ICustomXmlPart xmlPart in m_book.CustomXmlparts)
+                    {
+                        DocumentFormat.OpenXml.Packaging.CustomXmlPart packagePart = workbookPart.AddCustomXmlPart(CustomXmlPartType.CustomXml);
+                        using (MemoryStream data = new MemoryStream(xmlPart.Data ?? new byte[0]))
+                            packagePart.FeedData(data);
+                    }
                     workbook.Save();
                 }
+                if (m_book.CustomXmlparts.Count > 0)
+                    NameFirstCustomXmlPartAsExcelDoes(buffer);
                 buffer.Position = 0;
                 buffer.CopyTo(stream);
+            }
+        }
+
+        /// <summary>
+        /// Excel numbers the custom XML parts from one (customXml/item1.xml, item2.xml, ...),
+        /// and readers of the package look for item1.xml; the Open XML SDK names the first one
+        /// customXml/item.xml and the next ones item2.xml, item3.xml, so the first is renamed
+        /// here, with the relationship and content type that point at it.
+        /// </summary>
+        private static void NameFirstCustomXmlPartAsExcelDoes(MemoryStream buffer)
+        {
+            const string sdkName = "customXml/item.xml";
+            const string excelName = "customXml/item1.xml";
+            buffer.Position = 0;
+            using (var archive = new System.IO.Compression.ZipArchive(buffer, System.IO.Compression.ZipArchiveMode.Update, true))
+            {
+                var part = archive.GetEntry(sdkName);
+                if (part == null || archive.GetEntry(excelName) != null)
+                    return;
+                var renamed = archive.CreateEntry(excelName);
+                using (Stream from = part.Open())
+                using (Stream to = renamed.Open())
+                    from.CopyTo(to);
+                part.Delete();
+                foreach (var entry in archive.Entries.ToList())
+                {
+                    if (!entry.FullName.EndsWith(".rels", StringComparison.Ordinal) && entry.FullName != "[Content_Types].xml")
+                        continue;
+                    string text;
+                    using (var reader = new StreamReader(entry.Open()))
+                        text = reader.ReadToEnd();
+                    string changed = text.Replace(sdkName + "\"", excelName + "\"");
+                    if (changed == text)
+                        continue;
+                    string name = entry.FullName;
+                    entry.Delete();
+                    using (var writer = new StreamWriter(archive.CreateEntry(name).Open()))
+                        writer.Write(changed);
+                }
             }
         }
 
@@ -313,7 +378,10 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                     }
                 }
                 if (formula != null)
+                {
                     cell.Append(formula);
+                    m_calcChain.Append(new CalculationCell { CellReference = cell.CellReference.Value, SheetId = (int)m_currentSheetId });
+                }
                 object value = sheet.GetFormulaValue(data, row, column);
                 WriteValue(cell, value, true);
                 return cell;
