@@ -32,6 +32,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private TabCore m_tcCore;
 		private TabStripWebResourceManager m_wrmResourceManager;
 		private TabClientScriptManager m_csmClientScriptManager;
+		private TabStripItemBindingCollection m_ibcDataBindings;
 
 		/// <summary>
 		/// Raised when a tab is clicked and the strip posts back (AutoPostBack).
@@ -90,6 +91,32 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		internal override CommonItemTemplateContainer CreateTemplateContainer(ICommonItem iItem)
 		{
 			return new TabStripItemTemplateContainer((TabStripItem)iItem);
+		}
+
+		/// <summary>
+		/// The bindings the tabs are made by from the strip's data source (TabStripItemBinding).
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public CommonItemBindingCollection DataBindings
+		{
+			get
+			{
+				if (null == m_ibcDataBindings)
+				{
+					m_ibcDataBindings = new TabStripItemBindingCollection();
+				}
+				return m_ibcDataBindings;
+			}
+		}
+
+		internal override CommonItemBindingCollection ItemBindings
+		{
+			get { return DataBindings; }
+		}
+
+		internal override CommonDataBindingImpl CreateDataBindingImpl()
+		{
+			return new TabStripDataBindingImpl(this);
 		}
 
 		#endregion

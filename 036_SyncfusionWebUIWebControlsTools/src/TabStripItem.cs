@@ -16,7 +16,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	[ToolboxItem(false)]
-	public class TabStripItem : TabNode, ITabStripItemRenderingData, ITabStripItemSetup, ICommonItem, IObjectWithID
+	public class TabStripItem : TabNode, ITabStripItemRenderingData, ITabStripItemSetup, ICommonItem, ICommonItemWithSubItems, IObjectWithID
 	{
 		private TabPanel m_tpSubPanel;
 
@@ -197,6 +197,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		public TabItemCollection Items
 		{
 			get { return SubPanel.Items; }
+		}
+
+		IList ICommonItemWithSubItems.Items
+		{
+			get { return Items; }
 		}
 
 		/// <summary>

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 
 using Styles	   = Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles;
-using StylesCommon = Syncfusion.Web.UI.WebControls.Tools.Common.Styles;
 namespace Syncfusion.Web.UI.WebControls.Tools
 {
 	/// <summary>

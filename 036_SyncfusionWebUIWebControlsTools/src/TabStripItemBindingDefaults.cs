@@ -1,7 +1,6 @@
 #region Using directives
 
 using Styles	   = Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles;
-using StylesCommon = Syncfusion.Web.UI.WebControls.Tools.Common.Styles;
 
 #endregion
 

@@ -31,6 +31,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private TreeViewWebResourceManager m_wrmResourceManager;
 		private CommonClientScriptManagerImpl m_csmClientScriptManager;
 		private IComparer m_icNodeSorter;
+		private TreeViewItemBindingCollection m_ibcDataBindings;
 
 		public event EventHandler<TreeViewNodeSelectEventArgs> NodeSelected;
 		public event EventHandler<TreeViewNodeEventArgs> NodeExpanded;
@@ -89,6 +90,32 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		internal override CommonItemTemplateContainer CreateTemplateContainer(ICommonItem iItem)
 		{
 			return new TreeViewNodeTemplateContainer((TreeViewNode)iItem);
+		}
+
+		/// <summary>
+		/// The bindings the nodes are made by from the tree's data source.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public TreeViewItemBindingCollection DataBindings
+		{
+			get
+			{
+				if (null == m_ibcDataBindings)
+				{
+					m_ibcDataBindings = new TreeViewItemBindingCollection();
+				}
+				return m_ibcDataBindings;
+			}
+		}
+
+		internal override CommonItemBindingCollection ItemBindings
+		{
+			get { return DataBindings; }
+		}
+
+		internal override CommonDataBindingImpl CreateDataBindingImpl()
+		{
+			return new TreeViewDataBindingImpl(this);
 		}
 
 		#endregion

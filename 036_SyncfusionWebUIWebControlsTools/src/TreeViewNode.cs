@@ -16,7 +16,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	[ToolboxItem(false)]
-	public class TreeViewNode : HierarchyNode, ICommonItem, IObjectWithID
+	public class TreeViewNode : HierarchyNode, ICommonItem, ICommonItemWithSubItems, IObjectWithID
 	{
 		private TreeViewItemCollection m_ticItems;
 
@@ -152,6 +152,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			set { ViewState["Selectable"] = value; }
 		}
 
+		/// <summary>
+		/// How the node's sub nodes are had: ServerSide (or ServerSideCallback) posts an expand
+		/// back, so the server may give the node its sub nodes then.
+		/// </summary>
+		[DefaultValue(TreeViewItemDefaults.ExpandMode)]
+		public TreeViewNodeExpandMode ExpandMode
+		{
+			get { return (TreeViewNodeExpandMode)GetViewStateValue("ExpandMode", TreeViewItemDefaults.ExpandMode); }
+			set { ViewState["ExpandMode"] = value; }
+		}
+
 		[DefaultValue(TreeViewItemDefaults.Selected)]
 		public bool Selected
 		{
@@ -170,6 +181,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		public TreeViewItemCollection Items
 		{
 			get { return m_ticItems; }
+		}
+
+		IList ICommonItemWithSubItems.Items
+		{
+			get { return Items; }
 		}
 
 		public override IList SubNodes

@@ -22,6 +22,7 @@
     <li><a href="ToolBar.aspx">ToolBar</a></li>
     <li><a href="TabStrip.aspx">TabStrip</a></li>
     <li><a href="TreeView.aspx">TreeView</a></li>
+    <li><a href="DataBinding.aspx">Data binding</a> (tab strip and tree view items from Sections.xml)</li>
   </ul>
 </body>
 </html>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
@@ -12,7 +13,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 	/// the item tree of its core. The control saves its items' view state with its own, makes the
 	/// containers of the templates its items name, and renders by building its HTML elements as
 	/// its children (beside the template containers), whose client data the script data writer
-	/// hands to the control's script object.
+	/// hands to the control's script object. Its items may come from a data source (DataSource,
+	/// or the data source control DataSourceID names), made through its item bindings.
 	/// </summary>
 	[ParseChildren(true)]
 	[PersistChildren(false)]
@@ -22,6 +24,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		private Hashtable m_htTemplateContainers = new Hashtable();
 		private ClientScriptDataWriter m_cdwScriptDataWriter;
 		private CommonItemLookAttributeManager m_lamLookAttributeManager;
+		private object m_oDataSource;
 
 		/// <summary>
 		/// The core holding the control's items, looks and services.
@@ -88,6 +91,115 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		/// The top items of the control.
 		/// </summary>
 		internal abstract IList RootNodes { get; }
+
+		#region Data binding
+
+		/// <summary>
+		/// The data the control's items are made from when it is bound (DataBind).
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public virtual object DataSource
+		{
+			get { return m_oDataSource; }
+			set { m_oDataSource = value; }
+		}
+
+		/// <summary>
+		/// The ID of the data source control the control's items are made from, on every request.
+		/// </summary>
+		[DefaultValue("")]
+		[Themeable(false)]
+		public virtual string DataSourceID
+		{
+			get { return (string)ViewState["DataSourceID"] ?? string.Empty; }
+			set { ViewState["DataSourceID"] = value; }
+		}
+
+		/// <summary>
+		/// The bindings the control's items are made by; null for a control without any.
+		/// </summary>
+		internal virtual CommonItemBindingCollection ItemBindings
+		{
+			get { return null; }
+		}
+
+		/// <summary>
+		/// The maker of the control's items from data; the controls give their own.
+		/// </summary>
+		internal virtual CommonDataBindingImpl CreateDataBindingImpl()
+		{
+			return new CommonDataBindingImpl(this);
+		}
+
+		/// <summary>
+		/// A control bound to a data source control makes its items when it starts, so the state
+		/// and post data of the request find them.
+		/// </summary>
+		protected override void OnInit(EventArgs e)
+		{
+			base.OnInit(e);
+			if (!Utilities.IsStringEmpty(DataSourceID))
+			{
+				PerformDataBinding();
+			}
+		}
+
+		/// <summary>
+		/// Makes the items from the data source, then binds the children.
+		/// </summary>
+		public override void DataBind()
+		{
+			if (null != m_oDataSource || !Utilities.IsStringEmpty(DataSourceID))
+			{
+				PerformDataBinding();
+			}
+			base.DataBind();
+		}
+
+		private void PerformDataBinding()
+		{
+			CreateDataBindingImpl().BindItems(GetData(), ItemBindings);
+			ChildControlsCreated = false;
+		}
+
+		/// <summary>
+		/// The data of DataSourceID's control (its hierarchy, or the rows of its default view), or
+		/// of DataSource (a list source gives its list).
+		/// </summary>
+		private IEnumerable GetData()
+		{
+			object oSource = m_oDataSource;
+			if (!Utilities.IsStringEmpty(DataSourceID))
+			{
+				Control ctrlSource = (null == NamingContainer) ? null : NamingContainer.FindControl(DataSourceID);
+				if (null == ctrlSource && null != Page)
+				{
+					ctrlSource = Page.FindControl(DataSourceID);
+				}
+				IHierarchicalDataSource ihdsSource = ctrlSource as IHierarchicalDataSource;
+				IDataSource idsSource = ctrlSource as IDataSource;
+				if (null != ihdsSource)
+				{
+					return ihdsSource.GetHierarchicalView(string.Empty).Select();
+				}
+				if (null == idsSource)
+				{
+					throw new HttpException("The data source '" + DataSourceID + "' of '" + ID + "' was not found.");
+				}
+				IEnumerable ieRows = null;
+				idsSource.GetView(string.Empty).Select(DataSourceSelectArguments.Empty, delegate(IEnumerable ieData) { ieRows = ieData; });
+				return ieRows;
+			}
+			IListSource ilsSource = oSource as IListSource;
+			if (null != ilsSource)
+			{
+				oSource = ilsSource.GetList();
+			}
+			return oSource as IEnumerable;
+		}
+
+		#endregion
 
 		/// <summary>
 		/// The container made for an item's template, or null.

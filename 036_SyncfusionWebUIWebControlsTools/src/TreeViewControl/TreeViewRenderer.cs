@@ -51,6 +51,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 		{
 			int nIdx = tvnNode.Index;
 			bool bHasChildren = tvnNode.HasSubNodes;
+			bool bServerExpand = TreeViewNodeExpandMode.ClientSide != tvnNode.ExpandMode;
 			CommonItemLook cilLook = m_tvTree.GetCombinedItemLook(tvnNode);
 			TreeViewItemLookStateData tsdDefault = (TreeViewItemLookStateData)cilLook.GetStateData(ItemState.Default);
 			TreeViewItemControlParts tvpParts = new TreeViewItemControlParts();
@@ -65,6 +66,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 			tvpParts.hcItemRow.Controls.Add(htTable);
 			htTable.ID = m_cidManager.GetItemID(nIdx, false);
 			SetItemLook(htTable, tvnNode, cilLook, bHasChildren);
+			if (bServerExpand)
+			{
+				m_cdwWriter.SetCustomAttribute(htTable, "ServerExpand", true);
+			}
 			HtmlTableRow htrRow = new HtmlTableRow();
 			htTable.Rows.Add(htrRow);
 
@@ -80,7 +85,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 					HtmlGenericControlEx.SetStyle(htcIndent, CSSStyle.Width, m_tvTree.NodeIndent + "px");
 				}
 			}
-			RenderExpandImage(NewCell(htrRow), tvnNode, nPosition, nCount, alAncestorsHaveNext.Count, bHasChildren);
+			RenderExpandImage(NewCell(htrRow), tvnNode, nPosition, nCount, alAncestorsHaveNext.Count, bHasChildren || bServerExpand);
 
 			if (m_tvTree.ShowCheckBoxes || tvnNode.ShowCheckBox)
 			{

@@ -2,7 +2,8 @@
 // element (a node's index, its children's container, its look classes) on the element. A click
 // on a node's expand image shows or hides its children, a click on its text selects it, a check
 // box checks it; the hidden fields keep the expanded, checked and selected nodes for the next
-// post back, and the AutoPostBackOn... settings post the action back at once.
+// post back, and the AutoPostBackOn... settings post the action back at once; a node whose sub
+// nodes the server gives (ServerExpand) posts its expand or collapse back.
 function SF_TreeView() {
     this.Root = null;
 }
@@ -36,8 +37,13 @@ SF_TreeView.prototype.PostBack = function (setting, action, item) {
 SF_TreeView.prototype.Toggle = function (el, e) {
     if (e) this.Stop(e);
     var item = this.ItemOf(el), children = document.getElementById(item.getAttribute("ChildrenID"));
-    if (!children) return;
     var expand = !this.Is(item, "Expanded");
+    if (this.Is(item, "ServerExpand") && typeof __doPostBack === "function") {
+        this.Store();
+        __doPostBack(this.Root.getAttribute("Name"), (expand ? "E" : "C") + ":" + item.getAttribute("NodeIndex"));
+        return;
+    }
+    if (!children) return;
     item.setAttribute("Expanded", expand ? "True" : "False");
     children.style.display = expand ? "" : "none";
     var img = document.getElementById(item.id.replace(/_I(\d+)$/, "_R$1") + "_E");
