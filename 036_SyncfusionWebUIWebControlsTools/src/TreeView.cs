@@ -17,13 +17,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	/// A tree of nodes, each with its child nodes below it: a click on a node's expand image shows
 	/// or hides its children, a click on its text selects it, a check box checks it. The client
 	/// keeps the expanded, checked and selected nodes in hidden fields, so they stay over a post
-	/// back; with AutoPostBackOn... set, the action posts back at once and raises its event.
+	/// back; with AutoPostBackOn... set, the action posts back at once and raises its event. An
+	/// auto format gives the tree its root class, style sheet, lines and images.
 	/// </summary>
 	[ToolboxData("<{0}:TreeView runat=server></{0}:TreeView>")]
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	[DefaultProperty("Items")]
-	public class TreeView : HierarchyControl, IPostBackEventHandler, IPostBackDataHandler
+	public class TreeView : HierarchyControl, IPostBackEventHandler, IPostBackDataHandler, IAutoFormat
 	{
 		private const string c_sScriptResource = "treeview.js";
 
@@ -185,6 +186,51 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				cilCombined.MergeIn(cilNamed);
 			}
 			return cilCombined;
+		}
+
+		#endregion
+
+		#region Auto format
+
+		/// <summary>
+		/// The auto format the tree is shown in; None for the tree's own settings.
+		/// </summary>
+		[DefaultValue("None")]
+		[TypeConverter(typeof(Syncfusion.Web.UI.WebControls.Shared.Common.Designers.AutoFormatAsStringConverter))]
+		public string AutoFormat
+		{
+			get { return (string)GetValue("AutoFormat", "None"); }
+			set { ViewState["AutoFormat"] = value; }
+		}
+
+		[Browsable(false)]
+		public string[] AutoFormats
+		{
+			get { return TreeViewAutoFormatSettingBase.AutoFormatNames; }
+		}
+
+		[Browsable(false)]
+		public bool HasItems
+		{
+			get { return 0 < Items.Count; }
+		}
+
+		public string GetAutoFormatCSSLink(string sAutoFormat)
+		{
+			return ResourceManager.GetAutoFormatCSSUrl(sAutoFormat);
+		}
+
+		public CommonAutoFormatBase GetCurrentAutoFormat()
+		{
+			return CurrentAutoFormat;
+		}
+
+		/// <summary>
+		/// The settings of the tree's auto format (the tree's own ones for None).
+		/// </summary>
+		internal TreeViewAutoFormatSettingBase CurrentAutoFormat
+		{
+			get { return TreeViewAutoFormatSettingBase.Create(this); }
 		}
 
 		#endregion
@@ -448,6 +494,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			if (Utilities.IsStringEmpty(CustomCSS))
 			{
 				wrmManager.RegisterClientCSSResource(TreeViewDefaults.DefaultCSSLink, EResourceScope.EmbeddedSpecific);
+				if (CurrentAutoFormat.UseAutoFormat)
+				{
+					wrmManager.RegisterClientCSSResource(TreeViewWebResourceManager.GetAutoFormatCSSFile(AutoFormat), EResourceScope.EmbeddedSpecific);
+				}
 			}
 			wrmManager.FlushRegistrationData();
 			if (!Utilities.IsStringEmpty(CustomCSS) && null != Page.Header)
@@ -465,7 +515,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? TreeViewDefaults.CssClass : TreeViewDefaults.CssClass + " " + sCssClass;
+			string sRootClass = CurrentAutoFormat.ControlRootCssClass;
+			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
 			base.AddAttributesToRender(writer);
 			CssClass = sCssClass;
 		}
@@ -486,7 +537,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			cdwWriter.SetCustomAttribute(this, "ExpandedID", cidManager.GetExpandedNodesHiddenID(CommonClientIDManager.ElementID.ClientID));
 			cdwWriter.SetCustomAttribute(this, "CheckedID", cidManager.GetCheckedNodesHiddenID(CommonClientIDManager.ElementID.ClientID));
 			cdwWriter.SetCustomAttribute(this, "SelectedID", cidManager.GetSelectedNodeHiddenID(CommonClientIDManager.ElementID.ClientID));
-			cdwWriter.SetCustomAttribute(this, "ExpandOnRowClick", ExpandOnRowClick);
+			cdwWriter.SetCustomAttribute(this, "ExpandOnRowClick", CurrentAutoFormat.ExpandOnRowClick);
 			cdwWriter.SetCustomAttribute(this, "PostBackOnSelect", AutoPostBackOnNodeSelect);
 			cdwWriter.SetCustomAttribute(this, "PostBackOnCheck", AutoPostBackOnNodeCheckChanged);
 			cdwWriter.SetCustomAttribute(this, "PostBackOnExpand", AutoPostBackOnExpand);

@@ -1,7 +1,8 @@
 <%@ Page Language="C#" %>
 <script runat="server">
     // A click on a node's text selects it and posts back (AutoPostBackOnNodeSelect); nodes
-    // expanded or checked on the client stay so over the post back.
+    // expanded or checked on the client stay so over the post back. The second tree is shown in
+    // an auto format (Events): its root class, style sheet, line images and node images.
     protected void Tree_NodeSelected(object sender, Syncfusion.Web.UI.WebControls.Tools.TreeViewNodeSelectEventArgs e)
     {
         Clicked.Text = "Clicked: " + e.Node.Text;
@@ -34,6 +35,16 @@
         </tools:TreeViewNode>
         <tools:TreeViewNode Text="Pictures" />
         <tools:TreeViewNode Text="Archive" Disabled="true" />
+      </Items>
+    </tools:TreeView>
+    <tools:TreeView ID="Formatted" runat="server" AutoFormat="Events">
+      <Items>
+        <tools:TreeViewNode Text="Meetings" Expanded="true">
+          <Items>
+            <tools:TreeViewNode Text="Monday" />
+            <tools:TreeViewNode Text="Friday" ImagePath="friday.gif" />
+          </Items>
+        </tools:TreeViewNode>
       </Items>
     </tools:TreeView>
     <asp:Button ID="Send" runat="server" Text="Post back" />

@@ -146,5 +146,34 @@ namespace Web.Tests
 			Assert.Contains( "Selected: Pictures", disabled.Text );
 			Assert.Equal( "tvItemDisabled", NodeClass( disabled.Text, 6 ) );
 		}
+
+		[Fact]
+		public void TreeViewInAnAutoFormatTakesItsClassStyleSheetAndImages()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TreeView.aspx" );
+			string tree = page.Text.Substring( page.Text.IndexOf( "<div id=\"Formatted\"" ) );
+			tree = tree.Substring( 0, tree.IndexOf( "</script>" ) );
+			// The Events format: its root class, its 11px line images, and its node images (a
+			// node's own image takes the place of the format's).
+			Assert.StartsWith( "<div id=\"Formatted\" class=\"tvView_Events\">", tree );
+			Assert.Contains( "id=\"Formatted_R0_E\" style=\"width:11px;height:11px;\"", tree );
+			Assert.DoesNotContain( "width:20px", tree );
+			Assert.Contains( "<img src=\"images/friday.gif\" id=\"Formatted_I2_I\"", tree );
+			Assert.Matches( "<img src=\"/WebResource.axd[^\"]*\" id=\"Formatted_I1_I\"", tree );
+			Assert.NotEqual( Regex.Match( tree, "<img src=\"([^\"]*)\" id=\"Formatted_I0_I\"" ).Groups[1].Value,
+				Regex.Match( tree, "<img src=\"([^\"]*)\" id=\"Formatted_I1_I\"" ).Groups[1].Value );
+			// Every image of the format's set is served, and its style sheet is linked.
+			foreach( Match m in Regex.Matches( tree, "(/WebResource.axd[^\"]*)\"" ) )
+			{
+				Response image = browser.Get( System.Web.HttpUtility.HtmlDecode( m.Groups[1].Value ) );
+				Assert.Equal( 200, image.Status );
+				Assert.Equal( "image/gif", image.ContentType );
+			}
+			bool linked = false;
+			foreach( Match m in Regex.Matches( page.Text, "<link rel=\"stylesheet\" type=\"text/css\" href=\"([^\"]*)\"" ) )
+				linked |= browser.Get( System.Web.HttpUtility.HtmlDecode( m.Groups[1].Value ) ).Text.Contains( ".tvView_Events" );
+			Assert.True( linked );
+		}
 	}
 }

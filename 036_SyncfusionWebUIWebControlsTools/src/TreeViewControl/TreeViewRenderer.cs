@@ -25,6 +25,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 		private readonly TreeViewClientIDManager m_cidManager;
 		private readonly ClientScriptDataWriter m_cdwWriter;
 		private readonly string m_sScriptObject;
+		private readonly TreeViewAutoFormatSettingBase m_afFormat;
 
 		public TreeViewRenderer(TreeView tvTree)
 		{
@@ -32,6 +33,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 			m_cidManager = (TreeViewClientIDManager)tvTree.Core.GetService(typeof(TreeViewClientIDManager));
 			m_cdwWriter = tvTree.ScriptDataWriter;
 			m_sScriptObject = tvTree.ClientScriptManager.ScriptObjectName;
+			m_afFormat = tvTree.CurrentAutoFormat;
 		}
 
 		public void Render(Control ctrlParent)
@@ -76,9 +78,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 			foreach (bool bHasNext in alAncestorsHaveNext)
 			{
 				HtmlTableCell htcIndent = NewCell(htrRow);
-				if (m_tvTree.ShowLines)
+				if (m_afFormat.ShowLines)
 				{
-					htcIndent.Controls.Add(NewLineImage(bHasNext ? TreeViewDefaults.LineImageI : TreeViewDefaults.LineImageEmpty));
+					htcIndent.Controls.Add(NewLineImage(bHasNext && m_afFormat.ShowVerticalLines ? m_afFormat.LineImageI : m_afFormat.LineImageEmpty));
 				}
 				else
 				{
@@ -103,7 +105,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 				m_cdwWriter.SetCustomAttribute(hicCheck, "NodeIndex", nIdx);
 			}
 
-			if (tvnNode.HasImage)
+			string sLeftImage = tvnNode.HasImage ? Utilities.MakeImageURL(m_tvTree.ImageBaseURL, tvnNode.ImagePath) : null;
+			if (m_afFormat.UseAutoFormatLeftImages && m_afFormat.ShowLines && !(m_afFormat.AllowReplaceLeftImage && tvnNode.HasImage))
+			{
+				string sFormatImage = bHasChildren ? (tvnNode.Expanded ? m_afFormat.ExpandImageUrl : m_afFormat.CollapseImageUrl) : m_afFormat.LeafNodeImageUrl;
+				sLeftImage = m_tvTree.ResourceManager.GetImageUrl(m_afFormat.GetImagesResourceFiles(), sFormatImage);
+			}
+			if (null != sLeftImage)
 			{
 				tvpParts.hcLeftImageCell = NewCell(htrRow);
 				tvpParts.hcLeftImageCell.ID = m_cidManager.GetItemPartID_ImageCell(nIdx, false);
@@ -114,7 +122,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 				tvpParts.hcLeftImage = new HtmlImageEx();
 				tvpParts.hcLeftImageContainer.Controls.Add(tvpParts.hcLeftImage);
 				tvpParts.hcLeftImage.ID = m_cidManager.GetItemPartID_Image(nIdx, false);
-				tvpParts.hcLeftImage.Src = Utilities.MakeImageURL(m_tvTree.ImageBaseURL, tvnNode.ImagePath);
+				tvpParts.hcLeftImage.Src = sLeftImage;
 				SetClass(tvpParts.hcLeftImage, tsdDefault.LeftImageCSSClass);
 				if (!Utilities.IsStringEmpty(tvnNode.ImageHoverPath))
 				{
@@ -130,7 +138,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 			tvpParts.hcTextContainer.ID = m_cidManager.GetItemPartID_TextContainer(nIdx, false);
 			SetClass(tvpParts.hcTextContainer, tsdDefault.TextContainerCSSClass);
 			RenderText(tvpParts.hcTextContainer, tvnNode);
-			HtmlControl hcClickTarget = m_tvTree.ExpandOnRowClick ? (HtmlControl)htTable : tvpParts.hcTextCell;
+			HtmlControl hcClickTarget = m_afFormat.ExpandOnRowClick ? (HtmlControl)htTable : tvpParts.hcTextCell;
 			HtmlGenericControlEx.SetOnClick(hcClickTarget, m_sScriptObject + ".Select(this, event)");
 			HtmlGenericControlEx.SetOnMouseOver(htTable, m_sScriptObject + ".OnMouseOver(this, event)");
 			HtmlGenericControlEx.SetOnMouseOut(htTable, m_sScriptObject + ".OnMouseOut(this, event)");
@@ -215,36 +223,36 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 		private void RenderExpandImage(HtmlTableCell htcCell, TreeViewNode tvnNode, int nPosition, int nCount, int nLevel, bool bHasChildren)
 		{
 			HtmlImage hiImage;
-			if (m_tvTree.ShowLines)
+			if (m_afFormat.ShowLines)
 			{
-				string sBase;
+				string sKind;
 				if (0 == nLevel && 1 == nCount)
 				{
-					sBase = "dash";
+					sKind = "Dash";
 				}
 				else if (0 == nLevel && 0 == nPosition)
 				{
-					sBase = "r";
+					sKind = "R";
 				}
 				else if (nPosition == nCount - 1)
 				{
-					sBase = "l";
+					sKind = "L";
 				}
 				else
 				{
-					sBase = "t";
+					sKind = "T";
 				}
-				hiImage = NewLineImage(sBase + (bHasChildren ? (tvnNode.Expanded ? "minus" : "plus") : string.Empty) + ".gif");
+				hiImage = NewLineImage(m_afFormat.GetLineImage(sKind, bHasChildren, tvnNode.Expanded));
 				if (bHasChildren)
 				{
-					m_cdwWriter.SetCustomAttribute(hiImage, "ExpImgSrc", GetLineImageUrl(sBase + "minus.gif"));
-					m_cdwWriter.SetCustomAttribute(hiImage, "CollImgSrc", GetLineImageUrl(sBase + "plus.gif"));
+					m_cdwWriter.SetCustomAttribute(hiImage, "ExpImgSrc", GetLineImageUrl(m_afFormat.GetLineImage(sKind, true, true)));
+					m_cdwWriter.SetCustomAttribute(hiImage, "CollImgSrc", GetLineImageUrl(m_afFormat.GetLineImage(sKind, true, false)));
 				}
 			}
 			else
 			{
-				string sExpand = GetImageUrl(m_tvTree.ExpandImageUrl, TreeViewDefaults.LineImageDashMinus);
-				string sCollapse = GetImageUrl(m_tvTree.CollapseImageUrl, TreeViewDefaults.LineImageDashPlus);
+				string sExpand = GetLeftImageUrl(m_tvTree.ExpandImageUrl, m_afFormat.ExpandImageUrl, m_afFormat.LineImageDashMinus);
+				string sCollapse = GetLeftImageUrl(m_tvTree.CollapseImageUrl, m_afFormat.CollapseImageUrl, m_afFormat.LineImageDashPlus);
 				hiImage = new HtmlImageEx();
 				if (bHasChildren)
 				{
@@ -254,8 +262,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 				}
 				else
 				{
-					hiImage.Src = Utilities.IsStringEmpty(m_tvTree.LeafNodeImageUrl) ? GetLineImageUrl(TreeViewDefaults.LineImageEmpty)
-						: Utilities.MakeImageURL(m_tvTree.ImageBaseURL, m_tvTree.LeafNodeImageUrl);
+					hiImage.Src = GetLeftImageUrl(m_tvTree.LeafNodeImageUrl, m_afFormat.LeafNodeImageUrl, m_afFormat.LineImageEmpty);
 				}
 			}
 			htcCell.Controls.Add(hiImage);
@@ -284,14 +291,29 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 		{
 			HtmlImage hiImage = new HtmlImageEx();
 			hiImage.Src = GetLineImageUrl(sImage);
-			HtmlGenericControlEx.SetStyle(hiImage, CSSStyle.Width, m_tvTree.LineImageWidth.ToString());
-			HtmlGenericControlEx.SetStyle(hiImage, CSSStyle.Height, m_tvTree.LineImageHeight.ToString());
+			HtmlGenericControlEx.SetStyle(hiImage, CSSStyle.Width, m_afFormat.LineImageWidth.ToString());
+			HtmlGenericControlEx.SetStyle(hiImage, CSSStyle.Height, m_afFormat.LineImageHeight.ToString());
 			return hiImage;
 		}
 
 		private string GetLineImageUrl(string sImage)
 		{
-			return m_tvTree.ResourceManager.GetWebResourceUrl(EResourceFileType.Images, EResourceScope.EmbeddedSpecific, sImage);
+			return m_tvTree.ResourceManager.GetImageUrl(m_afFormat.GetLineImagesResourceFiles(), sImage);
+		}
+
+		/// <summary>
+		/// The expand, collapse or leaf image of a tree without lines: the format's (from its
+		/// image set) when it gives one and the tree's own image may not take its place; else the
+		/// tree's own, or sBuiltin. (With lines, the format's images are the nodes' own images.)
+		/// </summary>
+		private string GetLeftImageUrl(string sOwn, string sFormat, string sBuiltin)
+		{
+			if (m_afFormat.UseAutoFormatLeftImages && !Utilities.IsStringEmpty(sFormat)
+				&& !(m_afFormat.AllowReplaceLeftImage && !Utilities.IsStringEmpty(sOwn)))
+			{
+				return m_tvTree.ResourceManager.GetImageUrl(m_afFormat.GetImagesResourceFiles(), sFormat);
+			}
+			return GetImageUrl(sOwn, sBuiltin);
 		}
 
 		private string GetImageUrl(string sCustom, string sBuiltin)
