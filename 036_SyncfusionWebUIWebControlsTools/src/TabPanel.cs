@@ -66,6 +66,40 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			set { m_sPanelCSSClass = value; }
 		}
 
+		#region Scrolling
+
+		/// <summary>
+		/// The images of the panel's scroll buttons: the strip's.
+		/// </summary>
+		public string ScrollUpImage { get { return TabStrip.ScrollUpImage; } }
+		public string ScrollUpImageHover { get { return TabStrip.ScrollUpImageHover; } }
+		public string ScrollDownImage { get { return TabStrip.ScrollDownImage; } }
+		public string ScrollDownImageHover { get { return TabStrip.ScrollDownImageHover; } }
+		public string ScrollLeftImage { get { return TabStrip.ScrollLeftImage; } }
+		public string ScrollLeftImageHover { get { return TabStrip.ScrollLeftImageHover; } }
+		public string ScrollRightImage { get { return TabStrip.ScrollRightImage; } }
+		public string ScrollRightImageHover { get { return TabStrip.ScrollRightImageHover; } }
+
+		/// <summary>
+		/// The URL of a scroll button's own image (under the strip's image base): the left or
+		/// right one of a horizontal panel, the up or down one of a vertical; empty when none.
+		/// </summary>
+		public string GetScrollImagePath(bool bScrollUp, bool bHover, bool bHorizontal)
+		{
+			string sImage;
+			if (bHorizontal)
+			{
+				sImage = bScrollUp ? (bHover ? ScrollLeftImageHover : ScrollLeftImage) : (bHover ? ScrollRightImageHover : ScrollRightImage);
+			}
+			else
+			{
+				sImage = bScrollUp ? (bHover ? ScrollUpImageHover : ScrollUpImage) : (bHover ? ScrollDownImageHover : ScrollDownImage);
+			}
+			return Utilities.IsStringEmpty(sImage) ? string.Empty : Utilities.MakeImageURL(TabStrip.ImageBaseURL, sImage);
+		}
+
+		#endregion
+
 		/// <summary>
 		/// The layout of the panel's tabs: its tab's child layout, or one inherited from the tabs
 		/// above it, or the strip's.

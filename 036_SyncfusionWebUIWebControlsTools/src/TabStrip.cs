@@ -88,6 +88,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			}
 		}
 
+		/// <summary>
+		/// Registers the images the client loads beforehand (the scroll buttons').
+		/// </summary>
+		internal TabClientScriptManager ControlImpl
+		{
+			get { return ClientScriptManager; }
+		}
+
 		internal override CommonItemTemplateContainer CreateTemplateContainer(ICommonItem iItem)
 		{
 			return new TabStripItemTemplateContainer((TabStripItem)iItem);
@@ -156,6 +164,20 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		public TabStripItemLookBase DefaultItemLookDisabled
 		{
 			get { return ItemLooks.DefaultItemLookDisabled; }
+		}
+
+		/// <summary>
+		/// The look of a scroll button: the strip's default look with tslLook (its ScrollUpLook
+		/// or ScrollDownLook) merged into it.
+		/// </summary>
+		internal TabStripItemLookBase GetCombinedScrollItemlook(TabStripItemLookBase tslLook)
+		{
+			TabStripItemLookBase tilCombined = (TabStripItemLookBase)ItemLooks.DefaultItemLook.Clone();
+			if (null != tslLook)
+			{
+				tilCombined.MergeIn(tslLook);
+			}
+			return tilCombined;
 		}
 
 		/// <summary>
@@ -576,6 +598,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			StringBuilder sbScript = new StringBuilder();
 			sbScript.Append(csmManager.ControlConstructionCode);
 			sbScript.Append(csmManager.BuildControlSetAttributesCode(sData, true));
+			sbScript.Append(csmManager.BuildImageRegistrationCode());
 			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
 			writer.RenderBeginTag(HtmlTextWriterTag.Script);
 			writer.Write(sbScript.ToString());

@@ -1,7 +1,8 @@
 <%@ Page Language="C#" %>
 <script runat="server">
     // A click on a tab selects it on the client, and (AutoPostBack) posts back at once, which
-    // raises ItemClick; the selected tabs also go back with any other post back of the form.
+    // raises ItemClick; the selected tabs also go back with any other post back of the form. The
+    // second strip scrolls its tabs inside a box 150px wide, between two scroll buttons.
     protected void Tabs_ItemClick(object sender, Syncfusion.Web.UI.WebControls.Tools.TabStripCommandEventArgs e)
     {
         Clicked.Text = "Clicked: " + e.StripItem.Text;
@@ -31,6 +32,15 @@
         </tools:TabStripItem>
         <tools:TabStripItem ID="Support" Text="Support" ToolTip="Help" KeyboardShortcut="Alt+U" />
         <tools:TabStripItem ID="Archive" Text="Archive" ToolTip="Old pages" Disabled="true" />
+      </Items>
+    </tools:TabStrip>
+    <tools:TabStrip ID="Scrolled" runat="server" ScrollingEnabled="true" ScrollingType="Click" ScrollPanelWidth="150px">
+      <Items>
+        <tools:TabStripItem ID="Monday" Text="Monday" Selected="true" />
+        <tools:TabStripItem ID="Tuesday" Text="Tuesday" />
+        <tools:TabStripItem ID="Wednesday" Text="Wednesday" />
+        <tools:TabStripItem ID="Thursday" Text="Thursday" />
+        <tools:TabStripItem ID="Friday" Text="Friday" />
       </Items>
     </tools:TabStrip>
     <asp:Button ID="Send" runat="server" Text="Post back" />

@@ -100,6 +100,29 @@ namespace Web.Tests
 			Assert.Equal( "tabItemDisabled", TabClass( disabled.Text, "Archive" ) );
 		}
 
+		[Fact]
+		public void ScrolledTabStripPutsItsTabsInABoxBetweenScrollButtons()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TabStrip.aspx" );
+			// The box of the root panel, its two buttons (hidden until the client finds the tabs
+			// go past the box; ScrollingType Click scrolls while the mouse is down) and the
+			// moving panel holding the tabs' table.
+			Assert.Matches( "<div id=\"Scrolled_Item0__Box\" style=\"position:relative;overflow:hidden;\"><div id=\"Scrolled_Item0__Up\"[^>]*visibility:hidden;"
+				+ "[^>]*onmousedown=\"_sfScrolled.OnMouseDownScrollEl\\(this, event\\)\" onmouseup=\"_sfScrolled.OnMouseUpScrollEl\\(this, event\\)\">", page.Text );
+			Assert.Contains( "<div id=\"Scrolled_Item0__Pan\" style=\"position:absolute;top:0;\"><table id=\"Scrolled_Item0\"", page.Text );
+			Assert.Matches( "<div id=\"Scrolled_Item0__Down\"[^>]*>", page.Text );
+			Assert.Contains( "{ID:\"Scrolled_Item0__Box\",Attributes:{OwnWidth:\"150px\",RightScrollEl:\"Scrolled_Item0__Down\",LeftScrollEl:\"Scrolled_Item0__Up\",PanelScrollEl:\"Scrolled_Item0__Pan\"}}", page.Text );
+			Assert.Contains( "{ID:\"Scrolled_Item0\",Attributes:{ScrollBoxID:\"Scrolled_Item0__Box\"}}", page.Text );
+			Assert.Equal( "tabItemPushed", Regex.Match( page.Text, "<div id=\"Scrolled_Monday\" class=\"([^\"]*)\"" ).Groups[1].Value );
+			// The strip without scrolling has no box; the scroll images are served and loaded
+			// beforehand.
+			Assert.DoesNotContain( "Tabs_Item0__Box", page.Text );
+			string image = Regex.Match( page.Text, "<img src=\"([^\"]*)\" id=\"Scrolled_Item0__ImgUp\"" ).Groups[1].Value;
+			Assert.Equal( "image/gif", browser.Get( System.Web.HttpUtility.HtmlDecode( image ) ).ContentType );
+			Assert.Contains( "(new Image()).src = \"" + System.Web.HttpUtility.HtmlDecode( image ) + "\";", page.Text );
+		}
+
 		private static string NodeClass( string html, int index )
 		{
 			return Regex.Match( html, "<table id=\"Tree_I" + index + "\"[^>]*class=\"([^\"]*)\"" ).Groups[1].Value;

@@ -1,4 +1,5 @@
-// The scripts, style sheets and images of the tree view's auto formats and of the newer menu,
+// The scripts, style sheets and images of the tree view's auto formats, the tab strip's scroll
+// buttons and the newer menu,
 // toolbar and group bar, served through the page's web resource handler. The files are in
 // WebResources/, named by their manifest names.
 using System.Web.UI;
@@ -192,3 +193,7 @@ using System.Web.UI;
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TreeView.Images.WindowsHelp.child_img.gif", "image/gif")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TreeView.Images.WindowsHelp.minus.gif", "image/gif")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TreeView.Images.WindowsHelp.plus.gif", "image/gif")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Images.scroll_up.gif", "image/gif")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Images.scroll_down.gif", "image/gif")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Images.scroll_left.gif", "image/gif")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Images.scroll_right.gif", "image/gif")]

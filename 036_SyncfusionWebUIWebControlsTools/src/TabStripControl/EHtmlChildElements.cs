@@ -70,6 +70,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 		/// </summary>
 		CloseImageCSS,
 		/// <summary>
+		/// the elements of a scrolled panel: its scroll buttons' container, and the image
+		/// containers and images of its up (left) and down (right) buttons
+		/// </summary>
+		ContainerElement,
+		ImageDivScrollUp,
+		ImageDivScrollDown,
+		ImageScrollUp,
+		ImageScrollDown,
+		/// <summary>
 		/// end of enumeration, no value
 		/// </summary>
 		Max

@@ -201,6 +201,19 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 		/// <summary>
 		/// The renderer of a panel's tabs in a row or a column (Inherit: a row).
 		/// </summary>
+		private readonly HtmlScrollRenderBase[] m_arScrolls =
+		{
+			new HtmlHorizontalScrollRenderer(), new HtmlVerticalScrollRenderer()
+		};
+
+		/// <summary>
+		/// The renderer of the scroll buttons of a scrolled panel of the layout.
+		/// </summary>
+		public HtmlScrollRenderBase GetScroll(TabLayout eLayout)
+		{
+			return m_arScrolls[(int)(TabLayout.Vertical == eLayout ? TabLayout.Vertical : TabLayout.Horizontal)];
+		}
+
 		public HtmlTabPanelRenderBase GetItemLayout(TabLayout eLayout)
 		{
 			return m_arItemLayouts[(int)(TabLayout.Vertical == eLayout ? TabLayout.Vertical : TabLayout.Horizontal)];
@@ -239,6 +252,22 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 		{
 			TabStrip tsStrip = tpPanel.TabStrip;
 			HtmlTableEx htTable = new HtmlTableEx();
+			HtmlControl hcShown = htTable;
+			if (tsStrip.ScrollingEnabled && !Utilities.IsDesignTime())
+			{
+				// A scrolled panel: its tabs move inside a box between its scroll buttons.
+				HtmlBlockElement hbeScroll = new HtmlBlockElement();
+				ctrlParent.Controls.Add(hbeScroll);
+				ClientIDManager cidManager = GetClientIDManager(tpPanel.Host);
+				hbeScroll.ID = CoreUtilities.CombineIDParts(cidManager.GetPanelID(tpPanel, false), "_Box");
+				tsStrip.ScriptDataWriter.SetCustomAttribute(htTable, "ScrollBoxID", CoreUtilities.CombineIDParts(cidManager.GetPanelID(tpPanel, true), "_Box"));
+				HtmlGenericControlEx.SetStyle(hbeScroll, CSSStyle.Position, "relative");
+				HtmlGenericControlEx.SetStyle(hbeScroll, CSSStyle.Overflow, "hidden");
+				HtmlScrollRenderBase hsrScroll = GetRenderingFactory(tpPanel.Host).GetScroll(tsStrip.TabLayout);
+				hsrScroll.Render(hbeScroll, tpPanel);
+				ctrlParent = hsrScroll.HtmlContainer;
+				hcShown = hbeScroll;
+			}
 			ctrlParent.Controls.Add(htTable);
 			htTable.ID = GetClientIDManager(tpPanel.Host).GetPanelID(tpPanel, false);
 			string sPanelClass = tpPanel.IsRoot ? tsStrip.ControlRootPanelCSSClass : tpPanel.PanelCSSClass;
@@ -248,7 +277,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 				tsStrip.ScriptDataWriter.SetCustomAttribute(htTable, "ParentItemID", GetClientIDManager(tpPanel.Host).GetItemID(tpPanel.ParentItem, true));
 				if (!tpPanel.ParentItem.Selected)
 				{
-					HtmlGenericControlEx.SetStyle(htTable, CSSStyle.Display, "none");
+					HtmlGenericControlEx.SetStyle(hcShown, CSSStyle.Display, "none");
 				}
 			}
 			RenderItems(htTable, tpPanel);

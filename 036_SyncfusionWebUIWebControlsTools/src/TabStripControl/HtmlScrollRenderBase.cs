@@ -9,6 +9,9 @@ using Syncfusion.Web.UI.WebControls.Shared;
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using static Syncfusion.Web.UI.CSSManager;
 using HtmlControls = System.Web.UI.HtmlControls;
+using TabScrollingType = Syncfusion.Web.UI.WebControls.Tools.TabStripControl.ScrollType;
+using EResourceFileType = Syncfusion.Web.UI.WebControls.Shared.Common.EResourceFileType;
+using EResourceScope = Syncfusion.Web.UI.WebControls.Shared.Common.EResourceScope;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 {

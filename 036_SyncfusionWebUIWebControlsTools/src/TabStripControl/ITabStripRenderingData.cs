@@ -546,6 +546,10 @@ public enum ScrollType
 /// <summary>
 	/// end of enumeration
 	/// </summary>
-	Max
+	Max,
+	/// <summary>
+	/// The name the scroll renderers give Hover.
+	/// </summary>
+	StaticMouseOver = Hover
 }
 }

@@ -28,5 +28,31 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
         }
 
         #endregion
+
+        private System.Collections.Specialized.StringCollection m_scImages = new System.Collections.Specialized.StringCollection();
+
+        /// <summary>
+        /// Keeps an image the client shows later (a hover image), to load it beforehand.
+        /// </summary>
+        public void SetupImageRegistration(string sImageURL)
+        {
+            if (!string.IsNullOrEmpty(sImageURL) && !m_scImages.Contains(sImageURL))
+            {
+                m_scImages.Add(sImageURL);
+            }
+        }
+
+        /// <summary>
+        /// The script loading the registered images.
+        /// </summary>
+        public string BuildImageRegistrationCode()
+        {
+            System.Text.StringBuilder sbCode = new System.Text.StringBuilder();
+            foreach (string sImageURL in m_scImages)
+            {
+                sbCode.Append("(new Image()).src = \"").Append(sImageURL.Replace("\\", "\\\\").Replace("\"", "\\\"")).Append("\";\n");
+            }
+            return sbCode.ToString();
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 		/// </summary>
 		private static readonly string[] c_asItemElementIDParts =
 		{
-			"", "_IC", "_ICnt", "_I", "_ILC", "_TC", "_IRC", "_ILCnt", "_TCnt", "_IRCnt", "_IL", "_IR", "_CC", "_CCnt", "_C"
+			"", "_IC", "_ICnt", "_I", "_ILC", "_TC", "_IRC", "_ILCnt", "_TCnt", "_IRCnt", "_IL", "_IR", "_CC", "_CCnt", "_C", "", "_SUCnt", "_SDCnt", "_SU", "_SD"
 		};
 
 		private TabConstants()

@@ -120,6 +120,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 				case EHtmlChildElements.CloseImageCell: return CloseImageCellCSSClass;
 				case EHtmlChildElements.CloseImageContainer: return CloseImageContainerCSSClass;
 				case EHtmlChildElements.CloseImageCSS: return CloseImageCSSClass;
+				case EHtmlChildElements.ImageDivScrollUp:
+				case EHtmlChildElements.ImageDivScrollDown: return ImageContainerCSSClass;
+				case EHtmlChildElements.ImageScrollUp:
+				case EHtmlChildElements.ImageScrollDown: return ImageCSSClass;
 				default: return ItemCSSClass;
 			}
 		}

@@ -2,7 +2,9 @@
 // element (its look classes, its panel, its sub panel) on the element. A click selects a tab:
 // the tab takes its pushed class, the other tabs of its panel let go, its sub panel shows and
 // theirs hide, and the hidden field keeps the selected tabs for the next post back (with
-// AutoPostBack the click posts back at once).
+// AutoPostBack the click posts back at once). A scrolled panel's tabs sit in a box between two
+// scroll buttons, shown when the tabs go past the box; the tabs move while the mouse is over a
+// button (or while it is down on it, with ScrollingType Click).
 function SF_TabStrip() {
     this.Root = null;
 }
@@ -16,7 +18,47 @@ SF_TabStrip.prototype.LoadAttributes = function (data) {
 };
 SF_TabStrip.prototype.Create = function () {
     this.Hidden = this.Root ? document.getElementById(this.Root.id + "_Selected") : null;
+    var boxes = this.Root ? this.Root.getElementsByTagName("div") : [];
+    for (var i = 0; i < boxes.length; i++) {
+        if (boxes[i].getAttribute("PanelScrollEl")) this.SetupScroll(boxes[i]);
+    }
 };
+SF_TabStrip.prototype.SetupScroll = function (box) {
+    var panel = document.getElementById(box.getAttribute("PanelScrollEl"));
+    if (!panel) return;
+    box.style.width = box.getAttribute("OwnWidth") || box.style.width;
+    box.style.height = box.getAttribute("OwnHeight") || (panel.offsetHeight + "px");
+    var vertical = panel.offsetHeight > box.clientHeight;
+    box.setAttribute("Vertical", vertical ? "True" : "False");
+    var over = vertical ? panel.offsetHeight > box.clientHeight : panel.offsetWidth > box.clientWidth;
+    var buttons = [document.getElementById(box.getAttribute("LeftScrollEl")), document.getElementById(box.getAttribute("RightScrollEl"))];
+    for (var i = 0; i < buttons.length; i++) {
+        if (!buttons[i]) continue;
+        buttons[i].style.display = over ? "" : "none";
+        buttons[i].style.visibility = over ? "visible" : "hidden";
+        if (vertical) { buttons[i].style.left = "0"; buttons[i].style[i ? "bottom" : "top"] = "0"; }
+        else buttons[i].style[i ? "right" : "left"] = "0";
+    }
+};
+SF_TabStrip.prototype.StartScroll = function (button) {
+    this.StopScroll();
+    var box = button.parentNode, panel = document.getElementById(box.getAttribute("PanelScrollEl"));
+    var vertical = this.Is(box, "Vertical"), step = this.Is(button, "UpNotDown") ? 5 : -5;
+    var side = vertical ? "top" : "left";
+    var min = vertical ? box.clientHeight - panel.offsetHeight : box.clientWidth - panel.offsetWidth;
+    this.ScrollTimer = window.setInterval(function () {
+        var at = (parseInt(panel.style[side], 10) || 0) + step;
+        panel.style[side] = Math.max(Math.min(at, 0), Math.min(min, 0)) + "px";
+    }, 30);
+};
+SF_TabStrip.prototype.StopScroll = function () {
+    if (this.ScrollTimer) window.clearInterval(this.ScrollTimer);
+    this.ScrollTimer = null;
+};
+SF_TabStrip.prototype.OnMouseOverScrollEl = function (el, e) { this.SetState(el, "Hover"); this.StartScroll(el); };
+SF_TabStrip.prototype.OnMouseOutScrollEl = function (el, e) { this.SetState(el, "Default"); this.StopScroll(); };
+SF_TabStrip.prototype.OnMouseDownScrollEl = function (el, e) { this.SetState(el, "Active"); this.StartScroll(el); };
+SF_TabStrip.prototype.OnMouseUpScrollEl = function (el, e) { this.SetState(el, "Default"); this.StopScroll(); };
 SF_TabStrip.prototype.Is = function (el, name) { return String(el.getAttribute(name)).toLowerCase() === "true"; };
 SF_TabStrip.prototype.SetState = function (el, state) {
     var all = [el].concat(Array.prototype.slice.call(el.getElementsByTagName("*")));
@@ -50,6 +92,7 @@ SF_TabStrip.prototype.OnItemMouseDown = function (el, e) {
 };
 SF_TabStrip.prototype.ShowPanel = function (id, show) {
     var panel = id ? document.getElementById(id) : null;
+    if (panel && panel.getAttribute("ScrollBoxID")) panel = document.getElementById(panel.getAttribute("ScrollBoxID"));
     if (panel) panel.style.display = show ? "" : "none";
 };
 SF_TabStrip.prototype.OnItemClick = function (el, e) {

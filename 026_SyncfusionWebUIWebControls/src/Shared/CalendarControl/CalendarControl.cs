@@ -108,7 +108,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		System			= EmbeddedCommon,
 		RegisterStartupScript = EmbeddedCommon,
 		Common			= EmbeddedCommon,
-		Host			= EmbeddedSpecific
+		Host			= EmbeddedSpecific,
+		// The tab strip's scroll renderers' name for the control's own scope.
+		Control			= EmbeddedSpecific
 	}
 
     /// <summary>
