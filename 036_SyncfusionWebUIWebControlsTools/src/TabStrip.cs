@@ -24,6 +24,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	[DefaultProperty("Items")]
+	[Designer(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.TabStripDesigner))]
 	public class TabStrip : HierarchyControl, ITabStripRenderingData, ITabStripSetup, IObjectWithID, IPostBackEventHandler, IPostBackDataHandler
 	{
 		private const string c_sScriptResource = "tabstrip.js";
@@ -89,6 +90,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		}
 
 		/// <summary>
+		/// A copy of the strip, with copies of its tabs and looks, for its designer to edit.
+		/// </summary>
+		internal TabStrip Clone()
+		{
+			return (TabStrip)CopyControl();
+		}
+
+		/// <summary>
 		/// Registers the images the client loads beforehand (the scroll buttons').
 		/// </summary>
 		internal TabClientScriptManager ControlImpl
@@ -135,6 +144,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// The tabs of the top level.
 		/// </summary>
 		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.ItemCollectionEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public TabItemCollection Items
 		{
 			get { return TabCore.ItemTree.RootPanel.Items; }
@@ -149,6 +159,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// The looks the tabs name; the default looks are apart from them.
 		/// </summary>
 		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.ItemLookTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public TabStripItemLookCollection ItemLooks
 		{
 			get { return (TabStripItemLookCollection)TabCore.ItemLookCollection; }

@@ -48,6 +48,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		}
 
 		[DefaultValue(TabStripItemDefaults.ImagePath)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.TabImageUrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string ImagePath
 		{
 			get { return (string)GetViewStateValue("ImagePath", TabStripItemDefaults.ImagePath); }
@@ -55,6 +56,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		}
 
 		[DefaultValue(TabStripItemDefaults.ImageHoverPath)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.TabImageUrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string ImageHoverPath
 		{
 			get { return (string)GetViewStateValue("ImageHoverPath", TabStripItemDefaults.ImageHoverPath); }

@@ -24,6 +24,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	[DefaultProperty("Items")]
+	[Designer(typeof(Syncfusion.Web.UI.WebControls.Tools.TreeViewControl.Designers.TreeViewDesigner))]
 	public class TreeView : HierarchyControl, IPostBackEventHandler, IPostBackDataHandler, IAutoFormat
 	{
 		private const string c_sScriptResource = "treeview.js";
@@ -91,6 +92,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		internal override CommonItemTemplateContainer CreateTemplateContainer(ICommonItem iItem)
 		{
 			return new TreeViewNodeTemplateContainer((TreeViewNode)iItem);
+		}
+
+		/// <summary>
+		/// A copy of the tree, with copies of its nodes and looks, for its designer to edit.
+		/// </summary>
+		internal TreeView Clone()
+		{
+			return (TreeView)CopyControl();
 		}
 
 		/// <summary>

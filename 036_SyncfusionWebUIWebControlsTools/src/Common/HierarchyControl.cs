@@ -266,6 +266,75 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			}
 		}
 
+		#region Designer copies
+
+		/// <summary>
+		/// A new control of this kind with the control's settings, items and looks (CopyInto).
+		/// </summary>
+		internal HierarchyControl CopyControl()
+		{
+			HierarchyControl hcCopy = (HierarchyControl)Activator.CreateInstance(GetType());
+			CopyInto(hcCopy);
+			return hcCopy;
+		}
+
+		/// <summary>
+		/// Gives hcTarget (a new control of this kind) the control's settings, copies of its items
+		/// (with their settings and sub items) and its looks; the designers edit such a copy.
+		/// </summary>
+		protected void CopyInto(HierarchyControl hcTarget)
+		{
+			CopyViewState(this, hcTarget);
+			foreach (HostedNode hnNode in RootNodes)
+			{
+				hcTarget.RootNodes.Add(CopyNode(hnNode));
+			}
+			hcTarget.Core.ItemLookCollection.CopyFrom(Core.ItemLookCollection);
+		}
+
+		private static HostedNode CopyNode(HostedNode hnSource)
+		{
+			HostedNode hnCopy = (HostedNode)Activator.CreateInstance(hnSource.GetType());
+			hnCopy.CopySettingsFrom(hnSource);
+			ICommonItemWithSubItems iSource = hnSource as ICommonItemWithSubItems;
+			ICommonItemWithSubItems iCopy = hnCopy as ICommonItemWithSubItems;
+			if (null != iSource && null != iCopy)
+			{
+				foreach (HostedNode hnSub in iSource.Items)
+				{
+					iCopy.Items.Add(CopyNode(hnSub));
+				}
+			}
+			return hnCopy;
+		}
+
+		private static void CopyViewState(HierarchyControl hcSource, HierarchyControl hcTarget)
+		{
+			foreach (string sKey in hcSource.ViewState.Keys)
+			{
+				hcTarget.ViewState[sKey] = hcSource.ViewState[sKey];
+			}
+		}
+
+		/// <summary>
+		/// Takes the settings, items and looks of hcSource (the copy a designer edited) in place
+		/// of its own.
+		/// </summary>
+		public void AttachCore(HierarchyControl hcSource)
+		{
+			CopyViewState(hcSource, this);
+			IList ilRoot = RootNodes;
+			ilRoot.Clear();
+			foreach (object oNode in new ArrayList(hcSource.RootNodes))
+			{
+				hcSource.RootNodes.Remove(oNode);
+				ilRoot.Add(oNode);
+			}
+			Core.ItemLookCollection.CopyFrom(hcSource.Core.ItemLookCollection);
+		}
+
+		#endregion
+
 		#region View state
 
 		protected override void TrackViewState()

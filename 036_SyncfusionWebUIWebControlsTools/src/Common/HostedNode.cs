@@ -68,6 +68,18 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			return (null == oValue) ? oDefault : oValue;
 		}
 
+		/// <summary>
+		/// Takes the ID and the settings of hnSource (a designer's copy of a node).
+		/// </summary>
+		internal void CopySettingsFrom(HostedNode hnSource)
+		{
+			ID = hnSource.ID;
+			foreach (string sKey in hnSource.ViewState.Keys)
+			{
+				ViewState[sKey] = hnSource.ViewState[sKey];
+			}
+		}
+
 		#region IForceStateManager
 
 		public bool IsTrackingViewState

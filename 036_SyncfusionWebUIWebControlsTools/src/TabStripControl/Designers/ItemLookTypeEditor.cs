@@ -42,7 +42,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers
 		{
 			bool bExecuted = false;
 			TabStrip tstTabStrip = ctrlControl as TabStrip;
-			IItemLookCollection illcCollection = tstTabStrip.Looks;
+			IItemLookCollection illcCollection = tstTabStrip.ItemLooks;
 			// Without a Looks collection no dialog opens and false is returned.
 			if(null != illcCollection)
 			{
