@@ -55,9 +55,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			}
 		}
 
-		internal override ControlCore Core
+		internal override ControlCore GetCore()
 		{
-			get { return TabCore; }
+			return TabCore;
 		}
 
 		internal override IList RootNodes

@@ -2,7 +2,6 @@
 
 using Syncfusion.Web.UI.WebControls.Tools.ToolBarControl;
 using Styles	   = Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles;
-using StylesCommon = Syncfusion.Web.UI.WebControls.Tools.Common.Styles;
 
 #endregion
 

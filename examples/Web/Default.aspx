@@ -20,6 +20,7 @@
     <li><a href="Menu.aspx">Menu</a> (items from Menu.xml)</li>
     <li><a href="Groupbar.aspx">Groupbar</a> (groups from Groupbar.xml)</li>
     <li><a href="ToolBar.aspx">ToolBar</a></li>
+    <li><a href="ToolBarControl.aspx">ToolBar</a> (on the hierarchy-control base)</li>
     <li><a href="TabStrip.aspx">TabStrip</a></li>
     <li><a href="TreeView.aspx">TreeView</a></li>
     <li><a href="DataBinding.aspx">Data binding</a> (tab strip and tree view items from Sections.xml)</li>

@@ -175,7 +175,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		/// The field naming the ID of the item an item of flat data goes under.
 		/// </summary>
 		[DefaultValue(CommonItemBindingDefaults.ParentIDField), CategoryEx(CategoryExAttribute.ECategory.Fields)]
-		public string ParentIDField
+		public virtual string ParentIDField
 		{
 			get { return (string)GetViewStateValue("ParentIDField", CommonItemBindingDefaults.ParentIDField); }
 			set { SetViewStateValue("ParentIDField", value, CommonItemBindingDefaults.ParentIDField); }

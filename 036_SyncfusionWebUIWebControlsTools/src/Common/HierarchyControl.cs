@@ -29,7 +29,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		/// <summary>
 		/// The core holding the control's items, looks and services.
 		/// </summary>
-		internal abstract ControlCore Core { get; }
+		internal ControlCore Core
+		{
+			get { return GetCore(); }
+		}
+
+		/// <summary>
+		/// The control's core; the controls give their own (a control may show it typed as Core).
+		/// </summary>
+		internal abstract ControlCore GetCore();
 
 		/// <summary>
 		/// The character separating the parts of the control's unique IDs.

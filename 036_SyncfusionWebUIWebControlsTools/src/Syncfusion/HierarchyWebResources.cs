@@ -197,3 +197,4 @@ using System.Web.UI;
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Images.scroll_down.gif", "image/gif")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Images.scroll_left.gif", "image/gif")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.TabStrip.Images.scroll_right.gif", "image/gif")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Tools.ToolBar.Scripts.toolbarcontrol.js", "text/javascript")]
