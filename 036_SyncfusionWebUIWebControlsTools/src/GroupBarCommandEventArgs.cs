@@ -23,21 +23,21 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <param name="gItem">The groupbar item that raised the command.</param>
 		public GroupBarCommandEventArgs(
 			string sCommandName, 
-			GroupBarItem gItem) : base(sCommandName, gItem)
+			GroupBarControl.GroupBarItem gItem) : base(sCommandName, gItem)
 		{
 		}
 
 		/// <summary>
 		/// Access the groupbar item that raised the command event.
 		/// </summary>
-		public GroupBarItem Item
+		public GroupBarControl.GroupBarItem Item
 		{
 			get
 			{
 				// The item is passed as the command argument in the constructor, so this cast
 				// holds for instances built that way. The cast throws if some other argument is
 				// stored there.
-				return (GroupBarItem)base.CommandArgument;
+				return (GroupBarControl.GroupBarItem)base.CommandArgument;
 			}
 		}
 

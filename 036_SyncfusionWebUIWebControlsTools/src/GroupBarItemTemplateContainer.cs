@@ -17,7 +17,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// <summary>
         /// Gets or sets a reference to <see cref="Syncfusion.Web.UI.WebControls.Tools.GroupBarItem"/> which can be used in <see cref="System.Web.UI.ITemplate"/>.
         /// </summary>
-        public GroupBarItem GroupBarItem
+        public GroupBarControl.GroupBarItem GroupBarItem
         {
             get
             {
@@ -25,7 +25,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
                 Syncfusion.Web.UI.WebControls.Tools.Common.ICommonItem item = this.GetItem( );
                 // The direct cast throws InvalidCastException if the stored item is another kind
                 // of ICommonItem; a null item passes through as null.
-                GroupBarItem tbItem = ( GroupBarItem )item;
+                GroupBarControl.GroupBarItem tbItem = ( GroupBarControl.GroupBarItem )item;
                 return tbItem;
             }
             set
@@ -41,7 +41,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// Create a new container for the given GroupBar item.
         /// </summary>
         /// <param name="gbBarItem">Item held by the container.</param>
-        public GroupBarItemTemplateContainer( GroupBarItem gbBarItem ) : base( gbBarItem )
+        public GroupBarItemTemplateContainer( GroupBarControl.GroupBarItem gbBarItem ) : base( gbBarItem )
         {
         }
         #endregion

@@ -822,11 +822,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		PersistenceMode(PersistenceMode.InnerProperty),
 		Browsable(false),
 		]
-		public GroupBarItemLook DefaultGroupItemLook
+		public GroupBarControl.Styles.GroupBarItemLook DefaultGroupItemLook
 		{
 			get
 			{
-				return  ((IItemLookCollection) this.ItemLooks).DefaultItemLook as GroupBarItemLook;
+				return  ((IItemLookCollection) this.ItemLooks).DefaultItemLook as GroupBarControl.Styles.GroupBarItemLook;
 			}
 		}
 
@@ -834,11 +834,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		PersistenceMode(PersistenceMode.InnerProperty),
 		Browsable(false),	
 		]
-		public GroupBarItemLook DefaultGroupItemLookDisabled
+		public GroupBarControl.Styles.GroupBarItemLook DefaultGroupItemLookDisabled
 		{
 			get
 			{
-				return ((IItemLookCollection) this.ItemLooks).DefaultItemLookDisabled as GroupBarItemLook;
+				return ((IItemLookCollection) this.ItemLooks).DefaultItemLookDisabled as GroupBarControl.Styles.GroupBarItemLook;
 			}
 		}
 
@@ -1165,22 +1165,22 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <summary>
 		/// Represents the method that will handle the ItemSelect event of a Groupbar.
 		/// </summary>
-		public delegate bool GroupItemSelectEventHandler(object sender, GroupBarCommandEventArgs e);
+		public delegate bool GroupItemSelectEventHandler(object sender, GroupBarEvent.GroupBarCommandEventArgs e);
 
 		/// <summary>
 		/// Represents the method that will handle the ItemSelect event of a Groupbar.
 		/// </summary>
-		public delegate void GroupItemCommandEventHandler(object sender, GroupBarCommandEventArgs e);
+		public delegate void GroupItemCommandEventHandler(object sender, GroupBarEvent.GroupBarCommandEventArgs e);
 
 		/// <summary>
 		/// Represents the method that will handle the ItemExpand event of a Groupbar.
 		/// </summary>
-		public delegate bool GroupItemExpandEventHandler(object sender, GroupBarCommandEventArgs e);
+		public delegate bool GroupItemExpandEventHandler(object sender, GroupBarEvent.GroupBarCommandEventArgs e);
 
 		/// <summary>
 		/// Represents the method that will handle the ItemCollpase event of a Groupbar.
 		/// </summary>
-		public delegate bool GroupItemCollapseEventHandler(object sender, GroupBarCommandEventArgs e);
+		public delegate bool GroupItemCollapseEventHandler(object sender, GroupBarEvent.GroupBarCommandEventArgs e);
 
 		#endregion
 
@@ -1229,8 +1229,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <summary>
 		/// Invokes the ItemExpand event.
 		/// </summary>
-		/// <param name="e">An <see cref="GroupBarCommandEventArgs"/> that contains the event data.</param>
-		protected bool OnGroupItemExpand(GroupBarCommandEventArgs e) 
+		/// <param name="e">An <see cref="GroupBarEvent.GroupBarCommandEventArgs"/> that contains the event data.</param>
+		protected bool OnGroupItemExpand(GroupBarEvent.GroupBarCommandEventArgs e) 
 		{
 			bool result = false;
 			GroupItemExpandEventHandler handler = GroupItemExpand;
@@ -1242,8 +1242,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <summary>
 		/// Invokes the ItemCollapse event.
 		/// </summary>
-		/// <param name="e">An <see cref="GroupBarCommandEventArgs"/> that contains the event data.</param>
-		protected bool OnGroupItemCollapse(GroupBarCommandEventArgs e) 
+		/// <param name="e">An <see cref="GroupBarEvent.GroupBarCommandEventArgs"/> that contains the event data.</param>
+		protected bool OnGroupItemCollapse(GroupBarEvent.GroupBarCommandEventArgs e) 
 		{
 			bool result = false;
 			GroupItemCollapseEventHandler handler = GroupItemCollapse;
@@ -1256,8 +1256,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <summary>
 		/// OnGroupItemSelect is called on item select.
 		/// </summary>
-		/// <param name="e">An <see cref="GroupBarCommandEventArgs"/> that contains the event data.</param>
-		protected bool OnGroupItemSelect(GroupBarCommandEventArgs e) 
+		/// <param name="e">An <see cref="GroupBarEvent.GroupBarCommandEventArgs"/> that contains the event data.</param>
+		protected bool OnGroupItemSelect(GroupBarEvent.GroupBarCommandEventArgs e) 
 		{ 
 			bool result = false;
 			GroupItemSelectEventHandler handler = GroupItemSelect;
@@ -1272,8 +1272,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <summary>
 		/// OnGroupItemCommand is called on item command.
 		/// </summary>
-		/// <param name="e">An <see cref="GroupBarCommandEventArgs"/> that contains the event data.</param>
-		protected void OnGroupItemCommand(GroupBarCommandEventArgs e) 
+		/// <param name="e">An <see cref="GroupBarEvent.GroupBarCommandEventArgs"/> that contains the event data.</param>
+		protected void OnGroupItemCommand(GroupBarEvent.GroupBarCommandEventArgs e) 
 		{ 
 			GroupItemCommandEventHandler handler = GroupItemCommand;
 			if(handler!=null) 
@@ -1538,7 +1538,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 					{
 						// All three branches send the command name "SELECT", even for expand and
 						// collapse. Handlers can tell the action apart only by which event fired.
-						GroupBarCommandEventArgs groupBarCommandEventArgs  = new GroupBarCommandEventArgs("SELECT", grpBarItem);
+						GroupBarEvent.GroupBarCommandEventArgs groupBarCommandEventArgs  = new GroupBarEvent.GroupBarCommandEventArgs("SELECT", grpBarItem);
 
 						// Only the exact strings "Expanded" and "Collapsed" are matched,
 						// case-sensitively. Any other value, or null, is treated as a select.
@@ -1549,17 +1549,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 							// the command event never fires. It receives a new args object, not
 							// the one the first handler may have changed.
 							if (OnGroupItemExpand(groupBarCommandEventArgs))
-								OnGroupItemCommand(new GroupBarCommandEventArgs("SELECT", grpBarItem));
+								OnGroupItemCommand(new GroupBarEvent.GroupBarCommandEventArgs("SELECT", grpBarItem));
 						}
 						else if (type == "Collapsed")
 						{
 							if (OnGroupItemCollapse(groupBarCommandEventArgs))
-								OnGroupItemCommand(new GroupBarCommandEventArgs("SELECT", grpBarItem));
+								OnGroupItemCommand(new GroupBarEvent.GroupBarCommandEventArgs("SELECT", grpBarItem));
 						}
 						else
 						{
 							if (OnGroupItemSelect(groupBarCommandEventArgs))
-								OnGroupItemCommand(new GroupBarCommandEventArgs("SELECT", grpBarItem));
+								OnGroupItemCommand(new GroupBarEvent.GroupBarCommandEventArgs("SELECT", grpBarItem));
 						}
 					}
 				}
@@ -2082,7 +2082,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 							if (tempControl != null && bbItem != null) 
 							{
-								GroupBarItemTemplateContainer bbcontainer = new GroupBarItemTemplateContainer(bbItem);
+								GroupBarControl.Controls.GroupBarItemTemplateContainer bbcontainer = new GroupBarControl.Controls.GroupBarItemTemplateContainer(bbItem);
 								tempControl.Template.InstantiateIn(bbcontainer);
 								bbcontainer.DataBind();
 								// The container is added to this control's Controls so its
@@ -2099,11 +2099,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			}			
 		}
 
-		internal GroupBarItemTemplateContainer FindGroupItemTemplateContainer(string sID ) 
+		internal GroupBarControl.Controls.GroupBarItemTemplateContainer FindGroupItemTemplateContainer(string sID ) 
 		{
 			// This returns null when no container was created for that key.
-			GroupBarItemTemplateContainer tempHiddenContainer = 
-				(GroupBarItemTemplateContainer) tempCollectionHashTable[ sID ];
+			GroupBarControl.Controls.GroupBarItemTemplateContainer tempHiddenContainer = 
+				(GroupBarControl.Controls.GroupBarItemTemplateContainer) tempCollectionHashTable[ sID ];
 
 			return tempHiddenContainer;
 		}

@@ -19,6 +19,7 @@
     <li><a href="Scheduler.aspx">Scheduler</a></li>
     <li><a href="Menu.aspx">Menu</a> (items from Menu.xml)</li>
     <li><a href="Groupbar.aspx">Groupbar</a> (groups from Groupbar.xml)</li>
+    <li><a href="GroupBarControl.aspx">GroupBar</a> (on the hierarchy-control base)</li>
     <li><a href="ToolBar.aspx">ToolBar</a></li>
     <li><a href="ToolBarControl.aspx">ToolBar</a> (on the hierarchy-control base)</li>
     <li><a href="TabStrip.aspx">TabStrip</a></li>

@@ -5,6 +5,7 @@ using Syncfusion.Web.UI.WebControls.Tools;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Menus;
 using Xunit;
+using GroupBarItemLook = Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles.GroupBarItemLook;
 
 namespace Web.Tests
 {

@@ -45,15 +45,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 			GroupBarItemLookBase	gbLookNOTExpanded	= gbItem.GetCombinedItemLook(false);
 			GroupBarItemLookBase	gbLookExpanded		= gbItem.GetCombinedItemLook(true);
 
-			HtmlRendererBase.CommonItemLookAttributeManager.EItemState[] aeLooks = 
-				new HtmlRendererBase.CommonItemLookAttributeManager.EItemState[]
+			CommonItemLookAttributeManager.EItemState[] aeLooks = 
+				new CommonItemLookAttributeManager.EItemState[]
 					{
-						HtmlRendererBase.CommonItemLookAttributeManager.EItemState.Default,
-						HtmlRendererBase.CommonItemLookAttributeManager.EItemState.Hover,
-						HtmlRendererBase.CommonItemLookAttributeManager.EItemState.Expanded,
-						HtmlRendererBase.CommonItemLookAttributeManager.EItemState.Pushed,
-						HtmlRendererBase.CommonItemLookAttributeManager.EItemState.DisabledDefault,
-						HtmlRendererBase.CommonItemLookAttributeManager.EItemState.DisabledHover,
+						CommonItemLookAttributeManager.EItemState.Default,
+						CommonItemLookAttributeManager.EItemState.Hover,
+						CommonItemLookAttributeManager.EItemState.Expanded,
+						CommonItemLookAttributeManager.EItemState.Pushed,
+						CommonItemLookAttributeManager.EItemState.DisabledDefault,
+						CommonItemLookAttributeManager.EItemState.DisabledHover,
 					};
 			// Must stay aligned with aeLooks by index; the loop reads both with the same i.
 			GroupBarItemLookStateData[] agbLookStateData = 
@@ -75,7 +75,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 					?true:gbItem.Disabled?i == 4:false;
 				GroupBarItemLookStateData gbCurrentLook = agbLookStateData[i];
 				string sRootLook		= gbCurrentLook.GetItemCSSClass(eElement);
-				HtmlRendererBase.CommonItemLookAttributeManager.EItemState eLook = aeLooks[i];
+				CommonItemLookAttributeManager.EItemState eLook = aeLooks[i];
 				// ItemState must be set before SetItemPartClassAttribute, which reads it to choose
 				// the attribute for this state.
 				Host.LookAttributeManager.ItemState = eLook;

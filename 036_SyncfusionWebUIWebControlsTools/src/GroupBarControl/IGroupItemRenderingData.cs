@@ -1,6 +1,6 @@
 #region Using Directives
 
-using Skins = Syncfusion.Web.UI.WebControls.Tools.Common.Skins;
+
 #endregion
 
 namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl

@@ -109,8 +109,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		RegisterStartupScript = EmbeddedCommon,
 		Common			= EmbeddedCommon,
 		Host			= EmbeddedSpecific,
-		// The tab strip's scroll renderers' name for the control's own scope.
-		Control			= EmbeddedSpecific
+		// The tab strip's scroll renderers' and the group bar's names for the control's own scope.
+		Control			= EmbeddedSpecific,
+		GlobalGloss		= EmbeddedSpecific
 	}
 
     /// <summary>
@@ -127,6 +128,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		// The names the later controls give the same file types.
 		Css		= CSS,
 		Styles	= CSS,
+		Script	= Scripts,
 		Image	= Images,
 		ImageData = Images
     }

@@ -15,9 +15,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Controls
 		/// INamingContainer keeps the IDs of controls inside each item's template unique on the
 		/// page.
 		/// </summary>
-		private GroupBarItem	gb_Item;
+		private Tools.GroupBarItem	gb_Item;
 
-		public					GroupBarItem GroupBarItem
+		public					Tools.GroupBarItem GroupBarItem
 		{
 			get	
 			{
@@ -30,7 +30,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Controls
 		}
 
 		
-		public GroupBarItemTemplateContainer(GroupBarItem gbBarItem)
+		public GroupBarItemTemplateContainer(Tools.GroupBarItem gbBarItem)
 		{
 			gb_Item = gbBarItem;
 		}

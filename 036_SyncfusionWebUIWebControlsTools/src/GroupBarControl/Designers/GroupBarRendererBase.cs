@@ -284,12 +284,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
                 HtmlGenericControlEx.SetCustomAttribute(he, "CIndex", mn.Index.ToString());
 
-                GroupBarItem				gbItem			= (GroupBarItem) pl1 as GroupBarItem;
+                Tools.GroupBarItem				gbItem			= (Tools.GroupBarItem) pl1 as Tools.GroupBarItem;
                 // A child with a matching template container is rendered through that template
                 // instead of the default text row.
                 Groupbar					GBobj			= gbItem.Host.GetService(typeof(WebControl)) as Groupbar;
                 string						TemplateBy		= gbItem.UniqueID + "_" + gbItem.TemplateID;
-                GroupBarItemTemplateContainer	gbContainer	= GBobj.FindGroupItemTemplateContainer(TemplateBy);
+                Controls.GroupBarItemTemplateContainer	gbContainer	= GBobj.FindGroupItemTemplateContainer(TemplateBy);
 
                 if(gbContainer != null)
                     he.Controls.Add(BuildTemplatedChildElements(gbContainer));
@@ -310,7 +310,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
         }
         
         private HtmlBlockElement BuildTemplatedChildElements(
-            GroupBarItemTemplateContainer	gbContainer)
+            Controls.GroupBarItemTemplateContainer	gbContainer)
         {
             
 
@@ -339,7 +339,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
         { 
             string					strClientOnItemSelect	= null;
         
-            GroupBarItemLook		ilLook					= null;
+            Styles.GroupBarItemLook		ilLook					= null;
 
             HtmlBlockElement		hbe						= new HtmlBlockElement();
             
@@ -347,8 +347,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
             IPanelItemGenericData	ipParent				= (IPanelItemGenericData) mn as IPanelItemGenericData;
             // ilLook stays null when the node does not carry group rendering data, and the look
             // checks below dereference it.
-            IGroupItemRenderingData iSub					= (IGroupItemRenderingData)
-                ipParent as IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData iSub					= (Utils.IGroupItemRenderingData)
+                ipParent as Utils.IGroupItemRenderingData;
             
             if(iSub!=null)
             {
@@ -370,7 +370,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 gbBar.SubItemHoverCSS			= ilLook.ItemHoverCSS;
             }
 
-            IGroupItemRenderingData iData		= (IGroupItemRenderingData) pl as IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData iData		= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
             strClientOnItemSelect				= iData.GetClientSide();
 
             // Assign right events and attributes to this item,
@@ -396,7 +396,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 
             }
 
-            IGroupItemRenderingData			iitData					= (IGroupItemRenderingData) pl as IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData			iitData					= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
 
             if (iitData.HasImage || ilLook.LeftImageUrl != null)
             {
@@ -450,7 +450,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
         /// A unit's ToString never returns null, so all four padding values are always written,
         /// including zero.
         /// </summary>
-        private void ApplyPaddingStyles(GroupBarItemLook ilook, HtmlTableCell tableCell)
+        private void ApplyPaddingStyles(Styles.GroupBarItemLook ilook, HtmlTableCell tableCell)
         {
             if (ilook.TextPaddingTop.ToString() != null)
             {
@@ -486,9 +486,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
         /// Disabled items take the combined disabled look; all others take the normal combined
         /// look.
         /// </summary>
-        private GroupBarItemLook SetupLookAttributes(IGroupItemRenderingData lookData , IPanelItemGenericData pl)
+        private Styles.GroupBarItemLook SetupLookAttributes(Utils.IGroupItemRenderingData lookData , IPanelItemGenericData pl)
         {
-            GroupBarItemLook	ilLook;
+            Styles.GroupBarItemLook	ilLook;
             if(pl.GetDisabled() == true)
                 ilLook				= lookData.CombinedLookDisabled;
             else
@@ -504,7 +504,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
         private HtmlBlockElement BuildRootElements(IPanelItemGenericData pl , string pID , MenuNode mn)
         {
             //Declarations.
-            GroupBarItemLook		ilLook					= null;
+            Styles.GroupBarItemLook		ilLook					= null;
             
             HtmlBlockElement		mbeMain					= new HtmlBlockElement();
             HtmlBlockElement		mbeContainer			= new HtmlBlockElement();
@@ -529,14 +529,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
             IPanelItemRenderingData		iNeed				    = (IPanelItemRenderingData) mn as IPanelItemRenderingData;
             IPanelItemGenericData		iParent					= (IPanelItemGenericData) mn as IPanelItemGenericData;
-            IGroupItemRenderingData		iSub					= (IGroupItemRenderingData) iNeed as IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData		iSub					= (Utils.IGroupItemRenderingData) iNeed as Utils.IGroupItemRenderingData;
             
             if(iSub!=null)
             {
                 ilLook					= SetupLookAttributes(iSub,iParent);
             }
 
-            IGroupItemRenderingData		iGroup					= (IGroupItemRenderingData) pl as IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData		iGroup					= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
             string[]					ExpandedParents			= null;
             char[]						tmpextchar;
             
@@ -623,7 +623,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 mbeContainer.Attributes.Add("onmouseout", gbBar.ClientID + ".MouseOutHandler(this)");
             }
 
-            IGroupItemRenderingData		iGroupItemRenderingData		= (IGroupItemRenderingData) pl as IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData		iGroupItemRenderingData		= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
             HtmlTableCell		htd0			= new HtmlTableCell();
 
             if(Utilities.IsDesignTime())

@@ -83,7 +83,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 		/// <returns></returns>
 		protected override ItemLookCollection CreateItemLookCollection()
 		{
-			return new GroupBarItemLookCollection();
+			return new Styles.GroupBarItemLookCollection();
 		}
 		/// <summary>
 		/// Return the service instance requested when the help system is being used. The requested services are serviced

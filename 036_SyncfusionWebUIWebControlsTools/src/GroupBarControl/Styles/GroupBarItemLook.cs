@@ -4,9 +4,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles;
 
-namespace Syncfusion.Web.UI.WebControls.Tools
+namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles
 {
 	/// <summary>
 	/// The look of a Groupbar item (the group bar built on the menu): the style classes of the

@@ -20,7 +20,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Styles
         /// <returns>Returns a null value.</returns>
         public Type GetItemType()
         {
-            return typeof(GroupBarItem);
+            return typeof(Tools.GroupBarItem);
         }
 
         public IObjectWithID CreateItem()

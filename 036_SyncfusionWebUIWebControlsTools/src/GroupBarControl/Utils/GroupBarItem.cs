@@ -195,14 +195,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// </summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public GroupBarItemLook CombinedLook
+		public GroupBarControl.Styles.GroupBarItemLook CombinedLook
 		{
 			get { return GetCombinedLook(EDefaultLookItemState.Default); }
 		}
 
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public GroupBarItemLook CombinedLookDisabled
+		public GroupBarControl.Styles.GroupBarItemLook CombinedLookDisabled
 		{
 			get { return GetCombinedLook(EDefaultLookItemState.Disabled); }
 		}
@@ -223,13 +223,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			return (null == sID) ? string.Empty : sID;
 		}
 
-		private GroupBarItemLook GetCombinedLook(EDefaultLookItemState eState)
+		private GroupBarControl.Styles.GroupBarItemLook GetCombinedLook(EDefaultLookItemState eState)
 		{
 			if (null == m_htCombinedLooks)
 			{
 				m_htCombinedLooks = new Hashtable();
 			}
-			GroupBarItemLook ilCombined = (GroupBarItemLook)m_htCombinedLooks[(int)eState];
+			GroupBarControl.Styles.GroupBarItemLook ilCombined = (GroupBarControl.Styles.GroupBarItemLook)m_htCombinedLooks[(int)eState];
 			if (null == ilCombined)
 			{
 				IItemLookCollection iLooks = (null == Host) ? null : Host.GetService(typeof(IItemLookCollection)) as IItemLookCollection;
@@ -238,17 +238,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				{
 					iDefault = (EDefaultLookItemState.Default == eState) ? iLooks.DefaultItemLook : iLooks.DefaultItemLookDisabled;
 				}
-				GroupBarItemLook ilDefault = iDefault as GroupBarItemLook;
+				GroupBarControl.Styles.GroupBarItemLook ilDefault = iDefault as GroupBarControl.Styles.GroupBarItemLook;
 				if (null == ilDefault)
 				{
-					ilDefault = new GroupBarItemLook();
+					ilDefault = new GroupBarControl.Styles.GroupBarItemLook();
 					ilDefault.Reset(eState);
 				}
-				ilCombined = (GroupBarItemLook)ilDefault.Clone();
+				ilCombined = (GroupBarControl.Styles.GroupBarItemLook)ilDefault.Clone();
 				string sOwn = GetLookID(eState);
 				if (!Utilities.IsStringEmpty(sOwn) && null != iLooks)
 				{
-					GroupBarItemLook ilOwn = iLooks.Find(sOwn) as GroupBarItemLook;
+					GroupBarControl.Styles.GroupBarItemLook ilOwn = iLooks.Find(sOwn) as GroupBarControl.Styles.GroupBarItemLook;
 					if (null != ilOwn)
 					{
 						ilCombined.MergeIn(ilOwn);

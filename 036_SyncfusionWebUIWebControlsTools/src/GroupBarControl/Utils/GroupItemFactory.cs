@@ -38,7 +38,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils
         private static readonly Type[] c_atStandardGroupBarItemType =
               new Type[]{
                             typeof(Panel),
-                            typeof(GroupBarItem)
+                            typeof(Tools.GroupBarItem)
                         };
 
         /// <summary>The groups defined</summary>

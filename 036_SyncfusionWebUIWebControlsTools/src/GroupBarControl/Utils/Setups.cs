@@ -36,9 +36,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils
 		string GetImageHoverPath();
         string ImageHoverFullPath { get;}
 		string GetLook();
-		GroupBarItemLook CombinedLook { get;}
+		Styles.GroupBarItemLook CombinedLook { get;}
 		string GetClientSide();	
 		string GetLookDisabled();
-		GroupBarItemLook CombinedLookDisabled {get;}
+		Styles.GroupBarItemLook CombinedLookDisabled {get;}
 	}
 }
