@@ -1,4 +1,5 @@
 using Syncfusion.Web.UI.WebControls.Tools.Common;
+using Syncfusion.Web.UI.WebControls.Tools.MenuControl;
 
 namespace Syncfusion.Web.UI.WebControls.Tools {
   /// <summary>

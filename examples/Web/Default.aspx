@@ -18,6 +18,7 @@
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
     <li><a href="Menu.aspx">Menu</a> (items from Menu.xml)</li>
+    <li><a href="MenuControl.aspx">Menu</a> (on the hierarchy-control base)</li>
     <li><a href="Groupbar.aspx">Groupbar</a> (groups from Groupbar.xml)</li>
     <li><a href="GroupBarControl.aspx">GroupBar</a> (on the hierarchy-control base)</li>
     <li><a href="ToolBar.aspx">ToolBar</a></li>

@@ -37,7 +37,18 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		public virtual IItemHost Host
 		{
 			get { return m_iHost; }
-			set { m_iHost = value; }
+			set
+			{
+				m_iHost = value;
+				OnHostChanged();
+			}
+		}
+
+		/// <summary>
+		/// Called when the node is given another host; a node with sub nodes passes it on.
+		/// </summary>
+		protected virtual void OnHostChanged()
+		{
 		}
 
 		/// <summary>
@@ -82,12 +93,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 
 		#region IForceStateManager
 
+		/// <summary>
+		/// The state members are protected (the node and its kinds override them); the control
+		/// reaches them through IStateManager and IForceStateManager.
+		/// </summary>
 		public bool IsTrackingViewState
 		{
 			get { return m_bTrackingViewState; }
 		}
 
-		public virtual void TrackViewState()
+		protected virtual void TrackViewState()
 		{
 			m_bTrackingViewState = true;
 			if (null != m_sbViewState)
@@ -96,12 +111,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			}
 		}
 
-		public virtual object SaveViewState()
+		protected virtual object SaveViewState()
 		{
 			return (null == m_sbViewState) ? null : ((IStateManager)m_sbViewState).SaveViewState();
 		}
 
-		public virtual void LoadViewState(object oState)
+		protected virtual void LoadViewState(object oState)
 		{
 			if (null != oState)
 			{
@@ -112,9 +127,29 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		/// <summary>
 		/// Marks every setting of the node as changed, so all of them are saved.
 		/// </summary>
-		public void SetDirty()
+		protected virtual void SetDirty()
 		{
 			ViewState.SetDirty(true);
+		}
+
+		void IStateManager.TrackViewState()
+		{
+			TrackViewState();
+		}
+
+		object IStateManager.SaveViewState()
+		{
+			return SaveViewState();
+		}
+
+		void IStateManager.LoadViewState(object oState)
+		{
+			LoadViewState(oState);
+		}
+
+		void IForceStateManager.SetDirty()
+		{
+			SetDirty();
 		}
 
 		#endregion
@@ -260,7 +295,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			return false;
 		}
 
-		public override void TrackViewState()
+		protected override void TrackViewState()
 		{
 			base.TrackViewState();
 			IList ilSubNodes = SubNodes;
@@ -276,7 +311,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		/// <summary>
 		/// The node's state and its sub nodes' states, in their order; null when none changed.
 		/// </summary>
-		public override object SaveViewState()
+		protected override object SaveViewState()
 		{
 			object oOwn = base.SaveViewState();
 			object[] aoSubStates = null;
@@ -299,7 +334,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			return (null == oOwn && null == aoSubStates) ? null : new Pair(oOwn, aoSubStates);
 		}
 
-		public override void LoadViewState(object oState)
+		protected override void LoadViewState(object oState)
 		{
 			Pair pState = oState as Pair;
 			if (null != pState)

@@ -15,7 +15,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 	/// </summary>
 	[Serializable()]
 	[TypeConverter(typeof(ExpandableObjectConverter))]	
-	public abstract class MenuItemCSSSet: Syncfusion.Web.UI.WebControls.Tools.Common.CommonItemCSSSet
+	public abstract class MenuItemCSSSet: Syncfusion.Web.UI.WebControls.Tools.Common.CommonItemLookStateData // the common item CSS set is CommonItemLookStateData in the built part
 	{
 		#region Methods
 

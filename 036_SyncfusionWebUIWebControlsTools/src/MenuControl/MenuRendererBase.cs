@@ -2,6 +2,9 @@ using System.Web.UI;
 
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
+// Both Common namespaces name these; the renderer base (Tools.Common) works with its own.
+using RenderingContext = Syncfusion.Web.UI.WebControls.Tools.Common.RenderingContext;
+using IAutoFormat = Syncfusion.Web.UI.WebControls.Shared.Common.IAutoFormat;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 {

@@ -3,6 +3,8 @@ using System.Web.UI;
 
 using Syncfusion.Web.UI.WebControls.Shared.Common;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
+// The hierarchy controls' rendering contexts take the Tools.Common resource manager.
+using WebResourceManager = Syncfusion.Web.UI.WebControls.Tools.Common.WebResourceManager;
 
 
 namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl

@@ -111,7 +111,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		Host			= EmbeddedSpecific,
 		// The tab strip's scroll renderers' and the group bar's names for the control's own scope.
 		Control			= EmbeddedSpecific,
-		GlobalGloss		= EmbeddedSpecific
+		GlobalGloss		= EmbeddedSpecific,
+		// The newer menu's name for its own scope.
+		Table			= EmbeddedSpecific
 	}
 
     /// <summary>
@@ -130,7 +132,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		Styles	= CSS,
 		Script	= Scripts,
 		Image	= Images,
-		ImageData = Images
+		ImageData = Images,
+		StyleSheet = CSS
     }
 
     //**********************************************************

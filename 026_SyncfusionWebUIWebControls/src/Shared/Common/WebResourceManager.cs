@@ -57,6 +57,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		{
 		}
 
+		// The newer menu hands its browser capabilities as well; like the request above, they do
+		// not change which resources are served.
+		public WebResourceManager( WebControl ctrlHost, BrowserCapabilities bcBrowserCaps ) : this( ctrlHost )
+		{
+		}
+
 		public WebResourceManager( Page page )
 		{
 			m_pageHost = page;
