@@ -132,6 +132,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 		}
 
 		[DefaultValue(MenuItemDefaults.TemplateID)]
+		[TypeConverter(typeof(Syncfusion.Web.UI.WebControls.Tools.Common.Designers.TemplateAsStringTypeConverter))]
 		public virtual string TemplateID
 		{
 			get { return GetTemplateID(); }

@@ -575,7 +575,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		[Bindable(true)]
 		[Description("Get/set Template ID which associates menu item with custom template. Menu item can be rendered using cutom template where custom HTML can be defined. All templates can be accessed via menu's property Templates.")]
 		[CategoryEx(CategoryExAttribute.ECategory.Behavior)]
-		[TypeConverter(typeof(TemplateAsStringTypeConverter))]
+		[TypeConverter(typeof(Designers.TemplateAsStringTypeConverter))] // the older menu's own converter (Tools.Common.Designers has the newer controls' one)
 		public virtual String TemplateID
 		{
 			get

@@ -9,7 +9,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
     /// <summary>
     /// Convert a list of IDs to a CSV string or a list of string to a CSV string 
     /// </summary>
-    internal class TemplateAsStringTypeConverter : CommonObjectAsStringConverterBase
+    internal class TemplateAsStringTypeConverter : Syncfusion.Web.UI.WebControls.Tools.Common.CommonObjectAsStringConverterBase // qualified: Shared.Common has a class of the same name
     {
         #region TemplateAsStringTypeConverter::CommonObjectAsStringConverterBase overrides
 
