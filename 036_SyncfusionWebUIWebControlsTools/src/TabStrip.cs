@@ -24,6 +24,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	[DefaultProperty("Items")]
+	[Designer(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.TabStripDesigner))]
 	public class TabStrip : HierarchyControl, ITabStripRenderingData, ITabStripSetup, IObjectWithID, IPostBackEventHandler, IPostBackDataHandler
 	{
 		private const string c_sScriptResource = "tabstrip.js";
@@ -32,6 +33,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private TabCore m_tcCore;
 		private TabStripWebResourceManager m_wrmResourceManager;
 		private TabClientScriptManager m_csmClientScriptManager;
+		private TabStripItemBindingCollection m_ibcDataBindings;
 
 		/// <summary>
 		/// Raised when a tab is clicked and the strip posts back (AutoPostBack).
@@ -53,9 +55,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			}
 		}
 
-		internal override ControlCore Core
+		internal override ControlCore GetCore()
 		{
-			get { return TabCore; }
+			return TabCore;
 		}
 
 		internal override IList RootNodes
@@ -87,9 +89,51 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			}
 		}
 
+		/// <summary>
+		/// A copy of the strip, with copies of its tabs and looks, for its designer to edit.
+		/// </summary>
+		internal TabStrip Clone()
+		{
+			return (TabStrip)CopyControl();
+		}
+
+		/// <summary>
+		/// Registers the images the client loads beforehand (the scroll buttons').
+		/// </summary>
+		internal TabClientScriptManager ControlImpl
+		{
+			get { return ClientScriptManager; }
+		}
+
 		internal override CommonItemTemplateContainer CreateTemplateContainer(ICommonItem iItem)
 		{
 			return new TabStripItemTemplateContainer((TabStripItem)iItem);
+		}
+
+		/// <summary>
+		/// The bindings the tabs are made by from the strip's data source (TabStripItemBinding).
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public CommonItemBindingCollection DataBindings
+		{
+			get
+			{
+				if (null == m_ibcDataBindings)
+				{
+					m_ibcDataBindings = new TabStripItemBindingCollection();
+				}
+				return m_ibcDataBindings;
+			}
+		}
+
+		internal override CommonItemBindingCollection ItemBindings
+		{
+			get { return DataBindings; }
+		}
+
+		internal override CommonDataBindingImpl CreateDataBindingImpl()
+		{
+			return new TabStripDataBindingImpl(this);
 		}
 
 		#endregion
@@ -100,6 +144,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// The tabs of the top level.
 		/// </summary>
 		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.ItemCollectionEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public TabItemCollection Items
 		{
 			get { return TabCore.ItemTree.RootPanel.Items; }
@@ -114,6 +159,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// The looks the tabs name; the default looks are apart from them.
 		/// </summary>
 		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.ItemLookTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public TabStripItemLookCollection ItemLooks
 		{
 			get { return (TabStripItemLookCollection)TabCore.ItemLookCollection; }
@@ -129,6 +175,20 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		public TabStripItemLookBase DefaultItemLookDisabled
 		{
 			get { return ItemLooks.DefaultItemLookDisabled; }
+		}
+
+		/// <summary>
+		/// The look of a scroll button: the strip's default look with tslLook (its ScrollUpLook
+		/// or ScrollDownLook) merged into it.
+		/// </summary>
+		internal TabStripItemLookBase GetCombinedScrollItemlook(TabStripItemLookBase tslLook)
+		{
+			TabStripItemLookBase tilCombined = (TabStripItemLookBase)ItemLooks.DefaultItemLook.Clone();
+			if (null != tslLook)
+			{
+				tilCombined.MergeIn(tslLook);
+			}
+			return tilCombined;
 		}
 
 		/// <summary>
@@ -549,6 +609,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			StringBuilder sbScript = new StringBuilder();
 			sbScript.Append(csmManager.ControlConstructionCode);
 			sbScript.Append(csmManager.BuildControlSetAttributesCode(sData, true));
+			sbScript.Append(csmManager.BuildImageRegistrationCode());
 			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
 			writer.RenderBeginTag(HtmlTextWriterTag.Script);
 			writer.Write(sbScript.ToString());

@@ -16,7 +16,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	[ToolboxItem(false)]
-	public class TabStripItem : TabNode, ITabStripItemRenderingData, ITabStripItemSetup, ICommonItem, IObjectWithID
+	public class TabStripItem : TabNode, ITabStripItemRenderingData, ITabStripItemSetup, ICommonItem, ICommonItemWithSubItems, IObjectWithID
 	{
 		private TabPanel m_tpSubPanel;
 
@@ -48,6 +48,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		}
 
 		[DefaultValue(TabStripItemDefaults.ImagePath)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.TabImageUrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string ImagePath
 		{
 			get { return (string)GetViewStateValue("ImagePath", TabStripItemDefaults.ImagePath); }
@@ -55,6 +56,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		}
 
 		[DefaultValue(TabStripItemDefaults.ImageHoverPath)]
+		[Editor(typeof(Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers.TabImageUrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string ImageHoverPath
 		{
 			get { return (string)GetViewStateValue("ImageHoverPath", TabStripItemDefaults.ImageHoverPath); }
@@ -197,6 +199,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		public TabItemCollection Items
 		{
 			get { return SubPanel.Items; }
+		}
+
+		IList ICommonItemWithSubItems.Items
+		{
+			get { return Items; }
 		}
 
 		/// <summary>

@@ -32,14 +32,18 @@
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
     <li><a href="Scheduler.aspx">Scheduler</a></li>
     <li><a href="Menu.aspx">Menu</a> (items from Menu.xml)</li>
+    <li><a href="MenuControl.aspx">Menu</a> (on the hierarchy-control base)</li>
     <li><a href="Groupbar.aspx">Groupbar</a> (groups from Groupbar.xml)</li>
+    <li><a href="GroupBarControl.aspx">GroupBar</a> (on the hierarchy-control base)</li>
     <li><a href="ToolBar.aspx">ToolBar</a></li>
+    <li><a href="ToolBarControl.aspx">ToolBar</a> (on the hierarchy-control base)</li>
     <li><a href="TabStrip.aspx">TabStrip</a></li>
     <li><a href="TreeView.aspx">TreeView</a></li>
     <li><a href="RichTextEditor.aspx">Rich text editor</a> (its spell check marks misspelt words)</li>
     <li><a href="SpellCheck.aspx">Spell check</a> (by callback and by its handler)</li>
     <li><a href="Window.aspx">Window</a></li>
     <li><a href="Upload.aspx">Upload</a> (upload box and progress)</li>
+    <li><a href="DataBinding.aspx">Data binding</a> (tab strip and tree view items from Sections.xml)</li>
   </ul>
 </body>
 </html>

@@ -100,6 +100,29 @@ namespace Web.Tests
 			Assert.Equal( "tabItemDisabled", TabClass( disabled.Text, "Archive" ) );
 		}
 
+		[Fact]
+		public void ScrolledTabStripPutsItsTabsInABoxBetweenScrollButtons()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TabStrip.aspx" );
+			// The box of the root panel, its two buttons (hidden until the client finds the tabs
+			// go past the box; ScrollingType Click scrolls while the mouse is down) and the
+			// moving panel holding the tabs' table.
+			Assert.Matches( "<div id=\"Scrolled_Item0__Box\" style=\"position:relative;overflow:hidden;\"><div id=\"Scrolled_Item0__Up\"[^>]*visibility:hidden;"
+				+ "[^>]*onmousedown=\"_sfScrolled.OnMouseDownScrollEl\\(this, event\\)\" onmouseup=\"_sfScrolled.OnMouseUpScrollEl\\(this, event\\)\">", page.Text );
+			Assert.Contains( "<div id=\"Scrolled_Item0__Pan\" style=\"position:absolute;top:0;\"><table id=\"Scrolled_Item0\"", page.Text );
+			Assert.Matches( "<div id=\"Scrolled_Item0__Down\"[^>]*>", page.Text );
+			Assert.Contains( "{ID:\"Scrolled_Item0__Box\",Attributes:{OwnWidth:\"150px\",RightScrollEl:\"Scrolled_Item0__Down\",LeftScrollEl:\"Scrolled_Item0__Up\",PanelScrollEl:\"Scrolled_Item0__Pan\"}}", page.Text );
+			Assert.Contains( "{ID:\"Scrolled_Item0\",Attributes:{ScrollBoxID:\"Scrolled_Item0__Box\"}}", page.Text );
+			Assert.Equal( "tabItemPushed", Regex.Match( page.Text, "<div id=\"Scrolled_Monday\" class=\"([^\"]*)\"" ).Groups[1].Value );
+			// The strip without scrolling has no box; the scroll images are served and loaded
+			// beforehand.
+			Assert.DoesNotContain( "Tabs_Item0__Box", page.Text );
+			string image = Regex.Match( page.Text, "<img src=\"([^\"]*)\" id=\"Scrolled_Item0__ImgUp\"" ).Groups[1].Value;
+			Assert.Equal( "image/gif", browser.Get( System.Web.HttpUtility.HtmlDecode( image ) ).ContentType );
+			Assert.Contains( "(new Image()).src = \"" + System.Web.HttpUtility.HtmlDecode( image ) + "\";", page.Text );
+		}
+
 		private static string NodeClass( string html, int index )
 		{
 			return Regex.Match( html, "<table id=\"Tree_I" + index + "\"[^>]*class=\"([^\"]*)\"" ).Groups[1].Value;
@@ -145,6 +168,35 @@ namespace Web.Tests
 				new Dictionary<string, string> { { "__EVENTTARGET", "Tree" }, { "__EVENTARGUMENT", "S:6" } } );
 			Assert.Contains( "Selected: Pictures", disabled.Text );
 			Assert.Equal( "tvItemDisabled", NodeClass( disabled.Text, 6 ) );
+		}
+
+		[Fact]
+		public void TreeViewInAnAutoFormatTakesItsClassStyleSheetAndImages()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "TreeView.aspx" );
+			string tree = page.Text.Substring( page.Text.IndexOf( "<div id=\"Formatted\"" ) );
+			tree = tree.Substring( 0, tree.IndexOf( "</script>" ) );
+			// The Events format: its root class, its 11px line images, and its node images (a
+			// node's own image takes the place of the format's).
+			Assert.StartsWith( "<div id=\"Formatted\" class=\"tvView_Events\">", tree );
+			Assert.Contains( "id=\"Formatted_R0_E\" style=\"width:11px;height:11px;\"", tree );
+			Assert.DoesNotContain( "width:20px", tree );
+			Assert.Contains( "<img src=\"images/friday.gif\" id=\"Formatted_I2_I\"", tree );
+			Assert.Matches( "<img src=\"/WebResource.axd[^\"]*\" id=\"Formatted_I1_I\"", tree );
+			Assert.NotEqual( Regex.Match( tree, "<img src=\"([^\"]*)\" id=\"Formatted_I0_I\"" ).Groups[1].Value,
+				Regex.Match( tree, "<img src=\"([^\"]*)\" id=\"Formatted_I1_I\"" ).Groups[1].Value );
+			// Every image of the format's set is served, and its style sheet is linked.
+			foreach( Match m in Regex.Matches( tree, "(/WebResource.axd[^\"]*)\"" ) )
+			{
+				Response image = browser.Get( System.Web.HttpUtility.HtmlDecode( m.Groups[1].Value ) );
+				Assert.Equal( 200, image.Status );
+				Assert.Equal( "image/gif", image.ContentType );
+			}
+			bool linked = false;
+			foreach( Match m in Regex.Matches( page.Text, "<link rel=\"stylesheet\" type=\"text/css\" href=\"([^\"]*)\"" ) )
+				linked |= browser.Get( System.Web.HttpUtility.HtmlDecode( m.Groups[1].Value ) ).Text.Contains( ".tvView_Events" );
+			Assert.True( linked );
 		}
 	}
 }

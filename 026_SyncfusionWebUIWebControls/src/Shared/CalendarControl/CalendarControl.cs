@@ -113,7 +113,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		Host			= EmbeddedSpecific,
 		// The splitter's names for its own scope.
 		Tools			= EmbeddedSpecific,
-		Private			= EmbeddedSpecific
+		Private			= EmbeddedSpecific,
+		// The tab strip's scroll renderers' and the group bar's names for the control's own scope.
+		Control			= EmbeddedSpecific,
+		GlobalGloss		= EmbeddedSpecific,
+		// The newer menu's name for its own scope.
+		Table			= EmbeddedSpecific
 	}
 
     /// <summary>
@@ -130,9 +135,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		// The names the later controls give the same file types.
 		Css		= CSS,
 		Styles	= CSS,
-		Image	= Images,
 		Script	= Scripts,
-		ImageData = Images
+		Image	= Images,
+		ImageData = Images,
+		StyleSheet = CSS
     }
 
     //**********************************************************

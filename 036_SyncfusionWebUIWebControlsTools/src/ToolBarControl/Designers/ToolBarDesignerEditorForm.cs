@@ -123,7 +123,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 		private ImageList   m_ilToolbarIcons;
 		private Panel m_panTopHost;
 		private Panel m_panLeft;
-		private Splitter m_spltSplitter;
+		private System.Windows.Forms.Splitter m_spltSplitter;
 		private Button m_btnDone;
 		private Button m_btnCancel;
 		private System.Windows.Forms.ToolBar m_tbCommands;
