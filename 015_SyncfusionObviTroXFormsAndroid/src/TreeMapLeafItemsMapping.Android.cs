@@ -82,7 +82,7 @@ namespace Syncfusion.ObviTro.XForms.Android
             }
             else if (propertyName == LeafItemSettings.OverflowModeProperty.PropertyName)
             {
-                // Any overflow mode other than AutoScroll or Wrap becomes None on the native side.
+                // Any overflow mode other than Hide or Wrap becomes Trim on the native side.
                 if (formLevel.OverflowMode==LabelOverflowMode.Hide)
                     nativeLevel.OverflowMode = Com.Syncfusion.Treemap.LabelOverflowMode.Hide;
                 else if (formLevel.OverflowMode == LabelOverflowMode.Wrap)
