@@ -9,7 +9,6 @@ namespace Android.Content
     public class Context : Java.Lang.Object
     {
         public const string LayoutInflaterService = "layout_inflater";
-        public const string WindowService = "window";
 
         public Context()
         {
@@ -90,11 +89,8 @@ namespace Android.Content.Res
             this.set = set;
         }
 
-        public int IndexCount => 0;
-
         public bool GetBoolean(int index, bool defValue) => defValue;
         public Android.Graphics.Color GetColor(int index, int defValue) => new Android.Graphics.Color(defValue);
-        public float GetDimension(int index, float defValue) => defValue;
         public float GetFloat(int index, float defValue) => defValue;
         public int GetInt(int index, int defValue) => defValue;
         public int GetInteger(int index, int defValue) => defValue;
@@ -119,8 +115,6 @@ namespace Android.Util
         public float Density { get; set; } = 1;
         public DisplayMetricsDensity DensityDpi => (DisplayMetricsDensity)(int)(Density * 160);
         public float ScaledDensity { get; set; } = 1;
-        public int WidthPixels { get; set; }
-        public int HeightPixels { get; set; }
     }
 
     public enum DisplayMetricsDensity
@@ -133,22 +127,6 @@ namespace Android.Util
         Px,
         Dip,
         Sp
-    }
-
-    public static class TypedValue
-    {
-        public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics)
-        {
-            switch (unit)
-            {
-                case ComplexUnitType.Dip:
-                    return value * metrics.Density;
-                case ComplexUnitType.Sp:
-                    return value * metrics.ScaledDensity;
-                default:
-                    return value;
-            }
-        }
     }
 
     /// <summary>A named property of an object, set by animators.</summary>

@@ -50,7 +50,6 @@ namespace Android.Graphics
         public static int GetRedComponent(int color) => (color >> 16) & 0xff;
         public static int GetGreenComponent(int color) => (color >> 8) & 0xff;
         public static int GetBlueComponent(int color) => color & 0xff;
-        public static int GetAlphaComponent(int color) => (color >> 24) & 0xff & 0xff;
 
         /// <summary>Parses "#RRGGBB" or "#AARRGGBB".</summary>
         public static Color ParseColor(string colorString)
@@ -211,7 +210,6 @@ namespace Android.Graphics
         public TypefaceStyle Style { get; }
 
         public static Typeface Default { get; } = new Typeface("sans-serif", TypefaceStyle.Normal);
-        public static Typeface DefaultBold { get; } = new Typeface("sans-serif", TypefaceStyle.Bold);
 
         public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface(familyName, style);
 
@@ -361,12 +359,6 @@ namespace Android.Graphics
 
         public void AddRoundRect(RectF rect, float rx, float ry, Direction dir) => AddRect(rect, dir);
 
-        public void AddCircle(float x, float y, float radius, Direction dir)
-        {
-            MoveTo(x - radius, y - radius);
-            LineTo(x + radius, y + radius);
-        }
-
         public void ArcTo(RectF oval, float startAngle, float sweepAngle)
         {
             MoveTo(oval.Left, oval.Top);
@@ -507,10 +499,6 @@ namespace Android.Graphics
         }
 
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint)
-        {
-        }
-
-        public void DrawColor(Color color)
         {
         }
     }

@@ -11,8 +11,6 @@ namespace Android.OS
     public class Looper : Java.Lang.Object
     {
         public static Looper MainLooper { get; } = new Looper();
-
-        public static Looper MyLooper() => MainLooper;
     }
 
     /// <summary>Runs what is posted to it: the host has one thread, so at once.</summary>
@@ -59,7 +57,6 @@ namespace Android.OS
     {
         public static class VERSION
         {
-            public static BuildVersionCodes SdkInt => BuildVersionCodes.N;
             public static string Sdk => ((int)BuildVersionCodes.N).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
@@ -114,10 +111,6 @@ namespace Android.App
     public class DialogClickEventArgs : EventArgs
     {
     }
-
-    public class Activity : Context
-    {
-    }
 }
 
 namespace Android.Graphics.Drawables
@@ -145,10 +138,6 @@ namespace Android.Graphics.Drawables
         public abstract void SetColorFilter(ColorFilter colorFilter);
 
         public abstract int Opacity { get; }
-
-        public void InvalidateSelf()
-        {
-        }
     }
 
     public class ColorDrawable : Drawable
@@ -215,10 +204,6 @@ namespace Android.Graphics.Drawables
 
         public void SetCornerRadius(float radius) => CornerRadius = radius;
 
-        public void SetShape(ShapeType shape)
-        {
-        }
-
         public override void Draw(Canvas canvas)
         {
         }
@@ -228,12 +213,6 @@ namespace Android.Graphics.Drawables
         public override void SetColorFilter(ColorFilter colorFilter)
         {
         }
-    }
-
-    public enum ShapeType
-    {
-        Rectangle,
-        Oval
     }
 }
 
@@ -261,8 +240,6 @@ namespace Android.Animation
         public virtual Animator SetDuration(long duration) => this;
 
         public void Cancel() => AnimationCancel?.Invoke(this, EventArgs.Empty);
-
-        public bool IsRunning => false;
     }
 
     /// <summary>Animates a value; the host has no frames, so the end value is reported at once.</summary>
@@ -369,8 +346,6 @@ namespace Android.Animation
             }
         }
 
-        public void PlaySequentially(params Animator[] items) => animators.AddRange(items);
-
         internal override void Run()
         {
             foreach (var animator in animators)
@@ -396,10 +371,6 @@ namespace Android.Views.Animations
         public DecelerateInterpolator(float factor)
         {
         }
-    }
-
-    public class LinearInterpolator : Java.Lang.Object, IInterpolator
-    {
     }
 
     public class Animation : Java.Lang.Object

@@ -72,7 +72,6 @@ namespace Android.Views
         public float Y { get; }
         public float RawX { get; }
         public float RawY { get; }
-        public int PointerCount => 1;
         public long EventTime { get; set; }
 
         public float GetX() => X;
@@ -147,7 +146,6 @@ namespace Android.Views
         public Java.Lang.Object Tag { get; set; }
         public bool IsInEditMode => false;
         public bool Focusable { get; set; }
-        public bool Clickable { get; set; }
         public bool ClipToOutline { get; set; }
         public LayoutDirection LayoutDirection { get; set; }
         public ViewStates Visibility { get; set; }
@@ -233,8 +231,6 @@ namespace Android.Views
         }
 
         public void SetBackgroundColor(Color color) => background = new ColorDrawable(color);
-        public void SetBackgroundDrawable(Drawable drawable) => background = drawable;
-        public void SetBackground(Drawable drawable) => background = drawable;
         public void SetWillNotDraw(bool willNotDraw)
         {
         }
@@ -245,18 +241,6 @@ namespace Android.Views
             PaddingTop = top;
             PaddingRight = right;
             PaddingBottom = bottom;
-        }
-
-        public void SetLayerType(LayerType layerType, Paint paint)
-        {
-        }
-
-        public void SetMinimumHeight(int minHeight)
-        {
-        }
-
-        public void SetMinimumWidth(int minWidth)
-        {
         }
 
         public void ScrollTo(int x, int y)
@@ -273,8 +257,6 @@ namespace Android.Views
         public virtual void Invalidate()
         {
         }
-
-        public void PostInvalidate() => Invalidate();
 
         public void RequestLayout()
         {
@@ -370,8 +352,6 @@ namespace Android.Views
 
         internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
 
-        public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
-
         public void ClearAnimation()
         {
         }
@@ -387,7 +367,6 @@ namespace Android.Views
         public static class MeasureSpec
         {
             public static int GetSize(int measureSpec) => measureSpec & 0x3fffffff;
-            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & unchecked((int)0xc0000000));
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int)mode;
         }
     }
@@ -397,53 +376,6 @@ namespace Android.Views
         Unspecified = 0,
         Exactly = 1073741824,
         AtMost = -2147483648
-    }
-
-    public enum LayerType
-    {
-        None,
-        Software,
-        Hardware
-    }
-
-    /// <summary>Animates a view's properties; the host has no frames, so the end values are set at once.</summary>
-    public class ViewPropertyAnimator : Java.Lang.Object
-    {
-        readonly View view;
-        Action end;
-
-        internal ViewPropertyAnimator(View view)
-        {
-            this.view = view;
-        }
-
-        public ViewPropertyAnimator X(float value)
-        {
-            view.SetX(value);
-            return this;
-        }
-
-        public ViewPropertyAnimator TranslationX(float value)
-        {
-            view.TranslationX = value;
-            return this;
-        }
-
-        public ViewPropertyAnimator Alpha(float value)
-        {
-            view.Alpha = value;
-            return this;
-        }
-
-        public ViewPropertyAnimator SetDuration(long duration) => this;
-
-        public ViewPropertyAnimator WithEndAction(Action action)
-        {
-            end = action;
-            return this;
-        }
-
-        public void Start() => end?.Invoke();
     }
 
     /// <summary>A view that holds other views.</summary>
@@ -474,8 +406,6 @@ namespace Android.Views
         public int ChildCount => children.Count;
 
         public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
-
-        public int IndexOfChild(View child) => children.IndexOf(child);
 
         public void AddView(View child) => AddView(child, -1);
 

@@ -85,10 +85,6 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
-        public void SetGravity(GravityFlags gravity)
-        {
-        }
-
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
             public LayoutParams(int width, int height)
@@ -139,8 +135,6 @@ namespace Android.Widget
         }
 
         public bool HorizontalScrollBarEnabled { get; set; }
-
-        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
     }
 
     public class TextView : View
@@ -181,16 +175,6 @@ namespace Android.Widget
         public void SetWidth(int pixels) => LayoutParameters = new ViewGroup.LayoutParams(pixels, LayoutParameters?.Height ?? ViewGroup.LayoutParams.WrapContent);
 
         public void SetHeight(int pixels) => LayoutParameters = new ViewGroup.LayoutParams(LayoutParameters?.Width ?? ViewGroup.LayoutParams.WrapContent, pixels);
-
-        public void SetSingleLine(bool singleLine)
-        {
-        }
-
-        public void SetMaxLines(int maxLines)
-        {
-        }
-
-        public Android.Text.TextUtils.TruncateAt Ellipsize { get; set; }
     }
 
     public class Button : TextView
@@ -208,25 +192,8 @@ namespace Android.Widget
         {
         }
 
-        public Bitmap Bitmap { get; private set; }
-
-        public void SetImageBitmap(Bitmap bitmap) => Bitmap = bitmap;
-
         public void SetImageResource(int resId)
         {
-        }
-
-        public void SetScaleType(ScaleType scaleType)
-        {
-        }
-
-        public enum ScaleType
-        {
-            Center,
-            CenterCrop,
-            CenterInside,
-            FitCenter,
-            FitXy
         }
     }
 }
