@@ -113,8 +113,6 @@ namespace Microsoft.VisualStudio.DesignTools.Extensibility.Actions
         /// </summary>
         public bool ShowNameProperty { get; set; }
 
-        public IList<ActionGroup> ActionGroups => groups.AsReadOnly();
-
         /// <summary>
         /// Starts the panel afresh; overrides add their groups after calling it.
         /// </summary>

@@ -56,19 +56,6 @@ namespace Syncfusion.DocIO.DLS
                 return index > 0 ? OwnerCollection[index - 1] : null;
             }
         }
-
-        public Entity NextSibling
-        {
-            get
-            {
-                if (OwnerCollection == null)
-                {
-                    return null;
-                }
-                int index = OwnerCollection.IndexOf(this);
-                return index >= 0 && index < OwnerCollection.Count - 1 ? OwnerCollection[index + 1] : null;
-            }
-        }
     }
 
     /// <summary>
@@ -181,20 +168,6 @@ namespace Syncfusion.DocIO.DLS
                     charFormat = new WCharacterFormat(Document, this);
                 }
                 return charFormat;
-            }
-        }
-
-        /// <summary>The paragraph that holds the item, through content controls and groups.</summary>
-        public WParagraph OwnerParagraph
-        {
-            get
-            {
-                Entity owner = Owner;
-                while (owner != null && !(owner is WParagraph))
-                {
-                    owner = owner.Owner;
-                }
-                return owner as WParagraph;
             }
         }
     }

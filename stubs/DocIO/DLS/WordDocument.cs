@@ -58,8 +58,6 @@ namespace Syncfusion.DocIO.DLS
         /// <summary>False when the document's own Default Paragraph Font gives way to an imported one.</summary>
         internal bool IsDefaultParagraphFontStyleDefined { get; set; }
 
-        public WSection LastSection { get { return Sections.LastItem as WSection; } }
-
         /// <summary>Creates a revision and records it in the document's revision list.</summary>
         internal Revision CreateNewRevision(RevisionType type, string author, DateTime date, string name)
         {
