@@ -253,15 +253,6 @@ namespace Syncfusion.XlsIO
         StrongHidden,
     }
 
-    public enum ExcelSheetType
-    {
-        Chart,
-        DialogSheet,
-        Excel4IntlMacroSheet,
-        Excel4MacroSheet,
-        NormalWorksheet,
-    }
-
     [Flags]
     public enum ExcelSheetProtection
     {
