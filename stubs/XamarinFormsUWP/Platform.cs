@@ -4,12 +4,6 @@
 // property changes and size and holds its native control.
 using System;
 using System.ComponentModel;
-using System.IO;
-using System.Reflection;
-using System.Security.Cryptography;
-using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Xamarin.Forms.Internals;
@@ -26,61 +20,18 @@ namespace Xamarin.Forms.Platform.UWP
         public static void Init()
         {
             Device.PlatformServices = new UWPPlatformServices();
-            DependencyService.Register<ISystemResourcesProvider, UWPSystemResourcesProvider>();
+            DependencyService.Register<ISystemResourcesProvider, HostSystemResourcesProvider>();
         }
 
-        class UWPSystemResourcesProvider : ISystemResourcesProvider
+        class UWPPlatformServices : HostPlatformServices
         {
-            public IResourceDictionary GetSystemResources() => new ResourceDictionary();
-        }
+            public override string RuntimePlatform => Device.UWP;
 
-        class UWPPlatformServices : IPlatformServices
-        {
-            public bool IsInvokeRequired => false;
+            public override double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size == NamedSize.Large ? 22 : size == NamedSize.Small ? 12 : 15;
 
-            public OSAppTheme RequestedTheme => OSAppTheme.Light;
+            public override void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException("The host has no timers.");
 
-            public string RuntimePlatform => Device.UWP;
-
-            public void BeginInvokeOnMainThread(Action action) => action();
-
-            public Ticker CreateTicker() => throw new NotSupportedException("The host has no frame ticker.");
-
-            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
-
-            public string GetHash(string input) => GetMD5Hash(input);
-
-            public string GetMD5Hash(string input)
-            {
-                using (var md5 = MD5.Create())
-                {
-                    var hex = new StringBuilder();
-                    foreach (var b in md5.ComputeHash(Encoding.UTF8.GetBytes(input)))
-                    {
-                        hex.Append(b.ToString("x2"));
-                    }
-
-                    return hex.ToString();
-                }
-            }
-
-            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size == NamedSize.Large ? 22 : size == NamedSize.Small ? 12 : 15;
-
-            public Color GetNamedColor(string name) => Color.Default;
-
-            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException("The host has no network.");
-
-            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("The host has no isolated storage.");
-
-            public void OpenUriAction(Uri uri) => throw new NotSupportedException("The host has no browser.");
-
-            public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException("The host has no timers.");
-
-            public void QuitApplication()
-            {
-            }
-
-            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size());
+            public override SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size());
         }
     }
 
