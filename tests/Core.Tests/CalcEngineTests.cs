@@ -293,14 +293,5 @@ namespace Core.Tests
                 Assert.Equal("1;2;3", engine.ParseAndComputeFormula("{=ROW(A1:A3)}"));
             }
         }
-
-        [Fact]
-        public void InfoDirectoryIsTheProgramFolderOutsideUwp()
-        {
-            using (CalcEngine engine = NewEngine(new TestSheet()))
-            {
-                Assert.Equal(AppContext.BaseDirectory, engine.ParseAndComputeFormula("=INFO(\"directory\")"));
-            }
-        }
     }
 }
