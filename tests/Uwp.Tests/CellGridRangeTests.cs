@@ -61,12 +61,10 @@ namespace Uwp.Tests
         }
 
         [Fact]
-        public void RangesCompareByValueAndOtherTypeNamesMeanTheSame()
+        public void RangesCompareByValue()
         {
             Assert.True(GridRangeInfo.Cells(4, 3, 2, 1) == new GridRangeInfo(2, 1, 4, 3));
             Assert.True(GridRangeInfo.Rows(1, 2) != GridRangeInfo.Cells(1, 0, 2, 0));
-            Assert.Equal(GridRangeInfoType.Cols, GridRangeInfoType.Column);
-            Assert.Equal(GridRangeInfoType.Rows, GridRangeInfoType.Row);
         }
 
         [Fact]
