@@ -1487,7 +1487,7 @@ namespace Syncfusion.XlsIO.Implementation
                     target.SetNumber(r, c, (double)source.Value);
                 CellData copy = target.GetOrCreateCell(r, c);
                 if (source.RichText != null)
-                    copy.RichText = source.RichText.Clone(copy);
+                    copy.RichText = source.RichText.Clone();
                 if (copyStyles)
                     copy.XFIndex = otherBook ? target.ParentWorkbook.InnerExtFormats.Add(Book.InnerExtFormats[source.XFIndex].Clone(target.ParentWorkbook)) : source.XFIndex;
             }

@@ -20,8 +20,6 @@ namespace Syncfusion.XlsIO.Implementation
 
         private RangeImpl m_range;
 
-        private CellData m_cell;
-
         private string m_text = string.Empty;
 
         private List<Run> m_runs = new List<Run>();
@@ -35,7 +33,6 @@ namespace Syncfusion.XlsIO.Implementation
             CellData cell = ((WorksheetImpl)range.Worksheet).GetCell(range.Row, range.Column);
             if (cell != null && cell.RichText != null)
             {
-                m_cell = cell;
                 m_runs = cell.RichText.m_runs;
             }
         }
@@ -48,10 +45,9 @@ namespace Syncfusion.XlsIO.Implementation
             m_book = book;
         }
 
-        internal RichTextString Clone(CellData cell)
+        internal RichTextString Clone()
         {
             RichTextString copy = (RichTextString)MemberwiseClone();
-            copy.m_cell = cell;
             copy.m_range = null;
             copy.m_runs = new List<Run>();
             foreach (Run run in m_runs)
@@ -200,7 +196,6 @@ namespace Syncfusion.XlsIO.Implementation
                 return;
             CellData cell = ((WorksheetImpl)m_range.Worksheet).GetOrCreateCell(m_range.Row, m_range.Column);
             cell.RichText = this;
-            m_cell = cell;
         }
 
         private void Detach()

@@ -38,7 +38,7 @@ namespace Syncfusion.XlsIO.Implementation.CellStructures
         {
             CellData copy = (CellData)MemberwiseClone();
             if (RichText != null)
-                copy.RichText = RichText.Clone(null);
+                copy.RichText = RichText.Clone();
             return copy;
         }
 

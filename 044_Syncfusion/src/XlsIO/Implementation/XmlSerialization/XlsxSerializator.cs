@@ -516,8 +516,6 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
 
         #region Conditional formats and validations
 
-        private static readonly string[] CFOperators = { null, "between", "notBetween", "equal", "notEqual", "greaterThan", "lessThan", "greaterThanOrEqual", "lessThanOrEqual" };
-
         private ConditionalFormattingRule WriteRule(ConditionalFormatImpl rule, int priority, ConditionalFormats block)
         {
             ConditionalFormattingRule element = new ConditionalFormattingRule { Priority = priority };
