@@ -35,7 +35,7 @@ namespace Android.Content
 
         public Android.Content.Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
         {
-            return new Android.Content.Res.TypedArray(set);
+            return new Android.Content.Res.TypedArray();
         }
     }
 }
@@ -79,16 +79,9 @@ namespace Android.Content.Res
         }
     }
 
-    /// <summary>The styled attributes of a view: the values of its attribute set, or the defaults given.</summary>
+    /// <summary>The styled attributes of a view: the host has no layout files, so each getter gives the default it is given.</summary>
     public class TypedArray : Java.Lang.Object
     {
-        readonly Android.Util.IAttributeSet set;
-
-        public TypedArray(Android.Util.IAttributeSet set)
-        {
-            this.set = set;
-        }
-
         public bool GetBoolean(int index, bool defValue) => defValue;
         public Android.Graphics.Color GetColor(int index, int defValue) => new Android.Graphics.Color(defValue);
         public float GetFloat(int index, float defValue) => defValue;
