@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace Syncfusion.Windows.Forms.Tools
@@ -30,6 +31,27 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 types[styleName] = rendererType;
                 extenders[rendererType] = defaultProperties;
+            }
+        }
+
+        /// <summary>
+        /// The registered renderer types, in the order of their style names when sorted.
+        /// </summary>
+        public static ArrayList GetRegisteredRenderers(bool sorted)
+        {
+            lock (types)
+            {
+                List<string> names = new List<string>(types.Keys);
+                if (sorted)
+                {
+                    names.Sort(StringComparer.Ordinal);
+                }
+                ArrayList renderers = new ArrayList();
+                foreach (string name in names)
+                {
+                    renderers.Add(types[name]);
+                }
+                return renderers;
             }
         }
 

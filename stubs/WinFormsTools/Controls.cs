@@ -1,6 +1,6 @@
-// Stand-ins for tools controls (not in these parts) that the designer's server handlers edit:
-// calculator, button edit, navigation view with its bars, bar items of the menus, and the multi-column
-// tree view with its image lists, columns and editor forms. Only the members the handlers call.
+// Stand-ins for tools controls that the designer's server handlers edit and that the WinForms group does
+// not hold: calculator, button edit, navigation view with its bars, and the multi-column tree view with
+// its image lists, columns and editor forms. Only the members the handlers call.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -112,27 +112,6 @@ namespace Syncfusion.Windows.Forms.Tools.Navigation
     public class CustomButtonCollection : CollectionBase
     {
         public CustomButton this[int index] => (CustomButton)List[index];
-    }
-}
-
-namespace Syncfusion.Windows.Forms.Tools.XPMenus
-{
-    /// <summary>
-    /// An image of a bar item.
-    /// </summary>
-    public class ImageExt
-    {
-        public ImageExt(Image image)
-        {
-            Image = image;
-        }
-
-        public Image Image { get; }
-    }
-
-    public class BarItem : Component
-    {
-        public ImageExt Image { get; set; }
     }
 }
 

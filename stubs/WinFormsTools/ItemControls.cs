@@ -1,5 +1,5 @@
-// Stand-ins for the tools controls that hold item collections (not in these parts): tree navigator,
-// navigation drawer and radial menu, each with its items and the collection's owner.
+// Stand-ins for the tools controls that hold item collections and that the WinForms group does not
+// hold: tree navigator and navigation drawer, each with its items and the collection's owner.
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -61,32 +61,5 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         public DrawerMenuItem this[int index] => (DrawerMenuItem)List[index];
-    }
-
-    public class RadialMenu : Control
-    {
-        public RadialMenu()
-        {
-            Items = new RadialMenuItemCollection(this);
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RadialMenuItemCollection Items { get; }
-    }
-
-    public class RadialMenuItem : Control
-    {
-    }
-
-    public class RadialMenuItemCollection : CollectionBase
-    {
-        public RadialMenu container;
-
-        public RadialMenuItemCollection(RadialMenu owner)
-        {
-            container = owner;
-        }
-
-        public RadialMenuItem this[int index] => (RadialMenuItem)List[index];
     }
 }

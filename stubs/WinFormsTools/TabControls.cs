@@ -1,234 +1,224 @@
-// Stand-ins for the tab controls of the tools (not in these parts) as the tab style editor uses them:
-// the tab renderers, each registering its type with the renderer factory under its style name, the tab
-// control and tabbed MDI manager with their TabStyle, the designer that loads custom tab types, and the
-// helper that maps style names to renderer types.
+// Stand-ins for the parts of the tab controls of the tools that the WinForms group does not hold, as
+// the tab style editor uses them: the tab styles it lists beyond the renderers of 037 (each registers
+// with 037's renderer factory under its style name and draws the tabs as flat 2D tabs), the tabbed MDI
+// manager with its TabStyle, the designer that loads custom tab types, and the helper that maps style
+// names to renderer types.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Windows.Forms;
+using System.Reflection;
 using System.Windows.Forms.Design;
-using Syncfusion.Windows.Forms.Tools.Design;
 
 namespace Syncfusion.Windows.Forms.Tools
 {
-    /// <summary>
-    /// Base of the tab renderers.
-    /// </summary>
-    public abstract class TabRendererBase
+    public class OneNoteStyleRenderer : TabRenderer2D
     {
-    }
-
-    /// <summary>
-    /// The registered tab renderer types, by style name.
-    /// </summary>
-    public static class TabRendererFactory
-    {
-        private static readonly Dictionary<string, Type> renderers = new Dictionary<string, Type>();
-
-        public static void RegisterTabType(string styleName, Type rendererType)
+        static OneNoteStyleRenderer()
         {
-            lock (renderers)
-                renderers[styleName] = rendererType;
+            RegisterTabType();
         }
 
-        /// <summary>
-        /// The registered renderer types, sorted by style name when asked.
-        /// </summary>
-        public static ArrayList GetRegisteredRenderers(bool sorted)
+        public OneNoteStyleRenderer(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
         {
-            lock (renderers)
-            {
-                IEnumerable<KeyValuePair<string, Type>> entries = sorted ? renderers.OrderBy(entry => entry.Key, StringComparer.Ordinal) : (IEnumerable<KeyValuePair<string, Type>>)renderers;
-                return new ArrayList(entries.Select(entry => entry.Value).ToArray());
-            }
         }
 
-        internal static string GetStyleName(Type rendererType)
-        {
-            lock (renderers)
-                return renderers.Where(entry => entry.Value == rendererType).Select(entry => entry.Key).FirstOrDefault();
-        }
+        public new static string TabStyleName => "OneNoteStyle";
 
-        internal static Type GetRendererType(string styleName)
+        public new static void RegisterTabType()
         {
-            lock (renderers)
-                return renderers.TryGetValue(styleName ?? string.Empty, out Type type) ? type : null;
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(OneNoteStyleRenderer), new TabPanelProperty2D());
         }
     }
 
-    public class TabRenderer2D : TabRendererBase
+    public class TabRendererOffice2003 : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererOffice2003()
         {
-            TabRendererFactory.RegisterTabType("2D", typeof(TabRenderer2D));
+            RegisterTabType();
+        }
+
+        public TabRendererOffice2003(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "Office2003";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererOffice2003), new TabPanelProperty2D());
         }
     }
 
-    public class TabRenderer3D : TabRendererBase
+    public class TabRendererWhidbey : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererWhidbey()
         {
-            TabRendererFactory.RegisterTabType("3D", typeof(TabRenderer3D));
+            RegisterTabType();
+        }
+
+        public TabRendererWhidbey(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "Whidbey";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererWhidbey), new TabPanelProperty2D());
         }
     }
 
-    public class TabRendererWorkbookMode : TabRendererBase
+    public class TabRendererIE7 : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererIE7()
         {
-            TabRendererFactory.RegisterTabType("WorkbookMode", typeof(TabRendererWorkbookMode));
+            RegisterTabType();
+        }
+
+        public TabRendererIE7(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "IE7";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererIE7), new TabPanelProperty2D());
         }
     }
 
-    public class OneNoteStyleRenderer : TabRendererBase
+    public class TabRendererOffice2010 : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererOffice2010()
         {
-            TabRendererFactory.RegisterTabType("OneNoteStyle", typeof(OneNoteStyleRenderer));
+            RegisterTabType();
+        }
+
+        public TabRendererOffice2010(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "Office2010";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererOffice2010), new TabPanelProperty2D());
         }
     }
 
-    public class TabRendererOffice2003 : TabRendererBase
+    public class TabRendererDockingWhidbeyBeta : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererDockingWhidbeyBeta()
         {
-            TabRendererFactory.RegisterTabType("Office2003", typeof(TabRendererOffice2003));
+            RegisterTabType();
+        }
+
+        public TabRendererDockingWhidbeyBeta(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "DockingWhidbeyBeta";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererDockingWhidbeyBeta), new TabPanelProperty2D());
         }
     }
 
-    public class TabRendererWhidbey : TabRendererBase
+    public class TabRendererDockingWhidbey : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererDockingWhidbey()
         {
-            TabRendererFactory.RegisterTabType("Whidbey", typeof(TabRendererWhidbey));
+            RegisterTabType();
+        }
+
+        public TabRendererDockingWhidbey(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "DockingWhidbey";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererDockingWhidbey), new TabPanelProperty2D());
         }
     }
 
-    public class TabRendererIE7 : TabRendererBase
+    public class TabRendererBlendLight : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererBlendLight()
         {
-            TabRendererFactory.RegisterTabType("IE7", typeof(TabRendererIE7));
+            RegisterTabType();
+        }
+
+        public TabRendererBlendLight(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "BlendLight";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererBlendLight), new TabPanelProperty2D());
         }
     }
 
-    public class TabRendererOffice2007 : TabRendererBase
+    public class TabRendererBlendDark : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererBlendDark()
         {
-            TabRendererFactory.RegisterTabType("Office2007", typeof(TabRendererOffice2007));
+            RegisterTabType();
+        }
+
+        public TabRendererBlendDark(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "BlendDark";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererBlendDark), new TabPanelProperty2D());
         }
     }
 
-    public class TabRendererOffice2010 : TabRendererBase
+    public class TabRendererVS2010 : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererVS2010()
         {
-            TabRendererFactory.RegisterTabType("Office2010", typeof(TabRendererOffice2010));
+            RegisterTabType();
+        }
+
+        public TabRendererVS2010(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
+        {
+        }
+
+        public new static string TabStyleName => "VS2010";
+
+        public new static void RegisterTabType()
+        {
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererVS2010), new TabPanelProperty2D());
         }
     }
 
-    public class TabRendererDockingWhidbeyBeta : TabRendererBase
+    public class TabRendererMetro : TabRenderer2D
     {
-        public static void RegisterTabType()
+        static TabRendererMetro()
         {
-            TabRendererFactory.RegisterTabType("DockingWhidbeyBeta", typeof(TabRendererDockingWhidbeyBeta));
+            RegisterTabType();
         }
-    }
 
-    public class TabRendererDockingWhidbey : TabRendererBase
-    {
-        public static void RegisterTabType()
+        public TabRendererMetro(ITabControl parent, ITabPanelRenderer panelRenderer) : base(parent, panelRenderer)
         {
-            TabRendererFactory.RegisterTabType("DockingWhidbey", typeof(TabRendererDockingWhidbey));
         }
-    }
 
-    public class TabRendererBlendLight : TabRendererBase
-    {
-        public static void RegisterTabType()
+        public new static string TabStyleName => "Metro";
+
+        public new static void RegisterTabType()
         {
-            TabRendererFactory.RegisterTabType("BlendLight", typeof(TabRendererBlendLight));
-        }
-    }
-
-    public class TabRendererBlendDark : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("BlendDark", typeof(TabRendererBlendDark));
-        }
-    }
-
-    public class TabRendererVS2010 : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("VS2010", typeof(TabRendererVS2010));
-        }
-    }
-
-    public class TabRendererMetro : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("Metro", typeof(TabRendererMetro));
-        }
-    }
-
-    public class TabRendererOffice2016Colorful : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("Office2016Colorful", typeof(TabRendererOffice2016Colorful));
-        }
-    }
-
-    public class TabRendererOffice2016White : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("Office2016White", typeof(TabRendererOffice2016White));
-        }
-    }
-
-    public class TabRendererOffice2016DarkGray : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("Office2016DarkGray", typeof(TabRendererOffice2016DarkGray));
-        }
-    }
-
-    public class TabRendererOffice2016Black : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("Office2016Black", typeof(TabRendererOffice2016Black));
-        }
-    }
-
-    public class TabRendererOffice2019 : TabRendererBase
-    {
-        public static void RegisterTabType()
-        {
-            TabRendererFactory.RegisterTabType("Office2019", typeof(TabRendererOffice2019));
-        }
-    }
-
-    [Designer(typeof(TabControlAdvDesigner))]
-    public class TabControlAdv : Control
-    {
-        /// <summary>
-        /// The renderer type that draws the tabs.
-        /// </summary>
-        public Type TabStyle { get; set; } = typeof(TabRenderer2D);
-
-        public static bool IsValidRendererType(Type type)
-        {
-            return type != null && !type.IsAbstract && typeof(TabRendererBase).IsAssignableFrom(type);
+            TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererMetro), new TabPanelProperty2D());
         }
     }
 
@@ -263,23 +253,30 @@ namespace Syncfusion.Windows.Forms.Tools.Design
     }
 
     /// <summary>
-    /// Maps tab style names to the registered renderer types and back.
+    /// Maps the registered renderer types to their style names (each renderer's static TabStyleName)
+    /// and back.
     /// </summary>
     public static class ReflectionHelper
     {
         public static IEnumerable<string> GetTabStyleNames(ArrayList rendererTypes)
         {
-            return rendererTypes.Cast<Type>().Select(TabRendererFactory.GetStyleName).Where(name => name != null).ToList();
+            return rendererTypes.Cast<Type>().Select(GetTabNameFromType).Where(name => name != null).ToList();
         }
 
         public static string GetTabNameFromType(Type rendererType)
         {
-            return rendererType == null ? null : TabRendererFactory.GetStyleName(rendererType);
+            for (Type type = rendererType; type != null; type = type.BaseType)
+            {
+                PropertyInfo property = type.GetProperty("TabStyleName", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly);
+                if (property != null)
+                    return property.GetValue(null) as string;
+            }
+            return null;
         }
 
         public static Type GetTabTypeFromName(string styleName)
         {
-            return TabRendererFactory.GetRendererType(styleName);
+            return TabRendererFactory.GetRegisteredRenderers(false).Cast<Type>().FirstOrDefault(type => GetTabNameFromType(type) == styleName);
         }
     }
 }

@@ -17,6 +17,7 @@ using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 using Syncfusion.Windows.Forms.Tools.Navigation;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
+using Bar = Syncfusion.Windows.Forms.Tools.Navigation.Bar;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -101,7 +102,7 @@ namespace Design.Tests
             Assert.Equal(21, styles.Items.Count);
             Assert.Contains("Office2016Black", styles.Items);
             Assert.Equal("Add Custom Tabs...", styles.Items.Last());
-            Assert.Equal("2D", styles.SelectedItem);
+            Assert.Equal("Default", styles.SelectedItem);
             Assert.Equal(13 * 22 + 3, styles.Height);
 
             Assert.False(aspect.SetTabStyleEditor("Metro"));
@@ -170,7 +171,7 @@ namespace Design.Tests
 
             AspectOf<BarManagerAspect>(item).ImageExtEditorDialog(picture.ToArray(), "Picture.PNG", "Image");
 
-            Assert.Equal(new Size(24, 12), item.Image.Image.Size);
+            Assert.Equal(new Size(24, 12), item.Image.GetImage().Size);
             Assert.Equal("Image", changedMember.Name);
         }
 

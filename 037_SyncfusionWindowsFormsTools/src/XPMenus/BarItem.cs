@@ -24,7 +24,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         private bool enabled = true;
         private bool visible = true;
         private bool isChecked;
-        private Image image;
+        private ImageExt image;
         private XPToolBar xpToolBar;
 
         #endregion
@@ -125,7 +125,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         /// The image shown beside the text.
         /// </summary>
         [Category("Appearance"), DefaultValue(null)]
-        public Image Image
+        public ImageExt Image
         {
             get { return image; }
             set
@@ -185,7 +185,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         {
             if (image != null)
             {
-                return image.Size;
+                return image.GetImage().Size;
             }
             return largeIcons ? new Size(32, 32) : new Size(16, 16);
         }

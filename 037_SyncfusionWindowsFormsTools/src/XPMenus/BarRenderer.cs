@@ -683,11 +683,11 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                 Rectangle imageBounds = new Rectangle(left, bounds.Top + (bounds.Height - size.Height) / 2, size.Width, size.Height);
                 if (barItem.Enabled)
                 {
-                    g.DrawImage(barItem.Image, imageBounds);
+                    g.DrawImage(barItem.Image.GetImage(), imageBounds);
                 }
                 else
                 {
-                    ControlPaint.DrawImageDisabled(g, barItem.Image, imageBounds.X, imageBounds.Y, Color.Transparent);
+                    ControlPaint.DrawImageDisabled(g, barItem.Image.GetImage(), imageBounds.X, imageBounds.Y, Color.Transparent);
                 }
                 x = rtl ? left - ImageTextPadding : left + size.Width + ImageTextPadding;
             }

@@ -466,7 +466,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     else if (item.Image != null)
                     {
                         Size size = item.GetImageSizeInternal(false);
-                        g.DrawImage(item.Image, new Rectangle(imageColumn.Left + (imageColumn.Width - size.Width) / 2, imageColumn.Top + (imageColumn.Height - size.Height) / 2, size.Width, size.Height));
+                        g.DrawImage(item.Image.GetImage(), new Rectangle(imageColumn.Left + (imageColumn.Width - size.Width) / 2, imageColumn.Top + (imageColumn.Height - size.Height) / 2, size.Width, size.Height));
                     }
                     Rectangle text = Rectangle.FromLTRB(ImageColumnWidth + 4, row.Top, row.Right - ArrowWidth, row.Bottom);
                     TextRenderer.DrawText(g, item.Text, Font, text, fore, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine);

@@ -139,7 +139,7 @@ namespace Syncfusion.Windows.Forms.Tools
     /// </summary>
     public class RadialMenuItemCollection : CollectionBase
     {
-        internal RadialMenu container;
+        public RadialMenu container;
         private RadialMenuItem ownerItem;
 
         public RadialMenuItemCollection(RadialMenu container)
