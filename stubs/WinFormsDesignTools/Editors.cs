@@ -19,20 +19,22 @@ namespace Microsoft.DotNet.DesignTools.Editors
     /// </summary>
     public class CollectionEditor
     {
+        private Type collectionItemType;
+
         public CollectionEditor(IServiceProvider serviceProvider, Type collectionType)
         {
             ServiceProvider = serviceProvider;
             CollectionType = collectionType;
-            PropertyInfo indexer = collectionType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .FirstOrDefault(p => p.Name == "Item" && p.GetIndexParameters().Length == 1 && p.GetIndexParameters()[0].ParameterType == typeof(int));
-            CollectionItemType = indexer?.PropertyType ?? typeof(object);
         }
 
         public IServiceProvider ServiceProvider { get; }
 
         public Type CollectionType { get; }
 
-        public Type CollectionItemType { get; }
+        /// <summary>
+        /// The type of the items that Add makes.
+        /// </summary>
+        public Type CollectionItemType => collectionItemType ??= CreateCollectionItemType();
 
         /// <summary>
         /// The context of the edit in progress: the edited object and property.
@@ -57,11 +59,35 @@ namespace Microsoft.DotNet.DesignTools.Editors
             return Activator.CreateInstance(itemType);
         }
 
+        /// <summary>
+        /// The item type of the collection: the type of its integer indexer.
+        /// </summary>
+        protected virtual Type CreateCollectionItemType()
+        {
+            PropertyInfo indexer = CollectionType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .FirstOrDefault(p => p.Name == "Item" && p.GetIndexParameters().Length == 1 && p.GetIndexParameters()[0].ParameterType == typeof(int));
+            return indexer?.PropertyType ?? typeof(object);
+        }
+
+        /// <summary>
+        /// The item types the dialog offers to add.
+        /// </summary>
+        protected virtual Type[] CreateNewItemTypes() => new[] { CollectionItemType };
+
+        /// <summary>
+        /// The text that names an item in the dialog's list.
+        /// </summary>
+        protected virtual string GetDisplayText(object value) => value == null ? string.Empty : value.ToString();
+
         protected virtual bool CanRemoveInstance(object value) => true;
 
         protected virtual bool CanSelectMultipleInstances() => true;
 
         internal object Create(Type itemType) => CreateInstance(itemType);
+
+        internal Type[] NewItemTypes() => CreateNewItemTypes();
+
+        internal string DisplayText(object value) => GetDisplayText(value);
 
         internal bool CanRemove(object value) => CanRemoveInstance(value);
 
@@ -88,12 +114,22 @@ namespace Microsoft.DotNet.DesignTools.Editors
 
         public bool CanSelectMultipleItems => editor.CanSelectMultiple();
 
-        public object AddNewItem()
+        /// <summary>
+        /// The item types the dialog offers to add.
+        /// </summary>
+        public IList<Type> NewItemTypes => editor.NewItemTypes();
+
+        /// <summary>
+        /// Adds a new item of the collection's item type, or of the type picked among NewItemTypes.
+        /// </summary>
+        public object AddNewItem(Type itemType = null)
         {
-            object item = editor.Create(editor.CollectionItemType);
+            object item = editor.Create(itemType ?? editor.CollectionItemType);
             Items.Add(item);
             return item;
         }
+
+        public string GetDisplayText(object item) => editor.DisplayText(item);
 
         public bool RemoveItem(object item)
         {
