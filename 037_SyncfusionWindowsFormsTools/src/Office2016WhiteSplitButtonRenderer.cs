@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Security.Permissions;
 using System.Windows.Forms.Design;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Tools.TabRenderer;
 namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>

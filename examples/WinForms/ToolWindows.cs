@@ -19,6 +19,7 @@ namespace WinFormsExample
             buttons.Controls.Add(ToolButton("AutoComplete", () => new AutoCompleteWindow()));
             buttons.Controls.Add(ToolButton("ListViewAdv", () => new ListViewWindow()));
             AddMenuButtons(buttons);
+            AddControlButtons(buttons);
         }
 
         private Button ToolButton(string text, Func<Form> create)

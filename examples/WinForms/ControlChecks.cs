@@ -1,0 +1,90 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The run without a user of the tools' smaller controls: shows each page and does the
+    /// control's job with the mouse, as a user does.
+    /// </summary>
+    public partial class CheckScript
+    {
+        private static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        private void RunControls()
+        {
+            var window = Open(new ToolControlsWindow());
+
+            ShowTab(window, "Check boxes");
+            ClickAt(window.CheckBox, window.CheckBox.TickBoxRect);
+            ClickAt(window.ThreeStateBox, window.ThreeStateBox.TickBoxRect);
+            ClickAt(window.ThreeStateBox, window.ThreeStateBox.TickBoxRect);
+            ClickAt(window.Radios[2], window.Radios[2].RadioRectBox);
+            Report("check boxes", "clicked the first box once, the three-state box twice and the last radio button: \"" + window.ChoiceLabel.Text + "\"");
+            if (!window.CheckBox.Checked || window.ThreeStateBox.CheckState != CheckState.Indeterminate || window.Radios[0].Checked || !window.Radios[2].Checked)
+            {
+                failures++;
+            }
+            Save(window, "Controls_CheckBoxes");
+
+            ShowTab(window, "Toggle");
+            ClickAt(window.Toggle, window.Toggle.ClientRectangle);
+            Report("toggle button", "clicked: " + window.Toggle.ToggleState + ", \"" + window.ToggleLabel.Text + "\"");
+            if (window.Toggle.ToggleState != ToggleButtonState.Active || window.ToggleLabel.Text != "Wi-Fi on")
+            {
+                failures++;
+            }
+            Save(window, "Controls_Toggle");
+
+            ShowTab(window, "Split button");
+            ClickAt(window.Split, window.Split.DropDownButtonBounds);
+            Wait(200);
+            bool dropped = window.Split.IsDroppedDown;
+            Report("split button", "arrow clicked: menu " + (dropped ? "dropped with " + string.Join(", ", window.Split.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)) : "missing"));
+            Save(window.Split.DropDown, "Controls_SplitMenu");
+            if (dropped)
+            {
+                ClickAt(window.Split.DropDown, window.Split.DropDownItems[1].Bounds);
+                Wait(100);
+            }
+            ClickAt(window.Split, new Rectangle(0, 0, window.Split.Width - window.Split.DropDownButtonBounds.Width, window.Split.Height));
+            Report("split button", "picked the second item, then clicked the button: \"" + window.SplitLabel.Text + "\", menu " + (window.Split.IsDroppedDown ? "still open" : "closed"));
+            if (!dropped || window.SplitLabel.Text != "Did: Paste values" || window.Split.IsDroppedDown)
+            {
+                failures++;
+            }
+            Save(window, "Controls_Split");
+
+            window.Close();
+        }
+
+        /// <summary>
+        /// Shows the tab page of the given text.
+        /// </summary>
+        private void ShowTab(ToolControlsWindow window, string text)
+        {
+            window.Tabs.SelectedTab = window.Tabs.TabPages.Cast<TabPage>().First(p => p.Text == text);
+            Application.DoEvents();
+            Report("tools controls", "page \"" + text + "\" shown");
+        }
+
+        /// <summary>
+        /// A click of the left button in the middle of the bounds: the control's mouse messages
+        /// (move, down, up) through its window procedure.
+        /// </summary>
+        private static void ClickAt(Control control, Rectangle bounds)
+        {
+            Point point = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+            IntPtr position = (IntPtr)((point.Y << 16) | (point.X & 0xffff));
+            foreach (int message in new[] { 0x200, 0x201, 0x202 })
+            {
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, message == 0x202 ? IntPtr.Zero : (IntPtr)1, position) });
+            }
+            Application.DoEvents();
+        }
+    }
+}

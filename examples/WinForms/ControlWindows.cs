@@ -1,0 +1,107 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The window of the tools' smaller controls.
+    /// </summary>
+    public partial class MainForm
+    {
+        private void AddControlButtons(FlowLayoutPanel buttons)
+        {
+            buttons.Controls.Add(ToolButton("Tools controls", () => new ToolControlsWindow()));
+        }
+    }
+
+    /// <summary>
+    /// One page per control: check boxes and radio buttons, a toggle button, a split button with
+    /// its menu, ...
+    /// </summary>
+    public class ToolControlsWindow : Form
+    {
+        public ToolControlsWindow()
+        {
+            Text = "Tools controls";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(560, 380);
+            Tabs = new TabControl { Dock = DockStyle.Fill };
+            Controls.Add(Tabs);
+
+            TabPage choices = AddPage("Check boxes");
+            CheckBox = new CheckBoxAdv { Text = "Send a copy to me", Location = new Point(16, 16), Width = 220, ThemeName = "Office2016Colorful" };
+            ThreeStateBox = new CheckBoxAdv { Text = "Include attachments (three states)", Location = new Point(16, 44), Width = 260, ThreeState = true };
+            Radios = new[]
+            {
+                new RadioButtonAdv { Text = "Plain text", Location = new Point(16, 84), Width = 200, Checked = true },
+                new RadioButtonAdv { Text = "HTML", Location = new Point(16, 110), Width = 200, ThemeName = "Office2016Colorful" },
+                new RadioButtonAdv { Text = "Rich text", Location = new Point(16, 136), Width = 200, ThemeName = "Office2016Black" }
+            };
+            ChoiceLabel = new Label { Location = new Point(16, 176), AutoSize = true };
+            EventHandler update = (sender, e) => ChoiceLabel.Text = "Copy: " + CheckBox.Checked + ", attachments: " + ThreeStateBox.CheckState
+                + ", format: " + Array.Find(Radios, r => r.Checked).Text;
+            CheckBox.CheckStateChanged += update;
+            ThreeStateBox.CheckStateChanged += update;
+            choices.Controls.Add(CheckBox);
+            choices.Controls.Add(ThreeStateBox);
+            foreach (RadioButtonAdv radio in Radios)
+            {
+                radio.CheckChanged += update;
+                choices.Controls.Add(radio);
+            }
+            choices.Controls.Add(ChoiceLabel);
+            update(null, EventArgs.Empty);
+
+            TabPage toggle = AddPage("Toggle");
+            Toggle = new ToggleButton { Text = "Wi-Fi", Location = new Point(16, 16), Size = new Size(90, 28), ThemeName = "Office2016Colorful" };
+            ToggleLabel = new Label { Location = new Point(120, 22), AutoSize = true, Text = "Wi-Fi off" };
+            Toggle.ToggleStateChanged += (sender, e) => ToggleLabel.Text = Toggle.ToggleState == ToggleButtonState.Active ? "Wi-Fi on" : "Wi-Fi off";
+            toggle.Controls.Add(Toggle);
+            toggle.Controls.Add(ToggleLabel);
+
+            TabPage split = AddPage("Split button");
+            Split = new SplitButton { Text = "Paste", Location = new Point(16, 16), Size = new Size(130, 30) };
+            foreach (string text in new[] { "Paste", "Paste values", "Paste formatting" })
+            {
+                Split.DropDownItems.Add(text);
+            }
+            SplitLabel = new Label { Location = new Point(160, 24), AutoSize = true, Text = "Nothing pasted" };
+            Split.Click += (sender, e) => SplitLabel.Text = "Did: " + Split.Text;
+            Split.DropDownItemClicked += (sender, e) =>
+            {
+                Split.Text = e.ClickedItem.Text;
+                SplitLabel.Text = "Did: " + e.ClickedItem.Text;
+            };
+            split.Controls.Add(Split);
+            split.Controls.Add(SplitLabel);
+        }
+
+        public TabControl Tabs { get; private set; }
+
+        public CheckBoxAdv CheckBox { get; private set; }
+
+        public CheckBoxAdv ThreeStateBox { get; private set; }
+
+        public RadioButtonAdv[] Radios { get; private set; }
+
+        public Label ChoiceLabel { get; private set; }
+
+        public ToggleButton Toggle { get; private set; }
+
+        public Label ToggleLabel { get; private set; }
+
+        public SplitButton Split { get; private set; }
+
+        public Label SplitLabel { get; private set; }
+
+        private TabPage AddPage(string text)
+        {
+            var page = new TabPage(text) { BackColor = Color.White };
+            Tabs.TabPages.Add(page);
+            return page;
+        }
+    }
+}
