@@ -59,6 +59,32 @@ namespace WinFormsExample
             }
             Save(window, "Controls_Split");
 
+            ShowTab(window, "Sliders");
+            Rectangle start = window.Range.MinThumbBounds;
+            Drag(window.Range, Centre(start), new Point(window.Range.Width - 2 - Centre(start).X, 0));
+            Report("range slider", "start thumb dragged past the end thumb: \"" + window.RangeLabel.Text + "\"");
+            if (window.Range.SliderMin != 60 || window.Range.SliderMax != 60)
+            {
+                failures++;
+            }
+            Rectangle end = window.Range.MaxThumbBounds;
+            Drag(window.Range, Centre(end), new Point(window.Range.Width * 9 / 10 - Centre(end).X, 0));
+            window.Range.SliderMin = 150;
+            Report("range slider", "end thumb dragged right, start set to 150: \"" + window.RangeLabel.Text + "\"");
+            if (window.Range.SliderMin != window.Range.SliderMax || window.Range.SliderMax <= 60 || window.Range.SliderMax > 100)
+            {
+                failures++;
+            }
+            ClickAt(window.Zoom, window.Zoom.IncreaseButtonBounds);
+            ClickAt(window.Zoom, window.Zoom.IncreaseButtonBounds);
+            ClickAt(window.Zoom, window.Zoom.DecreaseButtonBounds);
+            Report("zoom track bar", "plus twice, minus once: \"" + window.ZoomLabel.Text + "\"");
+            if (window.Zoom.Value != 110)
+            {
+                failures++;
+            }
+            Save(window, "Controls_Sliders");
+
             window.Close();
         }
 

@@ -77,6 +77,19 @@ namespace WinFormsExample
             };
             split.Controls.Add(Split);
             split.Controls.Add(SplitLabel);
+
+            TabPage sliders = AddPage("Sliders");
+            Range = new RangeSlider { Location = new Point(16, 16), Size = new Size(300, 50), Minimum = 0, Maximum = 100, TickFrequency = 20, SliderMin = 20, SliderMax = 60, VisualStyle = RangeSlider.RangeSliderStyle.Office2016Colorful };
+            RangeLabel = new Label { Location = new Point(330, 24), AutoSize = true };
+            Range.ValueChanged += (sender, e) => RangeLabel.Text = "Price " + Range.SliderMin + " to " + Range.SliderMax;
+            Zoom = new TrackBarEx { Location = new Point(16, 90), Size = new Size(200, 22), Minimum = 10, Maximum = 200, Value = 100, SmallChange = 10 };
+            ZoomLabel = new Label { Location = new Point(230, 94), AutoSize = true, Text = "Zoom 100 %" };
+            Zoom.ValueChanged += (sender, e) => ZoomLabel.Text = "Zoom " + Zoom.Value + " %";
+            sliders.Controls.Add(Range);
+            sliders.Controls.Add(RangeLabel);
+            sliders.Controls.Add(Zoom);
+            sliders.Controls.Add(ZoomLabel);
+            RangeLabel.Text = "Price " + Range.SliderMin + " to " + Range.SliderMax;
         }
 
         public TabControl Tabs { get; private set; }
@@ -96,6 +109,14 @@ namespace WinFormsExample
         public SplitButton Split { get; private set; }
 
         public Label SplitLabel { get; private set; }
+
+        public RangeSlider Range { get; private set; }
+
+        public Label RangeLabel { get; private set; }
+
+        public TrackBarEx Zoom { get; private set; }
+
+        public Label ZoomLabel { get; private set; }
 
         private TabPage AddPage(string text)
         {

@@ -41,6 +41,14 @@ namespace Syncfusion.Windows.Forms.Design
 		}
 
 		/// <summary>
+		/// Adds a link that runs the list's method of the given name.
+		/// </summary>
+		protected void AddDesignerActionMethodItem( string memberName, string displayName, string category, string description )
+		{
+			items.Add( new DesignerActionMethodItem( this, memberName, displayName, category, description ) );
+		}
+
+		/// <summary>
 		/// Sets the control's property through its descriptor.
 		/// </summary>
 		protected void SetValue( string propertyName, object value )
