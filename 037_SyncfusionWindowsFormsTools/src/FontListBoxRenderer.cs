@@ -1,5 +1,4 @@
 using System.Drawing;
-using Syncfusion.Windows.Forms.ColorUI;
 
 namespace Syncfusion.Windows.Forms.Tools
 {

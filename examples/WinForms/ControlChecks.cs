@@ -85,6 +85,31 @@ namespace WinFormsExample
             }
             Save(window, "Controls_Sliders");
 
+            ShowTab(window, "Fonts");
+            window.Fonts.TopIndex = 0;
+            ClickAt(window.Fonts, window.Fonts.GetItemRectangle(1));
+            Report("font list", window.Fonts.Items.Count + " fonts listed; clicked the second: \"" + window.FontLabel.Text + "\"");
+            if (window.Fonts.Items.Count == 0 || window.FontLabel.Text != "Font: " + window.Fonts.Items[1] || window.FontLabel.Font.FontFamily.Name != (string)window.Fonts.Items[1])
+            {
+                failures++;
+            }
+            Save(window, "Controls_Fonts");
+
+            ShowTab(window, "Drawer");
+            window.DrawerButton.PerformClick();
+            Application.DoEvents();
+            bool opened = window.Drawer.IsOpen && window.Drawer.DrawerViewContainer.Visible && window.Drawer.ContentViewContainer.Left == window.Drawer.DrawerWidth;
+            Save(window, "Controls_DrawerOpen");
+            DrawerMenuItem sent = window.Drawer.Items[1];
+            ClickAt(sent, sent.ClientRectangle);
+            Report("navigation drawer", "opened: " + opened + " (" + window.Drawer.Items.Count + " items and " + window.Drawer.Footer.Text + "); clicked Sent: \""
+                + window.DrawerLabel.Text + "\", selected " + window.Drawer.SelectedItem.Text + ", drawer " + (window.Drawer.IsOpen ? "still open" : "closed"));
+            if (!opened || window.DrawerLabel.Text != "Folder: Sent" || window.Drawer.SelectedItem != sent || window.Drawer.IsOpen || window.Drawer.ContentViewContainer.Left != 0)
+            {
+                failures++;
+            }
+            Save(window, "Controls_Drawer");
+
             window.Close();
         }
 

@@ -90,6 +90,32 @@ namespace WinFormsExample
             sliders.Controls.Add(Zoom);
             sliders.Controls.Add(ZoomLabel);
             RangeLabel.Text = "Price " + Range.SliderMin + " to " + Range.SliderMax;
+
+            TabPage fonts = AddPage("Fonts");
+            Fonts = new FontListBox { Location = new Point(16, 16), Size = new Size(220, 220) };
+            FontLabel = new Label { Location = new Point(250, 16), Size = new Size(280, 60), Text = "No font chosen" };
+            Fonts.SelectedIndexChanged += (sender, e) =>
+            {
+                FontLabel.Text = "Font: " + Fonts.SelectedItem;
+                FontLabel.Font = Fonts.SelectedFont;
+            };
+            fonts.Controls.Add(Fonts);
+            fonts.Controls.Add(FontLabel);
+
+            TabPage drawer = AddPage("Drawer");
+            Drawer = new NavigationDrawer { Dock = DockStyle.Fill, Text = "Mail", DrawerWidth = 180, Transition = DrawerTransition.Push };
+            foreach (string text in new[] { "Inbox", "Sent", "Drafts" })
+            {
+                Drawer.Items.Add(new DrawerMenuItem { Text = text });
+            }
+            Drawer.Footer = new DrawerMenuItem { Text = "Settings" };
+            DrawerButton = new Button { Text = "\u2630", Location = new Point(8, 8), Size = new Size(36, 30) };
+            DrawerButton.Click += (sender, e) => Drawer.ToggleDrawer();
+            DrawerLabel = new Label { Location = new Point(56, 14), AutoSize = true, Text = "No folder open" };
+            Drawer.MenuItemClicked += (sender, e) => DrawerLabel.Text = "Folder: " + e.MenuItem.Text;
+            Drawer.ContentViewContainer.Controls.Add(DrawerButton);
+            Drawer.ContentViewContainer.Controls.Add(DrawerLabel);
+            drawer.Controls.Add(Drawer);
         }
 
         public TabControl Tabs { get; private set; }
@@ -117,6 +143,16 @@ namespace WinFormsExample
         public TrackBarEx Zoom { get; private set; }
 
         public Label ZoomLabel { get; private set; }
+
+        public FontListBox Fonts { get; private set; }
+
+        public Label FontLabel { get; private set; }
+
+        public NavigationDrawer Drawer { get; private set; }
+
+        public Button DrawerButton { get; private set; }
+
+        public Label DrawerLabel { get; private set; }
 
         private TabPage AddPage(string text)
         {
