@@ -18,7 +18,18 @@ namespace WinFormsExample
         private void RunControls()
         {
             var window = Open(new ToolControlsWindow());
+            RunCheckBoxes(window);
+            RunToggle(window);
+            RunSplitButton(window);
+            RunSliders(window);
+            RunFontList(window);
+            RunDrawer(window);
+            RunNavigator(window);
+            window.Close();
+        }
 
+        private void RunCheckBoxes(ToolControlsWindow window)
+        {
             ShowTab(window, "Check boxes");
             ClickAt(window.CheckBox, window.CheckBox.TickBoxRect);
             ClickAt(window.ThreeStateBox, window.ThreeStateBox.TickBoxRect);
@@ -30,7 +41,10 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_CheckBoxes");
+        }
 
+        private void RunToggle(ToolControlsWindow window)
+        {
             ShowTab(window, "Toggle");
             ClickAt(window.Toggle, window.Toggle.ClientRectangle);
             Report("toggle button", "clicked: " + window.Toggle.ToggleState + ", \"" + window.ToggleLabel.Text + "\"");
@@ -39,7 +53,10 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Toggle");
+        }
 
+        private void RunSplitButton(ToolControlsWindow window)
+        {
             ShowTab(window, "Split button");
             ClickAt(window.Split, window.Split.DropDownButtonBounds);
             Wait(200);
@@ -58,7 +75,10 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Split");
+        }
 
+        private void RunSliders(ToolControlsWindow window)
+        {
             ShowTab(window, "Sliders");
             Rectangle start = window.Range.MinThumbBounds;
             Drag(window.Range, Centre(start), new Point(window.Range.Width - 2 - Centre(start).X, 0));
@@ -84,7 +104,10 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Sliders");
+        }
 
+        private void RunFontList(ToolControlsWindow window)
+        {
             ShowTab(window, "Fonts");
             window.Fonts.TopIndex = 0;
             ClickAt(window.Fonts, window.Fonts.GetItemRectangle(1));
@@ -94,7 +117,10 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Fonts");
+        }
 
+        private void RunDrawer(ToolControlsWindow window)
+        {
             ShowTab(window, "Drawer");
             window.DrawerButton.PerformClick();
             Application.DoEvents();
@@ -109,8 +135,26 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Drawer");
+        }
 
-            window.Close();
+        private void RunNavigator(ToolControlsWindow window)
+        {
+            ShowTab(window, "Navigator");
+            TreeNavigator navigator = window.Navigator;
+            ClickAt(navigator.Items[0], navigator.Items[0].ClientRectangle);
+            bool opened = navigator.CurrentLevel == navigator.Items[0] && navigator.Items[0].Items[1].Visible && !navigator.Items[1].Visible;
+            Save(window, "Controls_NavigatorLevel");
+            TreeMenuItem sentItem = navigator.Items[0].Items[1];
+            ClickAt(sentItem, sentItem.ClientRectangle);
+            string chosen = window.NavigatorLabel.Text;
+            ClickAt(navigator, navigator.BackButtonBounds);
+            bool back = navigator.CurrentLevel == null && navigator.Items[1].Visible && !sentItem.Visible;
+            Report("tree navigator", "clicked Mail: " + (opened ? "its items shown" : "its items missing") + "; clicked Sent: \"" + chosen + "\"; back button: " + (back ? "first level shown" : "still in Mail"));
+            if (!opened || chosen != "Chosen: Sent" || !back)
+            {
+                failures++;
+            }
+            Save(window, "Controls_Navigator");
         }
 
         /// <summary>

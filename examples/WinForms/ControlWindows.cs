@@ -116,6 +116,22 @@ namespace WinFormsExample
             Drawer.ContentViewContainer.Controls.Add(DrawerButton);
             Drawer.ContentViewContainer.Controls.Add(DrawerLabel);
             drawer.Controls.Add(Drawer);
+
+            TabPage navigator = AddPage("Navigator");
+            Navigator = new TreeNavigator { Location = new Point(16, 16), Size = new Size(240, 240), ThemeName = "Office2016Colorful" };
+            var mail = new TreeMenuItem { Text = "Mail" };
+            mail.Items.Add(new TreeMenuItem { Text = "Inbox" });
+            mail.Items.Add(new TreeMenuItem { Text = "Sent" });
+            var calendar = new TreeMenuItem { Text = "Calendar" };
+            calendar.Items.Add(new TreeMenuItem { Text = "Day" });
+            calendar.Items.Add(new TreeMenuItem { Text = "Week" });
+            Navigator.Items.Add(mail);
+            Navigator.Items.Add(calendar);
+            Navigator.Items.Add(new TreeMenuItem { Text = "Contacts" });
+            NavigatorLabel = new Label { Location = new Point(270, 20), AutoSize = true, Text = "Nothing chosen" };
+            Navigator.SelectionChanged += (sender, e) => NavigatorLabel.Text = "Chosen: " + Navigator.SelectedItem.Text;
+            navigator.Controls.Add(Navigator);
+            navigator.Controls.Add(NavigatorLabel);
         }
 
         public TabControl Tabs { get; private set; }
@@ -153,6 +169,10 @@ namespace WinFormsExample
         public Button DrawerButton { get; private set; }
 
         public Label DrawerLabel { get; private set; }
+
+        public TreeNavigator Navigator { get; private set; }
+
+        public Label NavigatorLabel { get; private set; }
 
         private TabPage AddPage(string text)
         {
