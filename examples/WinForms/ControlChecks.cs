@@ -25,6 +25,7 @@ namespace WinFormsExample
             RunFontList(window);
             RunDrawer(window);
             RunNavigator(window);
+            RunSplitter(window);
             window.Close();
         }
 
@@ -155,6 +156,26 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Navigator");
+        }
+
+        private void RunSplitter(ToolControlsWindow window)
+        {
+            ShowTab(window, "Splitter");
+            SplitContainerAdv splitter = window.Splitter;
+            Point grip = Centre(splitter.SplitterRectangle);
+            Drag(splitter, grip, new Point(60, 0));
+            int moved = splitter.SplitterDistance;
+            Drag(splitter, Centre(splitter.SplitterRectangle), new Point(splitter.Width, 0));
+            int stopped = splitter.SplitterDistance;
+            var panels = window.Status.Controls.Cast<StatusBarAdvPanel>().ToList();
+            Report("split container", "splitter dragged 60 px: at " + moved + "; dragged past the right: stops at " + stopped + " (panel 2 keeps "
+                + splitter.Panel2.Width + " px); status bar: " + string.Join(" | ", panels.Select(p => p.Text)));
+            if (moved != 210 || stopped != splitter.Width - splitter.SplitterWidth - splitter.Panel2MinSize || splitter.Panel2.Width != splitter.Panel2MinSize
+                || window.StatusText.Text != "Width " + stopped || panels[1].Left <= panels[0].Right)
+            {
+                failures++;
+            }
+            Save(window, "Controls_Splitter");
         }
 
         /// <summary>

@@ -132,6 +132,21 @@ namespace WinFormsExample
             Navigator.SelectionChanged += (sender, e) => NavigatorLabel.Text = "Chosen: " + Navigator.SelectedItem.Text;
             navigator.Controls.Add(Navigator);
             navigator.Controls.Add(NavigatorLabel);
+
+            TabPage splitter = AddPage("Splitter");
+            Splitter = new SplitContainerAdv { Dock = DockStyle.Fill, SplitterDistance = 150, Panel2MinSize = 100 };
+            var folders = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+            folders.Items.AddRange(new object[] { "Inbox", "Sent", "Drafts" });
+            Splitter.Panel1.Controls.Add(folders);
+            Splitter.Panel2.Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, Text = "Drag the splitter to share the width." });
+            Status = new StatusBarAdv();
+            StatusText = new StatusBarAdvPanel { Text = "Width 150", Width = 150 };
+            Splitter.SplitterMoved += (sender, e) => StatusText.Text = "Width " + Splitter.SplitterDistance;
+            Status.Controls.Add(StatusText);
+            Status.Controls.Add(new StatusBarAdvPanel { PanelType = StatusBarAdvPanelType.CapsLock, Width = 50 });
+            Status.Controls.Add(new StatusBarAdvPanel { PanelType = StatusBarAdvPanelType.NumLock, Width = 50 });
+            splitter.Controls.Add(Splitter);
+            splitter.Controls.Add(Status);
         }
 
         public TabControl Tabs { get; private set; }
@@ -173,6 +188,12 @@ namespace WinFormsExample
         public TreeNavigator Navigator { get; private set; }
 
         public Label NavigatorLabel { get; private set; }
+
+        public SplitContainerAdv Splitter { get; private set; }
+
+        public StatusBarAdv Status { get; private set; }
+
+        public StatusBarAdvPanel StatusText { get; private set; }
 
         private TabPage AddPage(string text)
         {
