@@ -1,0 +1,295 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The tools' smaller controls, each doing its job with the mouse as a user does; then the
+    /// rules those jobs rest on.
+    /// </summary>
+    [Collection("Windows")]
+    public class ToolControlsTests
+    {
+        [Fact]
+        public void CheckBoxAndRadioButtonsToggleWhenClicked()
+        {
+            using (var form = new Form())
+            {
+                var box = new CheckBoxAdv { Text = "Copy", ThreeState = true };
+                var plain = new RadioButtonAdv { Text = "Plain", Checked = true, Location = new Point(0, 30) };
+                var html = new RadioButtonAdv { Text = "HTML", Location = new Point(0, 60), ThemeName = "Office2016Black" };
+                form.Controls.AddRange(new Control[] { box, plain, html });
+                form.Show();
+
+                var states = new[] { CheckState.Checked, CheckState.Indeterminate, CheckState.Unchecked }.Select(s =>
+                {
+                    Mouse.Click(box, Mouse.Centre(box.TickBoxRect));
+                    return box.CheckState;
+                });
+                Assert.Equal(new[] { CheckState.Checked, CheckState.Indeterminate, CheckState.Unchecked }, states.ToArray());
+
+                Mouse.Click(html, Mouse.Centre(html.RadioRectBox));
+                Assert.True(html.Checked);
+                Assert.False(plain.Checked);
+            }
+        }
+
+        [Fact]
+        public void ToggleButtonSwitchesOnAndOffWhenClicked()
+        {
+            using (var form = new Form())
+            {
+                var toggle = new ToggleButton { Text = "Wi-Fi", ThemeName = "Office2016Colorful" };
+                int changes = 0;
+                toggle.ToggleStateChanged += (s, e) => changes++;
+                form.Controls.Add(toggle);
+                form.Show();
+
+                Mouse.Click(toggle, Mouse.Centre(toggle.ClientRectangle));
+                Assert.Equal(ToggleButtonState.Active, toggle.ToggleState);
+                Assert.True(toggle.SliderBounds.X > toggle.Width / 2);
+                Mouse.Click(toggle, Mouse.Centre(toggle.ClientRectangle));
+                Assert.Equal(ToggleButtonState.Inactive, toggle.ToggleState);
+                Assert.Equal(2, changes);
+            }
+        }
+
+        [Fact]
+        public void SplitButtonDropsItsMenuFromTheArrowAndClicksFromTheButton()
+        {
+            using (var form = new Form())
+            {
+                var split = new SplitButton { Text = "Paste", Size = new Size(120, 28) };
+                split.DropDownItems.Add("Paste values");
+                string picked = null;
+                int clicks = 0;
+                split.DropDownItemClicked += (s, e) => picked = e.ClickedItem.Text;
+                split.Click += (s, e) => clicks++;
+                form.Controls.Add(split);
+                form.Show();
+
+                Mouse.Click(split, Mouse.Centre(split.DropDownButtonBounds));
+                Assert.True(split.IsDroppedDown);
+                Assert.Equal(0, clicks);
+                Mouse.Click(split.DropDown, Mouse.Centre(split.DropDownItems[0].Bounds));
+                Assert.Equal("Paste values", picked);
+                Assert.False(split.IsDroppedDown);
+
+                Mouse.Click(split, new Point(10, 10));
+                Assert.Equal(1, clicks);
+                Assert.False(split.IsDroppedDown);
+            }
+        }
+
+        [Fact]
+        public void RangeSliderKeepsItsRangeWhenAThumbIsDraggedPastTheOther()
+        {
+            using (var form = new Form())
+            {
+                var slider = new RangeSlider { Size = new Size(300, 50), Maximum = 100, SliderMin = 20, SliderMax = 60 };
+                form.Controls.Add(slider);
+                form.Show();
+
+                Point start = Mouse.Centre(slider.MinThumbBounds);
+                Drag(slider, start, new Point(slider.Width - 2, start.Y));
+                Assert.Equal(60, slider.SliderMin);
+                Assert.Equal(60, slider.SliderMax);
+
+                Point end = Mouse.Centre(slider.MaxThumbBounds);
+                Drag(slider, end, new Point(slider.Width + 50, end.Y));
+                Assert.Equal(100, slider.SliderMax);
+            }
+        }
+
+        [Fact]
+        public void RangeSliderClampsItsRangeToItsLimits()
+        {
+            var slider = new RangeSlider { Maximum = 100, SliderMin = 20, SliderMax = 60 };
+            slider.SliderMin = 80;
+            Assert.Equal(60, slider.SliderMin);
+            slider.SliderMax = 10;
+            Assert.Equal(60, slider.SliderMax);
+            slider.Maximum = 50;
+            Assert.Equal(new[] { 50, 50 }, new[] { slider.SliderMin, slider.SliderMax });
+            slider.Minimum = 70;
+            Assert.Equal(new[] { 70, 70, 70 }, new[] { slider.Maximum, slider.SliderMin, slider.SliderMax });
+            slider.SetRange(-5, 500);
+            Assert.Equal(new[] { 70, 70 }, new[] { slider.SliderMin, slider.SliderMax });
+        }
+
+        [Fact]
+        public void TrackBarButtonsStepItsValueWithinItsLimits()
+        {
+            using (var form = new Form())
+            {
+                var zoom = new TrackBarEx { Size = new Size(200, 22), Minimum = 10, Maximum = 30, Value = 20, SmallChange = 8 };
+                form.Controls.Add(zoom);
+                form.Show();
+
+                Mouse.Click(zoom, Mouse.Centre(zoom.IncreaseButtonBounds));
+                Assert.Equal(28, zoom.Value);
+                Mouse.Click(zoom, Mouse.Centre(zoom.IncreaseButtonBounds));
+                Assert.Equal(30, zoom.Value);
+                Mouse.Click(zoom, Mouse.Centre(zoom.DecreaseButtonBounds));
+                Assert.Equal(22, zoom.Value);
+                Mouse.Click(zoom, new Point(zoom.DecreaseButtonBounds.Right + 1, 10));
+                Assert.Equal(10, zoom.Value);
+            }
+        }
+
+        [Fact]
+        public void FontListListsEachInstalledFontOnceAndGivesTheChosenFont()
+        {
+            using (var form = new Form())
+            using (var fonts = new System.Drawing.Text.InstalledFontCollection())
+            {
+                var list = new FontListBox { Size = new Size(200, 200) };
+                form.Controls.Add(list);
+                form.Show();
+
+                var installed = fonts.Families.Select(f => f.Name).Distinct().OrderBy(n => n, StringComparer.CurrentCultureIgnoreCase).ToArray();
+                Assert.Equal(installed, list.Items.Cast<string>().ToArray());
+                Mouse.Click(list, Mouse.Centre(list.GetItemRectangle(0)));
+                Assert.Equal(installed[0], list.SelectedFont.FontFamily.Name);
+            }
+        }
+
+        [Fact]
+        public void NavigationDrawerOpensAndPicksAnItem()
+        {
+            using (var form = new Form { ClientSize = new Size(400, 300) })
+            {
+                var drawer = new NavigationDrawer { Dock = DockStyle.Fill, Text = "Mail", Transition = DrawerTransition.Push, DrawerWidth = 150 };
+                drawer.Items.Add(new DrawerMenuItem { Text = "Inbox" });
+                drawer.Items.Add(new DrawerMenuItem { Text = "Sent" });
+                DrawerMenuItem picked = null;
+                drawer.MenuItemClicked += (s, e) => picked = e.MenuItem;
+                form.Controls.Add(drawer);
+                form.Show();
+
+                drawer.ToggleDrawer();
+                Application.DoEvents();
+                Assert.True(drawer.DrawerViewContainer.Visible);
+                Assert.Equal(150, drawer.ContentViewContainer.Left);
+                Mouse.Click(drawer.Items[1], new Point(10, 10));
+                Assert.Same(drawer.Items[1], picked);
+                Assert.Same(picked, drawer.SelectedItem);
+                Assert.False(drawer.IsOpen);
+                Assert.False(drawer.DrawerViewContainer.Visible);
+                Assert.Equal(0, drawer.ContentViewContainer.Left);
+            }
+        }
+
+        [Fact]
+        public void NavigationDrawerSlidesOverTheContentAtItsSide()
+        {
+            using (var form = new Form { ClientSize = new Size(400, 300) })
+            {
+                var drawer = new NavigationDrawer { Dock = DockStyle.Fill, Position = DockStyle.Right, DrawerWidth = 120 };
+                form.Controls.Add(drawer);
+                form.Show();
+                drawer.ToggleDrawer();
+                Application.DoEvents();
+                Assert.Equal(new Rectangle(280, 0, 120, 300), drawer.DrawerViewContainer.Bounds);
+                Assert.Equal(drawer.ClientRectangle, drawer.ContentViewContainer.Bounds);
+                Assert.Throws<ArgumentException>(() => drawer.Position = DockStyle.Fill);
+            }
+        }
+
+        [Fact]
+        public void TreeNavigatorOpensALevelSelectsALeafAndGoesBack()
+        {
+            using (var form = new Form())
+            {
+                TreeNavigator navigator = Navigator(form);
+                TreeMenuItem mail = navigator.Items[0];
+                Mouse.Click(mail, new Point(10, 10));
+                Assert.Same(mail, navigator.CurrentLevel);
+                Assert.True(mail.Items[1].Visible);
+                Assert.False(navigator.Items[1].Visible);
+
+                Mouse.Click(mail.Items[1], new Point(10, 10));
+                Assert.Same(mail.Items[1], navigator.SelectedItem);
+                Mouse.Click(navigator, Mouse.Centre(navigator.BackButtonBounds));
+                Assert.Null(navigator.CurrentLevel);
+                Assert.True(navigator.Items[1].Visible);
+                Assert.False(mail.Items[1].Visible);
+            }
+        }
+
+        [Fact]
+        public void TreeNavigatorInExpanderModeOpensItemsInPlace()
+        {
+            using (var form = new Form())
+            {
+                TreeNavigator navigator = Navigator(form);
+                navigator.NavigationMode = NavigationMode.Expander;
+                TreeMenuItem mail = navigator.Items[0];
+                Mouse.Click(mail, new Point(10, 10));
+                Assert.Null(navigator.CurrentLevel);
+                Assert.True(mail.Expanded);
+                Assert.Equal(new[] { "Mail", "Inbox", "Sent", "Contacts" },
+                    navigator.Controls.Cast<Control>().Where(c => c.Visible).OrderBy(c => c.Top).Select(c => c.Text).ToArray());
+                Mouse.Click(mail, new Point(10, 10));
+                Assert.False(mail.Items[0].Visible);
+                Assert.Equal(navigator.ItemHeight, navigator.Items[1].Top);
+            }
+        }
+
+        [Fact]
+        public void SplitContainerSplitterMovesAndKeepsThePanelsMinimumSizes()
+        {
+            using (var form = new Form { ClientSize = new Size(400, 200) })
+            {
+                var split = new SplitContainerAdv { Dock = DockStyle.Fill, SplitterDistance = 300, Panel2MinSize = 50 };
+                form.Controls.Add(split);
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(300, split.SplitterDistance);
+
+                Point grip = Mouse.Centre(split.SplitterRectangle);
+                Drag(split, grip, new Point(grip.X - 100, grip.Y));
+                Assert.Equal(200, split.SplitterDistance);
+                Assert.Equal(200, split.Panel1.Width);
+                Drag(split, Mouse.Centre(split.SplitterRectangle), new Point(-50, grip.Y));
+                Assert.Equal(split.Panel1MinSize, split.SplitterDistance);
+                split.SplitterDistance = 1000;
+                Assert.Equal(50, split.Panel2.Width);
+                split.Orientation = Orientation.Horizontal;
+                Assert.Equal(200 - split.SplitterWidth - 50, split.SplitterDistance);
+            }
+        }
+
+        private static TreeNavigator Navigator(Form form)
+        {
+            var navigator = new TreeNavigator { Size = new Size(200, 300) };
+            var mail = new TreeMenuItem { Text = "Mail" };
+            mail.Items.Add(new TreeMenuItem { Text = "Inbox" });
+            mail.Items.Add(new TreeMenuItem { Text = "Sent" });
+            navigator.Items.Add(mail);
+            navigator.Items.Add(new TreeMenuItem { Text = "Contacts" });
+            form.Controls.Add(navigator);
+            form.Show();
+            return navigator;
+        }
+
+        /// <summary>
+        /// A drag with the left button: move, press, move with the button down, release.
+        /// </summary>
+        private static void Drag(Control control, Point from, Point to)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Func<Point, IntPtr> position = p => (IntPtr)((p.Y << 16) | (p.X & 0xffff));
+            foreach (var step in new[] { Tuple.Create(0x200, from, 0), Tuple.Create(0x201, from, 1), Tuple.Create(0x200, to, 1), Tuple.Create(0x202, to, 0) })
+            {
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position(step.Item2)) });
+            }
+            Application.DoEvents();
+        }
+    }
+}
