@@ -26,6 +26,7 @@ namespace WinFormsExample
             RunDrawer(window);
             RunNavigator(window);
             RunSplitter(window);
+            RunMultiSelection(window);
             window.Close();
         }
 
@@ -176,6 +177,33 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Splitter");
+        }
+
+        private void RunMultiSelection(ToolControlsWindow window)
+        {
+            ShowTab(window, "Multi select");
+            MultiSelectionComboBox fruits = window.Fruits;
+            ClickAt(fruits, fruits.DropDownButtonBounds);
+            Wait(200);
+            bool dropped = fruits.DroppedDown;
+            Save(fruits.ListBox, "Controls_MultiSelectDropDown");
+            ClickAt(fruits.ListBox, fruits.ListBox.GetItemRectangle(2));
+            ClickAt(fruits.ListBox, fruits.ListBox.GetItemRectangle(0));
+            fruits.HideDropDown();
+            fruits.TextBox.Text += ", pears";
+            PressKey(fruits.TextBox, Keys.Enter);
+            MultiSelectionComboBox toppings = window.Toppings;
+            toppings.Select("Cheese");
+            toppings.Select("Onions");
+            Rectangle cheese = new Rectangle(3, 3, TextRenderer.MeasureText("Cheese", toppings.Font).Width + 20, toppings.ClientSize.Height - 6);
+            ClickAt(toppings, new Rectangle(cheese.Right - 16, cheese.Y + (cheese.Height - 12) / 2, 12, 12));
+            Report("multi selection combo box", "drop-down " + (dropped ? "shown" : "missing") + "; checked Plums and Apples, typed pears: \"" + fruits.Text
+                + "\"; toppings Cheese and Onions, Cheese closed: \"" + toppings.Text + "\"");
+            if (!dropped || fruits.Text != "Plums, Apples, Pears" || toppings.Text != "Onions")
+            {
+                failures++;
+            }
+            Save(window, "Controls_MultiSelect");
         }
 
         /// <summary>

@@ -147,6 +147,25 @@ namespace WinFormsExample
             Status.Controls.Add(new StatusBarAdvPanel { PanelType = StatusBarAdvPanelType.NumLock, Width = 50 });
             splitter.Controls.Add(Splitter);
             splitter.Controls.Add(Status);
+
+            TabPage multi = AddPage("Multi select");
+            Fruits = new MultiSelectionComboBox { Location = new Point(16, 16), Width = 260, Style = MultiSelectionComboBoxStyle.Office2016Colorful };
+            Toppings = new MultiSelectionComboBox { Location = new Point(16, 56), Size = new Size(360, 26), DisplayMode = DisplayMode.VisualItems };
+            foreach (string fruit in new[] { "Apples", "Pears", "Plums", "Cherries" })
+            {
+                Fruits.Items.Add(fruit);
+            }
+            foreach (string topping in new[] { "Cheese", "Olives", "Onions" })
+            {
+                Toppings.Items.Add(topping);
+            }
+            MultiLabel = new Label { Location = new Point(16, 100), AutoSize = true, Text = "Nothing chosen" };
+            EventHandler chosen = (sender, e) => MultiLabel.Text = "Fruits: " + Fruits.Text + "; toppings: " + Toppings.Text;
+            Fruits.SelectionChanged += chosen;
+            Toppings.SelectionChanged += chosen;
+            multi.Controls.Add(Fruits);
+            multi.Controls.Add(Toppings);
+            multi.Controls.Add(MultiLabel);
         }
 
         public TabControl Tabs { get; private set; }
@@ -194,6 +213,12 @@ namespace WinFormsExample
         public StatusBarAdv Status { get; private set; }
 
         public StatusBarAdvPanel StatusText { get; private set; }
+
+        public MultiSelectionComboBox Fruits { get; private set; }
+
+        public MultiSelectionComboBox Toppings { get; private set; }
+
+        public Label MultiLabel { get; private set; }
 
         private TabPage AddPage(string text)
         {

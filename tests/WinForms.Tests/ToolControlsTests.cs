@@ -265,6 +265,51 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void MultiSelectionComboBoxSelectsFromItsListAndTheTypedText()
+        {
+            using (var form = new Form())
+            {
+                var box = new MultiSelectionComboBox { Width = 250 };
+                box.Items.AddRange(new object[] { "Apples", "Pears", "Plums" });
+                form.Controls.Add(box);
+                form.Show();
+
+                Mouse.Click(box, Mouse.Centre(box.DropDownButtonBounds));
+                Assert.True(box.DroppedDown);
+                Mouse.Click(box.ListBox, Mouse.Centre(box.ListBox.GetItemRectangle(2)));
+                Mouse.Click(box.ListBox, Mouse.Centre(box.ListBox.GetItemRectangle(0)));
+                box.HideDropDown();
+                box.TextBox.Text += ", PEARS";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(box.TextBox, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Equal(new object[] { "Plums", "Apples", "Pears" }, box.SelectedItems.ToArray());
+                Assert.Equal("Plums, Apples, Pears", box.Text);
+            }
+        }
+
+        [Fact]
+        public void MultiSelectionComboBoxVisualItemsCloseWithTheirButton()
+        {
+            using (var form = new Form())
+            {
+                var box = new MultiSelectionComboBox { Size = new Size(300, 26), DisplayMode = DisplayMode.VisualItems, DelimiterChar = ';' };
+                box.Items.AddRange(new object[] { "Cheese", "Olives", "Onions" });
+                form.Controls.Add(box);
+                form.Show();
+                box.Select("Olives");
+                box.Select("Cheese");
+                Assert.Equal("Olives; Cheese", box.Text);
+                Assert.Equal(string.Empty, box.TextBox.Text);
+                Assert.True(box.TextBox.Left > 2 * TextRenderer.MeasureText("Cheese", box.Font).Width);
+
+                int olives = TextRenderer.MeasureText("Olives", box.Font).Width + 20;
+                Mouse.Click(box, new Point(3 + olives - 10, box.ClientSize.Height / 2));
+                Assert.Equal(new object[] { "Cheese" }, box.SelectedItems.ToArray());
+                Assert.False(box.ListBox.GetItemChecked(1));
+            }
+        }
+
         private static TreeNavigator Navigator(Form form)
         {
             var navigator = new TreeNavigator { Size = new Size(200, 300) };
