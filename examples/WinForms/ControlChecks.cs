@@ -27,6 +27,7 @@ namespace WinFormsExample
             RunNavigator(window);
             RunSplitter(window);
             RunMultiSelection(window);
+            RunPalette(window);
             window.Close();
         }
 
@@ -204,6 +205,28 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_MultiSelect");
+        }
+
+        private void RunPalette(ToolControlsWindow window)
+        {
+            ShowTab(window, "Palette");
+            ColorPickerUIAdv palette = window.Palette;
+            ColorItem red = palette.StandardGroup.Items[1];
+            ClickAt(palette, red.Bounds);
+            string picked = window.PaletteLabel.Text;
+            ColorItem shade = palette.ThemeGroup.Items[4].SubItems[0];
+            ClickAt(palette, shade.Bounds);
+            string shadePicked = window.PaletteLabel.Text;
+            Save(window, "Controls_Palette");
+            palette.MoreColorsButton.PerformClick();
+            string recent = string.Join(", ", palette.RecentGroup.Items.Select(i => i.Color.Name));
+            palette.StateButton.PerformClick();
+            Report("colour palette", "clicked the standard red: \"" + picked + "\"; a light shade of blue: \"" + shadePicked + "\"; More Colors chose teal, recent colours: "
+                + recent + "; Automatic: \"" + window.PaletteLabel.Text + "\"");
+            if (picked != "Picked Red" || shade.Color.GetBrightness() <= palette.ThemeGroup.Items[4].Color.GetBrightness() || recent != "Teal" || window.PaletteLabel.Text != "Automatic colour")
+            {
+                failures++;
+            }
         }
 
         /// <summary>

@@ -166,6 +166,13 @@ namespace WinFormsExample
             multi.Controls.Add(Fruits);
             multi.Controls.Add(Toppings);
             multi.Controls.Add(MultiLabel);
+
+            TabPage palette = AddPage("Palette");
+            Palette = new ColorPickerUIAdv { Location = new Point(16, 16), Size = new Size(220, 290), Style = ColorPickerUIAdv.visualstyle.Office16 };
+            PaletteLabel = new Label { Location = new Point(250, 20), AutoSize = true, Text = "No colour picked" };
+            Palette.Picked += (sender, e) => PaletteLabel.Text = e.Color.IsEmpty ? "Automatic colour" : "Picked " + e.Color.Name;
+            palette.Controls.Add(Palette);
+            palette.Controls.Add(PaletteLabel);
         }
 
         public TabControl Tabs { get; private set; }
@@ -219,6 +226,10 @@ namespace WinFormsExample
         public MultiSelectionComboBox Toppings { get; private set; }
 
         public Label MultiLabel { get; private set; }
+
+        public ColorPickerUIAdv Palette { get; private set; }
+
+        public Label PaletteLabel { get; private set; }
 
         private TabPage AddPage(string text)
         {

@@ -36,6 +36,15 @@ namespace WinFormsExample
                 // A drop-down of a tool; the tool's check looks at it.
                 return true;
             }
+            if (form is ColorDlgAdv)
+            {
+                // The palette's More Colors dialog: teal is chosen in it.
+                toolWindows.Add(form);
+                Save(form, "Controls_MoreColors");
+                ((ColorDlgAdv)form).Color = System.Drawing.Color.Teal;
+                form.DialogResult = DialogResult.OK;
+                return true;
+            }
             if (form.GetType().Name == "SpellCheckerMetroDialog")
             {
                 StepSpellDialog(form);

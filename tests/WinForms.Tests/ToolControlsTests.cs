@@ -310,6 +310,41 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void ColorPaletteTellsTheColourClickedAndKeepsCustomColoursAsRecent()
+        {
+            var picks = new System.Collections.Generic.List<Color>();
+            using (var form = new Form())
+            using (new FormsWatcher(dialog =>
+            {
+                var colors = dialog as ColorDlgAdv;
+                if (colors != null)
+                {
+                    colors.Color = Color.Teal;
+                    colors.DialogResult = DialogResult.OK;
+                }
+            }))
+            {
+                var palette = new ColorPickerUIAdv { Size = new Size(220, 290) };
+                palette.Picked += (s, e) => picks.Add(e.Color);
+                form.Controls.Add(palette);
+                form.Show();
+
+                Mouse.Click(palette, Mouse.Centre(palette.StandardGroup.Items[1].Bounds));
+                Mouse.Click(palette, Mouse.Centre(palette.ThemeGroup.Items[1].SubItems[0].Bounds));
+                palette.MoreColorsButton.PerformClick();
+                palette.MoreColorsButton.PerformClick();
+                palette.StateButton.PerformClick();
+
+                Assert.Equal(Color.Red.ToArgb(), picks[0].ToArgb());
+                Assert.True(picks[1].GetBrightness() > 0.2f && picks[1].GetBrightness() < 1f);
+                Assert.Equal(new[] { Color.Teal, Color.Teal, Color.Empty }, picks.Skip(2).ToArray());
+                Assert.Equal(new[] { Color.Teal }, palette.RecentGroup.Items.Select(i => i.Color).ToArray());
+                Assert.Equal(Color.Empty, palette.SelectedColor);
+                Assert.Equal(new Point(1, 1), palette.GetItemUnderPoint(Mouse.Centre(palette.StandardGroup.Items[1].Bounds)));
+            }
+        }
+
         private static TreeNavigator Navigator(Form form)
         {
             var navigator = new TreeNavigator { Size = new Size(200, 300) };
