@@ -78,6 +78,28 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_Split");
+
+            ToolStripSplitButtonEx strip = window.StripSplit;
+            ToolStrip owner = strip.Owner;
+            Rectangle arrowPart = strip.ButtonBounds;
+            arrowPart.Offset(strip.Bounds.Location);
+            ClickAt(owner, arrowPart);
+            Wait(200);
+            bool stripDropped = strip.DropDown.Visible;
+            Save(strip.DropDown, "Controls_StripSplitMenu");
+            if (stripDropped)
+            {
+                ClickAt(strip.DropDown, strip.DropDownItems[1].Bounds);
+            }
+            string stripPicked = window.SplitLabel.Text;
+            Rectangle imagePart = strip.ImageBounds;
+            imagePart.Offset(strip.Bounds.Location);
+            ClickAt(owner, imagePart);
+            Report("tool strip split button", "text part: menu " + (stripDropped ? "dropped" : "missing") + ", picked: \"" + stripPicked + "\"; image part: \"" + window.SplitLabel.Text + "\"");
+            if (!stripDropped || stripPicked != "Did: Paste link (tool strip)" || window.SplitLabel.Text != "Did: Paste (tool strip)")
+            {
+                failures++;
+            }
         }
 
         private void RunSliders(ToolControlsWindow window)

@@ -77,6 +77,14 @@ namespace WinFormsExample
             };
             split.Controls.Add(Split);
             split.Controls.Add(SplitLabel);
+            var strip = new ToolStrip { Dock = DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, Height = 70 };
+            StripSplit = new ToolStripSplitButtonEx("Paste");
+            StripSplit.DropDownItems.Add("Paste special");
+            StripSplit.DropDownItems.Add("Paste link");
+            StripSplit.Click += (sender, e) => SplitLabel.Text = "Did: " + StripSplit.Text + " (tool strip)";
+            StripSplit.DropDownItemClicked += (sender, e) => SplitLabel.Text = "Did: " + e.ClickedItem.Text + " (tool strip)";
+            strip.Items.Add(StripSplit);
+            split.Controls.Add(strip);
 
             TabPage sliders = AddPage("Sliders");
             Range = new RangeSlider { Location = new Point(16, 16), Size = new Size(300, 50), Minimum = 0, Maximum = 100, TickFrequency = 20, SliderMin = 20, SliderMax = 60, VisualStyle = RangeSlider.RangeSliderStyle.Office2016Colorful };
@@ -192,6 +200,8 @@ namespace WinFormsExample
         public SplitButton Split { get; private set; }
 
         public Label SplitLabel { get; private set; }
+
+        public ToolStripSplitButtonEx StripSplit { get; private set; }
 
         public RangeSlider Range { get; private set; }
 

@@ -87,6 +87,39 @@ namespace WinForms.Tests
         }
 
         [Fact]
+        public void ToolStripSplitButtonClicksFromItsImageAndDropsFromItsText()
+        {
+            using (var form = new Form())
+            {
+                var strip = new ToolStrip { AutoSize = false, Height = 70 };
+                var split = new ToolStripSplitButtonEx("Paste");
+                split.DropDownItems.Add("Paste link");
+                int clicks = 0;
+                string picked = null;
+                split.Click += (s, e) => clicks++;
+                split.DropDownItemClicked += (s, e) => picked = e.ClickedItem.Text;
+                strip.Items.Add(split);
+                form.Controls.Add(strip);
+                form.Show();
+
+                Rectangle text = split.ButtonBounds;
+                text.Offset(split.Bounds.Location);
+                Mouse.Click(strip, Mouse.Centre(text));
+                Assert.True(split.DropDown.Visible);
+                Assert.Equal(0, clicks);
+                Mouse.Click(split.DropDown, Mouse.Centre(split.DropDownItems[0].Bounds));
+                Assert.Equal("Paste link", picked);
+                Assert.Equal(ToolStripSplitButtonEx.SplitButtonState.Normal, split.ButtonState);
+
+                Rectangle image = split.ImageBounds;
+                image.Offset(split.Bounds.Location);
+                Mouse.Click(strip, Mouse.Centre(image));
+                Assert.Equal(1, clicks);
+                Assert.False(split.DropDown.Visible);
+            }
+        }
+
+        [Fact]
         public void RangeSliderKeepsItsRangeWhenAThumbIsDraggedPastTheOther()
         {
             using (var form = new Form())
