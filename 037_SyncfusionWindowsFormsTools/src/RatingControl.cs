@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using Syncfusion.Shared;
 using System.ComponentModel;
 using Syncfusion.Licensing;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using Syncfusion.Shared;
 using Syncfusion.Styles;
 using Syncfusion.Windows.Forms;
 using Syncfusion.WinForms.Theme;

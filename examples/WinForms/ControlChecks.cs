@@ -28,6 +28,7 @@ namespace WinFormsExample
             RunSplitter(window);
             RunMultiSelection(window);
             RunPalette(window);
+            RunHubTiles(window);
             window.Close();
         }
 
@@ -249,6 +250,24 @@ namespace WinFormsExample
             {
                 failures++;
             }
+        }
+
+        private void RunHubTiles(ToolControlsWindow window)
+        {
+            ShowTab(window, "Hub tiles");
+            window.SlideTile.ShowNextImage();
+            Wait(150);
+            Save(window, "Controls_HubTileSliding");
+            Wait(400);
+            string slid = window.TileLabel.Text;
+            window.TurnTile.ShowNextImage();
+            Wait(550);
+            Report("hub tiles", "\"" + slid + "\"; \"" + window.TileLabel.Text + "\"");
+            if (window.SlideTile.ImageIndex != 1 || window.TurnTile.ImageIndex != 1 || !window.TileLabel.Text.StartsWith("Weather tile turned"))
+            {
+                failures++;
+            }
+            Save(window, "Controls_HubTiles");
         }
 
         /// <summary>

@@ -181,6 +181,38 @@ namespace WinFormsExample
             Palette.Picked += (sender, e) => PaletteLabel.Text = e.Color.IsEmpty ? "Automatic colour" : "Picked " + e.Color.Name;
             palette.Controls.Add(Palette);
             palette.Controls.Add(PaletteLabel);
+
+            TabPage tiles = AddPage("Hub tiles");
+            SlideTile = new HubTile { Location = new Point(16, 16), Size = new Size(150, 150), Interval = 60000 };
+            SlideTile.Title.Text = "Photos";
+            SlideTile.Body.Text = "3 new";
+            TurnTile = new HubTile { Location = new Point(180, 16), Size = new Size(150, 150), TileType = HubTileType.RotateTile, BackColor = Color.SeaGreen, Interval = 60000 };
+            TurnTile.Title.Text = "Weather";
+            foreach (Color color in new[] { Color.Orange, Color.MediumPurple, Color.Crimson })
+            {
+                SlideTile.ImageStreams.Add(Swatch(color));
+                TurnTile.ImageStreams.Add(Swatch(color));
+            }
+            TileLabel = new Label { Location = new Point(16, 180), AutoSize = true, Text = "No change yet" };
+            SlideTile.TransitionCompleted += (sender, e) => TileLabel.Text = "Photos tile slid " + e.SlideTransition + " to image " + e.ImageIndex;
+            TurnTile.TransitionCompleted += (sender, e) => TileLabel.Text = "Weather tile turned " + e.RotateTransition + " to image " + e.ImageIndex;
+            tiles.Controls.Add(SlideTile);
+            tiles.Controls.Add(TurnTile);
+            tiles.Controls.Add(TileLabel);
+        }
+
+        /// <summary>
+        /// A plain image of one colour, with a circle, for the tiles.
+        /// </summary>
+        private static Image Swatch(Color color)
+        {
+            var bitmap = new Bitmap(100, 100);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(color);
+                g.FillEllipse(Brushes.White, 30, 30, 40, 40);
+            }
+            return bitmap;
         }
 
         public TabControl Tabs { get; private set; }
@@ -240,6 +272,12 @@ namespace WinFormsExample
         public ColorPickerUIAdv Palette { get; private set; }
 
         public Label PaletteLabel { get; private set; }
+
+        public HubTile SlideTile { get; private set; }
+
+        public HubTile TurnTile { get; private set; }
+
+        public Label TileLabel { get; private set; }
 
         private TabPage AddPage(string text)
         {

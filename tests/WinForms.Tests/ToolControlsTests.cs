@@ -378,6 +378,47 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void HubTileChangesToItsNextImageUnlessTheChangeIsCancelled()
+        {
+            using (var form = new Form())
+            {
+                var tile = new HubTile { Interval = 60000, SlideTransition = TransitionDirection.TopToBottom };
+                tile.ImageStreams.Add(new Bitmap(10, 10));
+                tile.ImageStreams.Add(new Bitmap(10, 10));
+                var done = new System.Collections.Generic.List<TransitionCompletedEventArgs>();
+                bool cancel = false;
+                tile.BeforeTransition += (s, e) => e.Cancel = cancel;
+                tile.TransitionCompleted += (s, e) => done.Add(e);
+                form.Controls.Add(tile);
+                form.Show();
+
+                for (int i = 0; i < 2; i++)
+                {
+                    tile.ShowNextImage();
+                    Assert.True(tile.IsInTransition);
+                    WaitFor(() => !tile.IsInTransition);
+                }
+                Assert.Equal(new[] { 1, 0 }, done.Select(e => e.ImageIndex).ToArray());
+                Assert.Equal(TransitionDirection.TopToBottom, done[0].SlideTransition);
+
+                cancel = true;
+                tile.ShowNextImage();
+                Assert.False(tile.IsInTransition);
+                Assert.Equal(0, tile.ImageIndex);
+            }
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime until = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         private static TreeNavigator Navigator(Form form)
         {
             var navigator = new TreeNavigator { Size = new Size(200, 300) };
