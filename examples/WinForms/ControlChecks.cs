@@ -268,6 +268,17 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Controls_HubTiles");
+
+            using (var picture = new Bitmap(window.Banner.Width, window.Banner.Height))
+            {
+                window.Banner.DrawToBitmap(picture, new Rectangle(Point.Empty, picture.Size));
+                Color left = picture.GetPixel(4, picture.Height - 4), right = picture.GetPixel(picture.Width - 4, picture.Height - 4);
+                Report("gradient label", "\"" + window.Banner.Text + "\" on a gradient from " + left.Name + " to " + right.Name);
+                if (Math.Abs(left.GetBrightness() - right.GetBrightness()) < 0.2f)
+                {
+                    failures++;
+                }
+            }
         }
 
         /// <summary>

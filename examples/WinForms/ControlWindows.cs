@@ -199,6 +199,10 @@ namespace WinFormsExample
             tiles.Controls.Add(SlideTile);
             tiles.Controls.Add(TurnTile);
             tiles.Controls.Add(TileLabel);
+            Banner = new GradientLabel { Location = new Point(16, 210), Size = new Size(314, 40), Text = "Live tiles", ForeColor = Color.White, BorderStyle = BorderStyle.FixedSingle,
+                BorderColor = Color.Navy, TextAlign = ContentAlignment.MiddleCenter,
+                BackgroundColor = new Syncfusion.WinForms.Core.BrushInfo(Syncfusion.WinForms.Core.Enums.GradientStyle.Horizontal, Color.Navy, Color.LightSkyBlue) };
+            tiles.Controls.Add(Banner);
         }
 
         /// <summary>
@@ -278,6 +282,8 @@ namespace WinFormsExample
         public HubTile TurnTile { get; private set; }
 
         public Label TileLabel { get; private set; }
+
+        public GradientLabel Banner { get; private set; }
 
         private TabPage AddPage(string text)
         {
