@@ -35,7 +35,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			NativeMethods.LOGBRUSH logBrush = new NativeMethods.LOGBRUSH();
 			logBrush.lbColor = ColorTranslator.ToWin32(Color.Black);
 			// Style 3 is BS_PATTERN, so lbHatch is read as the pattern bitmap.
-			logBrush.lbStyle = 3;
+			logBrush.lbStyle = NativeMethods.BrushStyles.BS_PATTERN;
 			logBrush.lbHatch = BlackBitmap;
 			IntPtr patternBrush = NativeMethods.CreateBrushIndirect(ref logBrush);
 			NativeMethods.DeleteObject( BlackBitmap);   // always delete;

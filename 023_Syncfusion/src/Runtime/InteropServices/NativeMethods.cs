@@ -139,6 +139,11 @@ namespace Syncfusion.Runtime.InteropServices
 			BF_MONO = 0x8000
 		}
 
+		/// <summary>
+		/// The raster operation that inverts the destination under the brush's pattern.
+		/// </summary>
+		public const TernaryRasterOperations PATINVERT = TernaryRasterOperations.PATINVERT;
+
 		public enum TernaryRasterOperations
 		{
 			SRCCOPY = 0x00CC0020,
