@@ -253,6 +253,25 @@ namespace Design.Tests
             Assert.False(backstage.CanSelectMultipleItems);
         }
 
+        [Fact]
+        public void ToolBarItemsEditorAddsThePickedKindOfBarItem()
+        {
+            var toolBar = Sited(new XPToolBar());
+            var context = new EditContext(client.GetProxy(toolBar), TypeDescriptor.GetProperties(typeof(XPToolBar))["Items"]);
+
+            var items = new Syncfusion.Tools.Windows.Client.XPToolBarCollectionEditor(typeof(BarItems))
+                .BeginEdit(client, context, client.GetProxy(toolBar.Items));
+            Assert.Contains(typeof(ParentBarItem), items.NewItemTypes);
+            Assert.False(items.CanSelectMultipleItems);
+            object plain = items.AddNewItem();
+            object parent = items.AddNewItem(typeof(ParentBarItem));
+            items.Commit();
+
+            Assert.Equal(typeof(BarItem), plain.GetType());
+            Assert.Equal(new[] { plain, parent }, toolBar.Items.Cast<object>());
+            Assert.Equal("ParentBarItem", items.GetDisplayText(parent));
+        }
+
         /// <summary>
         /// The designer's context of a property being edited in the client.
         /// </summary>
