@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.Win32API;

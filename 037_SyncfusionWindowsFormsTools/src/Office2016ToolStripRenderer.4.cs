@@ -5,8 +5,6 @@ using System.Drawing;
 using Syncfusion.Windows.Forms.Tools.Win32API;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools.Source.StatusStrip;
 using Syncfusion.Windows.Forms.Tools.RowStore;
 using Syncfusion.Windows.Forms.Tools.RowStore.ColumnStore;
@@ -18,7 +16,6 @@ using Syncfusion.Windows.Forms.Tools.Source.Implementation.GroupChooser;
 using Syncfusion.Diagnostics;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Tools.Source.AdvPropertyGrid;
-using Syncfusion.Windows.Forms.Grid.Visual;
 using Syncfusion.Windows.Forms.Tools.Source.AdvSidePanel;
 using Syncfusion.Windows.Forms.Tools.Source.CardControl.Interface;
 

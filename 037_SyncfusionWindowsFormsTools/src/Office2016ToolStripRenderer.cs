@@ -9,7 +9,6 @@ using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms.Localization;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Grid;
 
 namespace Syncfusion.Windows.Forms.Tools
 {

@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 
 using Syncfusion.Drawing;
 using Syncfusion.ComponentModel;
+using Syncfusion.Windows.Forms.CellGrid.Collections.ComponentModel;
 
 
 namespace Syncfusion.Windows.Forms

@@ -1,7 +1,5 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Syncfusion.Windows.Forms.Tools.ColorPickerHelpers;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 
 namespace Syncfusion.Windows.Forms

@@ -7,7 +7,7 @@ using System.ComponentModel.Design;
 using System.Security;
 using Syncfusion.Windows.Forms.Helper;
 using Syncfusion.ComponentModel;
-using Syncfusion.Windows.Forms.GridHelperClasses;
+using Syncfusion.Windows.Forms.CellGrid.Collections.ComponentModel;
 namespace Syncfusion.Windows.Forms
 {
     [ToolboxItem(false)]
