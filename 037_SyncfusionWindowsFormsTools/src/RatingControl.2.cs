@@ -11,7 +11,6 @@ using System.CodeDom.Compiler;
 using System.Resources;
 using Syncfusion.Runtime.Serialization;
 using Syncfusion.Serializer;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools.Rating;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Syncfusion.Drawing;
