@@ -517,7 +517,16 @@ namespace Syncfusion.Windows.Forms
         /// <summary>
         /// Specifies the Scrollbar contains second buttons
         /// </summary>
-        Down
+        Down,
+
+        /// <summary>
+        /// The up (increment) and down (decrement) buttons of an up-down control, by the names
+        /// its renderers use.
+        /// </summary>
+        UpButton = Up,
+        DownButton = Down,
+        Increment = Up,
+        Decrement = Down
     }
 
     /// <summary>
