@@ -71,12 +71,12 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         public void LoadImages()
         {
-            Bitmap bitmap = CustomImages.GetImage(ImageKeys.ButtonLeft);
-            Bitmap fill = CustomImages.GetImage(ImageKeys.ButtonFill);
-            Bitmap right = CustomImages.GetImage(ImageKeys.ButtonRight);
-            Bitmap leftDisabled = CustomImages.GetImage(ImageKeys.ButtonLeftDisabled);
-            Bitmap fillDisabled = CustomImages.GetImage(ImageKeys.ButtonFillDisabled);
-            Bitmap rightDisabled = CustomImages.GetImage(ImageKeys.ButtonRightDisabled);
+            Bitmap bitmap = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonLeft);
+            Bitmap fill = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonFill);
+            Bitmap right = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonRight);
+            Bitmap leftDisabled = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonLeftDisabled);
+            Bitmap fillDisabled = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonFillDisabled);
+            Bitmap rightDisabled = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonRightDisabled);
 
             if (bitmap != null && fill != null && right != null && leftDisabled != null && fillDisabled != null && rightDisabled != null)
             {
@@ -110,12 +110,12 @@ namespace Syncfusion.Windows.Forms.Tools
 			// ArgumentException.
 			Bitmap img=new Bitmap(w,h);
 			Bitmap img2=null;
-            if (CustomImages.GetImage(ImageKeys.ButtonMini) != null && CustomImages.GetImage(ImageKeys.ButtonMiniDisabled) != null)
+            if (Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonMini) != null && Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonMiniDisabled) != null)
             {
                 if (this.Enabled)
-                    img2 = CustomImages.GetImage(ImageKeys.ButtonMini);
+                    img2 = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonMini);
                 else
-                    img2 = CustomImages.GetImage(ImageKeys.ButtonMiniDisabled);
+                    img2 = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(ImageKeys.ButtonMiniDisabled);
             }
 			
 			Graphics g=Graphics.FromImage(img);

@@ -10,14 +10,10 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Resources;
 using Syncfusion.Runtime.Serialization;
-using Syncfusion.Serializer;
-using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Tools.Rating;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Syncfusion.Drawing;
-using Syncfusion.Windows.Forms.PropertyGrid;
-using Syncfusion.Windows.Forms.Tools.Enums;
 using Syncfusion.Licensing;
+using Syncfusion.WinForms.Controls;
 
 namespace Syncfusion.Windows.Forms.Tools
 {

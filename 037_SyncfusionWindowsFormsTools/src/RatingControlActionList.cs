@@ -7,7 +7,6 @@ using System.Drawing.Design;
 using Syncfusion.Windows.Forms.Design;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
-using Application = Syncfusion.Windows.Forms.Tools.XPMenus.Application;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using Syncfusion.Styles;
-using Syncfusion.Windows.Forms.Tools.ToolTipComponent;
 using Syncfusion.WinForms.Theme;
 using System.ComponentModel;
 

@@ -52,7 +52,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
             IsMenuBackgroundImagesAvailable = true;
             for (int j = 0; j < imageKeys.Length; j++)
             {
-                image = CustomImages.GetImage(imageKeys[j]);
+                image = Syncfusion.Windows.Forms.Themes.CustomImages.GetImage(imageKeys[j]);
                 if (image != null)
                     BackgroundImages[j] = image;
             }

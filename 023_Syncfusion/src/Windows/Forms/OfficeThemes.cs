@@ -23,6 +23,16 @@ namespace Syncfusion.Windows.Forms
 	}
 
 	/// <summary>
+	/// The colour schemes of a control drawn in the Office 2007 or Office 2010 look.
+	/// </summary>
+	public enum OfficeColorSchemes
+	{
+		Blue,
+		Silver,
+		Black
+	}
+
+	/// <summary>
 	/// The colour schemes of the Office 2013 look.
 	/// </summary>
 	public enum Office2013Theme
