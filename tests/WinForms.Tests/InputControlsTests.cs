@@ -65,5 +65,30 @@ namespace WinForms.Tests
                 Assert.Equal(numeric.ThemeStyle.DisabledBackColor, numeric.BackColor);
             }
         }
+            [Fact]
+        public void RadialSliderTakesTheValueOfTheAngleClicked()
+        {
+            using (var form = new Form())
+            {
+                var slider = new RadialSlider { Size = new Size(200, 200), MinimumValue = 0, MaximumValue = 100 };
+                int changes = 0;
+                slider.ValueChanged += (s, e) => changes++;
+                form.Controls.Add(slider);
+                form.Show();
+
+                // Straight up is half way round the range; the right, five sixths of it.
+                Mouse.Click(slider, new Point(100, 20));
+                Assert.Equal(50, slider.Value, 1);
+                Mouse.Click(slider, new Point(180, 100));
+                Assert.Equal(83.3, slider.Value, 1);
+
+                // In the gap below the range, the nearer end.
+                Mouse.Click(slider, new Point(95, 180));
+                Assert.Equal(0, slider.Value, 1);
+                Mouse.Click(slider, new Point(110, 180));
+                Assert.Equal(100, slider.Value, 1);
+                Assert.Equal(4, changes);
+            }
+        }
     }
 }
