@@ -65,7 +65,8 @@ namespace WinForms.Tests
                 Assert.Equal(numeric.ThemeStyle.DisabledBackColor, numeric.BackColor);
             }
         }
-            [Fact]
+
+        [Fact]
         public void RadialSliderTakesTheValueOfTheAngleClicked()
         {
             using (var form = new Form())
