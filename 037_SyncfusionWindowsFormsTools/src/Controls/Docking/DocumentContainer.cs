@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>
@@ -28,6 +30,19 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         /// The window or tab group that fills the host form, or null.
         /// </summary>
+        /// <summary>
+        /// Gets the tab group of the active document: the tabbed MDI manager's, when one turns
+        /// the MDI children of the host form into tabs; null otherwise.
+        /// </summary>
+        public TabHost ActiveTabHost
+        {
+            get
+            {
+                TabbedMDIManager tabbedMDI = TabbedMDIManager.FromMdiParent(manager.HostControl as Form);
+                return tabbedMDI != null ? tabbedMDI.ActiveTabHost : null;
+            }
+        }
+
         private DockControllerBase Documents()
         {
             HostFormController host = manager.dcHostForm;
