@@ -9,7 +9,8 @@ namespace Syncfusion.Windows.Forms.Tools
     /// The frame of a docking window: its border and caption, painted by the manager's renderer,
     /// around the docked control. The caption carries the window's label, a pin button (docked
     /// windows of the host form: auto-hide, or dock again) and a close button. A drag of the
-    /// caption floats the window, a double click takes it to its other state.
+    /// caption floats the window (in the Office 2016 looks, it shows the dock hints: dropped on
+    /// a hint, the window docks there), a double click takes it to its other state.
     /// </summary>
     [ToolboxItem(false)]
     public class DockHost : Panel
@@ -22,6 +23,8 @@ namespace Syncfusion.Windows.Forms.Tools
         private int pushedButton = -1;
         private Point dragStart = Point.Empty;
         private bool dragging;
+        private DragControl dragHints;
+        private DockHostController hintTarget;
 
         internal DockHost(DockHostController controller)
         {
@@ -172,14 +175,23 @@ namespace Syncfusion.Windows.Forms.Tools
                 hotButton = hot;
                 Invalidate();
             }
-            if (dragging && e.Button == MouseButtons.Left)
+            if (dragHints != null)
+            {
+                TrackDockHints(PointToScreen(e.Location));
+            }
+            else if (dragging && e.Button == MouseButtons.Left)
             {
                 Size drag = SystemInformation.DragSize;
                 if (Math.Abs(e.X - dragStart.X) > drag.Width || Math.Abs(e.Y - dragStart.Y) > drag.Height)
                 {
                     dragging = false;
                     DockingManager manager = dcInternal.DockingManager;
-                    if (!manager.DisallowFloating)
+                    if (manager.RendererOffice2016 != null && manager.HostControl != null && !dcInternal.AutoHideMode)
+                    {
+                        ShowDockHints(manager.RendererOffice2016.DragproviderStyle);
+                        TrackDockHints(PointToScreen(e.Location));
+                    }
+                    else if (!manager.DisallowFloating)
                     {
                         Point screen = PointToScreen(e.Location);
                         Size size = dragRectangle.Width > 0 ? dragRectangle.Size : dcInternal.FloatingSize;
@@ -193,6 +205,11 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             base.OnMouseUp(e);
             dragging = false;
+            if (dragHints != null)
+            {
+                DropOnDockHint(PointToScreen(e.Location));
+                return;
+            }
             int pushed = pushedButton;
             pushedButton = -1;
             if (pushed < 0)
@@ -225,6 +242,141 @@ namespace Syncfusion.Windows.Forms.Tools
                 Invalidate();
             }
         }
+
+        protected override void OnMouseCaptureChanged(EventArgs e)
+        {
+            base.OnMouseCaptureChanged(e);
+            if (dragHints != null && !Capture)
+            {
+                // The button is up: the drag ends where the mouse is; else it was taken away.
+                if ((Control.MouseButtons & MouseButtons.Left) == 0)
+                {
+                    DropOnDockHint(Control.MousePosition);
+                }
+                else
+                {
+                    HideDockHints();
+                }
+            }
+        }
+
+        #region Dock hints
+
+        /// <summary>Gets the dock hints shown while the window is dragged, null when none show.</summary>
+        internal DragControl DockHints
+        {
+            get { return dragHints; }
+        }
+
+        /// <summary>
+        /// Shows the edge hints of the host form, in the look given, when the drag starts.
+        /// </summary>
+        private void ShowDockHints(DragProviderStyle style)
+        {
+            DockingManager manager = dcInternal.DockingManager;
+            manager.FireDragFeedbackEvent("DragFeedbackStart");
+            dragHints = DragControl.Create(style, manager);
+            Control host = manager.HostControl;
+            PreviewDockHintsEventArgs args = new PreviewDockHintsEventArgs(dcInternal.Control, host, DockAbility.Left | DockAbility.Top | DockAbility.Right | DockAbility.Bottom, true);
+            manager.OnPreviewDockHints(args);
+            if (args.DockAbility != DockAbility.None)
+            {
+                dragHints.ShowOuter(host.RectangleToScreen(host.ClientRectangle));
+            }
+            Capture = true;
+        }
+
+        /// <summary>
+        /// Follows the mouse (screen point): the cross of inner hints stands over the docked
+        /// window under it, and the hint under it lights up.
+        /// </summary>
+        private void TrackDockHints(Point screen)
+        {
+            DockingManager manager = dcInternal.DockingManager;
+            DockHostController target = null;
+            foreach (Control ctrl in manager.Controls)
+            {
+                DockHostController controller = manager.GetController(ctrl);
+                DockHost host = controller != null ? controller.DockHost : null;
+                if (controller != null && controller != dcInternal && host != null && host.Visible && !controller.AutoHideMode
+                    && host.RectangleToScreen(host.ClientRectangle).Contains(screen))
+                {
+                    target = controller;
+                    break;
+                }
+            }
+            if (target != hintTarget)
+            {
+                hintTarget = target;
+                if (target == null)
+                {
+                    dragHints.ShowInner(Rectangle.Empty, DockAbility.None);
+                }
+                else
+                {
+                    DockAbility ability = DockAbility.Left | DockAbility.Top | DockAbility.Right | DockAbility.Bottom | DockAbility.Tabbed;
+                    if (manager.EnableDocumentMode)
+                    {
+                        ability |= DockAbility.DocumentLeft | DockAbility.DocumentTop | DockAbility.DocumentRight | DockAbility.DocumentBottom;
+                    }
+                    PreviewDockHintsEventArgs args = new PreviewDockHintsEventArgs(dcInternal.Control, target.Control, ability, false);
+                    manager.OnPreviewDockHints(args);
+                    dragHints.ShowInner(target.DockHost.RectangleToScreen(target.DockHost.ClientRectangle), args.DockAbility);
+                }
+            }
+            dragHints.ProcessMouseMove(screen);
+        }
+
+        /// <summary>
+        /// Ends the drag at the screen point: on an edge hint the window docks at that edge of
+        /// the host form, on an inner hint beside (or as a tab of) the window under it; off the
+        /// hints it floats there.
+        /// </summary>
+        private void DropOnDockHint(Point screen)
+        {
+            dragHints.ProcessMouseMove(screen);
+            DragTarget target = dragHints.CurrentTarget;
+            DockHostController over = hintTarget;
+            HideDockHints();
+            DockingManager manager = dcInternal.DockingManager;
+            Control ctrl = dcInternal.Control;
+            DockingStyle style = DockingStyle.None;
+            switch (target)
+            {
+                case DragTarget.OuterLeft: case DragTarget.InnerLeft: case DragTarget.DocumentLeft: style = DockingStyle.Left; break;
+                case DragTarget.OuterTop: case DragTarget.InnerTop: case DragTarget.DocumentTop: style = DockingStyle.Top; break;
+                case DragTarget.OuterRight: case DragTarget.InnerRight: case DragTarget.DocumentRight: style = DockingStyle.Right; break;
+                case DragTarget.OuterBottom: case DragTarget.InnerBottom: case DragTarget.DocumentBottom: style = DockingStyle.Bottom; break;
+                case DragTarget.InnerTab: style = DockingStyle.Tabbed; break;
+            }
+            bool outer = target >= DragTarget.OuterLeft;
+            if (style != DockingStyle.None && (outer || over != null))
+            {
+                int size = style == DockingStyle.Top || style == DockingStyle.Bottom ? Height : Width;
+                manager.DockControl(ctrl, outer ? manager.HostControl : over.Control, style, size);
+            }
+            else if (!manager.DisallowFloating)
+            {
+                Size size = dragRectangle.Width > 0 ? dragRectangle.Size : dcInternal.FloatingSize;
+                manager.FloatControl(ctrl, new Rectangle(screen.X - dragStart.X, screen.Y - dragStart.Y, size.Width, size.Height));
+            }
+        }
+
+        private void HideDockHints()
+        {
+            DragControl hints = dragHints;
+            dragHints = null;
+            hintTarget = null;
+            if (Capture)
+            {
+                Capture = false;
+            }
+            hints.HideAll();
+            hints.Dispose();
+            dcInternal.DockingManager.FireDragFeedbackEvent("DragFeedbackStop");
+        }
+
+        #endregion
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {

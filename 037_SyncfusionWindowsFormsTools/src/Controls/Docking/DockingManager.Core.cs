@@ -153,6 +153,12 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>Occurs before a window's caption is painted: a handler may give its font and colours.</summary>
         public event ProvideGraphicsItemsEventHandler ProvideGraphicsItems;
 
+        /// <summary>
+        /// Occurs before the dock hints show over the host form (outer) or a window (inner): a
+        /// handler may change the sides they offer.
+        /// </summary>
+        public event EventHandler<PreviewDockHintsEventArgs> PreviewDockHints;
+
         #endregion Events
 
         #region Host and windows
@@ -901,6 +907,14 @@ namespace Syncfusion.Windows.Forms.Tools
             if (DockStateChanged != null && !initializing)
             {
                 DockStateChanged(this, e);
+            }
+        }
+
+        protected internal virtual void OnPreviewDockHints(PreviewDockHintsEventArgs e)
+        {
+            if (PreviewDockHints != null)
+            {
+                PreviewDockHints(this, e);
             }
         }
 

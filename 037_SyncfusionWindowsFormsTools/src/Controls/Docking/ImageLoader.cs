@@ -11,13 +11,11 @@ namespace Syncfusion.Windows.Forms.Tools
     /// with no embedded resource behind it gets a plain image drawn from the name: an arrow
     /// (Left/Top/Right/Bottom...Arrow), a document hint (...Inner, a page with one half marked),
     /// the tab hint (TabInner) or the plate behind the cross (Background), in the colour of its
-    /// look (Colorful, Gray, Black). Pure green marks what the callers make transparent. A name
-    /// under "dpi." is drawn twice as large. Each call returns a new image.
+    /// look (Colorful, Gray, Black); around the plate's cross it is transparent. A name under
+    /// "dpi." is drawn twice as large. Each call returns a new image.
     /// </summary>
     internal static class ImageLoader
     {
-        private static readonly Color Key = Color.FromArgb(0, 255, 0);
-
         public static Image Load(string name)
         {
             Assembly assembly = typeof(ImageLoader).Assembly;
@@ -123,13 +121,13 @@ namespace Syncfusion.Windows.Forms.Tools
             return new[] { new Point(cx, r.Bottom), new Point(r.Left, r.Top), new Point(r.Right, r.Top) };
         }
 
-        /// <summary>The cross-shaped plate behind the inner hints, green around it.</summary>
+        /// <summary>The cross-shaped plate behind the inner hints.</summary>
         private static Image DrawPlate(int side, Color accent)
         {
             Bitmap bitmap = new Bitmap(side, side);
             using (Graphics g = Graphics.FromImage(bitmap))
             {
-                g.Clear(Key);
+                g.Clear(Color.Transparent);
                 int arm = side * 2 / 5;
                 int start = (side - arm) / 2;
                 using (Brush brush = new SolidBrush(Color.FromArgb(240, 240, 240)))

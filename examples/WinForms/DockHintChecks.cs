@@ -1,0 +1,102 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace WinFormsExample
+{
+    /// <summary>
+    /// The run without a user of the dock hints (a docking window dragged in an Office 2016
+    /// look, dropped on a hint) and of the tabbed MDI manager.
+    /// </summary>
+    public partial class CheckScript
+    {
+        private void RunDockHintsAndTabbedMdi()
+        {
+            RunDockHints();
+            RunTabbedMdi();
+        }
+
+        private void RunDockHints()
+        {
+            var window = Open(new DockingWindow());
+            DockingManager docking = window.Docking;
+            docking.VisualStyle = VisualStyle.Office2016Colorful;
+            Application.DoEvents();
+            DockHost outputHost = (DockHost)docking.GetController(window.Output).HostControl;
+            // The caption of Output pressed and dragged up: the hints show.
+            MouseMessage(outputHost, 0x201, new Point(40, 10), 1);
+            MouseMessage(outputHost, 0x200, new Point(40, -60), 1);
+            var hints = HintForms();
+            Save(window, "DockHints");
+            Rectangle client = window.RectangleToScreen(window.ClientRectangle);
+            // Dropped on the edge hint nearest the left edge of the form.
+            Form left = hints.OrderBy(f => Math.Abs(f.Left - client.Left)).FirstOrDefault();
+            bool docked = false;
+            if (left != null)
+            {
+                Point on = outputHost.PointToClient(Centre(left.Bounds));
+                MouseMessage(outputHost, 0x200, on, 1);
+                MouseMessage(outputHost, 0x202, on, 0);
+                docked = !docking.IsFloating(window.Output) && docking.GetDockStyle(window.Output) == DockingStyle.Left;
+            }
+            bool gone = HintForms().Count == 0;
+            Report("dock hints", hints.Count + " hints shown while Output was dragged; dropped on the left hint: "
+                + (docked ? "Output docked left" : "Output " + docking.GetDockStyle(window.Output).ToString().ToLower()) + "; hints " + (gone ? "gone" : "still shown"));
+            if (hints.Count < 4 || !docked || !gone)
+            {
+                failures++;
+            }
+            window.Close();
+        }
+
+        private void RunTabbedMdi()
+        {
+            var window = new Form { Text = "TabbedMDIManager", IsMdiContainer = true, ClientSize = new Size(640, 420), StartPosition = FormStartPosition.CenterScreen };
+            var manager = new TabbedMDIManager();
+            Open(window);
+            manager.AttachToMdiContainer(window);
+            foreach (string name in new[] { "Document 1", "Document 2" })
+            {
+                var child = new Form { Text = name, MdiParent = window };
+                child.Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = name });
+                child.Show();
+                Application.DoEvents();
+            }
+            TabHost tabs = manager.TabGroupHosts[0];
+            string titles = string.Join(", ", tabs.TabPages.Cast<TabPageAdv>().Select(p => p.Text));
+            // The first tab clicked: its document comes to the front.
+            Rectangle first = tabs.GetTabRect(0);
+            Click(tabs, first.Left + first.Width / 2, first.Top + first.Height / 2);
+            bool activated = window.ActiveMdiChild != null && window.ActiveMdiChild.Text == "Document 1" && tabs.SelectedIndex == 0;
+            Save(window, "TabbedMDI");
+            window.MdiChildren[1].Close();
+            Application.DoEvents();
+            bool closed = tabs.TabPages.Count == 1;
+            Report("tabbed MDI", tabs.TabPages.Count + 1 + " tabs before a close: " + titles + "; first tab clicked: "
+                + (activated ? "Document 1 active" : "not active") + "; Document 2 closed: " + (closed ? "its tab gone" : "its tab stays"));
+            if (titles != "Document 1, Document 2" || !activated || !closed)
+            {
+                failures++;
+            }
+            manager.Dispose();
+            window.Close();
+        }
+
+        private static System.Collections.Generic.List<Form> HintForms()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "DragTargetForm").ToList();
+        }
+
+        /// <summary>A mouse message at a point of the control, with the buttons given (1 = left).</summary>
+        private static void MouseMessage(Control control, int message, Point point, int buttons)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | (point.X & 0xffff))) });
+            Application.DoEvents();
+        }
+    }
+}

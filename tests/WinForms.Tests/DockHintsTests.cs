@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The dock hints of a dragged docking window (the Office 2016 looks) and the tabbed MDI
+    /// manager.
+    /// </summary>
+    [Collection("Windows")]
+    public class DockHintsTests
+    {
+        [Fact]
+        public void AWindowDroppedOnTheTabHintJoinsTheWindowUnderIt()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400), StartPosition = FormStartPosition.Manual, Location = new Point(20, 20) })
+            {
+                var solution = new ListBox { Name = "Solution" };
+                var output = new TextBox { Name = "Output", Multiline = true };
+                var docking = new DockingManager { HostControl = form, VisualStyle = VisualStyle.Office2016Black };
+                docking.DockControl(solution, form, DockingStyle.Left, 200);
+                docking.DockControl(output, form, DockingStyle.Bottom, 100);
+                form.Show();
+                Application.DoEvents();
+                DockHost solutionHost = (DockHost)docking.GetController(solution).HostControl;
+                DockHost outputHost = (DockHost)docking.GetController(output).HostControl;
+                int starts = 0;
+                docking.DragFeedbackStart += (s, e) => starts++;
+
+                Point centre = outputHost.PointToClient(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)));
+                Send(outputHost, 0x201, new Point(30, 10), 1);
+                Send(outputHost, 0x200, centre, 1);
+                // The four edge hints and the cross over Solution.
+                Assert.Equal(5, HintForms().Count);
+                Assert.Equal(1, starts);
+                Send(outputHost, 0x202, centre, 0);
+
+                Assert.Empty(HintForms());
+                Assert.False(docking.IsFloating(output));
+                Assert.Equal(DockingStyle.Tabbed, docking.GetDockStyle(output));
+                Assert.IsType<DockTabControl>(solution.Parent.Parent.Parent);
+                Assert.Same(solution.Parent.Parent.Parent, output.Parent.Parent.Parent);
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void APreviewHandlerTakesHintsAwayAndADropOffTheHintsFloats()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400), StartPosition = FormStartPosition.Manual, Location = new Point(20, 20) })
+            {
+                var solution = new ListBox { Name = "Solution" };
+                var output = new TextBox { Name = "Output", Multiline = true };
+                var docking = new DockingManager { HostControl = form, VisualStyle = VisualStyle.Office2016Colorful };
+                docking.DockControl(solution, form, DockingStyle.Left, 200);
+                docking.DockControl(output, form, DockingStyle.Bottom, 100);
+                var asked = new List<bool>();
+                docking.PreviewDockHints += (s, e) =>
+                {
+                    asked.Add(e.IsOuterDockHints);
+                    e.DockAbility = e.IsOuterDockHints ? DockAbility.None : DockAbility.Left;
+                };
+                form.Show();
+                Application.DoEvents();
+                DockHost solutionHost = (DockHost)docking.GetController(solution).HostControl;
+                DockHost outputHost = (DockHost)docking.GetController(output).HostControl;
+
+                // No edge hints; the cross over Solution offers its left side only, so a drop
+                // on its tab hint lands off the hints: the window floats.
+                Point centre = outputHost.PointToClient(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)));
+                Send(outputHost, 0x201, new Point(30, 10), 1);
+                Send(outputHost, 0x200, centre, 1);
+                Assert.Equal(new[] { true, false }, asked);
+                Assert.Single(HintForms());
+                Send(outputHost, 0x202, centre, 0);
+
+                Assert.Empty(HintForms());
+                Assert.True(docking.IsFloating(output));
+                Assert.Equal(DockingStyle.Left, docking.GetDockStyle(solution));
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheTabbedMdiManagerGivesEachChildATabThatFollowsIt()
+        {
+            using (var form = new Form { IsMdiContainer = true, ClientSize = new Size(500, 300) })
+            using (var manager = new TabbedMDIManager())
+            {
+                form.Show();
+                manager.AttachToMdiContainer(form);
+                var first = new Form { Text = "One", MdiParent = form };
+                var second = new Form { Text = "Two", MdiParent = form };
+                first.Show();
+                second.Show();
+                Application.DoEvents();
+                TabHost tabs = manager.TabGroupHosts.Single();
+                Assert.Equal(new[] { "One", "Two" }, tabs.TabPages.Cast<TabPageAdv>().Select(p => p.Text));
+                Assert.Equal(1, tabs.SelectedIndex);
+
+                tabs.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.Same(first, form.ActiveMdiChild);
+                second.Activate();
+                Application.DoEvents();
+                Assert.Equal(1, tabs.SelectedIndex);
+
+                second.Text = "Two (changed)";
+                Assert.Equal("Two (changed)", tabs.TabPages[1].Text);
+                second.Close();
+                Application.DoEvents();
+                Assert.Equal(new[] { "One" }, tabs.TabPages.Cast<TabPageAdv>().Select(p => p.Text));
+            }
+        }
+
+        private static List<Form> HintForms()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "DragTargetForm").ToList();
+        }
+
+        private static void Send(Control control, int message, Point point, int buttons)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | (point.X & 0xffff))) });
+            Application.DoEvents();
+        }
+    }
+}
