@@ -1,4 +1,3 @@
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using System.Drawing;
 

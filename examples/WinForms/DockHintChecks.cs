@@ -10,14 +10,51 @@ namespace WinFormsExample
 {
     /// <summary>
     /// The run without a user of the dock hints (a docking window dragged in an Office 2016
-    /// look, dropped on a hint) and of the tabbed MDI manager.
+    /// look, dropped on a hint), the tabbed MDI manager and the tab splitter container.
     /// </summary>
     public partial class CheckScript
     {
-        private void RunDockHintsAndTabbedMdi()
+        private void RunDockHintsAndTabGroups()
         {
             RunDockHints();
             RunTabbedMdi();
+            RunTabSplitter();
+        }
+
+        private void RunTabSplitter()
+        {
+            var window = new Form { Text = "TabSplitterContainer", ClientSize = new Size(560, 400), StartPosition = FormStartPosition.CenterScreen };
+            var splitter = new TabSplitterContainer { Dock = DockStyle.Fill, Style = TabSplitterContainerStyle.Office2016Colorful };
+            foreach (string name in new[] { "Design", "Preview" })
+            {
+                var page = new TabSplitterPage(name);
+                page.Controls.Add(new Label { Text = name + " pane", Dock = DockStyle.Fill });
+                splitter.PrimaryPages.Add(page);
+            }
+            var source = new TabSplitterPage("Source");
+            source.Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "<Window />" });
+            splitter.SecondaryPages.Add(source);
+            window.Controls.Add(splitter);
+            Open(window);
+            var bar = splitter.Controls.OfType<TabSplitterContainer.TabSplitter>().Single();
+            Func<string> shown = () => string.Join(" above ", splitter.Controls.OfType<TabSplitterPage>().Where(p => p.Visible).OrderBy(p => p.Top + p.Left).Select(p => p.Text));
+            string start = shown();
+            // The Preview tab, then the swap and collapse buttons, found by the bar's accessible
+            // children: the tabs (first pane, second pane), then the four buttons and the grip.
+            Func<int, Point> at = child => bar.PointToClient(Centre(bar.AccessibilityObject.GetChild(child).Bounds));
+            ClickAt(bar, at(1));
+            string preview = shown();
+            Save(window, "TabSplitter");
+            ClickAt(bar, at(3 + 3));
+            string swapped = shown();
+            ClickAt(bar, at(3 + 2));
+            bool collapsed = splitter.Collapsed && bar.Bottom == splitter.ClientSize.Height && splitter.Controls.OfType<TabSplitterPage>().Count(p => p.Visible) == 1;
+            Report("tab splitter", "panes " + start + "; Preview tab clicked: " + preview + "; swapped: " + swapped + "; collapsed: " + (collapsed ? "one pane, the bar at the bottom" : "not collapsed"));
+            if (preview != "Preview above Source" || swapped != "Source above Preview" || !collapsed)
+            {
+                failures++;
+            }
+            window.Close();
         }
 
         private void RunDockHints()
@@ -89,6 +126,12 @@ namespace WinFormsExample
         private static System.Collections.Generic.List<Form> HintForms()
         {
             return Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "DragTargetForm").ToList();
+        }
+
+        private static void ClickAt(Control control, Point point)
+        {
+            MouseMessage(control, 0x201, point, 1);
+            MouseMessage(control, 0x202, point, 0);
         }
 
         /// <summary>A mouse message at a point of the control, with the buttons given (1 = left).</summary>

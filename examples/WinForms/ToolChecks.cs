@@ -23,7 +23,7 @@ namespace WinFormsExample
             RunAutoComplete();
             RunListView();
             RunMenus();
-            RunDockHintsAndTabbedMdi();
+            RunDockHintsAndTabGroups();
             RunNavigation();
             RunControls();
         }
