@@ -109,9 +109,6 @@ namespace Syncfusion.Windows.Forms.Tools
             container.Add(this);
         }
 
-        /// <summary>Occurs when a tab group is created.</summary>
-        public event EventHandler<TabGroupCreatedEventArgs> TabGroupCreated;
-
         /// <summary>Gets the MDI container the manager is attached to.</summary>
         [Browsable(false)]
         public Form MdiParent
@@ -188,7 +185,6 @@ namespace Syncfusion.Windows.Forms.Tools
             tabGroups.Add(host);
             form.Controls.Add(host);
             UpdateSplitterSize();
-            OnTabGroupCreated(new TabGroupCreatedEventArgs(form, Orientation.Horizontal, TabGroupHosts, null, host));
             foreach (Form child in form.MdiChildren)
             {
                 AddChild(child);
@@ -220,7 +216,8 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gives the splitters between tab groups the thickness and colour of the theme style.
+        /// Gives the splitters between tab groups the thickness and colour of the theme style
+        /// (the manager keeps its children in one group, so it has no splitter yet).
         /// </summary>
         public void UpdateSplitterSize()
         {
@@ -228,14 +225,6 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 splitter.Height = ThemeStyle.SplitterThickness;
                 splitter.BackColor = ThemeStyle.SplitterColor;
-            }
-        }
-
-        protected virtual void OnTabGroupCreated(TabGroupCreatedEventArgs e)
-        {
-            if (TabGroupCreated != null)
-            {
-                TabGroupCreated(this, e);
             }
         }
 
