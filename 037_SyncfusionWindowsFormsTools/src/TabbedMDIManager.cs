@@ -97,6 +97,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private readonly List<TabHost> tabGroups = new List<TabHost>();
         private readonly List<Splitter> splitters = new List<Splitter>();
         private TabbedMDIManagerVisualStyle themeStyle;
+        private Type tabStyle;
         private bool selecting;
 
         public TabbedMDIManager()
@@ -141,6 +142,27 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        /// <summary>
+        /// Gets or sets the renderer type that draws the tabs of the tab groups (null: the tab
+        /// control's own).
+        /// </summary>
+        [DefaultValue(null), Category("Appearance")]
+        public Type TabStyle
+        {
+            get { return tabStyle; }
+            set
+            {
+                tabStyle = value;
+                foreach (TabHost host in tabGroups)
+                {
+                    if (value != null)
+                    {
+                        host.TabStyle = value;
+                    }
+                }
+            }
+        }
+
         /// <summary>Gets the splitter colours and thickness between tab groups.</summary>
         [Category("Appearance"), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public TabbedMDIManagerVisualStyle ThemeStyle
@@ -182,6 +204,10 @@ namespace Syncfusion.Windows.Forms.Tools
             TabHost host = new TabHost(this);
             host.Dock = DockStyle.Top;
             host.SelectedIndexChanged += new EventHandler(OnTabSelected);
+            if (tabStyle != null)
+            {
+                host.TabStyle = tabStyle;
+            }
             tabGroups.Add(host);
             form.Controls.Add(host);
             UpdateSplitterSize();
