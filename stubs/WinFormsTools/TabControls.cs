@@ -1,7 +1,6 @@
 // Stand-ins for the parts of the tab controls of the tools that the WinForms group does not hold, as
 // the tab style editor uses them: the tab styles it lists beyond the renderers of 037 (each registers
-// with 037's renderer factory under its style name and draws the tabs as flat 2D tabs), the tabbed MDI
-// manager with its TabStyle, the designer that loads custom tab types, and the helper that maps style
+// with 037's renderer factory under its style name and draws the tabs as flat 2D tabs), the designer that loads custom tab types, and the helper that maps style
 // names to renderer types.
 using System;
 using System.Collections;
@@ -220,11 +219,6 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             TabRendererFactory.RegisterTabType(TabStyleName, typeof(TabRendererMetro), new TabPanelProperty2D());
         }
-    }
-
-    public class TabbedMDIManager : Component
-    {
-        public Type TabStyle { get; set; } = typeof(TabRenderer2D);
     }
 }
 
