@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Tools.ColorPickerUIAdv;
 using Syncfusion.XlsIO;
 #endregion
 

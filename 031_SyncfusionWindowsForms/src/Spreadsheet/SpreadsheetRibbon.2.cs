@@ -12,7 +12,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
     using System.Collections.Generic;
     using System.Reflection;
     using System.Windows.Forms;
-    using Syncfusion.Windows.Forms.Spreadsheet.Ribbon;
     using System.Drawing.Design;
     #endregion
 
@@ -111,13 +110,13 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             this.fillColorPicker.RecentGroup.Visible = false;
 
             this.fillColorPicker.StateButton.Visible = false;
-            this.fillColorPicker.BorderStyle = BorderStyle.None;
+            this.fillColorPicker.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.fontColorPicker.MetroColor = System.Drawing.Color.White;
             this.fontColorPicker.SelectedColor = System.Drawing.Color.Empty;
             this.fontColorPicker.Style = Syncfusion.Windows.Forms.Tools.ColorPickerUIAdv.visualstyle.Office16;
             this.fontColorPicker.MoreColorsButton.Visible = false;
             this.fontColorPicker.RecentGroup.Visible = false;
-            this.fontColorPicker.BorderStyle = BorderStyle.None;
+            this.fontColorPicker.BorderStyle = System.Windows.Forms.BorderStyle.None;
             // With DockStyle.None, the fixed Location and Size below decide where the strip sits
             // inside the ribbon tab.
             this.fontToolStrip.Dock = DockStyle.None;

@@ -4,9 +4,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
-using Syncfusion.Windows.Forms.Spreadsheet.Helper;
 using Syncfusion.XlsIO;
-using Syncfusion.Windows.Tools.Controls;
 using Syncfusion.Windows.Forms;
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Tools.Windows;
 using Syncfusion.Windows.Forms.Spreadsheet;
 using Syncfusion.Drawing;
 using System.Reflection;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
-using SlidingHelper;
-using Syncfusion.Globalization;
 using SystemColors = System.Drawing.SystemColors;
-using Syncfusion.Windows.Forms.Spreadsheet.Utilities;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {

@@ -8,7 +8,6 @@ using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Shared;
 using System.Resources;
-using Syncfusion.Windows.Forms.Tools.Ribbon;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Syncfusion.Globalization;
 using Syncfusion.Windows.Forms.Spreadsheet;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet

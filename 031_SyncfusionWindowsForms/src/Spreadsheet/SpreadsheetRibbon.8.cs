@@ -11,7 +11,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
     using XlsIO = Syncfusion.XlsIO;
     using Syncfusion.Windows.Forms.Spreadsheet.Resources;
     using System.Drawing;
-    using Syncfusion.Windows.Forms.Spreadsheet.Dialogs;
 
     /// <summary>
     /// Ribbon for Spreadsheet control

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Spreadsheet.Interfaces;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
 {

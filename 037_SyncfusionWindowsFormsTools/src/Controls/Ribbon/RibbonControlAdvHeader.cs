@@ -121,8 +121,18 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 return;
             }
-            mainItems.AddInternal(item);
-            Items.Add(item);
+            int position = item.RequestedPosition;
+            if (position >= 0 && position < mainItems.Count)
+            {
+                ToolStripTabItem next = mainItems[position];
+                mainItems.InsertInternal(position, item);
+                Items.Insert(Items.IndexOf(next), item);
+            }
+            else
+            {
+                mainItems.AddInternal(item);
+                Items.Add(item);
+            }
             m_owner.AddPanel(item.Panel);
             if (m_owner.SelectedTab == null)
             {

@@ -14,6 +14,7 @@ namespace Syncfusion.Windows.Forms.Tools
     public partial class ToolStripTabItem : ToolStripButton
     {
         private readonly RibbonPanel panel;
+        private int position = -1;
 
         public ToolStripTabItem()
         {
@@ -30,6 +31,26 @@ namespace Syncfusion.Windows.Forms.Tools
         public RibbonPanel Panel
         {
             get { return panel; }
+        }
+
+        /// <summary>
+        /// Gets or sets the place of the tab among the ribbon's tabs; it is taken when the tab is
+        /// added to a ribbon (-1: after the others).
+        /// </summary>
+        [DefaultValue(-1)]
+        public int Position
+        {
+            get
+            {
+                RibbonControlAdv ribbon = Ribbon;
+                return ribbon != null ? ribbon.Header.MainItems.IndexOf(this) : position;
+            }
+            set { position = value; }
+        }
+
+        internal int RequestedPosition
+        {
+            get { return position; }
         }
 
         /// <summary>
@@ -117,6 +138,11 @@ namespace Syncfusion.Windows.Forms.Tools
         internal void AddInternal(ToolStripTabItem item)
         {
             items.Add(item);
+        }
+
+        internal void InsertInternal(int index, ToolStripTabItem item)
+        {
+            items.Insert(index, item);
         }
 
         internal void RemoveInternal(ToolStripTabItem item)
