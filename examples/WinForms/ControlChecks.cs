@@ -28,6 +28,7 @@ namespace WinFormsExample
             RunSplitter(window);
             RunMultiSelection(window);
             RunPalette(window);
+            RunHubTiles(window);
             window.Close();
         }
 
@@ -248,6 +249,35 @@ namespace WinFormsExample
             if (picked != "Picked Red" || shade.Color.GetBrightness() <= palette.ThemeGroup.Items[4].Color.GetBrightness() || recent != "Teal" || window.PaletteLabel.Text != "Automatic colour")
             {
                 failures++;
+            }
+        }
+
+        private void RunHubTiles(ToolControlsWindow window)
+        {
+            ShowTab(window, "Hub tiles");
+            window.SlideTile.ShowNextImage();
+            Wait(150);
+            Save(window, "Controls_HubTileSliding");
+            Wait(400);
+            string slid = window.TileLabel.Text;
+            window.TurnTile.ShowNextImage();
+            Wait(550);
+            Report("hub tiles", "\"" + slid + "\"; \"" + window.TileLabel.Text + "\"");
+            if (window.SlideTile.ImageIndex != 1 || window.TurnTile.ImageIndex != 1 || !window.TileLabel.Text.StartsWith("Weather tile turned"))
+            {
+                failures++;
+            }
+            Save(window, "Controls_HubTiles");
+
+            using (var picture = new Bitmap(window.Banner.Width, window.Banner.Height))
+            {
+                window.Banner.DrawToBitmap(picture, new Rectangle(Point.Empty, picture.Size));
+                Color left = picture.GetPixel(4, picture.Height - 4), right = picture.GetPixel(picture.Width - 4, picture.Height - 4);
+                Report("gradient label", "\"" + window.Banner.Text + "\" on a gradient from " + left.Name + " to " + right.Name);
+                if (Math.Abs(left.GetBrightness() - right.GetBrightness()) < 0.2f)
+                {
+                    failures++;
+                }
             }
         }
 
