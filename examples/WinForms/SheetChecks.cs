@@ -9,7 +9,7 @@ namespace WinFormsExample
     /// <summary>
     /// The spreadsheet's part of the run without a user: opens the sales workbook, edits a
     /// quantity and reads the totals computed again, runs commands and takes them back, filters
-    /// the items, and reads the formula bar.
+    /// the items, reads the formula bar, and formats the prices as currency from the ribbon.
     /// </summary>
     public partial class CheckScript
     {
@@ -91,6 +91,23 @@ namespace WinFormsExample
             IRange filterRange = sheet.AutoFilters.FilterRange;
             Report("spreadsheet filter", filterRange == null ? "none" : "range " + filterRange.AddressLocal + " with its filter buttons");
             if (filterRange == null)
+            {
+                failures++;
+            }
+
+            // The ribbon's Currency button (Home, Number) formats the selected prices.
+            grid.CurrentCell.MoveCurrentCell(2, 2);
+            grid.SelectionController.ClearSelection();
+            grid.SelectionController.AddSelection(GridRangeInfo.Cells(2, 2, 5, 2));
+            ToolStrip number = Find<ToolStrip>(window.Ribbon).FirstOrDefault(strip => strip.Items.ContainsKey("CurrencyToolStripButton"));
+            ToolStripItem currency = number == null ? null : number.Items["CurrencyToolStripButton"];
+            if (currency != null)
+            {
+                Click(number, Centre(currency.Bounds));
+            }
+            Report("spreadsheet ribbon", "tabs " + string.Join(", ", window.Ribbon.Header.MainItems.Cast<ToolStripItem>().Select(t => t.Text))
+                + "; Currency on B2:B5: B3 format " + sheet.Range["B3"].NumberFormat + ", shown " + sheet.Range["B3"].DisplayText);
+            if (currency == null || sheet.Range["B3"].NumberFormat != "#,##0.00; (#,##0.00);* -??;@" || sheet.Range["B5"].NumberFormat != sheet.Range["B3"].NumberFormat)
             {
                 failures++;
             }

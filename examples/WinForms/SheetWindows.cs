@@ -19,8 +19,8 @@ namespace WinFormsExample
     }
 
     /// <summary>
-    /// A spreadsheet (formula bar, grid, sheet tabs) showing a small sales workbook: items with
-    /// their price, quantity and total in formulas, and the sum of the totals.
+    /// A spreadsheet (formula bar, grid, sheet tabs) under its ribbon, showing a small sales
+    /// workbook: items with their price, quantity and total in formulas, and the sum of the totals.
     /// </summary>
     public class SpreadsheetWindow : Form
     {
@@ -28,12 +28,16 @@ namespace WinFormsExample
         {
             Text = "Spreadsheet";
             StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(900, 560);
+            ClientSize = new Size(1000, 720);
             Spreadsheet = new Spreadsheet { Dock = DockStyle.Fill };
             Controls.Add(Spreadsheet);
+            Ribbon = new SpreadsheetRibbon { Spreadsheet = Spreadsheet };
+            Controls.Add(Ribbon);
         }
 
         public Spreadsheet Spreadsheet { get; private set; }
+
+        public SpreadsheetRibbon Ribbon { get; private set; }
 
         protected override void OnLoad(EventArgs e)
         {
