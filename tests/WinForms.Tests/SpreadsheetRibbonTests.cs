@@ -1,0 +1,71 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.CellGrid;
+using Syncfusion.Windows.Forms.Spreadsheet;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The spreadsheet's ribbon joined to a spreadsheet: a ribbon button clicked formats the
+    /// selected cells, and the button follows the state of the current cell.
+    /// </summary>
+    [Collection("Windows")]
+    public class SpreadsheetRibbonTests
+    {
+        [Fact]
+        public void BoldButtonBoldsTheSelectionAndFollowsTheCurrentCell()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetJobTests.Show(form);
+                var ribbon = new SpreadsheetRibbon { Spreadsheet = spreadsheet };
+                form.ClientSize = new Size(1000, 720);
+                form.Controls.Add(ribbon);
+                spreadsheet.Open(SpreadsheetJobTests.Workbook());
+                Application.DoEvents();
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                var sheet = grid.Worksheet;
+                ToolStrip strip = Find(ribbon).First(s => s.Items.ContainsKey("BoldToolStripButton"));
+                var bold = (ToolStripButton)strip.Items["BoldToolStripButton"];
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(2, 1, 3, 1));
+                Assert.False(bold.Checked);
+                Mouse.Click(strip, Mouse.Centre(bold.Bounds));
+
+                Assert.True(sheet.Range["A2"].CellStyle.Font.Bold);
+                Assert.True(sheet.Range["A3"].CellStyle.Font.Bold);
+                Assert.False(sheet.Range["A4"].CellStyle.Font.Bold);
+                Assert.True(bold.Checked);
+
+                // Another cell made current: the button shows that cell's font.
+                grid.CurrentCell.MoveCurrentCell(2, 2);
+                Application.DoEvents();
+                Assert.False(bold.Checked);
+
+                // Clicked again on a bold cell, the button takes the bold away.
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(2, 1));
+                Assert.True(bold.Checked);
+                Mouse.Click(strip, Mouse.Centre(bold.Bounds));
+                Assert.False(sheet.Range["A2"].CellStyle.Font.Bold);
+                Assert.False(bold.Checked);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<ToolStrip> Find(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is ToolStrip)
+                {
+                    yield return (ToolStrip)child;
+                }
+                foreach (ToolStrip nested in Find(child))
+                {
+                    yield return nested;
+                }
+            }
+        }
+    }
+}
