@@ -14,6 +14,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private int rowCount = 3;
         private bool useStandardLayout;
         private bool transparent;
+        private AccessibleObject accessibility;
 
         public ToolStripPanelItem()
             : base(new ToolStripInternal())
@@ -87,6 +88,15 @@ namespace Syncfusion.Windows.Forms.Tools
                 transparent = value;
                 Strip.Invalidate();
             }
+        }
+
+        /// <summary>
+        /// Gets the accessible object of the panel and its items, as its group lists it.
+        /// </summary>
+        [Browsable(false)]
+        public AccessibleObject ToolStripPanelItemAccessibility
+        {
+            get { return accessibility ?? (accessibility = new ToolStripPanelItemAccessibility(this)); }
         }
 
         private void ApplyLayout()
