@@ -169,6 +169,26 @@ namespace Syncfusion.Windows.Forms.Tools
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
         }
 
+        /// <summary>
+        /// Lays out the items in a row; the group is never narrower than its items.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            int width = Padding.Horizontal;
+            foreach (ToolStripItem item in Items)
+            {
+                if (item.Available)
+                {
+                    width += item.Width + item.Margin.Horizontal;
+                }
+            }
+            if (Width < width)
+            {
+                Width = width;
+            }
+            base.OnLayout(e);
+        }
+
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);

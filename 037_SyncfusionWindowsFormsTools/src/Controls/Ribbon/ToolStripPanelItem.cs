@@ -161,6 +161,12 @@ namespace Syncfusion.Windows.Forms.Tools
                     columnWidth = System.Math.Max(columnWidth, size.Width + item.Margin.Horizontal);
                     row++;
                 }
+                // The panel item is never narrower than its columns of items.
+                int width = x + columnWidth + Padding.Right;
+                if (PanelItem.Width < width)
+                {
+                    PanelItem.Width = width;
+                }
             }
 
             protected override void OnParentBackColorChanged(System.EventArgs e)
