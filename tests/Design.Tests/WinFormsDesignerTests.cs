@@ -17,6 +17,7 @@ using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 using Syncfusion.Windows.Forms.Tools.Navigation;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
+using Bar = Syncfusion.Windows.Forms.Tools.Navigation.Bar;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -101,7 +102,7 @@ namespace Design.Tests
             Assert.Equal(21, styles.Items.Count);
             Assert.Contains("Office2016Black", styles.Items);
             Assert.Equal("Add Custom Tabs...", styles.Items.Last());
-            Assert.Equal("2D", styles.SelectedItem);
+            Assert.Equal("Default", styles.SelectedItem);
             Assert.Equal(13 * 22 + 3, styles.Height);
 
             Assert.False(aspect.SetTabStyleEditor("Metro"));
@@ -170,7 +171,7 @@ namespace Design.Tests
 
             AspectOf<BarManagerAspect>(item).ImageExtEditorDialog(picture.ToArray(), "Picture.PNG", "Image");
 
-            Assert.Equal(new Size(24, 12), item.Image.Image.Size);
+            Assert.Equal(new Size(24, 12), item.Image.GetImage().Size);
             Assert.Equal("Image", changedMember.Name);
         }
 
@@ -250,6 +251,25 @@ namespace Design.Tests
             Assert.Throws<InvalidOperationException>(() => backstage.AddNewItem());
             Assert.False(backstage.RemoveItem(button));
             Assert.False(backstage.CanSelectMultipleItems);
+        }
+
+        [Fact]
+        public void ToolBarItemsEditorAddsThePickedKindOfBarItem()
+        {
+            var toolBar = Sited(new XPToolBar());
+            var context = new EditContext(client.GetProxy(toolBar), TypeDescriptor.GetProperties(typeof(XPToolBar))["Items"]);
+
+            var items = new Syncfusion.Tools.Windows.Client.XPToolBarCollectionEditor(typeof(BarItems))
+                .BeginEdit(client, context, client.GetProxy(toolBar.Items));
+            Assert.Contains(typeof(ParentBarItem), items.NewItemTypes);
+            Assert.False(items.CanSelectMultipleItems);
+            object plain = items.AddNewItem();
+            object parent = items.AddNewItem(typeof(ParentBarItem));
+            items.Commit();
+
+            Assert.Equal(typeof(BarItem), plain.GetType());
+            Assert.Equal(new[] { plain, parent }, toolBar.Items.Cast<object>());
+            Assert.Equal("ParentBarItem", items.GetDisplayText(parent));
         }
 
         /// <summary>
