@@ -14,6 +14,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private int rowCount = 3;
         private bool useStandardLayout;
         private bool transparent;
+        private AccessibleObject accessibility;
 
         public ToolStripPanelItem()
             : base(new ToolStripInternal())
@@ -89,6 +90,15 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        /// <summary>
+        /// Gets the accessible object of the panel and its items, as its group lists it.
+        /// </summary>
+        [Browsable(false)]
+        public AccessibleObject ToolStripPanelItemAccessibility
+        {
+            get { return accessibility ?? (accessibility = new ToolStripPanelItemAccessibility(this)); }
+        }
+
         private void ApplyLayout()
         {
             if (useStandardLayout)
@@ -150,6 +160,12 @@ namespace Syncfusion.Windows.Forms.Tools
                     SetItemLocation(item, new Point(x + item.Margin.Left, Padding.Top + row * rowHeight + System.Math.Max(0, (rowHeight - size.Height) / 2)));
                     columnWidth = System.Math.Max(columnWidth, size.Width + item.Margin.Horizontal);
                     row++;
+                }
+                // The panel item is never narrower than its columns of items.
+                int width = x + columnWidth + Padding.Right;
+                if (PanelItem.Width < width)
+                {
+                    PanelItem.Width = width;
                 }
             }
 
