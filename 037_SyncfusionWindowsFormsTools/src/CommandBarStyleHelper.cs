@@ -3,8 +3,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 
-using Syncfusion.Windows.Forms.Tools.XPMenus.Helpers;
-using Syncfusion.Windows.Forms.Tools.Enums;
 
 namespace Syncfusion.Windows.Forms.Tools
 {

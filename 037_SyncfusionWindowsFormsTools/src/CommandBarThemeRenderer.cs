@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Syncfusion.Windows.Forms.Tools.XPMenus.Helpers;
 using System.Drawing.Imaging;
-using Syncfusion.Windows.Forms.Tools.Enums;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 
 namespace Syncfusion.Windows.Forms.Tools

@@ -11,7 +11,6 @@ using System.Drawing.Drawing2D;
 using Syncfusion.Text;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using Syncfusion.Windows.Forms.Grid;
 using System.Windows.Forms.Design;
 using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.Theme;

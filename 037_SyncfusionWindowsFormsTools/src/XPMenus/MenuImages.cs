@@ -3,7 +3,6 @@ using System.Drawing;
 
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Themes;
-using Syncfusion.Windows.Forms.Tools.Misc;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 
 namespace Syncfusion.Windows.Forms.Tools.XPMenus

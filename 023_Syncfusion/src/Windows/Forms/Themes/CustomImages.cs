@@ -76,6 +76,9 @@ namespace Syncfusion.Windows.Forms.Themes
 		public const string ScrollbarBackground = "ScrollbarBackground";
 		public const string TabDockedPanelBackground = "TabDockedPanelBackground";
 		public const string MenuDropDownTextBackgroundNormal = "MenuDropDownTextBackgroundNormal";
+		public const string MenuBarsHeaderTextBackgroundHighlightedLeft = "MenuBarsHeaderTextBackgroundHighlightedLeft";
+		public const string MenuBarsHeaderTextBackgroundHighlightedFill = "MenuBarsHeaderTextBackgroundHighlightedFill";
+		public const string MenuBarsHeaderTextBackgroundHighlightedRight = "MenuBarsHeaderTextBackgroundHighlightedRight";
 		public const string ButtonMini = "ButtonMini";
 		public const string ButtonMiniDisabled = "ButtonMiniDisabled";
 		public const string ButtonLeft = "ButtonLeft";
