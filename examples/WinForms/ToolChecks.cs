@@ -23,6 +23,7 @@ namespace WinFormsExample
             RunAutoComplete();
             RunListView();
             RunMenus();
+            RunRibbonGroup();
             RunNavigation();
             RunControls();
         }

@@ -156,7 +156,14 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 caption.Width -= 18;
                 Rectangle launcher = LauncherBounds;
-                using (Pen pen = new Pen(colors.LauncherColorNormal))
+                if (launcherSelected)
+                {
+                    using (SolidBrush back = new SolidBrush(colors.LauncherBackColorSelected))
+                    {
+                        e.Graphics.FillRectangle(back, Rectangle.Inflate(launcher, 2, 2));
+                    }
+                }
+                using (Pen pen = new Pen(launcherSelected ? colors.LauncherColorSelected : colors.LauncherColorNormal))
                 {
                     e.Graphics.DrawLine(pen, launcher.Left, launcher.Top, launcher.Right, launcher.Top);
                     e.Graphics.DrawLine(pen, launcher.Left, launcher.Top, launcher.Left, launcher.Bottom);
