@@ -24,6 +24,7 @@ namespace WinFormsExample
             RunListView();
             RunMenus();
             RunDockHintsAndTabGroups();
+            RunRibbonGroup();
             RunNavigation();
             RunControls();
             RunInputs();
