@@ -1,6 +1,4 @@
-using Syncfusion.Shared;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Styles;
 
 namespace Syncfusion.Windows.Forms.Tools

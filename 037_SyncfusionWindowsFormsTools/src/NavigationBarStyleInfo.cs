@@ -2,7 +2,6 @@ namespace Syncfusion.Windows.Forms.Tools
 {
     using Syncfusion.Drawing;
     using Syncfusion.Styles;
-    using Syncfusion.Styles.Native;
     using Syncfusion.WinForms.Theme;
     using System.ComponentModel;
     using System.Drawing;

@@ -16,6 +16,7 @@ namespace Syncfusion.Windows.Forms.Tools
     /// the drawer's Text as its header and an optional <see cref="Footer"/> item at its end.
     /// </summary>
     [DefaultEvent("MenuItemClicked")]
+    [Designer(typeof(NavigationDrawerDesigner))]
     public class NavigationDrawer : Control
     {
         private readonly DrawerViewContainer drawerView;
