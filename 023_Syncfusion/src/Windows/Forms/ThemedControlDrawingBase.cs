@@ -24,6 +24,15 @@ namespace Syncfusion.Windows.Forms
 		[DllImport( "uxtheme.dll" )]
 		private static extern int GetThemeSysColor( IntPtr hTheme, int colorId );
 
+		[DllImport( "uxtheme.dll" )]
+		private static extern int GetThemePartSize( IntPtr hTheme, IntPtr hdc, int partId, int stateId, IntPtr rect, int themeSize, out Size size );
+
+		[DllImport( "uxtheme.dll", CharSet = CharSet.Unicode )]
+		private static extern int GetThemeTextExtent( IntPtr hTheme, IntPtr hdc, int partId, int stateId, string text, int length, int flags, ref NativeMethods.RECT boundingRect, out NativeMethods.RECT extentRect );
+
+		[DllImport( "uxtheme.dll", CharSet = CharSet.Unicode )]
+		private static extern int DrawThemeText( IntPtr hTheme, IntPtr hdc, int partId, int stateId, string text, int length, int flags, int flags2, ref NativeMethods.RECT rect );
+
 		private readonly string className;
 		private IntPtr theme;
 
@@ -61,6 +70,69 @@ namespace Syncfusion.Windows.Forms
 		/// <summary>
 		/// Draws the background of a part in a state.
 		/// </summary>
+		/// <summary>
+		/// Gets the handle of the open theme data of this drawing's class.
+		/// </summary>
+		protected IntPtr HTheme
+		{
+			get { return Theme; }
+		}
+
+		/// <summary>
+		/// Gets the size of a theme part; <paramref name="themeSize"/> is the THEMESIZE kind
+		/// (0 minimum, 1 true, 2 the size the part is drawn at).
+		/// </summary>
+		public Size GetPartSize( Graphics g, int part, int state, int themeSize )
+		{
+			IntPtr hdc = g.GetHdc();
+			try
+			{
+				Size size;
+				GetThemePartSize( Theme, hdc, part, state, IntPtr.Zero, themeSize, out size );
+				return size;
+			}
+			finally
+			{
+				g.ReleaseHdc( hdc );
+			}
+		}
+
+		/// <summary>
+		/// Measures a text as the theme part would draw it within the bounding rectangle.
+		/// </summary>
+		public Rectangle GetTextExtent( Graphics g, int part, int state, string text, Rectangle boundingRect, int flags )
+		{
+			IntPtr hdc = g.GetHdc();
+			try
+			{
+				NativeMethods.RECT bounds = new NativeMethods.RECT( boundingRect );
+				NativeMethods.RECT extent;
+				GetThemeTextExtent( Theme, hdc, part, state, text, -1, flags, ref bounds, out extent );
+				return Rectangle.FromLTRB( extent.left, extent.top, extent.right, extent.bottom );
+			}
+			finally
+			{
+				g.ReleaseHdc( hdc );
+			}
+		}
+
+		/// <summary>
+		/// Draws a text in the theme part's font and colour.
+		/// </summary>
+		public void DrawThemeText( Graphics g, int part, int state, string text, Rectangle rect, int flags, int flags2 )
+		{
+			IntPtr hdc = g.GetHdc();
+			try
+			{
+				NativeMethods.RECT bounds = new NativeMethods.RECT( rect );
+				DrawThemeText( Theme, hdc, part, state, text, -1, flags, flags2, ref bounds );
+			}
+			finally
+			{
+				g.ReleaseHdc( hdc );
+			}
+		}
+
 		public void DrawThemeBackground( Graphics g, int part, int state, Rectangle rect )
 		{
 			IntPtr hdc = g.GetHdc();
