@@ -1,0 +1,253 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Syncfusion.Windows.Forms.Tools
+{
+    /// <summary>
+    /// A combo box on <see cref="ComboDropDown"/> whose drop-down is a list of its
+    /// <see cref="Items"/>: a click on an item (or Enter) chooses it, shows its text in the box and
+    /// closes the list; Up and Down in the box choose the item before or after the chosen one.
+    /// Typing an item's whole text in the box chooses that item. The Office 2016 styles draw the
+    /// box and the list in the colours of their <see cref="ComboBoxAdvRenderer"/> table.
+    /// </summary>
+    [DefaultEvent("SelectedIndexChanged")]
+    public class ComboBoxAdv : ComboDropDown
+    {
+        private readonly ListBox listBox = new ListBox();
+        private int maxDropDownItems = 8;
+        private int selectedIndex = -1;
+        private bool choosing;
+
+        public ComboBoxAdv()
+        {
+            listBox.BorderStyle = BorderStyle.None;
+            listBox.Dock = DockStyle.Fill;
+            listBox.IntegralHeight = false;
+            listBox.MouseClick += delegate(object sender, MouseEventArgs e)
+            {
+                int index = listBox.IndexFromPoint(e.Location);
+                if (index >= 0)
+                {
+                    Choose(index);
+                }
+            };
+            listBox.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter && listBox.SelectedIndex >= 0)
+                {
+                    Choose(listBox.SelectedIndex);
+                    e.Handled = true;
+                }
+                else if (e.KeyCode == Keys.Escape)
+                {
+                    HideDropDown();
+                    e.Handled = true;
+                }
+            };
+            PopupControlContainer popup = new PopupControlContainer();
+            popup.Controls.Add(listBox);
+            popup.Popup += delegate { SizeList(); };
+            PopupControl = popup;
+            TextBox.TextChanged += delegate { ChooseTypedText(); };
+        }
+
+        /// <summary>Occurs when another item has been chosen.</summary>
+        public event EventHandler SelectedIndexChanged;
+
+        /// <summary>
+        /// Gets the items of the list.
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ListBox.ObjectCollection Items
+        {
+            get { return listBox.Items; }
+        }
+
+        /// <summary>
+        /// Gets the list that drops down.
+        /// </summary>
+        [Browsable(false)]
+        public ListBox ListBox
+        {
+            get { return listBox; }
+        }
+
+        /// <summary>
+        /// Gets or sets the index of the chosen item; -1 chooses none and empties the box.
+        /// </summary>
+        [Browsable(false)]
+        [DefaultValue(-1)]
+        public int SelectedIndex
+        {
+            get { return selectedIndex < Items.Count ? selectedIndex : -1; }
+            set
+            {
+                if (value < -1 || value >= Items.Count)
+                {
+                    throw new ArgumentOutOfRangeException("value");
+                }
+                if (selectedIndex == value)
+                {
+                    return;
+                }
+                selectedIndex = value;
+                choosing = true;
+                try
+                {
+                    Text = value >= 0 ? listBox.GetItemText(Items[value]) : string.Empty;
+                    listBox.SelectedIndex = value;
+                }
+                finally
+                {
+                    choosing = false;
+                }
+                OnSelectedIndexChanged(EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the chosen item, or null.
+        /// </summary>
+        [Browsable(false)]
+        public object SelectedItem
+        {
+            get { return SelectedIndex >= 0 ? Items[SelectedIndex] : null; }
+            set { SelectedIndex = value == null ? -1 : Items.IndexOf(value); }
+        }
+
+        /// <summary>
+        /// Gets or sets how many items the list shows before it scrolls.
+        /// </summary>
+        [DefaultValue(8)]
+        public int MaxDropDownItems
+        {
+            get { return maxDropDownItems; }
+            set { maxDropDownItems = Math.Max(1, value); }
+        }
+
+        private ComboBoxAdvRenderer ColorTable
+        {
+            get { return Style == VisualStyle.Default ? null : ComboBoxAdvRenderer.GetColorTable(Style); }
+        }
+
+        protected virtual void OnSelectedIndexChanged(EventArgs e)
+        {
+            Invalidate();
+            if (SelectedIndexChanged != null)
+            {
+                SelectedIndexChanged(this, e);
+            }
+        }
+
+        private void Choose(int index)
+        {
+            SelectedIndex = index;
+            HideDropDown();
+            TextBox.Focus();
+        }
+
+        /// <summary>
+        /// A typed text that is an item's whole text chooses that item.
+        /// </summary>
+        private void ChooseTypedText()
+        {
+            if (choosing)
+            {
+                return;
+            }
+            for (int i = 0; i < Items.Count; i++)
+            {
+                if (string.Equals(listBox.GetItemText(Items[i]), Text, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    if (selectedIndex != i)
+                    {
+                        selectedIndex = i;
+                        listBox.SelectedIndex = i;
+                        OnSelectedIndexChanged(EventArgs.Empty);
+                    }
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Makes the list as high as its items, up to <see cref="MaxDropDownItems"/>, and puts the
+        /// chosen one in it.
+        /// </summary>
+        private void SizeList()
+        {
+            int rows = Math.Max(1, Math.Min(Items.Count, maxDropDownItems));
+            PopupControl.Height = rows * listBox.ItemHeight + 4;
+            if (SelectedIndex >= 0)
+            {
+                listBox.SelectedIndex = SelectedIndex;
+            }
+            ComboBoxAdvRenderer colors = ColorTable;
+            listBox.BackColor = colors != null ? colors.ListBoxBackColor : SystemColors.Window;
+            listBox.ForeColor = colors != null ? colors.ListBoxItemNormalTextColor : SystemColors.WindowText;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || e.Alt || Items.Count == 0)
+            {
+                return;
+            }
+            if (e.KeyCode == Keys.Down)
+            {
+                SelectedIndex = Math.Min(Items.Count - 1, SelectedIndex + 1);
+                e.Handled = true;
+            }
+            else if (e.KeyCode == Keys.Up)
+            {
+                SelectedIndex = Math.Max(0, SelectedIndex - 1);
+                e.Handled = true;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ComboBoxAdvRenderer colors = ColorTable;
+            if (colors == null)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            Graphics g = e.Graphics;
+            Color back = Enabled ? colors.ComboBoxFillColor : colors.ComboBoxDisableFillColor;
+            Color text = Enabled ? colors.ComboBoxEnableTextColor : colors.ComboBoxDisableTextColor;
+            if (TextBox.BackColor != back || TextBox.ForeColor != text)
+            {
+                // The style is not told to the box when it changes: the text box takes its colours
+                // at the next paint.
+                TextBox.BackColor = back;
+                TextBox.ForeColor = text;
+            }
+            using (SolidBrush fill = new SolidBrush(back))
+            {
+                g.FillRectangle(fill, ClientRectangle);
+            }
+            int width = SystemInformation.VerticalScrollBarWidth;
+            Rectangle button = new Rectangle(ClientSize.Width - width - 1, 1, width, Math.Max(0, ClientSize.Height - 2));
+            Color buttonColor = !Enabled ? colors.DropDownButtonDisableColor : DroppedDown ? colors.DropDownButtonSelectedColor : colors.DropDownButtonEnableColor;
+            Color arrowColor = !Enabled ? colors.DropDownArrowDisableColor : DroppedDown ? colors.DropDownArrowSelectedColor : colors.DropDownArrowEnableColor;
+            using (SolidBrush fill = new SolidBrush(buttonColor))
+            using (SolidBrush arrow = new SolidBrush(arrowColor))
+            {
+                g.FillRectangle(fill, button);
+                int cx = button.X + button.Width / 2, cy = button.Y + button.Height / 2;
+                g.FillPolygon(arrow, new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 2) });
+            }
+            Color border = !Enabled ? colors.ComboBoxDisableBorderColor : DroppedDown ? colors.ComboBoxSelectedBorderColor : colors.ComboBoxEnableBorderColor;
+            ControlPaint.DrawBorder(g, ClientRectangle, border, ButtonBorderStyle.Solid);
+        }
+
+        protected override AccessibleObject CreateAccessibilityInstance()
+        {
+            return new ComboBoxAdvAccessibility(this);
+        }
+    }
+}
