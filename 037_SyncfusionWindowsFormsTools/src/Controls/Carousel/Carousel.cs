@@ -245,6 +245,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
         internal void OnCleared()
         {
+            ResumeLayout();
             if (selectedIndex != -1)
             {
                 selectedIndex = -2;
@@ -437,6 +438,8 @@ namespace Syncfusion.Windows.Forms.Tools
 
         protected override void OnClear()
         {
+            // No layout while the items leave: the list still holds those already taken out.
+            owner.SuspendLayout();
             foreach (Control item in List)
             {
                 owner.DetachItem(item);
