@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
@@ -25,6 +26,10 @@ namespace Syncfusion.Windows.Forms.Tools.Navigation
         {
             this.text = text ?? string.Empty;
         }
+
+        /// <summary>Occurs before the list of the bars under this one drops down; a handler can
+        /// cancel it or set how many rows it shows.</summary>
+        public event EventHandler<BarPopupEventArgs> BarPopup;
 
         public string Text
         {
@@ -79,6 +84,14 @@ namespace Syncfusion.Windows.Forms.Tools.Navigation
         public string Path
         {
             get { return Parent != null ? Parent.Path + "\\" + text : text; }
+        }
+
+        protected internal virtual void OnBarPopup(BarPopupEventArgs e)
+        {
+            if (BarPopup != null)
+            {
+                BarPopup(this, e);
+            }
         }
 
         public override string ToString()
