@@ -46,9 +46,9 @@ namespace Syncfusion.Windows.Forms.Tools
                     e.Handled = true;
                 }
             };
-            PopupControlContainer popup = new PopupControlContainer();
+            PopupControlContainer popup = new PopupControlContainer { BorderStyle = BorderStyle.FixedSingle };
             popup.Controls.Add(listBox);
-            popup.Popup += delegate { SizeList(); };
+            popup.BeforePopup += delegate { SizeList(); };
             PopupControl = popup;
             TextBox.TextChanged += delegate { ChooseTypedText(); };
         }
