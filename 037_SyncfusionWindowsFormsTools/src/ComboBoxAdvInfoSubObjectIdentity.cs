@@ -1,4 +1,3 @@
-using Syncfusion.Shared;
 using System.Windows.Forms;
 using Syncfusion.Styles;
 

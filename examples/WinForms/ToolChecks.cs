@@ -28,6 +28,7 @@ namespace WinFormsExample
             RunNavigation();
             RunControls();
             RunInputs();
+            RunBrowsing();
         }
 
         /// <summary>

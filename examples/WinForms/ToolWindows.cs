@@ -21,6 +21,7 @@ namespace WinFormsExample
             AddMenuButtons(buttons);
             AddControlButtons(buttons);
             AddInputButtons(buttons);
+            AddBrowseButtons(buttons);
         }
 
         private Button ToolButton(string text, Func<Form> create)
