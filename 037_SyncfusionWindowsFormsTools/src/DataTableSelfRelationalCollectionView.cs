@@ -1,4 +1,3 @@
-using Syncfusion.Windows.Forms.Grid;
 using System.Data;
 using System.Linq;
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Runtime.Serialization;
 using Syncfusion.Styles;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.WinForms.Theme;
 
 namespace Syncfusion.Windows.Forms.Tools

@@ -10,7 +10,7 @@ namespace Syncfusion.Windows.Forms.Tools
     /// A node of a <see cref="TreeViewAdv"/>: its text, its child nodes and whether they are shown.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class TreeNodeAdv : IDisposable
+    public partial class TreeNodeAdv : IDisposable
     {
         #region Fields
 

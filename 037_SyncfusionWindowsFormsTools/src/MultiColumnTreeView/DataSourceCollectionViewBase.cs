@@ -3,10 +3,11 @@ using System;
 using System.Text;
 using System.Data;
 #endregion
-namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
+namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>
-    /// Base for views that turn a bound data source into tree nodes for a MultiColumnTreeView.
+    /// Base for views that turn a bound data source into tree nodes for a TreeViewAdv (and a
+    /// MultiColumnTreeView, which is one).
     /// </summary>
     internal abstract class DataSourceCollectionViewBase
     {
@@ -14,7 +15,7 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
         /// <summary>
         /// The tree view
         /// </summary>
-        internal MultiColumnTreeView TreeView;
+        internal TreeViewAdv TreeView;
         #endregion
         #region Internal Methods
         /// <summary>
