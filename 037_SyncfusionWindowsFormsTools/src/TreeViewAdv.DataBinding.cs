@@ -150,7 +150,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         /// Builds the nodes of the data source again.
         /// </summary>
-        public void RefreshBinding()
+        public virtual void RefreshBinding()
         {
             foreach (IBindingList list in notifyingLists)
             {
