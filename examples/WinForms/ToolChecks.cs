@@ -25,6 +25,7 @@ namespace WinFormsExample
             RunMenus();
             RunNavigation();
             RunControls();
+            RunMultiColumn();
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ namespace WinFormsExample
             buttons.Controls.Add(ToolButton("ListViewAdv", () => new ListViewWindow()));
             AddMenuButtons(buttons);
             AddControlButtons(buttons);
+            AddMultiColumnButtons(buttons);
         }
 
         private Button ToolButton(string text, Func<Form> create)
