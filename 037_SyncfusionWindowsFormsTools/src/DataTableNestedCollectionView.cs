@@ -17,8 +17,8 @@ namespace Syncfusion.Windows.Forms.Tools
         }
         /// <summary>
         /// Every row of the view's underlying table is enumerated, so the view's row filter and
-        /// sort order do not apply to the root level. Layout is suspended so the nodes are added as
-        /// one batch.
+        /// sort order do not apply to the root level; a deleted row, whose values can no longer be
+        /// read, is skipped. Layout is suspended so the nodes are added as one batch.
         /// </summary>
         internal override void SetSourceList(object source)
         {
@@ -28,7 +28,10 @@ namespace Syncfusion.Windows.Forms.Tools
                 {
                     foreach (DataRow dataRow in (source as DataView).Table.Rows)
                     {
-                        this.AddNodesToTreeViewAdv(dataRow);
+                        if (dataRow.RowState != DataRowState.Deleted)
+                        {
+                            this.AddNodesToTreeViewAdv(dataRow);
+                        }
                     }
                 }
                 this.TreeView.ResumeLayout();

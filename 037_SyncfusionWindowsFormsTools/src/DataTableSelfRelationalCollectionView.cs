@@ -33,11 +33,11 @@ namespace Syncfusion.Windows.Forms.Tools
                 // null and the Table access throw.
                 System.Data.DataTable table = (source as System.Data.DataView).Table;
                 // Every row of the underlying table is scanned, not only the rows visible through
-                // the view's filter.
+                // the view's filter; a deleted row, whose values can no longer be read, is skipped.
                 foreach (DataRow row in table.Rows)
                 {
                     //Checked the condition whether the row is having the parent node and has the self relation root value.
-                    if (row.Table.Columns.Contains(TreeView.ParentMember) && row[TreeView.ParentMember].ToString() == TreeView.SelfRelationRootValue)
+                    if (row.RowState != DataRowState.Deleted && row.Table.Columns.Contains(TreeView.ParentMember) && row[TreeView.ParentMember].ToString() == TreeView.SelfRelationRootValue)
                     {
                         //root nodes were added in this loop
                         AddChildNodesToParent(row, TreeView.Root);
