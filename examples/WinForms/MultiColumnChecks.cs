@@ -16,6 +16,38 @@ namespace WinFormsExample
         private void RunMultiColumn()
         {
             RunMultiColumnTree();
+            RunMultiColumnCombo();
+        }
+
+        /// <summary>
+        /// The combo box of countries: dropped down it lists the table's columns and rows, a click
+        /// on the third row picks Italy, typing Spain selects its row.
+        /// </summary>
+        private void RunMultiColumnCombo()
+        {
+            var window = Open(new MultiColumnComboWindow());
+            MultiColumnComboBox combo = window.Combo;
+            combo.ShowDropDown();
+            Application.DoEvents();
+            ListView list = combo.ListControl;
+            string columns = string.Join(", ", list.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+            int rows = list.Items.Count;
+            bool dropped = combo.DroppedDown;
+            Save(combo.PopupControl, "MultiColumnComboBox_DropDown");
+            Rectangle italy = list.Items[2].Bounds;
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, italy.X + 5, italy.Y + italy.Height / 2, 0) });
+            Application.DoEvents();
+            string picked = combo.Text + ", " + window.Code.Text + ", closed: " + !combo.DroppedDown;
+            combo.Text = "Spain";
+            string typed = window.Code.Text;
+            Report("multi-column combo box", "dropped down: " + dropped + ", columns " + columns + ", " + rows + " rows; clicked the third: " + picked + "; typed Spain: " + typed);
+            Save(window, "MultiColumnComboBox");
+            if (!dropped || columns != "Code, Country, Capital" || rows != 4 || picked != "Italy, Code: IT, closed: True" || typed != "Code: ES")
+            {
+                failures++;
+            }
+            window.Close();
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 
 namespace WinFormsExample
@@ -15,6 +16,7 @@ namespace WinFormsExample
         private void AddMultiColumnButtons(FlowLayoutPanel buttons)
         {
             buttons.Controls.Add(ToolButton("MultiColumnTreeView", () => new MultiColumnTreeWindow()));
+            buttons.Controls.Add(ToolButton("MultiColumnComboBox", () => new MultiColumnComboWindow()));
         }
     }
 
@@ -57,5 +59,36 @@ namespace WinFormsExample
         public DataTable Table { get; private set; }
 
         public MultiColumnTreeView Tree { get; private set; }
+    }
+
+    /// <summary>
+    /// A multi-column combo box of countries: its drop-down lists code, country and capital; the
+    /// country picked shows in the box and its code below.
+    /// </summary>
+    public class MultiColumnComboWindow : Form
+    {
+        public MultiColumnComboWindow()
+        {
+            Text = "MultiColumnComboBox";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(360, 240);
+            var countries = new DataTable("Countries");
+            countries.Columns.Add("Code", typeof(string));
+            countries.Columns.Add("Country", typeof(string));
+            countries.Columns.Add("Capital", typeof(string));
+            countries.Rows.Add("FR", "France", "Paris");
+            countries.Rows.Add("DE", "Germany", "Berlin");
+            countries.Rows.Add("IT", "Italy", "Rome");
+            countries.Rows.Add("ES", "Spain", "Madrid");
+            Combo = new MultiColumnComboBox { Location = new Point(16, 16), Width = 200, DisplayMember = "Country", ValueMember = "Code", DataSource = countries };
+            Code = new Label { Location = new Point(16, 56), AutoSize = true, Text = "Code: none" };
+            Combo.SelectedIndexChanged += (sender, e) => Code.Text = "Code: " + (Combo.SelectedValue ?? "none");
+            Controls.Add(Combo);
+            Controls.Add(Code);
+        }
+
+        public MultiColumnComboBox Combo { get; private set; }
+
+        public Label Code { get; private set; }
     }
 }
