@@ -29,6 +29,7 @@ namespace WinFormsExample
             RunControls();
             RunInputs();
             RunBrowsing();
+            RunMultiColumn();
         }
 
         /// <summary>

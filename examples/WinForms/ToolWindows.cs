@@ -22,6 +22,7 @@ namespace WinFormsExample
             AddControlButtons(buttons);
             AddInputButtons(buttons);
             AddBrowseButtons(buttons);
+            AddMultiColumnButtons(buttons);
         }
 
         private Button ToolButton(string text, Func<Form> create)
