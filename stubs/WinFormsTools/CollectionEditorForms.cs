@@ -96,13 +96,4 @@ namespace Syncfusion.Windows.Forms.Tools
 
         protected override object CreateItem() => new DrawerMenuItem();
     }
-
-    public class RadialMenuCustomCollectionEditorForm : ItemCollectionEditorFormBase
-    {
-        public RadialMenuCustomCollectionEditorForm(RadialMenu owner, IServiceProvider provider) : base(owner, provider)
-        {
-        }
-
-        protected override object CreateItem() => new RadialMenuItem();
-    }
 }

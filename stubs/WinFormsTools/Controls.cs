@@ -1,6 +1,6 @@
 // Stand-ins for tools controls that the designer's server handlers edit and that the WinForms group does
-// not hold: calculator, button edit, navigation view with its bars, and the multi-column tree view with
-// its image lists, columns and editor forms. Only the members the handlers call.
+// not hold: calculator, button edit, and the multi-column tree view's editor forms. Only the members the
+// handlers call.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -73,76 +73,10 @@ namespace Syncfusion.Windows.Forms.Tools
     {
     }
 
-    public class NavigationView : Control
-    {
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public BarCollection Bars { get; } = new BarCollection();
-
-        public Bar SelectedBar { get; set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public CustomButtonCollection Buttons { get; } = new CustomButtonCollection();
-    }
-}
-
-namespace Syncfusion.Windows.Forms.Tools.Navigation
-{
-    /// <summary>
-    /// One bar of a navigation view, with its nested bars.
-    /// </summary>
-    public class Bar : Component
-    {
-        public string Text { get; set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public BarCollection Bars { get; } = new BarCollection();
-    }
-
-    public class BarCollection : CollectionBase
-    {
-        public Bar this[int index] => (Bar)List[index];
-
-        public int Add(Bar bar) => List.Add(bar);
-    }
-
-    public class CustomButton : Control
-    {
-    }
-
-    public class CustomButtonCollection : CollectionBase
-    {
-        public CustomButton this[int index] => (CustomButton)List[index];
-    }
 }
 
 namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
 {
-    public class MultiColumnTreeView : Control
-    {
-        public ImageList StateImageList { get; set; }
-
-        public ImageList RightImageList { get; set; }
-
-        public ImageList LeftImageList { get; set; }
-
-        public ImageList NodeStateImageList { get; set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public TreeColumnAdvCollection Columns { get; } = new TreeColumnAdvCollection();
-    }
-
-    public class TreeColumnAdv : Component
-    {
-        public string Text { get; set; }
-    }
-
-    public class TreeColumnAdvCollection : CollectionBase
-    {
-        public TreeColumnAdv this[int index] => (TreeColumnAdv)List[index];
-
-        public int Add(TreeColumnAdv column) => List.Add(column);
-    }
-
     /// <summary>
     /// The design-time editor of a tree view's columns (the editing surface is not rebuilt).
     /// </summary>

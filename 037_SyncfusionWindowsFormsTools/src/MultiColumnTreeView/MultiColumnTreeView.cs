@@ -63,6 +63,21 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
         }
 
         /// <summary>
+        /// The image lists the nodes' image indexes pick from (the index editors find them by these names).
+        /// </summary>
+        [Category("Appearance"), DefaultValue(null)]
+        public ImageList LeftImageList { get; set; }
+
+        [Category("Appearance"), DefaultValue(null)]
+        public ImageList RightImageList { get; set; }
+
+        [Category("Appearance"), DefaultValue(null)]
+        public ImageList StateImageList { get; set; }
+
+        [Category("Appearance"), DefaultValue(null)]
+        public ImageList NodeStateImageList { get; set; }
+
+        /// <summary>
         /// True while the tree has columns.
         /// </summary>
         [Browsable(false)]
