@@ -97,7 +97,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private readonly List<TabHost> tabGroups = new List<TabHost>();
         private readonly List<Splitter> splitters = new List<Splitter>();
         private TabbedMDIManagerVisualStyle themeStyle;
-        private Type tabStyle;
+        private Type tabStyle = typeof(TabRenderer2D);
         private bool selecting;
 
         public TabbedMDIManager()
@@ -143,10 +143,10 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gets or sets the renderer type that draws the tabs of the tab groups (null: the tab
-        /// control's own).
+        /// Gets or sets the renderer type that draws the tabs of the tab groups (the tab control's
+        /// 2D tabs unless set).
         /// </summary>
-        [DefaultValue(null), Category("Appearance")]
+        [Category("Appearance")]
         public Type TabStyle
         {
             get { return tabStyle; }
