@@ -4,8 +4,6 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.Win32API;
 using System.Drawing.Text;
-using Syncfusion.Reflection;
-using Syncfusion.Windows.Forms.Tools.Utility;
 using Syncfusion.WinForms.Theme;
 
 namespace Syncfusion.Windows.Forms.Tools

@@ -5,19 +5,7 @@ using System.Drawing;
 using Syncfusion.Windows.Forms.Tools.Win32API;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using Syncfusion.Windows.Forms.Tools.Source.StatusStrip;
-using Syncfusion.Windows.Forms.Tools.RowStore;
-using Syncfusion.Windows.Forms.Tools.RowStore.ColumnStore;
-using Syncfusion.Windows.Forms.Tools.RowStore.ValueStore;
-using Syncfusion.Windows.Forms.Tools.Source.ChartRange;
-using Syncfusion.Windows.Forms.Tools.Source.SparkLine;
-using Syncfusion.Windows.Forms.Tools.Source.Implementation;
-using Syncfusion.Windows.Forms.Tools.Source.Implementation.GroupChooser;
 using Syncfusion.Diagnostics;
-using Syncfusion.Grouping;
-using Syncfusion.Windows.Forms.Tools.Source.AdvPropertyGrid;
-using Syncfusion.Windows.Forms.Tools.Source.AdvSidePanel;
-using Syncfusion.Windows.Forms.Tools.Source.CardControl.Interface;
 
 namespace Syncfusion.Windows.Forms.Tools
 {
