@@ -1,4 +1,5 @@
 using Syncfusion.Web.UI.WebControls.Shared.Common;
+using Syncfusion.Web.UI.WebControls.Tools;
 
 
 namespace Syncfusion.Web.UI.WebControls.Shared.GenericDropDownControl
