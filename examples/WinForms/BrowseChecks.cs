@@ -21,6 +21,7 @@ namespace WinFormsExample
             RunCarousel(window);
             RunAddressBar(window);
             RunComboBoxAdv(window);
+            RunThemedComboBoxes(window);
             window.Close();
         }
 
@@ -111,6 +112,32 @@ namespace WinFormsExample
                 failures++;
             }
             Save(window, "Browse_ComboBox");
+        }
+
+        /// <summary>
+        /// The combo boxes under a visual-style theme: the box of sizes, given the theme, draws its
+        /// border and button in its theme style's colours; the font box shows its style's fill.
+        /// </summary>
+        private void RunThemedComboBoxes(BrowseWindow window)
+        {
+            ComboBoxAdv sizes = window.Sizes;
+            sizes.ThemeStyle.EditorStyle.BorderColor = Color.FromArgb(0, 120, 215);
+            sizes.ThemeStyle.DropDownButtonStyle.BackColor = Color.FromArgb(220, 235, 250);
+            sizes.ThemeName = "Office2019Colorful";
+            Color border, button;
+            using (Bitmap picture = Picture(sizes))
+            {
+                border = picture.GetPixel(0, sizes.Height / 2);
+                button = picture.GetPixel(sizes.Width - 4, 3);
+            }
+            Color fonts = window.Fonts.BackColor;
+            Save(window, "Browse_ThemedComboBoxes");
+            Report("combo boxes under a theme", "border " + border.Name + ", button " + button.Name + "; font box fill " + fonts.Name + ", " + window.Fonts.Items.Count + " fonts");
+            if (border.ToArgb() != Color.FromArgb(0, 120, 215).ToArgb() || button.ToArgb() != Color.FromArgb(220, 235, 250).ToArgb()
+                || fonts.ToArgb() != Color.FromArgb(255, 248, 225).ToArgb())
+            {
+                failures++;
+            }
         }
 
         /// <summary>

@@ -87,6 +87,11 @@ namespace WinFormsExample
             Sizes.SelectedIndexChanged += (sender, e) => SizeLabel.Text = "Size: " + Sizes.SelectedItem;
             combo.Controls.Add(Sizes);
             combo.Controls.Add(SizeLabel);
+            // A font box under a visual-style theme, in the colours of its theme style.
+            Fonts = new FontComboBox { Location = new Point(16, 64), Width = 180 };
+            Fonts.ThemeStyle.EditorStyle.BackColor = Color.FromArgb(255, 248, 225);
+            Fonts.ThemeName = "Office2019Colorful";
+            combo.Controls.Add(Fonts);
         }
 
         public TabControl Tabs { get; }
@@ -99,6 +104,7 @@ namespace WinFormsExample
         public NavigationView Address { get; }
         public Label AddressLabel { get; }
         public ComboBoxAdv Sizes { get; }
+        public FontComboBox Fonts { get; }
         public Label SizeLabel { get; }
 
         private TabPage AddPage(string text)

@@ -128,5 +128,37 @@ namespace WinForms.Tests
                 Assert.Equal(2, changes);
             }
         }
+
+        [Fact]
+        public void ComboBoxesTakeTheirThemeStyleColoursOnlyUnderAVisualStyleTheme()
+        {
+            Color blue = Color.FromArgb(0, 120, 215);
+            using (var combo = new ComboBoxAdv { Style = Syncfusion.Windows.Forms.VisualStyle.Office2016Black, Size = new Size(120, 22) })
+            using (var fonts = new FontComboBox { BackColor = Color.White })
+            {
+                combo.ThemeStyle.EditorStyle.BorderColor = blue;
+                Color table = ComboBoxAdvRenderer.GetColorTable(Syncfusion.Windows.Forms.VisualStyle.Office2016Black).ComboBoxEnableBorderColor;
+                Assert.Equal(table.ToArgb(), BorderOf(combo).ToArgb());
+                combo.ThemeName = "Office2019Black";
+                Assert.Equal(blue.ToArgb(), BorderOf(combo).ToArgb());
+                combo.ThemeName = "Metro";
+                Assert.Equal(table.ToArgb(), BorderOf(combo).ToArgb());
+
+                fonts.ThemeStyle.EditorStyle.BackColor = Color.Beige;
+                fonts.ThemeName = "Office2019Colorful";
+                Assert.Equal(Color.Beige.ToArgb(), fonts.BackColor.ToArgb());
+                fonts.ThemeName = string.Empty;
+                Assert.Equal(Color.White.ToArgb(), fonts.BackColor.ToArgb());
+            }
+        }
+
+        private static Color BorderOf(Control control)
+        {
+            using (var picture = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(picture, new Rectangle(Point.Empty, control.Size));
+                return picture.GetPixel(0, control.Height / 2);
+            }
+        }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Events;
+using Syncfusion.WinForms.Theme;
 
 namespace Syncfusion.Windows.Forms.Tools
 {
@@ -10,15 +12,23 @@ namespace Syncfusion.Windows.Forms.Tools
     /// <see cref="Items"/>: a click on an item (or Enter) chooses it, shows its text in the box and
     /// closes the list; Up and Down in the box choose the item before or after the chosen one.
     /// Typing an item's whole text in the box chooses that item. The Office 2016 styles draw the
-    /// box and the list in the colours of their <see cref="ComboBoxAdvRenderer"/> table.
+    /// box and the list in the colours of their <see cref="ComboBoxAdvRenderer"/> table; under a
+    /// visual-style <see cref="ThemeName"/> the colours come from its <see cref="ThemeStyle"/>
+    /// (read by <see cref="MultiColumnComboBoxThemeRenderer"/>).
     /// </summary>
     [DefaultEvent("SelectedIndexChanged")]
-    public class ComboBoxAdv : ComboDropDown
+    public class ComboBoxAdv : ComboDropDown, IThemeProvider
     {
         private readonly ListBox listBox = new ListBox();
         private int maxDropDownItems = 8;
         private int selectedIndex = -1;
         private bool choosing;
+        private ComboBoxAdvVisualStyle themeStyle;
+        private string themeName = string.Empty;
+        private string baseThemeName = string.Empty;
+        private string visualTheme = string.Empty;
+        private bool canApplyTheme = true;
+        private bool canOverrideStyle;
 
         public ComboBoxAdv()
         {
@@ -127,9 +137,103 @@ namespace Syncfusion.Windows.Forms.Tools
             set { maxDropDownItems = Math.Max(1, value); }
         }
 
+        /// <summary>
+        /// Gets the style the box and its list are drawn with under a visual-style theme.
+        /// </summary>
+        [Category("Appearance")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ComboBoxAdvVisualStyle ThemeStyle
+        {
+            get
+            {
+                if (themeStyle == null)
+                {
+                    themeStyle = new ComboBoxAdvVisualStyle(new ComboBoxAdvStyleInfoIdentity(this));
+                }
+                return themeStyle;
+            }
+        }
+
+        public event ThemeChangedEventHandler ThemeNameChanged;
+
+        [DefaultValue("")]
+        public string ThemeName
+        {
+            get { return themeName; }
+            set
+            {
+                if (themeName != value)
+                {
+                    themeName = value ?? string.Empty;
+                    baseThemeName = string.Empty;
+                    Invalidate();
+                    if (ThemeNameChanged != null)
+                    {
+                        ThemeNameChanged(this, new ThemeChangedEventArgs(themeName));
+                    }
+                }
+            }
+        }
+
+        [Browsable(false)]
+        public string ControlName
+        {
+            get { return "ComboBoxAdv"; }
+        }
+
+        [Browsable(false)]
+        public string BaseThemeName
+        {
+            get { return baseThemeName; }
+            set { baseThemeName = value; }
+        }
+
+        [DefaultValue(true)]
+        public bool CanApplyTheme
+        {
+            get { return canApplyTheme; }
+            set { canApplyTheme = value; }
+        }
+
+        [DefaultValue(false)]
+        public bool CanOverrideStyle
+        {
+            get { return canOverrideStyle; }
+            set { canOverrideStyle = value; }
+        }
+
+        [Browsable(false)]
+        public bool IsVisualStyleEnabled
+        {
+            get { return ThemeHelper.IsVisualStyleBasedTheme(this); }
+        }
+
+        [Browsable(false)]
+        public string VisualTheme
+        {
+            get { return visualTheme; }
+            set { visualTheme = value; }
+        }
+
+        public string GetActiveThemeName()
+        {
+            return string.IsNullOrEmpty(baseThemeName) ? themeName : baseThemeName;
+        }
+
+        /// <summary>
+        /// The colours the box is drawn in: the theme style's under a visual-style theme, else the
+        /// Office 2016 style's table, else none (the base look).
+        /// </summary>
         private ComboBoxAdvRenderer ColorTable
         {
-            get { return Style == VisualStyle.Default ? null : ComboBoxAdvRenderer.GetColorTable(Style); }
+            get
+            {
+                if (ThemeHelper.IsVisualStyleBasedTheme(this))
+                {
+                    return new MultiColumnComboBoxThemeRenderer(this);
+                }
+                return Style == VisualStyle.Default ? null : ComboBoxAdvRenderer.GetColorTable(Style);
+            }
         }
 
         protected virtual void OnSelectedIndexChanged(EventArgs e)
