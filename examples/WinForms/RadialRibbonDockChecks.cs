@@ -101,7 +101,31 @@ namespace WinFormsExample
             {
                 failures++;
             }
+            RunRibbonMinimize(window);
             window.Close();
+        }
+
+        /// <summary>
+        /// The minimize button at the panel's bottom right folds the ribbon to its header (the
+        /// panel's last accessible child names it); a click on a tab unfolds it.
+        /// </summary>
+        private void RunRibbonMinimize(RibbonWindow window)
+        {
+            RibbonControlAdv ribbon = window.Ribbon;
+            RibbonPanel panel = ribbon.SelectedTab.Panel;
+            int height = ribbon.Height;
+            AccessibleObject panelObject = panel.AccessibilityObject;
+            string button = panelObject.GetChild(panelObject.GetChildCount() - 1).Name;
+            Click(panel, new Point(panel.Width - 13, panel.Height - 8));
+            int folded = ribbon.Height;
+            bool panelHidden = !panel.Visible;
+            Save(window, "Ribbon_Minimized");
+            Click(ribbon.Header, Centre(ribbon.SelectedTab.Bounds));
+            Report("ribbon minimize", "\"" + button + "\" clicked: height " + height + " -> " + folded + (panelHidden ? ", panel hidden" : ", panel shown") + "; tab clicked: height " + ribbon.Height + (panel.Visible ? ", panel shown" : ", panel hidden"));
+            if (button != "Minimize Button" || folded >= height || !panelHidden || ribbon.Height != height || !panel.Visible)
+            {
+                failures++;
+            }
         }
 
         private static string Describe(ToolStripTabItem tab)

@@ -180,5 +180,32 @@ namespace WinForms.Tests
                 Assert.Same(open, backStage.SelectedTab);
             }
         }
+
+        [Fact]
+        public void ThePanelsMinimizeButtonFoldsTheRibbonToItsHeaderAndATabClickUnfoldsIt()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var ribbon = new RibbonControlAdv();
+                var home = new ToolStripTabItem { Text = "Home" };
+                home.Panel.Controls.Add(new ToolStripEx { Text = "Clipboard" });
+                ribbon.Header.AddMainItem(home);
+                form.Controls.Add(ribbon);
+                form.Show();
+                int height = ribbon.Height;
+                AccessibleObject panel = home.Panel.AccessibilityObject;
+                Assert.Equal(2, panel.GetChildCount());
+                Assert.Equal("Minimize Button", panel.GetChild(1).Name);
+
+                Mouse.Click(home.Panel, new Point(home.Panel.Width / 2, home.Panel.Height - 8));
+                Assert.Equal(height, ribbon.Height);
+                Mouse.Click(home.Panel, new Point(home.Panel.Width - 13, home.Panel.Height - 8));
+                Assert.Equal(ribbon.Header.Height, ribbon.Height);
+                Assert.False(home.Panel.Visible);
+                Mouse.Click(ribbon.Header, Mouse.Centre(home.Bounds));
+                Assert.Equal(height, ribbon.Height);
+                Assert.True(home.Panel.Visible);
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools.Accessibility;
 
 namespace Syncfusion.Windows.Forms.Tools
 {
@@ -13,6 +14,7 @@ namespace Syncfusion.Windows.Forms.Tools
     {
         private readonly ToolStripTabItem tabItem;
         private int scrollPosition;
+        private RibbonPanelMinimizeButtonAccessibility panelAccessible;
 
         internal RibbonPanel(ToolStripTabItem tabItem)
         {
@@ -48,6 +50,48 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        /// <summary>
+        /// Gets the accessible object of the panel's minimize button, the panel's last accessible child.
+        /// </summary>
+        internal AccessibleObject PanelAccessible
+        {
+            get { return panelAccessible ?? (panelAccessible = new RibbonPanelMinimizeButtonAccessibility(this)); }
+        }
+
+        /// <summary>
+        /// Gets the minimize button, at the bottom right corner, in client coordinates (empty
+        /// outside a ribbon).
+        /// </summary>
+        internal Rectangle MinimizeButtonRectangle
+        {
+            get
+            {
+                RibbonControlAdv ribbon = Parent as RibbonControlAdv;
+                if (ribbon == null)
+                {
+                    return Rectangle.Empty;
+                }
+                Rectangle glyph = ribbon.MinimizeButtonBounds;
+                return new Rectangle(Width - (glyph.Width / 2 + 8), Height - (glyph.Height / 2 + 8 - 1),
+                    (int)DpiAware.LogicalToDeviceUnits(25.0f), (int)DpiAware.LogicalToDeviceUnits(15.0f));
+            }
+        }
+
+        protected override AccessibleObject CreateAccessibilityInstance()
+        {
+            return new RibbonPanelAccessibility(this);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            RibbonControlAdv ribbon = Parent as RibbonControlAdv;
+            if (ribbon != null && e.Button == MouseButtons.Left && MinimizeButtonRectangle.Contains(e.Location))
+            {
+                ribbon.SetMinimized(true);
+            }
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
@@ -78,6 +122,16 @@ namespace Syncfusion.Windows.Forms.Tools
             using (Pen border = new Pen(colors.RibbonPanelBorderColor))
             {
                 e.Graphics.DrawLine(border, 0, Height - 1, Width, Height - 1);
+            }
+            Rectangle button = MinimizeButtonRectangle;
+            if (!button.IsEmpty)
+            {
+                // An upward chevron: the panel folds up.
+                int cx = button.X + button.Width / 2, cy = button.Y + button.Height / 2;
+                using (Pen glyph = new Pen(colors.CollapseButtonForeColor, 1.5f))
+                {
+                    e.Graphics.DrawLines(glyph, new[] { new Point(cx - 4, cy + 2), new Point(cx, cy - 2), new Point(cx + 4, cy + 2) });
+                }
             }
         }
     }

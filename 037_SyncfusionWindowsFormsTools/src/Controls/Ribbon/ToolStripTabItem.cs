@@ -73,6 +73,7 @@ namespace Syncfusion.Windows.Forms.Tools
             if (ribbon != null)
             {
                 ribbon.SelectedTab = this;
+                ribbon.SetMinimized(false);
             }
         }
 
