@@ -72,7 +72,62 @@ namespace WinFormsExample
             {
                 failures++;
             }
+            RunXPMenusFind(window, bars[1]);
             window.Close();
+        }
+
+        /// <summary>
+        /// The find box of the tool bar: empty, it shows its banner text; a click edits it in a
+        /// text box, Enter keeps the text typed and runs the find, and the banner is gone.
+        /// </summary>
+        private void RunXPMenusFind(XPMenusWindow window, XPToolBar toolBar)
+        {
+            var bar = (BarRenderer)typeof(XPToolBar).GetProperty("BarRenderer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(toolBar, null);
+            var find = bar.BarItemRenderers.OfType<TextBoxItemRenderer>().First();
+            Rectangle box = find.GetBoxBounds();
+            int bannerBefore = BannerPixels(toolBar, box);
+            Save(window, "XPMenus_FindBanner");
+            ClickAt(toolBar, box);
+            TextBox editor = find.Editor;
+            bool editing = editor != null && editor.Focused;
+            if (editor != null)
+            {
+                editor.Text = "report";
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(editor, new object[] { Message.Create(editor.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero) });
+                Application.DoEvents();
+            }
+            int bannerAfter = BannerPixels(toolBar, box);
+            Save(window, "XPMenus_Find");
+            Report("xp menus find box", "banner " + (bannerBefore > 0 ? "shown" : "missing") + " while empty; clicked: " + (editing ? "edited in a text box" : "not edited")
+                + "; typed report, Enter: " + window.Status.Text + ", value \"" + window.Find.TextBoxValue + "\", banner " + (bannerAfter > 0 ? "still shown" : "gone"));
+            if (bannerBefore == 0 || !editing || find.Editor != null || window.Status.Text != "Find report" || bannerAfter != 0)
+            {
+                failures++;
+            }
+        }
+
+        /// <summary>
+        /// Counts the pixels of the box in the banner's green.
+        /// </summary>
+        private static int BannerPixels(Control control, Rectangle box)
+        {
+            int count = 0;
+            using (Bitmap picture = Picture(control))
+            {
+                for (int x = box.Left; x < box.Right; x++)
+                {
+                    for (int y = box.Top; y < box.Bottom; y++)
+                    {
+                        Color c = picture.GetPixel(x, y);
+                        if (c.G > 90 && c.G > c.R + 40 && c.G > c.B + 40)
+                        {
+                            count++;
+                        }
+                    }
+                }
+            }
+            return count;
         }
 
         private void RunCommandBars()

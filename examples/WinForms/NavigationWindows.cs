@@ -63,7 +63,7 @@ namespace WinFormsExample
         {
             Text = "XP menus";
             StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(460, 260);
+            ClientSize = new Size(600, 260);
             Status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Ready" };
             Controls.Add(Status);
 
@@ -93,8 +93,15 @@ namespace WinFormsExample
             Zoom.SelectedIndex = 1;
             Zoom.Click += (sender, e) => Status.Text = "Zoom " + Zoom.TextBoxValue;
             toolBar.Items.Add(Zoom);
+            Find = new TextBoxBarItem("Find") { MinWidth = 90 };
+            Find.Click += (sender, e) => Status.Text = "Find " + Find.TextBoxValue;
+            toolBar.Items.Add(Find);
             toolBar.SeparatorIndices.Add(3);
             toolBar.SeparatorIndices.Add(4);
+            toolBar.SeparatorIndices.Add(5);
+            // The find box shows a hint while it is empty.
+            Banner = new BannerTextProvider();
+            Banner.SetBannerText(Find, new BannerTextInfo("Search", true, null, Color.FromArgb(0, 140, 0), BannerTextMode.EditMode));
         }
 
         public MainFrameBarManager Manager { get; private set; }
@@ -104,6 +111,10 @@ namespace WinFormsExample
         public BarItem Bold { get; private set; }
 
         public ComboBoxBarItem Zoom { get; private set; }
+
+        public TextBoxBarItem Find { get; private set; }
+
+        public BannerTextProvider Banner { get; private set; }
 
         public Label Status { get; private set; }
 

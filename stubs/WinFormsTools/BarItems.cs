@@ -17,8 +17,4 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
     public class ToolbarListBarItem : ListBarItem
     {
     }
-
-    public class TextBoxBarItem : BarItem
-    {
-    }
 }

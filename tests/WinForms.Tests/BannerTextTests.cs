@@ -1,6 +1,9 @@
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
 
 namespace WinForms.Tests
@@ -65,6 +68,47 @@ namespace WinForms.Tests
 
                 Assert.True(shown > before + 20, "banner drawn: " + before + " -> " + shown);
                 Assert.True(focused < shown, "focus mode hides the banner: " + focused);
+            }
+        }
+
+        [Fact]
+        public void ABarTextBoxShowsItsBannerInItsBoxAndItsEditorAndKeepsATextOnlyOnEnter()
+        {
+            using (var form = new Form { ClientSize = new Size(300, 80), StartPosition = FormStartPosition.Manual, Location = new Point(50, 50) })
+            using (var provider = new BannerTextProvider())
+            {
+                var find = new TextBoxBarItem("Find") { MinWidth = 150 };
+                int clicks = 0;
+                find.Click += (s, e) => clicks++;
+                var toolBar = new XPToolBar();
+                toolBar.Items.Add(find);
+                form.Controls.Add(toolBar);
+                form.Show();
+                Assert.True(provider.CanExtend(find));
+                int before = DarkPixels(toolBar);
+                provider.SetBannerText(find, new BannerTextInfo("Search here", true, null, Color.Black, BannerTextMode.EditMode));
+                int shown = DarkPixels(toolBar);
+                Assert.True(shown > before + 20, "banner drawn in the box: " + before + " -> " + shown);
+
+                var renderers = (BarRenderer)typeof(XPToolBar).GetProperty("BarRenderer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolBar, null);
+                var renderer = renderers.BarItemRenderers.OfType<TextBoxItemRenderer>().Single();
+                Rectangle box = renderer.GetBoxBounds();
+                NavigationJobTests.MouseDown(toolBar, box.Left + box.Width / 2, box.Top + box.Height / 2);
+                TextBox editor = renderer.Editor;
+                Assert.NotNull(editor);
+                Assert.True(DarkPixels(editor) > 20, "banner drawn in the editor");
+
+                editor.Text = "abc";
+                NavigationJobTests.KeyDown(editor, Keys.Escape);
+                Assert.Null(renderer.Editor);
+                Assert.Equal("", find.TextBoxValue);
+                Assert.Equal(0, clicks);
+
+                NavigationJobTests.MouseDown(toolBar, box.Left + box.Width / 2, box.Top + box.Height / 2);
+                renderer.Editor.Text = "abc";
+                NavigationJobTests.KeyDown(renderer.Editor, Keys.Enter);
+                Assert.Equal("abc", find.TextBoxValue);
+                Assert.Equal(1, clicks);
             }
         }
     }

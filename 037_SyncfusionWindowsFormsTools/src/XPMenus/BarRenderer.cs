@@ -291,6 +291,10 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
             {
                 renderer = new ComboBoxItemRenderer(this);
             }
+            else if (item is TextBoxBarItem)
+            {
+                renderer = new TextBoxItemRenderer(this);
+            }
             else
             {
                 renderer = new BarItemRenderer(this);

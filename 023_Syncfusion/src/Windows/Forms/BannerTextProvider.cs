@@ -367,15 +367,24 @@ namespace Syncfusion.Windows.Forms
 		/// </summary>
 		public void DrawBanner( Graphics g )
 		{
-			Font font = bannerTextInfo.Font ?? Owner.Font;
+			Rectangle bounds = TextBounds;
+			bounds.Inflate( -1, 0 );
+			DrawBanner( g, bounds, Owner.Font );
+		}
+
+		/// <summary>
+		/// Writes the banner text in the bounds, in its own font or else the one given (a bar
+		/// item's box, painted with no text box over it).
+		/// </summary>
+		protected void DrawBanner( Graphics g, Rectangle bounds, Font ownerFont )
+		{
+			Font font = bannerTextInfo.Font ?? ownerFont;
 			using ( StringFormat format = new StringFormat( StringFormatFlags.NoWrap ) )
 			using ( Brush brush = new SolidBrush( bannerTextInfo.Color ) )
 			{
 				format.Alignment = bannerTextInfo.TextAlignment;
 				format.LineAlignment = StringAlignment.Center;
 				format.Trimming = StringTrimming.EllipsisCharacter;
-				Rectangle bounds = TextBounds;
-				bounds.Inflate( -1, 0 );
 				g.DrawString( bannerTextInfo.Text, font, brush, bounds, format );
 			}
 		}
