@@ -5,9 +5,7 @@ using System.Web.UI.WebControls ;
 
 using TLDefaults = Syncfusion.Web.UI.WebControls.Tools.TabControl.Styles.TabItemLookDefaults;
 using TICSDefaults = Syncfusion.Web.UI.WebControls.Tools.TabControl.Styles.TabItemLookDefaults.TabItemCSSDefaults;
-using GxLookSet = Syncfusion.Web.UI.WebControls.Tools.Common.ItemLookBase.ItemLookAttributesSet;
 using GxLookCSSSet = Syncfusion.Web.UI.WebControls.Tools.Common;
-using PropertiesDflts = Syncfusion.Web.UI.WebControls.Tools.TabControl.Design.TabStripDesignObject.TabItemsLooksDefaults.TabItemLookDefaults;
 
 namespace Syncfusion.Web.UI.WebControls.Tools
 {

@@ -1,5 +1,4 @@
 using Syncfusion.Web.UI.WebControls.Tools.Common;
-using CommonArrays = Syncfusion.Web.UI.WebControls.Tools.Common.Styles.StyleArrays;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.TabControl.Styles
 {

@@ -7,6 +7,7 @@ using System.Security.Permissions;
 using System.ComponentModel.Design;
 using Syncfusion.Web.UI.WebControls.Tools.Menus;
 using Syncfusion.Web.UI.WebControls.Tools.Common;
+using IIndexingProvider = Syncfusion.Web.UI.WebControls.Tools.Menus.IIndexingProvider;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Trees.Utils
 {
