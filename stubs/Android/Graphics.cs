@@ -1,7 +1,9 @@
 // Stand-in for Android.Graphics (the platform's 2D drawing API): a host API, not rebuilt. Shapes and paints
-// keep the values given to them; drawing on a canvas draws nothing.
+// keep the values given to them; drawing on a canvas draws nothing. A path keeps its outline (arcs sampled), so a
+// region set from it hit-tests the shape.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Android.Graphics
 {
@@ -319,10 +321,10 @@ namespace Android.Graphics
         AntiAlias = 1
     }
 
-    /// <summary>A path: the figures added to it, kept as their bounds.</summary>
+    /// <summary>A path: its contours, each kept as the points of its lines, with arcs and ovals sampled.</summary>
     public class Path : Java.Lang.Object
     {
-        readonly List<PointF> points = new List<PointF>();
+        readonly List<List<PointF>> contours = new List<List<PointF>>();
 
         public enum Direction
         {
@@ -330,53 +332,94 @@ namespace Android.Graphics
             Ccw
         }
 
-        public void MoveTo(float x, float y) => points.Add(new PointF(x, y));
-        public void LineTo(float x, float y) => points.Add(new PointF(x, y));
+        internal IEnumerable<List<PointF>> Contours => contours;
+
+        IEnumerable<PointF> Points => contours.SelectMany(c => c);
+
+        PointF Last => contours.Count > 0 && contours[contours.Count - 1].Count > 0 ? contours[contours.Count - 1][contours[contours.Count - 1].Count - 1] : new PointF();
+
+        public void MoveTo(float x, float y) => contours.Add(new List<PointF> { new PointF(x, y) });
+
+        public void LineTo(float x, float y)
+        {
+            if (contours.Count == 0)
+            {
+                contours.Add(new List<PointF>());
+            }
+
+            contours[contours.Count - 1].Add(new PointF(x, y));
+        }
+
         public void RLineTo(float dx, float dy)
         {
-            var last = points.Count > 0 ? points[points.Count - 1] : new PointF();
-            points.Add(new PointF(last.X + dx, last.Y + dy));
+            var last = Last;
+            LineTo(last.X + dx, last.Y + dy);
         }
 
         public void RQuadTo(float dx1, float dy1, float dx2, float dy2)
         {
-            var last = points.Count > 0 ? points[points.Count - 1] : new PointF();
-            points.Add(new PointF(last.X + dx1, last.Y + dy1));
-            points.Add(new PointF(last.X + dx2, last.Y + dy2));
+            var last = Last;
+            LineTo(last.X + dx1, last.Y + dy1);
+            LineTo(last.X + dx2, last.Y + dy2);
         }
 
         public void Close()
         {
         }
 
-        public void Reset() => points.Clear();
+        public void Reset() => contours.Clear();
 
         public void AddRect(RectF rect, Direction dir)
         {
             MoveTo(rect.Left, rect.Top);
+            LineTo(rect.Right, rect.Top);
             LineTo(rect.Right, rect.Bottom);
+            LineTo(rect.Left, rect.Bottom);
         }
 
         public void AddRoundRect(RectF rect, float rx, float ry, Direction dir) => AddRect(rect, dir);
 
-        public void ArcTo(RectF oval, float startAngle, float sweepAngle)
+        public void AddOval(RectF oval, Direction dir)
         {
-            MoveTo(oval.Left, oval.Top);
-            LineTo(oval.Right, oval.Bottom);
+            contours.Add(new List<PointF>());
+            AddArcPoints(oval, 0, 360);
         }
 
-        public void ArcTo(RectF oval, float startAngle, float sweepAngle, bool forceMoveTo) => ArcTo(oval, startAngle, sweepAngle);
+        /// <summary>Adds the arc (degrees, clockwise from 3 o'clock) to the contour, or as a new one.</summary>
+        public void ArcTo(RectF oval, float startAngle, float sweepAngle, bool forceMoveTo)
+        {
+            if (forceMoveTo || contours.Count == 0)
+            {
+                contours.Add(new List<PointF>());
+            }
+
+            AddArcPoints(oval, startAngle, sweepAngle);
+        }
+
+        public void ArcTo(RectF oval, float startAngle, float sweepAngle) => ArcTo(oval, startAngle, sweepAngle, false);
+
+        void AddArcPoints(RectF oval, float startAngle, float sweepAngle)
+        {
+            float cx = (oval.Left + oval.Right) / 2, cy = (oval.Top + oval.Bottom) / 2;
+            float rx = (oval.Right - oval.Left) / 2, ry = (oval.Bottom - oval.Top) / 2;
+            int steps = Math.Max(1, (int)Math.Ceiling(Math.Abs(sweepAngle) / 5));
+            for (int i = 0; i <= steps; i++)
+            {
+                double angle = (startAngle + sweepAngle * i / steps) * Math.PI / 180;
+                LineTo(cx + rx * (float)Math.Cos(angle), cy + ry * (float)Math.Sin(angle));
+            }
+        }
 
         public void ComputeBounds(RectF bounds, bool exact)
         {
-            if (points.Count == 0)
+            if (!Points.Any())
             {
                 bounds.Set(0, 0, 0, 0);
                 return;
             }
 
             float l = float.MaxValue, t = float.MaxValue, r = float.MinValue, b = float.MinValue;
-            foreach (var p in points)
+            foreach (var p in Points)
             {
                 l = Math.Min(l, p.X);
                 t = Math.Min(t, p.Y);
@@ -389,7 +432,7 @@ namespace Android.Graphics
 
         public void Transform(Matrix matrix)
         {
-            foreach (var p in points)
+            foreach (var p in Points)
             {
                 p.X = matrix.ScaleX * p.X + matrix.TranslateX;
                 p.Y = matrix.ScaleY * p.Y + matrix.TranslateY;
@@ -421,19 +464,57 @@ namespace Android.Graphics
         }
     }
 
+    /// <summary>A region: the area inside a path's closed contours (even-odd), within a clip rectangle.</summary>
     public class Region : Java.Lang.Object
     {
         Rect bounds = new Rect();
+        List<PointF[]> polygons = new List<PointF[]>();
+
+        public Region()
+        {
+        }
+
+        public Region(int left, int top, int right, int bottom)
+        {
+            bounds = new Rect(left, top, right, bottom);
+        }
 
         public bool SetPath(Path path, Region clip)
         {
             var r = new RectF();
             path.ComputeBounds(r, true);
             bounds = new Rect((int)r.Left, (int)r.Top, (int)r.Right, (int)r.Bottom);
+            polygons = path.Contours.Where(c => c.Count >= 3).Select(c => c.ToArray()).ToList();
             return true;
         }
 
-        public bool Contains(int x, int y) => bounds.Contains(x, y);
+        public bool Contains(int x, int y)
+        {
+            if (!bounds.Contains(x, y))
+            {
+                return false;
+            }
+
+            if (polygons.Count == 0)
+            {
+                return true;
+            }
+
+            bool inside = false;
+            foreach (var polygon in polygons)
+            {
+                for (int i = 0, j = polygon.Length - 1; i < polygon.Length; j = i++)
+                {
+                    if ((polygon[i].Y > y) != (polygon[j].Y > y)
+                        && x < (polygon[j].X - polygon[i].X) * (y - polygon[i].Y) / (polygon[j].Y - polygon[i].Y) + polygon[i].X)
+                    {
+                        inside = !inside;
+                    }
+                }
+            }
+
+            return inside;
+        }
     }
 
     /// <summary>A canvas: the host draws nothing here; it keeps only its save depth.</summary>
@@ -483,6 +564,10 @@ namespace Android.Graphics
         }
 
         public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint)
+        {
+        }
+
+        public void DrawRoundRect(float left, float top, float right, float bottom, float rx, float ry, Paint paint)
         {
         }
 

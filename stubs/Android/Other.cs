@@ -43,6 +43,10 @@ namespace Android.OS
         public void RemoveCallbacks(Java.Lang.IRunnable runnable)
         {
         }
+
+        public void RemoveCallbacks(Action action)
+        {
+        }
     }
 
     public enum BuildVersionCodes
@@ -251,6 +255,9 @@ namespace Android.Animation
 
         public object AnimatedValue { get; private set; }
 
+        /// <summary>How far the run has gone, 0 to 1: the host has no frames, so an update is at the end.</summary>
+        public float AnimatedFraction { get; private set; }
+
         public static ValueAnimator OfFloat(params float[] values) => new ValueAnimator { values = Array.ConvertAll(values, v => (object)v) };
 
         public static ValueAnimator OfInt(params int[] values) => new ValueAnimator { values = Array.ConvertAll(values, v => (object)v) };
@@ -258,6 +265,12 @@ namespace Android.Animation
         internal override void Run()
         {
             AnimatedValue = values[values.Length - 1];
+            RaiseUpdate();
+        }
+
+        internal void RaiseUpdate()
+        {
+            AnimatedFraction = 1;
             Update?.Invoke(this, new AnimatorUpdateEventArgs(this));
         }
 
@@ -315,6 +328,8 @@ namespace Android.Animation
                 var setter = target.GetType().GetMethod("Set" + name, new[] { end.GetType() });
                 setter?.Invoke(target, new[] { end });
             }
+
+            RaiseUpdate();
         }
     }
 

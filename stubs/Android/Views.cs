@@ -584,8 +584,10 @@ namespace Android.Views
     public class GestureDetector : Java.Lang.Object
     {
         readonly IOnGestureListener listener;
+        const long DoubleTapTimeout = 300;
         MotionEvent down;
         MotionEvent last;
+        MotionEvent lastTapUp;
 
         public GestureDetector(Context context, IOnGestureListener listener)
         {
@@ -602,14 +604,26 @@ namespace Android.Views
             switch (e.Action)
             {
                 case MotionEventActions.Down:
+                    // A second tap that starts soon after the first one ended, near it, is a double tap.
+                    bool doubleTap = lastTapUp != null && e.EventTime - lastTapUp.EventTime <= DoubleTapTimeout
+                        && Math.Abs(e.X - lastTapUp.X) < 100 && Math.Abs(e.Y - lastTapUp.Y) < 100;
+                    lastTapUp = null;
                     down = last = e;
+                    if (doubleTap && listener is IOnDoubleTapListener doubleTapListener)
+                    {
+                        doubleTapListener.OnDoubleTap(e);
+                        return true;
+                    }
+
                     return listener.OnDown(e);
                 case MotionEventActions.Move:
                     var handled = down != null && listener.OnScroll(down, e, last.X - e.X, last.Y - e.Y);
                     last = e;
                     return handled;
                 case MotionEventActions.Up:
-                    var result = down != null && Math.Abs(e.X - down.X) < 8 && Math.Abs(e.Y - down.Y) < 8 && listener.OnSingleTapUp(e);
+                    bool tap = down != null && Math.Abs(e.X - down.X) < 8 && Math.Abs(e.Y - down.Y) < 8;
+                    var result = tap && listener.OnSingleTapUp(e);
+                    lastTapUp = tap ? e : null;
                     down = null;
                     return result;
             }
@@ -625,6 +639,29 @@ namespace Android.Views
             bool OnScroll(MotionEvent e1, MotionEvent e2, float distanceX, float distanceY);
             void OnShowPress(MotionEvent e);
             bool OnSingleTapUp(MotionEvent e);
+        }
+
+        public interface IOnDoubleTapListener
+        {
+            bool OnDoubleTap(MotionEvent e);
+        }
+
+        /// <summary>A listener that handles nothing unless a method is overridden.</summary>
+        public class SimpleOnGestureListener : Java.Lang.Object, IOnGestureListener, IOnDoubleTapListener
+        {
+            public virtual bool OnDown(MotionEvent e) => false;
+            public virtual bool OnFling(MotionEvent e1, MotionEvent e2, float velocityX, float velocityY) => false;
+            public virtual void OnLongPress(MotionEvent e)
+            {
+            }
+
+            public virtual bool OnScroll(MotionEvent e1, MotionEvent e2, float distanceX, float distanceY) => false;
+            public virtual void OnShowPress(MotionEvent e)
+            {
+            }
+
+            public virtual bool OnSingleTapUp(MotionEvent e) => false;
+            public virtual bool OnDoubleTap(MotionEvent e) => false;
         }
     }
 
@@ -692,6 +729,8 @@ namespace Android.Views
         public Context Context { get; }
 
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
+
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot) => Inflate(LayoutResource.Find(resource), root, attachToRoot);
 
         public View Inflate(LayoutResource layout, ViewGroup root, bool attachToRoot)
         {

@@ -83,6 +83,16 @@ namespace Android.Widget
         {
         }
 
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
         public Orientation Orientation { get; set; }
 
         public new class LayoutParams : ViewGroup.MarginLayoutParams
@@ -189,6 +199,11 @@ namespace Android.Widget
     {
         public ImageView(Context context)
             : base(context)
+        {
+        }
+
+        public ImageView(Context context, IAttributeSet attrs)
+            : base(context, attrs)
         {
         }
 
