@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Reflection;
 using Android.Content;
 using Android.Graphics;
 using Android.Util;
@@ -478,11 +477,19 @@ namespace Syncfusion.SyvaBex.Android
             int drawnLevels = IsZoomed && EnumerateLevels > 0 ? EnumerateLevels : Levels.Count;
             Size = OuterRadius / (drawnLevels + 1);
 
+            if (ZoomingToolbar.Parent != null)
+                ZoomingToolbar.Measure(rect);
+        }
+
+        /// <summary>
+        /// The zooming toolbar is shown while the chart is drilled down.
+        /// </summary>
+        private void UpdateZoomingToolbar()
+        {
             if (IsZoomed && DrilldownSettings.Enable)
             {
                 if (ZoomingToolbar.Parent == null)
                     AddView(ZoomingToolbar);
-                ZoomingToolbar.Measure(rect);
             }
             else if (ZoomingToolbar.Parent != null)
             {
@@ -512,6 +519,7 @@ namespace Syncfusion.SyvaBex.Android
                 }
             }
 
+            UpdateZoomingToolbar();
             LegendItems.Clear();
             if (Segments.Count > 0)
             {
@@ -596,8 +604,7 @@ namespace Syncfusion.SyvaBex.Android
         {
             if (row == null || string.IsNullOrEmpty(path))
                 return null;
-            var property = row.GetType().GetProperty(path, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            return property?.GetValue(row);
+            return row.GetType().GetProperty(path)?.GetValue(row);
         }
 
         #endregion
