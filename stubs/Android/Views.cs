@@ -580,7 +580,7 @@ namespace Android.Views
         }
     }
 
-    /// <summary>Recognizes taps, flings and scrolls from touches, and tells its listener.</summary>
+    /// <summary>Recognizes taps, double taps, flings and scrolls from touches, and tells its listener.</summary>
     public class GestureDetector : Java.Lang.Object
     {
         readonly IOnGestureListener listener;
