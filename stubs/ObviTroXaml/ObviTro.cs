@@ -1,13 +1,19 @@
 // Stand-in for the native XAML tree map ((root).UI.Xaml.TreeMap): not in the parts. It keeps the items source,
 // levels, colour mapping, legend, templates and settings the Forms renderers give it; each item of its source is
-// a leaf node; selected data is kept in SelectedItems. It lays out and draws nothing.
+// a leaf node; selected data is kept in SelectedItems. It lays out and draws nothing. Also built as the Windows
+// Phone tree map (stubs/ObviTroWinPhone, with WINPHONE defined): the same types on the System.Windows stand-in.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+#if WINPHONE
+using System.Windows;
+using System.Windows.Media;
+#else
 using Windows.UI;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Media;
+#endif
 
 namespace Syncfusion.UI.Xaml.TreeMap
 {

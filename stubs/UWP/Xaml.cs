@@ -1,11 +1,16 @@
 // Stand-in for the Windows XAML platform (colours, brushes, elements, data templates, the XAML reader and value
 // converters): a host API, not rebuilt. Elements keep their size and settings; there is no layout engine and
-// nothing is drawn on a screen.
+// nothing is drawn on a screen. Also built as the Windows Phone (Silverlight) stand-in (stubs/WinPhone, with
+// WINPHONE defined): the same types under System.Windows, and the Silverlight value converter.
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
+#if WINPHONE
+namespace System.Windows.Media
+#else
 namespace Windows.UI
+#endif
 {
     public struct Color
     {
@@ -23,7 +28,11 @@ namespace Windows.UI
     }
 }
 
+#if WINPHONE
+namespace System.Windows
+#else
 namespace Windows.UI.Xaml
+#endif
 {
     public class DependencyObject
     {
@@ -81,7 +90,11 @@ namespace Windows.UI.Xaml
     }
 }
 
+#if WINPHONE
+namespace System.Windows.Media
+#else
 namespace Windows.UI.Xaml.Media
+#endif
 {
     public class Brush : DependencyObject
     {
@@ -98,7 +111,11 @@ namespace Windows.UI.Xaml.Media
     }
 }
 
+#if WINPHONE
+namespace System.Windows.Controls
+#else
 namespace Windows.UI.Xaml.Controls
+#endif
 {
     /// <summary>An element that holds child elements.</summary>
     public class Panel : FrameworkElement
@@ -107,7 +124,11 @@ namespace Windows.UI.Xaml.Controls
     }
 }
 
+#if WINPHONE
+namespace System.Windows.Markup
+#else
 namespace Windows.UI.Xaml.Markup
+#endif
 {
     public static class XamlReader
     {
@@ -128,10 +149,20 @@ namespace Windows.UI.Xaml.Markup
     }
 }
 
+#if WINPHONE
+namespace System.Windows.Data
+#else
 namespace Windows.UI.Xaml.Data
+#endif
 {
     public interface IValueConverter
     {
+#if WINPHONE
+        object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture);
+
+        object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture);
+    }
+#else
         object Convert(object value, Type targetType, object parameter, string language);
 
         object ConvertBack(object value, Type targetType, object parameter, string language);
@@ -141,4 +172,5 @@ namespace Windows.UI.Xaml.Data
     public sealed class BindableAttribute : Attribute
     {
     }
+#endif
 }

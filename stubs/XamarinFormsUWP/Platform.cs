@@ -1,15 +1,23 @@
 // Stand-in for Xamarin.Forms' UWP platform (Forms.Init, ViewRenderer, Platform and GetOrCreateRenderer), also
-// built as its WinRT platform (with WINRT defined): a host program, not rebuilt. Forms.Init stands in the platform namespace because the Android stand-in, built beside
+// built as its WinRT platform (with WINRT defined) and its Windows Phone platform on the System.Windows stand-in
+// (with WINPHONE defined): a host program, not rebuilt. Forms.Init stands in the platform namespace because the Android stand-in, built beside
 // it, holds Xamarin.Forms.Forms. A renderer is the native element of a Forms view: it follows the view's
 // property changes and size and holds its native control.
 using System;
 using System.ComponentModel;
+#if WINPHONE
+using System.Windows;
+using System.Windows.Controls;
+#else
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+#endif
 using Xamarin.Forms.Internals;
 
 #if WINRT
 namespace Xamarin.Forms.Platform.WinRT
+#elif WINPHONE
+namespace Xamarin.Forms.Platform.WinPhone
 #else
 namespace Xamarin.Forms.Platform.UWP
 #endif

@@ -43,6 +43,7 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
             if (e.NewElement != null)
             {
                 tree = e.NewElement;
+                ParentView = tree;
                 nativetree = new Syncfusion.UI.Xaml.TreeMap.ObviTro();
 
                 // The mapping has to exist before the properties are pushed, because it sets up

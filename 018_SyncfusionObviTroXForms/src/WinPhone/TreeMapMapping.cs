@@ -35,6 +35,7 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
 
         public TreeMapMapping(ObviTro formstree, Syncfusion.UI.Xaml.TreeMap.ObviTro nativetree)
         {
+            treeMap = formstree;
             colorMapMapping = new ColorMapMapping();
             leafItemMapping = new TreeMapLeafItemsMapping();
 
