@@ -1,6 +1,6 @@
 // Stand-in for what Xamarin.Forms' platforms share in the services Forms.Init sets: compiled into the Android,
-// iOS, UWP and WinRT platform stand-ins, each giving its platform's name, font sizes and native sizes. Runs on
-// the calling thread; the host has no network, storage or browser.
+// iOS, UWP, WinRT and Windows Phone platform stand-ins, each giving its platform's name, font sizes and native
+// sizes. Runs on the calling thread; the host has no network, storage or browser.
 using System;
 using System.IO;
 using System.Reflection;
