@@ -69,6 +69,33 @@ namespace Syncfusion.SyvaBex.Android
             SelectionSettings = new SelectionSettings();
             TooltipSettings = new SunburstTooltipSettings();
             ZoomingToolbar = new SunburstZoomingToolbar(context, this);
+            ValidateLicenseKey();
+        }
+
+        /// <summary>
+        /// Checks the licence as the other Android controls do: skipped in the designer; the message
+        /// is posted to the main looper so it is shown after construction has finished.
+        /// </summary>
+        private void ValidateLicenseKey()
+        {
+            if (IsInEditMode)
+            {
+                return;
+            }
+
+            string message = Syncfusion.Licensing.FusionLicenseProvider.GetLicenseType(Syncfusion.Licensing.Platform.Xamarin);
+            if (!string.IsNullOrEmpty(message))
+            {
+                new global::Android.OS.Handler(global::Android.OS.Looper.MainLooper).Post(() => ShowLicenseMessage(message));
+            }
+        }
+
+        private void ShowLicenseMessage(string message)
+        {
+            global::Android.App.AlertDialog alert = new global::Android.App.AlertDialog.Builder(Context).Create();
+            alert.SetMessage(message);
+            alert.SetButton("OK", (sender, e) => { });
+            alert.Show();
         }
 
         #endregion
