@@ -25,7 +25,7 @@ namespace WinForms.Tests
             }
 
             Assert.True(shown);
-            Assert.Contains("Syncfusion License", FormsWatcher.NoticeCaptions);
+            Assert.Contains("License", FormsWatcher.NoticeCaptions);
         }
 
         [Theory]

@@ -53,7 +53,7 @@ namespace Syncfusion.Windows.Shared
 			// Null or empty means nothing to report.
 			if (!String.IsNullOrEmpty(validateMessage))
 			{
-				MessageBox.Show(validateMessage, "Syncfusion License", MessageBoxButtons.OK);
+				MessageBox.Show(validateMessage, "License", MessageBoxButtons.OK);
 			}
 		}
 	}
