@@ -567,21 +567,10 @@ namespace Syncfusion.SyvaBex.Android
                 return;
 
             string path = Levels[level].GroupMemberPath;
-            var groups = new List<SunburstItem>();
-            foreach (var row in rows)
-            {
-                var key = GetValue(row, path);
-                if (key == null)
-                    continue;
-                var group = groups.FirstOrDefault(g => Equals(g.Key, key));
-                if (group == null)
-                {
-                    group = new SunburstItem { Key = key };
-                    groups.Add(group);
-                }
-
-                group.Values.Add(row);
-            }
+            var groups = rows.GroupBy(row => GetValue(row, path))
+                .Where(g => g.Key != null)
+                .Select(g => new SunburstItem { Key = g.Key, Values = g.ToList() })
+                .ToList();
 
             var values = groups.Select(g => g.Values.Sum(row => GetNumber(row))).ToList();
             double total = parent != null ? parent.Value : values.Sum();
