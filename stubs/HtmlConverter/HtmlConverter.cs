@@ -265,12 +265,13 @@ namespace Syncfusion.HtmlConverter
                 using (Process process = Process.Start(start))
                 {
                     process.StandardOutput.ReadToEndAsync();
-                    string errors = process.StandardError.ReadToEndAsync().Result;
+                    var errorText = process.StandardError.ReadToEndAsync();
                     if (!process.WaitForExit((int)Timeout.TotalMilliseconds))
                     {
                         process.Kill();
                         throw new TimeoutException(tool + " did not finish the conversion in time.");
                     }
+                    string errors = errorText.Result;
                     // A page with a broken resource still converts (the tool then ends with code 1).
                     if (!File.Exists(output) || new FileInfo(output).Length == 0)
                         throw new InvalidOperationException(tool + " failed (exit code " + process.ExitCode + "): " + errors.Trim());
