@@ -1,6 +1,7 @@
 namespace  Syncfusion.Windows.Forms.Spreadsheet.Helpers
 {
     using System;
+    using RECT = Syncfusion.WinForms.Core.NativePaint.RECT;
 
     /// <summary>
     /// Holds device contexts, rectangles, and a character range for a formatting call, in that

@@ -7,6 +7,10 @@ using System.Runtime.Versioning;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using Syncfusion.WinForms.Core;
+using GRADIENT_RECT = Syncfusion.WinForms.Core.NativePaint.GRADIENT_RECT;
+using RECT = Syncfusion.WinForms.Core.NativePaint.RECT;
+using RGB = Syncfusion.WinForms.Core.NativePaint.RGB;
+using TRIVERTEX = Syncfusion.WinForms.Core.NativePaint.TRIVERTEX;
 using Syncfusion.XlsIO;
 using Syncfusion.Windows.Forms.Spreadsheet.Converter;
 
