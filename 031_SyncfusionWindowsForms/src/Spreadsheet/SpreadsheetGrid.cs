@@ -344,17 +344,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 return;
             value = value ?? string.Empty;
             if (value.Length > 1 && value[0] == '=')
-            {
                 range.Formula = value;
-            }
-            else if (value.Length == 0)
-            {
-                range.Value = string.Empty;
-            }
             else
-            {
                 range.Value = value;
-            }
             Model.OnCommitCellValue(new RowColumnIndex(range.Row, range.Column), value);
         }
 
