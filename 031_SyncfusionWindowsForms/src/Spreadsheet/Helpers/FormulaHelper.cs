@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using Syncfusion.Calculate;
 using Syncfusion.Windows.Forms.CellGrid;
+using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 using Syncfusion.Windows.Forms.Spreadsheet.History;
 using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation;
@@ -57,15 +58,15 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     string sheetToken = grid.GetSheetToken(false);
                     if (string.IsNullOrEmpty(sheetToken))
                         continue;
-                    foreach (Point cell in FormulaCells(worksheet))
+                    foreach (RowColumnIndex cell in FormulaCells(worksheet))
                     {
                         if (spreadsheet.isDisposingInstance)
                             return;
-                        string cellRef = GridRangeInfo.GetAlphaLabel(cell.Y) + cell.X;
-                        XLSIORange range = worksheet[cell.X, cell.Y];
+                        string cellRef = GridRangeInfo.GetAlphaLabel(cell.ColumnIndex) + cell.RowIndex;
+                        XLSIORange range = worksheet[cell.RowIndex, cell.ColumnIndex];
                         try
                         {
-                            grid.Parse(worksheet, cellRef, sheetToken + cellRef, range.Formula, cell.X, cell.Y);
+                            grid.Parse(worksheet, cellRef, sheetToken + cellRef, range.Formula, cell.RowIndex, cell.ColumnIndex);
                         }
                         catch (Exception)
                         {
@@ -145,12 +146,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 string sheetToken = sheetGrid.GetSheetToken(false);
                 if (worksheet == null || string.IsNullOrEmpty(sheetToken))
                     continue;
-                foreach (Point cell in FormulaCells(worksheet))
+                foreach (RowColumnIndex cell in FormulaCells(worksheet))
                 {
-                    string cellRef = GridRangeInfo.GetAlphaLabel(cell.Y) + cell.X;
+                    string cellRef = GridRangeInfo.GetAlphaLabel(cell.ColumnIndex) + cell.RowIndex;
                     try
                     {
-                        sheetGrid.Parse(worksheet, cellRef, sheetToken + cellRef, worksheet[cell.X, cell.Y].Formula, cell.X, cell.Y);
+                        sheetGrid.Parse(worksheet, cellRef, sheetToken + cellRef, worksheet[cell.RowIndex, cell.ColumnIndex].Formula, cell.RowIndex, cell.ColumnIndex);
                         cells.Add(new KeyValuePair<SpreadsheetGrid, string>(sheetGrid, sheetToken + cellRef));
                     }
                     catch (Exception)
@@ -224,7 +225,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
         /// <summary>
         /// The formula cells of a sheet (row, column), row by row over the used range.
         /// </summary>
-        private static IEnumerable<Point> FormulaCells(WorksheetImpl worksheet)
+        private static IEnumerable<RowColumnIndex> FormulaCells(WorksheetImpl worksheet)
         {
             IRange used = worksheet.UsedRange;
             if (used == null)
@@ -236,20 +237,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 for (int col = Math.Max(1, used.Column); col <= lastColumn; col++)
                 {
                     if (worksheet.GetCellType(row, col, false) == WorksheetImpl.TRangeValueType.Formula)
-                        yield return new Point(row, col);
+                        yield return new RowColumnIndex(row, col);
                 }
-            }
-        }
-
-        private struct Point
-        {
-            internal readonly int X;
-            internal readonly int Y;
-
-            internal Point(int row, int col)
-            {
-                X = row;
-                Y = col;
             }
         }
 
