@@ -261,6 +261,25 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		}
 
 		/// <summary>
+		/// Links the control's custom style sheets (site paths, as CustomCSS lists them) in the
+		/// page head, when the page has one.
+		/// </summary>
+		protected void AddCustomCSSLinks(string sCustomCSS)
+		{
+			if (Utilities.IsStringEmpty(sCustomCSS) || null == Page.Header)
+			{
+				return;
+			}
+			foreach (string sFile in Utilities.SplitCustomCSSString(sCustomCSS))
+			{
+				if (!Utilities.IsStringEmpty(sFile))
+				{
+					Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
+				}
+			}
+		}
+
+		/// <summary>
 		/// Takes the rendered elements out of the children, keeping the template containers.
 		/// </summary>
 		protected void ClearRenderedElements()

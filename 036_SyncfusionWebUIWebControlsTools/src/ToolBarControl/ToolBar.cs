@@ -422,16 +422,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 			}
 			trmManager.SetResourceImageData(new string[] { c_sDropDownImage });
 			trmManager.FlushRegistrationData();
-			if (!Utilities.IsStringEmpty(CustomCSS) && null != Page.Header)
-			{
-				foreach (string sFile in Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.SplitCustomCSSString(CustomCSS))
-				{
-					if (!Utilities.IsStringEmpty(sFile))
-					{
-						Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
-					}
-				}
-			}
+			AddCustomCSSLinks(CustomCSS);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
