@@ -224,9 +224,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			if( page == null ) return;
 			string sFile = c_asCommonScriptFiles[Array.IndexOf( c_aeCommonScripts, EResourceScript.JQuery )];
 			string sUrl = page.ClientScript.GetWebResourceUrl( typeof( WebResourceManager ), c_sDefaultScriptResourceRoot + "." + sFile );
-			string sPageKey = typeof( WebResourceManager ).FullName + ":" + sFile;
-			if( !page.ClientScript.IsClientScriptBlockRegistered( typeof( WebResourceManager ), sPageKey ) )
-				page.ClientScript.RegisterClientScriptBlock( typeof( WebResourceManager ), sPageKey, "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>", false );
+			RegisterPageBlock( page, sFile, GetScriptTag( sUrl ) );
 		}
 
 		/// <summary>
@@ -239,12 +237,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			Page page = Page;
 			if( page == null ) return;
 			foreach( string sPath in c_asJQueryUIScripts )
-			{
-				string sPageKey = typeof( WebResourceManager ).FullName + ":" + sPath;
-				if( !page.ClientScript.IsClientScriptBlockRegistered( typeof( WebResourceManager ), sPageKey ) )
-					page.ClientScript.RegisterClientScriptBlock( typeof( WebResourceManager ), sPageKey,
-						"<script type=\"text/javascript\" src=\"" + page.ResolveClientUrl( sPath ) + "\"></script>", false );
-			}
+				RegisterPageBlock( page, sPath, GetScriptTag( page.ResolveClientUrl( sPath ) ) );
 		}
 
 		/// <summary>
@@ -391,7 +384,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 				provider.RegisterControlScriptReference( reference );
 				return;
 			}
-			RegisterLink( EResourceFileType.Scripts, sKey, "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>", eScope );
+			RegisterLink( EResourceFileType.Scripts, sKey, GetScriptTag( sUrl ), eScope );
 		}
 
 		private void RegisterLink( EResourceFileType eType, string sKey, string sHTML, EResourceScope eScope )
@@ -412,20 +405,35 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 				string sKey = (string)entry.Key;
 				string sHTML = ( (HTMLKeyValuePairsStorage.UniquePerPageHTMLData)entry.Value ).HTML;
 				if( string.IsNullOrEmpty( sHTML ) ) continue;
-				string sPageKey = typeof( WebResourceManager ).FullName + ":" + sKey;
 				if( storage is PageCSSs && page.Header != null )
 				{
+					string sPageKey = typeof( WebResourceManager ).FullName + ":" + sKey;
 					if( !page.Items.Contains( sPageKey ) )
 					{
 						page.Items[sPageKey] = true;
 						page.Header.Controls.Add( new LiteralControl( sHTML ) );
 					}
 				}
-				else if( !page.ClientScript.IsClientScriptBlockRegistered( typeof( WebResourceManager ), sPageKey ) )
+				else
 				{
-					page.ClientScript.RegisterClientScriptBlock( typeof( WebResourceManager ), sPageKey, sHTML, false );
+					RegisterPageBlock( page, sKey, sHTML );
 				}
 			}
+		}
+
+		/// <summary>
+		/// Writes a block at the top of the page's form, once a page for each key.
+		/// </summary>
+		private static void RegisterPageBlock( Page page, string sKey, string sHTML )
+		{
+			string sPageKey = typeof( WebResourceManager ).FullName + ":" + sKey;
+			if( !page.ClientScript.IsClientScriptBlockRegistered( typeof( WebResourceManager ), sPageKey ) )
+				page.ClientScript.RegisterClientScriptBlock( typeof( WebResourceManager ), sPageKey, sHTML, false );
+		}
+
+		private static string GetScriptTag( string sUrl )
+		{
+			return "<script type=\"text/javascript\" src=\"" + sUrl + "\"></script>";
 		}
 	#endregion
 	}
