@@ -26,6 +26,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 		private readonly ClientScriptDataWriter m_cdwWriter;
 		private readonly string m_sScriptObject;
 		private readonly TreeViewAutoFormatSettingBase m_afFormat;
+		// The expand, collapse and leaf images of a tree without lines, the same for every node.
+		private readonly string m_sExpandImage;
+		private readonly string m_sCollapseImage;
+		private readonly string m_sLeafImage;
 
 		public TreeViewRenderer(TreeView tvTree)
 		{
@@ -34,6 +38,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 			m_cdwWriter = tvTree.ScriptDataWriter;
 			m_sScriptObject = tvTree.ClientScriptManager.ScriptObjectName;
 			m_afFormat = tvTree.CurrentAutoFormat;
+			if (!m_afFormat.ShowLines)
+			{
+				m_sExpandImage = GetLeftImageUrl(m_tvTree.ExpandImageUrl, m_afFormat.ExpandImageUrl, m_afFormat.LineImageDashMinus);
+				m_sCollapseImage = GetLeftImageUrl(m_tvTree.CollapseImageUrl, m_afFormat.CollapseImageUrl, m_afFormat.LineImageDashPlus);
+				m_sLeafImage = GetLeftImageUrl(m_tvTree.LeafNodeImageUrl, m_afFormat.LeafNodeImageUrl, m_afFormat.LineImageEmpty);
+			}
 		}
 
 		public void Render(Control ctrlParent)
@@ -251,18 +261,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 			}
 			else
 			{
-				string sExpand = GetLeftImageUrl(m_tvTree.ExpandImageUrl, m_afFormat.ExpandImageUrl, m_afFormat.LineImageDashMinus);
-				string sCollapse = GetLeftImageUrl(m_tvTree.CollapseImageUrl, m_afFormat.CollapseImageUrl, m_afFormat.LineImageDashPlus);
 				hiImage = new HtmlImageEx();
 				if (bHasChildren)
 				{
-					hiImage.Src = tvnNode.Expanded ? sExpand : sCollapse;
-					m_cdwWriter.SetCustomAttribute(hiImage, "ExpImgSrc", sExpand);
-					m_cdwWriter.SetCustomAttribute(hiImage, "CollImgSrc", sCollapse);
+					hiImage.Src = tvnNode.Expanded ? m_sExpandImage : m_sCollapseImage;
+					m_cdwWriter.SetCustomAttribute(hiImage, "ExpImgSrc", m_sExpandImage);
+					m_cdwWriter.SetCustomAttribute(hiImage, "CollImgSrc", m_sCollapseImage);
 				}
 				else
 				{
-					hiImage.Src = GetLeftImageUrl(m_tvTree.LeafNodeImageUrl, m_afFormat.LeafNodeImageUrl, m_afFormat.LineImageEmpty);
+					hiImage.Src = m_sLeafImage;
 				}
 			}
 			htcCell.Controls.Add(hiImage);
