@@ -119,9 +119,6 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		}
 
 		/// <summary>
-		/// Adds a style sheet link to the control's output.
-		/// </summary>
-		/// <summary>
 		/// Hands the data written for a control to its client object, once the page is built (for a
 		/// script control, once the application has loaded): the script manager's code loading the
 		/// attributes, then creating the object.
@@ -136,6 +133,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			ctrl.Page.ClientScript.RegisterStartupScript( typeof( CommonRendererBase ), ctrl.UniqueID, sCode, true );
 		}
 
+		/// <summary>
+		/// Adds a style sheet link to the control's output.
+		/// </summary>
 		public static void RenderStyleLinkElement( Control ctrl, string sUrl )
 		{
 			HtmlLinkElement link = new HtmlLinkElement();
