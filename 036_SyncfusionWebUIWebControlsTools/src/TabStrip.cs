@@ -224,12 +224,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[CategoryEx(CategoryExAttribute.ECategory.Behavior), DefaultValue(TabDefaults.AutoPostBack), Description("Whether a click on a tab posts back at once.")]
 		public bool AutoPostBack
 		{

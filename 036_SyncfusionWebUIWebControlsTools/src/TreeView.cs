@@ -246,12 +246,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[DefaultValue(TreeViewDefaults.ShowLines)]
 		public bool ShowLines
 		{

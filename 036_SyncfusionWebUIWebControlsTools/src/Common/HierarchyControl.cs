@@ -261,6 +261,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		}
 
 		/// <summary>
+		/// A setting kept in the view state, or its default while it is not set.
+		/// </summary>
+		protected object GetValue(string sKey, object oDefault)
+		{
+			object oValue = ViewState[sKey];
+			return (null == oValue) ? oDefault : oValue;
+		}
+
+		/// <summary>
 		/// Links the control's custom style sheets (site paths, as CustomCSS lists them) in the
 		/// page head, when the page has one.
 		/// </summary>

@@ -220,12 +220,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[DefaultValue("images")]
 		public string ImageBaseURL
 		{

@@ -329,12 +329,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		/// <summary>
 		/// Whether selecting an item (without a NavigateUrl) posts it back.
 		/// </summary>

@@ -162,12 +162,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[DefaultValue("")]
 		public string ClientObjectId
 		{
