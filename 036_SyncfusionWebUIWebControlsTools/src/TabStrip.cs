@@ -583,22 +583,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 			base.Render(writer);
 
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_Selected");
-			writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-			writer.AddAttribute(HtmlTextWriterAttribute.Value, GetSelectedIDs());
-			writer.RenderBeginTag(HtmlTextWriterTag.Input);
-			writer.RenderEndTag();
+			RenderHidden(writer, ClientID + "_Selected", UniqueID, GetSelectedIDs());
 
 			TabClientScriptManager csmManager = ClientScriptManager;
 			StringBuilder sbScript = new StringBuilder();
 			sbScript.Append(csmManager.ControlConstructionCode);
 			sbScript.Append(csmManager.BuildControlSetAttributesCode(sData, true));
 			sbScript.Append(csmManager.BuildImageRegistrationCode());
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(sbScript.ToString());
-			writer.RenderEndTag();
+			RenderScript(writer, sbScript.ToString());
 		}
 
 		/// <summary>

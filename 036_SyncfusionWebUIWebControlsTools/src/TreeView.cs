@@ -548,21 +548,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				cidManager.GetSelectedNodeHiddenID(CommonClientIDManager.ElementID.UniqueID), JoinIndexes(delegate(TreeViewNode tvn) { return tvn.Selected; }));
 
 			CommonClientScriptManager csmManager = ClientScriptManager;
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(csmManager.ControlConstructionCode);
-			writer.Write(csmManager.BuildControlSetAttributesCode(sData, true));
-			writer.RenderEndTag();
-		}
-
-		private static void RenderHidden(HtmlTextWriter writer, string sID, string sName, string sValue)
-		{
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-			writer.AddAttribute(HtmlTextWriterAttribute.Id, sID);
-			writer.AddAttribute(HtmlTextWriterAttribute.Name, sName);
-			writer.AddAttribute(HtmlTextWriterAttribute.Value, sValue);
-			writer.RenderBeginTag(HtmlTextWriterTag.Input);
-			writer.RenderEndTag();
+			RenderScript(writer, csmManager.ControlConstructionCode + csmManager.BuildControlSetAttributesCode(sData, true));
 		}
 
 		private string JoinIndexes(NodePredicate fnMatch)

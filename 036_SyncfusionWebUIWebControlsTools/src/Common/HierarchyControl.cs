@@ -289,6 +289,30 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		}
 
 		/// <summary>
+		/// Writes a hidden field the client keeps the control's state in.
+		/// </summary>
+		protected static void RenderHidden(HtmlTextWriter writer, string sID, string sName, string sValue)
+		{
+			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
+			writer.AddAttribute(HtmlTextWriterAttribute.Id, sID);
+			writer.AddAttribute(HtmlTextWriterAttribute.Name, sName);
+			writer.AddAttribute(HtmlTextWriterAttribute.Value, sValue);
+			writer.RenderBeginTag(HtmlTextWriterTag.Input);
+			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// Writes the script of the control's client object after its markup.
+		/// </summary>
+		protected static void RenderScript(HtmlTextWriter writer, string sScript)
+		{
+			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
+			writer.RenderBeginTag(HtmlTextWriterTag.Script);
+			writer.Write(sScript);
+			writer.RenderEndTag();
+		}
+
+		/// <summary>
 		/// Takes the rendered elements out of the children, keeping the template containers.
 		/// </summary>
 		protected void ClearRenderedElements()

@@ -586,25 +586,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 				}
 			}
 			GroupBarItem gbiSelected = SelectedItem;
-			RenderHidden(writer, c_sExpandedField, sbExpanded.ToString());
-			RenderHidden(writer, c_sSelectedField, (null == gbiSelected) ? string.Empty : gbiSelected.ClientID);
+			RenderHidden(writer, ClientID + c_sExpandedField, UniqueID + c_sExpandedField, sbExpanded.ToString());
+			RenderHidden(writer, ClientID + c_sSelectedField, UniqueID + c_sSelectedField, (null == gbiSelected) ? string.Empty : gbiSelected.ClientID);
 
 			GroupBarClientScriptManager csmManager = ClientScriptManager;
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(csmManager.ControlConstructionCode);
-			writer.Write(csmManager.BuildControlSetAttributesCode(sData, true));
-			writer.RenderEndTag();
-		}
-
-		private void RenderHidden(HtmlTextWriter writer, string sSuffix, string sValue)
-		{
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + sSuffix);
-			writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + sSuffix);
-			writer.AddAttribute(HtmlTextWriterAttribute.Value, sValue);
-			writer.RenderBeginTag(HtmlTextWriterTag.Input);
-			writer.RenderEndTag();
+			RenderScript(writer, csmManager.ControlConstructionCode + csmManager.BuildControlSetAttributesCode(sData, true));
 		}
 
 		#endregion

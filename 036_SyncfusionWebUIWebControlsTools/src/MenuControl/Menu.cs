@@ -630,11 +630,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 			base.Render(writer);
 
 			ClientScriptManager csmManager = ClientScriptManager;
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(csmManager.ControlConstructionCode);
-			writer.Write(csmManager.BuildControlSetAttributesCode(sData, true));
-			writer.RenderEndTag();
+			RenderScript(writer, csmManager.ControlConstructionCode + csmManager.BuildControlSetAttributesCode(sData, true));
 		}
 
 		#endregion

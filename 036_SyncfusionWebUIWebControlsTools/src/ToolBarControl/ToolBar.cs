@@ -470,10 +470,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 			{
 				sbScript.Append("window." + ClientObjectId + " = " + csmManager.ScriptObjectName + ";\n");
 			}
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(sbScript.ToString());
-			writer.RenderEndTag();
+			RenderScript(writer, sbScript.ToString());
 		}
 
 		private void SetClientHandler(ClientScriptDataWriter cdwWriter, string sName, string sHandler)
