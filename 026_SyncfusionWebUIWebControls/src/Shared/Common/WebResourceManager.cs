@@ -93,11 +93,6 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 	#endregion
 
 	#region Public Properties
-		/// <summary>
-		/// The control whose resources are served; null for a page-wide manager.
-		/// </summary>
-		public WebControl ControlHost { get { return m_ctrlHost; } }
-
 		public Page Page { get { return ( m_ctrlHost != null ) ? m_ctrlHost.Page : m_pageHost; } }
 
 		/// <summary>
