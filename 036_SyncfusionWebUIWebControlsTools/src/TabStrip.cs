@@ -559,10 +559,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? ControlRootCSSClass : ControlRootCSSClass + " " + sCssClass;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, ControlRootCSSClass);
 		}
 
 		/// <summary>

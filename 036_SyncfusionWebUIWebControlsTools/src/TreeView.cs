@@ -508,11 +508,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
-			string sCssClass = CssClass;
-			string sRootClass = CurrentAutoFormat.ControlRootCssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, CurrentAutoFormat.ControlRootCssClass);
 		}
 
 		/// <summary>

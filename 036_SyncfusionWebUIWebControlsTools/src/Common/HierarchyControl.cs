@@ -289,6 +289,17 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		}
 
 		/// <summary>
+		/// Writes the control's attributes with its root class before the classes CssClass gives.
+		/// </summary>
+		protected void AddAttributesToRender(HtmlTextWriter writer, string sRootClass)
+		{
+			string sCssClass = CssClass;
+			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
+			base.AddAttributesToRender(writer);
+			CssClass = sCssClass;
+		}
+
+		/// <summary>
 		/// Writes a hidden field the client keeps the control's state in.
 		/// </summary>
 		protected static void RenderHidden(HtmlTextWriter writer, string sID, string sName, string sValue)

@@ -544,13 +544,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			GroupBarAutoFormatSettingBase afFormat = CurrentAutoFormat;
-			string sRootClass = afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass;
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
 			Unit uWidth = Width;
 			Width = afFormat.Width;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass);
 			Width = uWidth;
 		}
 

@@ -605,11 +605,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			MenuAutoFormatSettingBase afFormat = CurrentAutoFormat;
-			string sRootClass = afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass;
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass);
 			if (RightToLeft.Yes == RightToLeft)
 			{
 				writer.AddAttribute(HtmlTextWriterAttribute.Dir, "rtl");

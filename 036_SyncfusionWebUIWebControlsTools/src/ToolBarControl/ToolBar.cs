@@ -421,14 +421,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? ControlRootCSSClass : ControlRootCSSClass + " " + sCssClass;
 			if (IsFloating)
 			{
 				Style["position"] = "absolute";
 			}
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, ControlRootCSSClass);
 		}
 
 		/// <summary>
