@@ -224,12 +224,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[CategoryEx(CategoryExAttribute.ECategory.Behavior), DefaultValue(TabDefaults.AutoPostBack), Description("Whether a click on a tab posts back at once.")]
 		public bool AutoPostBack
 		{
@@ -560,24 +554,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				wrmManager.RegisterClientCSSResource(c_sDefaultCSSResource, EResourceScope.EmbeddedSpecific);
 			}
 			wrmManager.FlushRegistrationData();
-			if (!Utilities.IsStringEmpty(CustomCSS) && null != Page.Header)
-			{
-				foreach (string sFile in Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.SplitCustomCSSString(CustomCSS))
-				{
-					if (!Utilities.IsStringEmpty(sFile))
-					{
-						Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
-					}
-				}
-			}
+			AddCustomCSSLinks(CustomCSS);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? ControlRootCSSClass : ControlRootCSSClass + " " + sCssClass;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, ControlRootCSSClass);
 		}
 
 		/// <summary>
@@ -598,22 +580,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 			base.Render(writer);
 
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_Selected");
-			writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-			writer.AddAttribute(HtmlTextWriterAttribute.Value, GetSelectedIDs());
-			writer.RenderBeginTag(HtmlTextWriterTag.Input);
-			writer.RenderEndTag();
+			RenderHidden(writer, ClientID + "_Selected", UniqueID, GetSelectedIDs());
 
 			TabClientScriptManager csmManager = ClientScriptManager;
 			StringBuilder sbScript = new StringBuilder();
 			sbScript.Append(csmManager.ControlConstructionCode);
 			sbScript.Append(csmManager.BuildControlSetAttributesCode(sData, true));
 			sbScript.Append(csmManager.BuildImageRegistrationCode());
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(sbScript.ToString());
-			writer.RenderEndTag();
+			RenderScript(writer, sbScript.ToString());
 		}
 
 		/// <summary>

@@ -246,12 +246,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[DefaultValue(TreeViewDefaults.ShowLines)]
 		public bool ShowLines
 		{
@@ -509,25 +503,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				}
 			}
 			wrmManager.FlushRegistrationData();
-			if (!Utilities.IsStringEmpty(CustomCSS) && null != Page.Header)
-			{
-				foreach (string sFile in Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.SplitCustomCSSString(CustomCSS))
-				{
-					if (!Utilities.IsStringEmpty(sFile))
-					{
-						Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
-					}
-				}
-			}
+			AddCustomCSSLinks(CustomCSS);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
-			string sCssClass = CssClass;
-			string sRootClass = CurrentAutoFormat.ControlRootCssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, CurrentAutoFormat.ControlRootCssClass);
 		}
 
 		/// <summary>
@@ -563,21 +544,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				cidManager.GetSelectedNodeHiddenID(CommonClientIDManager.ElementID.UniqueID), JoinIndexes(delegate(TreeViewNode tvn) { return tvn.Selected; }));
 
 			CommonClientScriptManager csmManager = ClientScriptManager;
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(csmManager.ControlConstructionCode);
-			writer.Write(csmManager.BuildControlSetAttributesCode(sData, true));
-			writer.RenderEndTag();
-		}
-
-		private static void RenderHidden(HtmlTextWriter writer, string sID, string sName, string sValue)
-		{
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-			writer.AddAttribute(HtmlTextWriterAttribute.Id, sID);
-			writer.AddAttribute(HtmlTextWriterAttribute.Name, sName);
-			writer.AddAttribute(HtmlTextWriterAttribute.Value, sValue);
-			writer.RenderBeginTag(HtmlTextWriterTag.Input);
-			writer.RenderEndTag();
+			RenderScript(writer, csmManager.ControlConstructionCode + csmManager.BuildControlSetAttributesCode(sData, true));
 		}
 
 		private string JoinIndexes(NodePredicate fnMatch)

@@ -261,6 +261,69 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 		}
 
 		/// <summary>
+		/// A setting kept in the view state, or its default while it is not set.
+		/// </summary>
+		protected object GetValue(string sKey, object oDefault)
+		{
+			object oValue = ViewState[sKey];
+			return (null == oValue) ? oDefault : oValue;
+		}
+
+		/// <summary>
+		/// Links the control's custom style sheets (site paths, as CustomCSS lists them) in the
+		/// page head, when the page has one.
+		/// </summary>
+		protected void AddCustomCSSLinks(string sCustomCSS)
+		{
+			if (Utilities.IsStringEmpty(sCustomCSS) || null == Page.Header)
+			{
+				return;
+			}
+			foreach (string sFile in Utilities.SplitCustomCSSString(sCustomCSS))
+			{
+				if (!Utilities.IsStringEmpty(sFile))
+				{
+					Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Writes the control's attributes with its root class before the classes CssClass gives.
+		/// </summary>
+		protected void AddAttributesToRender(HtmlTextWriter writer, string sRootClass)
+		{
+			string sCssClass = CssClass;
+			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
+			base.AddAttributesToRender(writer);
+			CssClass = sCssClass;
+		}
+
+		/// <summary>
+		/// Writes a hidden field the client keeps the control's state in.
+		/// </summary>
+		protected static void RenderHidden(HtmlTextWriter writer, string sID, string sName, string sValue)
+		{
+			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
+			writer.AddAttribute(HtmlTextWriterAttribute.Id, sID);
+			writer.AddAttribute(HtmlTextWriterAttribute.Name, sName);
+			writer.AddAttribute(HtmlTextWriterAttribute.Value, sValue);
+			writer.RenderBeginTag(HtmlTextWriterTag.Input);
+			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// Writes the script of the control's client object after its markup.
+		/// </summary>
+		protected static void RenderScript(HtmlTextWriter writer, string sScript)
+		{
+			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
+			writer.RenderBeginTag(HtmlTextWriterTag.Script);
+			writer.Write(sScript);
+			writer.RenderEndTag();
+		}
+
+		/// <summary>
 		/// Takes the rendered elements out of the children, keeping the template containers.
 		/// </summary>
 		protected void ClearRenderedElements()

@@ -220,12 +220,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[DefaultValue("images")]
 		public string ImageBaseURL
 		{
@@ -544,28 +538,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 				}
 			}
 			wrmManager.FlushRegistrationData();
-			if (!Utilities.IsStringEmpty(CustomCSS) && null != Page.Header)
-			{
-				foreach (string sFile in Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.SplitCustomCSSString(CustomCSS))
-				{
-					if (!Utilities.IsStringEmpty(sFile))
-					{
-						Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
-					}
-				}
-			}
+			AddCustomCSSLinks(CustomCSS);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			GroupBarAutoFormatSettingBase afFormat = CurrentAutoFormat;
-			string sRootClass = afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass;
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
 			Unit uWidth = Width;
 			Width = afFormat.Width;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass);
 			Width = uWidth;
 		}
 
@@ -601,25 +582,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 				}
 			}
 			GroupBarItem gbiSelected = SelectedItem;
-			RenderHidden(writer, c_sExpandedField, sbExpanded.ToString());
-			RenderHidden(writer, c_sSelectedField, (null == gbiSelected) ? string.Empty : gbiSelected.ClientID);
+			RenderHidden(writer, ClientID + c_sExpandedField, UniqueID + c_sExpandedField, sbExpanded.ToString());
+			RenderHidden(writer, ClientID + c_sSelectedField, UniqueID + c_sSelectedField, (null == gbiSelected) ? string.Empty : gbiSelected.ClientID);
 
 			GroupBarClientScriptManager csmManager = ClientScriptManager;
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(csmManager.ControlConstructionCode);
-			writer.Write(csmManager.BuildControlSetAttributesCode(sData, true));
-			writer.RenderEndTag();
-		}
-
-		private void RenderHidden(HtmlTextWriter writer, string sSuffix, string sValue)
-		{
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + sSuffix);
-			writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + sSuffix);
-			writer.AddAttribute(HtmlTextWriterAttribute.Value, sValue);
-			writer.RenderBeginTag(HtmlTextWriterTag.Input);
-			writer.RenderEndTag();
+			RenderScript(writer, csmManager.ControlConstructionCode + csmManager.BuildControlSetAttributesCode(sData, true));
 		}
 
 		#endregion

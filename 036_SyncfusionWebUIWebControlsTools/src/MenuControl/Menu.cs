@@ -329,12 +329,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		/// <summary>
 		/// Whether selecting an item (without a NavigateUrl) posts it back.
 		/// </summary>
@@ -605,26 +599,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 				}
 			}
 			wrmManager.FlushRegistrationData();
-			if (!Utilities.IsStringEmpty(CustomCSS) && null != Page.Header)
-			{
-				foreach (string sFile in Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.SplitCustomCSSString(CustomCSS))
-				{
-					if (!Utilities.IsStringEmpty(sFile))
-					{
-						Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
-					}
-				}
-			}
+			AddCustomCSSLinks(CustomCSS);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			MenuAutoFormatSettingBase afFormat = CurrentAutoFormat;
-			string sRootClass = afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass;
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? sRootClass : sRootClass + " " + sCssClass;
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, afFormat.UseAutoFormat ? afFormat.ControlRootCssClass : ControlRootCSSClass);
 			if (RightToLeft.Yes == RightToLeft)
 			{
 				writer.AddAttribute(HtmlTextWriterAttribute.Dir, "rtl");
@@ -645,11 +626,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 			base.Render(writer);
 
 			ClientScriptManager csmManager = ClientScriptManager;
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(csmManager.ControlConstructionCode);
-			writer.Write(csmManager.BuildControlSetAttributesCode(sData, true));
-			writer.RenderEndTag();
+			RenderScript(writer, csmManager.ControlConstructionCode + csmManager.BuildControlSetAttributesCode(sData, true));
 		}
 
 		#endregion

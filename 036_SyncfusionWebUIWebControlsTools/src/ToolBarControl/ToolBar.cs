@@ -162,12 +162,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 
 		#region Settings
 
-		private object GetValue(string sKey, object oDefault)
-		{
-			object oValue = ViewState[sKey];
-			return (null == oValue) ? oDefault : oValue;
-		}
-
 		[DefaultValue("")]
 		public string ClientObjectId
 		{
@@ -422,28 +416,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 			}
 			trmManager.SetResourceImageData(new string[] { c_sDropDownImage });
 			trmManager.FlushRegistrationData();
-			if (!Utilities.IsStringEmpty(CustomCSS) && null != Page.Header)
-			{
-				foreach (string sFile in Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.SplitCustomCSSString(CustomCSS))
-				{
-					if (!Utilities.IsStringEmpty(sFile))
-					{
-						Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + ResolveClientUrl(sFile) + "\" />"));
-					}
-				}
-			}
+			AddCustomCSSLinks(CustomCSS);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
-			string sCssClass = CssClass;
-			CssClass = Utilities.IsStringEmpty(sCssClass) ? ControlRootCSSClass : ControlRootCSSClass + " " + sCssClass;
 			if (IsFloating)
 			{
 				Style["position"] = "absolute";
 			}
-			base.AddAttributesToRender(writer);
-			CssClass = sCssClass;
+			AddAttributesToRender(writer, ControlRootCSSClass);
 		}
 
 		/// <summary>
@@ -485,10 +467,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 			{
 				sbScript.Append("window." + ClientObjectId + " = " + csmManager.ScriptObjectName + ";\n");
 			}
-			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text/javascript");
-			writer.RenderBeginTag(HtmlTextWriterTag.Script);
-			writer.Write(sbScript.ToString());
-			writer.RenderEndTag();
+			RenderScript(writer, sbScript.ToString());
 		}
 
 		private void SetClientHandler(ClientScriptDataWriter cdwWriter, string sName, string sHandler)
