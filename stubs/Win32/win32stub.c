@@ -26,6 +26,30 @@ int32_t SetWindowLong(HANDLE hwnd, int32_t index, HANDLE value) { return 0; }
 int32_t GetClassLong(HANDLE hwnd, int32_t index) { return 0; }
 HANDLE GetClassLongPtr(HANDLE hwnd, int32_t index) { return 0; }
 int32_t SetClassLong(HANDLE hwnd, int32_t index, int32_t value) { return 0; }
+
+/* A pointer to the static method of class Win32Stub.<klass_name> in Win32Stub.Managed.dll beside this library, or 0. */
+static void *resolve_managed(const char *klass_name, const char *name, int argc)
+{
+    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    void *(*assembly_open)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
+    void *(*assembly_image)(void *) = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*unmanaged_thunk)(void *) = dlsym(RTLD_DEFAULT, "mono_method_get_unmanaged_thunk");
+    Dl_info self;
+    if (!domain_get || !assembly_open || !assembly_image || !class_from_name || !method_from_name || !unmanaged_thunk
+        || !dladdr((void *)resolve_managed, &self) || !self.dli_fname)
+        return 0;
+    char dir[4096], path[4200];
+    strncpy(dir, self.dli_fname, sizeof dir - 1);
+    dir[sizeof dir - 1] = 0;
+    snprintf(path, sizeof path, "%s/Win32Stub.Managed.dll", dirname(dir));
+    void *assembly = assembly_open(domain_get(), path);
+    void *klass = assembly ? class_from_name(assembly_image(assembly), "Win32Stub", klass_name) : 0;
+    void *method = klass ? method_from_name(klass, name, argc) : 0;
+    return method ? unmanaged_thunk(method) : 0;
+}
+
 /*
  * Messages to the list views, whose Windows control mono replaces by a managed one, are answered
  * by Win32Stub.Messages.Send in Win32Stub.Managed.dll beside this library; mono's embedding API
@@ -37,27 +61,11 @@ static int send_resolved;
 
 static managed_send resolve_send(void)
 {
-    if (send_resolved)
-        return send_to_managed;
-    send_resolved = 1;
-    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
-    void *(*assembly_open)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
-    void *(*assembly_image)(void *) = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
-    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
-    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
-    void *(*unmanaged_thunk)(void *) = dlsym(RTLD_DEFAULT, "mono_method_get_unmanaged_thunk");
-    Dl_info self;
-    if (!domain_get || !assembly_open || !assembly_image || !class_from_name || !method_from_name || !unmanaged_thunk
-        || !dladdr((void *)resolve_send, &self) || !self.dli_fname)
-        return 0;
-    char dir[4096], path[4200];
-    strncpy(dir, self.dli_fname, sizeof dir - 1);
-    dir[sizeof dir - 1] = 0;
-    snprintf(path, sizeof path, "%s/Win32Stub.Managed.dll", dirname(dir));
-    void *assembly = assembly_open(domain_get(), path);
-    void *klass = assembly ? class_from_name(assembly_image(assembly), "Win32Stub", "Messages") : 0;
-    void *method = klass ? method_from_name(klass, "Send", 4) : 0;
-    send_to_managed = method ? (managed_send)unmanaged_thunk(method) : 0;
+    if (!send_resolved)
+    {
+        send_to_managed = (managed_send)resolve_managed("Messages", "Send", 4);
+        send_resolved = 1;
+    }
     return send_to_managed;
 }
 
@@ -134,27 +142,6 @@ HANDLE LoadLibrary(const void *name) { return 0; }
  * selected font, text colour and alignment, clip). Without the managed half they do nothing and
  * text measures 7 pixels a character and 15 a line.
  */
-static void *resolve_gdi(const char *name, int argc)
-{
-    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
-    void *(*assembly_open)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
-    void *(*assembly_image)(void *) = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
-    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
-    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
-    void *(*unmanaged_thunk)(void *) = dlsym(RTLD_DEFAULT, "mono_method_get_unmanaged_thunk");
-    Dl_info self;
-    if (!domain_get || !assembly_open || !assembly_image || !class_from_name || !method_from_name || !unmanaged_thunk
-        || !dladdr((void *)resolve_gdi, &self) || !self.dli_fname)
-        return 0;
-    char dir[4096], path[4200];
-    strncpy(dir, self.dli_fname, sizeof dir - 1);
-    dir[sizeof dir - 1] = 0;
-    snprintf(path, sizeof path, "%s/Win32Stub.Managed.dll", dirname(dir));
-    void *assembly = assembly_open(domain_get(), path);
-    void *klass = assembly ? class_from_name(assembly_image(assembly), "Win32Stub", "Gdi") : 0;
-    void *method = klass ? method_from_name(klass, name, argc) : 0;
-    return method ? unmanaged_thunk(method) : 0;
-}
 
 typedef struct { int32_t cx, cy; } SIZE;
 
@@ -162,7 +149,7 @@ typedef struct { int32_t cx, cy; } SIZE;
     ret name decl \
     { \
         static void *m; static int r; \
-        if (!r) { m = resolve_gdi(#name, argc); r = 1; } \
+        if (!r) { m = resolve_managed("Gdi", #name, argc); r = 1; } \
         void *exception = 0; \
         if (!m) return (fallback); \
         ret result = call; \
@@ -202,22 +189,13 @@ MANAGED(int32_t, 0, Polygon, 3, (HANDLE hdc, void *points, int32_t count), ((fn_
 MANAGED(int32_t, 0, TextOut, 5, (HANDLE hdc, int32_t x, int32_t y, const uint16_t *text, int32_t count), ((fn_i_hiipi)m)(hdc, x, y, text, count, &exception))
 MANAGED(int32_t, 0, ExtTextOut, 8, (HANDLE hdc, int32_t x, int32_t y, uint32_t options, RECT *rect, const uint16_t *text, uint32_t count, int32_t *dx), ((fn_i_hiiippip)m)(hdc, x, y, (int32_t)options, rect, text, (int32_t)count, dx, &exception))
 
-static int32_t gradient_fill(const char *name, HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uint32_t nmesh, uint32_t mode)
-{
-    static void *m; static int r;
-    if (!r) { m = resolve_gdi("GradientFill", 6); r = 1; }
-    void *exception = 0;
-    if (!m) return 0;
-    int32_t result = ((fn_i_hpipii)m)(hdc, vertex, (int32_t)nvertex, mesh, (int32_t)nmesh, (int32_t)mode, &exception);
-    return exception ? 0 : result;
-}
-int32_t GradientFill(HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uint32_t nmesh, uint32_t mode) { return gradient_fill("GradientFill", hdc, vertex, nvertex, mesh, nmesh, mode); }
-int32_t GdiGradientFill(HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uint32_t nmesh, uint32_t mode) { return gradient_fill("GradientFill", hdc, vertex, nvertex, mesh, nmesh, mode); }
+MANAGED(int32_t, 0, GradientFill, 6, (HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uint32_t nmesh, uint32_t mode), ((fn_i_hpipii)m)(hdc, vertex, (int32_t)nvertex, mesh, (int32_t)nmesh, (int32_t)mode, &exception))
+int32_t GdiGradientFill(HANDLE hdc, void *vertex, uint32_t nvertex, void *mesh, uint32_t nmesh, uint32_t mode) { return GradientFill(hdc, vertex, nvertex, mesh, nmesh, mode); }
 
 int32_t GetTextExtentPoint32(HANDLE hdc, const uint16_t *text, int32_t count, SIZE *size)
 {
     static void *m; static int r;
-    if (!r) { m = resolve_gdi("GetTextExtentPoint32", 4); r = 1; }
+    if (!r) { m = resolve_managed("Gdi", "GetTextExtentPoint32", 4); r = 1; }
     void *exception = 0;
     if (m && ((fn_i_hpip)m)(hdc, text, count, size, &exception) && !exception)
         return 1;
@@ -228,7 +206,7 @@ int32_t GetTextExtentPoint32(HANDLE hdc, const uint16_t *text, int32_t count, SI
 int32_t GetTextExtentExPoint(HANDLE hdc, const uint16_t *text, int32_t count, int32_t max_extent, int32_t *fit, int32_t *dx, SIZE *size)
 {
     static void *m; static int r;
-    if (!r) { m = resolve_gdi("GetTextExtentExPoint", 7); r = 1; }
+    if (!r) { m = resolve_managed("Gdi", "GetTextExtentExPoint", 7); r = 1; }
     void *exception = 0;
     if (m && ((fn_i_hpiippp)m)(hdc, text, count, max_extent, fit, dx, size, &exception) && !exception)
         return 1;
