@@ -298,21 +298,27 @@ namespace Win32Stub
             string s = count > 0 && text != IntPtr.Zero ? Marshal.PtrToStringUni(text, count) : string.Empty;
             int fitted = 0;
             int limit = Math.Min(s.Length, 256);
-            for (int i = 1; i <= s.Length; i++)
+            Font font = FontOf(hdc == IntPtr.Zero ? IntPtr.Zero : State(hdc).Font);
+            using (Bitmap bitmap = hdc == IntPtr.Zero ? new Bitmap(1, 1) : null)
+            using (Graphics graphics = bitmap != null ? Graphics.FromImage(bitmap) : Graphics.FromHdc(hdc))
             {
-                int width = i <= limit ? Measure(hdc, s.Substring(0, i)).Width : Measure(hdc, s.Substring(0, limit)).Width * i / limit;
-                if (extents != IntPtr.Zero)
-                    Marshal.WriteInt32(extents, (i - 1) * 4, width);
-                if (width <= maxExtent)
-                    fitted = i;
-            }
-            if (fit != IntPtr.Zero)
-                Marshal.WriteInt32(fit, fitted);
-            if (size != IntPtr.Zero)
-            {
-                Size whole = Measure(hdc, s);
-                Marshal.WriteInt32(size, 0, whole.Width);
-                Marshal.WriteInt32(size, 4, whole.Height);
+                int limitWidth = limit > 0 ? Measure(graphics, font, s.Substring(0, limit)).Width : 0;
+                for (int i = 1; i <= s.Length; i++)
+                {
+                    int width = i < limit ? Measure(graphics, font, s.Substring(0, i)).Width : limitWidth * i / limit;
+                    if (extents != IntPtr.Zero)
+                        Marshal.WriteInt32(extents, (i - 1) * 4, width);
+                    if (width <= maxExtent)
+                        fitted = i;
+                }
+                if (fit != IntPtr.Zero)
+                    Marshal.WriteInt32(fit, fitted);
+                if (size != IntPtr.Zero)
+                {
+                    Size whole = Measure(graphics, font, s);
+                    Marshal.WriteInt32(size, 0, whole.Width);
+                    Marshal.WriteInt32(size, 4, whole.Height);
+                }
             }
             return 1;
         }
