@@ -15,6 +15,7 @@ namespace Syncfusion.Styles
 		private readonly Type propertyType;
 		private readonly string propertyName;
 		private readonly int index;
+		private readonly bool isSubObject;
 		private PropertyInfo propertyInfo;
 		private bool propertyInfoLoaded;
 
@@ -24,6 +25,7 @@ namespace Syncfusion.Styles
 			this.propertyType = propertyType;
 			this.propertyName = propertyName;
 			this.index = index;
+			this.isSubObject = typeof( IStyleInfoSubObject ).IsAssignableFrom( propertyType );
 		}
 
 		/// <summary>
@@ -77,7 +79,7 @@ namespace Syncfusion.Styles
 		{
 			get
 			{
-				return typeof( IStyleInfoSubObject ).IsAssignableFrom( propertyType );
+				return isSubObject;
 			}
 		}
 
