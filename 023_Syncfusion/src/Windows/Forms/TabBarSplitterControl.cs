@@ -638,6 +638,9 @@ namespace Syncfusion.Windows.Forms
 				enabledColor = Office2016TabsRenderer.ArrowNormalColor;
 				disabledColor = ControlPaint.Light( enabledColor );
 			}
+			// Each side's state once: the forward one lays the tabs out.
+			bool backEnabled = IsArrowEnabled( 0 );
+			bool nextEnabled = IsArrowEnabled( c_arrowCount - 1 );
 			for ( int arrow = 0; arrow < c_arrowCount; arrow++ )
 			{
 				Rectangle r = GetArrowBounds( arrow );
@@ -647,7 +650,7 @@ namespace Syncfusion.Windows.Forms
 				Point[] triangle = dir < 0
 					? new Point[] { new Point( cx + size / 2, cy - size ), new Point( cx + size / 2, cy + size ), new Point( cx - size / 2, cy ) }
 					: new Point[] { new Point( cx - size / 2, cy - size ), new Point( cx - size / 2, cy + size ), new Point( cx + size / 2, cy ) };
-				using ( Brush brush = new SolidBrush( IsArrowEnabled( arrow ) ? enabledColor : disabledColor ) )
+				using ( Brush brush = new SolidBrush( ( dir < 0 ? backEnabled : nextEnabled ) ? enabledColor : disabledColor ) )
 				{
 					e.Graphics.FillPolygon( brush, triangle );
 					if ( arrow == 0 || arrow == c_arrowCount - 1 )
