@@ -68,9 +68,6 @@ namespace Syncfusion.Windows.Forms
 		}
 
 		/// <summary>
-		/// Draws the background of a part in a state.
-		/// </summary>
-		/// <summary>
 		/// Gets the handle of the open theme data of this drawing's class.
 		/// </summary>
 		protected IntPtr HTheme
@@ -133,6 +130,9 @@ namespace Syncfusion.Windows.Forms
 			}
 		}
 
+		/// <summary>
+		/// Draws the background of a part in a state.
+		/// </summary>
 		public void DrawThemeBackground( Graphics g, int part, int state, Rectangle rect )
 		{
 			IntPtr hdc = g.GetHdc();
