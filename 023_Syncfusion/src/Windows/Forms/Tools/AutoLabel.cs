@@ -158,21 +158,8 @@ namespace Syncfusion.Windows.Forms.Tools
 			}
 			AutoLabelVisualStyle style = ThemeStyle;
 			Rectangle bounds = new Rectangle( 0, 0, Width - 1, Height - 1 );
-			using ( GraphicsPath path = new GraphicsPath() )
+			using ( GraphicsPath path = DrawingUtils.RoundedRectangle( bounds, style.CornerRadius ) )
 			{
-				int d = Math.Min( style.CornerRadius * 2, Math.Min( Width, Height ) );
-				if ( d > 0 )
-				{
-					path.AddArc( bounds.X, bounds.Y, d, d, 180, 90 );
-					path.AddArc( bounds.Right - d, bounds.Y, d, d, 270, 90 );
-					path.AddArc( bounds.Right - d, bounds.Bottom - d, d, d, 0, 90 );
-					path.AddArc( bounds.X, bounds.Bottom - d, d, d, 90, 90 );
-					path.CloseFigure();
-				}
-				else
-				{
-					path.AddRectangle( bounds );
-				}
 				using ( Brush brush = new SolidBrush( Enabled ? style.BackColor : style.DisabledBackColor ) )
 				using ( Pen pen = new Pen( Enabled ? style.BorderColor : style.DisabledBorderColor ) )
 				{

@@ -87,26 +87,9 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				outline.Dispose();
 			}
-			outline = RoundedRectangle( new Rectangle( 0, 0, Width, Height ), CornerRadius );
+			outline = DrawingUtils.RoundedRectangle( new Rectangle( 0, 0, Width, Height ), CornerRadius );
 			Region = CornerRadius > 0 ? new Region( outline ) : null;
 			Invalidate();
-		}
-
-		private static GraphicsPath RoundedRectangle( Rectangle r, int radius )
-		{
-			GraphicsPath path = new GraphicsPath();
-			int d = Math.Min( radius * 2, Math.Min( r.Width, r.Height ) );
-			if ( d <= 0 )
-			{
-				path.AddRectangle( r );
-				return path;
-			}
-			path.AddArc( r.X, r.Y, d, d, 180, 90 );
-			path.AddArc( r.Right - d, r.Y, d, d, 270, 90 );
-			path.AddArc( r.Right - d, r.Bottom - d, d, d, 0, 90 );
-			path.AddArc( r.X, r.Bottom - d, d, d, 90, 90 );
-			path.CloseFigure();
-			return path;
 		}
 
 		protected override void OnSizeChanged( EventArgs e )
@@ -122,7 +105,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				int thickness = BorderThickness;
 				Rectangle inner = Rectangle.Inflate( ClientRectangle, -thickness, -thickness );
-				using ( GraphicsPath path = RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
+				using ( GraphicsPath path = DrawingUtils.RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
 				using ( Brush brush = new SolidBrush( Enabled ? ThemeStyle.InnerBackColor : ThemeStyle.DisabledInnerBackColor ) )
 				{
 					e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -144,7 +127,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			}
 			Color outer = IsVisualStyleEnabled ? ( Enabled ? ThemeStyle.BorderColor : ThemeStyle.DisabledBorderColor ) : BorderColor;
 			graphics.SmoothingMode = SmoothingMode.AntiAlias;
-			using ( GraphicsPath path = RoundedRectangle( new Rectangle( 0, 0, Width - 1, Height - 1 ), CornerRadius ) )
+			using ( GraphicsPath path = DrawingUtils.RoundedRectangle( new Rectangle( 0, 0, Width - 1, Height - 1 ), CornerRadius ) )
 			using ( Pen pen = new Pen( outer, Math.Max( 1, thickness ) ) )
 			{
 				graphics.DrawPath( pen, path );
@@ -152,7 +135,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			if ( IsVisualStyleEnabled )
 			{
 				Rectangle inner = new Rectangle( thickness, thickness, Width - 1 - thickness * 2, Height - 1 - thickness * 2 );
-				using ( GraphicsPath path = RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
+				using ( GraphicsPath path = DrawingUtils.RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
 				using ( Pen pen = new Pen( Enabled ? ThemeStyle.InnerBorderColor : ThemeStyle.DisabledInnerBorderColor ) )
 				{
 					graphics.DrawPath( pen, path );

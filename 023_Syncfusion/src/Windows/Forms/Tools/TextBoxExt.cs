@@ -207,7 +207,7 @@ namespace Syncfusion.Windows.Forms.Tools
 					Rectangle r = new Rectangle( 0, 0, Width - 1, Height - 1 );
 					if ( cornerRadius > 0 )
 					{
-						using ( GraphicsPath path = RoundedRectangle( r, cornerRadius ) )
+						using ( GraphicsPath path = DrawingUtils.RoundedRectangle( r, cornerRadius ) )
 						{
 							g.SmoothingMode = SmoothingMode.AntiAlias;
 							g.DrawPath( pen, path );
@@ -223,18 +223,6 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				NativeMethods.ReleaseDC( Handle, dc );
 			}
-		}
-
-		private static GraphicsPath RoundedRectangle( Rectangle r, int radius )
-		{
-			int d = Math.Min( radius * 2, Math.Min( r.Width, r.Height ) );
-			GraphicsPath path = new GraphicsPath();
-			path.AddArc( r.X, r.Y, d, d, 180, 90 );
-			path.AddArc( r.Right - d, r.Y, d, d, 270, 90 );
-			path.AddArc( r.Right - d, r.Bottom - d, d, d, 0, 90 );
-			path.AddArc( r.X, r.Bottom - d, d, d, 90, 90 );
-			path.CloseFigure();
-			return path;
 		}
 
 		protected override void OnMouseEnter( EventArgs e )
