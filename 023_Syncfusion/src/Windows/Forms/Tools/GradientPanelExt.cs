@@ -16,7 +16,6 @@ namespace Syncfusion.Windows.Forms.Tools
 	{
 		private int cornerRadius = 12;
 		private int borderThickness = 1;
-		private GraphicsPath outline;
 
 		public GradientPanelExt()
 		{
@@ -83,12 +82,17 @@ namespace Syncfusion.Windows.Forms.Tools
 		/// </summary>
 		internal void RefreshPath()
 		{
-			if ( outline != null )
+			if ( CornerRadius > 0 )
 			{
-				outline.Dispose();
+				using ( GraphicsPath outline = DrawingUtils.RoundedRectangle( new Rectangle( 0, 0, Width, Height ), CornerRadius ) )
+				{
+					Region = new Region( outline );
+				}
 			}
-			outline = DrawingUtils.RoundedRectangle( new Rectangle( 0, 0, Width, Height ), CornerRadius );
-			Region = CornerRadius > 0 ? new Region( outline ) : null;
+			else
+			{
+				Region = null;
+			}
 			Invalidate();
 		}
 
