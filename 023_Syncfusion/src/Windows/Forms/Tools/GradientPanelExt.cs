@@ -16,7 +16,6 @@ namespace Syncfusion.Windows.Forms.Tools
 	{
 		private int cornerRadius = 12;
 		private int borderThickness = 1;
-		private GraphicsPath outline;
 
 		public GradientPanelExt()
 		{
@@ -83,30 +82,18 @@ namespace Syncfusion.Windows.Forms.Tools
 		/// </summary>
 		internal void RefreshPath()
 		{
-			if ( outline != null )
+			if ( CornerRadius > 0 )
 			{
-				outline.Dispose();
+				using ( GraphicsPath outline = DrawingUtils.RoundedRectangle( new Rectangle( 0, 0, Width, Height ), CornerRadius ) )
+				{
+					Region = new Region( outline );
+				}
 			}
-			outline = RoundedRectangle( new Rectangle( 0, 0, Width, Height ), CornerRadius );
-			Region = CornerRadius > 0 ? new Region( outline ) : null;
+			else
+			{
+				Region = null;
+			}
 			Invalidate();
-		}
-
-		private static GraphicsPath RoundedRectangle( Rectangle r, int radius )
-		{
-			GraphicsPath path = new GraphicsPath();
-			int d = Math.Min( radius * 2, Math.Min( r.Width, r.Height ) );
-			if ( d <= 0 )
-			{
-				path.AddRectangle( r );
-				return path;
-			}
-			path.AddArc( r.X, r.Y, d, d, 180, 90 );
-			path.AddArc( r.Right - d, r.Y, d, d, 270, 90 );
-			path.AddArc( r.Right - d, r.Bottom - d, d, d, 0, 90 );
-			path.AddArc( r.X, r.Bottom - d, d, d, 90, 90 );
-			path.CloseFigure();
-			return path;
 		}
 
 		protected override void OnSizeChanged( EventArgs e )
@@ -122,7 +109,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				int thickness = BorderThickness;
 				Rectangle inner = Rectangle.Inflate( ClientRectangle, -thickness, -thickness );
-				using ( GraphicsPath path = RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
+				using ( GraphicsPath path = DrawingUtils.RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
 				using ( Brush brush = new SolidBrush( Enabled ? ThemeStyle.InnerBackColor : ThemeStyle.DisabledInnerBackColor ) )
 				{
 					e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -144,7 +131,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			}
 			Color outer = IsVisualStyleEnabled ? ( Enabled ? ThemeStyle.BorderColor : ThemeStyle.DisabledBorderColor ) : BorderColor;
 			graphics.SmoothingMode = SmoothingMode.AntiAlias;
-			using ( GraphicsPath path = RoundedRectangle( new Rectangle( 0, 0, Width - 1, Height - 1 ), CornerRadius ) )
+			using ( GraphicsPath path = DrawingUtils.RoundedRectangle( new Rectangle( 0, 0, Width - 1, Height - 1 ), CornerRadius ) )
 			using ( Pen pen = new Pen( outer, Math.Max( 1, thickness ) ) )
 			{
 				graphics.DrawPath( pen, path );
@@ -152,7 +139,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			if ( IsVisualStyleEnabled )
 			{
 				Rectangle inner = new Rectangle( thickness, thickness, Width - 1 - thickness * 2, Height - 1 - thickness * 2 );
-				using ( GraphicsPath path = RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
+				using ( GraphicsPath path = DrawingUtils.RoundedRectangle( inner, Math.Max( 0, CornerRadius - thickness ) ) )
 				using ( Pen pen = new Pen( Enabled ? ThemeStyle.InnerBorderColor : ThemeStyle.DisabledInnerBorderColor ) )
 				{
 					graphics.DrawPath( pen, path );
