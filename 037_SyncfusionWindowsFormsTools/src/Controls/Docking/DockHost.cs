@@ -132,11 +132,9 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             base.OnPaint(e);
             CustomRenderer renderer = dcInternal.DockingManager.DockRenderer;
-            PaintDockControlArgs args = GetPaintArgs();
-            renderer.RefreshPaintInfo(ClientRectangle, args);
             renderer.Layout.ActiveButtonIndex = hotButton;
             renderer.Layout.PushedButtonIndex = pushedButton;
-            renderer.PaintDockedControl(e.Graphics, ClientRectangle, args);
+            renderer.PaintDockedControl(e.Graphics, ClientRectangle, GetPaintArgs());
         }
 
         #region Mouse
