@@ -262,9 +262,9 @@ namespace Syncfusion.Windows.Forms.Tools
                 dockRenderer.Dispose();
                 dockRenderer = (CustomRenderer)RendererOffice2016.GetColortable(value) ?? new CustomRenderer();
                 dockRenderer.CaptionHeight = captionHeight;
-                foreach (DockControllerBase controller in AllTabGroups())
+                foreach (DockTabController group in AllTabGroups())
                 {
-                    DockTabControl tabs = ((DockTabController)controller).TabControl;
+                    DockTabControl tabs = group.TabControl;
                     tabs.TabStyle = tabs.GetRendererType();
                 }
                 UpdateControllers();
@@ -937,15 +937,16 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         /// The tab groups of the host form and the floating forms.
         /// </summary>
-        private IEnumerable<DockControllerBase> AllTabGroups()
+        private IEnumerable<DockTabController> AllTabGroups()
         {
-            List<DockControllerBase> groups = new List<DockControllerBase>();
+            List<DockTabController> groups = new List<DockTabController>();
             foreach (object item in alDockAreaControllers)
             {
                 DockHostController controller = item as DockHostController;
-                if (controller != null && controller.ParentController is DockTabController && !groups.Contains(controller.ParentController))
+                DockTabController group = controller != null ? controller.ParentController as DockTabController : null;
+                if (group != null && !groups.Contains(group))
                 {
-                    groups.Add(controller.ParentController);
+                    groups.Add(group);
                 }
             }
             return groups;
@@ -964,9 +965,9 @@ namespace Syncfusion.Windows.Forms.Tools
                     strip.ForceLayout();
                 }
             }
-            foreach (DockControllerBase group in AllTabGroups())
+            foreach (DockTabController group in AllTabGroups())
             {
-                ((DockTabController)group).TabControl.Invalidate();
+                group.TabControl.Invalidate();
             }
             foreach (object item in alDockAreaControllers)
             {
