@@ -314,18 +314,10 @@ namespace Syncfusion.Windows.Forms.Tools
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            int index = -1;
-            for (int i = 0; i < TabPages.Count; i++)
+            TabRendererBase tab = Renderer.HitTest(e.Location);
+            if (tab != null && e.Button == MouseButtons.Left)
             {
-                if (TabPages[i].TabVisible && GetTabRect(i).Contains(e.Location))
-                {
-                    index = i;
-                    break;
-                }
-            }
-            if (index >= 0 && e.Button == MouseButtons.Left)
-            {
-                DockHostController clicked = ((AHTabPage)TabPages[index]).m_dhcClient;
+                DockHostController clicked = ((AHTabPage)tab.TabData).m_dhcClient;
                 if (clicked == shownController)
                 {
                     HideController(clicked, false);

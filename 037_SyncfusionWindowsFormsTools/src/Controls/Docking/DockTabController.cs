@@ -307,14 +307,12 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 return;
             }
-            for (int i = 0; i < TabPages.Count; i++)
+            // The tab under the mouse, as the base's hit test found it.
+            int i = HotTrackedTabPageIndex;
+            if (i >= 0 && i != draggedTab)
             {
-                if (i != draggedTab && TabPages[i].TabVisible && GetTabRect(i).Contains(e.Location))
-                {
-                    MoveTab(draggedTab, i);
-                    draggedTab = i;
-                    break;
-                }
+                MoveTab(draggedTab, i);
+                draggedTab = i;
             }
         }
 
