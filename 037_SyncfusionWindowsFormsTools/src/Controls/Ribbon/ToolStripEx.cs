@@ -199,9 +199,9 @@ namespace Syncfusion.Windows.Forms.Tools
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (showLauncher && showCaption && e.Button == MouseButtons.Left && LauncherBounds.Contains(e.Location) && LauncherClick != null)
+            if (showLauncher && showCaption && e.Button == MouseButtons.Left && LauncherBounds.Contains(e.Location))
             {
-                LauncherClick(this, EventArgs.Empty);
+                PerformLauncherClick();
             }
         }
 
