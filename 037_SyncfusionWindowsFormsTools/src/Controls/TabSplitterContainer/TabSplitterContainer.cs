@@ -435,14 +435,16 @@ namespace Syncfusion.Windows.Forms.Tools
                 secondaryTabs.Clear();
                 foreach (TabSplitterPage page in owner.PrimaryPages)
                 {
-                    primaryTabs.Add(Along(horizontal, pos, 1, TabLength(g, page, font), thickness - 2));
-                    pos += TabLength(g, page, font);
+                    int length = TabLength(g, page, font);
+                    primaryTabs.Add(Along(horizontal, pos, 1, length, thickness - 2));
+                    pos += length;
                 }
                 pos += 6;
                 foreach (TabSplitterPage page in owner.SecondaryPages)
                 {
-                    secondaryTabs.Add(Along(horizontal, pos, 1, TabLength(g, page, font), thickness - 2));
-                    pos += TabLength(g, page, font);
+                    int length = TabLength(g, page, font);
+                    secondaryTabs.Add(Along(horizontal, pos, 1, length, thickness - 2));
+                    pos += length;
                 }
                 int side = thickness - 4;
                 int end = along - 2;
@@ -561,9 +563,8 @@ namespace Syncfusion.Windows.Forms.Tools
                 return new TabSplitterAccessibleObject(this);
             }
 
-            private int ButtonAt(Point point)
+            private static int ButtonAt(TabSplitterLayoutData data, Point point)
             {
-                TabSplitterLayoutData data = LayoutData;
                 for (int i = 0; i < 4; i++)
                 {
                     if (data.GetButtonRect(i).Contains(point))
@@ -598,7 +599,7 @@ namespace Syncfusion.Windows.Forms.Tools
                         return;
                     }
                 }
-                pressedButton = ButtonAt(e.Location);
+                pressedButton = ButtonAt(data, e.Location);
                 if (pressedButton >= 0)
                 {
                     Invalidate();
@@ -621,13 +622,14 @@ namespace Syncfusion.Windows.Forms.Tools
                     owner.SplitterPosition = positionAtStart + delta;
                     return;
                 }
-                int hot = ButtonAt(e.Location);
+                TabSplitterLayoutData data = LayoutData;
+                int hot = ButtonAt(data, e.Location);
                 if (hot != hotButton)
                 {
                     hotButton = hot;
                     Invalidate();
                 }
-                Cursor = LayoutData.GripBounds.Contains(e.Location) && !owner.Collapsed
+                Cursor = data.GripBounds.Contains(e.Location) && !owner.Collapsed
                     ? (owner.Orientation == Orientation.Horizontal ? Cursors.HSplit : Cursors.VSplit) : Cursors.Default;
             }
 
@@ -642,7 +644,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     return;
                 }
                 Invalidate();
-                if (ButtonAt(e.Location) != pressed)
+                if (ButtonAt(LayoutData, e.Location) != pressed)
                 {
                     return;
                 }
