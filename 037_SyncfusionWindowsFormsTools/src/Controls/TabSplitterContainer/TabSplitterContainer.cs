@@ -50,8 +50,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 TabSplitterContainer container = Parent as TabSplitterContainer;
                 if (container != null)
                 {
-                    container.PerformLayout();
-                    container.m_splitter.Invalidate();
+                    container.OnPagesChanged();
                 }
             }
         }
