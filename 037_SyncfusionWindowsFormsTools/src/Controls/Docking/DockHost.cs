@@ -191,9 +191,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     }
                     else if (!manager.DisallowFloating)
                     {
-                        Point screen = PointToScreen(e.Location);
-                        Size size = dragRectangle.Width > 0 ? dragRectangle.Size : dcInternal.FloatingSize;
-                        manager.FloatControl(dcInternal.Control, new Rectangle(screen.X - dragStart.X, screen.Y - dragStart.Y, size.Width, size.Height));
+                        FloatAt(PointToScreen(e.Location));
                     }
                 }
             }
@@ -355,9 +353,18 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             else if (!manager.DisallowFloating)
             {
-                Size size = dragRectangle.Width > 0 ? dragRectangle.Size : dcInternal.FloatingSize;
-                manager.FloatControl(ctrl, new Rectangle(screen.X - dragStart.X, screen.Y - dragStart.Y, size.Width, size.Height));
+                FloatAt(screen);
             }
+        }
+
+        /// <summary>
+        /// Floats the window (with the size of its drag rectangle, else its floating size) so
+        /// that the caption point it was picked up by lies under the screen point given.
+        /// </summary>
+        private void FloatAt(Point screen)
+        {
+            Size size = dragRectangle.Width > 0 ? dragRectangle.Size : dcInternal.FloatingSize;
+            dcInternal.DockingManager.FloatControl(dcInternal.Control, new Rectangle(screen.X - dragStart.X, screen.Y - dragStart.Y, size.Width, size.Height));
         }
 
         private void HideDockHints()
