@@ -201,9 +201,8 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 Office2016ColorTable colors = header.office2016ColorTable;
                 Rectangle bounds = new Rectangle(Point.Empty, e.Item.Size);
-                ToolStripTabItem tab = e.Item as ToolStripTabItem;
                 Color back = Color.Empty;
-                if (tab != null && tab.Ribbon != null && tab.Ribbon.SelectedTab == tab)
+                if (e.Item == header.m_owner.SelectedTab)
                 {
                     back = colors.CheckedTabColor;
                 }
@@ -227,8 +226,7 @@ namespace Syncfusion.Windows.Forms.Tools
             protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
             {
                 Office2016ColorTable colors = header.office2016ColorTable;
-                ToolStripTabItem tab = e.Item as ToolStripTabItem;
-                if (tab != null && tab.Ribbon != null && tab.Ribbon.SelectedTab == tab)
+                if (e.Item == header.m_owner.SelectedTab)
                 {
                     e.TextColor = colors.CheckedTabForeColor;
                 }
