@@ -28,9 +28,6 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// The window or tab group that fills the host form, or null.
-        /// </summary>
-        /// <summary>
         /// Gets the tab group of the active document: the tabbed MDI manager's, when one turns
         /// the MDI children of the host form into tabs; null otherwise.
         /// </summary>
@@ -43,6 +40,9 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        /// <summary>
+        /// The window or tab group that fills the host form, or null.
+        /// </summary>
         private DockControllerBase Documents()
         {
             HostFormController host = manager.dcHostForm;

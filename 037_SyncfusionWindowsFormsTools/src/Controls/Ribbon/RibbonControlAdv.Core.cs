@@ -203,8 +203,6 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
-
-        /// </summary>
         /// <summary>
         /// Gets the form the ribbon is on.
         /// </summary>
