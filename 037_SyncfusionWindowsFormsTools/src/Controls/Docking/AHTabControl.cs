@@ -126,14 +126,12 @@ namespace Syncfusion.Windows.Forms.Tools
         internal void RemoveController(DockHostController controller)
         {
             HideController(controller, false);
-            foreach (AHTabPage page in TabPages)
+            int index = IndexOf(controller);
+            if (index >= 0)
             {
-                if (page.m_dhcClient == controller)
-                {
-                    TabPages.Remove(page);
-                    page.Dispose();
-                    break;
-                }
+                TabPageAdv page = TabPages[index];
+                TabPages.Remove(page);
+                page.Dispose();
             }
         }
 
