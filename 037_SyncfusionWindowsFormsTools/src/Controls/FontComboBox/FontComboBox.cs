@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Text;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Events;
 using Syncfusion.WinForms.Theme;
@@ -211,18 +209,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             BeginUpdate();
             Items.Clear();
-            using (InstalledFontCollection fonts = new InstalledFontCollection())
-            {
-                SortedSet<string> names = new SortedSet<string>(StringComparer.CurrentCultureIgnoreCase);
-                foreach (FontFamily family in fonts.Families)
-                {
-                    names.Add(family.Name);
-                }
-                foreach (string name in names)
-                {
-                    Items.Add(name);
-                }
-            }
+            Items.AddRange(FontListBox.InstalledFontNames());
             EndUpdate();
         }
     }

@@ -75,20 +75,27 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             BeginUpdate();
             Items.Clear();
+            Items.AddRange(InstalledFontNames());
+            EndUpdate();
+        }
+
+        /// <summary>
+        /// The names of the installed font families, in alphabetical order; a family can be
+        /// installed in several files, so each name is given once. <see cref="FontComboBox"/> lists them too.
+        /// </summary>
+        internal static string[] InstalledFontNames()
+        {
             using (InstalledFontCollection fonts = new InstalledFontCollection())
             {
-                // A family can be installed in several files; each name is listed once, in order.
                 SortedSet<string> names = new SortedSet<string>(StringComparer.CurrentCultureIgnoreCase);
                 foreach (FontFamily family in fonts.Families)
                 {
                     names.Add(family.Name);
                 }
-                foreach (string name in names)
-                {
-                    Items.Add(name);
-                }
+                string[] list = new string[names.Count];
+                names.CopyTo(list);
+                return list;
             }
-            EndUpdate();
         }
 
         /// <summary>
