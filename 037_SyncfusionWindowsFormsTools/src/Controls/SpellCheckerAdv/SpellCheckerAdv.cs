@@ -53,7 +53,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
         internal SpellCheckerBase checker;
 
-        private readonly GrammarDictionaryBase dictionary = new GrammarDictionaryBase();
+        private GrammarDictionaryBase dictionary = new GrammarDictionaryBase();
 
         private string customDictionaryPath;
 
@@ -120,8 +120,9 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 if (dictionary.DictionaryPath != value)
                 {
-                    dictionary.DictionaryPath = value;
-                    checker.Dictionary = new GrammarDictionaryBase { DictionaryPath = value };
+                    // A dictionary loads its words once, so another path takes a new one.
+                    dictionary = new GrammarDictionaryBase { DictionaryPath = value };
+                    checker.Dictionary = dictionary;
                 }
             }
         }
