@@ -86,7 +86,10 @@ namespace Syncfusion.Windows.Forms.Tools
                 g.FillRectangle(brush, header);
             }
             header.Inflate(-4, 0);
-            TextRenderer.DrawText(g, group.Name, new Font(font, FontStyle.Bold), header, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            using (Font bold = new Font(font, FontStyle.Bold))
+            {
+                TextRenderer.DrawText(g, group.Name, bold, header, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
         }
 
         internal void DrawItem(Graphics g, ColorItem item, bool highlighted, bool selected)
