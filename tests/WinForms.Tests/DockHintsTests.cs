@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
@@ -35,12 +34,12 @@ namespace WinForms.Tests
                 docking.DragFeedbackStart += (s, e) => starts++;
 
                 Point centre = outputHost.PointToClient(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)));
-                Send(outputHost, 0x201, new Point(30, 10), 1);
-                Send(outputHost, 0x200, centre, 1);
+                Mouse.Send(outputHost, 0x201, new Point(30, 10), 1);
+                Mouse.Send(outputHost, 0x200, centre, 1);
                 // The four edge hints and the cross over Solution.
                 Assert.Equal(5, HintForms().Count);
                 Assert.Equal(1, starts);
-                Send(outputHost, 0x202, centre, 0);
+                Mouse.Send(outputHost, 0x202, centre, 0);
 
                 Assert.Empty(HintForms());
                 Assert.False(docking.IsFloating(output));
@@ -75,11 +74,11 @@ namespace WinForms.Tests
                 // No edge hints; the cross over Solution offers its left side only, so a drop
                 // on its tab hint lands off the hints: the window floats.
                 Point centre = outputHost.PointToClient(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)));
-                Send(outputHost, 0x201, new Point(30, 10), 1);
-                Send(outputHost, 0x200, centre, 1);
+                Mouse.Send(outputHost, 0x201, new Point(30, 10), 1);
+                Mouse.Send(outputHost, 0x200, centre, 1);
                 Assert.Equal(new[] { true, false }, asked);
                 Assert.Single(HintForms());
-                Send(outputHost, 0x202, centre, 0);
+                Mouse.Send(outputHost, 0x202, centre, 0);
 
                 Assert.Empty(HintForms());
                 Assert.True(docking.IsFloating(output));
@@ -123,13 +122,6 @@ namespace WinForms.Tests
         private static List<Form> HintForms()
         {
             return Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "DragTargetForm").ToList();
-        }
-
-        private static void Send(Control control, int message, Point point, int buttons)
-        {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | (point.X & 0xffff))) });
-            Application.DoEvents();
         }
     }
 }

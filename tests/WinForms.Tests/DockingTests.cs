@@ -42,7 +42,7 @@ namespace WinForms.Tests
                 Assert.True(solutionHost.Bottom <= outputHost.Top);
                 Assert.True(content.Left >= solutionHost.Right && content.Bottom <= outputHost.Top);
 
-                Drag(outputHost, new Point(30, 10), new Point(100, -80));
+                Mouse.Drag(outputHost, new Point(30, 10), new Point(30 + 100, 10 - 80));
                 Assert.True(docking.IsFloating(output));
                 FloatingForm floating = docking.GetController(output).FloatingForm;
                 Assert.Same(floating, output.FindForm());
@@ -339,18 +339,6 @@ namespace WinForms.Tests
         {
             var wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)2, IntPtr.Zero) });
-        }
-
-        private static void Drag(Control control, Point from, Point by)
-        {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            Point to = new Point(from.X + by.X, from.Y + by.Y);
-            foreach (var step in new[] { Tuple.Create(0x200, from, 0), Tuple.Create(0x201, from, 1), Tuple.Create(0x200, to, 1), Tuple.Create(0x202, to, 0) })
-            {
-                IntPtr position = (IntPtr)((step.Item2.Y << 16) | (step.Item2.X & 0xffff));
-                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position) });
-            }
-            Application.DoEvents();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.Accessibility;
@@ -15,8 +14,6 @@ namespace WinForms.Tests
     [Collection("Windows")]
     public class RibbonGroupLauncherTests
     {
-        private static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-
         [Fact]
         public void TheLauncherLightsUnderTheMouseAndItsAccessibleObjectClicksItOrReportsItHidden()
         {
@@ -32,27 +29,20 @@ namespace WinForms.Tests
                 Assert.True(group.ClientRectangle.Contains(launcher));
                 Assert.Equal(AccessibleStates.None, accessible.State);
 
-                Move(group, Mouse.Centre(launcher));
+                Mouse.Send(group, 0x200, Mouse.Centre(launcher), 0);
                 Assert.True(group.LauncherSelected);
-                Move(group, new Point(4, 4));
+                Mouse.Send(group, 0x200, new Point(4, 4), 0);
                 Assert.False(group.LauncherSelected);
 
                 accessible.DoDefaultAction();
                 Assert.Equal(1, launched);
 
                 group.ShowLauncher = false;
-                Move(group, Mouse.Centre(launcher));
+                Mouse.Send(group, 0x200, Mouse.Centre(launcher), 0);
                 Assert.False(group.LauncherSelected);
                 Assert.Equal(AccessibleStates.Invisible, accessible.State);
                 Assert.True(accessible.Bounds.IsEmpty);
             }
-        }
-
-        private static void Move(Control control, Point point)
-        {
-            IntPtr position = (IntPtr)((point.Y << 16) | (point.X & 0xffff));
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x200, IntPtr.Zero, position) });
-            Application.DoEvents();
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Xunit;
@@ -42,9 +41,9 @@ namespace WinForms.Tests
 
                 // The grip moves the bar 40 px down; the first pane grows with it.
                 Point grip = at(3 + 4);
-                Send(bar, 0x201, grip, 1);
-                Send(bar, 0x200, new Point(grip.X, grip.Y + 40), 1);
-                Send(bar, 0x202, new Point(grip.X, grip.Y + 40), 0);
+                Mouse.Send(bar, 0x201, grip, 1);
+                Mouse.Send(bar, 0x200, new Point(grip.X, grip.Y + 40), 1);
+                Mouse.Send(bar, 0x202, new Point(grip.X, grip.Y + 40), 0);
                 Assert.Equal((400 - bar.Height) / 2 + 40, bar.Top);
                 Assert.Equal(bar.Top, preview.Height);
 
@@ -76,15 +75,8 @@ namespace WinForms.Tests
 
         private static void Click(Control control, Point point)
         {
-            Send(control, 0x201, point, 1);
-            Send(control, 0x202, point, 0);
-        }
-
-        private static void Send(Control control, int message, Point point, int buttons)
-        {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | (point.X & 0xffff))) });
-            Application.DoEvents();
+            Mouse.Send(control, 0x201, point, 1);
+            Mouse.Send(control, 0x202, point, 0);
         }
     }
 }

@@ -129,12 +129,12 @@ namespace WinForms.Tests
                 form.Show();
 
                 Point start = Mouse.Centre(slider.MinThumbBounds);
-                Drag(slider, start, new Point(slider.Width - 2, start.Y));
+                Mouse.Drag(slider, start, new Point(slider.Width - 2, start.Y));
                 Assert.Equal(60, slider.SliderMin);
                 Assert.Equal(60, slider.SliderMax);
 
                 Point end = Mouse.Centre(slider.MaxThumbBounds);
-                Drag(slider, end, new Point(slider.Width + 50, end.Y));
+                Mouse.Drag(slider, end, new Point(slider.Width + 50, end.Y));
                 Assert.Equal(100, slider.SliderMax);
             }
         }
@@ -286,10 +286,10 @@ namespace WinForms.Tests
                 Assert.Equal(300, split.SplitterDistance);
 
                 Point grip = Mouse.Centre(split.SplitterRectangle);
-                Drag(split, grip, new Point(grip.X - 100, grip.Y));
+                Mouse.Drag(split, grip, new Point(grip.X - 100, grip.Y));
                 Assert.Equal(200, split.SplitterDistance);
                 Assert.Equal(200, split.Panel1.Width);
-                Drag(split, Mouse.Centre(split.SplitterRectangle), new Point(-50, grip.Y));
+                Mouse.Drag(split, Mouse.Centre(split.SplitterRectangle), new Point(-50, grip.Y));
                 Assert.Equal(split.Panel1MinSize, split.SplitterDistance);
                 split.SplitterDistance = 1000;
                 Assert.Equal(50, split.Panel2.Width);
@@ -430,20 +430,6 @@ namespace WinForms.Tests
             form.Controls.Add(navigator);
             form.Show();
             return navigator;
-        }
-
-        /// <summary>
-        /// A drag with the left button: move, press, move with the button down, release.
-        /// </summary>
-        private static void Drag(Control control, Point from, Point to)
-        {
-            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            Func<Point, IntPtr> position = p => (IntPtr)((p.Y << 16) | (p.X & 0xffff));
-            foreach (var step in new[] { Tuple.Create(0x200, from, 0), Tuple.Create(0x201, from, 1), Tuple.Create(0x200, to, 1), Tuple.Create(0x202, to, 0) })
-            {
-                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position(step.Item2)) });
-            }
-            Application.DoEvents();
         }
     }
 }
