@@ -40,9 +40,8 @@ namespace WinFormsExample
             window.StepButton.PerformClick();
             window.StepButton.PerformClick();
             var right = window.Stepper.GetButtonBounds(ScrollButton.Right);
-            var click = new MouseEventArgs(MouseButtons.Left, 1, right.X + right.Width / 2, right.Height / 2, 0);
-            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.Stepper, new object[] { click });
-            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.Stepper, new object[] { click });
+            Click(window.Stepper, right.X + right.Width / 2, right.Height / 2);
+            MouseUp(window.Stepper, right.X + right.Width / 2, right.Height / 2);
             Report("progress bar", "two steps of " + window.Progress.Step + " and one scroll button press: " + window.Progress.Value + " of " + window.Progress.Maximum);
             if (window.Progress.Value != 51)
             {
@@ -94,7 +93,7 @@ namespace WinFormsExample
             window.Names.SelectedIndex = 1;
             window.Names.Button.PerformClick();
             window.Names.TextBox.Text = "Bert";
-            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window.Names.TextBox, new object[] { new KeyEventArgs(Keys.Enter) });
+            PressKey(window.Names.TextBox, Keys.Enter);
             Report("editable list", "edited: " + string.Join(", ", window.Names.Items.Cast<object>()));
             Report("banner text", "\"" + window.Banner.GetBannerText(window.Search).Text + "\" in the empty search box");
             if (window.Fruit.Text != "Plums" || window.Fruit.DroppedDown || (string)window.Names.Items[1] != "Bert")
@@ -118,8 +117,7 @@ namespace WinFormsExample
             bar.LayoutTabs();
             InternalTab tab = bar.Tabs.Cast<InternalTab>().First(t => t.Label == text);
             Point at = new Point(tab.Bounds.X + tab.Bounds.Width / 2, tab.Bounds.Height / 2);
-            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            Click(bar, at.X, at.Y);
             Application.DoEvents();
             TabBarPage page = window.Tabs.ActivePage;
             bool shown = page != null && page.Text == text && page.Visible && window.Tabs.TabBarPages.Cast<TabBarPage>().Count(p => p.Visible) == 1;

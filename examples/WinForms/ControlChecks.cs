@@ -292,18 +292,11 @@ namespace WinFormsExample
         }
 
         /// <summary>
-        /// A click of the left button in the middle of the bounds: the control's mouse messages
-        /// (move, down, up) through its window procedure.
+        /// A click of the left button in the middle of the bounds.
         /// </summary>
         private static void ClickAt(Control control, Rectangle bounds)
         {
-            Point point = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
-            IntPtr position = (IntPtr)((point.Y << 16) | (point.X & 0xffff));
-            foreach (int message in new[] { 0x200, 0x201, 0x202 })
-            {
-                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, message == 0x202 ? IntPtr.Zero : (IntPtr)1, position) });
-            }
-            Application.DoEvents();
+            Click(control, Centre(bounds));
         }
     }
 }

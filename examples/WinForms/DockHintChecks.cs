@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
@@ -137,7 +136,6 @@ namespace WinFormsExample
         /// <summary>A mouse message at a point of the control, with the buttons given (1 = left).</summary>
         private static void MouseMessage(Control control, int message, Point point, int buttons)
         {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | (point.X & 0xffff))) });
             Application.DoEvents();
         }

@@ -93,8 +93,7 @@ namespace WinFormsExample
             if (editor != null)
             {
                 editor.Text = "report";
-                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(editor, new object[] { Message.Create(editor.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero) });
+                wndProc.Invoke(editor, new object[] { Message.Create(editor.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero) });
                 Application.DoEvents();
             }
             int bannerAfter = BannerPixels(toolBar, box);

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
@@ -59,7 +58,6 @@ namespace WinFormsExample
         /// </summary>
         private static void Drag(Control control, Point from, Point by)
         {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             Func<Point, IntPtr> position = p => (IntPtr)((p.Y << 16) | (p.X & 0xffff));
             Point to = new Point(from.X + by.X, from.Y + by.Y);
             foreach (var step in new[] { Tuple.Create(0x200, from, 0), Tuple.Create(0x201, from, 1), Tuple.Create(0x200, to, 1), Tuple.Create(0x202, to, 0) })
@@ -185,7 +183,6 @@ namespace WinFormsExample
         /// </summary>
         private static void Click(Control control, Point point)
         {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             IntPtr position = (IntPtr)((point.Y << 16) | (point.X & 0xffff));
             foreach (int message in new[] { 0x200, 0x201, 0x202 })
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.Accessibility;
@@ -21,12 +20,12 @@ namespace WinFormsExample
             var accessible = new ToolStripExLauncherAccessibility(font);
             Rectangle launcher = font.RectangleToClient(accessible.Bounds);
             Point centre = Centre(launcher);
-            MouseMessage(font, 0x200, centre);
+            MouseMessage(font, 0x200, centre, 0);
             bool lit = font.LauncherSelected;
             Save(window, "RibbonGroup_Launcher");
             Click(font, centre);
             string clicked = window.Status.Text;
-            MouseMessage(font, 0x2A3, Point.Empty);
+            MouseMessage(font, 0x2A3, Point.Empty, 0);
             bool litAfterLeave = font.LauncherSelected;
             window.Status.Text = "Ready";
             accessible.DoDefaultAction();
@@ -40,14 +39,6 @@ namespace WinFormsExample
                 failures++;
             }
             window.Close();
-        }
-
-        private static void MouseMessage(Control control, int message, Point point)
-        {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            IntPtr position = (IntPtr)((point.Y << 16) | (point.X & 0xffff));
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, IntPtr.Zero, position) });
-            Application.DoEvents();
         }
     }
 
