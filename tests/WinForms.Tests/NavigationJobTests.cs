@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
@@ -82,8 +81,7 @@ namespace WinForms.Tests
 
         internal static void MouseUp(Control control, int x, int y)
         {
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            TabBarTests.Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         internal static string[] ShownNodes(TreeViewAdv tree)
@@ -103,14 +101,12 @@ namespace WinForms.Tests
 
         internal static void MouseDown(Control control, int x, int y)
         {
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            TabBarTests.Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         internal static void KeyDown(Control control, Keys key)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(control, new object[] { new KeyEventArgs(key) });
+            TabBarTests.Raise(control, "OnKeyDown", new KeyEventArgs(key));
         }
     }
 }

@@ -27,7 +27,7 @@ namespace WinForms.Tests
                 Application.DoEvents();
                 SpreadsheetGrid grid = spreadsheet.ActiveGrid;
                 var sheet = grid.Worksheet;
-                ToolStrip strip = Find(ribbon).First(s => s.Items.ContainsKey("BoldToolStripButton"));
+                ToolStrip strip = JobTests.Find<ToolStrip>(ribbon).First(s => s.Items.ContainsKey("BoldToolStripButton"));
                 var bold = (ToolStripButton)strip.Items["BoldToolStripButton"];
 
                 SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(2, 1, 3, 1));
@@ -50,21 +50,6 @@ namespace WinForms.Tests
                 Mouse.Click(strip, Mouse.Centre(bold.Bounds));
                 Assert.False(sheet.Range["A2"].CellStyle.Font.Bold);
                 Assert.False(bold.Checked);
-            }
-        }
-
-        private static System.Collections.Generic.IEnumerable<ToolStrip> Find(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                if (child is ToolStrip)
-                {
-                    yield return (ToolStrip)child;
-                }
-                foreach (ToolStrip nested in Find(child))
-                {
-                    yield return nested;
-                }
             }
         }
     }
