@@ -368,20 +368,20 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
             Color fore = SubItemForeColor(node);
             Color back = SubItemBackColor(node);
             int x = columns[0].Width;
-            for (int i = 1; i < columns.Count; i++)
+            using (Brush brush = !back.IsEmpty && back.A > 0 ? new SolidBrush(back) : null)
             {
-                Rectangle cell = new Rectangle(x, top, columns[i].Width, ItemHeight);
-                if (!back.IsEmpty && back.A > 0)
+                for (int i = 1; i < columns.Count; i++)
                 {
-                    using (Brush brush = new SolidBrush(back))
+                    Rectangle cell = new Rectangle(x, top, columns[i].Width, ItemHeight);
+                    if (brush != null)
                     {
                         g.FillRectangle(brush, cell);
                     }
+                    cell.Inflate(-2, 0);
+                    TextRenderer.DrawText(g, GetCellText(node, i), Font, cell, fore,
+                        TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+                    x += columns[i].Width;
                 }
-                cell.Inflate(-2, 0);
-                TextRenderer.DrawText(g, GetCellText(node, i), Font, cell, fore,
-                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
-                x += columns[i].Width;
             }
         }
 
