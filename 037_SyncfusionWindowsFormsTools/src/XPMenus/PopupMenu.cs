@@ -405,6 +405,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     g.FillRectangle(SystemBrushes.Window, client);
                     g.FillRectangle(SystemBrushes.Control, new Rectangle(0, 0, ImageColumnWidth, client.Height));
                 }
+                Color office2016Fore = !themed && office2016 != null ? new Office2016ColorfulPainter(office2016).MenuDropDownDForeTextColor : Color.Empty;
 
                 for (int i = 0; i < Items.Count; i++)
                 {
@@ -442,8 +443,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                         {
                             Office2016ColorfulPainter.DrawMenuItemHighlightBackground(g, row, office2016);
                         }
-                        Office2016ColorfulPainter painter = new Office2016ColorfulPainter(office2016);
-                        fore = painter.MenuDropDownDForeTextColor;
+                        fore = office2016Fore;
                     }
                     else
                     {
