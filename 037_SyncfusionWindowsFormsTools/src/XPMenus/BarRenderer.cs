@@ -495,6 +495,28 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
             get { return parent.GetBarControl().GetControl().Font; }
         }
 
+        /// <summary>
+        /// The box of an item that holds one (a combo box, a text box): the part of its bounds
+        /// after its label, as wide as the item asks at most.
+        /// </summary>
+        protected static Rectangle GetBoxBounds(Rectangle bounds, int minWidth)
+        {
+            int width = Math.Min(minWidth, bounds.Width);
+            return new Rectangle(bounds.Right - width, bounds.Top + PadY, width - 1, bounds.Height - PadY * 2 - 1);
+        }
+
+        /// <summary>
+        /// Draws the item's text as the label before its box.
+        /// </summary>
+        protected void DrawLabel(Graphics g, Rectangle bounds, Rectangle box)
+        {
+            if (barItem.Text.Length > 0)
+            {
+                Rectangle label = Rectangle.FromLTRB(bounds.Left + ImageTextPadding, bounds.Top, box.Left - ImageTextPadding, bounds.Bottom);
+                TextRenderer.DrawText(g, barItem.Text, Font, label, GetTextColor(), TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.Left);
+            }
+        }
+
         #endregion
 
         #region Mouse

@@ -176,15 +176,6 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
             return size;
         }
 
-        /// <summary>
-        /// The box of the item: the part of its bounds after its label.
-        /// </summary>
-        private Rectangle GetBoxBounds(Rectangle bounds)
-        {
-            int width = Math.Min(ComboBoxBarItem.MinWidth, bounds.Width);
-            return new Rectangle(bounds.Right - width, bounds.Top + PadY, width - 1, bounds.Height - PadY * 2 - 1);
-        }
-
         private ItemState State
         {
             get
@@ -209,12 +200,8 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         {
             Graphics g = drawItemInfo.Graphics;
             Rectangle bounds = drawItemInfo.Bounds;
-            Rectangle box = GetBoxBounds(bounds);
-            if (BarItem.Text.Length > 0)
-            {
-                Rectangle label = Rectangle.FromLTRB(bounds.Left + ImageTextPadding, bounds.Top, box.Left - ImageTextPadding, bounds.Bottom);
-                TextRenderer.DrawText(g, BarItem.Text, Font, label, GetTextColor(), TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.Left);
-            }
+            Rectangle box = GetBoxBounds(bounds, ComboBoxBarItem.MinWidth);
+            DrawLabel(g, bounds, box);
             Rectangle button = new Rectangle(box.Right - DropDownWidth, box.Top, DropDownWidth, box.Height);
             Rectangle text = Rectangle.FromLTRB(box.Left + 2, box.Top, button.Left, box.Bottom);
             XPToolBar toolBar = parent.GetBarControl() as XPToolBar;
@@ -266,7 +253,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         public void ShowDropDown()
         {
             Control control = parent.GetBarControl().GetControl();
-            Rectangle box = GetBoxBounds(Rectangle.Round(Bounds));
+            Rectangle box = GetBoxBounds(Rectangle.Round(Bounds), ComboBoxBarItem.MinWidth);
             if (popup == null)
             {
                 list = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false, BorderStyle = BorderStyle.FixedSingle };

@@ -195,9 +195,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         /// </summary>
         public Rectangle GetBoxBounds()
         {
-            Rectangle bounds = Rectangle.Round(Bounds);
-            int width = Math.Min(TextBoxBarItem.MinWidth, bounds.Width);
-            return new Rectangle(bounds.Right - width, bounds.Top + PadY, width - 1, bounds.Height - PadY * 2 - 1);
+            return GetBoxBounds(Rectangle.Round(Bounds), TextBoxBarItem.MinWidth);
         }
 
         protected override void DrawBackground(DrawToolbarItemEventArgs drawItemInfo, bool useThemes)
@@ -213,11 +211,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
             Graphics g = drawItemInfo.Graphics;
             Rectangle bounds = drawItemInfo.Bounds;
             Rectangle box = GetBoxBounds();
-            if (BarItem.Text.Length > 0)
-            {
-                Rectangle label = Rectangle.FromLTRB(bounds.Left + ImageTextPadding, bounds.Top, box.Left - ImageTextPadding, bounds.Bottom);
-                TextRenderer.DrawText(g, BarItem.Text, Font, label, GetTextColor(), TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.Left);
-            }
+            DrawLabel(g, bounds, box);
             g.FillRectangle(SystemBrushes.Window, box);
             using (Pen pen = new Pen(HotTrack || editor != null ? SystemColors.Highlight : SystemColors.ControlDark))
             {
