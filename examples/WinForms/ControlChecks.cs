@@ -269,9 +269,8 @@ namespace WinFormsExample
             }
             Save(window, "Controls_HubTiles");
 
-            using (var picture = new Bitmap(window.Banner.Width, window.Banner.Height))
+            using (Bitmap picture = Picture(window.Banner))
             {
-                window.Banner.DrawToBitmap(picture, new Rectangle(Point.Empty, picture.Size));
                 Color left = picture.GetPixel(4, picture.Height - 4), right = picture.GetPixel(picture.Width - 4, picture.Height - 4);
                 Report("gradient label", "\"" + window.Banner.Text + "\" on a gradient from " + left.Name + " to " + right.Name);
                 if (Math.Abs(left.GetBrightness() - right.GetBrightness()) < 0.2f)
