@@ -120,34 +120,23 @@ namespace Syncfusion.HtmlConverter
         }
 
         /// <summary>
-        /// Converts the page to PDF; width and height set the rendering area in pixels when no viewport
-        /// is given.
+        /// Converts the page to PDF. Debian's wkhtmltopdf, built on an unpatched Qt, lays the page out for print
+        /// media on its paper, keeps the page's links and makes no outline, table of contents or form fields (a
+        /// table of contents fails the conversion, the other options are ignored with a warning), so the width,
+        /// height, viewport, EnableHyperlinks, EnableBookmarks, EnableToc, Toc, EnableForm and MediaType are not
+        /// handed on.
         /// </summary>
         public HtmlToPdfResult Convert(string url, ImageType imageType, int width, int height, AspectRatio aspectRatio, string username, string password)
         {
             var options = new List<string>();
-            if (!EnableHyperlinks)
-                options.AddRange(new[] { "--disable-external-links", "--disable-internal-links" });
-            options.Add(EnableBookmarks ? "--outline" : "--no-outline");
-            if (EnableForm)
-                options.Add("--enable-forms");
-            if (MediaType == MediaType.Print)
-                options.Add("--print-media-type");
-            AddPageOptions(options, width, height, username, password);
-            if (EnableToc)
-            {
-                options.Add("toc");
-                if (!string.IsNullOrEmpty(Toc?.Title))
-                    options.AddRange(new[] { "--toc-header-text", Toc.Title });
-            }
+            AddPageOptions(options, username, password);
             options.Add(url);
             return new HtmlToPdfResult(Run("wkhtmltopdf", options, ".pdf"));
         }
 
         public Stream ConvertToImage(string url)
         {
-            var options = new List<string> { "--format", "png" };
-            AddPageOptions(options, 0, 0, null, null);
+            List<string> options = ImageOptions("png");
             options.Add(url);
             return new MemoryStream(Run("wkhtmltoimage", options, ".png"));
         }
@@ -162,8 +151,7 @@ namespace Syncfusion.HtmlConverter
         /// </summary>
         public byte[] ConvertToSvg(string url, string outputPath)
         {
-            var options = new List<string> { "--format", "svg" };
-            AddPageOptions(options, 0, 0, null, null);
+            List<string> options = ImageOptions("svg");
             options.Add(url);
             byte[] svg = Run("wkhtmltoimage", options, ".svg");
             if (!string.IsNullOrEmpty(outputPath))
@@ -177,9 +165,22 @@ namespace Syncfusion.HtmlConverter
         }
 
         /// <summary>
-        /// The options that load and lay out the page, shared by every output.
+        /// The options of wkhtmltoimage: the format and the viewport's width (the screen width the page is laid
+        /// out on), then the page options.
         /// </summary>
-        private void AddPageOptions(List<string> options, int width, int height, string username, string password)
+        private List<string> ImageOptions(string format)
+        {
+            var options = new List<string> { "--format", format };
+            if (WebKitViewPort.Width > 0)
+                options.AddRange(new[] { "--width", WebKitViewPort.Width.ToString() });
+            AddPageOptions(options, null, null);
+            return options;
+        }
+
+        /// <summary>
+        /// The options that load the page, shared by every output.
+        /// </summary>
+        private void AddPageOptions(List<string> options, string username, string password)
         {
             options.Add("--quiet");
             options.Add(EnableJavaScript ? "--enable-javascript" : "--disable-javascript");
@@ -187,14 +188,6 @@ namespace Syncfusion.HtmlConverter
                 options.AddRange(new[] { "--javascript-delay", AdditionalDelay.ToString() });
             if (!string.IsNullOrEmpty(WindowStatus))
                 options.AddRange(new[] { "--window-status", WindowStatus });
-            Size viewport = WebKitViewPort.IsEmpty ? new Size(width, height) : WebKitViewPort;
-            if (viewport.Width > 0)
-            {
-                if (options.Contains("png") || options.Contains("svg"))
-                    options.AddRange(new[] { "--width", viewport.Width.ToString() });
-                else
-                    options.AddRange(new[] { "--viewport-size", viewport.Width + "x" + Math.Max(viewport.Height, 1) });
-            }
             if (!string.IsNullOrEmpty(username))
                 options.AddRange(new[] { "--username", username, "--password", password ?? string.Empty });
             foreach (KeyValuePair<string, string> field in HttpPostFields ?? new HttpPostFieldCollection())
@@ -271,10 +264,12 @@ namespace Syncfusion.HtmlConverter
                         process.Kill();
                         throw new TimeoutException(tool + " did not finish the conversion in time.");
                     }
-                    string errors = errorText.Result;
+                    // Only the tool's error lines: its warnings (such as Qt's about its runtime folder) are left out.
+                    string errors = string.Join(" ", errorText.Result.Split('\n').Select(line => line.Trim())
+                        .Where(line => line.StartsWith("Error:") || line.StartsWith("Exit with code")));
                     // A page with a broken resource still converts (the tool then ends with code 1).
                     if (!File.Exists(output) || new FileInfo(output).Length == 0)
-                        throw new InvalidOperationException(tool + " failed (exit code " + process.ExitCode + "): " + errors.Trim());
+                        throw new InvalidOperationException(tool + " failed (exit code " + process.ExitCode + "): " + errors);
                 }
                 return File.ReadAllBytes(output);
             }

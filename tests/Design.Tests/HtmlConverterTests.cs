@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -22,6 +23,30 @@ namespace Design.Tests
             var pdf = new MemoryStream();
             result.Save(pdf);
             Assert.StartsWith("%PDF-", Encoding.ASCII.GetString(pdf.ToArray(), 0, 8));
+        }
+
+        [Fact]
+        public void PdfSettingsTheToolCannotHonourLeaveTheConversionWorking()
+        {
+            var converter = new Syncfusion.WebKitHtmlConverter.WebKitHtmlConverter
+            {
+                EnableToc = true, EnableBookmarks = true, EnableForm = true, EnableHyperlinks = false,
+                MediaType = Syncfusion.Pdf.HtmlToPdf.MediaType.Print, WebKitViewPort = new Size(800, 600)
+            };
+
+            var pdf = new MemoryStream();
+            converter.Convert(Page, string.Empty, 800, 600).Save(pdf);
+            Assert.StartsWith("%PDF-", Encoding.ASCII.GetString(pdf.ToArray(), 0, 8));
+        }
+
+        [Fact]
+        public void AFailedConversionReportsTheToolsErrorWithoutItsWarnings()
+        {
+            var converter = new Syncfusion.WebKitHtmlConverter.WebKitHtmlConverter();
+
+            var error = Assert.Throws<InvalidOperationException>(() => converter.Convert(Path.Combine(Path.GetTempPath(), "design-tests-missing.html"), 800, 0));
+
+            Assert.Matches(@"^wkhtmltopdf failed \(exit code 1\): Exit with code 1 due to network error: \w+$", error.Message);
         }
 
         [Fact]
