@@ -131,6 +131,34 @@ namespace DocumentEditor.Tests
         }
 
         [Fact]
+        public void EveryBorderUnderlineAndCalendarIsWrittenUnderTheFormatsName()
+        {
+            // One document with each of the editor's line styles (None writes no border), underlines and date calendars.
+            string[] lines = Enum.GetNames<Syncfusion.Blazor.DocumentEditor.Models.LineStyle>().Where(n => n != "None").ToArray();
+            string[] underlines = Enum.GetNames<Underline>();
+            string[] calendars = Enum.GetNames<Syncfusion.DocIO.DLS.CalendarType>();
+            string blocks = string.Join(", ", lines.Select(n => "{ \"paragraphFormat\": { \"borders\": { \"bottom\": { \"lineStyle\": \"" + n + "\", \"lineWidth\": 1 } } }, \"inlines\": [] }")
+                .Concat(underlines.Select(n => "{ \"inlines\": [ { \"text\": \"u\", \"characterFormat\": { \"underline\": \"" + n + "\" } } ] }"))
+                .Concat(calendars.Select(n => "{ \"inlines\": [ { \"contentControlProperties\": { \"type\": \"Date\", \"dateCalendarType\": \"" + n + "\" }, \"inlines\": [ { \"text\": \"1/2/2024\" } ] } ] }")));
+            W.Body body = Export(Body(blocks), out _).Body;
+            // The package is valid, and each value is there as a format value of its own.
+            List<W.BorderValues> borders = body.Descendants<W.BottomBorder>().Select(b => b.Val.Value).ToList();
+            List<W.UnderlineValues> underlineValues = body.Descendants<W.Underline>().Select(u => u.Val.Value).ToList();
+            List<W.CalendarValues> calendarValues = body.Descendants<W.Calendar>().Select(c => c.Val.Value).ToList();
+            Assert.Equal(lines.Length, borders.Distinct().Count());
+            Assert.Equal(underlines.Length, underlineValues.Distinct().Count());
+            Assert.Equal(calendars.Length, calendarValues.Distinct().Count());
+            Assert.Equal(W.BorderValues.Dotted, borders[Array.IndexOf(lines, "Dot")]);
+            Assert.Equal(W.BorderValues.Dashed, borders[Array.IndexOf(lines, "DashLargeGap")]);
+            Assert.Equal(W.UnderlineValues.Wave, underlineValues[Array.IndexOf(underlines, "Wavy")]);
+            Assert.Equal(W.UnderlineValues.DashedHeavy, underlineValues[Array.IndexOf(underlines, "DashHeavy")]);
+            Assert.Equal(W.UnderlineValues.DashDotHeavy, underlineValues[Array.IndexOf(underlines, "DotDashHeavy")]);
+            Assert.Equal(W.UnderlineValues.DashDotDotHeavy, underlineValues[Array.IndexOf(underlines, "DotDotDashHeavy")]);
+            Assert.Equal(W.CalendarValues.GregorianUs, calendarValues[Array.IndexOf(calendars, "GregorianUS")]);
+            Assert.Equal(W.CalendarValues.GregorianMeFrench, calendarValues[Array.IndexOf(calendars, "GregorianMiddleEastFrench")]);
+        }
+
+        [Fact]
         public void StylesWithTakenNamesAreRenumbered()
         {
             string styles = ", \"styles\": [ { \"name\": \"Note\", \"type\": \"Paragraph\", \"basedOn\": \"Normal\", \"characterFormat\": { \"italic\": true } }, { \"name\": \"Note\", \"type\": \"Paragraph\" }, { \"name\": \"Note\", \"type\": \"Character\" } ]";

@@ -113,11 +113,22 @@ namespace Syncfusion.DocIO.DLS
             }
         }
 
-        /// <summary>The WordprocessingML underline name (the model's name with a lower-case start).</summary>
+        /// <summary>
+        /// The WordprocessingML underline name: the model's name with a lower-case start, but for
+        /// the four the format spells otherwise.
+        /// </summary>
         private static string UnderlineName(UnderlineStyle style)
         {
-            string name = style.ToString();
-            return char.ToLowerInvariant(name[0]) + name.Substring(1);
+            switch (style)
+            {
+                case UnderlineStyle.Wavy: return "wave";
+                case UnderlineStyle.DashHeavy: return "dashedHeavy";
+                case UnderlineStyle.DotDashHeavy: return "dashDotHeavy";
+                case UnderlineStyle.DotDotDashHeavy: return "dashDotDotHeavy";
+                default:
+                    string name = style.ToString();
+                    return char.ToLowerInvariant(name[0]) + name.Substring(1);
+            }
         }
 
         private static readonly Dictionary<int, W.HighlightColorValues> Highlights = new Dictionary<int, W.HighlightColorValues>
@@ -302,6 +313,8 @@ namespace Syncfusion.DocIO.DLS
             {
                 case BorderStyle.None: return "none";
                 case BorderStyle.Cleared: return "nil";
+                case BorderStyle.Dot: return "dotted";
+                case BorderStyle.DashLargeGap: return "dashed";
                 case BorderStyle.DotDash: return "dotDash";
                 case BorderStyle.DotDotDash: return "dotDotDash";
                 case BorderStyle.Wave: return "wave";

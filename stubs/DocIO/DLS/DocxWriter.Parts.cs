@@ -463,8 +463,7 @@ namespace Syncfusion.DocIO.DLS
                     if (!string.IsNullOrEmpty(properties.DateDisplayFormat)) date.Append(new W.DateFormat { Val = properties.DateDisplayFormat });
                     if (properties.DateDisplayLocale != 0) date.Append(new W.LanguageId { Val = LanguageTag((short)properties.DateDisplayLocale) });
                     date.Append(new W.SdtDateMappingType { Val = properties.DateStorageFormat == ContentControlDateStorageFormat.Date ? W.DateFormatValues.Date : properties.DateStorageFormat == ContentControlDateStorageFormat.Text ? W.DateFormatValues.Text : W.DateFormatValues.DateTime });
-                    string calendar = properties.DateCalendarType.ToString();
-                    date.Append(new W.Calendar { Val = new W.CalendarValues(char.ToLowerInvariant(calendar[0]) + calendar.Substring(1)) });
+                    date.Append(new W.Calendar { Val = new W.CalendarValues(CalendarName(properties.DateCalendarType)) });
                     sdtPr.Append(date);
                     break;
                 case ContentControlType.Picture:
@@ -475,6 +474,22 @@ namespace Syncfusion.DocIO.DLS
                     break;
             }
             return sdtPr;
+        }
+
+        /// <summary>
+        /// The WordprocessingML calendar name: the model's name with a lower-case start, but for
+        /// the two the format spells otherwise.
+        /// </summary>
+        private static string CalendarName(CalendarType calendar)
+        {
+            switch (calendar)
+            {
+                case CalendarType.GregorianUS: return "gregorianUs";
+                case CalendarType.GregorianMiddleEastFrench: return "gregorianMeFrench";
+                default:
+                    string name = calendar.ToString();
+                    return char.ToLowerInvariant(name[0]) + name.Substring(1);
+            }
         }
 
         #endregion
