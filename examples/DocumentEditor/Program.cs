@@ -23,10 +23,10 @@ internal static class Program
             Syncfusion.DocIO.DLS.WordDocument document = new DocxExporting().ConvertSfdtToDocIO(File.ReadAllText(input));
             document.Save(docx, FormatType.Docx);
         }
-        catch (Exception e) when (!(e is IOException) && !(e is UnauthorizedAccessException))
+        catch (Exception e)
         {
             // Nothing is written for a document that cannot be read.
-            Console.Error.WriteLine(input + ": not a valid document (" + e.GetType().Name + ": " + e.Message + ")");
+            Console.Error.WriteLine(input + (e is IOException || e is UnauthorizedAccessException ? ": cannot be read (" : ": not a valid document (") + e.GetType().Name + ": " + e.Message + ")");
             return 1;
         }
         File.WriteAllBytes(output, docx.ToArray());
