@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Script.Serialization;
 using Syncfusion.Mvc.Shared;
 using Syncfusion.Mvc.Tools;
 using Xunit;
@@ -123,6 +128,21 @@ namespace Mvc.Tests
             HttpContext missing = Hosting.Context("sfgenerate_tools.axd", "id=none", new StringWriter());
             new ImageHandler().ProcessRequest(missing);
             Assert.Equal(404, missing.Response.StatusCode);
+        }
+
+        [Fact]
+        public void ThemeStylesheetsTheHelpersRegisterAreServed()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Factory.NumericTextBox("n").ToString();
+            view.Factory.Slider("s").Render();
+            view.Factory.GalleryView("g").Items(items => items.Add().Text("a")).ToString();
+            string links = view.Factory.ScriptManager().GetRenderScript();
+            string url = HttpUtility.HtmlDecode(Regex.Match(links, "<link [^>]*href=\"([^\"]*)\"").Groups[1].Value);
+            string served = Hosting.Request("MvcResourceHandler.axd", url.Substring(url.IndexOf('?') + 1), context => new MvcResourceManager().ProcessRequest(context));
+            Assert.Contains(".sf-split", served);
+            Assert.Contains(".ui-slider", served);
+            Assert.Contains(".sf-galleryview", served);
         }
 
         [Fact]

@@ -111,6 +111,9 @@ namespace Syncfusion.Mvc.Tools
             MvcStaticResourceManager manager = MvcStaticResourceManager.GetStaticResourceManager(htmlHelper);
             manager.AddCustomScript(ID, script);
             manager.RegisterCommonScriptResource(CommonScripts.JQueryUI);
+            // The skin's jQuery UI sheet, as the dialog registers it: the class written above scopes it.
+            if (string.IsNullOrEmpty(Model.CustomCSS))
+                manager.RegisterCssResource(new EmbeddedResource("Syncfusion.Theme.Base", "Syncfusion.Theme.Base.Themes." + Model.AutoFormat + ".sf-JQueryUI.css"));
         }
     }
 
