@@ -131,6 +131,26 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void CaptchaAudioUrlAnswersTheSpokenCodeAsWave()
+        {
+            CaptchaModel model = new CaptchaModel { CharacterSet = "A", MaximumLength = 2 };
+            HttpContext.Current = Hosting.Context("Home/Captcha", "", new StringWriter());
+            try
+            {
+                model.RenderCaptchaImage();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+            string url = model.AudioUrl;
+            string wave = Hosting.Request("sfgenerate_tools.axd", url.Substring(url.IndexOf('?') + 1), context => new ImageHandler().ProcessRequest(context));
+            Assert.StartsWith("RIFF", wave);
+            Assert.Contains("WAVEfmt ", wave);
+            Assert.True(wave.Length > 10000);
+        }
+
+        [Fact]
         public void ThemeStylesheetsTheHelpersRegisterAreServed()
         {
             ViewFixture view = new ViewFixture();
