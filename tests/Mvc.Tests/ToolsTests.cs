@@ -131,6 +131,44 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void CaptchaRefreshPostsThePagesColoursAndDrawsTheNewImage()
+        {
+            ViewFixture view = new ViewFixture();
+            HttpContext.Current = Hosting.Context("", "", new StringWriter());
+            try
+            {
+                view.Factory.Captcha("captcha").ToString();
+                // The page's start-up options, and the fields the refresh script posts from them.
+                string page = view.Factory.ScriptManager().GetRenderScript();
+                Dictionary<string, object> options = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(Regex.Match(page, @"Captcha, (\{.*?\}), null").Groups[1].Value);
+                string script = new StreamReader(typeof(CaptchaModel).Assembly.GetManifestResourceStream("Syncfusion.Mvc.Tools.Captcha.scripts.sfCaptcha.js")).ReadToEnd();
+                NameValueCollection form = new NameValueCollection();
+                foreach (Match field in Regex.Matches(script, @"(\w+): o\.(\w+)"))
+                    form[field.Groups[1].Value] = Convert.ToString(options[field.Groups[2].Value], CultureInfo.InvariantCulture);
+                form["EncrytedText"] = (string)options["encryptedText"];
+                // Bound as the site's refresh action binds them, and answered with a new challenge.
+                ModelBindingContext binding = new ModelBindingContext { ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(CaptchaParams)), ValueProvider = new NameValueCollectionValueProvider(form, CultureInfo.InvariantCulture) };
+                CaptchaParams parameters = (CaptchaParams)new DefaultModelBinder().BindModel(view.Html.ViewContext, binding);
+                string answer = Hosting.Request("", "", context => parameters.CaptchaActions().ExecuteResult(new ControllerContext(new HttpContextWrapper(context), view.Html.ViewContext.RouteData, view.Html.ViewContext.Controller)));
+                string image = new JavaScriptSerializer().Deserialize<Dictionary<string, string>>(answer)["NewChallenge"];
+                MemoryStream png = new MemoryStream();
+                ((IResourceInfo)HttpRuntime.Cache[image.Substring(image.IndexOf("id=") + 3)]).WriteTo(png);
+                using (Bitmap bitmap = new Bitmap(png))
+                {
+                    int drawn = 0;
+                    for (int x = 0; x < bitmap.Width; x++)
+                        for (int y = 0; y < bitmap.Height; y++)
+                            if (bitmap.GetPixel(x, y).A > 0) drawn++;
+                    Assert.Equal(bitmap.Width * bitmap.Height, drawn);
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
         public void CaptchaAudioUrlAnswersTheSpokenCodeAsWave()
         {
             CaptchaModel model = new CaptchaModel { CharacterSet = "A", MaximumLength = 2 };

@@ -11,6 +11,7 @@ sf.ns("Syncfusion.Mvc.Tools").Captcha = function (element, o, events) {
     this.set_encryptedText = function (text) { hidden.value = text; o.encryptedText = text; };
     function post(answer) {
         var data = { Id: o.Id, Height: o.height, Width: o.width, CharacterSet: o.characterSet, MaximumLength: o.maximumLength, CaseSensitive: o.caseSensitive,
+            BackgroundForeColor: o.bgForeColor, BackgroundBackColor: o.bgBackColor, HatchStyle: o.bgHatchStyle, TextColor: o.textColor,
             AutoFormat: o.autoFormat, EnableRefreshImage: o.refreshImage, EncrytedText: hidden.value, ResponseText: answer || "" };
         sf.fire(events, "OnRefreshBegin", self);
         jQuery.post(o.requestMapper, data, function (r) {
