@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Web.Mvc;
 using Syncfusion.Mvc.Shared;
 using Xunit;
@@ -23,6 +24,18 @@ namespace Mvc.Tests
             string script = view.Factory.ScriptManager().GetRenderScript();
             Assert.Contains("sf.Create(Syncfusion.Mvc.Shared.NumericTextBox", script);
             Assert.Contains("\"maxValue\":10", script);
+        }
+
+        [Fact]
+        public void NumericTextBoxShowsAPostedNonNumberAsItsError()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Html.ViewData.ModelState.SetModelValue("qty", new ValueProviderResult("abc", "abc", CultureInfo.InvariantCulture));
+            view.Html.ViewData.ModelState.AddModelError("qty", new FormatException());
+            view.Factory.NumericTextBox("qty").Value(4).ToString();
+            string html = view.Output.ToString();
+            Assert.Contains("name=\"qty\" type=\"hidden\" value=\"4\"", html);
+            Assert.Contains("<span class=\"error\">The value &#39;abc&#39; is invalid.</span>", html);
         }
 
         [Fact]

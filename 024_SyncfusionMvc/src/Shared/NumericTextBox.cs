@@ -52,7 +52,8 @@ namespace Syncfusion.Mvc.Shared
         public string ID { get; set; }
 
         /// <summary>
-        /// A posted value wins over a model in view data under the ID, which wins over the model's value.
+        /// A posted value wins over a model in view data under the ID, which wins over the model's value; a posted value
+        /// that is no number leaves the model's value, and the renderer shows the binding error beside it.
         /// </summary>
         internal void GetValue()
         {
@@ -65,8 +66,9 @@ namespace Syncfusion.Mvc.Shared
             NumericTextBoxModel viewDataModel = htmlHelper.ViewData.Eval(this.ID) as NumericTextBoxModel;
             string viewDataValue = viewDataModel != null && viewDataModel != Model && viewDataModel.Value != null ? viewDataModel.Value.ToString() : null;
             string value = attemptedValue ?? viewDataValue;
-            if (value != null)
-                this.Model.Value = double.Parse(value, CultureInfo.InvariantCulture);
+            double number;
+            if (value != null && double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number))
+                this.Model.Value = number;
         }
 
         public string Render()
@@ -199,7 +201,11 @@ namespace Syncfusion.Mvc.Shared
             {
                 TagBuilder error = new TagBuilder("span");
                 error.MergeAttribute("class", "error");
-                error.SetInnerText(modelState.Errors[0].ErrorMessage);
+                // A value that failed to convert carries only its exception; it is named as MVC's validation message names it.
+                string message = modelState.Errors[0].ErrorMessage;
+                if (string.IsNullOrEmpty(message) && modelState.Value != null)
+                    message = string.Format(CultureInfo.CurrentCulture, "The value '{0}' is invalid.", modelState.Value.AttemptedValue);
+                error.SetInnerText(message);
                 builder.InnerHtml += error.ToString();
             }
             return builder;

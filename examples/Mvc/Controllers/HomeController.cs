@@ -44,6 +44,16 @@ namespace MvcExample.Controllers
             return Content(CaptchaService.IsValid(captcha, answer ?? string.Empty, false) ? "valid" : "invalid");
         }
 
+        /// <summary>
+        /// The number posted back; one that is no number comes back with its binding error beside the box.
+        /// </summary>
+        [HttpPost]
+        public ActionResult Numeric(double? quantity)
+        {
+            ViewBag.Received = quantity;
+            return View();
+        }
+
         [HttpPost]
         public ActionResult Upload(IEnumerable<HttpPostedFileBase> files)
         {
