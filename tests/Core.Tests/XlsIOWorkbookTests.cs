@@ -102,6 +102,44 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SheetCalculationsReadEachFormulaOnItsOwnSheet()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                IWorksheet input = book.Worksheets[0];
+                IWorksheet output = book.Worksheets[1];
+                input.Name = "In";
+                output.Name = "Out";
+                input.Range["A1"].Number = 2;
+                input.Range["A2"].Number = 3;
+                input.Range["A3"].Number = 4;
+                input.Range["B1"].Formula = "=A1*10";
+                output.Range["A1"].Formula = "=SUM(In!A1:A3)";
+                output.Range["C5"].Number = 7;
+                output.Range["A2"].Formula = "=C5+1";
+                output.EnableSheetCalculations();
+
+                input.Range["A1"].Number = 5;
+                IWorkbook saved = SaveAndOpen(engine, book);
+                Assert.Equal(12, output.Range["A1"].FormulaNumberValue);
+                Assert.Equal(8, output.Range["A2"].FormulaNumberValue);
+                Assert.Equal(12, saved.Worksheets["Out"].Range["A1"].FormulaNumberValue);
+                Assert.Equal(8, saved.Worksheets["Out"].Range["A2"].FormulaNumberValue);
+
+                output.Range["C5"].Number = 1;
+                Assert.Equal(50, input.Range["B1"].FormulaNumberValue);
+                Assert.Equal(2, output.Range["A2"].FormulaNumberValue);
+
+                // The engine finds a renamed sheet under its new name.
+                input.Name = "New 'In";
+                input.Range["A2"].Number = 13;
+                Assert.Equal(50, input.Range["B1"].FormulaNumberValue);
+                Assert.Equal(22, output.Range["A1"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
         public void ValueTextIsReadAsFormulaNumberBooleanDateOrString()
         {
             using (ExcelEngine engine = new ExcelEngine())

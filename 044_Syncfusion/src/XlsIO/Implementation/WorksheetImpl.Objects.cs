@@ -319,6 +319,14 @@ namespace Syncfusion.XlsIO.Implementation
                 sheet.RewriteFormulas(f => RenameSheetInFormula(f, oldName, Name));
             ParentWorkbook.OnCellChanged();
             ParentWorkbook.DropInternalEngines();
+            // The engines know the sheets by the names they were registered under (GetFormulaValue
+            // asks for its cell by the sheet's name): sheet calculations start again on the new names.
+            if (m_calcEngine != null)
+            {
+                foreach (WorksheetImpl sheet in ParentWorkbook.InnerWorksheets)
+                    sheet.DisableSheetCalculations();
+                EnableSheetCalculations();
+            }
         }
 
         private static string RenameSheetInFormula(string formula, string oldName, string newName)

@@ -333,7 +333,9 @@ namespace Syncfusion.XlsIO.Implementation
             m_isCalculating = true;
             try
             {
-                computed = engine.PullUpdatedValue(RangeImpl.GetCellName(column, row));
+                // A bare address is read on the sheet whose change the engine handled last; the
+                // sheet's name (quotes doubled, as it is registered) points the engine at this one.
+                computed = engine.PullUpdatedValue(Name.Replace("'", "''") + "!" + RangeImpl.GetCellName(column, row));
             }
             finally
             {
