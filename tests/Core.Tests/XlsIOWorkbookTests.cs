@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using Syncfusion.Calculate;
 using Syncfusion.XlsIO;
 using Xunit;
@@ -136,6 +138,34 @@ namespace Core.Tests
                 input.Range["A2"].Number = 13;
                 Assert.Equal(50, input.Range["B1"].FormulaNumberValue);
                 Assert.Equal(22, output.Range["A1"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
+        public void FormulaOpenedWithoutAStoredValueIsComputedWhenRead()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                book.Worksheets[1].Range["A1"].Number = 4;
+                book.Worksheets[0].Range["A1"].Number = 2;
+                book.Worksheets[0].Range["B1"].Formula = "=A1*3+Sheet2!A1";
+                book.Worksheets[0].Range["C1"].Formula = "=\"n=\"&B1";
+                MemoryStream stream = new MemoryStream();
+                book.SaveAs(stream);
+                // As many writers store formulas: the formula with no value.
+                using (SpreadsheetDocument document = SpreadsheetDocument.Open(stream, true))
+                    foreach (WorksheetPart part in document.WorkbookPart.WorksheetParts)
+                        foreach (Cell cell in part.Worksheet.Descendants<Cell>())
+                            if (cell.CellFormula != null)
+                                cell.CellValue = null;
+
+                stream.Position = 0;
+                IWorkbook opened = engine.Excel.Workbooks.Open(stream);
+                Assert.Equal(10, opened.Worksheets[0].Range["B1"].FormulaNumberValue);
+                IWorksheet saved = SaveAndOpen(engine, opened).Worksheets[0];
+                Assert.Equal(10, saved.Range["B1"].FormulaNumberValue);
+                Assert.Equal("n=10", saved.Range["C1"].FormulaStringValue);
             }
         }
 

@@ -671,7 +671,8 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
             if (!string.IsNullOrEmpty(formulaText))
             {
                 data.Formula = formulaText;
-                data.FormulaValue = value ?? string.Empty;
+                // A formula stored with no value is left uncomputed, so that reading it computes it.
+                data.FormulaValue = cell.CellValue != null ? value ?? string.Empty : null;
                 data.CalcStamp = m_book.CalcStamp;
             }
             else if (data.Array != null && value != null)
