@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using Syncfusion.Calculate;
 using Syncfusion.XlsIO;
 using Xunit;
@@ -98,6 +100,72 @@ namespace Core.Tests
                 Assert.Equal(25, sheet.Range["A2"].FormulaNumberValue);
                 sheet.DisableSheetCalculations();
                 Assert.Null(sheet.CalcEngine);
+            }
+        }
+
+        [Fact]
+        public void SheetCalculationsReadEachFormulaOnItsOwnSheet()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                IWorksheet input = book.Worksheets[0];
+                IWorksheet output = book.Worksheets[1];
+                input.Name = "In";
+                output.Name = "Out";
+                input.Range["A1"].Number = 2;
+                input.Range["A2"].Number = 3;
+                input.Range["A3"].Number = 4;
+                input.Range["B1"].Formula = "=A1*10";
+                output.Range["A1"].Formula = "=SUM(In!A1:A3)";
+                output.Range["C5"].Number = 7;
+                output.Range["A2"].Formula = "=C5+1";
+                output.EnableSheetCalculations();
+
+                input.Range["A1"].Number = 5;
+                IWorkbook saved = SaveAndOpen(engine, book);
+                Assert.Equal(12, output.Range["A1"].FormulaNumberValue);
+                Assert.Equal(8, output.Range["A2"].FormulaNumberValue);
+                Assert.Equal(12, saved.Worksheets["Out"].Range["A1"].FormulaNumberValue);
+                Assert.Equal(8, saved.Worksheets["Out"].Range["A2"].FormulaNumberValue);
+
+                output.Range["C5"].Number = 1;
+                Assert.Equal(50, input.Range["B1"].FormulaNumberValue);
+                Assert.Equal(2, output.Range["A2"].FormulaNumberValue);
+
+                // The engine finds a renamed sheet under its new name.
+                input.Name = "New 'In";
+                input.Range["A2"].Number = 13;
+                Assert.Equal(50, input.Range["B1"].FormulaNumberValue);
+                Assert.Equal(22, output.Range["A1"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
+        public void FormulaOpenedWithoutAStoredValueIsComputedWhenRead()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                book.Worksheets[1].Range["A1"].Number = 4;
+                book.Worksheets[0].Range["A1"].Number = 2;
+                book.Worksheets[0].Range["B1"].Formula = "=A1*3+Sheet2!A1";
+                book.Worksheets[0].Range["C1"].Formula = "=\"n=\"&B1";
+                MemoryStream stream = new MemoryStream();
+                book.SaveAs(stream);
+                // As many writers store formulas: the formula with no value.
+                using (SpreadsheetDocument document = SpreadsheetDocument.Open(stream, true))
+                    foreach (WorksheetPart part in document.WorkbookPart.WorksheetParts)
+                        foreach (Cell cell in part.Worksheet.Descendants<Cell>())
+                            if (cell.CellFormula != null)
+                                cell.CellValue = null;
+
+                stream.Position = 0;
+                IWorkbook opened = engine.Excel.Workbooks.Open(stream);
+                Assert.Equal(10, opened.Worksheets[0].Range["B1"].FormulaNumberValue);
+                IWorksheet saved = SaveAndOpen(engine, opened).Worksheets[0];
+                Assert.Equal(10, saved.Range["B1"].FormulaNumberValue);
+                Assert.Equal("n=10", saved.Range["C1"].FormulaStringValue);
             }
         }
 
