@@ -363,16 +363,14 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         public event Syncfusion.Calculate.ValueChangedEventHandler ValueChanged;
 
         /// <summary>
-        /// The content of a cell for the formula engine: the formula of a formula cell, else its value.
+        /// The value of a cell for the formula engine: the value of a formula cell is its result
+        /// (computed again when it is out of date).
         /// </summary>
         public object GetValueRowCol(int row, int col)
         {
             if (Worksheet == null)
                 return string.Empty;
-            IRange range = Worksheet[row, col];
-            if (range.HasFormula)
-                return range.Formula;
-            return range.Value;
+            return GetDependentCellValue(row, col);
         }
 
         public void SetValueRowCol(object value, int row, int col)
