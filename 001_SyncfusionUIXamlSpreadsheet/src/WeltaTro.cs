@@ -20,6 +20,7 @@ using Windows.Storage.Pickers;
 using Windows.UI.Core;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Input;
 
 namespace Syncfusion.UI.Xaml.Spreadsheet
 {
@@ -1246,6 +1247,20 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         public NameRange GetNameRange(string name)
         {
             return NamedRanges.FirstOrDefault(n => string.Equals(n.Name, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        #endregion
+
+        #region Keys
+
+        /// <summary>
+        /// Ctrl+Z and Ctrl+Y, which the grid leaves to the spreadsheet, undo and redo the last change.
+        /// </summary>
+        protected override void OnKeyDown(KeyRoutedEventArgs e)
+        {
+            if (historyManager != null && activeGrid != null)
+                historyManager.OnkeyDown(e);
+            base.OnKeyDown(e);
         }
 
         #endregion
