@@ -51,11 +51,31 @@ namespace Web.Tests
 		}
 
 		[Fact]
-		public void RibbonRendersItsContainer()
+		public void RibbonShowsItsTabsAndPostsItsItemsBack()
 		{
-			Response page = m_site.Browser().Get( "Ribbon.aspx" );
-			Assert.Contains( "id=\"Ribbon1_RibbonContainer\"", page.Text );
-			Assert.Contains( "$create(Syncfusion.Web.UI.WebControls.Tools.Ribbon", page.Text );
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Ribbon.aspx" );
+			Assert.Contains( "<td class=\"tabText\">Insert</td>", page.Text );
+			Assert.Matches( "<ul style=\"display:block;\" class=\"groupContainer\"[^>]*><li class=\"groupContent\"><div class=\"groupContentItems\"><div class=\"contentItems\"><input type=\"submit\" name=\"Ribbon1\\$Paste\"", page.Text );
+			Assert.Contains( "<li name=\"Ribbon1_ASI_3\" class=\"appSubItems\">", page.Text );
+			// The client class the startup script makes is defined by a script the page links.
+			string sClass = Regex.Match( page.Text, "var Ribbon1 = new (\\w+)\\(\"Ribbon1\"" ).Groups[1].Value;
+			Assert.NotEqual( "", sClass );
+			bool bDefined = false;
+			foreach( Match m in Regex.Matches( page.Text, "<script src=\"([^\"]+)\"" ) )
+				bDefined |= browser.Get( HttpUtility.HtmlDecode( m.Groups[1].Value ) ).Text.Contains( "function " + sClass + "(" );
+			Assert.True( bDefined );
+
+			// A menu item posts its number back (Web page, under Save as); the shown tab stays in
+			// the ribbon's hidden field.
+			Response menu = browser.PostBack( "Ribbon.aspx", page.Text, new Dictionary<string, string> {
+				{ "__EVENTTARGET", "Ribbon1" }, { "__EVENTARGUMENT", "3" }, { "Ribbon1$ViewState", "1" } } );
+			Assert.Contains( "Menu item: Web page", menu.Text );
+			Assert.Contains( "<input name=\"Ribbon1$ViewState\" id=\"Ribbon1_ViewState\" type=\"hidden\" value=\"1\" />", menu.Text );
+			Response help = browser.PostBack( "Ribbon.aspx", menu.Text, new Dictionary<string, string> { { "__EVENTTARGET", "Ribbon1" }, { "__EVENTARGUMENT", "" } } );
+			Assert.Contains( "Help asked for", help.Text );
+			Response button = browser.PostBack( "Ribbon.aspx", help.Text, new Dictionary<string, string> { { "Ribbon1$Chart", "Chart" } } );
+			Assert.Contains( "Clicked: Chart", button.Text );
 		}
 
 		[Fact]
