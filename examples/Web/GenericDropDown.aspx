@@ -10,7 +10,7 @@
 <head runat="server"><title>Generic drop-down</title></head>
 <body>
   <form id="form1" runat="server">
-    <tools:GenericDropDown ID="Drop" runat="server" Width="200px" Text="Apple" OnTextChanged="Drop_TextChanged">
+    <tools:GenericDropDown ID="Drop" runat="server" Width="200px" Text="Apple" AutoPostBackOnTextChanged="true" OnTextChanged="Drop_TextChanged">
       <PopupControls>
         <p>The popup's content: pick a fruit.</p>
       </PopupControls>

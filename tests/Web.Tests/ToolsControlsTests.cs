@@ -143,6 +143,8 @@ namespace Web.Tests
 			Assert.Matches( "<span id=\"Drop_popup\" class=\"ddcPopup\"[^>]*style=\"visibility:hidden;position:absolute;\"><p>The popup's content", page.Text );
 			Assert.Contains( "<input name=\"Drop_value\" id=\"Drop_value\" type=\"hidden\" value=\"Apple\" />", page.Text );
 			Assert.Contains( "window._sfDrop = new SF_DropDownCtrl(_sfDrop_Definition)", page.Text );
+			// The script posts a change back at once.
+			Assert.Contains( "<span id=\"Drop\" AutoPostBackOnTextChanged=\"True\"", page.Text );
 
 			// The script posts the new text in the value field, and the old text with the event.
 			Response changed = browser.PostBack( "GenericDropDown.aspx", page.Text, new Dictionary<string, string> {
