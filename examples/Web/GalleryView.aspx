@@ -9,6 +9,12 @@
             Gallery.Items.Add(item);
         }
     }
+
+    // A click on an item posts it back.
+    protected void Gallery_Click(object sender, Syncfusion.Web.UI.WebControls.Shared.GalleryViewControl.GalleryClickEventArgs e)
+    {
+        Result.Text = "Clicked: " + HttpUtility.HtmlEncode(e.SelectedItem.Text);
+    }
 </script>
 <!DOCTYPE html>
 <html>
@@ -16,8 +22,9 @@
 <body>
   <form id="form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <sf:GalleryView ID="Gallery" runat="server" />
+    <sf:GalleryView ID="Gallery" runat="server" ItemsToShow="3" OnClick="Gallery_Click" />
     <asp:Button ID="Send" runat="server" Text="Post back" />
+    <asp:Label ID="Result" runat="server" EnableViewState="false" />
   </form>
 </body>
 </html>

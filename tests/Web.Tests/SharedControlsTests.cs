@@ -32,25 +32,37 @@ namespace Web.Tests
 		}
 
 		[Fact]
-		public void ColorPickerShowsTheWebSafePaletteAndKeepsThePostedColor()
+		public void ColorPickerPostsTheClickedColorAndKeepsIt()
 		{
 			Browser browser = m_site.Browser();
 			Response page = browser.Get( "ColorPicker.aspx" );
-			Assert.Equal( 216, Regex.Matches( page.Text, "class=\"PkrColorBox\" style=\"background-color:#[0-9A-F]{6};\"" ).Count );
+			Assert.Equal( 216, Regex.Matches( page.Text, "<td height=\"10\" width=\"10\" class=\"PkrColorBox\" style=\"background-color:#[0-9A-F]{6};\"></td>" ).Count / 2 );
+			Assert.Contains( "<div id=\"PopupPicker_PickerPopup\" class=\"PkrBase\" style=\"z-index:1499;visibility:hidden;display:none;float:left;\">", page.Text );
+			Assert.Contains( "\"Autopostback\":true", page.Text );
 
-			Response back = browser.PostBack( "ColorPicker.aspx", page.Text, new Dictionary<string, string> { { "Picker", "#FF0000^#FFFFFF" } } );
-			Assert.Contains( "Selected: #FF0000", back.Text );
-			Response again = browser.PostBack( "ColorPicker.aspx", back.Text, new Dictionary<string, string>() );
-			Assert.Contains( "Selected: #FF0000", again.Text );
+			// A click posts the colour and the one before in the picker's field and as its argument.
+			Response back = browser.PostBack( "ColorPicker.aspx", page.Text, new Dictionary<string, string> {
+				{ "Picker", "#FF0000^#FFFFFF" }, { "__EVENTTARGET", "Picker" }, { "__EVENTARGUMENT", "#FF0000^#FFFFFF" } } );
+			Assert.Contains( "Clicked: #FF0000", back.Text );
+			Assert.Contains( "Selected: #FF0000, #FFFFFF", back.Text );
+			Response again = browser.PostBack( "ColorPicker.aspx", back.Text, new Dictionary<string, string> { { "PopupPicker", "#00FF00^#FFFFFF" } } );
+			Assert.Contains( "Selected: #FF0000, #00FF00", again.Text );
+			Assert.DoesNotContain( "Clicked: ", again.Text );
 		}
 
 		[Fact]
-		public void GalleryViewRendersItsItems()
+		public void GalleryViewPostsTheClickedItem()
 		{
-			Response page = m_site.Browser().Get( "GalleryView.aspx" );
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "GalleryView.aspx" );
 			foreach( string name in new[] { "Red", "Green", "Blue" } )
 				Assert.Contains( ">" + name + "<", page.Text );
 			Assert.Contains( "id=\"Gallery_Item_2\"", page.Text );
+
+			// The script posts an item's index and kind.
+			Response back = browser.PostBack( "GalleryView.aspx", page.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Gallery" }, { "__EVENTARGUMENT", "1|Item" } } );
+			Assert.Contains( "Clicked: Green", back.Text );
 		}
 
 		[Fact]

@@ -9,17 +9,54 @@ Syncfusion.Web.UI.WebControls.Shared.SFColorPicker.prototype = {
         if (this._attach) this._attach();
     },
 
+    // The control writes its hidden field first, under the picker's own id, so the object sits on
+    // that field; the picker's markup is the element after it. A click on a colour box puts
+    // "colour^previous colour" in the field (as LoadPostData reads it) and, with Autopostback,
+    // posts it back as the click's argument. In the popup modes the picker button (or the
+    // ParentControlID element) opens the palette and a colour or the close button shuts it.
     _attach: function () {
-        var self = this;
-        SF_Utils.on(this.get_element(), "click", function (e) {
+        var self = this, hidden = this.get_element(), root = hidden.nextSibling;
+        while (root && root.nodeType !== 1) root = root.nextSibling;
+        if (!root) return;
+        var part = function (name) { return SF_Utils.byId(self._PickerId + "_" + name); };
+        var popup = part("PickerPopup"), opener = this._ShowPkrbtn === false ? SF_Utils.byId(this._ParentControlID) : part("PickerButton");
+        var colorOf = function (e) {
             var cell = (e || window.event).target || (e || window.event).srcElement;
-            if (!cell || cell.tagName !== "TD" || !cell.style.backgroundColor) return;
+            var m = cell && cell.tagName === "TD" && /background-color:\s*([^;]+)/i.exec(cell.getAttribute("style") || "");
+            return m ? m[1] : null;
+        };
+        SF_Utils.on(root, "click", function (e) {
+            var color = colorOf(e);
+            if (!color || self._Enabled === false) return;
             self._PreviousColor = self._SelectedColor;
-            self._SelectedColor = cell.style.backgroundColor;
-            var hidden = SF_Utils.byId(self._HiddenValue);
-            if (hidden) hidden.value = self._SelectedColor + "^" + (self._PreviousColor || "");
-            if (self._Autopostback) __doPostBack(self._PickerUniqId, self._SelectedColor + "^" + (self._PreviousColor || ""));
+            self._SelectedColor = color;
+            hidden.value = color + "^" + (self._PreviousColor || "");
+            var preview = part("Preview"), button = part("PickerButton");
+            if (preview) preview.style.backgroundColor = color;
+            if (button) button.style.backgroundColor = color;
+            if (part("WhiteHex")) part("WhiteHex").innerHTML = part("BlackHex").innerHTML = color;
+            self.raise("OnColorClick", color);
+            if (!self._IsStatic) self.show(popup, false);
+            if (self._Autopostback) __doPostBack(self._PickerUniqId, hidden.value);
         });
+        SF_Utils.on(root, "mouseover", function (e) { var c = colorOf(e); if (c) self.raise("OnColorHover", c); });
+        SF_Utils.on(root, "mouseout", function (e) { var c = colorOf(e); if (c) self.raise("OnColorOut", c); });
+        if (this._IsStatic || !popup) return;
+        if (opener) SF_Utils.on(opener, "click", function () { if (self._Enabled !== false) self.show(popup, popup.style.display === "none"); });
+        if (part("HeaderClose")) SF_Utils.on(part("HeaderClose"), "click", function () { self.show(popup, false); });
+        if (this._InitiallyShown) this.show(popup, true);
+    },
+
+    show: function (popup, shown) {
+        this.raise(shown ? "OnBeforePopup" : "OnBeforeCloseup");
+        popup.style.display = shown ? "block" : "none";
+        popup.style.visibility = shown ? "visible" : "hidden";
+        this.raise(shown ? "OnAfterPopup" : "OnAfterCloseup");
+    },
+
+    raise: function (name, color) {
+        var handler = this.get_events().getHandler(name);
+        if (handler) handler(this, color);
     }
 };
 (function (p, props, events) {
