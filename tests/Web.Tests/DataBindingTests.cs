@@ -61,6 +61,10 @@ namespace Web.Tests
 			Assert.Contains( "class=\"tvTextCont\">Setup</div>", expanded.Text );
 			Assert.Contains( "<div id=\"Tree_R4_C\">", expanded.Text );
 			Assert.Contains( "Selected: Products", expanded.Text );
+			// The server's nodes stay in the tree's state, and Downloads stays expanded.
+			Response again = browser.PostBack( "DataBinding.aspx", expanded.Text, new Dictionary<string, string>() );
+			Assert.Contains( "class=\"tvTextCont\">Samples</div>", again.Text );
+			Assert.Contains( "<div id=\"Tree_R4_C\">", again.Text );
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Web.UI;
+using System.Web.UI.WebControls;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.Common
 {
@@ -163,8 +165,49 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			{
 				mnVal.Host = m_iHost;
 			}
+			// An item put in while its owner's state is tracked (on the server, after the items the
+			// page makes at its start) is saved whole, so LoadStates makes it again at the next
+			// post back.
+			IForceStateManager ifsmItem = mnVal as IForceStateManager;
+			if (null != ifsmItem && IsOwnerTracking())
+			{
+				ifsmItem.TrackViewState();
+				ifsmItem.SetDirty();
+			}
 			ReIndex();
 			return nIdx;
+		}
+
+		private bool IsOwnerTracking()
+		{
+			IStateManager ismOwner = m_ihnHostNode as IStateManager;
+			if (null != ismOwner)
+			{
+				return ismOwner.IsTrackingViewState;
+			}
+			HierarchyControl hcHost = (null == Host) ? null : Host.GetService(typeof(WebControl)) as HierarchyControl;
+			return null != hcHost && hcHost.IsTracking;
+		}
+
+		/// <summary>
+		/// Loads the saved states into the items, in their order; the states past the items (of
+		/// items put in on the server) make new items of the collection's type first.
+		/// </summary>
+		internal static void LoadStates(IList ilItems, object[] aoStates)
+		{
+			CommonItemCollection cicItems = ilItems as CommonItemCollection;
+			for (int i = 0; i < aoStates.Length; i++)
+			{
+				if (i == ilItems.Count)
+				{
+					if (null == cicItems || null == aoStates[i])
+					{
+						return;
+					}
+					cicItems.Add(Activator.CreateInstance(cicItems.GetItemType()));
+				}
+				((IStateManager)ilItems[i]).LoadViewState(aoStates[i]);
+			}
 		}
 
 		private void ReIndex()

@@ -441,14 +441,18 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			}
 			base.LoadViewState(pState.First);
 			object[] aoNodes = pState.Second as object[];
-			IList ilNodes = RootNodes;
 			if (null != aoNodes)
 			{
-				for (int i = 0; i < aoNodes.Length && i < ilNodes.Count; i++)
-				{
-					((IStateManager)ilNodes[i]).LoadViewState(aoNodes[i]);
-				}
+				CommonItemCollection.LoadStates(RootNodes, aoNodes);
 			}
+		}
+
+		/// <summary>
+		/// Whether the control's state is tracked: items put in from then on are saved whole.
+		/// </summary>
+		internal bool IsTracking
+		{
+			get { return IsTrackingViewState; }
 		}
 
 		#endregion

@@ -344,10 +344,23 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 				IList ilSubNodes = SubNodes;
 				if (null != aoSubStates && null != ilSubNodes)
 				{
-					for (int i = 0; i < aoSubStates.Length && i < ilSubNodes.Count; i++)
-					{
-						((IStateManager)ilSubNodes[i]).LoadViewState(aoSubStates[i]);
-					}
+					CommonItemCollection.LoadStates(ilSubNodes, aoSubStates);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Marks the settings of the node and of its sub nodes as changed.
+		/// </summary>
+		protected override void SetDirty()
+		{
+			base.SetDirty();
+			IList ilSubNodes = SubNodes;
+			if (null != ilSubNodes)
+			{
+				foreach (IForceStateManager ifsmNode in ilSubNodes)
+				{
+					ifsmNode.SetDirty();
 				}
 			}
 		}
