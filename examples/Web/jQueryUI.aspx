@@ -9,7 +9,8 @@
 </script>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>jQuery UI controls</title></head>
+<head runat="server"><title>jQuery UI controls</title>
+  <link rel="stylesheet" type="text/css" href="node_modules/jquery-ui/themes/base/jquery-ui.css" /></head>
 <body>
   <form id="form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />

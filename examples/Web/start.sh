@@ -10,7 +10,8 @@ PORT=${PORT:-8090}
 dotnet build "$ROOT/build/Web/Web.csproj" -v:q -clp:NoSummary
 dotnet build "$ROOT/stubs/Xsp/Xsp.csproj" -v:q -clp:NoSummary
 mkdir -p "$HERE/bin"
-# jQuery and jQuery UI for the jQuery UI controls' page (npm packages, once).
-[ -d "$HERE/node_modules" ] || (cd "$HERE" && npm install --no-audit --no-fund)
+# jQuery and jQuery UI for the jQuery UI controls' page (npm packages, once; the install writes
+# jQuery UI's browser copy, see package.json).
+[ -f "$HERE/node_modules/jquery-ui/jquery-ui.browser.js" ] || (cd "$HERE" && npm install --no-audit --no-fund)
 cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$ROOT/build/Web/bin/Debug/Core.dll" "$HERE/bin/"
 exec mono "$ROOT/stubs/Xsp/bin/Debug/Xsp.exe" --address "$ADDRESS" --port "$PORT" --root "$HERE" --nonstop

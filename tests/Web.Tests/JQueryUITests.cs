@@ -23,7 +23,7 @@ namespace Web.Tests
 			Browser browser = m_site.Browser();
 			Response page = browser.Get( "jQueryUI.aspx" );
 			Assert.Contains( "<script type=\"text/javascript\" src=\"node_modules/jquery/dist/jquery.min.js\"></script>", page.Text );
-			Assert.Contains( "<script type=\"text/javascript\" src=\"node_modules/jquery-ui/dist/jquery-ui.min.js\"></script>", page.Text );
+			Assert.Contains( "<script type=\"text/javascript\" src=\"node_modules/jquery-ui/jquery-ui.browser.js\"></script>", page.Text );
 			// The accordion's sections under their headers, the tabs' list of links to their panels.
 			Assert.Contains( "<h3><a href=\"#\">First section</a></h3><div>", page.Text );
 			Assert.Contains( "$('#Accordion').accordion({active:1,collapsible:true,header:\"h3\"});", page.Text );

@@ -37,10 +37,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			"controlbase.js", "sfcommon.js", "corepackage.js",
 			"cultures.js", "captcha.js" };
 		/// <summary>
-		/// jQuery and jQuery UI, as the site's npm packages hold them.
+		/// jQuery and jQuery UI, as the site's npm packages hold them: jQuery UI 1.10 (npm's version
+		/// nearest the options the controls write) on jQuery 1.11; the site's npm install writes
+		/// jquery-ui.js without its CommonJS require line as jquery-ui.browser.js.
 		/// </summary>
 		private static readonly string[] c_asJQueryUIScripts = new string[] {
-			"~/node_modules/jquery/dist/jquery.min.js", "~/node_modules/jquery-ui/dist/jquery-ui.min.js" };
+			"~/node_modules/jquery/dist/jquery.min.js", "~/node_modules/jquery-ui/jquery-ui.browser.js" };
 	#endregion
 
 	#region Private Fields
