@@ -6,9 +6,10 @@
   <h1>Web Forms controls</h1>
   <p>One page a control; each posts back to itself.</p>
   <ul>
-    <li><a href="EditBoxes.aspx">Edit boxes</a> (masked, numeric, percent, date-time, drop-down calendar)</li>
+    <li><a href="EditBoxes.aspx">Edit boxes</a> (masked, numeric, percent, currency, date-time, drop-down calendar)</li>
     <li><a href="ButtonAdv.aspx">ButtonAdv</a></li>
     <li><a href="ColorPicker.aspx">ColorPicker</a></li>
+    <li><a href="Slider.aspx">Slider</a></li>
     <li><a href="GalleryView.aspx">GalleryView</a></li>
     <li><a href="Calendar.aspx">Calendar</a></li>
     <li><a href="Layout.aspx">Layout</a> (layout panel and table)</li>
@@ -30,7 +31,8 @@
     <li><a href="Ribbon.aspx">Ribbon</a></li>
     <li><a href="Rotator.aspx">Rotator</a></li>
     <li><a href="AutoComplete.aspx">Auto-complete handler</a></li>
-    <li><a href="Scheduler.aspx">Scheduler</a></li>
+    <li><a href="Scheduler.aspx">Scheduler</a> (both schedulers)</li>
+    <li><a href="DragDrop.aspx">Drag and drop</a> (drag-and-drop manager)</li>
     <li><a href="Menu.aspx">Menu</a> (items from Menu.xml)</li>
     <li><a href="MenuControl.aspx">Menu</a> (on the hierarchy-control base)</li>
     <li><a href="Groupbar.aspx">Groupbar</a> (groups from Groupbar.xml)</li>

@@ -9,6 +9,7 @@
         Add("MaskedEditTextBox", delegate { return new MaskedEditTextBox(); });
         Add("NumericTextBox", delegate { return new NumericTextBox(); });
         Add("PercentTextBox", delegate { return new PercentTextBox(); });
+        Add("CurrencyTextBox", delegate { return new CurrencyTextBox(); });
         Add("DateTimeTextBox", delegate { return new DateTimeTextBox(); });
         Add("DropDownCalendarControl", delegate { return new DropDownCalendarControl(); });
     }

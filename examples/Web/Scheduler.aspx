@@ -2,10 +2,12 @@
 <%@ Import Namespace="System.ComponentModel" %>
 <%@ Import Namespace="Syncfusion.Web.UI.WebControls.Tools" %>
 <script runat="server">
-    // The scheduler checks its licence when it is created; it is created here with one resource
-    // and one appointment of today, and the answer of the check is shown in its place.
+    // The schedulers check their licence when they are created; the first is created here with
+    // one resource and one appointment of today, the second (the callback scheduler of the
+    // Scheduler namespace) after it, and the answer of each check is shown in its place.
     protected void Page_Init(object sender, EventArgs e)
     {
+        Holder.Controls.Add(new LiteralControl("<h2>SchedulerControl</h2>"));
         try
         {
             SchedulerControl schedule = new SchedulerControl();
@@ -25,11 +27,27 @@
         }
         catch (LicenseException ex)
         {
-            Label refused = new Label();
-            refused.CssClass = "licence-refused";
-            refused.Text = HttpUtility.HtmlEncode(ex.Message);
-            Holder.Controls.Add(refused);
+            Refused(ex);
         }
+        Holder.Controls.Add(new LiteralControl("<h2>Scheduler.SchedulerControl</h2>"));
+        try
+        {
+            Syncfusion.Web.UI.WebControls.Tools.Scheduler.SchedulerControl callbackSchedule = new Syncfusion.Web.UI.WebControls.Tools.Scheduler.SchedulerControl();
+            callbackSchedule.ID = "CallbackSchedule";
+            Holder.Controls.Add(callbackSchedule);
+        }
+        catch (LicenseException ex)
+        {
+            Refused(ex);
+        }
+    }
+
+    private void Refused(LicenseException ex)
+    {
+        Label refused = new Label();
+        refused.CssClass = "licence-refused";
+        refused.Text = HttpUtility.HtmlEncode(ex.Message);
+        Holder.Controls.Add(refused);
     }
 </script>
 <!DOCTYPE html>

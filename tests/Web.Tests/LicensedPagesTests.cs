@@ -19,8 +19,8 @@ namespace Web.Tests
 		}
 
 		[Theory]
-		[InlineData( "EditBoxes.aspx", 5 )]
-		[InlineData( "Scheduler.aspx", 1 )]
+		[InlineData( "EditBoxes.aspx", 6 )]
+		[InlineData( "Scheduler.aspx", 2 )]
 		[InlineData( "Menu.aspx", 1 )]
 		[InlineData( "Groupbar.aspx", 1 )]
 		public void EachLicensedControlAnswersItsRefusal( string pageName, int controls )

@@ -44,6 +44,8 @@ namespace Web.Tests
 		[InlineData( "SpellCheck.aspx" )]
 		[InlineData( "MultiSelectionDropDown.aspx" )]
 		[InlineData( "Snap.aspx" )]
+		[InlineData( "Slider.aspx" )]
+		[InlineData( "DragDrop.aspx" )]
 		public void EveryLinkedResourceIsServed( string pageName )
 		{
 			Browser browser = m_site.Browser();

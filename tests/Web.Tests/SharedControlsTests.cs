@@ -66,6 +66,19 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void SliderTakesThePostedValue()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Slider.aspx" );
+			Assert.Contains( "<div class=\"horizontalHandle\" style=\"left:30%;\"></div>", page.Text );
+
+			// The script writes the clicked value in the slider's field and posts back.
+			Response back = browser.PostBack( "Slider.aspx", page.Text, new Dictionary<string, string> { { "Slider1", "70" }, { "__EVENTTARGET", "Slider1" } } );
+			Assert.Contains( "Value: 70</span> <span id=\"Changed\">Changed to 70</span>", back.Text );
+			Assert.Contains( "<div class=\"horizontalHandle\" style=\"left:70%;\"></div>", back.Text );
+		}
+
+		[Fact]
 		public void LayoutPanelAndTableRenderTheirPartsAndClientComponents()
 		{
 			Response page = m_site.Browser().Get( "Layout.aspx" );

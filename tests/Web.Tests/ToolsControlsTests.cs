@@ -156,6 +156,20 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void DragDropManagerRaisesTheDrop()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "DragDrop.aspx" );
+			Assert.Contains( "_sfManager.RegisterDragEl(\"Box1\");", page.Text );
+
+			// The script posts the dropped element and its offsets.
+			Response back = browser.PostBack( "DragDrop.aspx", page.Text,
+				new Dictionary<string, string> { { "__EVENTTARGET", "Manager" }, { "__EVENTARGUMENT", "Box1 100 40" } } );
+			Assert.Contains( "Dropped Box1 at 100, 40", back.Text );
+			Assert.Contains( "cursor:move;left:100px;top:40px;", back.Text );
+		}
+
+		[Fact]
 		public void MultiPageShowsOnePageAndTakesThePostedIndex()
 		{
 			Browser browser = m_site.Browser();

@@ -9,6 +9,8 @@ function SF_Slider(id, min, max, step, vertical, postBack) {
         var v = Math.round(min + part * (max - min));
         if (step > 0) v = min + Math.round((v - min) / step) * step;
         field.value = Math.max(min, Math.min(max, v));
+        var handle = track.firstChild;
+        if (handle) handle.style[vertical ? "top" : "left"] = (field.value - min) * 100 / Math.max(1, max - min) + "%";
         if (postBack) postBack();
     };
 }
