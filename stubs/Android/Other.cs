@@ -1,6 +1,7 @@
 // Stand-in for Android.OS, Android.App, Android.Animation, Android.Views.Animations, Android.Text,
 // Android.Graphics.Drawables and Org.Json (platform APIs the parts call): a host API, not rebuilt. The main
-// looper runs what is posted to it at once, animators jump to their end values, dialogs only keep what they show.
+// looper runs what is posted to it at once, as one message; animators jump to their end values after the touch or
+// posted work that started them; dialogs only keep what they show.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -8,9 +9,56 @@ using Android.Graphics;
 
 namespace Android.OS
 {
+    /// <summary>
+    /// The main loop: a touch or posted work runs as one message; work deferred during a message runs after it,
+    /// in order, as animation frames do on a device.
+    /// </summary>
     public class Looper : Java.Lang.Object
     {
+        readonly Queue<Action> deferred = new Queue<Action>();
+
         public static Looper MainLooper { get; } = new Looper();
+
+        internal bool InMessage { get; private set; }
+
+        /// <summary>Runs a message, then what was deferred during it; inside a message it only runs it.</summary>
+        internal T Run<T>(Func<T> message)
+        {
+            if (InMessage)
+            {
+                return message();
+            }
+
+            InMessage = true;
+            try
+            {
+                var result = message();
+                while (deferred.Count > 0)
+                {
+                    deferred.Dequeue()();
+                }
+
+                return result;
+            }
+            finally
+            {
+                deferred.Clear();
+                InMessage = false;
+            }
+        }
+
+        /// <summary>Runs work after the current message, or as a message of its own when none runs.</summary>
+        internal void Defer(Action work)
+        {
+            if (InMessage)
+            {
+                deferred.Enqueue(work);
+            }
+            else
+            {
+                Run(() => { work(); return true; });
+            }
+        }
     }
 
     /// <summary>Runs what is posted to it: the host has one thread, so at once.</summary>
@@ -24,17 +72,9 @@ namespace Android.OS
         {
         }
 
-        public bool Post(Action action)
-        {
-            action();
-            return true;
-        }
+        public bool Post(Action action) => Looper.MainLooper.Run(() => { action(); return true; });
 
-        public bool Post(Java.Lang.IRunnable runnable)
-        {
-            runnable.Run();
-            return true;
-        }
+        public bool Post(Java.Lang.IRunnable runnable) => Post(runnable.Run);
 
         public bool PostDelayed(Action action, long delayMillis) => Post(action);
 
@@ -232,9 +272,22 @@ namespace Android.Animation
         {
         }
 
+        /// <summary>Starts the animation; it ends after the caller's message, as frames would end it.</summary>
         public virtual void Start()
         {
             AnimationStart?.Invoke(this, EventArgs.Empty);
+            Android.OS.Looper.MainLooper.Defer(End);
+        }
+
+        /// <summary>Starts and ends at once: a member of a set that is ending.</summary>
+        internal void StartAndEnd()
+        {
+            AnimationStart?.Invoke(this, EventArgs.Empty);
+            End();
+        }
+
+        void End()
+        {
             Run();
             AnimationEnd?.Invoke(this, EventArgs.Empty);
         }
@@ -244,9 +297,17 @@ namespace Android.Animation
         public virtual Animator SetDuration(long duration) => this;
 
         public void Cancel() => AnimationCancel?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>Removes the start, end and cancel handlers.</summary>
+        public void RemoveAllListeners()
+        {
+            AnimationStart = null;
+            AnimationEnd = null;
+            AnimationCancel = null;
+        }
     }
 
-    /// <summary>Animates a value; the host has no frames, so the end value is reported at once.</summary>
+    /// <summary>Animates a value; the host has no frames, so the end value is reported when it ends.</summary>
     public class ValueAnimator : Animator
     {
         object[] values;
@@ -285,15 +346,11 @@ namespace Android.Animation
         }
     }
 
-    /// <summary>Animates a named property of an object: the end value is set through the property at once.</summary>
+    /// <summary>Animates a named property of an object: the end value is set through the property when it ends.</summary>
     public class ObjectAnimator : ValueAnimator
     {
         object target;
         string propertyName;
-
-        public void RemoveAllListeners()
-        {
-        }
 
         public static ObjectAnimator OfFloat(Java.Lang.Object target, Android.Util.Property property, params float[] values) => OfFloat(target, property.Name, values);
 
@@ -365,7 +422,7 @@ namespace Android.Animation
         {
             foreach (var animator in animators)
             {
-                animator.Start();
+                animator.StartAndEnd();
             }
         }
     }

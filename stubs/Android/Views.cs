@@ -328,9 +328,14 @@ namespace Android.Views
         {
         }
 
-        /// <summary>Hands a touch to the Touch handlers, else to OnTouchEvent.</summary>
+        /// <summary>Hands a touch to the Touch handlers, else to OnTouchEvent; from the host, as a message of the main loop.</summary>
         public virtual bool DispatchTouchEvent(MotionEvent e)
         {
+            if (!Android.OS.Looper.MainLooper.InMessage)
+            {
+                return Android.OS.Looper.MainLooper.Run(() => DispatchTouchEvent(e));
+            }
+
             if (Touch != null)
             {
                 var args = new TouchEventArgs(true, e);
@@ -495,6 +500,11 @@ namespace Android.Views
         /// <summary>Hands a touch to the child under it unless this view intercepts it.</summary>
         public override bool DispatchTouchEvent(MotionEvent e)
         {
+            if (!Android.OS.Looper.MainLooper.InMessage)
+            {
+                return Android.OS.Looper.MainLooper.Run(() => DispatchTouchEvent(e));
+            }
+
             if (!OnInterceptTouchEvent(e))
             {
                 for (int i = children.Count - 1; i >= 0; i--)

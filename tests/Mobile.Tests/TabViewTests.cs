@@ -12,6 +12,28 @@ namespace Mobile.Tests
         [Fact]
         public void TappingAHeaderSelectsItsTabAndRaisesSelectionChanged()
         {
+            var tabView = CreateTabView(out var changed);
+
+            Tap(tabView, 250);
+
+            Assert.Equal(new[] { 2 }, changed);
+            Assert.Equal(2, tabView.SelectedIndex);
+        }
+
+        [Fact]
+        public void TappingASecondHeaderAfterTheSwipeOfTheFirstSelectsIt()
+        {
+            var tabView = CreateTabView(out var changed);
+
+            Tap(tabView, 150);
+            Tap(tabView, 250);
+
+            Assert.Equal(new[] { 1, 2 }, changed);
+            Assert.Equal(2, tabView.SelectedIndex);
+        }
+
+        static SfTabView CreateTabView(out List<int> changed)
+        {
             var context = new Context();
             var tabView = new SfTabView(context);
             tabView.Items = new TabItemCollection
@@ -22,14 +44,15 @@ namespace Mobile.Tests
             };
             tabView.Measure(View.MeasureSpec.MakeMeasureSpec(600, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(800, MeasureSpecMode.Exactly));
             tabView.Layout(0, 0, 600, 800);
-            var changed = new List<int>();
-            tabView.SelectionChanged += (sender, e) => changed.Add(e.Index);
+            var indexes = changed = new List<int>();
+            tabView.SelectionChanged += (sender, e) => indexes.Add(e.Index);
+            return tabView;
+        }
 
-            tabView.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, 250, 20));
-            tabView.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, 250, 20));
-
-            Assert.Equal(new[] { 2 }, changed);
-            Assert.Equal(2, tabView.SelectedIndex);
+        static void Tap(SfTabView tabView, float x)
+        {
+            tabView.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, x, 20));
+            tabView.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, x, 20));
         }
     }
 }
