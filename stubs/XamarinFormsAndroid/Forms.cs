@@ -1,5 +1,5 @@
-// Stand-in for Xamarin.Forms' Android platform start (Forms.Init and the platform services it sets): a host
-// program, not rebuilt. The services it shares with the other platforms are in HostPlatformServices.cs.
+// Stand-in for Xamarin.Forms' Android platform start (Forms.Init, the platform services it sets and the renderers
+// it registers from the loaded assemblies' ExportRenderer attributes): a host program, not rebuilt. The services it shares with the other platforms are in HostPlatformServices.cs.
 using System;
 using Android.Content;
 using Android.OS;
@@ -14,12 +14,13 @@ namespace Xamarin.Forms
 
         public static bool IsInitialized { get; private set; }
 
-        /// <summary>Starts Xamarin.Forms on the platform: sets its services and system resources.</summary>
+        /// <summary>Starts Xamarin.Forms on the platform: sets its services and system resources, registers the exported renderers.</summary>
         public static void Init(Context activity, Bundle bundle)
         {
             Context = activity;
             Device.PlatformServices = new AndroidPlatformServices();
             DependencyService.Register<ISystemResourcesProvider, HostSystemResourcesProvider>();
+            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
             IsInitialized = true;
         }
 
@@ -48,6 +49,16 @@ namespace Xamarin.Forms
                 var size = renderer == null ? new Size() : new Size(renderer.View.Width, renderer.View.Height);
                 return new SizeRequest(size);
             }
+        }
+    }
+
+    /// <summary>Names the renderer of a Forms view in the assembly that holds it; Forms.Init registers it.</summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportRendererAttribute : HandlerAttribute
+    {
+        public ExportRendererAttribute(Type handler, Type target)
+            : base(handler, target)
+        {
         }
     }
 }

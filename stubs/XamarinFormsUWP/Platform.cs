@@ -1,7 +1,8 @@
-// Stand-in for Xamarin.Forms' UWP platform (Forms.Init, ViewRenderer, Platform and GetOrCreateRenderer), also
-// built as its WinRT platform (with WINRT defined) and its Windows Phone platform on the System.Windows stand-in
-// (with WINPHONE defined): a host program, not rebuilt. Forms.Init stands in the platform namespace because the Android stand-in, built beside
-// it, holds Xamarin.Forms.Forms. A renderer is the native element of a Forms view: it follows the view's
+// Stand-in for Xamarin.Forms' UWP platform (Forms.Init, ExportRenderer, ViewRenderer, Platform and
+// GetOrCreateRenderer), also built as its WinRT platform (with WINRT defined) and its Windows Phone platform on the
+// System.Windows stand-in (with WINPHONE defined): a host program, not rebuilt. Forms.Init and ExportRenderer stand
+// in the platform namespace because the Android stand-in, built beside them, holds Xamarin.Forms.Forms and
+// Xamarin.Forms.ExportRendererAttribute. A renderer is the native element of a Forms view: it follows the view's
 // property changes and size and holds its native control.
 using System;
 using System.ComponentModel;
@@ -24,11 +25,12 @@ namespace Xamarin.Forms.Platform.UWP
 {
     public static class Forms
     {
-        /// <summary>Starts Xamarin.Forms on the platform: sets its services and system resources.</summary>
+        /// <summary>Starts Xamarin.Forms on the platform: sets its services and system resources, registers the exported renderers.</summary>
         public static void Init()
         {
             Device.PlatformServices = new UWPPlatformServices();
             DependencyService.Register<ISystemResourcesProvider, HostSystemResourcesProvider>();
+            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
         }
 
         class UWPPlatformServices : HostPlatformServices
@@ -40,6 +42,16 @@ namespace Xamarin.Forms.Platform.UWP
             public override void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException("The host has no timers.");
 
             public override SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size());
+        }
+    }
+
+    /// <summary>Names the renderer of a Forms view in the assembly that holds it; Forms.Init registers it.</summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportRendererAttribute : HandlerAttribute
+    {
+        public ExportRendererAttribute(Type handler, Type target)
+            : base(handler, target)
+        {
         }
     }
 

@@ -1,6 +1,8 @@
-// Stand-in for Xamarin.Forms' iOS platform start (Forms.Init and the platform services it sets): a host program,
-// not rebuilt. It stands in the platform namespace because the Android stand-in, built beside it, holds
-// Xamarin.Forms.Forms. The services it shares with the other platforms are in ../XamarinFormsAndroid/HostPlatformServices.cs.
+// Stand-in for Xamarin.Forms' iOS platform start (Forms.Init, the platform services it sets and the renderers it
+// registers from the loaded assemblies' ExportRenderer attributes): a host program, not rebuilt. It stands in the
+// platform namespace because the Android stand-in, built beside it, holds Xamarin.Forms.Forms and
+// Xamarin.Forms.ExportRendererAttribute. The services it shares with the other platforms are in
+// ../XamarinFormsAndroid/HostPlatformServices.cs.
 using System;
 using Xamarin.Forms.Internals;
 
@@ -8,11 +10,12 @@ namespace Xamarin.Forms.Platform.iOS
 {
     public static class Forms
     {
-        /// <summary>Starts Xamarin.Forms on the platform: sets its services and system resources.</summary>
+        /// <summary>Starts Xamarin.Forms on the platform: sets its services and system resources, registers the exported renderers.</summary>
         public static void Init()
         {
             Device.PlatformServices = new IOSPlatformServices();
             DependencyService.Register<ISystemResourcesProvider, HostSystemResourcesProvider>();
+            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
         }
 
         class IOSPlatformServices : HostPlatformServices
@@ -40,6 +43,16 @@ namespace Xamarin.Forms.Platform.iOS
                 var size = renderer == null ? new Size() : new Size(renderer.NativeView.Frame.Width, renderer.NativeView.Frame.Height);
                 return new SizeRequest(size);
             }
+        }
+    }
+
+    /// <summary>Names the renderer of a Forms view in the assembly that holds it; Forms.Init registers it.</summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportRendererAttribute : HandlerAttribute
+    {
+        public ExportRendererAttribute(Type handler, Type target)
+            : base(handler, target)
+        {
         }
     }
 }

@@ -5,7 +5,6 @@ using Foundation;
 using Syncfusion.XForms.iOS.TabView;
 using UIKit;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 using FormsTabItem = Syncfusion.XForms.TabView.SfTabItem;
 using FormsTabView = Syncfusion.XForms.TabView.SfTabView;
@@ -19,7 +18,6 @@ namespace Mobile.Tests
         static SfTabViewRenderer Render(FormsTabView tabView, params string[] titles)
         {
             Xamarin.Forms.Platform.iOS.Forms.Init();
-            Registrar.Registered.Register(typeof(FormsTabView), typeof(SfTabViewRenderer));
             foreach (var title in titles)
             {
                 tabView.Items.Add(new FormsTabItem { Title = title, Content = new Label { Text = title } });

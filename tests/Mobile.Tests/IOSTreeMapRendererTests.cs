@@ -1,7 +1,6 @@
 using Syncfusion.ObviTro.iOS;
 using Syncfusion.ObviTro.XForms;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 using IOSPlatform = Xamarin.Forms.Platform.iOS.Platform;
 using IOSRenderer = Syncfusion.ObviTro.XForms.iOS.ObviTroRenderer;
@@ -16,7 +15,6 @@ namespace Mobile.Tests
         public void IOSRendererPushesTheFormsItemsAndColorMappingToTheNativeTreeMap()
         {
             Xamarin.Forms.Platform.iOS.Forms.Init();
-            Registrar.Registered.Register(typeof(ObviTro), typeof(IOSRenderer));
             var tree = new ObviTro { LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
             tree.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
             tree.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });

@@ -3,7 +3,6 @@ using Android.Content;
 using Syncfusion.ObviTro.XForms;
 using Syncfusion.ObviTro.XForms.Android;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 
@@ -17,7 +16,6 @@ namespace Mobile.Tests
         {
             var context = new Context();
             Forms.Init(context, null);
-            Registrar.Registered.Register(typeof(ObviTro), typeof(ObviTroRenderer));
             var tree = new ObviTro { LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
             tree.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
             tree.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });

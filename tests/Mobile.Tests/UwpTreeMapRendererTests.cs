@@ -1,6 +1,5 @@
 using Syncfusion.ObviTro.XForms;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 using NativeUniColorMapping = Syncfusion.UI.Xaml.TreeMap.UniColorMapping;
 using UwpPlatform = Xamarin.Forms.Platform.UWP.Platform;
@@ -14,7 +13,6 @@ namespace Mobile.Tests
         static (ObviTro, Syncfusion.UI.Xaml.TreeMap.ObviTro) Render()
         {
             Xamarin.Forms.Platform.UWP.Forms.Init();
-            Registrar.Registered.Register(typeof(ObviTro), typeof(UwpRenderer));
             var tree = new ObviTro { LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
             tree.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
             tree.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });

@@ -1,6 +1,5 @@
 using Syncfusion.ObviTro.XForms;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 using NativeUniColorMapping = Syncfusion.UI.Xaml.TreeMap.UniColorMapping;
 using WinRTPlatform = Xamarin.Forms.Platform.WinRT.Platform;
@@ -15,7 +14,6 @@ namespace Mobile.Tests
         public void WinRTRendererPushesTheFormsItemsAndColorMappingToTheNativeTreeMap()
         {
             Xamarin.Forms.Platform.WinRT.Forms.Init();
-            Registrar.Registered.Register(typeof(ObviTro), typeof(WinRTRenderer));
             var tree = new ObviTro { LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
             tree.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
             tree.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });

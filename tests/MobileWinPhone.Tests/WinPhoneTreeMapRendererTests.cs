@@ -1,6 +1,5 @@
 using Syncfusion.ObviTro.XForms;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 using NativeUniColorMapping = Syncfusion.UI.Xaml.TreeMap.UniColorMapping;
 using WinPhonePlatform = Xamarin.Forms.Platform.WinPhone.Platform;
@@ -14,7 +13,6 @@ namespace MobileWinPhone.Tests
         public void WinPhoneRendererPushesTheFormsItemsAndColorMappingToTheNativeTreeMap()
         {
             Xamarin.Forms.Platform.WinPhone.Forms.Init();
-            Registrar.Registered.Register(typeof(ObviTro), typeof(WinPhoneRenderer));
             var tree = new ObviTro { LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
             tree.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
             tree.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });
