@@ -129,6 +129,10 @@ namespace Syncfusion.ObviTro.XForms.Android
             {
                 nativetree.ColorValuePath = tree.ColorValuePath;
             }
+            else if (propertyName == Syncfusion.ObviTro.XForms.ObviTro.DataSourceProperty.PropertyName)
+            {
+                nativetree.DataSource = tree.DataSource;
+            }
             else if (propertyName == Syncfusion.ObviTro.XForms.ObviTro.LeafItemSettingsProperty.PropertyName)
             {
                 nativetree.LeafItemSettings = leafItemMapping.GetNativeLevel(tree.LeafItemSettings);

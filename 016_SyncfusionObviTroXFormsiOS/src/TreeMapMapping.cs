@@ -53,6 +53,10 @@ namespace Syncfusion.ObviTro.XForms.iOS
             {
                 nativetree.ColorValuePath = (NSString)tree.ColorValuePath;
             }
+            else if (propertyName == ObviTro.DataSourceProperty.PropertyName)
+            {
+                nativetree.DataSource = tree.DataSource;
+            }
             else if (propertyName == ObviTro.LeafItemSettingsProperty.PropertyName)
             {
                 nativetree.LeafItemSettings = this.leafItemMapping.GetNativeLevel(tree.LeafItemSettings);

@@ -33,6 +33,9 @@ namespace Syncfusion.ObviTro.iOS
 
         public NSString ColorValuePath { get; set; }
 
+        /// <summary>The data objects that the levels group.</summary>
+        public object DataSource { get; set; }
+
         public NSMutableArray Items { get; set; } = new NSMutableArray();
 
         public ObservableCollection<ObviTroLevel> Levels { get; set; } = new ObservableCollection<ObviTroLevel>();

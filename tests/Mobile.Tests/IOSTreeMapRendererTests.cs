@@ -15,7 +15,8 @@ namespace Mobile.Tests
         public void IOSRendererPushesTheFormsItemsAndColorMappingToTheNativeTreeMap()
         {
             Xamarin.Forms.Platform.iOS.Forms.Init();
-            var tree = new ObviTro { LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
+            var data = new[] { new { Region = "North", Population = 3 } };
+            var tree = new ObviTro { DataSource = data, LeafItemColorMapping = new UniColorMapping { Color = Color.Red } };
             tree.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
             tree.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });
 
@@ -25,6 +26,7 @@ namespace Mobile.Tests
 
             var native = renderer.Control;
             Assert.Same(native, tree.NativeObject);
+            Assert.Same(data, native.DataSource);
             Assert.Equal(2, (int)native.Items.Count);
             var north = native.Items.GetItem<ObviTroItem>(0);
             var south = native.Items.GetItem<ObviTroItem>(1);
