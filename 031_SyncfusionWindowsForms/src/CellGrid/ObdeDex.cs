@@ -846,6 +846,21 @@ namespace Syncfusion.Windows.Forms.CellGrid
         }
 
         /// <summary>
+        /// Enter and Tab typed in a cell's editor reach the grid as dialog keys (the editor keeps
+        /// only the keys it takes): they end the edit and move the current cell on.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            if ((key == Keys.Enter || key == Keys.Tab) && (keyData & (Keys.Control | Keys.Alt)) == 0 && currentCell.IsEditing && selectionController != null)
+            {
+                selectionController.HandleKeyDown(new KeyEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>
         /// Handles a key pressed while the grid has the focus: moves the current cell or starts,
         /// ends and cancels editing.
         /// </summary>
