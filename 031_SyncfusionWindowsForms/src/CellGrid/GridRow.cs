@@ -39,7 +39,13 @@ namespace Syncfusion.Windows.Forms.CellGrid
         public int Index
         {
             get { return index; }
-            set { index = value; }
+            set
+            {
+                // A row given another index reads its cells again, so it shows that row's cells.
+                if (index != value)
+                    ColumnElements.ForEach(column => column.IsDirty = true);
+                index = value;
+            }
         }
 
         public int RowIndex

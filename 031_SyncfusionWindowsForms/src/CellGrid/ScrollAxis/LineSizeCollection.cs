@@ -47,6 +47,10 @@ namespace Syncfusion.Windows.Forms.CellGrid.ScrollAxis
         private int lineCount;
         private int suspendCount;
 
+        // The lines hidden or shown while updates were suspended (-1 when none), told on resume.
+        private int suspendedHiddenFrom = -1;
+        private int suspendedHiddenTo = -1;
+
         // Cached cumulated sizes of the lines that do not have the default size.
         private int[] exceptionLines;
         private double[] exceptionDeltaBefore;
@@ -116,10 +120,20 @@ namespace Syncfusion.Windows.Forms.CellGrid.ScrollAxis
             suspendCount++;
         }
 
+        /// <summary>
+        /// Ends one suspension; when the last ends, the lines hidden or shown meanwhile are told
+        /// as one range, so that the axes lay out again.
+        /// </summary>
         public void ResumeUpdates()
         {
             if (suspendCount > 0)
                 suspendCount--;
+            if (suspendCount > 0 || suspendedHiddenFrom < 0)
+                return;
+            int from = suspendedHiddenFrom, to = suspendedHiddenTo;
+            suspendedHiddenFrom = suspendedHiddenTo = -1;
+            if (LineHiddenChanged != null)
+                LineHiddenChanged(this, new HiddenRangeChangedEventArgs(from, to, IsHidden(from)));
         }
 
         public double GetSize(int index, out int repeatValueCount)
@@ -169,7 +183,12 @@ namespace Syncfusion.Windows.Forms.CellGrid.ScrollAxis
                     hidden.Remove(i);
             }
             Invalidate();
-            if (LineHiddenChanged != null && suspendCount == 0)
+            if (suspendCount > 0)
+            {
+                suspendedHiddenFrom = suspendedHiddenFrom < 0 ? from : Math.Min(suspendedHiddenFrom, from);
+                suspendedHiddenTo = Math.Max(suspendedHiddenTo, to);
+            }
+            else if (LineHiddenChanged != null)
                 LineHiddenChanged(this, new HiddenRangeChangedEventArgs(from, to, hide));
         }
 
