@@ -61,6 +61,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             SelectionChanged += OnSelectionChangedChanged;
             CellClick += OnCellClicked;
             CurrentCellEndEdit += OnCurrentCellEndEditChanged;
+            CurrentCellValidating += OnCurrentCellValidatingChanged;
         }
 
         protected override VisualContainer CreateVisualContainer()
@@ -268,6 +269,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                     Spreadsheet.FormulaBar.OnCurrentCellEndEdit();
                 Spreadsheet.Commands.OnCurrentCellEndEdit();
             }
+        }
+
+        /// <summary>
+        /// A value that breaks the data validation rule of the cell is refused with the rule's
+        /// message: the edit goes on when the user tries again, the value is dropped when he cancels.
+        /// </summary>
+        private void OnCurrentCellValidatingChanged(object sender, CurrentCellValidatingEventArgs e)
+        {
+            if (Spreadsheet == null || !DataValidation.Validate(Worksheet, e, (SpreadsheetCurrentCell)CurrentCell, Spreadsheet))
+                return;
+            if (e.IsValid)
+                CurrentCell.EndEdit(false);
+            e.Cancel = true;
         }
 
         private void OnCellClicked(object sender, GridCellClickEventArgs e)
