@@ -385,12 +385,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             ToolStripPanelItem numberButtonsToolStripPanel = new ToolStripPanelItem { Name = "NumberButtonsToolStripPanel", RowCount = 1, Size = new Size(150, 27), Transparent = true };
             this.numberComboBoxExt = new ToolStripComboBoxEx { Name = "NumberComboBoxExt", Size = new Size(140, 22), Style = ToolStripExStyle.Metro, DropDownStyle = ComboBoxStyle.DropDown };
             this.numberComboBoxExt.Items.AddRange(this.numberFormats.Keys.ToArray());
-            this.currencyToolStripButton = RibbonTextButton("CurrencyToolStripButton", "$", "Currency");
-            this.accountingToolStripButton = RibbonTextButton("AccountingToolStripButton", ",", "Accounting");
+            this.currencyToolStripButton = RibbonTextButton("CurrencyToolStripButton", ",", "Comma Style");
+            this.accountingToolStripButton = RibbonTextButton("AccountingToolStripButton", "$", "Accounting");
             this.percentageToolStripButton = RibbonTextButton("PercentageToolStripButton", "%", "Percentage");
             this.increaseDecimalToolStripButton = RibbonTextButton("IncreaseDecimalToolStripButton", ".0+", "Increase Decimal");
             this.decreaseDecimalToolStripButton = RibbonTextButton("DecreaseDecimalToolStripButton", ".0-", "Decrease Decimal");
-            numberButtonsToolStripPanel.Items.AddRange(new ToolStripItem[] { this.currencyToolStripButton, this.accountingToolStripButton, this.percentageToolStripButton, this.increaseDecimalToolStripButton, this.decreaseDecimalToolStripButton });
+            numberButtonsToolStripPanel.Items.AddRange(new ToolStripItem[] { this.accountingToolStripButton, this.percentageToolStripButton, this.currencyToolStripButton, this.increaseDecimalToolStripButton, this.decreaseDecimalToolStripButton });
             numberToolStripPanel.Items.AddRange(new ToolStripItem[] { this.numberComboBoxExt, numberButtonsToolStripPanel });
             SetGroup(this.numberToolStrip, "NumberToolStrip", GridResourceWrapper.Number, 160, true);
             this.numberToolStrip.Items.Add(numberToolStripPanel);
@@ -526,7 +526,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         private void InitializeFilter()
         {
             this.filterButton = RibbonLargeButton("FilterButton", GridResourceWrapper.Filter);
-            SetGroup(this.filterStrip, "FilterStrip", "Sort & Filter", 80, false);
+            SetGroup(this.filterStrip, "FilterStrip", "Sort && Filter", 90, false);
             this.filterStrip.Items.Add(this.filterButton);
         }
 

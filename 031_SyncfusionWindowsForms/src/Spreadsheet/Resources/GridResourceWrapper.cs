@@ -143,7 +143,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets &gt;=
+        /// Gets between
         /// </summary>
         public static string Between_Lower
         {
@@ -1089,7 +1089,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets =
+        /// Gets equal to
         /// </summary>
         public static string Equalto_Lower
         {
@@ -1155,7 +1155,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets Build a filter to remove unwanted data
+        /// Gets Filter
         /// </summary>
         public static string Filter
         {
@@ -1243,7 +1243,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets &gt;=
+        /// Gets greater than or equal to
         /// </summary>
         public static string GreaterThanOrEqualTo_Lower
         {
@@ -1276,7 +1276,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets &gt;
+        /// Gets greater than
         /// </summary>
         public static string GreaterThan_Lower
         {
@@ -1595,7 +1595,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets &amp;lt;=
+        /// Gets less than or equal to
         /// </summary>
         public static string LessThanOrEqualTo_Lower
         {
@@ -1628,7 +1628,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets &amp;lt;
+        /// Gets less than
         /// </summary>
         public static string Lessthan_Lower
         {
@@ -1848,7 +1848,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets NameRanges
+        /// Gets Name Manager
         /// </summary>
         public static string NameManager
         {
@@ -1958,7 +1958,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets &amp;lt;&amp;gt;
+        /// Gets not equal to
         /// </summary>
         public static string NotEqualTo_Lower
         {
@@ -1969,7 +1969,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         }
 
         /// <summary>
-        /// Gets &amp;gt;
+        /// Gets not between
         /// </summary>
         public static string Notbetween_Lower
         {
