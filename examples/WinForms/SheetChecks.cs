@@ -9,7 +9,7 @@ namespace WinFormsExample
     /// <summary>
     /// The spreadsheet's part of the run without a user: opens the sales workbook, edits a
     /// quantity and reads the totals computed again, runs commands and takes them back, filters
-    /// the items, reads the formula bar, and formats the prices as currency from the ribbon.
+    /// the items, reads the formula bar, and formats the prices with the ribbon's "$" button.
     /// </summary>
     public partial class CheckScript
     {
@@ -20,8 +20,9 @@ namespace WinFormsExample
             SpreadsheetGrid grid = spreadsheet.ActiveGrid;
             IWorksheet sheet = grid.Worksheet;
             Report("spreadsheet", "sheets " + string.Join(", ", spreadsheet.GridCollection.Keys) + "; "
-                + grid.RowCount + " rows, " + grid.ColumnCount + " columns; sum of totals " + sheet.Range["D6"].DisplayText);
-            if (sheet.Range["D6"].DisplayText != "62")
+                + grid.RowCount + " rows, " + grid.ColumnCount + " columns; sum of totals " + sheet.Range["D6"].DisplayText
+                + "; pictures " + sheet.Pictures.Count);
+            if (sheet.Range["D6"].DisplayText != "62" || sheet.Pictures.Count != 1)
             {
                 failures++;
             }
@@ -95,19 +96,19 @@ namespace WinFormsExample
                 failures++;
             }
 
-            // The ribbon's Currency button (Home, Number) formats the selected prices.
+            // The ribbon's "$" button (Accounting; Home, Number) formats the selected prices.
             grid.CurrentCell.MoveCurrentCell(2, 2);
             grid.SelectionController.ClearSelection();
             grid.SelectionController.AddSelection(GridRangeInfo.Cells(2, 2, 5, 2));
-            ToolStrip number = Find<ToolStrip>(window.Ribbon).FirstOrDefault(strip => strip.Items.ContainsKey("CurrencyToolStripButton"));
-            ToolStripItem currency = number == null ? null : number.Items["CurrencyToolStripButton"];
-            if (currency != null)
+            ToolStrip number = Find<ToolStrip>(window.Ribbon).FirstOrDefault(strip => strip.Items.ContainsKey("AccountingToolStripButton"));
+            ToolStripItem accounting = number == null ? null : number.Items["AccountingToolStripButton"];
+            if (accounting != null)
             {
-                Click(number, Centre(currency.Bounds));
+                Click(number, Centre(accounting.Bounds));
             }
             Report("spreadsheet ribbon", "tabs " + string.Join(", ", window.Ribbon.Header.MainItems.Cast<ToolStripItem>().Select(t => t.Text))
-                + "; Currency on B2:B5: B3 format " + sheet.Range["B3"].NumberFormat + ", shown " + sheet.Range["B3"].DisplayText);
-            if (currency == null || sheet.Range["B3"].NumberFormat != "#,##0.00; (#,##0.00);* -??;@" || sheet.Range["B5"].NumberFormat != sheet.Range["B3"].NumberFormat)
+                + "; " + (accounting == null ? "no" : accounting.Text) + " on B2:B5: B3 format " + sheet.Range["B3"].NumberFormat + ", shown " + sheet.Range["B3"].DisplayText);
+            if (accounting == null || accounting.Text != "$" || sheet.Range["B3"].NumberFormat != window.Ribbon.NumberFormats["Accounting"] || sheet.Range["B5"].NumberFormat != sheet.Range["B3"].NumberFormat)
             {
                 failures++;
             }

@@ -20,7 +20,8 @@ namespace WinFormsExample
 
     /// <summary>
     /// A spreadsheet (formula bar, grid, sheet tabs) under its ribbon, showing a small sales
-    /// workbook: items with their price, quantity and total in formulas, and the sum of the totals.
+    /// workbook: items with their price, quantity and total in formulas, the sum of the totals,
+    /// and a picture of the quantities.
     /// </summary>
     public class SpreadsheetWindow : Form
     {
@@ -74,6 +75,10 @@ namespace WinFormsExample
                 }
                 sheet.Range["C6"].Text = "Sum";
                 sheet.Range["D6"].Formula = "=SUM(D2:D5)";
+                using (Stream picture = QuantitiesPicture(quantities))
+                {
+                    sheet.Pictures.AddPicture(2, 6, picture);
+                }
                 book.Worksheets[1].Name = "Notes";
                 book.Worksheets[1].Range["A1"].Text = "The sum of the totals is in Sales!D6.";
                 var stream = new MemoryStream();
@@ -81,6 +86,29 @@ namespace WinFormsExample
                 stream.Position = 0;
                 return stream;
             }
+        }
+
+        /// <summary>
+        /// A picture for the sheet (a graphic cell to select, move and resize): one bar per quantity.
+        /// </summary>
+        private static Stream QuantitiesPicture(double[] quantities)
+        {
+            var png = new MemoryStream();
+            using (var bitmap = new Bitmap(120, 80))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                g.DrawRectangle(Pens.Gray, 0, 0, 119, 79);
+                int width = 100 / quantities.Length;
+                for (int i = 0; i < quantities.Length; i++)
+                {
+                    int height = (int)(70 * quantities[i] / 10);
+                    g.FillRectangle(Brushes.SteelBlue, 10 + i * width, 75 - height, width - 6, height);
+                }
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            png.Position = 0;
+            return png;
         }
     }
 }

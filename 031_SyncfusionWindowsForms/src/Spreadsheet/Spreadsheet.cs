@@ -871,11 +871,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         }
 
         /// <summary>
-        /// Reads the current cell again and shows it in the formula bar.
+        /// Reads the current cell again and shows it in the formula bar; nothing while a graphic
+        /// cell is selected in its place.
         /// </summary>
         internal void RefreshCurrentCell()
         {
-            if (activeGrid == null)
+            if (activeGrid == null || !activeGrid.CurrentCell.HasCurrentCell)
                 return;
             activeGrid.CurrentCell.Refresh();
             OnCurrentCellChanged(activeGrid);

@@ -64,6 +64,16 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             CurrentCellValidating += OnCurrentCellValidatingChanged;
         }
 
+        /// <summary>
+        /// Places the graphic cells (pictures, text boxes, charts) in view once the grid is laid out.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (graphicModel != null)
+                graphicModel.OnUpdateLayout();
+        }
+
         protected override VisualContainer CreateVisualContainer()
         {
             return new VisualContainerExt(this);
@@ -90,7 +100,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         public Spreadsheet Spreadsheet
         {
             get { return spreadsheet; }
-            set { spreadsheet = value; }
+            set
+            {
+                spreadsheet = value;
+                // The graphic cells' renderers, with the chart renderers the spreadsheet holds.
+                graphicModel.InitializeCellRendererCollection();
+            }
         }
 
         /// <summary>
