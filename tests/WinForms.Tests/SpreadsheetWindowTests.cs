@@ -1,0 +1,137 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.CellGrid;
+using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
+using Syncfusion.Windows.Forms.Spreadsheet;
+using Syncfusion.Windows.Forms.Spreadsheet.CellRenderer;
+using Syncfusion.XlsIO;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// The spreadsheet under its ribbon, as the example's spreadsheet window builds it: Enter and
+    /// Tab end an edit, rows left out by a filter leave the view, and a value that breaks the
+    /// cell's data validation rule is refused.
+    /// </summary>
+    [Collection("Windows")]
+    public class SpreadsheetWindowTests
+    {
+        private static Spreadsheet Open(Form form)
+        {
+            Spreadsheet spreadsheet = SpreadsheetJobTests.Show(form);
+            form.ClientSize = new Size(1000, 720);
+            form.Controls.Add(new SpreadsheetRibbon { Spreadsheet = spreadsheet });
+            spreadsheet.Open(SpreadsheetJobTests.Workbook());
+            Application.DoEvents();
+            return spreadsheet;
+        }
+
+        /// <summary>
+        /// Starts editing the cell and types the text into its editor.
+        /// </summary>
+        private static Control Edit(SpreadsheetGrid grid, int row, int column, string text)
+        {
+            grid.CurrentCell.MoveCurrentCell(row, column);
+            Assert.True(grid.CurrentCell.BeginEdit(false));
+            Application.DoEvents();
+            Control editor = ((SpreadsheetCellRendererBase)grid.CurrentCell.Column.Renderer).CurrentCellRendererElement;
+            editor.Text = text;
+            return editor;
+        }
+
+        /// <summary>
+        /// A key pressed in the control, through the key handling that runs before the control's
+        /// own (command keys, then the dialog keys of the control and its parents).
+        /// </summary>
+        private static void Press(Control control, Keys key)
+        {
+            var message = Message.Create(control.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
+            control.PreProcessMessage(ref message);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void EnterAndTabInTheCellEditorCommitTheValueAndMoveOn()
+        {
+            using (var form = new Form())
+            {
+                SpreadsheetGrid grid = Open(form).ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+
+                Press(Edit(grid, 3, 3, "10"), Keys.Enter);
+                Assert.False(grid.CurrentCell.IsEditing);
+                Assert.Equal("50", sheet.Range["D3"].DisplayText);
+                Assert.Equal(new RowColumnIndex(4, 3), grid.CurrentCell.CellRowColumnIndex);
+
+                Press(Edit(grid, 4, 3, "3"), Keys.Tab);
+                Assert.False(grid.CurrentCell.IsEditing);
+                Assert.Equal("36", sheet.Range["D4"].DisplayText);
+                Assert.Equal(new RowColumnIndex(4, 4), grid.CurrentCell.CellRowColumnIndex);
+            }
+        }
+
+        [Fact]
+        public void RowsLeftOutByAFilterLeaveTheView()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(1, 1, 5, 4));
+                spreadsheet.Commands.Filter.Execute(null);
+                grid.CurrentCell.MoveCurrentCell(1, 1);
+                var filter = spreadsheet.FilterControl;
+                filter.InitializeFilterPopup();
+                var until = DateTime.Now.AddSeconds(10);
+                while (filter.DistinctCollection.Count == 0 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+
+                foreach (var element in filter.DistinctCollection)
+                {
+                    element.IsSelected = element.DisplayText != "Paper";
+                }
+                filter.InvokeCheckboxFilter();
+                Application.DoEvents();
+
+                // The header line, then Pens, Ink and the sum: the rows of Paper are gone.
+                Assert.Equal(new[] { 0, 1, 2, 4, 6 }, grid.ScrollRows.GetVisibleLines().Select(line => line.LineIndex).Take(5).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AValueThatBreaksTheCellsValidationRuleIsRefusedWithItsMessage()
+        {
+            using (var form = new Form())
+            {
+                SpreadsheetGrid grid = Open(form).ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+                IDataValidation rule = sheet.Range["B2:B5"].DataValidation;
+                rule.AllowType = ExcelDataType.Integer;
+                rule.CompareOperator = ExcelDataValidationComparisonOperator.Between;
+                rule.FirstFormula = "0";
+                rule.SecondFormula = "24";
+                rule.ErrorBoxTitle = "Price";
+                rule.ErrorBoxText = "A price is a whole number from 0 to 24.";
+
+                // The message is closed, as by its Cancel: the value typed is dropped.
+                using (new FormsWatcher(f => { }))
+                {
+                    Edit(grid, 3, 2, "30");
+                    Assert.False(grid.CurrentCell.ValidateAndEndEdit());
+                }
+                Assert.Contains("Price", FormsWatcher.NoticeCaptions);
+                Assert.False(grid.CurrentCell.IsEditing);
+                Assert.Equal("5", sheet.Range["B3"].DisplayText);
+
+                Edit(grid, 3, 2, "12");
+                Assert.True(grid.CurrentCell.ValidateAndEndEdit());
+                Assert.Equal("48", sheet.Range["D3"].DisplayText);
+            }
+        }
+    }
+}
