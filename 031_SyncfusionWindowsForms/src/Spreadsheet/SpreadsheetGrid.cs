@@ -61,6 +61,17 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             SelectionChanged += OnSelectionChangedChanged;
             CellClick += OnCellClicked;
             CurrentCellEndEdit += OnCurrentCellEndEditChanged;
+            CurrentCellValidating += OnCurrentCellValidatingChanged;
+        }
+
+        /// <summary>
+        /// Places the graphic cells (pictures, text boxes, charts) in view once the grid is laid out.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (graphicModel != null)
+                graphicModel.OnUpdateLayout();
         }
 
         protected override VisualContainer CreateVisualContainer()
@@ -89,7 +100,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         public Spreadsheet Spreadsheet
         {
             get { return spreadsheet; }
-            set { spreadsheet = value; }
+            set
+            {
+                spreadsheet = value;
+                // The graphic cells' renderers, with the chart renderers the spreadsheet holds.
+                graphicModel.InitializeCellRendererCollection();
+            }
         }
 
         /// <summary>
@@ -268,6 +284,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                     Spreadsheet.FormulaBar.OnCurrentCellEndEdit();
                 Spreadsheet.Commands.OnCurrentCellEndEdit();
             }
+        }
+
+        /// <summary>
+        /// A value that breaks the data validation rule of the cell is refused with the rule's
+        /// message: the edit goes on when the user tries again, the value is dropped when he cancels.
+        /// </summary>
+        private void OnCurrentCellValidatingChanged(object sender, CurrentCellValidatingEventArgs e)
+        {
+            if (Spreadsheet == null || !DataValidation.Validate(Worksheet, e, (SpreadsheetCurrentCell)CurrentCell, Spreadsheet))
+                return;
+            if (e.IsValid)
+                CurrentCell.EndEdit(false);
+            e.Cancel = true;
         }
 
         private void OnCellClicked(object sender, GridCellClickEventArgs e)
