@@ -68,20 +68,7 @@ namespace WinFormsExample
                 Save(main, "groupbar-" + item.Text);
             }
 
-            main.ToolTip.Show(main.ToolTipButton);
-            Form tip = main.ToolTip.ToolTipWindowForm;
-            if (tip == null)
-            {
-                failures++;
-                Report("tooltip", "missing");
-            }
-            else
-            {
-                ToolTipInfo info = main.ToolTip.GetToolTipInfo(main.ToolTipButton);
-                Report("tooltip", info.Items.Count + " items, " + tip.Width + "x" + tip.Height + ": " + info.Items[0].Text + " / " + info.Items[1].Text);
-                Save(tip, "tooltip");
-                main.ToolTip.Hide();
-            }
+            RunToolTip();
 
             foreach (MessageBoxStyle style in new[] { MessageBoxStyle.Office2013, MessageBoxStyle.Office2016, MessageBoxStyle.Metro })
             {
@@ -93,6 +80,36 @@ namespace WinFormsExample
             RunSheet();
             watcher.Stop();
             main.Close();
+        }
+
+        /// <summary>
+        /// The pointer rests on the first button: after the delay its tooltip shows clear of the
+        /// pointer and stays (a tip under the pointer would take it off the button and come back
+        /// at each delay).
+        /// </summary>
+        private void RunToolTip()
+        {
+            Control button = main.ToolTipButton;
+            int shown = 0;
+            EventHandler<Syncfusion.WinForms.Controls.Events.ToolTipShownEventArgs> count = (sender, e) => shown++;
+            main.ToolTip.ToolTipShown += count;
+            Cursor.Position = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
+            // Mono raises no MouseEnter when the pointer is moved from the program.
+            typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+            Wait(main.ToolTip.InitialDelay + 1000);
+            main.ToolTip.ToolTipShown -= count;
+            Form tip = main.ToolTip.ToolTipWindowForm;
+            if (tip == null || shown != 1 || tip.Bounds.Contains(Cursor.Position))
+            {
+                failures++;
+                Report("tooltip", tip == null ? "missing after a rest of the pointer (shown " + shown + " times)" : "under the pointer, shown " + shown + " times");
+                return;
+            }
+            ToolTipInfo info = main.ToolTip.GetToolTipInfo(button);
+            Report("tooltip", "pointer rested on the button: shown once, " + (tip.Top - Cursor.Position.Y) + " px below the pointer, "
+                + info.Items.Count + " items, " + tip.Width + "x" + tip.Height + ": " + info.Items[0].Text + " / " + info.Items[1].Text);
+            Save(tip, "tooltip");
+            main.ToolTip.Hide();
         }
 
         /// <summary>

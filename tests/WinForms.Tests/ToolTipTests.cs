@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.WinForms.Controls;
 using Xunit;
@@ -44,6 +46,42 @@ namespace WinForms.Tests
                 toolTip.Hide();
                 Assert.False(toolTip.IsShowing);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void HoveringTheControlShowsItsTipOnceClearOfThePointer()
+        {
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(100, 100), ClientSize = new Size(300, 200) })
+            using (var button = new Button { Text = "Save", Bounds = new Rectangle(50, 50, 150, 40) })
+            using (var toolTip = new SfToolTip { InitialDelay = 100 })
+            {
+                form.Controls.Add(button);
+                form.Show();
+                toolTip.SetToolTip(button, "Writes the document to disk.");
+                int shown = 0;
+                toolTip.ToolTipShown += (sender, e) => shown++;
+                // The real pointer rests on the button (mono raises no MouseEnter for a warp of
+                // it): a tip under the pointer would take it off the button, hide, and show again
+                // at each delay.
+                Cursor.Position = button.PointToScreen(new Point(75, 20));
+                TabBarTests.Raise(button, "OnMouseEnter", EventArgs.Empty);
+                Wait(1000);
+                Assert.True(toolTip.IsShowing);
+                Assert.Equal(1, shown);
+                Assert.False(toolTip.ToolTipWindowForm.Bounds.Contains(Cursor.Position));
+                toolTip.Hide();
+                form.Close();
+            }
+        }
+
+        private static void Wait(int milliseconds)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
         }
 

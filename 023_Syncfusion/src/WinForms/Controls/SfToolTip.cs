@@ -193,8 +193,11 @@ namespace Syncfusion.WinForms.Controls
             {
                 return;
             }
+            // Below the pointer, clear of it (mono gives the current cursor no size: the system's
+            // cursor size stands in); a tip under the pointer would take it off the control.
             Point cursor = Cursor.Position;
-            Show(control, info, new Point(cursor.X, cursor.Y + Cursor.Current.Size.Height * 2 / 3));
+            Size pointer = Cursor.Current != null && !Cursor.Current.Size.IsEmpty ? Cursor.Current.Size : SystemInformation.CursorSize;
+            Show(control, info, new Point(cursor.X, cursor.Y + pointer.Height * 2 / 3));
         }
 
         /// <summary>
