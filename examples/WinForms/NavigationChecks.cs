@@ -136,10 +136,11 @@ namespace WinFormsExample
             bool docked = standard.Parent != null && standard.Parent.Dock == DockStyle.Top && format.Parent == standard.Parent && format.Left >= standard.Right;
             string items = string.Join(", ", ((XPToolBar)standard.AttachedControl).Items.Select(i => i.Text));
             Save(window, "CommandBars");
-            format.DockState = CommandBarDockState.Float;
-            Application.DoEvents();
+            // The gripper dragged in steps: the bar floats past ten pixels, then follows the mouse.
+            List<Point> places = DragInSteps(format, new Point(3, format.Height / 2), new Point(90, 120), 6);
             Form floating = format.FindForm();
             bool floated = floating != window && floating != null && floating.Visible;
+            bool followed = floated && places[0] == floating.Location - new Size(75, 100);
             if (floated)
             {
                 Save(floating, "CommandBars_Floating");
@@ -148,8 +149,9 @@ namespace WinFormsExample
             Application.DoEvents();
             bool back = format.FindForm() == window;
             Report("command bars", (docked ? "Standard (" + items + ") and Format docked at the top" : "not docked")
-                + "; Format " + (floated ? "floats in its own window" : "does not float") + (back ? ", docked again" : ", not docked again"));
-            if (!docked || !floated || !back)
+                + "; Format's gripper dragged in six steps: " + (floated ? "floats in its own window" : "does not float") + (followed ? " that followed the mouse" : " left behind the mouse")
+                + (back ? ", docked again" : ", not docked again"));
+            if (!docked || !floated || !followed || !back)
             {
                 failures++;
             }

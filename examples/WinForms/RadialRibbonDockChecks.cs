@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,9 +35,11 @@ namespace WinFormsExample
             bool tabbed = tabs.SelectedTab == window.Solution.Parent.Parent && window.Solution.Visible && !window.Classes.Visible;
             Save(window, "Docking");
             DockHost outputHost = (DockHost)docking.GetController(window.Output).HostControl;
-            Drag(outputHost, new Point(40, 10), new Point(120, -60));
+            List<Point> places = DragInSteps(outputHost, new Point(40, 10), new Point(120, -60), 6);
             FloatingForm floating = docking.GetController(window.Output).FloatingForm;
             bool floated = docking.IsFloating(window.Output) && floating != null && floating.Visible && window.Output.FindForm() == floating;
+            // Floated at the first step past the drag size, it follows each step of 20, -10.
+            bool followed = floated && places[0] == floating.Location - new Size(100, -50);
             Save(window, "Docking_Floating");
             docking.DockControl(window.Output, window, DockingStyle.Bottom, 110);
             bool back = !docking.IsFloating(window.Output) && window.Output.FindForm() == window && !floating.Visible;
@@ -45,8 +48,9 @@ namespace WinFormsExample
             bool closed = !docking.GetDockVisibility(window.Properties) && !propertiesHost.Visible;
             Save(window, "Docking_Closed");
             Report("docking manager", "docked " + docked + (edges ? " at the edges" : " off the edges") + "; Solution tab clicked: " + (tabbed ? "Solution shown" : "not shown")
-                + "; Output dragged: " + (floated ? "floats in its own window" : "still docked") + ", docked again: " + back + "; Properties closed: " + closed);
-            if (!edges || !tabbed || !floated || !back || !closed)
+                + "; Output dragged in six steps: " + (floated ? "floats in its own window" : "still docked") + (followed ? " that followed the mouse" : " left behind the mouse")
+                + ", docked again: " + back + "; Properties closed: " + closed);
+            if (!edges || !tabbed || !floated || !followed || !back || !closed)
             {
                 failures++;
             }
@@ -65,6 +69,26 @@ namespace WinFormsExample
                 wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position(step.Item2)) });
             }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A drag with the left button as a user makes it: pressed at the point of the control,
+        /// moved by the offset in steps (screen points: the control may move with the mouse),
+        /// released. Gives where the control's form stood after each step.
+        /// </summary>
+        private static List<Point> DragInSteps(Control control, Point from, Point by, int steps)
+        {
+            Point start = control.PointToScreen(from);
+            var places = new List<Point>();
+            MouseMessage(control, 0x201, from, 1);
+            for (int i = 1; i <= steps; i++)
+            {
+                Point screen = new Point(start.X + by.X * i / steps, start.Y + by.Y * i / steps);
+                MouseMessage(control, 0x200, control.PointToClient(screen), 1);
+                places.Add(control.FindForm().Location);
+            }
+            MouseMessage(control, 0x202, control.PointToClient(new Point(start.X + by.X, start.Y + by.Y)), 0);
+            return places;
         }
 
         private void RunRibbon()

@@ -67,6 +67,37 @@ namespace WinForms.Tests
         }
 
         [Fact]
+        public void ADraggedOutWindowFollowsTheMouseUntilTheButtonIsReleased()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400), StartPosition = FormStartPosition.Manual, Location = new Point(20, 20) })
+            {
+                var output = new TextBox { Name = "Output", Multiline = true };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(output, form, DockingStyle.Bottom, 100);
+                form.Show();
+                Application.DoEvents();
+                DockHost host = (DockHost)docking.GetController(output).HostControl;
+                Point pressed = host.PointToScreen(new Point(30, 10));
+
+                // Pressed on the caption and moved in steps: past the drag size it floats, then
+                // its form moves with each step.
+                Mouse.Send(host, 0x201, new Point(30, 10), 1);
+                Mouse.Send(host, 0x200, host.PointToClient(new Point(pressed.X + 40, pressed.Y - 30)), 1);
+                Assert.True(docking.IsFloating(output));
+                FloatingForm floating = docking.GetController(output).FloatingForm;
+                Point start = floating.Location;
+                Mouse.Send(host, 0x200, host.PointToClient(new Point(pressed.X + 140, pressed.Y - 90)), 1);
+                Assert.Equal(new Point(start.X + 100, start.Y - 60), floating.Location);
+
+                Mouse.Send(host, 0x202, host.PointToClient(new Point(pressed.X + 140, pressed.Y - 90)), 0);
+                Mouse.Send(host, 0x200, host.PointToClient(new Point(pressed.X + 200, pressed.Y)), 0);
+                Assert.Equal(new Point(start.X + 100, start.Y - 60), floating.Location);
+                Assert.True(docking.IsFloating(output));
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
         public void ACancelledHideKeepsTheWindowAndAHiddenOneShowsWhereItWas()
         {
             using (var form = new Form())

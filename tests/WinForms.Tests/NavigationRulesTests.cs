@@ -223,6 +223,12 @@ namespace WinForms.Tests
                 Assert.Equal(CommandBarDockState.Float, bar.DockState);
                 Assert.NotSame(form, bar.FindForm());
                 Assert.True(bar.FindForm().Visible);
+                // It follows the mouse until the button is released.
+                Point floated = bar.FindForm().Location;
+                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 60, 30, 0) });
+                Assert.Equal(new Point(floated.X + 50, floated.Y + 20), bar.FindForm().Location);
+                NavigationJobTests.MouseUp(bar, 60, 30);
 
                 typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 5, 0) });

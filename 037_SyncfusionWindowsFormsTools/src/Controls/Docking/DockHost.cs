@@ -23,6 +23,8 @@ namespace Syncfusion.Windows.Forms.Tools
         private int pushedButton = -1;
         private Point dragStart = Point.Empty;
         private bool dragging;
+        private bool following;
+        private Point followOffset;
         private DragControl dragHints;
         private DockHostController hintTarget;
 
@@ -177,6 +179,17 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 TrackDockHints(PointToScreen(e.Location));
             }
+            else if (following && e.Button == MouseButtons.Left)
+            {
+                Point screen = PointToScreen(e.Location);
+                FindForm().Location = new Point(screen.X - followOffset.X, screen.Y - followOffset.Y);
+            }
+            else if (following)
+            {
+                // The button was released where the window did not see it.
+                following = false;
+                Capture = false;
+            }
             else if (dragging && e.Button == MouseButtons.Left)
             {
                 Size drag = SystemInformation.DragSize;
@@ -191,7 +204,16 @@ namespace Syncfusion.Windows.Forms.Tools
                     }
                     else if (!manager.DisallowFloating)
                     {
-                        FloatAt(PointToScreen(e.Location));
+                        // Floated, the window follows the mouse until the button is released.
+                        Point screen = PointToScreen(e.Location);
+                        FloatAt(screen);
+                        Form form = FindForm();
+                        if (dcInternal.Floating && form != null)
+                        {
+                            following = true;
+                            followOffset = new Point(screen.X - form.Left, screen.Y - form.Top);
+                            Capture = true;
+                        }
                     }
                 }
             }
@@ -201,6 +223,12 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             base.OnMouseUp(e);
             dragging = false;
+            if (following)
+            {
+                following = false;
+                Capture = false;
+                return;
+            }
             if (dragHints != null)
             {
                 DropOnDockHint(PointToScreen(e.Location));
@@ -242,6 +270,12 @@ namespace Syncfusion.Windows.Forms.Tools
         protected override void OnMouseCaptureChanged(EventArgs e)
         {
             base.OnMouseCaptureChanged(e);
+            if (following && !Capture)
+            {
+                // Moving the window into its floating form takes the capture away (mono): the
+                // window takes it back and goes on following the mouse.
+                Capture = true;
+            }
             if (dragHints != null && !Capture)
             {
                 // The button is up: the drag ends where the mouse is; else it was taken away.
@@ -348,7 +382,13 @@ namespace Syncfusion.Windows.Forms.Tools
             bool outer = target >= DragTarget.OuterLeft;
             if (style != DockingStyle.None && (outer || over != null))
             {
-                int size = style == DockingStyle.Top || style == DockingStyle.Bottom ? Height : Width;
+                // Docked across its former direction (a bottom window on the left hint), the
+                // window takes the width or height it floats with rather than its long side.
+                bool vertical = style == DockingStyle.Top || style == DockingStyle.Bottom;
+                DockingStyle before = dcInternal.DICurrent.dStyle;
+                bool across = vertical != (before == DockingStyle.Top || before == DockingStyle.Bottom);
+                Size floating = dcInternal.FloatingSize;
+                int size = vertical ? (across ? floating.Height : Height) : (across ? floating.Width : Width);
                 manager.DockControl(ctrl, outer ? manager.HostControl : over.Control, style, size);
             }
             else if (!manager.DisallowFloating)
