@@ -22,19 +22,8 @@ namespace WinFormsExample
 
         private void RunTabSplitter()
         {
-            var window = new Form { Text = "TabSplitterContainer", ClientSize = new Size(560, 400), StartPosition = FormStartPosition.CenterScreen };
-            var splitter = new TabSplitterContainer { Dock = DockStyle.Fill, Style = TabSplitterContainerStyle.Office2016Colorful };
-            foreach (string name in new[] { "Design", "Preview" })
-            {
-                var page = new TabSplitterPage(name);
-                page.Controls.Add(new Label { Text = name + " pane", Dock = DockStyle.Fill });
-                splitter.PrimaryPages.Add(page);
-            }
-            var source = new TabSplitterPage("Source");
-            source.Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "<Window />" });
-            splitter.SecondaryPages.Add(source);
-            window.Controls.Add(splitter);
-            Open(window);
+            var window = Open(new TabSplitterWindow());
+            TabSplitterContainer splitter = window.Splitter;
             var bar = splitter.Controls.OfType<TabSplitterContainer.TabSplitter>().Single();
             Func<string> shown = () => string.Join(" above ", splitter.Controls.OfType<TabSplitterPage>().Where(p => p.Visible).OrderBy(p => p.Top + p.Left).Select(p => p.Text));
             string start = shown();
@@ -58,10 +47,8 @@ namespace WinFormsExample
 
         private void RunDockHints()
         {
-            var window = Open(new DockingWindow());
+            var window = Open(new DockHintsWindow());
             DockingManager docking = window.Docking;
-            docking.VisualStyle = VisualStyle.Office2016Colorful;
-            Application.DoEvents();
             DockHost outputHost = (DockHost)docking.GetController(window.Output).HostControl;
             // The caption of Output pressed and dragged up: the hints show.
             MouseMessage(outputHost, 0x201, new Point(40, 10), 1);
@@ -91,17 +78,8 @@ namespace WinFormsExample
 
         private void RunTabbedMdi()
         {
-            var window = new Form { Text = "TabbedMDIManager", IsMdiContainer = true, ClientSize = new Size(640, 420), StartPosition = FormStartPosition.CenterScreen };
-            var manager = new TabbedMDIManager();
-            Open(window);
-            manager.AttachToMdiContainer(window);
-            foreach (string name in new[] { "Document 1", "Document 2" })
-            {
-                var child = new Form { Text = name, MdiParent = window };
-                child.Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = name });
-                child.Show();
-                Application.DoEvents();
-            }
+            var window = Open(new TabbedMdiWindow());
+            TabbedMDIManager manager = window.Manager;
             TabHost tabs = manager.TabGroupHosts[0];
             string titles = string.Join(", ", tabs.TabPages.Cast<TabPageAdv>().Select(p => p.Text));
             // The first tab clicked: its document comes to the front.
@@ -118,7 +96,6 @@ namespace WinFormsExample
             {
                 failures++;
             }
-            manager.Dispose();
             window.Close();
         }
 

@@ -16,7 +16,7 @@ namespace WinFormsExample
         public MainForm()
         {
             Text = "WinForms example";
-            ClientSize = new Size(640, 420);
+            ClientSize = new Size(800, 420);
             StartPosition = FormStartPosition.CenterScreen;
 
             GroupBar = new GroupBar { Dock = DockStyle.Left, Width = 200, VisualStyle = VisualStyle.Office2007 };

@@ -16,6 +16,10 @@ namespace WinFormsExample
             buttons.Controls.Add(ToolButton("RadialMenu", () => new RadialMenuWindow()));
             buttons.Controls.Add(ToolButton("RibbonControlAdv", () => new RibbonWindow()));
             buttons.Controls.Add(ToolButton("DockingManager", () => new DockingWindow()));
+            buttons.Controls.Add(ToolButton("Dock hints", () => new DockHintsWindow()));
+            buttons.Controls.Add(ToolButton("TabbedMDIManager", () => new TabbedMdiWindow()));
+            buttons.Controls.Add(ToolButton("TabSplitterContainer", () => new TabSplitterWindow()));
+            buttons.Controls.Add(ToolButton("Ribbon group launcher", () => new RibbonGroupWindow()));
         }
     }
 
@@ -201,5 +205,83 @@ namespace WinFormsExample
         public TextBox Output { get; private set; }
 
         public ListBox Classes { get; private set; }
+    }
+
+    /// <summary>
+    /// The editor of <see cref="DockingWindow"/> in the Office 2016 colourful look: a drag of a
+    /// window's caption shows the dock hints (the host form's edges, a cross over the window
+    /// under the mouse); dropped on a hint the window docks there, off the hints it floats.
+    /// </summary>
+    public class DockHintsWindow : DockingWindow
+    {
+        public DockHintsWindow()
+        {
+            Text = "Dock hints";
+            Docking.VisualStyle = VisualStyle.Office2016Colorful;
+        }
+    }
+
+    /// <summary>
+    /// An MDI form whose two documents show as tabs of a TabbedMDIManager: a click on a tab
+    /// brings its document to the front, a closed document takes its tab away.
+    /// </summary>
+    public class TabbedMdiWindow : Form
+    {
+        public TabbedMdiWindow()
+        {
+            Text = "TabbedMDIManager";
+            IsMdiContainer = true;
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(640, 420);
+            Manager = new TabbedMDIManager();
+        }
+
+        public TabbedMDIManager Manager { get; private set; }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Manager.AttachToMdiContainer(this);
+            foreach (string name in new[] { "Document 1", "Document 2" })
+            {
+                var child = new Form { Text = name, MdiParent = this };
+                child.Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = name });
+                child.Show();
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Manager.Dispose();
+            base.OnFormClosed(e);
+        }
+    }
+
+    /// <summary>
+    /// A TabSplitterContainer in the Office 2016 colourful look: Design and Preview above,
+    /// Source below; the bar between them has the tabs, a grip and the split, collapse and swap
+    /// buttons.
+    /// </summary>
+    public class TabSplitterWindow : Form
+    {
+        public TabSplitterWindow()
+        {
+            Text = "TabSplitterContainer";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(560, 400);
+            Splitter = new TabSplitterContainer { Dock = DockStyle.Fill, Style = TabSplitterContainerStyle.Office2016Colorful };
+            foreach (string name in new[] { "Design", "Preview" })
+            {
+                var page = new TabSplitterPage(name);
+                page.Controls.Add(new Label { Text = name + " pane", Dock = DockStyle.Fill });
+                Splitter.PrimaryPages.Add(page);
+            }
+            var source = new TabSplitterPage("Source");
+            source.Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "<Window />" });
+            Splitter.SecondaryPages.Add(source);
+            Controls.Add(Splitter);
+        }
+
+        public TabSplitterContainer Splitter { get; private set; }
     }
 }
