@@ -256,6 +256,12 @@ namespace Syncfusion.Windows.Forms.Tools
                             {
                                 foreach (Control con in Items)
                                 {
+                                    // A wedge opened its level: the wedges after it, whose regions
+                                    // that level's repaint moved, are not hit-tested.
+                                    if (ItemOnLoad != null)
+                                    {
+                                        break;
+                                    }
                                     if (con is RadialMenuItem)
                                     {
                                         if ((con as RadialMenuItem).Enabled)

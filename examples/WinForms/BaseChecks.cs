@@ -47,6 +47,15 @@ namespace WinFormsExample
             {
                 failures++;
             }
+            for (int i = 0; i < 3; i++)
+            {
+                Click(window.CopyButton, Centre(window.CopyButton.ClientRectangle));
+            }
+            Report("progress bar (ProgressBarEx)", "\"Copy a file\" clicked three times: " + window.Copied.Value + " of " + window.Copied.Maximum + " files copied");
+            if (window.Copied.Value != 60)
+            {
+                failures++;
+            }
             Save(window, "Base_Progress");
 
             ShowPage(window, "Colours");

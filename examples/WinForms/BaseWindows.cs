@@ -50,6 +50,14 @@ namespace WinFormsExample
             progress.Controls.Add(Progress);
             progress.Controls.Add(StepButton);
             progress.Controls.Add(Stepper);
+#pragma warning disable 618 // ProgressBarEx is the obsolete name of ProgressBarAdv, kept for the programs that use it
+            Copied = new ProgressBarEx { Location = new Point(16, 120), Size = new Size(300, 24), Step = 20 };
+#pragma warning restore 618
+            CopyButton = new ButtonAdv { Text = "Copy a file", Location = new Point(16, 156), Size = new Size(90, 28) };
+            CopyButton.Click += (sender, e) => Copied.PerformStep();
+            progress.Controls.Add(new Label { Text = "Files copied", Location = new Point(16, 100), AutoSize = true });
+            progress.Controls.Add(Copied);
+            progress.Controls.Add(CopyButton);
 
             TabBarPage colours = AddPage("Colours");
             ColorPicker = new ColorPickerButton { Text = "Pick a colour", Location = new Point(16, 16), Size = new Size(140, 32) };
@@ -110,6 +118,10 @@ namespace WinFormsExample
         public ButtonAdv StepButton { get; private set; }
 
         public ScrollButtons Stepper { get; private set; }
+
+        public ProgressBarAdv Copied { get; private set; }
+
+        public ButtonAdv CopyButton { get; private set; }
 
         public ColorPickerButton ColorPicker { get; private set; }
 

@@ -39,8 +39,10 @@ namespace WinFormsExample
             ClickAt(window.ThreeStateBox, window.ThreeStateBox.TickBoxRect);
             ClickAt(window.ThreeStateBox, window.ThreeStateBox.TickBoxRect);
             ClickAt(window.Radios[2], window.Radios[2].RadioRectBox);
-            Report("check boxes", "clicked the first box once, the three-state box twice and the last radio button: \"" + window.ChoiceLabel.Text + "\"");
-            if (!window.CheckBox.Checked || window.ThreeStateBox.CheckState != CheckState.Indeterminate || window.Radios[0].Checked || !window.Radios[2].Checked)
+            ClickAt(window.RememberBox, window.RememberBox.TickBoxRect);
+            Report("check boxes", "clicked the first box once, the three-state box twice, the last radio button and the CheckBoxExt: \"" + window.ChoiceLabel.Text + "\"");
+            if (!window.CheckBox.Checked || window.ThreeStateBox.CheckState != CheckState.Indeterminate || window.Radios[0].Checked || !window.Radios[2].Checked
+                || !window.RememberBox.Checked || !window.ChoiceLabel.Text.EndsWith("remembered: True"))
             {
                 failures++;
             }

@@ -40,13 +40,18 @@ namespace WinFormsExample
                 new RadioButtonAdv { Text = "HTML", Location = new Point(16, 110), Width = 200, ThemeName = "Office2016Colorful" },
                 new RadioButtonAdv { Text = "Rich text", Location = new Point(16, 136), Width = 200, ThemeName = "Office2016Black" }
             };
-            ChoiceLabel = new Label { Location = new Point(16, 176), AutoSize = true };
+#pragma warning disable 618 // CheckBoxExt is the obsolete name of CheckBoxAdv, kept for the programs that use it
+            RememberBox = new CheckBoxExt { Text = "Remember these choices", Location = new Point(16, 166), Width = 220 };
+#pragma warning restore 618
+            ChoiceLabel = new Label { Location = new Point(16, 200), AutoSize = true };
             EventHandler update = (sender, e) => ChoiceLabel.Text = "Copy: " + CheckBox.Checked + ", attachments: " + ThreeStateBox.CheckState
-                + ", format: " + Array.Find(Radios, r => r.Checked).Text;
+                + ", format: " + Array.Find(Radios, r => r.Checked).Text + ", remembered: " + RememberBox.Checked;
             CheckBox.CheckStateChanged += update;
             ThreeStateBox.CheckStateChanged += update;
+            RememberBox.CheckStateChanged += update;
             choices.Controls.Add(CheckBox);
             choices.Controls.Add(ThreeStateBox);
+            choices.Controls.Add(RememberBox);
             foreach (RadioButtonAdv radio in Radios)
             {
                 radio.CheckChanged += update;
@@ -224,6 +229,8 @@ namespace WinFormsExample
         public CheckBoxAdv CheckBox { get; private set; }
 
         public CheckBoxAdv ThreeStateBox { get; private set; }
+
+        public CheckBoxAdv RememberBox { get; private set; }
 
         public RadioButtonAdv[] Radios { get; private set; }
 

@@ -178,12 +178,40 @@ namespace WinFormsExample
             Click(menu, WedgePoint(menu, 1, menu.ItemOnLoad == null ? menu.Items.Count : menu.ItemOnLoad.Items.Count));
             string center = window.Picked.Text;
             bool centerChecked = menu.ItemOnLoad != null && ((RadialMenuItem)menu.ItemOnLoad.Items[1]).Checked;
-            Click(menu, new Point(menu.Width / 2, menu.Height / 2));
+            Point centre = new Point(menu.Width / 2, menu.Height / 2);
+            Click(menu, centre);
             bool back = menu.ItemOnLoad == null;
-            Click(menu, new Point(menu.Width / 2, menu.Height / 2));
+
+            // Zoom opens its dial: the left is 180 of its 300 degrees from the right, 60 %.
+            Click(menu, WedgePoint(menu, 6, menu.Items.Count));
+            Save(menu.PopupHost, "RadialMenu_Zoom");
+            Click(menu, new Point(12, menu.Height / 2));
+            string zoom = window.Picked.Text;
+            Click(menu, centre);
+            // Colour opens its hues: the first one's wedge picks red.
+            Click(menu, WedgePoint(menu, 7, menu.Items.Count));
+            Save(menu.PopupHost, "RadialMenu_Colour");
+            Click(menu, WedgePoint(menu, 0, window.Colour.DefaultColorPaletteItemCollection.Count));
+            string colour = window.Picked.Text;
+            Click(menu, centre);
+            // Font opens its list over the menu: the second font is clicked, the header goes back.
+            Click(menu, WedgePoint(menu, 8, menu.Items.Count));
+            RadialMenuFontListBoxHost fontHost = window.FontList.RadialMenuFontListBox;
+            bool listed = fontHost.Visible;
+            Save(menu.PopupHost, "RadialMenu_Font");
+            var fonts = (ListBox)fontHost.Controls[0];
+            Click(fonts, Centre(fonts.GetItemRectangle(1)));
+            string font = window.Picked.Text;
+            Click(fontHost.Controls[1], new Point(5, 5));
+            bool fontBack = fontHost.Parent == null || !fontHost.Parent.Visible;
+            Click(menu, centre);
             Report("radial menu", (popped ? "popped up" : "not shown") + ", " + (opened ? "opened" : "closed") + "; " + copy + "; Align opened " + level
-                + "; " + center + (centerChecked ? " (checked)" : "") + "; back to the first level: " + back + "; closed: " + !menu.MenuVisibility);
-            if (!popped || !opened || copy != "Picked: Copy" || center != "Picked: Center" || !centerChecked || !back || menu.MenuVisibility)
+                + "; " + center + (centerChecked ? " (checked)" : "") + "; back to the first level: " + back + "; Zoom's dial clicked at the left: " + zoom
+                + "; Colour's first hue: " + colour + "; Font's list " + (listed ? "shown" : "missing") + ", second font clicked: " + font + ", header: "
+                + (fontBack ? "back to the menu" : "list stays") + "; closed: " + !menu.MenuVisibility);
+            if (!popped || !opened || copy != "Picked: Copy" || center != "Picked: Center" || !centerChecked || !back || menu.MenuVisibility
+                || Math.Round(window.Zoom.SliderValue) != 60 || Math.Round(window.Document.Font.Size) != 20 || window.Colour.SelectedColor != Color.Red || window.Document.ForeColor != Color.Red
+                || !listed || font != "Font: " + fonts.Items[1] || window.Document.Font.Name != (string)fonts.Items[1] || !fontBack)
             {
                 failures++;
             }

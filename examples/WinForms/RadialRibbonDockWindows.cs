@@ -26,6 +26,8 @@ namespace WinFormsExample
     /// <summary>
     /// A text with a radial menu: the button pops the menu up over the window; a click on its
     /// centre opens it, a click on a wedge picks the wedge (Align opens three wedges of its own).
+    /// Zoom opens a dial for the text's size, Colour a palette for its colour and Font a list of
+    /// fonts for its face; a click on the centre (the list's header) goes back.
     /// </summary>
     public class RadialMenuWindow : Form
     {
@@ -37,7 +39,8 @@ namespace WinFormsExample
             Picked = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Picked: nothing" };
             var open = new ButtonAdv { Text = "Radial menu", Dock = DockStyle.Top, Height = 30 };
             open.Click += (sender, e) => ShowMenu();
-            Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "Open the radial menu and pick a command." });
+            Document = new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "Open the radial menu and pick a command." };
+            Controls.Add(Document);
             Controls.Add(Picked);
             Controls.Add(open);
 
@@ -55,10 +58,38 @@ namespace WinFormsExample
                 align.Items.Add(item);
             }
             RadialMenu.Items.Add(align);
+
+            Zoom = new RadialMenuSlider { Text = "Zoom", Font = new Font("Arial", 9f) };
+            Zoom.SliderValueChanged += (sender, e) =>
+            {
+                Document.Font = new Font(Document.Font.FontFamily, 8 + (float)Zoom.SliderValue / 5);
+                Picked.Text = "Zoom: " + Math.Round(Zoom.SliderValue) + " %, text " + Document.Font.Size + " pt";
+            };
+            Colour = new RadialColorPalette { Text = "Colour", Font = new Font("Arial", 9f) };
+            Colour.SelectedColorChanged += (sender, e) =>
+            {
+                Document.ForeColor = Colour.SelectedColor;
+                Picked.Text = "Colour: " + ColorTranslator.ToHtml(Colour.SelectedColor);
+            };
+            FontList = new RadialFontListBox { Text = "Font", Font = new Font("Arial", 9f) };
+            FontList.SelectedIndexChanged += (sender, e) =>
+            {
+                Document.Font = new Font(FontList.SelectedItem, Document.Font.Size);
+                Picked.Text = "Font: " + FontList.SelectedItem;
+            };
+            RadialMenu.Items.AddRange(new Control[] { Zoom, Colour, FontList });
             RadialMenu.ParentControl = this;
         }
 
         public RadialMenu RadialMenu { get; private set; }
+
+        public RadialMenuSlider Zoom { get; private set; }
+
+        public RadialColorPalette Colour { get; private set; }
+
+        public RadialFontListBox FontList { get; private set; }
+
+        public TextBox Document { get; private set; }
 
         public Label Picked { get; private set; }
 
