@@ -90,14 +90,7 @@ namespace WinFormsExample
         private void RunToolTip()
         {
             Control button = main.ToolTipButton;
-            int shown = 0;
-            EventHandler<Syncfusion.WinForms.Controls.Events.ToolTipShownEventArgs> count = (sender, e) => shown++;
-            main.ToolTip.ToolTipShown += count;
-            Cursor.Position = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
-            // Mono raises no MouseEnter when the pointer is moved from the program.
-            typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-            Wait(main.ToolTip.InitialDelay + 1000);
-            main.ToolTip.ToolTipShown -= count;
+            int shown = Hover(main.ToolTip, button).Count;
             Form tip = main.ToolTip.ToolTipWindowForm;
             if (tip == null || shown != 1 || tip.Bounds.Contains(Cursor.Position))
             {
@@ -110,6 +103,23 @@ namespace WinFormsExample
                 + info.Items.Count + " items, " + tip.Width + "x" + tip.Height + ": " + info.Items[0].Text + " / " + info.Items[1].Text);
             Save(tip, "tooltip");
             main.ToolTip.Hide();
+        }
+
+        /// <summary>
+        /// The pointer moved onto the middle of the control and resting there past the tooltip's
+        /// delay; gives the tips shown meanwhile.
+        /// </summary>
+        private static List<ToolTipInfo> Hover(SfToolTip toolTip, Control control)
+        {
+            var shown = new List<ToolTipInfo>();
+            EventHandler<Syncfusion.WinForms.Controls.Events.ToolTipShownEventArgs> count = (sender, e) => shown.Add(e.ToolTipInfo);
+            toolTip.ToolTipShown += count;
+            Cursor.Position = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+            // Mono raises no MouseEnter when the pointer is moved from the program.
+            typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Wait(toolTip.InitialDelay + 1000);
+            toolTip.ToolTipShown -= count;
+            return shown;
         }
 
         /// <summary>

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
 
 namespace WinFormsExample
 {
@@ -30,6 +32,24 @@ namespace WinFormsExample
             Save(window, "Inputs_UpDown");
 
             ShowInputPage(window, "Rating");
+            // The pointer rests on the rating: its super tooltip shows the header, description
+            // and footer in the theme's colours.
+            List<ToolTipInfo> tips = Hover(window.RatingTip, window.Rating);
+            Form tipWindow = window.RatingTip.ToolTipWindowForm;
+            if (tipWindow != null)
+            {
+                Save(tipWindow, "Inputs_SuperToolTip");
+            }
+            ToolTipInfo themed = tips.FirstOrDefault();
+            Report("super tooltip", tips.Count + " shown while the pointer rested on the rating" + (themed == null ? "" : ": "
+                + string.Join(" / ", themed.Items.Cast<ToolTipItem>().Select(i => i.Text + " (" + ColorTranslator.ToHtml(i.Style.ForeColor) + (i.Style.Font.Bold ? ", bold" : "") + ")"))
+                + " on " + ColorTranslator.ToHtml(themed.Items[0].Style.BackColor) + ", border " + ColorTranslator.ToHtml(themed.BorderColor)));
+            if (tips.Count != 1 || tipWindow == null || tipWindow.Bounds.Contains(Cursor.Position) || themed.Items.Count != 3
+                || themed.Items.Cast<ToolTipItem>().Any(i => i.Style == null) || themed == window.RatingTip.GetToolTipInfo(window.Rating))
+            {
+                failures++;
+            }
+            window.RatingTip.Hide();
             Rectangle fourth = window.Rating.GetItemBounds(3);
             ClickAt(window.Rating, new Rectangle(fourth.X, fourth.Y, fourth.Width / 2, fourth.Height));
             Report("rating", "clicked the left half of the fourth star: \"" + window.RatingLabel.Text + "\"");

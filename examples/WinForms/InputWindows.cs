@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.Controls;
 
 namespace WinFormsExample
 {
@@ -51,6 +52,13 @@ namespace WinFormsExample
             RatingLabel = new Label { Location = new Point(240, 24), AutoSize = true, Text = "Rating: 0 of 5" };
             Rating.ValueChanged += (sender, e) => RatingLabel.Text = "Rating: " + e.Value + " of " + Rating.ItemsCount;
             rating.Controls.AddRange(new Control[] { Rating, Hearts, RatingLabel });
+            // A tip of a header, a description and a footer in the theme's colours.
+            RatingTip = new SuperToolTip { ThemeName = "Office2016Colorful", InitialDelay = 300 };
+            var tip = new ToolTipInfo();
+            tip.Items.Add(new ToolTipItem { Text = "Rate the stay", EnableSeparator = true });
+            tip.Items.Add(new ToolTipItem { Text = "Click a star, or its left half for half a star; the button at the right clears it." });
+            tip.Items.Add(new ToolTipItem { Text = "Ratings are kept anonymous" });
+            RatingTip.SetToolTipInfo(Rating, tip);
 
             TabPage radial = AddPage("Radial slider");
             Volume = new RadialSlider { Location = new Point(16, 16), Size = new Size(200, 200), Text = "Volume", Style = RadialSliderStyle.Office2016Colorful };
@@ -78,6 +86,7 @@ namespace WinFormsExample
         public RatingControl Rating { get; private set; }
         public RatingControl Hearts { get; private set; }
         public Label RatingLabel { get; private set; }
+        public SuperToolTip RatingTip { get; private set; }
         public RadialSlider Volume { get; private set; }
         public RadialSlider Balance { get; private set; }
         public Label VolumeLabel { get; private set; }

@@ -73,6 +73,7 @@ namespace WinFormsExample
                 failures++;
             }
             RunXPMenusFind(window, bars[1]);
+            RunXPMenusContext(window);
             window.Close();
         }
 
@@ -101,6 +102,42 @@ namespace WinFormsExample
             Report("xp menus find box", "banner " + (bannerBefore > 0 ? "shown" : "missing") + " while empty; clicked: " + (editing ? "edited in a text box" : "not edited")
                 + "; typed report, Enter: " + window.Status.Text + ", value \"" + window.Find.TextBoxValue + "\", banner " + (bannerAfter > 0 ? "still shown" : "gone"));
             if (bannerBefore == 0 || !editing || find.Editor != null || window.Status.Text != "Find report" || bannerAfter != 0)
+            {
+                failures++;
+            }
+        }
+
+        /// <summary>
+        /// A right click on the page opens its context menu at the pointer; the pointer on Insert
+        /// (after the line) opens its menu beside, and a click on Table there closes both and
+        /// runs it.
+        /// </summary>
+        private void RunXPMenusContext(XPMenusWindow window)
+        {
+            Point at = new Point(80, 40);
+            MouseMessage(window.Page, 0x204, at, 2);
+            MouseMessage(window.Page, 0x205, at, 0);
+            PopupHost menu = Application.OpenForms.OfType<PopupHost>().FirstOrDefault(f => f.Visible);
+            bool atPointer = menu != null && window.PageMenu.IsShowing && menu.Location == window.Page.PointToScreen(at);
+            PopupHost sub = null;
+            if (menu != null)
+            {
+                Save(menu, "XPMenus_Context");
+                Control panel = menu.Controls[0];
+                int row = panel.Font.Height + 8;
+                MouseMessage(panel, 0x200, new Point(20, 2 + 3 * row + 7 + row / 2), 0);
+                sub = Application.OpenForms.OfType<PopupHost>().FirstOrDefault(f => f.Visible && f != menu);
+                if (sub != null)
+                {
+                    Save(window, "XPMenus_ContextInsert");
+                    MouseUp(sub.Controls[0], 20, 2 + row + row / 2);
+                    Application.DoEvents();
+                }
+            }
+            bool closed = menu != null && !menu.Visible && (sub == null || !sub.Visible);
+            Report("xp menus context menu", "right click on the page: " + (menu == null ? "no menu" : "menu " + (atPointer ? "at the pointer" : "away from the pointer"))
+                + ", Insert " + (sub != null ? "opened beside it" : "did not open") + "; Table clicked: " + window.Status.Text + (closed ? ", menus closed" : ", menus open"));
+            if (!atPointer || sub == null || sub.Left < menu.Right - 4 || !closed || window.Status.Text != "Clicked Table")
             {
                 failures++;
             }

@@ -55,6 +55,7 @@ namespace WinFormsExample
     /// <summary>
     /// A form with a main menu and a tool bar of XP menus: the File menu lists its commands and
     /// opens the Recent files beside it; the tool bar has buttons, a checked one and a zoom box.
+    /// A right click on the page opens its context menu (a PopupMenu, with Insert beside it).
     /// The last command clicked shows in the status line.
     /// </summary>
     public class XPMenusWindow : Form
@@ -65,6 +66,23 @@ namespace WinFormsExample
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(600, 260);
             Status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Ready" };
+            Page = new Panel { Dock = DockStyle.Fill, BackColor = Color.White };
+            Page.Paint += (sender, e) => TextRenderer.DrawText(e.Graphics, "Right-click the page for its menu.", Font, new Point(12, 12), SystemColors.GrayText);
+            var pageItems = new ParentBarItem("Page");
+            pageItems.Items.AddRange(new[] { Command("Cut"), Command("Copy"), Command("Paste") });
+            var insert = new ParentBarItem("Insert");
+            insert.Items.AddRange(new[] { Command("Picture"), Command("Table") });
+            pageItems.Items.Add(insert);
+            pageItems.SeparatorIndices.Add(3);
+            PageMenu = new PopupMenu { ParentBarItem = pageItems, Style = VisualStyle.Office2016White };
+            Page.MouseUp += (sender, e) =>
+            {
+                if (e.Button == MouseButtons.Right)
+                {
+                    PageMenu.Show(Page, e.Location);
+                }
+            };
+            Controls.Add(Page);
             Controls.Add(Status);
 
             Manager = new MainFrameBarManager(this) { Style = VisualStyle.Office2016White };
@@ -115,6 +133,10 @@ namespace WinFormsExample
         public TextBoxBarItem Find { get; private set; }
 
         public BannerTextProvider Banner { get; private set; }
+
+        public Panel Page { get; private set; }
+
+        public PopupMenu PageMenu { get; private set; }
 
         public Label Status { get; private set; }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
@@ -124,6 +125,24 @@ namespace WinFormsExample
             var wizard = window.Wizard;
             var titles = new List<string> { wizard.Title.Text };
             Save(window, "Wizard_1");
+            // The button bar is the wizard's WizardContainer: under the theme its left, right
+            // and bottom edges are lines of the theme's border colour.
+            WizardContainer bar = wizard.GridBar;
+            Color border = wizard.ThemeStyle.BorderColor;
+            Color left, bottom, inside;
+            using (Bitmap picture = Picture(bar))
+            {
+                left = picture.GetPixel(0, bar.Height / 2);
+                bottom = picture.GetPixel(bar.Width / 2, bar.Height - 1);
+                inside = picture.GetPixel(4, 4);
+            }
+            Report("wizard container", "the buttons' bar " + bar.Size + " on " + ColorTranslator.ToHtml(inside) + ", its edges " + ColorTranslator.ToHtml(left) + " / "
+                + ColorTranslator.ToHtml(bottom) + " (theme border " + ColorTranslator.ToHtml(border) + ")");
+            if (left.ToArgb() != border.ToArgb() || bottom.ToArgb() != border.ToArgb() || inside.ToArgb() != wizard.ThemeStyle.PanelBackColor.ToArgb()
+                || wizard.NextButton.Parent != bar)
+            {
+                failures++;
+            }
             while (wizard.NextButton.Enabled)
             {
                 wizard.NextButton.PerformClick();
@@ -168,6 +187,30 @@ namespace WinFormsExample
             Wait(300);
             Report("autocomplete", "chose \"" + window.TextBox.Text + "\"");
             if (!shown || !suggestions.Contains("Canada") || suggestions.Contains("Brazil") || window.TextBox.Text != suggestions.ElementAtOrDefault(1))
+            {
+                failures++;
+            }
+
+            // The symbol box: "s" lists the stocks whose symbol or company holds it, in columns.
+            window.SymbolBox.Focus();
+            Application.DoEvents();
+            window.SymbolBox.Text = "s";
+            window.SymbolBox.SelectionStart = 1;
+            Wait(500);
+            var symbols = window.Symbols.DropDownList;
+            bool symbolsShown = window.Symbols.IsDropDownShowing();
+            var rows = Enumerable.Range(0, symbols.VirtualListSize).Select(i => string.Join(" ", symbols.Items[i].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToList();
+            if (symbolsShown)
+            {
+                Save(window.Symbols.AutoCompletePopup.PopupHost, "AutoCompleteSymbols");
+            }
+            PressKey(window.SymbolBox, Keys.Down);
+            Wait(200);
+            PressKey(window.SymbolBox, Keys.Enter);
+            Wait(300);
+            Report("symbol autocomplete", "typed \"s\", drop-down " + (symbolsShown ? "shows " + symbols.Columns.Count + " columns: " : "missing: ") + string.Join("; ", rows)
+                + "; chose \"" + window.SymbolBox.Text + "\": " + window.SymbolLabel.Text);
+            if (!symbolsShown || rows.Count != 3 || symbols.Columns.Count != 3 || window.SymbolBox.Text != "MSFT" || window.SymbolLabel.Text != "Microsoft, 415.60")
             {
                 failures++;
             }

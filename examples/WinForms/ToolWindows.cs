@@ -66,7 +66,9 @@ namespace WinFormsExample
     }
 
     /// <summary>
-    /// A three-page wizard: Back and Next step through the pages, Finish closes the window.
+    /// A three-page wizard in the Office 2019 colourful theme: Back and Next step through the
+    /// pages, Finish closes the window; the buttons sit on its WizardContainer, framed in the
+    /// theme's border colour.
     /// </summary>
     public class WizardWindow : Form
     {
@@ -75,7 +77,7 @@ namespace WinFormsExample
             Text = "Wizard";
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(460, 330);
-            Wizard = new WizardControl { Dock = DockStyle.Fill };
+            Wizard = new WizardControl { Dock = DockStyle.Fill, ThemeName = "Office2019Colorful" };
             Wizard.Controls.Add(new WizardPage { Title = "Welcome", Description = "This wizard sets up a new project." });
             Wizard.Controls.Add(new WizardPage { Title = "Location", Description = "Choose where the project is kept." });
             Wizard.Controls.Add(new WizardPage { Title = "Finish", Description = "Click Finish to create the project." });
@@ -90,7 +92,9 @@ namespace WinFormsExample
 
     /// <summary>
     /// A text box that suggests countries from a list as the user types: AutoCompleteAdv asks
-    /// the window how many countries contain the text and which country each row shows.
+    /// the window how many countries contain the text and which country each row shows. Under it
+    /// a symbol box: SymbolAutoComplete lists the stock symbols whose symbol or company contain
+    /// the text, in columns under headers; the one chosen shows its company and price.
     /// </summary>
     public class AutoCompleteWindow : Form
     {
@@ -102,7 +106,16 @@ namespace WinFormsExample
             "Spain", "Sweden", "Thailand", "Uganda"
         };
 
+        private static readonly string[][] Stocks =
+        {
+            new[] { "AAPL", "Apple", "189.25" }, new[] { "AMZN", "Amazon", "178.10" }, new[] { "CSCO", "Cisco Systems", "49.80" },
+            new[] { "IBM", "IBM", "171.40" }, new[] { "INTC", "Intel", "30.55" }, new[] { "MSFT", "Microsoft", "415.60" },
+            new[] { "ORCL", "Oracle", "125.30" }, new[] { "SAP", "SAP", "190.75" }
+        };
+
         private string[] matches = new string[0];
+
+        private string[][] symbolMatches = new string[0][];
 
         public AutoCompleteWindow()
         {
@@ -141,9 +154,52 @@ namespace WinFormsExample
                     e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
                 }
             };
+
+            Controls.Add(new Label { Text = "Symbol:", Location = new Point(12, 55), AutoSize = true });
+            SymbolBox = new TextBox { Location = new Point(80, 52), Width = 200 };
+            SymbolLabel = new Label { Location = new Point(80, 80), AutoSize = true, Text = "No symbol chosen" };
+            Controls.Add(SymbolBox);
+            Controls.Add(SymbolLabel);
+            Symbols = new SymbolAutoComplete
+            {
+                Culture = System.Globalization.CultureInfo.CurrentCulture,
+                GridFont = new Font(FontFamily.GenericSansSerif, 9f),
+                FontBrush = new SolidBrush(SystemColors.ControlText),
+                SeperatorPen = new Pen(SystemColors.ControlDark),
+                GridRowSelectionColor = new SolidBrush(SystemColors.Highlight),
+                HighlightColor = SystemColors.GrayText
+            };
+            foreach (string column in new[] { "Symbol", "Company", "Price" })
+            {
+                Symbols.Columns.Add(new AutoCompleteDataColumnInfo(column, 80) { ColumnHeaderText = column });
+            }
+            Symbols.FilterEventHandler += (sender, e) =>
+            {
+                symbolMatches = Array.FindAll(Stocks, s => s[0].IndexOf(e.FilterText, StringComparison.OrdinalIgnoreCase) >= 0 || s[1].IndexOf(e.FilterText, StringComparison.OrdinalIgnoreCase) >= 0);
+                e.ItemCount = symbolMatches.Length;
+            };
+            Symbols.RetriveItem += (sender, e) => e.Item = new ListViewItem(symbolMatches[e.ItemIndex]);
+            Symbols.ItemSelected += (sender, e) =>
+            {
+                string[] stock = symbolMatches[e.SelectedIndex];
+                e.SelectedValue = stock[0];
+                e.ItemArray = stock;
+                e.SelectedItemProperties = stock;
+                SymbolLabel.Text = stock[1] + ", " + stock[2];
+            };
+            Symbols.SetAutoComplete(SymbolBox, AutoCompleteModes.MultiSuggest);
+            Symbols.DropDownList.resizableColomn = 0;
+            // Under mono the rows of a list in a drop-down cover its column headers.
+            Symbols.ShowColumnHeader = false;
         }
 
         public TextBox TextBox { get; private set; }
+
+        public TextBox SymbolBox { get; private set; }
+
+        public Label SymbolLabel { get; private set; }
+
+        public SymbolAutoComplete Symbols { get; private set; }
 
         public AutoCompleteAdv AutoComplete { get; private set; }
     }
