@@ -59,6 +59,7 @@ namespace WinFormsExample
             tip.Items.Add(new ToolTipItem { Text = "Click a star, or its left half for half a star; the button at the right clears it." });
             tip.Items.Add(new ToolTipItem { Text = "Ratings are kept anonymous" });
             RatingTip.SetToolTipInfo(Rating, tip);
+            Disposed += (sender, e) => RatingTip.Dispose();
 
             TabPage radial = AddPage("Radial slider");
             Volume = new RadialSlider { Location = new Point(16, 16), Size = new Size(200, 200), Text = "Volume", Style = RadialSliderStyle.Office2016Colorful };

@@ -75,6 +75,7 @@ namespace WinFormsExample
             pageItems.Items.Add(insert);
             pageItems.SeparatorIndices.Add(3);
             PageMenu = new PopupMenu { ParentBarItem = pageItems, Style = VisualStyle.Office2016White };
+            Disposed += (sender, e) => PageMenu.Dispose();
             Page.MouseUp += (sender, e) =>
             {
                 if (e.Button == MouseButtons.Right)

@@ -123,6 +123,8 @@ namespace WinFormsExample
             {
                 failures++;
             }
+            RunRibbonGallery(window);
+            RunKeyTips(window);
             RunRibbonMinimize(window);
             window.Close();
         }
@@ -145,6 +147,85 @@ namespace WinFormsExample
             Click(ribbon.Header, Centre(ribbon.SelectedTab.Bounds));
             Report("ribbon minimize", "\"" + button + "\" clicked: height " + height + " -> " + folded + (panelHidden ? ", panel hidden" : ", panel shown") + "; tab clicked: height " + ribbon.Height + (panel.Visible ? ", panel shown" : ", panel hidden"));
             if (button != "Minimize Button" || folded >= height || !panelHidden || ribbon.Height != height || !panel.Visible)
+            {
+                failures++;
+            }
+        }
+
+        /// <summary>
+        /// The Styles gallery of Home: a click on the cell of Heading 1 takes that style; the
+        /// arrow opens all the styles in a drop-down, where Emphasis, not in the strip, is clicked.
+        /// </summary>
+        private void RunRibbonGallery(RibbonWindow window)
+        {
+            RibbonControlAdv ribbon = window.Ribbon;
+            Click(ribbon.Header, Centre(ribbon.Header.MainItems[0].Bounds));
+            ToolStripGallery styles = window.Styles;
+            Control strip = styles.Control;
+            int width = styles.ItemSize.Width + styles.ItemMargin.Horizontal, height = styles.ItemSize.Height + styles.ItemMargin.Vertical;
+            Func<int, int, Point> cell = (index, columns) => new Point((index % columns) * width + styles.ItemMargin.Left + styles.ItemSize.Width / 2,
+                (index / columns) * height + styles.ItemMargin.Top + styles.ItemSize.Height / 2);
+            int shown = (strip.Width - 16) / width * (strip.Height / height);
+            Click(strip, cell(1, (strip.Width - 16) / width));
+            string heading = window.Status.Text + ", " + window.Document.Font.SizeInPoints + " pt" + (window.Document.Font.Bold ? " bold" : "");
+            Click(strip, new Point(strip.Width - 8, strip.Height - 10));
+            var dropDown = (ToolStripDropDown)typeof(ToolStripGallery).GetField("m_dropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(styles);
+            bool dropped = dropDown.Visible;
+            Control all = ((ToolStripControlHost)dropDown.Items[0]).Control;
+            Save(window, "Ribbon_Gallery");
+            Click(all, cell(5, all.Width / width));
+            Report("ribbon gallery", styles.Items.Count + " styles, " + shown + " in the strip; Heading 1 clicked: " + heading + "; arrow: drop-down "
+                + (dropped ? "of all styles" : "missing") + ", Emphasis clicked: " + window.Status.Text + (window.Document.Font.Italic ? ", italic" : "") + (dropDown.Visible ? ", drop-down open" : ", drop-down closed"));
+            if (!heading.StartsWith("Style Heading 1, 14 pt bold") || !dropped || window.Status.Text != "Style Emphasis" || !window.Document.Font.Italic || dropDown.Visible
+                || all.Top != 0 || shown >= styles.Items.Count)
+            {
+                failures++;
+            }
+        }
+
+        /// <summary>
+        /// The key tips of the ribbon: Alt pressed and let go alone shows the keys of the tabs,
+        /// the File button and Undo; N opens Insert and shows the keys of its items; S leaves
+        /// Shapes' SH alone and H clicks it; X, which no key starts with, hides them; Alt, N, T
+        /// clicks Table and Alt, H, B Bold; Alt and Escape hide them again.
+        /// </summary>
+        private void RunKeyTips(RibbonWindow window)
+        {
+            Control focus = window.Document;
+            focus.Focus();
+            Func<string> badges = () => string.Join(" ", window.Controls.Cast<Control>().Where(c => c.GetType().Name == "Badge" && c.Visible).Select(c => c.Text).OrderBy(t => t));
+            Action<string> type = keys =>
+            {
+                foreach (string key in keys.Split(' '))
+                {
+                    Keys code = key == "Alt" ? Keys.Menu : (Keys)Enum.Parse(typeof(Keys), key);
+                    bool alt = code == Keys.Menu;
+                    wndProc.Invoke(focus, new object[] { Message.Create(focus.Handle, alt ? 0x104 : 0x100, (IntPtr)(int)code, IntPtr.Zero) });
+                    wndProc.Invoke(focus, new object[] { Message.Create(focus.Handle, alt ? 0x105 : 0x101, (IntPtr)(int)code, IntPtr.Zero) });
+                    Application.DoEvents();
+                }
+            };
+            type("Alt");
+            string first = badges();
+            Save(window, "Ribbon_KeyTips");
+            type("N");
+            string insert = window.Ribbon.SelectedTab.Text + ": " + badges();
+            Save(window, "Ribbon_KeyTipsInsert");
+            type("S");
+            string narrowed = badges();
+            type("H");
+            string shapes = window.Status.Text;
+            type("Alt X");
+            bool hidden = !window.KeyTips.IsShowing;
+            type("Alt N T");
+            string table = window.Status.Text;
+            type("Alt H B");
+            string bold = window.Ribbon.SelectedTab.Text + ", " + window.Status.Text;
+            type("Alt Escape");
+            Report("key tips", "Alt: " + first + "; N: " + insert + "; S: " + narrowed + "; H: " + shapes + "; Alt X: " + (hidden ? "hidden" : "still shown") + "; Alt N T: " + table
+                + "; Alt H B: " + bold + "; Alt Escape: " + (window.KeyTips.IsShowing ? "still shown" : "hidden") + "; text \"" + window.Document.Text + "\"");
+            if (first != "1 F H N" || insert != "Insert: P SH T" || narrowed != "SH" || shapes != "Clicked Shapes" || !hidden || table != "Clicked Table" || bold != "Home, Clicked Bold"
+                || window.KeyTips.IsShowing || window.Document.Text != "A document under a ribbon.")
             {
                 failures++;
             }

@@ -111,19 +111,24 @@ namespace WinFormsExample
     }
 
     /// <summary>
-    /// A ribbon over a text: Home and Insert tabs with their groups, and a backstage behind the
-    /// File button with Info and Recent tabs and Save and Exit buttons. The status line tells
-    /// what was clicked.
+    /// A ribbon over a text: Home and Insert tabs with their groups (Home's Styles group is a
+    /// gallery of text styles, more of them in its drop-down), and a backstage behind the File
+    /// button with Info and Recent tabs and Save and Exit buttons. Alt shows the key tips of the
+    /// tabs, the File button and the quick access item; a tab's key shows those of its items.
+    /// The status line tells what was clicked.
     /// </summary>
     public class RibbonWindow : RibbonForm
     {
+        private readonly System.Collections.Generic.Dictionary<string, ToolStripButton> buttons = new System.Collections.Generic.Dictionary<string, ToolStripButton>();
+
         public RibbonWindow()
         {
             Text = "RibbonControlAdv";
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(640, 380);
             Status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Ready" };
-            Controls.Add(new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "A document under a ribbon." });
+            Document = new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = "A document under a ribbon." };
+            Controls.Add(Document);
             Controls.Add(Status);
 
             Ribbon = new RibbonControlAdv();
@@ -133,6 +138,19 @@ namespace WinFormsExample
             panel.Items.AddRange(new ToolStripItem[] { Button("Cut", false), Button("Copy", false) });
             home.Panel.Controls.Add(Group("Clipboard", Button("Paste", true), panel));
             home.Panel.Controls.Add(Group("Font", Button("Bold", false), Button("Italic", false), Button("Underline", false)));
+            Styles = new ToolStripGallery { ItemDisplayStyle = ToolStripItemDisplayStyle.Text, ItemSize = new Size(92, 26), Size = new Size(206, 56), BorderStyle = ToolstripGalleryBorderStyle.Single };
+            foreach (string style in new[] { "Normal", "Heading 1", "Heading 2", "Title", "Quote", "Emphasis" })
+            {
+                Styles.Items.Add(new ToolStripGalleryItem { Text = style });
+            }
+            Styles.GalleryItemClicked += (sender, e) =>
+            {
+                string style = e.GalleryItem.Text;
+                Document.Font = new Font(Document.Font.FontFamily, style == "Title" ? 18 : style.StartsWith("Heading") ? 16 - 2 * (style[8] - '0') : 9,
+                    style.StartsWith("Heading") || style == "Title" ? FontStyle.Bold : style == "Normal" ? FontStyle.Regular : FontStyle.Italic);
+                Status.Text = "Style " + style;
+            };
+            home.Panel.Controls.Add(Group("Styles", Styles));
             var insert = new ToolStripTabItem { Text = "Insert" };
             insert.Panel.Controls.Add(Group("Tables", Button("Table", true)));
             insert.Panel.Controls.Add(Group("Illustrations", Button("Picture", true), Button("Shapes", true)));
@@ -153,9 +171,25 @@ namespace WinFormsExample
             Ribbon.BackStageView = new BackStageView { BackStage = BackStage };
             Ribbon.EndInit();
             Controls.Add(Ribbon);
+
+            KeyTips = new SuperAccelerator(this) { ThemeName = "Office2016Colorful" };
+            Disposed += (sender, e) => KeyTips.Dispose();
+            KeyTips.SetAccelerator(home, "H");
+            KeyTips.SetAccelerator(insert, "N");
+            KeyTips.SetAccelerator(Ribbon.Header.MenuButton, "F");
+            foreach (string tip in new[] { "Undo 1", "Paste V", "Cut X", "Copy C", "Bold B", "Italic I", "Underline U", "Table T", "Picture P", "Shapes SH" })
+            {
+                KeyTips.SetAccelerator(buttons[tip.Split(' ')[0]], tip.Split(' ')[1]);
+            }
         }
 
         public RibbonControlAdv Ribbon { get; private set; }
+
+        public ToolStripGallery Styles { get; private set; }
+
+        public SuperAccelerator KeyTips { get; private set; }
+
+        public TextBox Document { get; private set; }
 
         public BackStage BackStage { get; private set; }
 
@@ -186,6 +220,7 @@ namespace WinFormsExample
                 button.Size = new Size(Math.Max(48, TextRenderer.MeasureText(text, button.Font).Width + 10), 66);
             }
             button.Click += (sender, e) => Status.Text = "Clicked " + text;
+            buttons[text] = button;
             return button;
         }
     }

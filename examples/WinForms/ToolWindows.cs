@@ -188,6 +188,7 @@ namespace WinFormsExample
                 SymbolLabel.Text = stock[1] + ", " + stock[2];
             };
             Symbols.SetAutoComplete(SymbolBox, AutoCompleteModes.MultiSuggest);
+            Disposed += (sender, e) => Symbols.Dispose();
             Symbols.DropDownList.resizableColomn = 0;
             // Under mono the rows of a list in a drop-down cover its column headers.
             Symbols.ShowColumnHeader = false;
