@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,9 +35,11 @@ namespace WinFormsExample
             bool tabbed = tabs.SelectedTab == window.Solution.Parent.Parent && window.Solution.Visible && !window.Classes.Visible;
             Save(window, "Docking");
             DockHost outputHost = (DockHost)docking.GetController(window.Output).HostControl;
-            Drag(outputHost, new Point(40, 10), new Point(120, -60));
+            List<Point> places = DragInSteps(outputHost, new Point(40, 10), new Point(120, -60), 6);
             FloatingForm floating = docking.GetController(window.Output).FloatingForm;
             bool floated = docking.IsFloating(window.Output) && floating != null && floating.Visible && window.Output.FindForm() == floating;
+            // Floated at the first step past the drag size, it follows each step of 20, -10.
+            bool followed = floated && places[0] == floating.Location - new Size(100, -50);
             Save(window, "Docking_Floating");
             docking.DockControl(window.Output, window, DockingStyle.Bottom, 110);
             bool back = !docking.IsFloating(window.Output) && window.Output.FindForm() == window && !floating.Visible;
@@ -45,8 +48,9 @@ namespace WinFormsExample
             bool closed = !docking.GetDockVisibility(window.Properties) && !propertiesHost.Visible;
             Save(window, "Docking_Closed");
             Report("docking manager", "docked " + docked + (edges ? " at the edges" : " off the edges") + "; Solution tab clicked: " + (tabbed ? "Solution shown" : "not shown")
-                + "; Output dragged: " + (floated ? "floats in its own window" : "still docked") + ", docked again: " + back + "; Properties closed: " + closed);
-            if (!edges || !tabbed || !floated || !back || !closed)
+                + "; Output dragged in six steps: " + (floated ? "floats in its own window" : "still docked") + (followed ? " that followed the mouse" : " left behind the mouse")
+                + ", docked again: " + back + "; Properties closed: " + closed);
+            if (!edges || !tabbed || !floated || !followed || !back || !closed)
             {
                 failures++;
             }
@@ -65,6 +69,26 @@ namespace WinFormsExample
                 wndProc.Invoke(control, new object[] { Message.Create(control.Handle, step.Item1, (IntPtr)step.Item3, position(step.Item2)) });
             }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A drag with the left button as a user makes it: pressed at the point of the control,
+        /// moved by the offset in steps (screen points: the control may move with the mouse),
+        /// released. Gives where the control's form stood after each step.
+        /// </summary>
+        private static List<Point> DragInSteps(Control control, Point from, Point by, int steps)
+        {
+            Point start = control.PointToScreen(from);
+            var places = new List<Point>();
+            MouseMessage(control, 0x201, from, 1);
+            for (int i = 1; i <= steps; i++)
+            {
+                Point screen = new Point(start.X + by.X * i / steps, start.Y + by.Y * i / steps);
+                MouseMessage(control, 0x200, control.PointToClient(screen), 1);
+                places.Add(control.FindForm().Location);
+            }
+            MouseMessage(control, 0x202, control.PointToClient(new Point(start.X + by.X, start.Y + by.Y)), 0);
+            return places;
         }
 
         private void RunRibbon()
@@ -99,6 +123,8 @@ namespace WinFormsExample
             {
                 failures++;
             }
+            RunRibbonGallery(window);
+            RunKeyTips(window);
             RunRibbonMinimize(window);
             window.Close();
         }
@@ -121,6 +147,85 @@ namespace WinFormsExample
             Click(ribbon.Header, Centre(ribbon.SelectedTab.Bounds));
             Report("ribbon minimize", "\"" + button + "\" clicked: height " + height + " -> " + folded + (panelHidden ? ", panel hidden" : ", panel shown") + "; tab clicked: height " + ribbon.Height + (panel.Visible ? ", panel shown" : ", panel hidden"));
             if (button != "Minimize Button" || folded >= height || !panelHidden || ribbon.Height != height || !panel.Visible)
+            {
+                failures++;
+            }
+        }
+
+        /// <summary>
+        /// The Styles gallery of Home: a click on the cell of Heading 1 takes that style; the
+        /// arrow opens all the styles in a drop-down, where Emphasis, not in the strip, is clicked.
+        /// </summary>
+        private void RunRibbonGallery(RibbonWindow window)
+        {
+            RibbonControlAdv ribbon = window.Ribbon;
+            Click(ribbon.Header, Centre(ribbon.Header.MainItems[0].Bounds));
+            ToolStripGallery styles = window.Styles;
+            Control strip = styles.Control;
+            int width = styles.ItemSize.Width + styles.ItemMargin.Horizontal, height = styles.ItemSize.Height + styles.ItemMargin.Vertical;
+            Func<int, int, Point> cell = (index, columns) => new Point((index % columns) * width + styles.ItemMargin.Left + styles.ItemSize.Width / 2,
+                (index / columns) * height + styles.ItemMargin.Top + styles.ItemSize.Height / 2);
+            int shown = (strip.Width - 16) / width * (strip.Height / height);
+            Click(strip, cell(1, (strip.Width - 16) / width));
+            string heading = window.Status.Text + ", " + window.Document.Font.SizeInPoints + " pt" + (window.Document.Font.Bold ? " bold" : "");
+            Click(strip, new Point(strip.Width - 8, strip.Height - 10));
+            var dropDown = (ToolStripDropDown)typeof(ToolStripGallery).GetField("m_dropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(styles);
+            bool dropped = dropDown.Visible;
+            Control all = ((ToolStripControlHost)dropDown.Items[0]).Control;
+            Save(window, "Ribbon_Gallery");
+            Click(all, cell(5, all.Width / width));
+            Report("ribbon gallery", styles.Items.Count + " styles, " + shown + " in the strip; Heading 1 clicked: " + heading + "; arrow: drop-down "
+                + (dropped ? "of all styles" : "missing") + ", Emphasis clicked: " + window.Status.Text + (window.Document.Font.Italic ? ", italic" : "") + (dropDown.Visible ? ", drop-down open" : ", drop-down closed"));
+            if (!heading.StartsWith("Style Heading 1, 14 pt bold") || !dropped || window.Status.Text != "Style Emphasis" || !window.Document.Font.Italic || dropDown.Visible
+                || all.Top != 0 || shown >= styles.Items.Count)
+            {
+                failures++;
+            }
+        }
+
+        /// <summary>
+        /// The key tips of the ribbon: Alt pressed and let go alone shows the keys of the tabs,
+        /// the File button and Undo; N opens Insert and shows the keys of its items; S leaves
+        /// Shapes' SH alone and H clicks it; X, which no key starts with, hides them; Alt, N, T
+        /// clicks Table and Alt, H, B Bold; Alt and Escape hide them again.
+        /// </summary>
+        private void RunKeyTips(RibbonWindow window)
+        {
+            Control focus = window.Document;
+            focus.Focus();
+            Func<string> badges = () => string.Join(" ", window.Controls.Cast<Control>().Where(c => c.GetType().Name == "Badge" && c.Visible).Select(c => c.Text).OrderBy(t => t));
+            Action<string> type = keys =>
+            {
+                foreach (string key in keys.Split(' '))
+                {
+                    Keys code = key == "Alt" ? Keys.Menu : (Keys)Enum.Parse(typeof(Keys), key);
+                    bool alt = code == Keys.Menu;
+                    wndProc.Invoke(focus, new object[] { Message.Create(focus.Handle, alt ? 0x104 : 0x100, (IntPtr)(int)code, IntPtr.Zero) });
+                    wndProc.Invoke(focus, new object[] { Message.Create(focus.Handle, alt ? 0x105 : 0x101, (IntPtr)(int)code, IntPtr.Zero) });
+                    Application.DoEvents();
+                }
+            };
+            type("Alt");
+            string first = badges();
+            Save(window, "Ribbon_KeyTips");
+            type("N");
+            string insert = window.Ribbon.SelectedTab.Text + ": " + badges();
+            Save(window, "Ribbon_KeyTipsInsert");
+            type("S");
+            string narrowed = badges();
+            type("H");
+            string shapes = window.Status.Text;
+            type("Alt X");
+            bool hidden = !window.KeyTips.IsShowing;
+            type("Alt N T");
+            string table = window.Status.Text;
+            type("Alt H B");
+            string bold = window.Ribbon.SelectedTab.Text + ", " + window.Status.Text;
+            type("Alt Escape");
+            Report("key tips", "Alt: " + first + "; N: " + insert + "; S: " + narrowed + "; H: " + shapes + "; Alt X: " + (hidden ? "hidden" : "still shown") + "; Alt N T: " + table
+                + "; Alt H B: " + bold + "; Alt Escape: " + (window.KeyTips.IsShowing ? "still shown" : "hidden") + "; text \"" + window.Document.Text + "\"");
+            if (first != "1 F H N" || insert != "Insert: P SH T" || narrowed != "SH" || shapes != "Clicked Shapes" || !hidden || table != "Clicked Table" || bold != "Home, Clicked Bold"
+                || window.KeyTips.IsShowing || window.Document.Text != "A document under a ribbon.")
             {
                 failures++;
             }
@@ -154,12 +259,40 @@ namespace WinFormsExample
             Click(menu, WedgePoint(menu, 1, menu.ItemOnLoad == null ? menu.Items.Count : menu.ItemOnLoad.Items.Count));
             string center = window.Picked.Text;
             bool centerChecked = menu.ItemOnLoad != null && ((RadialMenuItem)menu.ItemOnLoad.Items[1]).Checked;
-            Click(menu, new Point(menu.Width / 2, menu.Height / 2));
+            Point centre = new Point(menu.Width / 2, menu.Height / 2);
+            Click(menu, centre);
             bool back = menu.ItemOnLoad == null;
-            Click(menu, new Point(menu.Width / 2, menu.Height / 2));
+
+            // Zoom opens its dial: the left is 180 of its 300 degrees from the right, 60 %.
+            Click(menu, WedgePoint(menu, 6, menu.Items.Count));
+            Save(menu.PopupHost, "RadialMenu_Zoom");
+            Click(menu, new Point(12, menu.Height / 2));
+            string zoom = window.Picked.Text;
+            Click(menu, centre);
+            // Colour opens its hues: the first one's wedge picks red.
+            Click(menu, WedgePoint(menu, 7, menu.Items.Count));
+            Save(menu.PopupHost, "RadialMenu_Colour");
+            Click(menu, WedgePoint(menu, 0, window.Colour.DefaultColorPaletteItemCollection.Count));
+            string colour = window.Picked.Text;
+            Click(menu, centre);
+            // Font opens its list over the menu: the second font is clicked, the header goes back.
+            Click(menu, WedgePoint(menu, 8, menu.Items.Count));
+            RadialMenuFontListBoxHost fontHost = window.FontList.RadialMenuFontListBox;
+            bool listed = fontHost.Visible;
+            Save(menu.PopupHost, "RadialMenu_Font");
+            var fonts = (ListBox)fontHost.Controls[0];
+            Click(fonts, Centre(fonts.GetItemRectangle(1)));
+            string font = window.Picked.Text;
+            Click(fontHost.Controls[1], new Point(5, 5));
+            bool fontBack = fontHost.Parent == null || !fontHost.Parent.Visible;
+            Click(menu, centre);
             Report("radial menu", (popped ? "popped up" : "not shown") + ", " + (opened ? "opened" : "closed") + "; " + copy + "; Align opened " + level
-                + "; " + center + (centerChecked ? " (checked)" : "") + "; back to the first level: " + back + "; closed: " + !menu.MenuVisibility);
-            if (!popped || !opened || copy != "Picked: Copy" || center != "Picked: Center" || !centerChecked || !back || menu.MenuVisibility)
+                + "; " + center + (centerChecked ? " (checked)" : "") + "; back to the first level: " + back + "; Zoom's dial clicked at the left: " + zoom
+                + "; Colour's first hue: " + colour + "; Font's list " + (listed ? "shown" : "missing") + ", second font clicked: " + font + ", header: "
+                + (fontBack ? "back to the menu" : "list stays") + "; closed: " + !menu.MenuVisibility);
+            if (!popped || !opened || copy != "Picked: Copy" || center != "Picked: Center" || !centerChecked || !back || menu.MenuVisibility
+                || Math.Round(window.Zoom.SliderValue) != 60 || Math.Round(window.Document.Font.Size) != 20 || window.Colour.SelectedColor != Color.Red || window.Document.ForeColor != Color.Red
+                || !listed || font != "Font: " + fonts.Items[1] || window.Document.Font.Name != (string)fonts.Items[1] || !fontBack)
             {
                 failures++;
             }
