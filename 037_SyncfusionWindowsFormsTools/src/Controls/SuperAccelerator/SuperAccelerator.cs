@@ -121,24 +121,6 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gets the keys of the item, or an empty string.
-        /// </summary>
-        public string GetAccelerator(object item)
-        {
-            string keys;
-            return accelerators.TryGetValue(item, out keys) ? keys : string.Empty;
-        }
-
-        /// <summary>
-        /// Shows the badges of the commands outside the ribbon's panels: its tabs, the quick
-        /// access items, the File button and the form's controls.
-        /// </summary>
-        public void ShowAccelerators()
-        {
-            ShowLevel(null);
-        }
-
-        /// <summary>
         /// Hides the badges shown.
         /// </summary>
         public void ClearAccelerator()
