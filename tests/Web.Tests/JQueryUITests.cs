@@ -28,7 +28,7 @@ namespace Web.Tests
 			Assert.Contains( "<h3><a href=\"#\">First section</a></h3><div>", page.Text );
 			Assert.Contains( "$('#Accordion').accordion({active:1,collapsible:true,header:\"h3\"});", page.Text );
 			Assert.Contains( "<ul><li><a href=\"#Tabs_Item1\">First tab</a></li><li><a href=\"#Tabs_Item2\">Second tab</a></li></ul>", page.Text );
-			Assert.Contains( "$('#Tabs').tabs(", page.Text );
+			Assert.Contains( "$('#Tabs').tabs({cache:false,selected:1});", page.Text );
 			Assert.Contains( "$('#Picker').datepicker({dateFormat:\"yy-mm-dd\",", page.Text );
 			Assert.Contains( "defaultDate:\"24-05-15\"", page.Text );
 			Assert.Contains( "$('#Slider').slider({animate:false,max:50,value:20});", page.Text );
@@ -38,6 +38,7 @@ namespace Web.Tests
 			Response back = browser.PostBack( "jQueryUI.aspx", page.Text, new Dictionary<string, string> { { "Send", "Post back" } } );
 			Assert.Equal( 200, back.Status );
 			Assert.Contains( "$('#Accordion').accordion({active:1,collapsible:true,header:\"h3\"});", back.Text );
+			Assert.Contains( "$('#Tabs').tabs({cache:false,selected:1});", back.Text );
 		}
 	}
 }

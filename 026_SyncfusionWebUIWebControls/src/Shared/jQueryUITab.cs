@@ -40,6 +40,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
             : base()
         {
             _disabled = null;
+            InitProps();
         }        
     # endregion
 
@@ -384,11 +385,6 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
         protected override void OnInit(EventArgs e)
         {
-            // Only on the first request; on postback the values come back from view state instead.
-            if (!this.Page.IsPostBack)
-            {
-                InitProps();
-            }
             base.OnInit(e);
         }
 
