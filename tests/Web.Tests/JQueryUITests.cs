@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests
@@ -24,6 +25,9 @@ namespace Web.Tests
 			Response page = browser.Get( "jQueryUI.aspx" );
 			Assert.Contains( "<script type=\"text/javascript\" src=\"node_modules/jquery/dist/jquery.min.js\"></script>", page.Text );
 			Assert.Contains( "<script type=\"text/javascript\" src=\"node_modules/jquery-ui/jquery-ui.browser.js\"></script>", page.Text );
+			// Then the embedded script that has jQuery UI 1.10's tabs take the selected tab the control writes.
+			string options = Regex.Match( page.Text, "jquery-ui.browser.js\"></script>\\s*<script type=\"text/javascript\" src=\"([^\"]+)\"" ).Groups[1].Value;
+			Assert.Contains( "this.options.active = this.options.selected", browser.Get( options ).Text );
 			// The accordion's sections under their headers, the tabs' list of links to their panels.
 			Assert.Contains( "<h3><a href=\"#\">First section</a></h3><div>", page.Text );
 			Assert.Contains( "$('#Accordion').accordion({active:1,collapsible:true,header:\"h3\"});", page.Text );

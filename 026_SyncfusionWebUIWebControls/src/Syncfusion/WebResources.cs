@@ -66,6 +66,7 @@ using System.Web.UI;
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Shared.Common.Scripts.ddmgr.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Shared.Common.Scripts.eventmgr.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Shared.Common.Scripts.jquery.js", "text/javascript")]
+[assembly: WebResource("Syncfusion.Web.UI.WebControls.Shared.Common.Scripts.jqueryui_options.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Shared.Common.Scripts.movemgr.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Shared.Common.Scripts.panningmgr.js", "text/javascript")]
 [assembly: WebResource("Syncfusion.Web.UI.WebControls.Shared.Common.Scripts.resizemgr.js", "text/javascript")]

@@ -43,6 +43,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		/// </summary>
 		private static readonly string[] c_asJQueryUIScripts = new string[] {
 			"~/node_modules/jquery/dist/jquery.min.js", "~/node_modules/jquery-ui/jquery-ui.browser.js" };
+		private const string c_sJQueryUIOptionsScript = "jqueryui_options.js";
 	#endregion
 
 	#region Private Fields
@@ -227,7 +228,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 		/// <summary>
 		/// Registers with the page at once jQuery and jQuery UI, which the jQuery UI controls run
 		/// on: the site's copies of the npm packages jquery and jquery-ui (~/node_modules), once a
-		/// page, after the controls' own helpers.
+		/// page, after the controls' own helpers; then the embedded script that has jQuery UI 1.10
+		/// take the 1.8 options the controls write (the tabs' selected).
 		/// </summary>
 		public void RegisterJQueryUIScriptSet()
 		{
@@ -235,6 +237,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 			if( page == null ) return;
 			foreach( string sPath in c_asJQueryUIScripts )
 				RegisterPageBlock( page, sPath, GetScriptTag( page.ResolveClientUrl( sPath ) ) );
+			string sUrl = page.ClientScript.GetWebResourceUrl( typeof( WebResourceManager ), c_sDefaultScriptResourceRoot + "." + c_sJQueryUIOptionsScript );
+			RegisterPageBlock( page, c_sJQueryUIOptionsScript, GetScriptTag( sUrl ) );
 		}
 
 		/// <summary>
