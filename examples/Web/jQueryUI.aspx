@@ -2,9 +2,9 @@
 <script runat="server">
     protected void Page_Init(object sender, EventArgs e)
     {
-        // The date picker's first date (mono's page compiler takes no dates from the markup).
-        if (!IsPostBack)
-            Picker.DefaultDate = new DateTime(2024, 5, 15);
+        // The date picker's default date, on each request as markup would set it (mono's page
+        // compiler takes no dates from the markup; the picker keeps no dates in its view state).
+        Picker.DefaultDate = new DateTime(2024, 5, 15);
     }
 </script>
 <!DOCTYPE html>
