@@ -102,11 +102,7 @@ internal static class Program
         var nativeTree = new NativeTreeMap(context) { DataSource = data, WeightValuePath = "Population", ColorValuePath = "Growth" };
         nativeTree.LeafItemSettings = new LeafItemSetting { LabelPath = "Country", ShowLabels = true, Gap = 2 };
         nativeTree.Levels.Add(new TreeMapFlatLevel { GroupPath = "Continent", ShowHeader = true, HeaderHeight = 20 });
-        var ranges = ((Syncfusion.ObviTro.XForms.RangeColorMapping)tree.LeafItemColorMapping).Ranges;
-        nativeTree.LeafItemColorMapping = new RangeColorMapping
-        {
-            Ranges = ranges.Select(range => new Com.Syncfusion.Treemap.Range { From = range.From, To = range.To, Color = Syncfusion.ObviTro.XForms.Android.ObviTroRenderer.GetAndroidColor(range.Color) }).ToList(),
-        };
+        nativeTree.LeafItemColorMapping = new Syncfusion.ObviTro.XForms.Android.ColorMapMapping().GetNativeColorMapping(tree.LeafItemColorMapping);
         nativeTree.Layout(0, 0, Width, Height);
         nativeTree.Draw(new Android.Graphics.Canvas());
         tile = nativeTree.RootTreeMapItems.First();
