@@ -140,9 +140,7 @@ namespace Syncfusion.SpellChecker.Base
             {
                 return false;
             }
-            // Looked up in place: CustomWords copies the list, and this runs for every word of a text.
-            List<object> custom = customDictionary._wordCollection;
-            if (custom != null && custom.Any(w => string.Equals(w as string, trimmed, StringComparison.OrdinalIgnoreCase)))
+            if (CustomWords.Contains(trimmed, StringComparer.OrdinalIgnoreCase))
             {
                 return false;
             }
