@@ -105,19 +105,11 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gives the item (a ribbon tab, a tool strip item or a control) its keys; empty takes
-        /// them away.
+        /// Gives the item (a ribbon tab, a tool strip item or a control) its keys.
         /// </summary>
         public void SetAccelerator(object item, string keys)
         {
-            if (string.IsNullOrEmpty(keys))
-            {
-                accelerators.Remove(item);
-            }
-            else
-            {
-                accelerators[item] = keys.ToUpperInvariant();
-            }
+            accelerators[item] = keys.ToUpperInvariant();
         }
 
         /// <summary>
