@@ -219,7 +219,7 @@ namespace Syncfusion.Calculate
         public void UpdateDependenciesAndCell(string cell1)
         {
             // The active grid is saved because a sheet token in cell1 switches grid to the owning
-            // sheet. The grid is restored before the value is written.
+            // sheet. The grid is restored after the value is written to the owning sheet.
             ICalcData activeGrid = grid;
             GridSheetFamilyItem item = GetSheetFamilyItem(grid);
             string token = this.SheetToken(cell1);
@@ -268,14 +268,17 @@ namespace Syncfusion.Calculate
                 if (PreserveFormula)
                     grid.SetValueRowCol(formula.FormulaText, i, j);
                 IgnoreValueChanged = oldIgnoreValueChanged;
-                grid = activeGrid;
                 // Each cell is written and followed to its dependents only once per pass. Without
                 // this guard, circular dependents would recurse forever.
                 if (processedCells.Contains(cell1))
+                {
+                    grid = activeGrid;
                     return;
+                }
                 processedCells.Add(cell1);
 
                 grid.SetValueRowCol(formula.FormulaValue, i, j);
+                grid = activeGrid;
 
                 if (DependentFormulaCells.ContainsKey(cell1))
                 {
