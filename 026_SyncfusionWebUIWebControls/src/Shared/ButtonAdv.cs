@@ -896,6 +896,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
             //Register all css resources(external and internal if needed) in current page
             this.RegisterCssResource();
+            // The scripts the resource manager registered (jQuery's helpers, SF_Utils, which
+            // ButtonAdv.js calls) go into the page.
+            WebResourceManager.FlushRegistrationData();
 
             try
             {
