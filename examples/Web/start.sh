@@ -13,5 +13,8 @@ mkdir -p "$HERE/bin"
 # jQuery and jQuery UI for the jQuery UI controls' page (npm packages, once; the install writes
 # jQuery UI's browser copy, see package.json).
 [ -f "$HERE/node_modules/jquery-ui/jquery-ui.browser.js" ] || (cd "$HERE" && npm install --no-audit --no-fund)
+# Some controls (the drop-downs, the toolbar) write their scripts and images into 0.0.0.0/ (the
+# controls' version) once: drop an earlier build's copies so that this build's are written.
+rm -rf "$HERE/0.0.0.0"
 cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$ROOT/build/Web/bin/Debug/Core.dll" "$HERE/bin/"
 exec mono "$ROOT/stubs/Xsp/bin/Debug/Xsp.exe" --address "$ADDRESS" --port "$PORT" --root "$HERE" --nonstop

@@ -35,6 +35,7 @@ SF_DropDownCtrl.prototype.Show = function () {
         popup.style.left = table.offsetLeft + "px";
         popup.style.top = (table.offsetTop + table.offsetHeight) + "px";
     }
+    popup.style.display = ""; // a popup rendered display:none (the multi-column combo's) shows too
     popup.style.visibility = "visible";
     this.shown = true;
     this.Call("OnPopupShown");
