@@ -10,6 +10,8 @@
 <head runat="server"><title>Multi-selection drop-down</title></head>
 <body>
   <form id="form1" runat="server">
+    <%-- Each drop-down's root is 1px high (its content overflows it), so each gets a block of its own height. --%>
+    <div style="height:30px">
     <tools:MultiSelectionDropDown ID="Fruits" runat="server" Width="250px" OnItemCheckChanged="Fruits_ItemCheckChanged">
       <Items>
         <asp:ListItem Value="a">Apple</asp:ListItem>
@@ -17,8 +19,11 @@
         <asp:ListItem Value="c">Cherry</asp:ListItem>
       </Items>
     </tools:MultiSelectionDropDown>
+    </div>
+    <div style="height:30px">
     <tools:MultiSelectionDropDown ID="Colours" runat="server" Width="250px" DataSourceID="ColourData"
       DataTextField="Name" DataValueField="Code" TextSeparator=" / " />
+    </div>
     <asp:XmlDataSource ID="ColourData" runat="server" XPath="colours/colour">
       <Data><colours><colour Name="Red" Code="r" /><colour Name="Green" Code="g" /></colours></Data>
     </asp:XmlDataSource>
