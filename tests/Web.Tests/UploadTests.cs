@@ -70,6 +70,18 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void UploadWithNoFileChosenIsNoUpload()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Upload.aspx" );
+
+			// A browser sends the file field with an empty file name and no data.
+			Response back = browser.PostFile( "Upload.aspx?Upload_PostBack_ID=none1", page.Text, Send(), "file_Box", "", new byte[0] );
+			Assert.Contains( "<input name=\"file_Box\" id=\"file_Box\" type=\"file\"", back.Text );
+			Assert.DoesNotContain( "Received:", back.Text );
+		}
+
+		[Fact]
 		public void AnUploadBoxTakesAFileInItsOwnFrame()
 		{
 			Browser browser = m_site.Browser();

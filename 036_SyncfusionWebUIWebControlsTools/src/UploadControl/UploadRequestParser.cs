@@ -250,9 +250,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 		{
 			string sName = GetHeaderParam(sHeaders, "name");
 			string sFileName = GetHeaderParam(sHeaders, "filename");
-			if (sFileName == null)
+			if (Utilities.IsStringEmpty(sFileName))
 			{
-				// The filters travel in the names of the form's hidden fields.
+				// A part with no file name (no file chosen) is no file. The filters travel in the
+				// names of the form's hidden fields.
 				if (sName != null)
 					UploadFilter.GetFilterInfo(sName, ref m_httpContext);
 				return;
@@ -266,8 +267,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 			m_httpContext.Status = UploadStatus.ReceivingDataNormal;
 			m_ufFile = m_httpContext.CreateFile(sName, sFileName, sContentType);
 			m_bFileDenied = false;
-			if (sFileName.Length > 0)
-				m_stFile = m_ufFile.CreateStream();
+			m_stFile = m_ufFile.CreateStream();
 		}
 
 		/// <summary>
