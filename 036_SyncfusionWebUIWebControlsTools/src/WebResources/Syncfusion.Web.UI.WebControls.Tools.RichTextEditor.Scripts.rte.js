@@ -7,7 +7,9 @@ var SF_RichTextEditor = {
         var area = document.getElementById(id + "_Editor"), field = document.getElementById(id + "_Html");
         if (!area || !field) return;
         var sync = function () {
-            field.value = area.innerHTML.replace(/&/g, "&amp;").replace(/</g, "&lt;").replace(/>/g, "&gt;");
+            // An area with no text and no picture, table or rule (an emptied one holds <p><br></p>) posts "".
+            var empty = !/\S/.test(area.textContent) && !area.querySelector("img,table,hr");
+            field.value = empty ? "" : area.innerHTML.replace(/&/g, "&amp;").replace(/</g, "&lt;").replace(/>/g, "&gt;");
         };
         area.oninput = sync;
         area.onblur = sync;
