@@ -173,6 +173,20 @@ namespace DocumentEditor.Tests
         }
 
         [Fact]
+        public void HighlightInStylesDefaultsAndListLevelsLeavesAValidPackage()
+        {
+            // Export validates the package; a style, the defaults and a list level have no place for a highlight, a run has.
+            string marked = "\"characterFormat\": { \"highlightColor\": \"Yellow\", \"bidi\": true, \"complexScript\": true, \"bold\": true }";
+            string rest = ", " + marked + ", \"styles\": [ { \"name\": \"Pager\", \"type\": \"Character\", " + marked + " }, { \"name\": \"Marked\", \"type\": \"Paragraph\", " + marked + " } ]"
+                + ", \"lists\": [ { \"listId\": 0, \"abstractListId\": 0 } ], \"abstractLists\": [ { \"abstractListId\": 0, \"levels\": [ { \"listLevelPattern\": \"Arabic\", \"numberFormat\": \"%1.\", " + marked + " } ] } ]";
+            W.Run run = Export(Body("{ \"paragraphFormat\": { \"styleName\": \"Marked\", \"listFormat\": { \"listId\": 0, \"listLevelNumber\": 0 } }, \"inlines\": [ { \"text\": \"p\", \"characterFormat\": { \"styleName\": \"Pager\", \"highlightColor\": \"Yellow\" } } ] }", rest), out WordprocessingDocument package).Descendants<W.Run>().Single();
+            Assert.Equal(W.HighlightColorValues.Yellow, run.RunProperties.Highlight.Val.Value);
+            W.Style pager = package.MainDocumentPart.StyleDefinitionsPart.Styles.Elements<W.Style>().Single(s => s.StyleName.Val == "Pager");
+            Assert.NotNull(pager.StyleRunProperties.Bold);
+            Assert.NotNull(package.MainDocumentPart.NumberingDefinitionsPart.Numbering.Descendants<W.NumberingSymbolRunProperties>().Single().ComplexScript);
+        }
+
+        [Fact]
         public void ProtectionGetsDefaultCryptSettingsOnlyWithHashAndSalt()
         {
             string rest = ", \"protectionType\": \"ReadOnly\", \"formatting\": false, \"enforcement\": true, \"hashValue\": \"aGFzaA==\", \"saltValue\": \"c2FsdA==\"";

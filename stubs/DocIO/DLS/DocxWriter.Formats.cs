@@ -96,6 +96,21 @@ namespace Syncfusion.DocIO.DLS
             }
         }
 
+        /// <summary>
+        /// A run-properties block of the given kind holding those of the elements that the format
+        /// allows in it (a style, the document defaults and a list level have no highlight; the
+        /// first two no right-to-left or complex-script flag), in the format's order.
+        /// </summary>
+        private static T AllowedRunProperties<T>(IEnumerable<OpenXmlElement> elements) where T : OpenXmlCompositeElement, new()
+        {
+            T rPr = new T();
+            foreach (OpenXmlElement element in elements)
+            {
+                rPr.AddChild(element, false);
+            }
+            return rPr;
+        }
+
         private static string HalfPoints(float points)
         {
             return ((int)Math.Round(points * 2)).ToString(CultureInfo.InvariantCulture);

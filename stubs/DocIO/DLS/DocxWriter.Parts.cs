@@ -92,8 +92,8 @@ namespace Syncfusion.DocIO.DLS
             W.PreviousParagraphProperties pPr = new W.PreviousParagraphProperties();
             AppendParagraphFormat(pPr, level.ParagraphFormat, null);
             if (pPr.HasChildren) lvl.Append(pPr);
-            List<OpenXmlElement> rPr = RunPropertyElements(level.CharacterFormat, false).ToList();
-            if (rPr.Count > 0) lvl.Append(new W.NumberingSymbolRunProperties(rPr));
+            W.NumberingSymbolRunProperties rPr = AllowedRunProperties<W.NumberingSymbolRunProperties>(RunPropertyElements(level.CharacterFormat, false));
+            if (rPr.HasChildren) lvl.Append(rPr);
             return lvl;
         }
 
@@ -169,7 +169,7 @@ namespace Syncfusion.DocIO.DLS
         private void WriteStyles()
         {
             W.Styles styles = new W.Styles();
-            W.RunPropertiesBaseStyle rPrDefault = new W.RunPropertiesBaseStyle(RunPropertyElements(document.DefCharFormat, false));
+            W.RunPropertiesBaseStyle rPrDefault = AllowedRunProperties<W.RunPropertiesBaseStyle>(RunPropertyElements(document.DefCharFormat, false));
             W.ParagraphPropertiesBaseStyle pPrDefault = new W.ParagraphPropertiesBaseStyle();
             AppendParagraphFormat(pPrDefault, document.DefParaFormat, null);
             styles.Append(new W.DocDefaults(new W.RunPropertiesDefault(rPrDefault), new W.ParagraphPropertiesDefault(pPrDefault)));
@@ -194,13 +194,13 @@ namespace Syncfusion.DocIO.DLS
                     W.StyleParagraphProperties pPr = new W.StyleParagraphProperties();
                     AppendParagraphFormat(pPr, paragraphStyle.ParagraphFormat, paragraphStyle.ListFormat);
                     if (pPr.HasChildren) element.Append(pPr);
-                    List<OpenXmlElement> rPr = RunPropertyElements(paragraphStyle.CharacterFormat, false).ToList();
-                    if (rPr.Count > 0) element.Append(new W.StyleRunProperties(rPr));
+                    W.StyleRunProperties rPr = AllowedRunProperties<W.StyleRunProperties>(RunPropertyElements(paragraphStyle.CharacterFormat, false));
+                    if (rPr.HasChildren) element.Append(rPr);
                 }
                 else if (style is WCharacterStyle)
                 {
-                    List<OpenXmlElement> rPr = RunPropertyElements(((WCharacterStyle)style).CharacterFormat, false).ToList();
-                    if (rPr.Count > 0) element.Append(new W.StyleRunProperties(rPr));
+                    W.StyleRunProperties rPr = AllowedRunProperties<W.StyleRunProperties>(RunPropertyElements(((WCharacterStyle)style).CharacterFormat, false));
+                    if (rPr.HasChildren) element.Append(rPr);
                 }
                 styles.Append(element);
             }
