@@ -29,7 +29,15 @@ internal static class Program
             Console.Error.WriteLine(input + (e is IOException || e is UnauthorizedAccessException ? ": cannot be read (" : ": not a valid document (") + e.GetType().Name + ": " + e.Message + ")");
             return 1;
         }
-        File.WriteAllBytes(output, docx.ToArray());
+        try
+        {
+            File.WriteAllBytes(output, docx.ToArray());
+        }
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+        {
+            Console.Error.WriteLine(output + ": cannot be written (" + e.GetType().Name + ": " + e.Message + ")");
+            return 1;
+        }
         Console.WriteLine("wrote " + output);
         return 0;
     }
