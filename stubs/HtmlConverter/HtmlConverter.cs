@@ -43,6 +43,8 @@ namespace Syncfusion.HtmlConverter
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromMinutes(2);
 
+        private const string NoElement = "no element has the id";
+
         public HtmlConverter(HtmlRenderingEngine engine)
         {
             Engine = engine;
@@ -105,7 +107,7 @@ namespace Syncfusion.HtmlConverter
         public HttpRequestHeaderCollection HttpRequestHeaders { get; set; } = new HttpRequestHeaderCollection();
 
         /// <summary>
-        /// When set, only the element of this id (and what it holds) is converted.
+        /// When set, only the element of this id (and what it holds) is converted; a page without it fails.
         /// </summary>
         public string HtmlElementID { get; set; }
 
@@ -207,8 +209,9 @@ namespace Syncfusion.HtmlConverter
                 options.Add("--disable-local-file-access");
             if (!BackgroundColor.IsEmpty)
                 options.AddRange(new[] { "--run-script", "document.documentElement.style.backgroundColor='" + ColorTranslator.ToHtml(BackgroundColor) + "';" });
+            // Without the element the script fails with NoElement, which the tool reports as a warning.
             if (!string.IsNullOrEmpty(HtmlElementID))
-                options.AddRange(new[] { "--run-script", "(function(){var e=document.getElementById('" + HtmlElementID.Replace("\\", "\\\\").Replace("'", "\\'") + "');if(e){document.body.innerHTML='';document.body.appendChild(e);}})();" });
+                options.AddRange(new[] { "--log-level", "warn", "--debug-javascript", "--run-script", "(function(){var i='" + HtmlElementID.Replace("\\", "\\\\").Replace("'", "\\'") + "',e=document.getElementById(i);if(!e)throw new Error('" + NoElement + " \"'+i+'\"');document.body.innerHTML='';document.body.appendChild(e);})();" });
         }
 
         /// <summary>
@@ -270,6 +273,9 @@ namespace Syncfusion.HtmlConverter
                     // A page with a broken resource still converts (the tool then ends with code 1).
                     if (!File.Exists(output) || new FileInfo(output).Length == 0)
                         throw new InvalidOperationException(tool + " failed (exit code " + process.ExitCode + "): " + errors);
+                    int missing = errorText.Result.IndexOf(NoElement, StringComparison.Ordinal);
+                    if (missing >= 0)
+                        throw new InvalidOperationException(errorText.Result.Substring(missing).Split('\n')[0].Trim());
                 }
                 return File.ReadAllBytes(output);
             }
