@@ -16,13 +16,21 @@ internal static class Program
             Console.Error.WriteLine("usage: HtmlConverter.Example <page.html|URL> <element id> [<output name>]");
             return 2;
         }
+        // A page without an address's scheme is a file, which must be there: the tool takes a missing one for
+        // a host name or a blank page.
+        if (!args[0].Contains("://") && !File.Exists(args[0]))
+        {
+            Console.Error.WriteLine(args[0] + ": no such file");
+            return 1;
+        }
         string page = File.Exists(args[0]) ? Path.GetFullPath(args[0]) : args[0];
         string name = args.Length > 2 ? args[2] : "page";
         var converter = new WebKitHtmlConverter();
         try
         {
+            var result = converter.Convert(page, 0, 0);
             using (var pdf = File.Create(name + ".pdf"))
-                converter.Convert(page, 0, 0).Save(pdf);
+                result.Save(pdf);
             Console.WriteLine("wrote " + name + ".pdf");
 
             converter.ConvertToSvg(page, name + ".svg");
