@@ -142,6 +142,36 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SheetCalculationsWriteAValueOnTheSheetThatHoldsIt()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(3);
+                IWorksheet input = book.Worksheets[0];
+                IWorksheet middle = book.Worksheets[1];
+                IWorksheet output = book.Worksheets[2];
+                input.Name = "In";
+                middle.Name = "Mid";
+                output.Name = "Out";
+                input.Range["A1"].Number = 2;
+                input.Range["B1"].Formula = "=A1*30";
+                middle.Range["A1"].Number = 1;
+                middle.Range["B1"].Formula = "=A1+In!B1";
+                output.Range["A1"].Formula = "=Mid!B1*2";
+                output.EnableSheetCalculations();
+                Assert.Equal(122, output.Range["A1"].FormulaNumberValue);
+
+                output.Range["C3"].Number = 1;
+                Assert.Equal(122, output.Range["A1"].FormulaNumberValue);
+                Assert.False(output.Range["B1"].HasNumber);
+                output.Range["C3"].Number = 2;
+                IWorksheet saved = SaveAndOpen(engine, book).Worksheets["Out"];
+                Assert.Equal(122, saved.Range["A1"].FormulaNumberValue);
+                Assert.False(saved.Range["B1"].HasNumber);
+            }
+        }
+
+        [Fact]
         public void FormulaOpenedWithoutAStoredValueIsComputedWhenRead()
         {
             using (ExcelEngine engine = new ExcelEngine())
