@@ -172,6 +172,38 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SheetCalculationsTakeInASheetAddedOrRemoved()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                IWorksheet input = book.Worksheets[0];
+                IWorksheet output = book.Worksheets[1];
+                input.Name = "In";
+                output.Name = "Out";
+                input.Range["A1"].Number = 2;
+                output.Range["A1"].Formula = "=In!A1*3";
+                output.EnableSheetCalculations();
+
+                IWorksheet late = book.Worksheets.Create("Late");
+                late.Range["B1"].Formula = "=In!A1*4";
+                Assert.Equal(8, late.Range["B1"].FormulaNumberValue);
+                output.Range["B9"].Formula = "=Late!B1/4";
+                input.Range["A1"].Number = 5;
+                Assert.Equal(15, output.Range["A1"].FormulaNumberValue);
+                Assert.Equal(5, output.Range["B9"].FormulaNumberValue);
+                Assert.Equal(15, SaveAndOpen(engine, book).Worksheets["Out"].Range["A1"].FormulaNumberValue);
+
+                output.Range["A2"].Formula = "=In!A1+1";
+                book.Worksheets.Remove(late);
+                Assert.Equal(6, output.Range["A2"].FormulaNumberValue);
+                input.Range["A1"].Number = 6;
+                Assert.Equal(18, output.Range["A1"].FormulaNumberValue);
+                Assert.Equal(7, output.Range["A2"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
         public void FormulaOpenedWithoutAStoredValueIsComputedWhenRead()
         {
             using (ExcelEngine engine = new ExcelEngine())

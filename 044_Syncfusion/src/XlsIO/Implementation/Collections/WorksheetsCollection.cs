@@ -76,6 +76,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             WorksheetImpl sheet = new WorksheetImpl(m_book, name);
             m_list.Add(sheet);
             sheet.Index = m_list.Count - 1;
+            RegisterSheetsAgain();
             return sheet;
         }
 
@@ -99,6 +100,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             sheet.DisableSheetCalculations();
             m_list.RemoveAt(index);
             Renumber();
+            RegisterSheetsAgain();
             if (m_book.ActiveSheetIndex >= m_list.Count)
                 m_book.ActiveSheetIndex = Math.Max(0, m_list.Count - 1);
             m_book.OnCellChanged();
@@ -110,6 +112,18 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             m_list.RemoveAt(iOldIndex);
             m_list.Insert(iNewIndex, sheet);
             Renumber();
+        }
+
+        // With sheet calculations on, they start again on the sheets there now, as after a
+        // rename: an added sheet gets its own engine, and a removed one leaves the sheet family.
+        private void RegisterSheetsAgain()
+        {
+            WorksheetImpl calculating = m_list.Find(s => s.CalcEngine != null);
+            if (calculating == null)
+                return;
+            foreach (WorksheetImpl sheet in m_list)
+                sheet.DisableSheetCalculations();
+            calculating.EnableSheetCalculations();
         }
 
         private void Renumber()
