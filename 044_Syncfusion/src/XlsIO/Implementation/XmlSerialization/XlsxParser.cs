@@ -671,8 +671,9 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
             if (!string.IsNullOrEmpty(formulaText))
             {
                 data.Formula = formulaText;
-                // A formula stored with no value is left uncomputed, so that reading it computes it.
-                data.FormulaValue = cell.CellValue != null ? value ?? string.Empty : null;
+                // A formula stored with no value (no <v>, or an empty one) is left uncomputed, so
+                // that reading it computes it.
+                data.FormulaValue = !string.IsNullOrEmpty(text) ? value ?? string.Empty : null;
                 data.CalcStamp = m_book.CalcStamp;
             }
             else if (data.Array != null && value != null)
