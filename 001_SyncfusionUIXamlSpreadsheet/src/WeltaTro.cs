@@ -550,7 +550,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             SuspendCalculation = true;
             try
             {
-                SpreadsheetGrid[] grids = this.ImportExcelToGrid(workbook, SpreadsheetImportExtension.SheetFamilyId++);
+                // The family comes from the formula engine, so the grids register in the family the
+                // engine computes them in (a sheet added later takes the same one).
+                int familyId = FormulaEngine.CreateSheetFamilyID();
+                SpreadsheetImportExtension.SheetFamilyId = familyId + 1;
+                SpreadsheetGrid[] grids = this.ImportExcelToGrid(workbook, familyId);
                 for (int i = 0; i < grids.Length; i++)
                 {
                     SpreadsheetGrid grid = grids[i];
