@@ -1,8 +1,9 @@
 // The part of the page that the XAML compiler would generate from FindAndReplacePage.xaml (no XAML compiler runs
-// here): the named elements of the page, read from the loaded XAML, and the handlers the XAML names.
+// here): the named elements of the page, read from the loaded XAML, and the handlers of the check boxes,
+// hooked by the connection ids the XAML carries (as the compiler's output does).
 namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
 {
-    partial class FindAndReplacePage
+    partial class FindAndReplacePage : global::Windows.UI.Xaml.Markup.IComponentConnector
     {
         private global::Syncfusion.UI.Xaml.Spreadsheet.Commands.CommandPage FindAndReplace;
 
@@ -110,14 +111,28 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             this.FindAllGridBorder = (global::Windows.UI.Xaml.Controls.Border)this.FindName("FindAllGridBorder");
             this.CellsFoundDetail = (global::Windows.UI.Xaml.Controls.TextBlock)this.FindName("CellsFoundDetail");
             this.FindAllDetailGrid = (global::Windows.UI.Xaml.Controls.GridView)this.FindName("FindAllDetailGrid");
-            this.FindMatchCase.Checked += this.FindMatchCase_Checked;
-            this.FindMatchCase.Unchecked += this.FindMatchCase_Unchecked;
-            this.FindMatchEntireCellContents.Checked += this.FindMatchEntireCellContents_Checked;
-            this.FindMatchEntireCellContents.Unchecked += this.FindMatchEntireCellContents_Unchecked;
-            this.ReplaceMatchCase.Checked += this.FindMatchCase_Checked;
-            this.ReplaceMatchCase.Unchecked += this.FindMatchCase_Unchecked;
-            this.ReplaceMatchEntireCellContents.Checked += this.FindMatchEntireCellContents_Checked;
-            this.ReplaceMatchEntireCellContents.Unchecked += this.FindMatchEntireCellContents_Unchecked;
+        }
+
+        /// <summary>
+        /// Hooks the handlers of the element with the given connection id as the XAML is loaded:
+        /// the match case boxes (1, 3) and the match entire cell boxes (2, 4) of both tabs.
+        /// </summary>
+        public void Connect(int connectionId, object target)
+        {
+            global::Windows.UI.Xaml.Controls.CheckBox checkBox = (global::Windows.UI.Xaml.Controls.CheckBox)target;
+            switch (connectionId)
+            {
+            case 1:
+            case 3:
+                checkBox.Checked += this.FindMatchCase_Checked;
+                checkBox.Unchecked += this.FindMatchCase_Unchecked;
+                break;
+            case 2:
+            case 4:
+                checkBox.Checked += this.FindMatchEntireCellContents_Checked;
+                checkBox.Unchecked += this.FindMatchEntireCellContents_Unchecked;
+                break;
+            }
         }
     }
 }
