@@ -20,14 +20,15 @@ namespace Syncfusion
 
         public static Assembly AssemblyResolver(object sender, ResolveEventArgs e)
         {
-            // Prefix match, so a request carrying any version, culture or key token for this
-            // library resolves to the loaded copy.
-            if (e.Name.StartsWith(Name))
+            // The simple name is compared, so a request carrying any version, culture or key token
+            // for this library resolves to the loaded copy.
+            string simpleName = new AssemblyName(e.Name).Name;
+            if (simpleName == Name)
             {
                 return Assembly;
             }
 
-            if (e.Name.StartsWith(CoreAssembly.Name))
+            if (simpleName == CoreAssembly.Name)
             {
                 return CoreAssembly.Assembly;
             }

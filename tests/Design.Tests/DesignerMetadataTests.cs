@@ -98,5 +98,15 @@ namespace Design.Tests
             Assert.Same(typeof(Xunit.FactAttribute).Assembly, Syncfusion.SharedBaseAssembly.AssemblyResolver(null, new ResolveEventArgs("XUNIT.CORE")));
             Assert.Null(Syncfusion.SharedBaseAssembly.AssemblyResolver(null, new ResolveEventArgs("NoSuchAssembly, Version=1.0.0.0")));
         }
+
+        [Fact]
+        public void AssemblyResolverLeavesANameThatOnlyBeginsLikeAKnownLibrary()
+        {
+            string design = typeof(Syncfusion.SharedBaseAssembly).Assembly.GetName().Name;
+            string core = typeof(Syncfusion.Core.Licensing.LicensedComponent).Assembly.GetName().Name;
+
+            Assert.Null(Syncfusion.SharedBaseAssembly.AssemblyResolver(null, new ResolveEventArgs(design + ".Missing")));
+            Assert.Null(Syncfusion.SharedBaseAssembly.AssemblyResolver(null, new ResolveEventArgs(core + "Helpers, Version=1.0.0.0")));
+        }
     }
 }
