@@ -165,7 +165,15 @@ namespace DesignExample
                         called = Choose(mdi.TabStyleEditorDialog(client.GetProxy(((TabbedMDIManager)component).TabStyle)), value, item => CustomTabs(mdi.SetTabStyleEditor(item)));
                         break;
                     case BarManagerAspect bars when File.Exists(value ?? ""):
-                        bars.ImageExtEditorDialog(File.ReadAllBytes(value), value, "Image");
+                        try
+                        {
+                            bars.ImageExtEditorDialog(File.ReadAllBytes(value), value, "Image");
+                        }
+                        catch (InvalidOperationException e)
+                        {
+                            // The server hands a handler's failure back as the request's error and goes on.
+                            Console.WriteLine(e.Message);
+                        }
                         break;
                     case BarManagerAspect _:
                         Console.WriteLine("Give a picture file to set as its Image.");

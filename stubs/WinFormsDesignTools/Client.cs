@@ -55,8 +55,11 @@ namespace Microsoft.DotNet.DesignTools.Client
                 ?? throw new InvalidOperationException("No endpoint carries " + request.GetType().FullName + ".");
             var writer = new DataPipeWriter(this);
             request.WriteTo(writer);
-            byte[] response = server.Dispatch(endpoint.Name, writer.ToArray());
-            return endpoint.ReadResponse(new DataPipeReader(response, this));
+            var response = new DataPipeReader(server.Dispatch(endpoint.Name, writer.ToArray()), this);
+            string error = response.ReadString(DesignToolsServer.ErrorName);
+            if (error != null)
+                throw new InvalidOperationException(error);
+            return endpoint.ReadResponse(response);
         }
 
         public TResponse SendRequest<TResponse>(Request request) where TResponse : Response

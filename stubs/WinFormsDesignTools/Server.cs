@@ -58,7 +58,13 @@ namespace Microsoft.DotNet.DesignTools.Server
         }
 
         /// <summary>
-        /// Reads a request of the named endpoint, runs its handler and returns the written response.
+        /// The name under which a response carries its handler's failure instead of its values.
+        /// </summary>
+        internal const string ErrorName = "$error";
+
+        /// <summary>
+        /// Reads a request of the named endpoint, runs its handler and returns the written response;
+        /// a handler's failure goes back as the request's error, and the server goes on.
         /// </summary>
         internal byte[] Dispatch(string endpointName, byte[] message)
         {
@@ -67,9 +73,16 @@ namespace Microsoft.DotNet.DesignTools.Server
             if (!container.TryGetExport(endpointName, out RequestHandler handler))
                 throw new InvalidOperationException("No request handler is exported for " + endpointName + ".");
             Request request = endpoint.ReadRequest(new DataPipeReader(message, this));
-            Response response = handler.Handle(request);
             var writer = new DataPipeWriter(this);
-            response.WriteTo(writer);
+            try
+            {
+                handler.Handle(request).WriteTo(writer);
+            }
+            catch (Exception e)
+            {
+                writer = new DataPipeWriter(this);
+                writer.Write(ErrorName, endpointName + " failed on the server: " + e.GetType().Name + ": " + e.Message);
+            }
             return writer.ToArray();
         }
 
