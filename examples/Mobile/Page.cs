@@ -15,7 +15,26 @@ internal record Row(string Continent, string Country, double Population, double 
 
 internal static class Page
 {
-    internal static List<Row> Read(string path) => JsonSerializer.Deserialize<List<Row>>(File.ReadAllText(path));
+    /// <summary>The data file's rows; null, once what is wrong is told, for a file that can't be read, isn't the data's JSON or holds no row.</summary>
+    internal static List<Row> Read(string path)
+    {
+        try
+        {
+            var rows = JsonSerializer.Deserialize<List<Row>>(File.ReadAllText(path));
+            if (rows?.Count > 0)
+            {
+                return rows;
+            }
+
+            Console.Error.WriteLine(path + ": holds no rows");
+        }
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is JsonException)
+        {
+            Console.Error.WriteLine(path + (e is JsonException ? ": not a list of rows (" : ": cannot be read (") + e.Message + ")");
+        }
+
+        return null;
+    }
 
     internal static ObviTro CreateTreeMap(IEnumerable<Row> rows)
     {

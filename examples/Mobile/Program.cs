@@ -36,6 +36,11 @@ internal static class Program
         }
 
         var rows = Page.Read(args.Length > 1 ? args[1] : Path.Combine(AppContext.BaseDirectory, "population.json"));
+        if (rows == null)
+        {
+            return 1;
+        }
+
         var tree = Page.CreateTreeMap(rows);
         var tabView = new FormsTabView();
         foreach (var group in rows.GroupBy(row => row.Continent))

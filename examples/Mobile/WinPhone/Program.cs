@@ -16,7 +16,13 @@ internal static class Program
             return 2;
         }
 
-        var tree = Page.CreateTreeMap(Page.Read(args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "population.json")));
+        var rows = Page.Read(args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "population.json"));
+        if (rows == null)
+        {
+            return 1;
+        }
+
+        var tree = Page.CreateTreeMap(rows);
         Xamarin.Forms.Platform.WinPhone.Forms.Init();
         var renderer = (Syncfusion.ObviTro.XForms.WinPhone.ObviTroRenderer)Xamarin.Forms.Platform.WinPhone.Platform.CreateRenderer(tree);
         tree.Layout(new Rectangle(0, 0, 360, 300));
