@@ -39,8 +39,8 @@ internal static class Page
     internal static ObviTro CreateTreeMap(IEnumerable<Row> rows)
     {
         var colors = new RangeColorMapping();
-        colors.Ranges.Add(new FormsRange { From = -10, To = 1, Color = Color.SteelBlue, LegendLabel = "below 1%" });
-        colors.Ranges.Add(new FormsRange { From = 1, To = 10, Color = Color.OrangeRed, LegendLabel = "1% and more" });
+        colors.Ranges.Add(new FormsRange { From = -10, To = 1, Color = Color.SteelBlue, LegendLabel = "up to 1%" });
+        colors.Ranges.Add(new FormsRange { From = 1, To = 10, Color = Color.OrangeRed, LegendLabel = "above 1%" });
         var tree = new ObviTro { LeafItemColorMapping = colors };
         tree.Levels.Add(new TreeMapHierarchicalLevel { ShowHeader = true, HeaderHeight = 20 });
         foreach (var continent in rows.GroupBy(row => row.Continent))
