@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 need=()
-for pkg in mono-complete xvfb xauth libgdiplus wkhtmltopdf gcc espeak-ng; do
+for pkg in mono-complete xvfb xauth libxtst6 libgdiplus wkhtmltopdf gcc espeak-ng; do
   dpkg -s "$pkg" >/dev/null 2>&1 || need+=("$pkg")
 done
 if [ ${#need[@]} -gt 0 ]; then

@@ -72,22 +72,22 @@ namespace WinFormsExample
         }
 
         /// <summary>
-        /// A drag with the left button as a user makes it: pressed at the point of the control,
-        /// moved by the offset in steps (screen points: the control may move with the mouse),
-        /// released. Gives where the control's form stood after each step.
+        /// A drag with the left button as a user makes it, with the display's own pointer: pressed
+        /// at the point of the control, moved by the offset in steps (the control may move with
+        /// the pointer), released. Gives where the control's form stood after each step.
         /// </summary>
         private static List<Point> DragInSteps(Control control, Point from, Point by, int steps)
         {
             Point start = control.PointToScreen(from);
             var places = new List<Point>();
-            MouseMessage(control, 0x201, from, 1);
+            UserInput.MoveTo(start, 1);
+            UserInput.Button(1, true);
             for (int i = 1; i <= steps; i++)
             {
-                Point screen = new Point(start.X + by.X * i / steps, start.Y + by.Y * i / steps);
-                MouseMessage(control, 0x200, control.PointToClient(screen), 1);
+                UserInput.MoveTo(new Point(start.X + by.X * i / steps, start.Y + by.Y * i / steps), 1);
                 places.Add(control.FindForm().Location);
             }
-            MouseMessage(control, 0x202, control.PointToClient(new Point(start.X + by.X, start.Y + by.Y)), 0);
+            UserInput.Button(1, false);
             return places;
         }
 

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using WinFormsExample;
 using Xunit;
 
 namespace WinForms.Tests
@@ -79,19 +80,25 @@ namespace WinForms.Tests
                 DockHost host = (DockHost)docking.GetController(output).HostControl;
                 Point pressed = host.PointToScreen(new Point(30, 10));
 
-                // Pressed on the caption and moved in steps: past the drag size it floats, then
-                // its form moves with each step.
-                Mouse.Send(host, 0x201, new Point(30, 10), 1);
-                Mouse.Send(host, 0x200, host.PointToClient(new Point(pressed.X + 40, pressed.Y - 30)), 1);
+                // The display's pointer pressed on the caption and moved in steps: past the drag
+                // size the window floats, then its form keeps its place to the pointer at each step.
+                UserInput.MoveTo(pressed, 1);
+                UserInput.Button(1, true);
+                UserInput.MoveTo(new Point(pressed.X + 14, pressed.Y - 7), 1);
                 Assert.True(docking.IsFloating(output));
                 FloatingForm floating = docking.GetController(output).FloatingForm;
-                Point start = floating.Location;
-                Mouse.Send(host, 0x200, host.PointToClient(new Point(pressed.X + 140, pressed.Y - 90)), 1);
-                Assert.Equal(new Point(start.X + 100, start.Y - 60), floating.Location);
+                Size offset = new Size(Cursor.Position.X - floating.Left, Cursor.Position.Y - floating.Top);
+                for (int i = 2; i <= 8; i++)
+                {
+                    UserInput.MoveTo(new Point(pressed.X + 14 * i, pressed.Y - 7 * i), 1);
+                    Assert.Equal(Cursor.Position - offset, floating.Location);
+                }
 
-                Mouse.Send(host, 0x202, host.PointToClient(new Point(pressed.X + 140, pressed.Y - 90)), 0);
-                Mouse.Send(host, 0x200, host.PointToClient(new Point(pressed.X + 200, pressed.Y)), 0);
-                Assert.Equal(new Point(start.X + 100, start.Y - 60), floating.Location);
+                // Released, it stays where the button came up.
+                UserInput.Button(1, false);
+                Point released = Cursor.Position;
+                UserInput.MoveTo(new Point(pressed.X + 200, pressed.Y), 4);
+                Assert.Equal(released - offset, floating.Location);
                 Assert.True(docking.IsFloating(output));
                 docking.Dispose();
             }

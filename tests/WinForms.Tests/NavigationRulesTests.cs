@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
+using WinFormsExample;
 using Xunit;
 
 namespace WinForms.Tests
@@ -217,18 +218,19 @@ namespace WinForms.Tests
                 Assert.Equal(DockStyle.Top, bar.Parent.Dock);
                 Assert.True(bar.Width > 100 && bar.AttachedControl.Left > 0);
 
-                NavigationJobTests.MouseDown(bar, 3, 5);
-                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 40, 30, 0) });
+                // The display's pointer pressed on the gripper and moved past ten pixels.
+                Point gripper = bar.PointToScreen(new Point(3, 5));
+                UserInput.MoveTo(gripper, 1);
+                UserInput.Button(1, true);
+                UserInput.MoveTo(new Point(gripper.X + 37, gripper.Y + 25), 1);
                 Assert.Equal(CommandBarDockState.Float, bar.DockState);
                 Assert.NotSame(form, bar.FindForm());
                 Assert.True(bar.FindForm().Visible);
                 // It follows the mouse until the button is released.
                 Point floated = bar.FindForm().Location;
-                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 60, 30, 0) });
+                UserInput.MoveTo(new Point(gripper.X + 87, gripper.Y + 45), 2);
                 Assert.Equal(new Point(floated.X + 50, floated.Y + 20), bar.FindForm().Location);
-                NavigationJobTests.MouseUp(bar, 60, 30);
+                UserInput.Button(1, false);
 
                 typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 5, 0) });

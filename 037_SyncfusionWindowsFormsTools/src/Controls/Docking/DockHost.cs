@@ -25,6 +25,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private bool dragging;
         private bool following;
         private Point followOffset;
+        private FollowFilter followFilter;
         private DragControl dragHints;
         private DockHostController hintTarget;
 
@@ -181,14 +182,12 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             else if (following && e.Button == MouseButtons.Left)
             {
-                Point screen = PointToScreen(e.Location);
-                FindForm().Location = new Point(screen.X - followOffset.X, screen.Y - followOffset.Y);
+                Follow();
             }
             else if (following)
             {
                 // The button was released where the window did not see it.
-                following = false;
-                Capture = false;
+                StopFollowing();
             }
             else if (dragging && e.Button == MouseButtons.Left)
             {
@@ -205,7 +204,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     else if (!manager.DisallowFloating)
                     {
                         // Floated, the window follows the mouse until the button is released.
-                        Point screen = PointToScreen(e.Location);
+                        Point screen = Control.MousePosition;
                         FloatAt(screen);
                         Form form = FindForm();
                         if (dcInternal.Floating && form != null)
@@ -213,6 +212,8 @@ namespace Syncfusion.Windows.Forms.Tools
                             following = true;
                             followOffset = new Point(screen.X - form.Left, screen.Y - form.Top);
                             Capture = true;
+                            followFilter = new FollowFilter(this);
+                            Application.AddMessageFilter(followFilter);
                         }
                     }
                 }
@@ -225,8 +226,8 @@ namespace Syncfusion.Windows.Forms.Tools
             dragging = false;
             if (following)
             {
-                following = false;
-                Capture = false;
+                Follow();
+                StopFollowing();
                 return;
             }
             if (dragHints != null)
@@ -287,6 +288,52 @@ namespace Syncfusion.Windows.Forms.Tools
                 {
                     HideDockHints();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Moves the floated window with the pointer. It takes the pointer's own screen position:
+        /// under the capture, mono gives an event's point in another window's terms once the
+        /// window has moved.
+        /// </summary>
+        private void Follow()
+        {
+            Point screen = Control.MousePosition;
+            FindForm().Location = new Point(screen.X - followOffset.X, screen.Y - followOffset.Y);
+        }
+
+        private void StopFollowing()
+        {
+            following = false;
+            Application.RemoveMessageFilter(followFilter);
+            Capture = false;
+        }
+
+        /// <summary>
+        /// While the window follows the pointer: mono sends the moves over the floating form's
+        /// own caption to the form, and the release there as a non-client message.
+        /// </summary>
+        private class FollowFilter : IMessageFilter
+        {
+            private const int WM_NCMOUSEMOVE = 0xA0, WM_NCLBUTTONUP = 0xA2;
+            private readonly DockHost host;
+
+            public FollowFilter(DockHost host)
+            {
+                this.host = host;
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg == WM_NCMOUSEMOVE || m.Msg == WM_NCLBUTTONUP)
+                {
+                    host.Follow();
+                }
+                if (m.Msg == WM_NCLBUTTONUP)
+                {
+                    host.StopFollowing();
+                }
+                return false;
             }
         }
 
