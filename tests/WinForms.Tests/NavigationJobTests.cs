@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
+using WinFormsExample;
 using Xunit;
 
 namespace WinForms.Tests
@@ -63,6 +64,42 @@ namespace WinForms.Tests
                 MouseUp(panel, 20, 2 + 2 * row + row / 2);
                 Assert.Equal("Save", clicked);
                 Assert.False(menu.Visible);
+            }
+        }
+
+        [Fact]
+        public void AContextMenuClosesOnEscapeAndOnAClickBesideIt()
+        {
+            using (var form = new Form { ClientSize = new Size(400, 300), StartPosition = FormStartPosition.Manual, Location = new Point(40, 40) })
+            {
+                var page = new Panel { Dock = DockStyle.Fill };
+                form.Controls.Add(page);
+                var items = new ParentBarItem("Page");
+                items.Items.AddRange(new[] { new BarItem("Cut"), new BarItem("Copy") });
+                var menu = new PopupMenu { ParentBarItem = items };
+                page.MouseUp += (s, e) =>
+                {
+                    if (e.Button == MouseButtons.Right)
+                    {
+                        menu.Show(page, e.Location);
+                    }
+                };
+                form.Show();
+                Application.DoEvents();
+                Point at = page.PointToScreen(new Point(60, 50));
+
+                // The display's own keys and pointer: a right click opens the menu, Escape closes it.
+                UserInput.Click(at, 3);
+                Assert.True(menu.IsShowing);
+                UserInput.Key(0xff1b);
+                Assert.False(menu.IsShowing);
+
+                // A left click on the page beside the menu closes it too.
+                UserInput.Click(at, 3);
+                Assert.True(menu.IsShowing);
+                UserInput.Click(new Point(at.X + 250, at.Y + 150), 1);
+                Assert.False(menu.IsShowing);
+                menu.Dispose();
             }
         }
 

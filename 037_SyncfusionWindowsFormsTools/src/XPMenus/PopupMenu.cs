@@ -96,11 +96,17 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         }
 
         /// <summary>
-        /// Shows the menu with its top-left corner at the point of the control.
+        /// Shows the menu with its top-left corner at the point of the control, as the control's
+        /// context menu: its form owns the menu, and a click anywhere outside the menu, on the
+        /// control too, closes it.
         /// </summary>
         public void Show(Control control, Point location)
         {
             ShowPopup(control, control.PointToScreen(location));
+            if (panel != null)
+            {
+                panel.ParentControl = null;
+            }
         }
 
         /// <summary>
@@ -159,9 +165,10 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         }
 
         /// <summary>
-        /// Lists the items of the menu, one row an item, and a line before each group.
+        /// Lists the items of the menu, one row an item, and a line before each group. Escape
+        /// closes the innermost menu shown.
         /// </summary>
-        internal class MenuPanel : PopupControlContainer
+        internal class MenuPanel : PopupControlContainer, IMessageFilter
         {
             private const int ImageColumnWidth = 26;
             private const int ArrowWidth = 16;
@@ -235,7 +242,27 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                 }
                 Size = new Size(ImageColumnWidth + width + ArrowWidth + 16, height + 2);
                 ShowPopup(screenLocation);
+                Application.RemoveMessageFilter(this);
+                if (IsShowing())
+                {
+                    Application.AddMessageFilter(this);
+                }
                 Invalidate();
+            }
+
+            /// <summary>
+            /// The keys go to the focused control of the form under the menu: Escape there closes
+            /// this menu, unless a menu opened from it shows.
+            /// </summary>
+            public bool PreFilterMessage(ref Message m)
+            {
+                const int WM_KEYDOWN = 0x100;
+                if (m.Msg != WM_KEYDOWN || (Keys)(int)m.WParam != Keys.Escape || !IsShowing() || (subMenu != null && subMenu.IsShowing))
+                {
+                    return false;
+                }
+                HidePopup(PopupCloseType.Canceled);
+                return true;
             }
 
             private int RowHeight(BarItem item)
@@ -367,6 +394,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     subMenu.Close();
                     subMenu = null;
                 }
+                Application.RemoveMessageFilter(this);
                 base.HidePopup(closeType);
             }
 
