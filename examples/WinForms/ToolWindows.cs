@@ -185,8 +185,9 @@ namespace WinFormsExample
                 e.SelectedValue = stock[0];
                 e.ItemArray = stock;
                 e.SelectedItemProperties = stock;
-                SymbolLabel.Text = stock[1] + ", " + stock[2];
             };
+            // ItemSelected is raised while the list is browsed too; the label follows the item chosen.
+            Symbols.AutoCompleteItemSelected += (sender, e) => SymbolLabel.Text = e.ItemArray[1] + ", " + e.ItemArray[2];
             Symbols.SetAutoComplete(SymbolBox, AutoCompleteModes.MultiSuggest);
             Disposed += (sender, e) => Symbols.Dispose();
             Symbols.DropDownList.resizableColomn = 0;
