@@ -759,9 +759,18 @@ namespace Syncfusion.Windows.Forms.Tools
                 {
                     if (vertical)
                     {
-                        format.FormatFlags = StringFormatFlags.DirectionVertical;
+                        // The text turned a quarter clockwise, about the tab's centre (mono draws
+                        // nothing legible with StringFormatFlags.DirectionVertical).
+                        GraphicsState state = g.Save();
+                        g.TranslateTransform(rect.Left + rect.Width / 2f, rect.Top + rect.Height / 2f);
+                        g.RotateTransform(90);
+                        g.DrawString(text, table != null ? Font : pageStyle.Font, brush, new RectangleF(-rect.Height / 2f, -rect.Width / 2f, rect.Height, rect.Width), format);
+                        g.Restore(state);
                     }
-                    g.DrawString(text, table != null ? Font : pageStyle.Font, brush, rect, format);
+                    else
+                    {
+                        g.DrawString(text, table != null ? Font : pageStyle.Font, brush, rect, format);
+                    }
                 }
             }
 
