@@ -49,37 +49,62 @@ namespace WinFormsExample
 
         private void Run()
         {
-            GroupBar bar = main.GroupBar;
-            for (int i = 0; i < bar.GroupBarItems.Count; i++)
+            Step("group bar", () =>
             {
-                bar.SelectedItem = i;
-                Application.DoEvents();
-                GroupBarItem item = bar.GroupBarItems[i];
-                bool shown = item.Client.Visible && item.Client.Height > 0;
-                for (int j = 0; j < bar.GroupBarItems.Count; j++)
+                GroupBar bar = main.GroupBar;
+                for (int i = 0; i < bar.GroupBarItems.Count; i++)
                 {
-                    shown &= j == i || !bar.GroupBarItems[j].Client.Visible;
+                    bar.SelectedItem = i;
+                    Application.DoEvents();
+                    GroupBarItem item = bar.GroupBarItems[i];
+                    bool shown = item.Client.Visible && item.Client.Height > 0;
+                    for (int j = 0; j < bar.GroupBarItems.Count; j++)
+                    {
+                        shown &= j == i || !bar.GroupBarItems[j].Client.Visible;
+                    }
+                    if (!shown)
+                    {
+                        failures++;
+                    }
+                    Report("group bar item", item.Text + (shown ? " selected, its list shown" : " selected, its list missing"));
+                    Save(main, "groupbar-" + item.Text);
                 }
-                if (!shown)
-                {
-                    failures++;
-                }
-                Report("group bar item", item.Text + (shown ? " selected, its list shown" : " selected, its list missing"));
-                Save(main, "groupbar-" + item.Text);
-            }
-
-            RunToolTip();
-
+            });
+            Step("tooltip", RunToolTip);
             foreach (MessageBoxStyle style in new[] { MessageBoxStyle.Office2013, MessageBoxStyle.Office2016, MessageBoxStyle.Metro })
             {
-                DialogResult result = main.ShowMessageBox(style);
-                Console.WriteLine("  closed with " + result);
+                Step(style + " message box", () =>
+                {
+                    DialogResult result = main.ShowMessageBox(style);
+                    Console.WriteLine("  closed with " + result);
+                });
             }
             RunTools();
-            RunBase();
-            RunSheet();
+            Step("base controls", RunBase);
+            Step("spreadsheet", RunSheet);
             watcher.Stop();
             main.Close();
+        }
+
+        /// <summary>
+        /// Runs a step of the check. One that throws is reported and counted as failed, the
+        /// windows it left open are closed, and the run goes on with the next step.
+        /// </summary>
+        private void Step(string what, Action step)
+        {
+            try
+            {
+                step();
+            }
+            catch (Exception e)
+            {
+                failures++;
+                Console.WriteLine("failed " + what + ": " + e);
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                {
+                    form.Close();
+                }
+            }
         }
 
         /// <summary>

@@ -19,18 +19,18 @@ namespace WinFormsExample
 
         private void RunTools()
         {
-            RunSpellCheck();
-            RunWizard();
-            RunAutoComplete();
-            RunListView();
-            RunMenus();
-            RunDockHintsAndTabGroups();
-            RunRibbonGroup();
-            RunNavigation();
-            RunControls();
-            RunInputs();
-            RunBrowsing();
-            RunMultiColumn();
+            Step("spell checker", RunSpellCheck);
+            Step("wizard", RunWizard);
+            Step("autocomplete", RunAutoComplete);
+            Step("list view", RunListView);
+            Step("menus, ribbon and docking", RunMenus);
+            Step("dock hints and tab groups", RunDockHintsAndTabGroups);
+            Step("ribbon group", RunRibbonGroup);
+            Step("navigation", RunNavigation);
+            Step("tools controls", RunControls);
+            Step("value pickers", RunInputs);
+            Step("browsing", RunBrowsing);
+            Step("multi-column controls", RunMultiColumn);
         }
 
         /// <summary>
