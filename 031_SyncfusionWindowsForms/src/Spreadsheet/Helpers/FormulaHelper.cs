@@ -27,7 +27,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
 
         /// <summary>
         /// Reads the formulas of a workbook just shown: every formula cell of every sheet is
-        /// parsed, and a formula without a stored value is computed. (The stream of the file is
+        /// parsed and computed. (The stream of the file is
         /// not read again: the cells themselves tell which hold formulas.)
         /// </summary>
         internal static void OpenWorkbookInZipArchive(Stream fileStream, Spreadsheet spreadsheet)
@@ -39,7 +39,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
 
         /// <summary>
         /// Parses every formula cell of the workbook, sheet by sheet and row by row over the used
-        /// range; formulas with no stored value are computed afterwards.
+        /// range, then computes them all, so the engine records the cells each one reads (its
+        /// dependents are computed again after an edit, as those of a formula typed).
         /// </summary>
         internal static void ParseXLSFormatFormulas(this Spreadsheet spreadsheet)
         {
@@ -73,8 +74,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                             // A formula the engine cannot parse is left with its stored value.
                             continue;
                         }
-                        if (range.CalculatedValue == null || string.IsNullOrEmpty(range.CalculatedValue.ToString()))
-                            missing.Add(new KeyValuePair<SpreadsheetGrid, string>(grid, sheetToken + cellRef));
+                        missing.Add(new KeyValuePair<SpreadsheetGrid, string>(grid, sheetToken + cellRef));
                     }
                 }
             }
