@@ -967,7 +967,7 @@ namespace Syncfusion.XlsIO.Implementation
             {
                 BuiltInStyles style;
                 string name = CellStyleName;
-                if (name != "Normal" && Enum.TryParse(name, false, out style))
+                if (Enum.TryParse(name, false, out style))
                     return style;
                 return null;
             }
