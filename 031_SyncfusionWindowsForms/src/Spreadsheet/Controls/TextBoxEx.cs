@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet
@@ -14,10 +17,30 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         private const int WM_NCPAINT = 0x0085;
         private Color borderColor = SystemColors.ControlDark;
         private bool skipBeamCursor;
+        private readonly List<Binding> bindings = new List<Binding>();
 
         public TextBoxEx()
         {
             BorderStyle = BorderStyle.FixedSingle;
+            DataBindings.CollectionChanged += OnDataBindingsChanged;
+        }
+
+        /// <summary>
+        /// Under mono a binding taken out of the text box's bindings still follows its text, so the
+        /// formula bar's binding to a cell's editor, once cleared, went on writing into that editor
+        /// (into the editor of a grid closed since, after another workbook was opened). A binding
+        /// taken out writes nothing more.
+        /// </summary>
+        private void OnDataBindingsChanged(object sender, CollectionChangeEventArgs e)
+        {
+            foreach (Binding binding in bindings.Where(b => !DataBindings.Cast<Binding>().Contains(b)).ToList())
+            {
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                binding.ControlUpdateMode = ControlUpdateMode.Never;
+                bindings.Remove(binding);
+            }
+            if (e.Action == CollectionChangeAction.Add)
+                bindings.Add((Binding)e.Element);
         }
 
         /// <summary>
