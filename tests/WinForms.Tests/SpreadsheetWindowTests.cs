@@ -19,12 +19,12 @@ namespace WinForms.Tests
     [Collection("Windows")]
     public class SpreadsheetWindowTests
     {
-        private static Spreadsheet Open(Form form)
+        internal static Spreadsheet Open(Form form, System.IO.Stream workbook = null)
         {
             Spreadsheet spreadsheet = SpreadsheetJobTests.Show(form);
             form.ClientSize = new Size(1000, 720);
             form.Controls.Add(new SpreadsheetRibbon { Spreadsheet = spreadsheet });
-            spreadsheet.Open(SpreadsheetJobTests.Workbook());
+            spreadsheet.Open(workbook ?? SpreadsheetJobTests.Workbook());
             Application.DoEvents();
             return spreadsheet;
         }

@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.CellGrid;
+using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
+using Syncfusion.Windows.Forms.Spreadsheet;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.XlsIO;
+using Xunit;
+
+namespace WinForms.Tests
+{
+    /// <summary>
+    /// A workbook of two sheets opened in the spreadsheet under its ribbon, as the example's
+    /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
+    /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format,
+    /// and a merge is saved.
+    /// </summary>
+    [Collection("Windows")]
+    public class SpreadsheetFileTests
+    {
+        private static MemoryStream TeamWorkbook()
+        {
+            using (var engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(2);
+                IWorksheet team = book.Worksheets[0], rates = book.Worksheets[1];
+                team.Name = "Team";
+                rates.Name = "Rates";
+                string[] rateCells = { "B2", "B1", "B1", "B3", "B2" };
+                double[] hours = { 8, 10, 7, 6, 10 };
+                for (int i = 0; i < hours.Length; i++)
+                {
+                    team.Range[i + 2, 3].Number = hours[i];
+                    team.Range[i + 2, 4].Formula = "=C" + (i + 2) + "*Rates!" + rateCells[i];
+                }
+                team.Range["C7"].Formula = "=SUM(C2:C6)";
+                team.Range["D7"].Formula = "=SUM(D2:D6)";
+                rates.Range["B1"].Number = 30;
+                rates.Range["B2"].Number = 40;
+                rates.Range["B3"].Number = 50;
+                rates.Range["B4"].Formula = "=SUM(Team!D3:D4)";
+                var stream = new MemoryStream();
+                book.SaveAs(stream);
+                stream.Position = 0;
+                return stream;
+            }
+        }
+
+        /// <summary>
+        /// A ribbon item by name, in a tool strip, a panel of items or a drop-down.
+        /// </summary>
+        private static ToolStripItem Item(SpreadsheetRibbon ribbon, string name)
+        {
+            return JobTests.Find<ToolStrip>(ribbon).SelectMany(s => Items(s.Items)).First(i => i.Name == name);
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                ToolStripItemCollection inner = item is ToolStripPanelItem ? ((ToolStripPanelItem)item).Items
+                    : item is ToolStripDropDownItem ? ((ToolStripDropDownItem)item).DropDownItems : null;
+                foreach (ToolStripItem nested in inner == null ? Enumerable.Empty<ToolStripItem>() : Items(inner))
+                    yield return nested;
+            }
+        }
+
+        /// <summary>
+        /// The text the grid shows in a cell.
+        /// </summary>
+        private static string Shown(SpreadsheetGrid grid, int row, int column)
+        {
+            Application.DoEvents();
+            return grid.CurrentCell.GetColumn(new RowColumnIndex(row, column)).DisplayText;
+        }
+
+        [Fact]
+        public void TheFormulasOfTheFileAreShownAgainAfterAnEditOnEitherSheet()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid team = spreadsheet.ActiveGrid;
+
+                SpreadsheetJobTests.Type(team, 2, 3, "10");
+                Assert.Equal("400", Shown(team, 2, 4));
+                Assert.Equal("43", Shown(team, 7, 3));
+                Assert.Equal("1610", Shown(team, 7, 4));
+
+                spreadsheet.SetActiveSheet("Rates");
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 1, 2, "40");
+                Assert.Equal("680", Shown(spreadsheet.ActiveGrid, 4, 2));
+            }
+        }
+
+        [Fact]
+        public void ARowIsDeletedAfterANumberFormat()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet team = grid.Worksheet;
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(2, 4, 7, 4));
+                Item(ribbon, "AccountingToolStripButton").PerformClick();
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(4));
+                Item(ribbon, "DeleteSheetRowsToolStripMenuItem").PerformClick();
+
+                Assert.Equal("6", team.Range["C4"].DisplayText);
+                Assert.Equal("=SUM(C2:C5)", team.Range["C6"].Formula);
+                Assert.Equal("34", team.Range["C6"].DisplayText);
+                Assert.False(spreadsheet.HistoryManager.InTransaction);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("7", team.Range["C4"].DisplayText);
+                Assert.Equal(team.Range["D2"].NumberFormat, team.Range["D4"].NumberFormat);
+            }
+        }
+
+        [Fact]
+        public void AMergeIsSavedAndShownWhenTheFileIsOpenedAgain()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                SpreadsheetJobTests.Select(spreadsheet.ActiveGrid, GridRangeInfo.Cells(9, 1, 9, 2));
+                ((ToolStripSplitButton)Item(ribbon, "MergeToolStripSplitButton")).PerformButtonClick();
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 9, 1, "Notes");
+                var saved = new MemoryStream();
+                spreadsheet.SaveAs(saved);
+                saved.Position = 0;
+                spreadsheet.Open(saved);
+
+                Assert.Equal(new[] { "Team", "Rates" }, spreadsheet.GridCollection.Keys.ToArray());
+                Assert.Equal("A9:B9", spreadsheet.ActiveGrid.Worksheet.Range["A9"].MergeArea.AddressLocal);
+                Assert.NotNull(spreadsheet.ActiveGrid.CoveredCells.GetCoveredCell(9, 2));
+            }
+        }
+    }
+}
