@@ -827,7 +827,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 activeGrid.CurrentCell.ValidateAndEndEdit();
             commands.OnSheetNavigating();
             activeGrid = grid;
-            copyPaste.ActiveGrid = grid;
+            copyPaste.ActivateGrid(grid);
             formulaRangeSelectionController.ActiveGrid = grid;
             if (grid.Worksheet != null)
             {
