@@ -186,7 +186,7 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 if (item.Available)
                 {
-                    width += item.Width + item.Margin.Horizontal;
+                    width += Math.Max(item.Width, item.GetPreferredSize(Size.Empty).Width) + item.Margin.Horizontal;
                 }
             }
             if (Width < width)
