@@ -623,12 +623,21 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             return button;
         }
 
+        /// <summary>
+        /// Sets up a large button: its label under the place of its image, on two lines (broken
+        /// at the space that leaves the shorter lines) when it is wider than the button, and the
+        /// button as wide as its longest line.
+        /// </summary>
         private static void SetLargeButton(ToolStripItem button, string name, string text)
         {
+            int minimum = (int)DpiAware.LogicalToDeviceUnits(70f), padding = 8;
+            Func<string, int> width = line => line.Split('\n').Max(part => TextRenderer.MeasureText(part, button.Font).Width);
+            if (width(text) + padding > minimum && text.Contains(" "))
+                text = Enumerable.Range(0, text.Length).Where(i => text[i] == ' ').Select(i => text.Substring(0, i) + "\n" + text.Substring(i + 1)).OrderBy(width).First();
             button.Name = name;
             button.Text = text;
             button.AutoSize = false;
-            button.Size = new Size((int)DpiAware.LogicalToDeviceUnits(70f), (int)DpiAware.LogicalToDeviceUnits(74f));
+            button.Size = new Size(Math.Max(minimum, width(text) + padding), (int)DpiAware.LogicalToDeviceUnits(74f));
             button.TextImageRelation = TextImageRelation.ImageAboveText;
             button.ForeColor = Color.FromArgb(68, 68, 68);
             button.Margin = new Padding(0, 2, 0, 0);
@@ -923,7 +932,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         /// </summary>
         internal void UpdateCommentsMenuItems(bool isNewComment)
         {
-            this.newCommentButton.Text = isNewComment ? GridResourceWrapper.NewComment : "Edit Comment";
+            SetLargeButton(this.newCommentButton, this.newCommentButton.Name, isNewComment ? GridResourceWrapper.NewComment : "Edit Comment");
             this.deleteCommentButton.Enabled = !isNewComment && !IsSheetProtected;
         }
 
@@ -948,7 +957,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             bool isProtected = IsSheetProtected;
             string text = isProtected ? GridResourceWrapper.UnProtectSheet : GridResourceWrapper.ProtectSheet;
-            this.protectSheetButton.Text = text;
+            SetLargeButton(this.protectSheetButton, this.protectSheetButton.Name, text);
             this.protectSheetToolStripMenuItem.Text = text;
             this.hyperlinksToolStripButton.Enabled = !isProtected;
             this.newCommentButton.Enabled = !isProtected;
