@@ -322,11 +322,17 @@ namespace Syncfusion.XlsIO.Implementation
             // The engines know the sheets by the names they were registered under (GetFormulaValue
             // asks for its cell by the sheet's name): sheet calculations start again on the new names.
             if (m_calcEngine != null)
-            {
-                foreach (WorksheetImpl sheet in ParentWorkbook.InnerWorksheets)
-                    sheet.DisableSheetCalculations();
-                EnableSheetCalculations();
-            }
+                RestartSheetCalculations();
+        }
+
+        /// <summary>
+        /// Starts sheet calculations again on the sheets the workbook holds now.
+        /// </summary>
+        internal void RestartSheetCalculations()
+        {
+            foreach (WorksheetImpl sheet in ParentWorkbook.InnerWorksheets)
+                sheet.DisableSheetCalculations();
+            EnableSheetCalculations();
         }
 
         private static string RenameSheetInFormula(string formula, string oldName, string newName)

@@ -119,11 +119,8 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         private void RegisterSheetsAgain()
         {
             WorksheetImpl calculating = m_list.Find(s => s.CalcEngine != null);
-            if (calculating == null)
-                return;
-            foreach (WorksheetImpl sheet in m_list)
-                sheet.DisableSheetCalculations();
-            calculating.EnableSheetCalculations();
+            if (calculating != null)
+                calculating.RestartSheetCalculations();
         }
 
         private void Renumber()
