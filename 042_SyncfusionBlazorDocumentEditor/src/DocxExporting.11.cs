@@ -139,9 +139,9 @@ namespace Syncfusion.Blazor.DocumentEditor
                 }
             }
 
-            // A plain text control formats its first item as a text range, taking the character
-            // format of each inline that has text, so the last one wins; other types rebuild their
-            // inline content.
+            // A plain text control's first item is a text range holding the text of each inline that
+            // has text, in order, and taking its character format, so the last one wins; other types
+            // rebuild their inline content.
             if (contentControlType == ContentControlType.Text)
             {
                 WTextRange? text = contentControl.ParagraphItems[0] as WTextRange;
@@ -151,6 +151,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     Dictionary<string, object>? inlines = JsonSerializer.Deserialize<Dictionary<string, object>>(inlineObjects[j].ToString()!);
                     if (inlines!.ContainsKey(KeyWords.TextProperty[WordDocument.KeyIndex]))
                     {
+                        text!.Text += inlines[KeyWords.TextProperty[WordDocument.KeyIndex]].ToString();
                         SerializeCharacterformat(inlines, text!.CharacterFormat);
                     }
                 }

@@ -221,6 +221,16 @@ namespace DocumentEditor.Tests
         }
 
         [Fact]
+        public void PlainTextContentControlKeepsItsInlinesText()
+        {
+            string control = "{ \"contentControlProperties\": { \"type\": \"Text\" }, \"inlines\": [ { \"text\": \"Jane \" }, { \"text\": \"Roe\", \"characterFormat\": { \"bold\": true } } ] }";
+            W.SdtRun sdt = Export(Body("{ \"inlines\": [ " + control + " ] }"), out _).Body.Descendants<W.SdtRun>().Single();
+            W.Run run = sdt.SdtContentRun.Elements<W.Run>().Single();
+            Assert.Equal("Jane Roe", run.InnerText);
+            Assert.NotNull(run.RunProperties.Bold);
+        }
+
+        [Fact]
         public void RevisionsMarkInsertedAndDeletedRuns()
         {
             string revisions = ", \"revisions\": [ { \"revisionId\": \"r1\", \"author\": \"Bo\", \"date\": \"2024-01-02T00:00:00Z\", \"revisionType\": \"Insertion\" }, { \"revisionId\": \"r2\", \"author\": \"Bo\", \"date\": \"2024-01-02T00:00:00Z\", \"revisionType\": \"Deletion\" } ]";
