@@ -28,17 +28,26 @@ internal static class Program
         var converter = new WebKitHtmlConverter();
         try
         {
-            var result = converter.Convert(page, 0, 0);
-            using (var pdf = File.Create(name + ".pdf"))
-                result.Save(pdf);
+            // Each output is made in memory first and then written, so that one that cannot be written (a folder
+            // that is not there, an id holding "/") is reported.
+            var pdf = new MemoryStream();
+            converter.Convert(page, 0, 0).Save(pdf);
+            if (!Write(name + ".pdf", pdf))
+                return 1;
             Console.WriteLine("wrote " + name + ".pdf");
 
-            converter.ConvertToSvg(page, name + ".svg");
+            var svg = new MemoryStream();
+            converter.ConvertToSvg(page, svg);
+            if (!Write(name + ".svg", svg))
+                return 1;
             Console.WriteLine("wrote " + name + ".svg");
 
             // Last: the element's id stays set on the converter for its later conversions.
             Image element = converter.ConvertPartialHtmlToImage(page, args[1])[0];
-            element.Save(name + "-" + args[1] + ".png", ImageFormat.Png);
+            var png = new MemoryStream();
+            element.Save(png, ImageFormat.Png);
+            if (!Write(name + "-" + args[1] + ".png", png))
+                return 1;
             Console.WriteLine("wrote " + name + "-" + args[1] + ".png (" + element.Width + "x" + element.Height + ")");
         }
         catch (InvalidOperationException e)
@@ -47,5 +56,19 @@ internal static class Program
             return 1;
         }
         return 0;
+    }
+
+    private static bool Write(string output, MemoryStream content)
+    {
+        try
+        {
+            File.WriteAllBytes(output, content.ToArray());
+            return true;
+        }
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+        {
+            Console.Error.WriteLine(output + ": cannot be written (" + e.GetType().Name + ": " + e.Message + ")");
+            return false;
+        }
     }
 }
