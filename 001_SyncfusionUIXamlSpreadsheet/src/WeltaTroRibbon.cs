@@ -903,12 +903,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             // the format is not re-applied.
             if (this.WeltaTro.CurrentCellRange.NumberFormat == Number_NumberFormat.SelectedValue.ToString() && Number_NumberFormat.SelectedIndex == 0)
                 return;
-            var selectedNumberFormat = Number_NumberFormat.SelectedItem as QuasaTraComboBoxItem;
+            var selectedNumberFormat = Number_NumberFormat.SelectedItem as NumberFormat;
             if (selectedNumberFormat != null)
             {
-                // Items are expected to be QuasaTraComboBoxItem wrapping a NumberFormat. Any other
-                // item type is ignored here.
-                this.WeltaTro.ChangeNumberFormat((selectedNumberFormat.Content as NumberFormat).Format);
+                // The items are the NumberFormat objects of NumberFormatSource.
+                this.WeltaTro.ChangeNumberFormat(selectedNumberFormat.Format);
             }
         }
 
