@@ -204,6 +204,28 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SecondWorkbookAddsASheetAfterAnEdit()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorksheet first = engine.Excel.Workbooks.Create(1).Worksheets[0];
+                first.Range["A1"].Formula = "=1+1";
+                Assert.Equal(2, first.Range["A1"].FormulaNumberValue);
+
+                IWorkbook book = engine.Excel.Workbooks.Create(new[] { "Jan", "Feb", "Mar" });
+                IWorksheet jan = book.Worksheets["Jan"];
+                book.Worksheets["Feb"].Range["A1"].Formula = "=Jan!A1*2";
+                jan.EnableSheetCalculations();
+                jan.Range["A1"].Number = 5;
+                Assert.Equal(10, book.Worksheets["Feb"].Range["A1"].FormulaNumberValue);
+
+                IWorksheet extra = book.Worksheets.Create("Extra");
+                extra.Range["A1"].Formula = "=Feb!A1+Jan!A1";
+                Assert.Equal(15, extra.Range["A1"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
         public void FormulaOpenedWithoutAStoredValueIsComputedWhenRead()
         {
             using (ExcelEngine engine = new ExcelEngine())

@@ -386,6 +386,9 @@ namespace Syncfusion.XlsIO.Implementation
         {
             if (m_calcEngine != null)
             {
+                // An edit on another sheet points the engine at that sheet; disposed as this
+                // sheet's engine, it drops this workbook's family and no other.
+                m_calcEngine.grid = this;
                 m_calcEngine.Dispose();
                 m_calcEngine = null;
             }
