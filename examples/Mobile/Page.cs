@@ -15,18 +15,19 @@ internal record Row(string Continent, string Country, double Population, double 
 
 internal static class Page
 {
-    /// <summary>The data file's rows; null, once what is wrong is told, for a file that can't be read, isn't the data's JSON or holds no row.</summary>
+    /// <summary>The data file's rows; null, once what is wrong is told, for a file that can't be read, isn't the data's JSON, holds no row, or holds a row (told by its number from 1) that isn't an object with a Continent, a Country and a Population above 0.</summary>
     internal static List<Row> Read(string path)
     {
         try
         {
             var rows = JsonSerializer.Deserialize<List<Row>>(File.ReadAllText(path));
-            if (rows?.Count > 0)
+            var bad = rows?.FindIndex(row => row?.Continent == null || row.Country == null || !(row.Population > 0));
+            if (rows?.Count > 0 && bad < 0)
             {
                 return rows;
             }
 
-            Console.Error.WriteLine(path + ": holds no rows");
+            Console.Error.WriteLine(path + (bad >= 0 ? $": row {bad + 1} (counting from 1) is not an object with a Continent, a Country and a Population above 0" : ": holds no rows"));
         }
         catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is JsonException)
         {
