@@ -7,7 +7,8 @@
 </script>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>Generic drop-down</title></head>
+<head runat="server"><title>Generic drop-down</title>
+  <link rel="stylesheet" type="text/css" href="dropdowns.css" /></head>
 <body>
   <form id="form1" runat="server">
     <tools:GenericDropDown ID="Drop" runat="server" Width="200px" Text="Apple" AutoPostBackOnTextChanged="true" OnTextChanged="Drop_TextChanged">

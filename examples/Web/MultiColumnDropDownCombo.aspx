@@ -23,7 +23,8 @@
 </script>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>Multi-column drop-down combo</title></head>
+<head runat="server"><title>Multi-column drop-down combo</title>
+  <link rel="stylesheet" type="text/css" href="dropdowns.css" /></head>
 <body>
   <form id="form1" runat="server">
     <tools:MultiColumnDropDownCombo ID="Combo" runat="server" Width="200px" DataTextFormatField="{Name} ({Colour})" AutoPostBackOnSelectedIndexChanged="true"

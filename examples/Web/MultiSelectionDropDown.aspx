@@ -7,7 +7,8 @@
 </script>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>Multi-selection drop-down</title></head>
+<head runat="server"><title>Multi-selection drop-down</title>
+  <link rel="stylesheet" type="text/css" href="dropdowns.css" /></head>
 <body>
   <form id="form1" runat="server">
     <%-- Each drop-down's root is 1px high (its content overflows it), so each gets a block of its own height. --%>

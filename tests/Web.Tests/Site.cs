@@ -33,7 +33,7 @@ namespace Web.Tests
 			foreach( string file in Directory.GetFiles( example ) )
 			{
 				string ext = Path.GetExtension( file ).ToLowerInvariant();
-				if( ext == ".aspx" || ext == ".config" || ext == ".xml" )
+				if( ext == ".aspx" || ext == ".config" || ext == ".xml" || ext == ".css" )
 					File.Copy( file, Path.Combine( Root, Path.GetFileName( file ) ) );
 			}
 			foreach( string name in new[] { "Web.dll", "Licensing.dll", "Core.dll" } )
