@@ -50,22 +50,23 @@ namespace WinFormsExample
             var window = Open(new DockHintsWindow());
             DockingManager docking = window.Docking;
             DockHost outputHost = (DockHost)docking.GetController(window.Output).HostControl;
-            // The caption of Output pressed and dragged up: the hints show.
-            MouseMessage(outputHost, 0x201, new Point(40, 10), 1);
-            MouseMessage(outputHost, 0x200, new Point(40, -60), 1);
+            // The caption of Output pressed with the display's pointer and dragged up in steps:
+            // the hints show.
+            Point start = outputHost.PointToScreen(new Point(40, 10));
+            UserInput.MoveTo(start, 1);
+            UserInput.Button(1, true);
+            UserInput.MoveTo(new Point(start.X, start.Y - 70), 4);
             var hints = HintForms();
             Save(window, "DockHints");
             Rectangle client = window.RectangleToScreen(window.ClientRectangle);
             // Dropped on the edge hint nearest the left edge of the form.
             Form left = hints.OrderBy(f => Math.Abs(f.Left - client.Left)).FirstOrDefault();
-            bool docked = false;
             if (left != null)
             {
-                Point on = outputHost.PointToClient(Centre(left.Bounds));
-                MouseMessage(outputHost, 0x200, on, 1);
-                MouseMessage(outputHost, 0x202, on, 0);
-                docked = !docking.IsFloating(window.Output) && docking.GetDockStyle(window.Output) == DockingStyle.Left;
+                UserInput.MoveTo(Centre(left.Bounds), 6);
             }
+            UserInput.Button(1, false);
+            bool docked = left != null && !docking.IsFloating(window.Output) && docking.GetDockStyle(window.Output) == DockingStyle.Left;
             bool gone = HintForms().Count == 0;
             Report("dock hints", hints.Count + " hints shown while Output was dragged; dropped on the left hint: "
                 + (docked ? "Output docked left" : "Output " + docking.GetDockStyle(window.Output).ToString().ToLower()) + "; hints " + (gone ? "gone" : "still shown"));

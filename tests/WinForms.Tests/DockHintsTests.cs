@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using WinFormsExample;
 using Xunit;
 
 namespace WinForms.Tests
@@ -33,13 +34,14 @@ namespace WinForms.Tests
                 int starts = 0;
                 docking.DragFeedbackStart += (s, e) => starts++;
 
-                Point centre = outputHost.PointToClient(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)));
-                Mouse.Send(outputHost, 0x201, new Point(30, 10), 1);
-                Mouse.Send(outputHost, 0x200, centre, 1);
+                // The display's pointer pressed on Output's caption and moved in steps over Solution.
+                UserInput.MoveTo(outputHost.PointToScreen(new Point(30, 10)), 1);
+                UserInput.Button(1, true);
+                UserInput.MoveTo(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)), 4);
                 // The four edge hints and the cross over Solution.
                 Assert.Equal(5, HintForms().Count);
                 Assert.Equal(1, starts);
-                Mouse.Send(outputHost, 0x202, centre, 0);
+                UserInput.Button(1, false);
 
                 Assert.Empty(HintForms());
                 Assert.False(docking.IsFloating(output));
@@ -73,16 +75,57 @@ namespace WinForms.Tests
 
                 // No edge hints; the cross over Solution offers its left side only, so a drop
                 // on its tab hint lands off the hints: the window floats.
-                Point centre = outputHost.PointToClient(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)));
-                Mouse.Send(outputHost, 0x201, new Point(30, 10), 1);
-                Mouse.Send(outputHost, 0x200, centre, 1);
+                UserInput.MoveTo(outputHost.PointToScreen(new Point(30, 10)), 1);
+                UserInput.Button(1, true);
+                UserInput.MoveTo(Mouse.Centre(solutionHost.RectangleToScreen(solutionHost.ClientRectangle)), 4);
                 Assert.Equal(new[] { true, false }, asked);
                 Assert.Single(HintForms());
-                Mouse.Send(outputHost, 0x202, centre, 0);
+                UserInput.Button(1, false);
 
                 Assert.Empty(HintForms());
                 Assert.True(docking.IsFloating(output));
                 Assert.Equal(DockingStyle.Left, docking.GetDockStyle(solution));
+                docking.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PropertiesDraggedInStepsDocksOnTheLeftHintAndFloatsUnderThePointerOffTheHints()
+        {
+            using (var form = new Form { ClientSize = new Size(720, 460), StartPosition = FormStartPosition.Manual, Location = new Point(200, 150) })
+            {
+                var properties = new ListBox { Name = "Properties" };
+                var output = new TextBox { Name = "Output", Multiline = true };
+                var docking = new DockingManager { HostControl = form, VisualStyle = VisualStyle.Office2016Colorful };
+                docking.DockControl(properties, form, DockingStyle.Right, 190);
+                docking.DockControl(output, form, DockingStyle.Bottom, 110);
+                form.Show();
+                Application.DoEvents();
+                DockHost host = (DockHost)docking.GetController(properties).HostControl;
+                Action<Point> dragTo = to =>
+                {
+                    UserInput.MoveTo(host.PointToScreen(new Point(54, 10)), 1);
+                    UserInput.Button(1, true);
+                    UserInput.MoveTo(to, 8);
+                    UserInput.Button(1, false);
+                };
+
+                // Released left of and below its place, off the hints: it floats with the caption
+                // point it was picked up by under the pointer.
+                Point released = host.PointToScreen(new Point(54 - 300, 10 + 200));
+                dragTo(released);
+                Assert.Empty(HintForms());
+                Assert.True(docking.IsFloating(properties));
+                Assert.Equal(new Point(released.X - 54, released.Y - 10), docking.GetController(properties).FloatingForm.Location);
+
+                // Docked right again, then released on the edge hint at the form's left: it docks left.
+                docking.DockControl(properties, form, DockingStyle.Right, 190);
+                Application.DoEvents();
+                Rectangle client = form.RectangleToScreen(form.ClientRectangle);
+                dragTo(new Point(client.Left + 25, client.Top + client.Height / 2));
+                Assert.Empty(HintForms());
+                Assert.False(docking.IsFloating(properties));
+                Assert.Equal(DockingStyle.Left, docking.GetDockStyle(properties));
                 docking.Dispose();
             }
         }

@@ -178,7 +178,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             if (dragHints != null)
             {
-                TrackDockHints(PointToScreen(e.Location));
+                TrackDockHints(Control.MousePosition);
             }
             else if (following && e.Button == MouseButtons.Left)
             {
@@ -199,7 +199,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     if (manager.RendererOffice2016 != null && manager.HostControl != null && !dcInternal.AutoHideMode)
                     {
                         ShowDockHints(manager.RendererOffice2016.DragproviderStyle);
-                        TrackDockHints(PointToScreen(e.Location));
+                        TrackDockHints(Control.MousePosition);
                     }
                     else if (!manager.DisallowFloating)
                     {
@@ -232,7 +232,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             if (dragHints != null)
             {
-                DropOnDockHint(PointToScreen(e.Location));
+                DropOnDockHint(Control.MousePosition);
                 return;
             }
             int pushed = pushedButton;
@@ -364,8 +364,9 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Follows the mouse (screen point): the cross of inner hints stands over the docked
-        /// window under it, and the hint under it lights up.
+        /// Follows the mouse (the pointer's own screen position: under the capture mono gives
+        /// a point left of the window with y = -1): the cross of inner hints stands over the
+        /// docked window under it, and the hint under it lights up.
         /// </summary>
         private void TrackDockHints(Point screen)
         {
