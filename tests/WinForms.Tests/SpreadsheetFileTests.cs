@@ -15,7 +15,7 @@ namespace WinForms.Tests
     /// A workbook of two sheets opened in the spreadsheet under its ribbon, as the example's
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
     /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format,
-    /// and a merge is saved.
+    /// a merge is saved, and a paste leaves no sheet of its own behind.
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetFileTests
@@ -118,6 +118,33 @@ namespace WinForms.Tests
                 spreadsheet.HistoryManager.Undo();
                 Assert.Equal("7", team.Range["C4"].DisplayText);
                 Assert.Equal(team.Range["D2"].NumberFormat, team.Range["D4"].NumberFormat);
+            }
+        }
+
+        [Fact]
+        public void APasteLeavesNoSheetBehindOnceTheCurrentCellMovesOrTheFileIsSaved()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
+                spreadsheet.Commands.Copy.Execute(null);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(10));
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.Equal("10", grid.Worksheet.Range["C10"].DisplayText);
+                grid.CurrentCell.MoveCurrentCell(12, 1);
+                Assert.Null(spreadsheet.Workbook.Worksheets["Copy$Temp"]);
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(11));
+                spreadsheet.Commands.Paste.Execute(null);
+                var saved = new MemoryStream();
+                spreadsheet.SaveAs(saved);
+                saved.Position = 0;
+                spreadsheet.Open(saved);
+
+                Assert.Equal(new[] { "Team", "Rates" }, spreadsheet.GridCollection.Keys.ToArray());
+                Assert.Equal("10", spreadsheet.ActiveGrid.Worksheet.Range["C11"].DisplayText);
             }
         }
 

@@ -730,6 +730,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             List<SpreadsheetGrid> oldGrids = GridCollection.Values.ToList();
             if (activeGrid != null && activeGrid.CurrentCell.IsEditing)
                 activeGrid.CurrentCell.EndEdit(false);
+            // The last paste ends with its workbook, so the next workbook's first current cell
+            // does not take a sheet of that name out of it.
+            if (activeGrid != null)
+                copyPaste.OnCurrentCellActivated();
             this.UnregisterFromFormulaEngine();
             excelTabControl.TabBarPages.Clear();
             foreach (SpreadsheetGrid grid in GridCollection.Values)
@@ -809,6 +813,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             if (activeGrid != null && activeGrid.CurrentCell.IsEditing)
                 activeGrid.CurrentCell.ValidateAndEndEdit();
+            // A save ends the last paste as a move of the current cell does: the paste's
+            // temporary sheet ("Copy$Temp") leaves the workbook and is not written.
+            if (activeGrid != null)
+                copyPaste.OnCurrentCellActivated();
         }
 
         #endregion

@@ -263,6 +263,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             {
                 Spreadsheet.OnCurrentCellChanged(this);
                 Spreadsheet.Commands.OnCurrentCellActivated();
+                if (Spreadsheet.ActiveGrid == this)
+                    Spreadsheet.CopyPaste.OnCurrentCellActivated();
             }
         }
 
