@@ -1395,7 +1395,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             menu.Items.Add(MenuItem("Paste", GridResourceWrapper.Paste, (s, e) => commands.Paste.Execute(null)));
             menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add(MenuItem("InsertCells", GridResourceWrapper.InsertCells, (s, e) => commands.InsertCells.Execute(null)));
-            menu.Items.Add(MenuItem("InsertCutCopiedCells", GridResourceWrapper.InsertCopiedCells, (s, e) => commands.InsertCutCopiedCells.Execute(null)));
+            menu.Items.Add(MenuItem("InsertCopiedCells", GridResourceWrapper.InsertCopiedCells, (s, e) => commands.InsertCutCopiedCells.Execute(null)));
+            menu.Items.Add(MenuItem("InsertCutCells", GridResourceWrapper.InsertCutCells, (s, e) => commands.InsertCutCopiedCells.Execute(null)));
             menu.Items.Add(MenuItem("DeleteCells", GridResourceWrapper.DeleteCells, (s, e) => commands.DeleteCells.Execute(null)));
             menu.Items.Add(MenuItem("ClearContents", GridResourceWrapper.ClearAll, (s, e) => commands.ClearContents.Execute(null)));
             menu.Items.Add(new ToolStripSeparator());
