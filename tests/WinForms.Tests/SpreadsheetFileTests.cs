@@ -15,7 +15,8 @@ namespace WinForms.Tests
     /// A workbook of two sheets opened in the spreadsheet under its ribbon, as the example's
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
     /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format,
-    /// a merge is saved, and a paste leaves no sheet of its own behind.
+    /// a merge is saved, a paste leaves no sheet of its own behind, and a sheet inserted in the
+    /// window can be named in the formulas of the others.
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetFileTests
@@ -145,6 +146,23 @@ namespace WinForms.Tests
 
                 Assert.Equal(new[] { "Team", "Rates" }, spreadsheet.GridCollection.Keys.ToArray());
                 Assert.Equal("10", spreadsheet.ActiveGrid.Worksheet.Range["C11"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void ASheetInsertedInTheWindowIsNamedByTheFormulasOfTheOtherSheets()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                Item(ribbon, "InsertSheetToolStripMenuItem").PerformClick();
+                Assert.Equal("Sheet3", spreadsheet.ActiveGrid.Worksheet.Name);
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 1, 1, "7");
+
+                spreadsheet.SetActiveSheet("Team");
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 2, 6, "=Sheet3!A1+1");
+                Assert.Equal("8", Shown(spreadsheet.ActiveGrid, 2, 6));
             }
         }
 

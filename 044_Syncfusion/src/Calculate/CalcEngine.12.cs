@@ -346,10 +346,13 @@ namespace Syncfusion.Calculate
         {
             get
             {
-                // The sorted list is built once and cached. Sheets added afterwards are not
-                // reflected until sortedSheetNames is reset elsewhere.
+                // The sorted list is cached and built again whenever it no longer holds the
+                // family's sheet names as they are now: a sheet registered, unregistered or
+                // renamed through any engine of the family.
                 var sheetFamily = GetSheetFamilyItem(grid);
-                if (this.sortedSheetNames == null && sheetFamily != null && sheetFamily.SheetNameToToken != null)
+                if (sheetFamily != null && sheetFamily.SheetNameToToken != null && (this.sortedSheetNames == null
+                    || this.sortedSheetNames.Count != sheetFamily.SheetNameToToken.Count
+                    || sheetFamily.SheetNameToToken.Keys.Any(name => !this.sortedSheetNames.Contains(name))))
                 {
                     var sheetNames = new string[sheetFamily.SheetNameToToken.Keys.Count];
                     sheetFamily.SheetNameToToken.Keys.CopyTo(sheetNames, 0);
