@@ -14,9 +14,9 @@ namespace WinForms.Tests
     /// <summary>
     /// A workbook of two sheets opened in the spreadsheet under its ribbon, as the example's
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
-    /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format,
-    /// a merge is saved, a paste leaves no sheet of its own behind, and a sheet inserted in the
-    /// window can be named in the formulas of the others.
+    /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
+    /// (and its undo gives the sums back), a merge is saved, a paste leaves no sheet of its own
+    /// behind, and a sheet inserted in the window can be named in the formulas of the others.
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetFileTests
@@ -163,6 +163,26 @@ namespace WinForms.Tests
                 spreadsheet.SetActiveSheet("Team");
                 SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 2, 6, "=Sheet3!A1+1");
                 Assert.Equal("8", Shown(spreadsheet.ActiveGrid, 2, 6));
+            }
+        }
+
+        [Fact]
+        public void UndoOfADeletedRowGivesBackTheSumsOverIt()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet team = grid.Worksheet;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(6));
+                Item(ribbon, "DeleteSheetRowsToolStripMenuItem").PerformClick();
+                Assert.Equal("=SUM(C2:C5)", team.Range["C6"].Formula);
+
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("=SUM(C2:C6)", team.Range["C7"].Formula);
+                Assert.Equal("41", Shown(grid, 7, 3));
+                Assert.Equal("1530", Shown(grid, 7, 4));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.XlsIO;
@@ -29,6 +30,13 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
             // through the popped command below.
             if (rangeType != GridRangeInfoType.Cells)
                 HistoryManagerHelper.OnRowColDeleting(this, GridRange, this.RangeType);
+            // The delete rewrites the formulas of the workbook that refer to the deleted cells or
+            // to cells after them, so each formula is kept as it is before the delete.
+            this.Formulas = new List<KeyValuePair<IRange, string>>();
+            foreach (IWorksheet sheet in range.Worksheet.Workbook.Worksheets)
+                foreach (IRange cell in sheet.UsedCells)
+                    if (cell.HasFormula)
+                        this.Formulas.Add(new KeyValuePair<IRange, string>(cell, cell.Formula));
         }
 
 
@@ -42,6 +50,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
         /// Gets or sets the grid range.
         /// </summary>
         private GridRangeInfo GridRange { get; set; }
+
+        /// <summary>
+        /// Gets or sets the formula cells of the workbook with their formulas before the delete.
+        /// </summary>
+        private List<KeyValuePair<IRange, string>> Formulas { get; set; }
         #endregion
 
         #region public methods
@@ -68,6 +81,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
                         worksheet.InsertColumn(GridRange.Left, GridRange.Width);
                         gridModel.InsertColumns(GridRange.Left, GridRange.Width);
                         break;
+                }
+
+                // Inserting them again widens no range that the delete narrowed, so the formulas
+                // the delete rewrote are given back.
+                foreach (KeyValuePair<IRange, string> formula in this.Formulas)
+                {
+                    if (formula.Key.Formula != formula.Value)
+                        WeltaTro.GridCollection[formula.Key.Worksheet.Name].SetCellValue(formula.Key, formula.Value);
                 }
             }
 
