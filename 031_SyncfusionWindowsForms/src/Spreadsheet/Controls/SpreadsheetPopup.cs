@@ -5,7 +5,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
 {
     /// <summary>
     /// The small pop-ups beside a selection (the paste options after a paste, the fill options
-    /// after a fill), placed in the coordinates of their grid.
+    /// after a fill), placed at a point of the screen.
     /// </summary>
     public class SpreadsheetPopup : ToolStripDropDown
     {
@@ -41,13 +41,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         }
 
         /// <summary>
-        /// Shows the pop-up at a point of its grid.
+        /// Shows the pop-up at a point of the screen (its callers add the grid's place on the
+        /// screen to the cells' place in the grid). It is made visible there rather than opened
+        /// as a drop-down menu: an opened drop-down takes the keys until it closes, and this one
+        /// stays open while the user goes on in the grid (Ctrl+Z, Ctrl+Y, typing).
         /// </summary>
         public new void Show(Point position)
         {
             location = position;
             if (Grid != null && Grid.IsHandleCreated && Grid.Visible)
-                base.Show(Grid, position);
+            {
+                Location = position;
+                Visible = true;
+            }
         }
     }
 }
