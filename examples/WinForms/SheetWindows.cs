@@ -28,8 +28,11 @@ namespace WinFormsExample
         public SpreadsheetWindow()
         {
             Text = "Spreadsheet";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(1000, 720);
+            // The window fills the screen (the ribbon's Home tab needs about 1400 pixels): a
+            // window manager maximizes it; without one, as under Xvfb, it takes the working area.
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
+            WindowState = FormWindowState.Maximized;
             Spreadsheet = new Spreadsheet { Dock = DockStyle.Fill };
             Controls.Add(Spreadsheet);
             Ribbon = new SpreadsheetRibbon { Spreadsheet = Spreadsheet };
