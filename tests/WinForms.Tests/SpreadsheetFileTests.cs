@@ -14,8 +14,9 @@ namespace WinForms.Tests
     /// <summary>
     /// A workbook of two sheets opened in the spreadsheet under its ribbon, as the example's
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
-    /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format,
-    /// and a merge is saved.
+    /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
+    /// (and its undo gives the sums back), a merge is saved, a paste leaves no sheet of its own
+    /// behind, and a sheet inserted in the window can be named in the formulas of the others.
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetFileTests
@@ -118,6 +119,70 @@ namespace WinForms.Tests
                 spreadsheet.HistoryManager.Undo();
                 Assert.Equal("7", team.Range["C4"].DisplayText);
                 Assert.Equal(team.Range["D2"].NumberFormat, team.Range["D4"].NumberFormat);
+            }
+        }
+
+        [Fact]
+        public void APasteLeavesNoSheetBehindOnceTheCurrentCellMovesOrTheFileIsSaved()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
+                spreadsheet.Commands.Copy.Execute(null);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(10));
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.Equal("10", grid.Worksheet.Range["C10"].DisplayText);
+                grid.CurrentCell.MoveCurrentCell(12, 1);
+                Assert.Null(spreadsheet.Workbook.Worksheets["Copy$Temp"]);
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(11));
+                spreadsheet.Commands.Paste.Execute(null);
+                var saved = new MemoryStream();
+                spreadsheet.SaveAs(saved);
+                saved.Position = 0;
+                spreadsheet.Open(saved);
+
+                Assert.Equal(new[] { "Team", "Rates" }, spreadsheet.GridCollection.Keys.ToArray());
+                Assert.Equal("10", spreadsheet.ActiveGrid.Worksheet.Range["C11"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void ASheetInsertedInTheWindowIsNamedByTheFormulasOfTheOtherSheets()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                Item(ribbon, "InsertSheetToolStripMenuItem").PerformClick();
+                Assert.Equal("Sheet3", spreadsheet.ActiveGrid.Worksheet.Name);
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 1, 1, "7");
+
+                spreadsheet.SetActiveSheet("Team");
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 2, 6, "=Sheet3!A1+1");
+                Assert.Equal("8", Shown(spreadsheet.ActiveGrid, 2, 6));
+            }
+        }
+
+        [Fact]
+        public void UndoOfADeletedRowGivesBackTheSumsOverIt()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet team = grid.Worksheet;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(6));
+                Item(ribbon, "DeleteSheetRowsToolStripMenuItem").PerformClick();
+                Assert.Equal("=SUM(C2:C5)", team.Range["C6"].Formula);
+
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("=SUM(C2:C6)", team.Range["C7"].Formula);
+                Assert.Equal("41", Shown(grid, 7, 3));
+                Assert.Equal("1530", Shown(grid, 7, 4));
             }
         }
 
