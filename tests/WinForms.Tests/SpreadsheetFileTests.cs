@@ -16,7 +16,8 @@ namespace WinForms.Tests
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
     /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
     /// (and its undo gives the sums back), a merge is saved, a paste leaves no sheet of its own
-    /// behind, and a sheet inserted in the window can be named in the formulas of the others.
+    /// behind, a sheet inserted in the window can be named in the formulas of the others, and the
+    /// cell menu's Clear All clears a cell (undone in one step).
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetFileTests
@@ -183,6 +184,26 @@ namespace WinForms.Tests
                 Assert.Equal("=SUM(C2:C6)", team.Range["C7"].Formula);
                 Assert.Equal("41", Shown(grid, 7, 3));
                 Assert.Equal("1530", Shown(grid, 7, 4));
+            }
+        }
+
+        [Fact]
+        public void ClearAllOfTheCellMenuClearsTheCellAndUndoGivesItBack()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                ContextMenuStrip menu = null;
+                grid.CellContextMenuOpening += (s, e) => { menu = e.CellContextMenu; e.Handled = true; };
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(3, 3));
+                grid.ContextMenuStripOpening(new RowColumnIndex(3, 3));
+                menu.Items.Find("ClearContents", false).Single().PerformClick();
+
+                Assert.Equal("", grid.Worksheet.Range["C3"].DisplayText);
+                Assert.Equal("0", Shown(grid, 3, 4));
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("10", Shown(grid, 3, 3));
             }
         }
 

@@ -1398,7 +1398,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             menu.Items.Add(MenuItem("InsertCopiedCells", GridResourceWrapper.InsertCopiedCells, (s, e) => commands.InsertCutCopiedCells.Execute(null)));
             menu.Items.Add(MenuItem("InsertCutCells", GridResourceWrapper.InsertCutCells, (s, e) => commands.InsertCutCopiedCells.Execute(null)));
             menu.Items.Add(MenuItem("DeleteCells", GridResourceWrapper.DeleteCells, (s, e) => commands.DeleteCells.Execute(null)));
-            menu.Items.Add(MenuItem("ClearContents", GridResourceWrapper.ClearAll, (s, e) => commands.ClearContents.Execute(null)));
+            menu.Items.Add(MenuItem("ClearContents", GridResourceWrapper.ClearAll, (s, e) => commands.ClearContents.Execute("ClearAll")));
             menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add(MenuItem("InsertComment", GridResourceWrapper.NewComment, (s, e) => commands.NewComment.Execute(null)));
             menu.Items.Add(MenuItem("FormatCells", GridResourceWrapper.Context_FormatCells, (s, e) => commands.FormatCells.Execute(null)));
