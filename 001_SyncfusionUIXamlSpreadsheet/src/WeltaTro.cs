@@ -828,6 +828,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             activeGrid.CurrentCell.Refresh();
             OnPropertyChanged("CurrentCellValue");
             OnPropertyChanged("CurrentCellStyle");
+            OnPropertyChanged("CurrentCellRange");
         }
 
         #endregion
