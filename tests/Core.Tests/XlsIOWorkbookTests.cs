@@ -226,6 +226,26 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void RemovedSheetLeavesNoStaleValuesOnTheOthers()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(new[] { "Jan", "Feb", "Mar" });
+                book.Worksheets["Jan"].Range["A1"].Number = 5;
+                book.Worksheets["Feb"].Range["A1"].Formula = "=Jan!A1*2";
+                book.Worksheets["Mar"].Range["A1"].Formula = "=Feb!A1+Jan!A1";
+                IWorksheet apr = book.Worksheets.Create("Apr");
+                apr.Range["A1"].Formula = "=Mar!A1+1";
+                Assert.Equal(16, apr.Range["A1"].FormulaNumberValue);
+
+                book.Worksheets.Remove(apr);
+                book.Worksheets["Jan"].Range["A1"].Number = 6;
+                Assert.Equal(12, book.Worksheets["Feb"].Range["A1"].FormulaNumberValue);
+                Assert.Equal(18, book.Worksheets["Mar"].Range["A1"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
         public void FormulaOpenedWithoutAStoredValueIsComputedWhenRead()
         {
             using (ExcelEngine engine = new ExcelEngine())

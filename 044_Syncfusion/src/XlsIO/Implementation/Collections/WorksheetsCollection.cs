@@ -98,6 +98,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         {
             WorksheetImpl sheet = m_list[index];
             sheet.DisableSheetCalculations();
+            m_book.DropInternalEngines();
             m_list.RemoveAt(index);
             Renumber();
             RegisterSheetsAgain();
