@@ -15,9 +15,10 @@ namespace WinForms.Tests
     /// A workbook of two sheets opened in the spreadsheet under its ribbon, as the example's
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
     /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
-    /// (and its undo gives the sums back), a merge is saved, a paste leaves no sheet of its own
-    /// behind, a sheet inserted in the window can be named in the formulas of the others, and the
-    /// cell menu's Clear All clears a cell (undone in one step).
+    /// (and its undo gives the sums back, which then follow an edit), a merge is saved, a paste
+    /// leaves no sheet of its own behind, a sheet inserted in the window can be named in the
+    /// formulas of the others, a sheet renamed on its tab takes the name in the formulas (a taken
+    /// name is refused), and the cell menu's Clear All clears a cell (undone in one step).
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetFileTests
@@ -184,6 +185,35 @@ namespace WinForms.Tests
                 Assert.Equal("=SUM(C2:C6)", team.Range["C7"].Formula);
                 Assert.Equal("41", Shown(grid, 7, 3));
                 Assert.Equal("1530", Shown(grid, 7, 4));
+                SpreadsheetJobTests.Type(grid, 2, 3, "10");
+                Assert.Equal("43", Shown(grid, 7, 3));
+                Assert.Equal("1610", Shown(grid, 7, 4));
+            }
+        }
+
+        [Fact]
+        public void RenameWorksheetRenamesTheSheetInTheFormulasAndRefusesATakenName()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                SpreadsheetGrid team = spreadsheet.ActiveGrid;
+                spreadsheet.SetActiveSheet("Rates");
+                foreach (string name in new[] { "Prices", "Team" })
+                {
+                    Item(ribbon, "RenameSheetToolStripMenuItem").PerformClick();
+                    TextBox editor = spreadsheet.ExcelTabControl.Controls.OfType<TextBox>().Single();
+                    editor.Text = name;
+                    TabBarTests.Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                }
+
+                Assert.Equal("Prices", spreadsheet.ActiveSheet.Name);
+                Assert.Equal("Prices", spreadsheet.SelectedTabItem.Text);
+                Assert.Equal("=C2*Prices!B2", team.Worksheet.Range["D2"].Formula);
+                spreadsheet.SetActiveSheet("Team");
+                SpreadsheetJobTests.Type(team, 2, 6, "=Prices!B1+1");
+                Assert.Equal("31", Shown(team, 2, 6));
             }
         }
 

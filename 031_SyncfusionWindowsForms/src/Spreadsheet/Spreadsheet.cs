@@ -102,6 +102,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
 
             excelTabControl = new TabBarSplitterControl { Dock = DockStyle.Fill };
             excelTabControl.ActivePageChanged += (s, e) => OnActiveTabChanged();
+            excelTabControl.EndLabelEdit += (s, e) => OnTabRenamed(e.Text);
             formulaBar = new FormulaBar(this) { Dock = DockStyle.Top };
 
             this.SuspendLayout();
@@ -961,6 +962,36 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             }
             if (WorksheetRemoved != null)
                 WorksheetRemoved(this, new WorksheetRemovedEventArgs { SheetName = sheetName });
+        }
+
+        /// <summary>
+        /// Gives the label typed on the active tab to its sheet: the worksheet (which rewrites the
+        /// formulas naming it), its grid and its entry in the formula engine's family take it. A
+        /// name the worksheet or the engine refuses (empty, taken, or with / ? * [ ] : \) puts the
+        /// old label back.
+        /// </summary>
+        private void OnTabRenamed(string name)
+        {
+            TabBarPage page = excelTabControl.ActivePage;
+            SpreadsheetGrid grid = page != null ? page.Controls.OfType<SpreadsheetGrid>().FirstOrDefault() : null;
+            if (grid == null || grid.Worksheet == null)
+                return;
+            string oldName = grid.Worksheet.Name;
+            try
+            {
+                grid.Worksheet.Name = name;
+                grid.FormulaEngine.RenameSheet(name.ToUpper(), grid);
+            }
+            catch (ArgumentException)
+            {
+                grid.Worksheet.Name = oldName;
+                page.Text = oldName;
+                return;
+            }
+            GridCollection.Remove(oldName);
+            GridCollection[name] = grid;
+            grid.SheetName = name;
+            RefreshCurrentCell();
         }
 
         /// <summary>

@@ -246,8 +246,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             {
                 if (((TabBarPage)item).Text == currentSheetName)
                 {
-                    // This only puts the tab into edit mode. The tab control applies the new name,
-                    // and the loop stops at the first match.
+                    // This only puts the tab into edit mode. The spreadsheet gives the name typed
+                    // there to the sheet, and the loop stops at the first match.
                     this.WeltaTro.ExcelTabControl.EditOnTab = true;
                     return;
                 }
