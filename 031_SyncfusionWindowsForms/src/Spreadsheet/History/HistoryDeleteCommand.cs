@@ -84,11 +84,15 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
                 }
 
                 // Inserting them again widens no range that the delete narrowed, so the formulas
-                // the delete rewrote are given back.
+                // the delete rewrote are given back, each parsed again (as after an edit) rather
+                // than computed by the parse of its narrowed text.
                 foreach (KeyValuePair<IRange, string> formula in this.Formulas)
                 {
-                    if (formula.Key.Formula != formula.Value)
-                        WeltaTro.GridCollection[formula.Key.Worksheet.Name].SetCellValue(formula.Key, formula.Value);
+                    if (formula.Key.Formula == formula.Value)
+                        continue;
+                    SpreadsheetGrid grid = WeltaTro.GridCollection[formula.Key.Worksheet.Name];
+                    WeltaTro.ParsedFormulas.Remove(grid.GetCellReference(formula.Key.Row, formula.Key.Column));
+                    grid.SetCellValue(formula.Key, formula.Value);
                 }
             }
 
