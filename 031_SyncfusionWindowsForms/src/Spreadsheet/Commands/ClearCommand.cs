@@ -61,12 +61,23 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         if (WeltaTro.HistoryManager.Enabled)
                             WeltaTro.HistoryManager.Push(new History.HistoryClearCommand(WeltaTro.Workbook.ActiveSheet.Range[range], WeltaTro));
                             WeltaTro.ActiveSheet.Range[range].Clear(Excel.ExcelClearOptions.ClearAll);
+                            // The cells that read the cleared ones are computed again, as after
+                            // the Delete key.
+                            CellGrid.GridRangeInfo cells = info.GetExpandRange(WeltaTro.ActiveGrid);
+                            for (int row = cells.Top; row <= cells.Bottom; row++)
+                                for (int col = cells.Left; col <= cells.Right; col++)
+                                {
+                                    string cell = WeltaTro.ActiveGrid.GetCellReference(row, col);
+                                    WeltaTro.ParsedFormulas.Remove(cell);
+                                    WeltaTro.ActiveGrid.RefreshDependencyCells(cell);
+                                }
                             // The second argument is true, and each range is redrawn right after
                             // it is cleared.
                             WeltaTro.ActiveGrid.InvalidateCell(info, true);
                         }
                         if (WeltaTro.HistoryManager.Enabled)
                             WeltaTro.HistoryManager.CommitTransaction();
+                        WeltaTro.RefreshCurrentCell();
                         break;
                 }
                
