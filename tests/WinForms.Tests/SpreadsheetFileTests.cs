@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 using Syncfusion.Windows.Forms.Spreadsheet;
+using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.XlsIO;
 using Xunit;
@@ -16,9 +17,10 @@ namespace WinForms.Tests
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
     /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
     /// (and its undo gives the sums back, which then follow an edit), a merge is saved, a paste
-    /// leaves no sheet of its own behind, a sheet inserted in the window can be named in the
-    /// formulas of the others, a sheet renamed on its tab takes the name in the formulas (a taken
-    /// name is refused), and the cell menu's Clear All clears a cell (undone in one step).
+    /// leaves no sheet of its own behind (its options Values and Formatting paste what they name),
+    /// a sheet inserted in the window can be named in the formulas of the others, a sheet renamed
+    /// on its tab takes the name in the formulas (a taken name is refused), and the cell menu's
+    /// Clear All clears a cell (undone in one step).
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetFileTests
@@ -148,6 +150,31 @@ namespace WinForms.Tests
 
                 Assert.Equal(new[] { "Team", "Rates" }, spreadsheet.GridCollection.Keys.ToArray());
                 Assert.Equal("10", spreadsheet.ActiveGrid.Worksheet.Range["C11"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void ThePasteOptionsValuesAndFormattingPasteWhatTheyName()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet team = grid.Worksheet;
+                team.Range["D3"].CellStyle.Font.Bold = true;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
+                spreadsheet.Commands.Copy.Execute(null);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(10));
+                spreadsheet.Commands.Paste.Execute(null);
+                var options = ((ToolStripDropDownItem)spreadsheet.CopyPaste.PasteOptionPopup.Items[0]).DropDownItems.Cast<ToolStripItem>();
+
+                options.Single(i => i.Text == GridResourceWrapper.Context_PasteValues).PerformClick();
+                Assert.False(team.Range["D10"].HasFormula);
+                Assert.Equal("300", team.Range["D10"].DisplayText);
+                Assert.False(team.Range["D10"].CellStyle.Font.Bold);
+                options.Single(i => i.Text == GridResourceWrapper.Context_PasteFormat).PerformClick();
+                Assert.Equal("", team.Range["D10"].DisplayText);
+                Assert.True(team.Range["D10"].CellStyle.Font.Bold);
             }
         }
 

@@ -1442,8 +1442,12 @@ namespace Syncfusion.XlsIO.Implementation
         }
 
         /// <summary>
-        /// Copies the cells (values, formulas moved by the offset, formats, merges, rules and
-        /// validations as the options say) to the range starting at the destination's first cell.
+        /// Copies the cells to the range starting at the destination's first cell, as the options
+        /// say: None the values (a formula gives its computed value) without styles;
+        /// CopyValueAndSourceFormatting the values with the styles; CopyStyles alone the styles
+        /// and no contents; UpdateFormulas the formulas moved by the offset (else word for word);
+        /// UpdateMerges, CopyConditionalFormats and CopyDataValidations the merges, rules and
+        /// validations.
         /// </summary>
         public IRange CopyTo(IRange destination, ExcelCopyRangeOptions options)
         {
@@ -1451,16 +1455,23 @@ namespace Syncfusion.XlsIO.Implementation
                 throw new ArgumentNullException("destination");
             WorksheetImpl target = (WorksheetImpl)destination.Worksheet;
             int rowOffset = destination.Row - m_iTopRow, columnOffset = destination.Column - m_iLeftColumn;
-            int lastRow = Math.Min(m_iBottomRow, Math.Max(m_iTopRow, m_worksheet.LastRow));
-            int lastColumn = Math.Min(m_iRightColumn, Math.Max(m_iLeftColumn, m_worksheet.LastColumn));
+            int lastRow = Math.Min(m_iBottomRow, Math.Max(m_iTopRow, Math.Max(m_worksheet.LastRow, target.LastRow - rowOffset)));
+            int lastColumn = Math.Min(m_iRightColumn, Math.Max(m_iLeftColumn, Math.Max(m_worksheet.LastColumn, target.LastColumn - columnOffset)));
+            bool values = (options & ~ExcelCopyRangeOptions.CopyValueAndSourceFormatting) == ExcelCopyRangeOptions.None;
+            bool contents = options != ExcelCopyRangeOptions.CopyStyles;
+            bool copyStyles = (options & (ExcelCopyRangeOptions.CopyStyles | ExcelCopyRangeOptions.CopyValueAndSourceFormatting)) != 0;
             List<KeyValuePair<long, CellData>> copies = new List<KeyValuePair<long, CellData>>();
             for (int r = m_iTopRow; r <= lastRow; r++)
                 for (int c = m_iLeftColumn; c <= lastColumn; c++)
                 {
-                    CellData cell = m_worksheet.GetCell(r, c);
-                    copies.Add(new KeyValuePair<long, CellData>(((long)r << 32) | (uint)c, cell == null ? null : cell.Clone()));
+                    CellData cell = m_worksheet.GetCell(r, c), copy = cell == null ? null : cell.Clone();
+                    if (values && copy != null && copy.Formula != null)
+                    {
+                        copy.Value = m_worksheet.GetFormulaValue(cell, r, c);
+                        copy.Formula = null;
+                    }
+                    copies.Add(new KeyValuePair<long, CellData>(((long)r << 32) | (uint)c, copy));
                 }
-            bool copyStyles = options == ExcelCopyRangeOptions.None || (options & (ExcelCopyRangeOptions.CopyStyles | ExcelCopyRangeOptions.CopyValueAndSourceFormatting)) != 0;
             bool otherBook = target.ParentWorkbook != Book;
             foreach (KeyValuePair<long, CellData> pair in copies)
             {
@@ -1470,28 +1481,34 @@ namespace Syncfusion.XlsIO.Implementation
                 CellData source = pair.Value;
                 if (source == null)
                 {
-                    target.SetBlank(r, c);
+                    if (contents)
+                        target.SetBlank(r, c);
+                    if (copyStyles && target.GetCell(r, c) != null)
+                        target.GetCell(r, c).XFIndex = 0;
                     continue;
                 }
-                if (source.Formula != null)
-                    target.SetFormula(r, c, (options & ExcelCopyRangeOptions.UpdateFormulas) != 0 || options == ExcelCopyRangeOptions.None ? FormulaReferences.Offset(source.Formula, rowOffset, columnOffset) : source.Formula);
-                else if (source.Value is string)
-                    target.SetText(r, c, (string)source.Value);
-                else if (source.Value is CellError)
-                    target.SetError(r, c, source.Value.ToString());
-                else if (source.Value == null)
-                    target.SetBlank(r, c);
-                else if (source.Value is bool)
-                    target.SetBoolean(r, c, (bool)source.Value);
-                else
-                    target.SetNumber(r, c, (double)source.Value);
+                if (contents)
+                {
+                    if (source.Formula != null)
+                        target.SetFormula(r, c, (options & ExcelCopyRangeOptions.UpdateFormulas) != 0 ? FormulaReferences.Offset(source.Formula, rowOffset, columnOffset) : source.Formula);
+                    else if (source.Value is string)
+                        target.SetText(r, c, (string)source.Value);
+                    else if (source.Value is CellError)
+                        target.SetError(r, c, source.Value.ToString());
+                    else if (source.Value == null)
+                        target.SetBlank(r, c);
+                    else if (source.Value is bool)
+                        target.SetBoolean(r, c, (bool)source.Value);
+                    else
+                        target.SetNumber(r, c, (double)source.Value);
+                }
                 CellData copy = target.GetOrCreateCell(r, c);
-                if (source.RichText != null)
+                if (contents && copyStyles && source.RichText != null)
                     copy.RichText = source.RichText.Clone();
                 if (copyStyles)
                     copy.XFIndex = otherBook ? target.ParentWorkbook.InnerExtFormats.Add(Book.InnerExtFormats[source.XFIndex].Clone(target.ParentWorkbook)) : source.XFIndex;
             }
-            if ((options & ExcelCopyRangeOptions.UpdateMerges) != 0 || options == ExcelCopyRangeOptions.None)
+            if ((options & ExcelCopyRangeOptions.UpdateMerges) != 0)
             {
                 foreach (WorksheetImpl.MergedRegion merge in m_worksheet.Merges.ToArray())
                     if (merge.FirstRow >= m_iTopRow && merge.LastRow <= m_iBottomRow && merge.FirstColumn >= m_iLeftColumn && merge.LastColumn <= m_iRightColumn)
