@@ -187,6 +187,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 this.PasteOptionPopup = new SpreadsheetPopup(this.ActiveGrid);
                 this.PasteDropdownItem = this.GetPasteDropDownItem();
             }
+
+            // The pop-up shows only while its grid is visible: it follows the grid of the paste.
+            this.PasteOptionPopup.Grid = this.ActiveGrid;
         }
 
         /// <summary>

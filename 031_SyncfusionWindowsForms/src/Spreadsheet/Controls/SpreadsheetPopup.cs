@@ -15,12 +15,15 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             Grid = grid;
             AutoClose = false;
+            // Its callers give it its size (made visible rather than opened, it is not laid out
+            // to its items).
+            AutoSize = false;
         }
 
         /// <summary>
-        /// Gets the grid the pop-up belongs to.
+        /// Gets the grid the pop-up belongs to (the paste options follow the grid of the paste).
         /// </summary>
-        public SpreadsheetGrid Grid { get; private set; }
+        public SpreadsheetGrid Grid { get; internal set; }
 
         /// <summary>
         /// Gets or sets whether the pop-up is shown; showing it again puts it where it was last
