@@ -17,7 +17,8 @@ namespace WinForms.Tests
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
     /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
     /// (and its undo gives the sums back, which then follow an edit), a merge is saved, a paste
-    /// leaves no sheet of its own behind (its options Values and Formatting paste what they name),
+    /// leaves no sheet of its own behind (its options Values and Formatting paste what they name;
+    /// a cut and paste leaves the formulas naming the moved cells, and its undo gives them back),
     /// a sheet inserted in the window can be named in the formulas of the others, a sheet renamed
     /// on its tab takes the name in the formulas (a taken name is refused), and the cell menu's
     /// Clear All clears a cell (undone in one step).
@@ -175,6 +176,35 @@ namespace WinForms.Tests
                 options.Single(i => i.Text == GridResourceWrapper.Context_PasteFormat).PerformClick();
                 Assert.Equal("", team.Range["D10"].DisplayText);
                 Assert.True(team.Range["D10"].CellStyle.Font.Bold);
+            }
+        }
+
+        [Fact]
+        public void ACutAndPasteLeavesTheFormulasNamingTheMovedCells()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet team = grid.Worksheet, rates = spreadsheet.Workbook.Worksheets["Rates"];
+                SpreadsheetJobTests.Type(grid, 2, 6, "=C3+1");
+                spreadsheet.SetActiveSheet("Rates");
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 5, 2, "=Team!D3*2");
+                spreadsheet.SetActiveSheet("Team");
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
+                spreadsheet.Commands.Cut.Execute(null);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(10));
+                spreadsheet.Commands.Paste.Execute(null);
+
+                Assert.Equal("=C10*Rates!B1", team.Range["D10"].Formula);
+                Assert.Equal("300", Shown(grid, 10, 4));
+                Assert.Equal("=C10+1", team.Range["F2"].Formula);
+                Assert.Equal("11", Shown(grid, 2, 6));
+                Assert.Equal("=Team!D10*2", rates.Range["B5"].Formula);
+                Assert.Equal("600", rates.Range["B5"].DisplayText);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("=Team!D3*2", rates.Range["B5"].Formula);
+                Assert.Equal("600", rates.Range["B5"].DisplayText);
             }
         }
 

@@ -933,7 +933,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                         }
 
                         // update formulas that reference paste range to new range location
-                        FormulaHelper.OnPaste(ActiveGrid, TargetRange);
+                        // (a move has pointed the workbook's formulas there: all are parsed again)
+                        if (NeedToCut)
+                            FormulaHelper.ReCalculateAllFormulaCells(ActiveGrid, true);
+                        else
+                            FormulaHelper.OnPaste(ActiveGrid, TargetRange);
                         UpdateMergeRange();
                         GridExcelHelper.UpdateRowHeight(ActiveGrid, TargetRange);
 
@@ -1308,8 +1312,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             string excelTargetRange = GridExcelHelper.ConvertGridRangeToExcelRange(this.TargetRange, ActiveGrid);
 
             IWorksheet worksheet = ActiveGrid.Spreadsheet.Workbook.ActiveSheet;
+            // The move points the workbook's formulas at the moved cells' new place: each formula
+            // cell is kept as it is before, so that an undo gives back those the move rewrote.
+            List<KeyValuePair<HistoryCellValueCommand, string>> formulas = new List<KeyValuePair<HistoryCellValueCommand, string>>();
             if (this.ActiveGrid.Spreadsheet.HistoryManager.Enabled)
             {
+                foreach (SpreadsheetGrid grid in this.ActiveGrid.Spreadsheet.GridCollection.Values)
+                    foreach (IRange cell in grid.Worksheet.UsedCells.Where(c => c.HasFormula))
+                    {
+                        string key = FormulaHelper.GetSheetToken(grid, false) + GridRangeInfo.GetAlphaLabel(cell.Column) + cell.Row, parsed;
+                        this.ActiveGrid.Spreadsheet.ParsedFormulas.TryGetValue(key, out parsed);
+                        formulas.Add(new KeyValuePair<HistoryCellValueCommand, string>(new HistoryCellValueCommand(cell, this.ActiveGrid.Spreadsheet, parsed, key), cell.Formula));
+                    }
+
                 for (int i = 0; i < worksheet.ListObjects.Count; i++)
                 {
                     IListObject list = worksheet.ListObjects[i];
@@ -1331,6 +1346,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
 
             // Move the data from Source range to Target range
             this.SourceWorkbookRange.MoveTo(this.TargetWorkbookRange);
+            foreach (KeyValuePair<HistoryCellValueCommand, string> formula in formulas.Where(f => f.Key.Range.Formula != f.Value))
+                this.ActiveGrid.Spreadsheet.HistoryManager.Push(formula.Key);
 
             if (this.ActiveGrid.Spreadsheet.HistoryManager.Enabled)
             {

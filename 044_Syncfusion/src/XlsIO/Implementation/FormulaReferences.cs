@@ -90,6 +90,40 @@ namespace Syncfusion.XlsIO.FormulaUtil
             });
         }
 
+        /// <summary>
+        /// After cells are moved: the references of a formula on formulaSheet that lie wholly in
+        /// the moved cells name the cells where they are now ($-fixed parts too). A formula moved
+        /// with them onto another sheet names the sheet of its other references.
+        /// </summary>
+        internal static string Moved(string formula, string formulaSheet, bool formulaMoves, IRange moved, IRange destination)
+        {
+            string movedSheet = moved.Worksheet.Name, targetSheet = destination.Worksheet.Name;
+            bool otherSheet = !string.Equals(movedSheet, targetSheet, StringComparison.OrdinalIgnoreCase);
+            string targetPrefix = formulaMoves || string.Equals(formulaSheet, targetSheet, StringComparison.OrdinalIgnoreCase) ? string.Empty : SheetPrefix(targetSheet);
+            return Rewrite(formula, match =>
+            {
+                string prefix = match.Groups["sheet"].Value;
+                if (!match.Groups["c1"].Success)
+                    return match.Value;
+                int r1 = int.Parse(match.Groups["r1"].Value), c1 = ColumnIndex(match.Groups["c1"].Value);
+                bool range = match.Groups["c2"].Success;
+                int r2 = range ? int.Parse(match.Groups["r2"].Value) : r1, c2 = range ? ColumnIndex(match.Groups["c2"].Value) : c1;
+                if (!string.Equals(SheetOf(match, formulaSheet), movedSheet, StringComparison.OrdinalIgnoreCase)
+                    || r1 < moved.Row || r2 > moved.LastRow || c1 < moved.Column || c2 > moved.LastColumn)
+                    return prefix.Length == 0 && formulaMoves && otherSheet ? SheetPrefix(formulaSheet) + match.Value : match.Value;
+                int rowOffset = destination.Row - moved.Row, columnOffset = destination.Column - moved.Column;
+                string text = (otherSheet ? targetPrefix : prefix) + match.Groups["c1d"].Value + ColumnName(c1 + columnOffset) + match.Groups["r1d"].Value + (r1 + rowOffset);
+                if (range)
+                    text += ":" + match.Groups["c2d"].Value + ColumnName(c2 + columnOffset) + match.Groups["r2d"].Value + (r2 + rowOffset);
+                return text;
+            });
+        }
+
+        private static string SheetPrefix(string sheet)
+        {
+            return (sheet.IndexOfAny(new[] { ' ', '-', '\'' }) >= 0 ? "'" + sheet.Replace("'", "''") + "'" : sheet) + "!";
+        }
+
         private static string Move(Match match, string columnGroup, string rowGroup, int rowOffset, int columnOffset)
         {
             bool columnFixed = match.Groups[columnGroup + "d"].Value == "$";

@@ -1522,14 +1522,25 @@ namespace Syncfusion.XlsIO.Implementation
         }
 
         /// <summary>
-        /// Moves the cells to the destination: they are copied there and cleared here.
+        /// Moves the cells to the destination: they are copied there and cleared here, and the
+        /// references of the workbook's formulas to them name them where they are now.
         /// </summary>
         public void MoveTo(IRange destination)
         {
             if (destination == null)
                 throw new ArgumentNullException("destination");
-            RangeImpl source = new RangeImpl(m_worksheet, m_iTopRow, m_iLeftColumn, m_iBottomRow, m_iRightColumn);
-            Dictionary<long, CellData> saved = new Dictionary<long, CellData>();
+            if (destination.Worksheet.Workbook == m_worksheet.Workbook)
+            {
+                foreach (WorksheetImpl sheet in Book.InnerWorksheets)
+                    foreach (KeyValuePair<long, CellData> pair in sheet.CellRecords.EnumerateCells())
+                    {
+                        int r = (int)(pair.Key >> 32), c = (int)(pair.Key & 0xFFFFFFFF);
+                        if (pair.Value.Formula != null)
+                            pair.Value.Formula = FormulaReferences.Moved(pair.Value.Formula, sheet.Name, sheet == m_worksheet && r >= m_iTopRow && r <= m_iBottomRow && c >= m_iLeftColumn && c <= m_iRightColumn, this, destination);
+                    }
+                Book.OnCellChanged();
+                Book.DropInternalEngines();
+            }
             IRange copied = CopyTo(destination, ExcelCopyRangeOptions.CopyStyles | ExcelCopyRangeOptions.UpdateMerges);
             WorksheetImpl target = (WorksheetImpl)destination.Worksheet;
             ForEachStoredCell((r, c) =>
