@@ -256,6 +256,8 @@ namespace WinForms.Tests
                 Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
                 var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
                 SpreadsheetGrid team = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Type(team, 2, 6, "=Rates!B1");
+                SpreadsheetJobTests.Type(team, 2, 6, "5");
                 spreadsheet.SetActiveSheet("Rates");
                 foreach (string name in new[] { "Prices", "Team" })
                 {
@@ -268,6 +270,8 @@ namespace WinForms.Tests
                 Assert.Equal("Prices", spreadsheet.ActiveSheet.Name);
                 Assert.Equal("Prices", spreadsheet.SelectedTabItem.Text);
                 Assert.Equal("=C2*Prices!B2", team.Worksheet.Range["D2"].Formula);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("5", Shown(team, 2, 6));
                 spreadsheet.SetActiveSheet("Team");
                 SpreadsheetJobTests.Type(team, 2, 6, "=Prices!B1+1");
                 Assert.Equal("31", Shown(team, 2, 6));

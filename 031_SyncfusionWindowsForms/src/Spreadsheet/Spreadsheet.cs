@@ -991,6 +991,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             GridCollection.Remove(oldName);
             GridCollection[name] = grid;
             grid.SheetName = name;
+            // The steps kept before the rename name the sheet by its old name: they are dropped.
+            HistoryManager.Reset();
             RefreshCurrentCell();
         }
 
