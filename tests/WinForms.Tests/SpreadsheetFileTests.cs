@@ -163,6 +163,8 @@ namespace WinForms.Tests
                 SpreadsheetGrid grid = spreadsheet.ActiveGrid;
                 IWorksheet team = grid.Worksheet;
                 team.Range["D3"].CellStyle.Font.Bold = true;
+                spreadsheet.SetActiveSheet("Rates");
+                spreadsheet.SetActiveSheet("Team");
                 SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
                 spreadsheet.Commands.Copy.Execute(null);
                 SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(10));
@@ -176,6 +178,9 @@ namespace WinForms.Tests
                 options.Single(i => i.Text == GridResourceWrapper.Context_PasteFormat).PerformClick();
                 Assert.Equal("", team.Range["D10"].DisplayText);
                 Assert.True(team.Range["D10"].CellStyle.Font.Bold);
+                Assert.True(spreadsheet.CopyPaste.PasteOptionPopup.IsOpen);
+                spreadsheet.SetActiveSheet("Rates");
+                Assert.False(spreadsheet.CopyPaste.PasteOptionPopup.IsOpen);
             }
         }
 

@@ -835,8 +835,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             if (activeGrid != null && activeGrid.CurrentCell.IsEditing && !FormulaRangeSelectionController.IsFormulaEditing)
                 activeGrid.CurrentCell.ValidateAndEndEdit();
             commands.OnSheetNavigating();
+            copyPaste.OnGridUnLoaded();
             activeGrid = grid;
             copyPaste.ActivateGrid(grid);
+            copyPaste.OnGridLoaded();
             formulaRangeSelectionController.ActiveGrid = grid;
             if (grid.Worksheet != null)
             {
