@@ -698,7 +698,13 @@ namespace Syncfusion.XlsIO.Implementation
             get
             {
                 CellData cell = FirstCell;
-                return cell != null && cell.Formula != null;
+                if (m_iTopRow == m_iBottomRow && m_iLeftColumn == m_iRightColumn)
+                    return cell != null && cell.Formula != null;
+                // A range holds formulas when any of its cells does (the fill copies such a range
+                // with its formulas moved, not as values).
+                bool found = false;
+                ForEachStoredCell((r, c) => found |= m_worksheet.GetCell(r, c).Formula != null);
+                return found;
             }
         }
 
