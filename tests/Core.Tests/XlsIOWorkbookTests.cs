@@ -363,6 +363,8 @@ namespace Core.Tests
                 sheet.Range["B1"].CopyTo(sheet.Range["B2"]);
                 Assert.Equal("=A2*$A$1", sheet.Range["B2"].Formula);
                 Assert.Equal(5, sheet.Range["B2"].FormulaNumberValue);
+                sheet.Range["B1"].CopyTo(sheet.Range["B3:B5"]);
+                Assert.Equal("=A5*$A$1", sheet.Range["B5"].Formula);
             }
         }
 

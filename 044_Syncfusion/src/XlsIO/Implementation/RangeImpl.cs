@@ -1524,6 +1524,15 @@ namespace Syncfusion.XlsIO.Implementation
                 m_worksheet.ConditionalFormats.CopyTo(this, target, rowOffset, columnOffset);
             if ((options & ExcelCopyRangeOptions.CopyDataValidations) != 0)
                 m_worksheet.DataValidations.CopyTo(this, target, rowOffset, columnOffset);
+            // A destination that holds the source a whole number of times takes it in each place
+            // (a fill's repeats); another size takes it once, at its first cell.
+            int height = m_iBottomRow - m_iTopRow + 1, width = m_iRightColumn - m_iLeftColumn + 1;
+            int targetHeight = destination.LastRow - destination.Row + 1, targetWidth = destination.LastColumn - destination.Column + 1;
+            if (targetHeight % height == 0 && targetWidth % width == 0)
+                for (int r = 0; r < targetHeight; r += height)
+                    for (int c = 0; c < targetWidth; c += width)
+                        if (r > 0 || c > 0)
+                            CopyTo(new RangeImpl(target, destination.Row + r, destination.Column + c), options);
             return new RangeImpl(target, destination.Row, destination.Column, Math.Min(WorksheetImpl.MaxRowCount, m_iBottomRow + rowOffset), Math.Min(WorksheetImpl.MaxColumnCount, m_iRightColumn + columnOffset));
         }
 
