@@ -1320,7 +1320,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 foreach (SpreadsheetGrid grid in this.ActiveGrid.Spreadsheet.GridCollection.Values)
                     foreach (IRange cell in grid.Worksheet.UsedCells.Where(c => c.HasFormula))
                     {
-                        string key = FormulaHelper.GetSheetToken(grid, false) + GridRangeInfo.GetAlphaLabel(cell.Column) + cell.Row, parsed;
+                        string key = grid.GetCellReference(cell.Row, cell.Column), parsed;
                         this.ActiveGrid.Spreadsheet.ParsedFormulas.TryGetValue(key, out parsed);
                         formulas.Add(new KeyValuePair<HistoryCellValueCommand, string>(new HistoryCellValueCommand(cell, this.ActiveGrid.Spreadsheet, parsed, key), cell.Formula));
                     }
