@@ -204,6 +204,39 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SheetCalculationsComputeFormulasAMoveOrAnInsertRewrote()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(new[] { "S", "Other" });
+                IWorksheet sheet = book.Worksheets["S"];
+                IWorksheet other = book.Worksheets["Other"];
+                sheet.Range["A1"].Number = 2;
+                sheet.Range["A2"].Formula = "=A1+1";
+                sheet.Range["A3"].Formula = "=A1+A2";
+                sheet.Range["D1"].Formula = "=SUM(A1:A2)";
+                other.Range["A1"].Formula = "=S!A1+S!A2";
+                sheet.EnableSheetCalculations();
+                Assert.Equal(5, other.Range["A1"].FormulaNumberValue);
+
+                sheet.Range["A1:A2"].MoveTo(sheet.Range["F1"]);
+                Assert.Equal("=F1+F2", sheet.Range["A3"].Formula);
+                Assert.Equal(5, sheet.Range["A3"].FormulaNumberValue);
+                Assert.Equal(5, sheet.Range["D1"].FormulaNumberValue);
+                Assert.Equal(5, other.Range["A1"].FormulaNumberValue);
+                sheet.Range["F1"].Number = 10;
+                Assert.Equal(21, sheet.Range["A3"].FormulaNumberValue);
+                Assert.Equal(21, other.Range["A1"].FormulaNumberValue);
+
+                sheet.Range["A1"].Formula = "=B5*2";
+                sheet.Range["B5"].Number = 7;
+                sheet.InsertRow(3);
+                Assert.Equal("=B6*2", sheet.Range["A1"].Formula);
+                Assert.Equal(14, sheet.Range["A1"].FormulaNumberValue);
+            }
+        }
+
+        [Fact]
         public void SecondWorkbookAddsASheetAfterAnEdit()
         {
             using (ExcelEngine engine = new ExcelEngine())

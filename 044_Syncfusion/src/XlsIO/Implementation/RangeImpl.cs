@@ -1553,8 +1553,7 @@ namespace Syncfusion.XlsIO.Implementation
                         if (pair.Value.Formula != null)
                             pair.Value.Formula = FormulaReferences.Moved(pair.Value.Formula, sheet.Name, sheet == m_worksheet && r >= m_iTopRow && r <= m_iBottomRow && c >= m_iLeftColumn && c <= m_iRightColumn, this, destination);
                     }
-                Book.OnCellChanged();
-                Book.DropInternalEngines();
+                m_worksheet.OnFormulasRewritten();
             }
             IRange copied = CopyTo(destination, ExcelCopyRangeOptions.CopyStyles | ExcelCopyRangeOptions.UpdateMerges);
             WorksheetImpl target = (WorksheetImpl)destination.Worksheet;

@@ -317,10 +317,18 @@ namespace Syncfusion.XlsIO.Implementation
         {
             foreach (WorksheetImpl sheet in ParentWorkbook.InnerWorksheets)
                 sheet.RewriteFormulas(f => RenameSheetInFormula(f, oldName, Name));
+            OnFormulasRewritten();
+        }
+
+        /// <summary>
+        /// After a rename, a move or a shift rewrote the workbook's formulas. The engines keep the
+        /// formulas they parsed from the old text and know the sheets by the names they were registered
+        /// under (GetFormulaValue asks for its cell by the sheet's name): sheet calculations start again.
+        /// </summary>
+        internal void OnFormulasRewritten()
+        {
             ParentWorkbook.OnCellChanged();
             ParentWorkbook.DropInternalEngines();
-            // The engines know the sheets by the names they were registered under (GetFormulaValue
-            // asks for its cell by the sheet's name): sheet calculations start again on the new names.
             if (m_calcEngine != null)
                 RestartSheetCalculations();
         }
@@ -621,8 +629,7 @@ namespace Syncfusion.XlsIO.Implementation
             m_dataValidations.Shift(rows, shift);
             if (rows && HorizontalSplit >= index && count < 0)
                 HorizontalSplit = Math.Max(index - 1, HorizontalSplit + count);
-            ParentWorkbook.OnCellChanged();
-            ParentWorkbook.DropInternalEngines();
+            OnFormulasRewritten();
         }
 
         private string ActiveSheetName
