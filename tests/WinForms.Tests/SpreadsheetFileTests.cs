@@ -17,7 +17,8 @@ namespace WinForms.Tests
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
     /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
     /// (and its undo gives the sums back, which then follow an edit), a merge is saved, a paste
-    /// leaves no sheet of its own behind (its options Values and Formatting paste what they name;
+    /// leaves no sheet of its own behind (one with nothing on the clipboard pastes nothing and
+    /// leaves no undo step open; its options Values and Formatting paste what they name;
     /// a cut and paste leaves the formulas naming the moved cells, and its undo gives them back),
     /// a sheet inserted in the window can be named in the formulas of the others, a sheet renamed
     /// on its tab takes the name in the formulas (a taken name is refused), and the cell menu's
@@ -151,6 +152,23 @@ namespace WinForms.Tests
 
                 Assert.Equal(new[] { "Team", "Rates" }, spreadsheet.GridCollection.Keys.ToArray());
                 Assert.Equal("10", spreadsheet.ActiveGrid.Worksheet.Range["C11"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void APasteWithNothingOnTheClipboardPastesNothingAndTheNextEditIsKept()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                Clipboard.Clear();
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(3, 5));
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.False(spreadsheet.HistoryManager.InTransaction);
+
+                SpreadsheetJobTests.Type(grid, 3, 5, "9");
+                Assert.Equal("9", grid.Worksheet.Range["E3"].DisplayText);
             }
         }
 

@@ -1835,9 +1835,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 break;
             }
 
-            // Only Unicode text is read. Any other clipboard format leaves ClipboardText null, and
-            // callers then treat the clipboard as empty.
-            if (data.GetDataPresent(DataFormats.UnicodeText))
+            // Only Unicode text is read. Any other clipboard format, or an empty clipboard (null
+            // under mono), leaves ClipboardText null, and callers then treat the clipboard as empty.
+            if (data != null && data.GetDataPresent(DataFormats.UnicodeText))
             {
                 this.ClipboardText = data.GetData(DataFormats.UnicodeText) as string;
             }
