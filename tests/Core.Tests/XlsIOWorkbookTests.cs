@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Syncfusion.Calculate;
@@ -365,6 +366,10 @@ namespace Core.Tests
                 Assert.Equal(5, sheet.Range["B2"].FormulaNumberValue);
                 sheet.Range["B1"].CopyTo(sheet.Range["B3:B5"]);
                 Assert.Equal("=A5*$A$1", sheet.Range["B5"].Formula);
+                sheet.Range["A1:A2"].CopyTo(sheet.Range["A2:A5"]);
+                Assert.Equal(new double[] { 1, 1, 5, 1, 5 }, new[] { 1, 2, 3, 4, 5 }.Select(r => sheet.Range[r, 1].Number));
+                sheet.Range["A1"].CopyTo(sheet.Range["C:C"]);
+                Assert.Equal(1, sheet.Range["C1048576"].Number);
             }
         }
 

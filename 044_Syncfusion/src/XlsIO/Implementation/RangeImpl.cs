@@ -1464,8 +1464,6 @@ namespace Syncfusion.XlsIO.Implementation
             int lastRow = Math.Min(m_iBottomRow, Math.Max(m_iTopRow, Math.Max(m_worksheet.LastRow, target.LastRow - rowOffset)));
             int lastColumn = Math.Min(m_iRightColumn, Math.Max(m_iLeftColumn, Math.Max(m_worksheet.LastColumn, target.LastColumn - columnOffset)));
             bool values = (options & ~ExcelCopyRangeOptions.CopyValueAndSourceFormatting) == ExcelCopyRangeOptions.None;
-            bool contents = options != ExcelCopyRangeOptions.CopyStyles;
-            bool copyStyles = (options & (ExcelCopyRangeOptions.CopyStyles | ExcelCopyRangeOptions.CopyValueAndSourceFormatting)) != 0;
             List<KeyValuePair<long, CellData>> copies = new List<KeyValuePair<long, CellData>>();
             for (int r = m_iTopRow; r <= lastRow; r++)
                 for (int c = m_iLeftColumn; c <= lastColumn; c++)
@@ -1478,6 +1476,29 @@ namespace Syncfusion.XlsIO.Implementation
                     }
                     copies.Add(new KeyValuePair<long, CellData>(((long)r << 32) | (uint)c, copy));
                 }
+            // A destination that holds the source a whole number of times takes its cells and merges
+            // in each place (a fill's repeats), as they were before the copy; another size takes them
+            // once, at its first cell. Rules and validations go to the first place only.
+            int height = m_iBottomRow - m_iTopRow + 1, width = m_iRightColumn - m_iLeftColumn + 1;
+            int targetHeight = destination.LastRow - destination.Row + 1, targetWidth = destination.LastColumn - destination.Column + 1;
+            if (targetHeight % height != 0 || targetWidth % width != 0)
+                targetHeight = targetWidth = 1;
+            List<WorksheetImpl.MergedRegion> merges = (options & ExcelCopyRangeOptions.UpdateMerges) == 0 ? new List<WorksheetImpl.MergedRegion>()
+                : m_worksheet.Merges.FindAll(merge => merge.FirstRow >= m_iTopRow && merge.LastRow <= m_iBottomRow && merge.FirstColumn >= m_iLeftColumn && merge.LastColumn <= m_iRightColumn);
+            for (int repeatRow = 0; repeatRow < targetHeight; repeatRow += height)
+                for (int repeatColumn = 0; repeatColumn < targetWidth; repeatColumn += width)
+                    CopyCells(target, copies, merges, rowOffset + repeatRow, columnOffset + repeatColumn, options);
+            if ((options & ExcelCopyRangeOptions.CopyConditionalFormats) != 0)
+                m_worksheet.ConditionalFormats.CopyTo(this, target, rowOffset, columnOffset);
+            if ((options & ExcelCopyRangeOptions.CopyDataValidations) != 0)
+                m_worksheet.DataValidations.CopyTo(this, target, rowOffset, columnOffset);
+            return new RangeImpl(target, destination.Row, destination.Column, Math.Min(WorksheetImpl.MaxRowCount, m_iBottomRow + rowOffset), Math.Min(WorksheetImpl.MaxColumnCount, m_iRightColumn + columnOffset));
+        }
+
+        private void CopyCells(WorksheetImpl target, List<KeyValuePair<long, CellData>> copies, List<WorksheetImpl.MergedRegion> merges, int rowOffset, int columnOffset, ExcelCopyRangeOptions options)
+        {
+            bool contents = options != ExcelCopyRangeOptions.CopyStyles;
+            bool copyStyles = (options & (ExcelCopyRangeOptions.CopyStyles | ExcelCopyRangeOptions.CopyValueAndSourceFormatting)) != 0;
             bool otherBook = target.ParentWorkbook != Book;
             foreach (KeyValuePair<long, CellData> pair in copies)
             {
@@ -1514,26 +1535,8 @@ namespace Syncfusion.XlsIO.Implementation
                 if (copyStyles)
                     copy.XFIndex = otherBook ? target.ParentWorkbook.InnerExtFormats.Add(Book.InnerExtFormats[source.XFIndex].Clone(target.ParentWorkbook)) : source.XFIndex;
             }
-            if ((options & ExcelCopyRangeOptions.UpdateMerges) != 0)
-            {
-                foreach (WorksheetImpl.MergedRegion merge in m_worksheet.Merges.ToArray())
-                    if (merge.FirstRow >= m_iTopRow && merge.LastRow <= m_iBottomRow && merge.FirstColumn >= m_iLeftColumn && merge.LastColumn <= m_iRightColumn)
-                        target.AddMerge(merge.FirstRow + rowOffset, merge.FirstColumn + columnOffset, merge.LastRow + rowOffset, merge.LastColumn + columnOffset, false);
-            }
-            if ((options & ExcelCopyRangeOptions.CopyConditionalFormats) != 0)
-                m_worksheet.ConditionalFormats.CopyTo(this, target, rowOffset, columnOffset);
-            if ((options & ExcelCopyRangeOptions.CopyDataValidations) != 0)
-                m_worksheet.DataValidations.CopyTo(this, target, rowOffset, columnOffset);
-            // A destination that holds the source a whole number of times takes it in each place
-            // (a fill's repeats); another size takes it once, at its first cell.
-            int height = m_iBottomRow - m_iTopRow + 1, width = m_iRightColumn - m_iLeftColumn + 1;
-            int targetHeight = destination.LastRow - destination.Row + 1, targetWidth = destination.LastColumn - destination.Column + 1;
-            if (targetHeight % height == 0 && targetWidth % width == 0)
-                for (int r = 0; r < targetHeight; r += height)
-                    for (int c = 0; c < targetWidth; c += width)
-                        if (r > 0 || c > 0)
-                            CopyTo(new RangeImpl(target, destination.Row + r, destination.Column + c), options);
-            return new RangeImpl(target, destination.Row, destination.Column, Math.Min(WorksheetImpl.MaxRowCount, m_iBottomRow + rowOffset), Math.Min(WorksheetImpl.MaxColumnCount, m_iRightColumn + columnOffset));
+            foreach (WorksheetImpl.MergedRegion merge in merges)
+                target.AddMerge(merge.FirstRow + rowOffset, merge.FirstColumn + columnOffset, merge.LastRow + rowOffset, merge.LastColumn + columnOffset, false);
         }
 
         /// <summary>
