@@ -364,8 +364,12 @@ namespace Core.Tests
                 sheet.Range["B1"].CopyTo(sheet.Range["B2"]);
                 Assert.Equal("=A2*$A$1", sheet.Range["B2"].Formula);
                 Assert.Equal(5, sheet.Range["B2"].FormulaNumberValue);
+                sheet.Range["B1"].DataValidation.AllowType = ExcelDataType.Integer;
+                sheet.Range["B1"].ConditionalFormats.AddCondition().FormatType = ExcelCFType.DataBar;
                 sheet.Range["B1"].CopyTo(sheet.Range["B3:B5"]);
                 Assert.Equal("=A5*$A$1", sheet.Range["B5"].Formula);
+                Assert.True(sheet.Range["B5"].HasDataValidation);
+                Assert.Equal(1, sheet.Range["B5"].ConditionalFormats.Count);
                 sheet.Range["A1:A2"].CopyTo(sheet.Range["A2:A5"]);
                 Assert.Equal(new double[] { 1, 1, 5, 1, 5 }, new[] { 1, 2, 3, 4, 5 }.Select(r => sheet.Range[r, 1].Number));
                 sheet.Range["A1"].CopyTo(sheet.Range["C:C"]);

@@ -1478,20 +1478,24 @@ namespace Syncfusion.XlsIO.Implementation
                 }
             // A destination that holds the source a whole number of times takes its cells and merges
             // in each place (a fill's repeats), as they were before the copy; another size takes them
-            // once, at its first cell. Rules and validations go to the first place only.
+            // once, at its first cell. Rules and validations go to each place too.
             int height = m_iBottomRow - m_iTopRow + 1, width = m_iRightColumn - m_iLeftColumn + 1;
             int targetHeight = destination.LastRow - destination.Row + 1, targetWidth = destination.LastColumn - destination.Column + 1;
             if (targetHeight % height != 0 || targetWidth % width != 0)
                 targetHeight = targetWidth = 1;
             List<WorksheetImpl.MergedRegion> merges = (options & ExcelCopyRangeOptions.UpdateMerges) == 0 ? new List<WorksheetImpl.MergedRegion>()
                 : m_worksheet.Merges.FindAll(merge => merge.FirstRow >= m_iTopRow && merge.LastRow <= m_iBottomRow && merge.FirstColumn >= m_iLeftColumn && merge.LastColumn <= m_iRightColumn);
+            List<int[]> offsets = new List<int[]>();
             for (int repeatRow = 0; repeatRow < targetHeight; repeatRow += height)
                 for (int repeatColumn = 0; repeatColumn < targetWidth; repeatColumn += width)
+                {
+                    offsets.Add(new[] { rowOffset + repeatRow, columnOffset + repeatColumn });
                     CopyCells(target, copies, merges, rowOffset + repeatRow, columnOffset + repeatColumn, options);
+                }
             if ((options & ExcelCopyRangeOptions.CopyConditionalFormats) != 0)
-                m_worksheet.ConditionalFormats.CopyTo(this, target, rowOffset, columnOffset);
+                m_worksheet.ConditionalFormats.CopyTo(this, target, offsets);
             if ((options & ExcelCopyRangeOptions.CopyDataValidations) != 0)
-                m_worksheet.DataValidations.CopyTo(this, target, rowOffset, columnOffset);
+                m_worksheet.DataValidations.CopyTo(this, target, offsets);
             return new RangeImpl(target, destination.Row, destination.Column, Math.Min(WorksheetImpl.MaxRowCount, m_iBottomRow + rowOffset), Math.Min(WorksheetImpl.MaxColumnCount, m_iRightColumn + columnOffset));
         }
 

@@ -86,19 +86,22 @@ namespace Syncfusion.XlsIO.Implementation.Collections
 
         /// <summary>
         /// Copies the blocks that lie inside a source range to the same place of a target sheet,
-        /// moved by the offset.
+        /// moved by each offset (row, column).
         /// </summary>
-        internal void CopyTo(RangeImpl source, WorksheetImpl target, int rowOffset, int columnOffset)
+        internal void CopyTo(RangeImpl source, WorksheetImpl target, List<int[]> offsets)
         {
             foreach (ConditionalFormats formats in m_list.ToArray())
             {
                 int[] area = formats.Areas[0];
                 if (area[0] < source.Row || area[2] > source.LastRow || area[1] < source.Column || area[3] > source.LastColumn)
                     continue;
-                RangeImpl range = new RangeImpl(target, area[0] + rowOffset, area[1] + columnOffset, area[2] + rowOffset, area[3] + columnOffset);
-                ConditionalFormats copy = (ConditionalFormats)formats.Clone(target);
-                copy.Address = range.AddressLocal;
-                target.ConditionalFormats.Add(copy);
+                foreach (int[] offset in offsets)
+                {
+                    RangeImpl range = new RangeImpl(target, area[0] + offset[0], area[1] + offset[1], area[2] + offset[0], area[3] + offset[1]);
+                    ConditionalFormats copy = (ConditionalFormats)formats.Clone(target);
+                    copy.Address = range.AddressLocal;
+                    target.ConditionalFormats.m_list.Add(copy);
+                }
             }
         }
 

@@ -82,7 +82,7 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             }
         }
 
-        internal void CopyTo(RangeImpl source, WorksheetImpl target, int rowOffset, int columnOffset)
+        internal void CopyTo(RangeImpl source, WorksheetImpl target, List<int[]> offsets)
         {
             foreach (DataValidationImpl validation in m_list.ToArray())
             {
@@ -92,10 +92,13 @@ namespace Syncfusion.XlsIO.Implementation.Collections
                     int bottom = Math.Min(area[2], source.LastRow), right = Math.Min(area[3], source.LastColumn);
                     if (top > bottom || left > right)
                         continue;
-                    DataValidationImpl copy = new DataValidationWrapper(target.DataValidations, target);
-                    copy.CopyRules(validation);
-                    copy.AddArea(top + rowOffset, left + columnOffset, bottom + rowOffset, right + columnOffset);
-                    target.DataValidations.Attach(copy);
+                    foreach (int[] offset in offsets)
+                    {
+                        DataValidationImpl copy = new DataValidationWrapper(target.DataValidations, target);
+                        copy.CopyRules(validation);
+                        copy.AddArea(top + offset[0], left + offset[1], bottom + offset[0], right + offset[1]);
+                        target.DataValidations.Attach(copy);
+                    }
                 }
             }
         }
