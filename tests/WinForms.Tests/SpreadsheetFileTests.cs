@@ -272,6 +272,8 @@ namespace WinForms.Tests
                     TabBarTests.Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 }
 
+                // The refused name leaves the keys to the grid.
+                Assert.True(spreadsheet.ActiveGrid.VisualContainer.Focused);
                 Assert.Equal("Prices", spreadsheet.ActiveSheet.Name);
                 Assert.Equal("Prices", spreadsheet.SelectedTabItem.Text);
                 Assert.Equal("=C2*Prices!B2", team.Worksheet.Range["D2"].Formula);

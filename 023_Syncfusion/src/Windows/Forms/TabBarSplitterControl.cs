@@ -716,8 +716,9 @@ namespace Syncfusion.Windows.Forms
 		}
 
 		/// <summary>
-		/// Closes the edit box; when the edit is taken and the text is new and not empty, the page
-		/// gets it as its label and <see cref="EndLabelEdit"/> is raised.
+		/// Closes the edit box, giving the focus it held to the page's first control; when the edit
+		/// is taken and the text is new and not empty, the page gets it as its label and
+		/// <see cref="EndLabelEdit"/> is raised.
 		/// </summary>
 		private void EndEdit( bool accept )
 		{
@@ -730,8 +731,13 @@ namespace Syncfusion.Windows.Forms
 			labelEditor = null;
 			editedPage = null;
 			string text = editor.Text.Trim();
+			Control first = editor.Focused && page != null ? page.GetNextControl( null, true ) : null;
 			Controls.Remove( editor );
 			editor.Dispose();
+			if ( first != null )
+			{
+				first.Focus();
+			}
 			if ( accept && page != null && text.Length > 0 && text != page.Text )
 			{
 				page.Text = text;
