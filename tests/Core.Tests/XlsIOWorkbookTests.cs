@@ -402,11 +402,15 @@ namespace Core.Tests
                 sheet.Range["B1"].CopyTo(sheet.Range["B3:B5"]);
                 Assert.Equal("=A5*$A$1", sheet.Range["B5"].Formula);
                 Assert.True(sheet.Range["B5"].HasDataValidation);
-                Assert.Equal(1, sheet.Range["B5"].ConditionalFormats.Count);
+                Assert.Equal(1, sheet.Range["B3:B5"].ConditionalFormats.Count);
+                sheet.Range["A1"].DataValidation.AllowType = ExcelDataType.Integer;
+                sheet.Range["A2"].DataValidation.AllowType = ExcelDataType.Decimal;
                 sheet.Range["A1:A2"].CopyTo(sheet.Range["A2:A5"]);
                 Assert.Equal(new double[] { 1, 1, 5, 1, 5 }, new[] { 1, 2, 3, 4, 5 }.Select(r => sheet.Range[r, 1].Number));
+                Assert.Equal(ExcelDataType.Decimal, sheet.Range["A5"].DataValidation.AllowType);
                 sheet.Range["A1"].CopyTo(sheet.Range["C:C"]);
                 Assert.Equal(1, sheet.Range["C1048576"].Number);
+                Assert.True(sheet.Range["C1048576"].HasDataValidation);
             }
         }
 

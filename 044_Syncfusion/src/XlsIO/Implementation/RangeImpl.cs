@@ -1482,21 +1482,35 @@ namespace Syncfusion.XlsIO.Implementation
             int height = m_iBottomRow - m_iTopRow + 1, width = m_iRightColumn - m_iLeftColumn + 1;
             int targetHeight = destination.LastRow - destination.Row + 1, targetWidth = destination.LastColumn - destination.Column + 1;
             if (targetHeight % height != 0 || targetWidth % width != 0)
-                targetHeight = targetWidth = 1;
+            {
+                targetHeight = height;
+                targetWidth = width;
+            }
             List<WorksheetImpl.MergedRegion> merges = (options & ExcelCopyRangeOptions.UpdateMerges) == 0 ? new List<WorksheetImpl.MergedRegion>()
                 : m_worksheet.Merges.FindAll(merge => merge.FirstRow >= m_iTopRow && merge.LastRow <= m_iBottomRow && merge.FirstColumn >= m_iLeftColumn && merge.LastColumn <= m_iRightColumn);
-            List<int[]> offsets = new List<int[]>();
             for (int repeatRow = 0; repeatRow < targetHeight; repeatRow += height)
                 for (int repeatColumn = 0; repeatColumn < targetWidth; repeatColumn += width)
-                {
-                    offsets.Add(new[] { rowOffset + repeatRow, columnOffset + repeatColumn });
                     CopyCells(target, copies, merges, rowOffset + repeatRow, columnOffset + repeatColumn, options);
-                }
             if ((options & ExcelCopyRangeOptions.CopyConditionalFormats) != 0)
-                m_worksheet.ConditionalFormats.CopyTo(this, target, offsets);
+                m_worksheet.ConditionalFormats.CopyTo(this, target, rowOffset, columnOffset, targetHeight, targetWidth);
             if ((options & ExcelCopyRangeOptions.CopyDataValidations) != 0)
-                m_worksheet.DataValidations.CopyTo(this, target, offsets);
+                m_worksheet.DataValidations.CopyTo(this, target, rowOffset, columnOffset, targetHeight, targetWidth);
             return new RangeImpl(target, destination.Row, destination.Column, Math.Min(WorksheetImpl.MaxRowCount, m_iBottomRow + rowOffset), Math.Min(WorksheetImpl.MaxColumnCount, m_iRightColumn + columnOffset));
+        }
+
+        /// <summary>
+        /// The places (first row, first column, last row, last column) a block of this range takes
+        /// in a copy moved by the offset over a destination of the given size: one block where it
+        /// spans this range's rows or columns (its repeats adjoin there), else one in each repeat.
+        /// </summary>
+        internal IEnumerable<int[]> CopyPlaces(int[] area, int rowOffset, int columnOffset, int targetHeight, int targetWidth)
+        {
+            int height = m_iBottomRow - m_iTopRow + 1, width = m_iRightColumn - m_iLeftColumn + 1;
+            bool tall = area[0] == m_iTopRow && area[2] == m_iBottomRow, wide = area[1] == m_iLeftColumn && area[3] == m_iRightColumn;
+            for (int r = 0; r < targetHeight; r += tall ? targetHeight : height)
+                for (int c = 0; c < targetWidth; c += wide ? targetWidth : width)
+                    yield return new[] { area[0] + rowOffset + r, area[1] + columnOffset + c,
+                        area[2] + rowOffset + r + (tall ? targetHeight - height : 0), area[3] + columnOffset + c + (wide ? targetWidth - width : 0) };
         }
 
         private void CopyCells(WorksheetImpl target, List<KeyValuePair<long, CellData>> copies, List<WorksheetImpl.MergedRegion> merges, int rowOffset, int columnOffset, ExcelCopyRangeOptions options)

@@ -86,20 +86,19 @@ namespace Syncfusion.XlsIO.Implementation.Collections
 
         /// <summary>
         /// Copies the blocks that lie inside a source range to the same place of a target sheet,
-        /// moved by each offset (row, column).
+        /// moved by the offset, in each repeat of a destination of the given size.
         /// </summary>
-        internal void CopyTo(RangeImpl source, WorksheetImpl target, List<int[]> offsets)
+        internal void CopyTo(RangeImpl source, WorksheetImpl target, int rowOffset, int columnOffset, int targetHeight, int targetWidth)
         {
             foreach (ConditionalFormats formats in m_list.ToArray())
             {
                 int[] area = formats.Areas[0];
                 if (area[0] < source.Row || area[2] > source.LastRow || area[1] < source.Column || area[3] > source.LastColumn)
                     continue;
-                foreach (int[] offset in offsets)
+                foreach (int[] place in source.CopyPlaces(area, rowOffset, columnOffset, targetHeight, targetWidth))
                 {
-                    RangeImpl range = new RangeImpl(target, area[0] + offset[0], area[1] + offset[1], area[2] + offset[0], area[3] + offset[1]);
                     ConditionalFormats copy = (ConditionalFormats)formats.Clone(target);
-                    copy.Address = range.AddressLocal;
+                    copy.Address = new RangeImpl(target, place[0], place[1], place[2], place[3]).AddressLocal;
                     target.ConditionalFormats.m_list.Add(copy);
                 }
             }

@@ -82,25 +82,31 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             }
         }
 
-        internal void CopyTo(RangeImpl source, WorksheetImpl target, List<int[]> offsets)
+        /// <summary>
+        /// Copies the validations of a source range's cells, as they were before the copy, to the
+        /// same place of a target sheet moved by the offset, in each repeat of a destination of the
+        /// given size; they take the place of the validations the destination held.
+        /// </summary>
+        internal void CopyTo(RangeImpl source, WorksheetImpl target, int rowOffset, int columnOffset, int targetHeight, int targetWidth)
         {
-            foreach (DataValidationImpl validation in m_list.ToArray())
+            List<DataValidationImpl> copies = new List<DataValidationImpl>();
+            foreach (DataValidationImpl validation in m_list)
             {
-                foreach (int[] area in validation.Areas.ToArray())
+                foreach (int[] area in validation.Areas)
                 {
                     int top = Math.Max(area[0], source.Row), left = Math.Max(area[1], source.Column);
                     int bottom = Math.Min(area[2], source.LastRow), right = Math.Min(area[3], source.LastColumn);
                     if (top > bottom || left > right)
                         continue;
-                    foreach (int[] offset in offsets)
-                    {
-                        DataValidationImpl copy = new DataValidationWrapper(target.DataValidations, target);
-                        copy.CopyRules(validation);
-                        copy.AddArea(top + offset[0], left + offset[1], bottom + offset[0], right + offset[1]);
-                        target.DataValidations.Attach(copy);
-                    }
+                    DataValidationImpl copy = new DataValidationWrapper(target.DataValidations, target);
+                    copy.CopyRules(validation);
+                    foreach (int[] place in source.CopyPlaces(new[] { top, left, bottom, right }, rowOffset, columnOffset, targetHeight, targetWidth))
+                        copy.AddArea(place[0], place[1], place[2], place[3]);
+                    copies.Add(copy);
                 }
             }
+            target.DataValidations.RemoveIn(source.Row + rowOffset, source.Column + columnOffset, source.Row + rowOffset + targetHeight - 1, source.Column + columnOffset + targetWidth - 1);
+            target.DataValidations.m_list.AddRange(copies);
         }
 
         public IEnumerator<DataValidationImpl> GetEnumerator()
