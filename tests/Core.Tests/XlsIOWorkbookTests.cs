@@ -408,6 +408,8 @@ namespace Core.Tests
                 sheet.Range["A1:A2"].CopyTo(sheet.Range["A2:A5"]);
                 Assert.Equal(new double[] { 1, 1, 5, 1, 5 }, new[] { 1, 2, 3, 4, 5 }.Select(r => sheet.Range[r, 1].Number));
                 Assert.Equal(ExcelDataType.Decimal, sheet.Range["A5"].DataValidation.AllowType);
+                sheet.Range["A1:A2"].CopyTo(sheet.Range["D1048576"]);
+                Assert.Equal(ExcelDataType.Integer, SaveAndOpen(engine, sheet.Workbook).Worksheets[0].Range["D1048576"].DataValidation.AllowType);
                 sheet.Range["A1"].CopyTo(sheet.Range["C:C"]);
                 Assert.Equal(1, sheet.Range["C1048576"].Number);
                 Assert.True(sheet.Range["C1048576"].HasDataValidation);

@@ -1501,7 +1501,8 @@ namespace Syncfusion.XlsIO.Implementation
         /// <summary>
         /// The places (first row, first column, last row, last column) a block of this range takes
         /// in a copy moved by the offset over a destination of the given size: one block where it
-        /// spans this range's rows or columns (its repeats adjoin there), else one in each repeat.
+        /// spans this range's rows or columns (its repeats adjoin there), else one in each repeat;
+        /// cut at the sheet's edge, as the cells are.
         /// </summary>
         internal IEnumerable<int[]> CopyPlaces(int[] area, int rowOffset, int columnOffset, int targetHeight, int targetWidth)
         {
@@ -1509,8 +1510,13 @@ namespace Syncfusion.XlsIO.Implementation
             bool tall = area[0] == m_iTopRow && area[2] == m_iBottomRow, wide = area[1] == m_iLeftColumn && area[3] == m_iRightColumn;
             for (int r = 0; r < targetHeight; r += tall ? targetHeight : height)
                 for (int c = 0; c < targetWidth; c += wide ? targetWidth : width)
-                    yield return new[] { area[0] + rowOffset + r, area[1] + columnOffset + c,
-                        area[2] + rowOffset + r + (tall ? targetHeight - height : 0), area[3] + columnOffset + c + (wide ? targetWidth - width : 0) };
+                {
+                    int[] place = { area[0] + rowOffset + r, area[1] + columnOffset + c,
+                        Math.Min(WorksheetImpl.MaxRowCount, area[2] + rowOffset + r + (tall ? targetHeight - height : 0)),
+                        Math.Min(WorksheetImpl.MaxColumnCount, area[3] + columnOffset + c + (wide ? targetWidth - width : 0)) };
+                    if (place[0] <= place[2] && place[1] <= place[3])
+                        yield return place;
+                }
         }
 
         private void CopyCells(WorksheetImpl target, List<KeyValuePair<long, CellData>> copies, List<WorksheetImpl.MergedRegion> merges, int rowOffset, int columnOffset, ExcelCopyRangeOptions options)

@@ -102,7 +102,8 @@ namespace Syncfusion.XlsIO.Implementation.Collections
                     copy.CopyRules(validation);
                     foreach (int[] place in source.CopyPlaces(new[] { top, left, bottom, right }, rowOffset, columnOffset, targetHeight, targetWidth))
                         copy.AddArea(place[0], place[1], place[2], place[3]);
-                    copies.Add(copy);
+                    if (copy.Areas.Count > 0)
+                        copies.Add(copy);
                 }
             }
             target.DataValidations.RemoveIn(source.Row + rowOffset, source.Column + columnOffset, source.Row + rowOffset + targetHeight - 1, source.Column + columnOffset + targetWidth - 1);
