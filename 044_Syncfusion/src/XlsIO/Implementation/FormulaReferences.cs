@@ -119,7 +119,11 @@ namespace Syncfusion.XlsIO.FormulaUtil
             });
         }
 
-        private static string SheetPrefix(string sheet)
+        /// <summary>
+        /// The sheet's name as a formula names it, quoted where it holds a space, a dash or a quote,
+        /// followed by "!".
+        /// </summary>
+        internal static string SheetPrefix(string sheet)
         {
             return (sheet.IndexOfAny(new[] { ' ', '-', '\'' }) >= 0 ? "'" + sheet.Replace("'", "''") + "'" : sheet) + "!";
         }

@@ -345,9 +345,9 @@ namespace Syncfusion.XlsIO.Implementation
 
         private static string RenameSheetInFormula(string formula, string oldName, string newName)
         {
-            string quotedNew = newName.IndexOfAny(new[] { ' ', '-', '\'' }) >= 0 ? "'" + newName.Replace("'", "''") + "'" : newName;
-            formula = formula.Replace("'" + oldName.Replace("'", "''") + "'!", quotedNew + "!");
-            return System.Text.RegularExpressions.Regex.Replace(formula, @"(?<![\w.'])" + System.Text.RegularExpressions.Regex.Escape(oldName) + "!", quotedNew + "!", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            string newPrefix = FormulaReferences.SheetPrefix(newName);
+            formula = formula.Replace("'" + oldName.Replace("'", "''") + "'!", newPrefix);
+            return System.Text.RegularExpressions.Regex.Replace(formula, @"(?<![\w.'])" + System.Text.RegularExpressions.Regex.Escape(oldName) + "!", newPrefix, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
         internal void RewriteFormulas(Func<string, string> rewrite)
