@@ -173,6 +173,33 @@ namespace WinForms.Tests
         }
 
         [Fact]
+        public void AWholeRowOrColumnPastedOntoSeveralSelectedOnesFillsEachOfThem()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet team = grid.Worksheet;
+                spreadsheet.DisplayAlerts = false;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
+                spreadsheet.Commands.Copy.Execute(null);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Rows(10, 13));
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.Equal("10", team.Range["C10"].DisplayText);
+                Assert.Equal("=C13*Rates!B11", team.Range["D13"].Formula);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("", team.Range["C13"].DisplayText);
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Col(3));
+                spreadsheet.Commands.Copy.Execute(null);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cols(6, 7));
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.Equal("6", team.Range["G5"].DisplayText);
+                Assert.Equal("=SUM(G2:G6)", team.Range["G7"].Formula);
+            }
+        }
+
+        [Fact]
         public void ThePasteOptionsValuesAndFormattingPasteWhatTheyName()
         {
             using (var form = new Form())

@@ -1789,20 +1789,20 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             {
                 if (rangeList[0].IsCols)
                 {
-                    // Column selections become row 1 to RowCount, and row selections become column
-                    // 1 to ColumnCount. Only the shape of the first range decides how the whole
-                    // list is expanded.
-                    rangeList = rangeList.ExpandRanges(1, rangeList[0].Left, this.ActiveGrid.RowCount, (rangeList[0].Right + 1) - rangeList[0].Left);
+                    // Column selections become row 1 to the last row (RowCount - 1), and row selections
+                    // become column 1 to the last column. Only the shape of the first range decides how
+                    // the whole list is expanded.
+                    rangeList = rangeList.ExpandRanges(1, rangeList[0].Left, this.ActiveGrid.RowCount - 1, (rangeList[0].Right + 1) - rangeList[0].Left);
                 }
 
                 if (rangeList[0].IsRows)
                 {
-                    rangeList = rangeList.ExpandRanges(rangeList[0].Top, 1, (rangeList[0].Bottom + 1) - rangeList[0].Top, this.ActiveGrid.ColumnCount);
+                    rangeList = rangeList.ExpandRanges(rangeList[0].Top, 1, (rangeList[0].Bottom + 1) - rangeList[0].Top, this.ActiveGrid.ColumnCount - 1);
                 }
 
                 if (rangeList[0].IsTable)
                 {
-                    rangeList = rangeList.ExpandRanges(1, 1, this.ActiveGrid.RowCount, this.ActiveGrid.ColumnCount);
+                    rangeList = rangeList.ExpandRanges(1, 1, this.ActiveGrid.RowCount - 1, this.ActiveGrid.ColumnCount - 1);
                 }
             }
 
