@@ -196,6 +196,25 @@ namespace WinForms.Tests
                 spreadsheet.Commands.Paste.Execute(null);
                 Assert.Equal("6", team.Range["G5"].DisplayText);
                 Assert.Equal("=SUM(G2:G6)", team.Range["G7"].Formula);
+
+                // A row copied from a grid wider than the one it is pasted into.
+                var wide = new MemoryStream();
+                using (var engine = new ExcelEngine())
+                {
+                    IWorkbook book = engine.Excel.Workbooks.Open(TeamWorkbook());
+                    book.Worksheets[0].Range["AD2"].Number = 99;
+                    book.SaveAs(wide);
+                }
+                wide.Position = 0;
+                spreadsheet.Open(wide);
+                Application.DoEvents();
+                SpreadsheetJobTests.Select(spreadsheet.ActiveGrid, GridRangeInfo.Row(2));
+                spreadsheet.Commands.Copy.Execute(null);
+                spreadsheet.Open(TeamWorkbook());
+                Application.DoEvents();
+                SpreadsheetJobTests.Select(spreadsheet.ActiveGrid, GridRangeInfo.Rows(10, 11));
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.Equal("99", spreadsheet.ActiveGrid.Worksheet.Range["AD11"].DisplayText);
             }
         }
 

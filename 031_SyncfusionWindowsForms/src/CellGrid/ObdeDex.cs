@@ -750,11 +750,12 @@ namespace Syncfusion.Windows.Forms.CellGrid
 
         /// <summary>
         /// Marks the cells of the range as changed so they read their values again, and repaints
-        /// them; with invalidateMeasure the layout is measured again too.
+        /// them; with invalidateMeasure the layout is measured again too. A closed grid (the source
+        /// of a copy from a workbook since replaced) has nothing to repaint.
         /// </summary>
         public virtual void InvalidateCell(GridRangeInfo range, bool invalidateMeasure)
         {
-            if (range == null || range.IsEmpty)
+            if (range == null || range.IsEmpty || IsDisposed)
                 return;
             GridRangeInfo expanded = range.ExpandRange(0, 0, RowCount, ColumnCount);
             visualContainer.RefreshRows(expanded);

@@ -1055,6 +1055,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             var ListRange = ActiveGrid.SelectedRanges;
 
             //Check if copied ranged is a row or column type or a complete grid.
+            isCopiedRangeRowCol = false;
             if (ListRange.ActiveRange.IsRows || ListRange.ActiveRange.IsCols || ListRange.ActiveRange.IsTable)
             {
                 isCopiedRangeRowCol = true;
@@ -1108,6 +1109,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             var ListRange = ActiveGrid.SelectedRanges;
 
             //Check if copied ranged is a row or column type or a complete grid.
+            isCopiedRangeRowCol = false;
             if (ListRange.ActiveRange.IsRows || ListRange.ActiveRange.IsCols || ListRange.ActiveRange.IsTable)
             {
                 isCopiedRangeRowCol = true;
@@ -1151,6 +1153,21 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 for (int i = 0; i < mrangeList.Count; i++)
                 {
                     this.TargetRange = (GridRangeInfo)GetExpandedRange(mrangeList)[i].Clone();
+
+                    // Whole rows (columns) copied onto whole rows (columns) keep the length they were
+                    // copied with, which the grid of another sheet or workbook may be short of or
+                    // exceed: the grid grows to hold them.
+                    if (isCopiedRangeRowCol && mrangeList[i].IsRows && SourceRange.Left == 1)
+                    {
+                        this.ActiveGrid.ColumnCount = Math.Max(this.ActiveGrid.ColumnCount, SourceRange.Right + 1);
+                        this.TargetRange = GridRangeInfo.Cells(TargetRange.Top, 1, TargetRange.Bottom, SourceRange.Right);
+                    }
+                    else if (isCopiedRangeRowCol && mrangeList[i].IsCols && SourceRange.Top == 1)
+                    {
+                        this.ActiveGrid.RowCount = Math.Max(this.ActiveGrid.RowCount, SourceRange.Bottom + 1);
+                        this.TargetRange = GridRangeInfo.Cells(1, TargetRange.Left, SourceRange.Bottom, TargetRange.Right);
+                    }
+
                     string excelTargetRange = GridExcelHelper.ConvertGridRangeToExcelRange(this.TargetRange, this.ActiveGrid);
 
                     this.TargetWorkbookRange = ActiveWorksheet.Range[excelTargetRange];
