@@ -181,6 +181,7 @@ namespace WinForms.Tests
                 SpreadsheetGrid grid = spreadsheet.ActiveGrid;
                 IWorksheet team = grid.Worksheet;
                 spreadsheet.DisplayAlerts = false;
+                team.Range["C3"].CellStyle.Font.Bold = true;
                 SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
                 spreadsheet.Commands.Copy.Execute(null);
                 SpreadsheetJobTests.Select(grid, GridRangeInfo.Rows(10, 13));
@@ -189,6 +190,7 @@ namespace WinForms.Tests
                 Assert.Equal("=C13*Rates!B11", team.Range["D13"].Formula);
                 spreadsheet.HistoryManager.Undo();
                 Assert.Equal("", team.Range["C13"].DisplayText);
+                Assert.False(team.Range["C13"].CellStyle.Font.Bold);
 
                 SpreadsheetJobTests.Select(grid, GridRangeInfo.Col(3));
                 spreadsheet.Commands.Copy.Execute(null);

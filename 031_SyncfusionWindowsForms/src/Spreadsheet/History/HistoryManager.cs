@@ -586,14 +586,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
                         command.WeltaTro.HistoryManager.Push(new HistoryWrapText(cellRange, command.WeltaTro));
                     }
                     command.WeltaTro.HistoryManager.Push(new HistoryFormatCommand(cellRange, command.WeltaTro));
-                    if (cellRange.CellStyle.Font.Bold)
-                    {
-                        command.WeltaTro.HistoryManager.Push(new HistoryBoldCommand(cellRange, command.WeltaTro));
-                    }
-                    if (cellRange.CellStyle.Font.Italic)
-                    {
-                        command.WeltaTro.HistoryManager.Push(new HistoryItalicCommand(cellRange, command.WeltaTro));
-                    }
+                    command.WeltaTro.HistoryManager.Push(new HistoryBoldCommand(cellRange, command.WeltaTro));
+                    command.WeltaTro.HistoryManager.Push(new HistoryItalicCommand(cellRange, command.WeltaTro));
                     if (command.Range[row, col].CellStyle.Locked)
                     {
                         command.WeltaTro.HistoryManager.Push(new HistoryLockCellCommand(command.Range[row, col], command.WeltaTro));
@@ -605,14 +599,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
                     {
                         command.WeltaTro.HistoryManager.Push(new HistoryStyleCommand(cellRange, command.WeltaTro));
                     }
-                    if (cellRange.CellStyle.Font.Underline != ExcelUnderline.None)
-                    {
-                        command.WeltaTro.HistoryManager.Push(new HistoryUnderlineCommand(cellRange, command.WeltaTro));
-                    }
-                    if (cellRange.CellStyle.Font.Strikethrough)
-                    {
-                        command.WeltaTro.HistoryManager.Push(new HistoryStrikethroughCommand(cellRange, command.WeltaTro));
-                    }
+                    command.WeltaTro.HistoryManager.Push(new HistoryUnderlineCommand(cellRange, command.WeltaTro));
+                    command.WeltaTro.HistoryManager.Push(new HistoryStrikethroughCommand(cellRange, command.WeltaTro));
                     command.WeltaTro.HistoryManager.Push(new HistoryNumberFormatCommand(cellRange, command.WeltaTro));
                     command.WeltaTro.HistoryManager.Push(new HistoryBorderCommand(cellRange, command.WeltaTro));
                     command.WeltaTro.HistoryManager.Push(new HistoryHyperlinkCommand(cellRange, command.WeltaTro));
