@@ -377,6 +377,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 if (columnWidths.LineCount != value)
                 {
                     columnWidths.LineCount = Math.Max(0, value);
+                    visualContainer.NeedToRefreshColumn = true;
                     OnLineCountChanged();
                 }
             }
