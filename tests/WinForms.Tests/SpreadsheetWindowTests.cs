@@ -13,8 +13,9 @@ namespace WinForms.Tests
 {
     /// <summary>
     /// The spreadsheet under its ribbon, as the example's spreadsheet window builds it: Enter and
-    /// Tab end an edit, rows left out by a filter leave the view, and a value that breaks the
-    /// cell's data validation rule is refused.
+    /// Tab end an edit, rows left out by a filter leave the view, the current cell moves after a
+    /// wider column pushed it out of view, and a value that breaks the cell's data validation rule
+    /// is refused.
     /// </summary>
     [Collection("Windows")]
     public class SpreadsheetWindowTests
@@ -100,6 +101,25 @@ namespace WinForms.Tests
 
                 // The header line, then Pens, Ink and the sum: the rows of Paper are gone.
                 Assert.Equal(new[] { 0, 1, 2, 4, 6 }, grid.ScrollRows.GetVisibleLines().Select(line => line.LineIndex).Take(5).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TheCurrentCellMovesAfterAColumnWideningPushedItOutOfView()
+        {
+            using (var form = new Form())
+            {
+                SpreadsheetGrid grid = Open(form).ActiveGrid;
+                grid.CurrentCell.MoveCurrentCell(3, 8);
+                Application.DoEvents();
+                grid.SetColumnWidth(1, 1, 1500);
+                Application.DoEvents();
+                Assert.Null(grid.ScrollColumns.GetVisibleLineAtLineIndex(8));
+
+                Assert.True(grid.CurrentCell.MoveCurrentCell(4, 3));
+                Assert.Equal(new RowColumnIndex(4, 3), grid.CurrentCell.CellRowColumnIndex);
+                SpreadsheetJobTests.Type(grid, 5, 3, "77");
+                Assert.Equal("77", grid.Worksheet.Range["C5"].DisplayText);
             }
         }
 

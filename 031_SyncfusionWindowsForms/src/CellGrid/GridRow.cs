@@ -140,13 +140,14 @@ namespace Syncfusion.Windows.Forms.CellGrid
 
         /// <summary>
         /// Matches the elements to the visible columns: elements of columns scrolled away are given
-        /// to the columns that came into view.
+        /// to the columns that came into view, but for the one being edited and the current cell's,
+        /// which the current cell keeps holding (as the current row is kept).
         /// </summary>
         public void EnsureColumns()
         {
             VisibleLinesCollection lines = grid.ScrollColumns.GetVisibleLines();
             HashSet<int> visible = new HashSet<int>(lines.Select(l => l.LineIndex));
-            Queue<GridColumn> free = new Queue<GridColumn>(ColumnElements.Where(c => !visible.Contains(c.ColumnIndex) && !c.IsEditing));
+            Queue<GridColumn> free = new Queue<GridColumn>(ColumnElements.Where(c => !visible.Contains(c.ColumnIndex) && !c.IsEditing && !c.IsCurrentColumn));
             HashSet<int> present = new HashSet<int>(ColumnElements.Select(c => c.ColumnIndex));
             foreach (VisibleLineInfo line in lines)
             {
