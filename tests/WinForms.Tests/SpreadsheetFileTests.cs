@@ -19,7 +19,8 @@ namespace WinForms.Tests
     /// (and its undo gives the sums back, which then follow an edit), a merge is saved, a paste
     /// leaves no sheet of its own behind (one with nothing on the clipboard pastes nothing and
     /// leaves no undo step open; its options Values and Formatting paste what they name;
-    /// a cut and paste leaves the formulas naming the moved cells, and its undo gives them back),
+    /// a cut and paste leaves the formulas naming the moved cells, and its undo gives them back; one
+    /// making a circular reference through both sheets ends, is undone and redone),
     /// a sheet inserted in the window can be named in the formulas of the others, a sheet renamed
     /// on its tab takes the name in the formulas (a taken name is refused), and the cell menu's
     /// Clear All clears a cell (undone in one step).
@@ -276,6 +277,35 @@ namespace WinForms.Tests
                 spreadsheet.HistoryManager.Undo();
                 Assert.Equal("=Team!D3*2", rates.Range["B5"].Formula);
                 Assert.Equal("600", rates.Range["B5"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void APasteMakingACircularReferenceThroughTwoSheetsEndsAndIsUndoneAndRedone()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet team = grid.Worksheet, rates = spreadsheet.Workbook.Worksheets["Rates"];
+                spreadsheet.SetActiveSheet("Rates");
+                SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 4, 2, "=Team!D7/2");
+                spreadsheet.SetActiveSheet("Team");
+                SpreadsheetJobTests.Type(grid, 3, 4, "=C3*Rates!$B$1+Rates!B2");
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(3, 1, 3, 4));
+                spreadsheet.Commands.Copy.Execute(null);
+                // D5 reads Rates!B4, half of D7, the sum over D5: what a cycle on one sheet gives.
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(5, 1, 5, 4));
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.Equal("=C5*Rates!$B$1+Rates!B4", team.Range["D5"].Formula);
+                Assert.Equal("#VALUE!", team.Range["D5"].CalculatedValue);
+
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal("=C5*Rates!B3", team.Range["D5"].Formula);
+                Assert.Equal("300", Shown(grid, 5, 4));
+                Assert.Equal("785", rates.Range["B4"].DisplayText);
+                spreadsheet.HistoryManager.Redo();
+                Assert.Equal("#VALUE!", team.Range["D5"].CalculatedValue);
             }
         }
 

@@ -308,22 +308,28 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
         /// <summary>
         /// Computes the dependents of a cell, depth first: each dependent formula is computed,
         /// its value written to its sheet and its cell drawn again, then its own dependents. A cell
-        /// met twice in one pass (a circular reference) is not gone into again.
+        /// met twice in one pass (a circular reference, also through other sheets) is not gone into
+        /// again: the pass keeps the cells it met in the model of the grid it began in.
         /// </summary>
         internal static void RecalculateDependencyCells(this SpreadsheetGrid grid, string precedentCell)
         {
+            grid.RecalculateDependencyCells(precedentCell, grid.Model);
+        }
+
+        private static void RecalculateDependencyCells(this SpreadsheetGrid grid, string precedentCell, SpreadsheetGridModel pass)
+        {
             if (grid.Spreadsheet.SuspendCalculation)
                 return;
-            if (grid.Model.dependencyLevel == 0)
-                grid.Model.calculatedCells.Clear();
+            if (pass.dependencyLevel == 0)
+                pass.calculatedCells.Clear();
             Hashtable dependents = grid.FormulaEngine.PrecedentCells[precedentCell] as Hashtable;
             if (dependents == null)
                 return;
-            if (!grid.Model.calculatedCells.ContainsKey(precedentCell))
-                grid.Model.calculatedCells.Add(precedentCell, "");
+            if (!pass.calculatedCells.ContainsKey(precedentCell))
+                pass.calculatedCells.Add(precedentCell, "");
 
             Spreadsheet spreadsheet = grid.Spreadsheet;
-            grid.Model.dependencyLevel++;
+            pass.dependencyLevel++;
             try
             {
                 Hashtable table = (Hashtable)dependents.Clone();
@@ -360,20 +366,21 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     if (!spreadsheet.CalculatedValue.TryGetValue(sheetCellRef, out computed))
                     {
                         computed = gr.ComputeParsed(parsedFormula, row, col);
-                        spreadsheet.CalculatedValue.Add(sheetCellRef, computed);
+                        if (!spreadsheet.CalculatedValue.ContainsKey(sheetCellRef))
+                            spreadsheet.CalculatedValue.Add(sheetCellRef, computed);
                     }
 
                     (gr.Worksheet as WorksheetImpl).SetCalculatedValue(row, col, computed);
-                    if (!grid.Model.calculatedCells.ContainsKey(cellRef))
-                        gr.RecalculateDependencyCells(cellRef);
+                    if (!pass.calculatedCells.ContainsKey(cellRef))
+                        gr.RecalculateDependencyCells(cellRef, pass);
                     gr.InvalidateCell(GridRangeInfo.Cell(row, col), true);
                 }
             }
             finally
             {
-                grid.Model.dependencyLevel--;
-                if (grid.Model.dependencyLevel == 0)
-                    grid.Model.calculatedCells.Clear();
+                pass.dependencyLevel--;
+                if (pass.dependencyLevel == 0)
+                    pass.calculatedCells.Clear();
             }
         }
 
