@@ -299,6 +299,11 @@ namespace WinForms.Tests
                 spreadsheet.Commands.Paste.Execute(null);
                 Assert.Equal("=C5*Rates!$B$1+Rates!B4", team.Range["D5"].Formula);
                 Assert.Equal("#VALUE!", team.Range["D5"].CalculatedValue);
+                // Moving on takes the copy's sheet out of the workbook; the values stay.
+                grid.CurrentCell.MoveCurrentCell(7, 4);
+                Application.DoEvents();
+                Assert.Equal("#VALUE!", team.Range["D7"].CalculatedValue);
+                Assert.Equal("#VALUE!", rates.Range["B4"].CalculatedValue);
 
                 spreadsheet.HistoryManager.Undo();
                 Assert.Equal("=C5*Rates!B3", team.Range["D5"].Formula);

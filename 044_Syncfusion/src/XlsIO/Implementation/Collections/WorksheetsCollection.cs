@@ -104,7 +104,28 @@ namespace Syncfusion.XlsIO.Implementation.Collections
             RegisterSheetsAgain();
             if (m_book.ActiveSheetIndex >= m_list.Count)
                 m_book.ActiveSheetIndex = Math.Max(0, m_list.Count - 1);
-            m_book.OnCellChanged();
+            if (IsNamed(sheet.Name))
+                m_book.OnCellChanged();
+        }
+
+        /// <summary>
+        /// Whether a formula or a defined name of the workbook names the sheet: only then can its
+        /// removal change a computed value.
+        /// </summary>
+        private bool IsNamed(string sheetName)
+        {
+            List<INames> names = new List<INames> { m_book.Names };
+            foreach (WorksheetImpl other in m_list)
+            {
+                if (other.HasFormulaNaming(sheetName))
+                    return true;
+                names.Add(other.Names);
+            }
+            foreach (INames collection in names)
+                for (int i = 0; i < collection.Count; i++)
+                    if ((collection[i].Value ?? string.Empty).IndexOf(sheetName, StringComparison.OrdinalIgnoreCase) >= 0)
+                        return true;
+            return false;
         }
 
         public void Move(int iOldIndex, int iNewIndex)
