@@ -564,17 +564,6 @@ namespace Syncfusion.XlsIO.Implementation
             return m_usedBounds;
         }
 
-        /// <summary>
-        /// Whether a formula of the sheet holds the text (a sheet's name).
-        /// </summary>
-        internal bool HasFormulaNaming(string text)
-        {
-            foreach (KeyValuePair<long, CellData> pair in m_cells.EnumerateCells())
-                if (pair.Value.Formula != null && pair.Value.Formula.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
-                    return true;
-            return false;
-        }
-
         private int[] ComputeUsedBounds()
         {
             int firstRow = int.MaxValue, firstColumn = int.MaxValue, lastRow = 0, lastColumn = 0;

@@ -114,13 +114,11 @@ namespace Syncfusion.XlsIO.Implementation.Collections
         /// </summary>
         private bool IsNamed(string sheetName)
         {
+            if (m_book.FindAll(sheetName, ExcelFindType.Formula) != null)
+                return true;
             List<INames> names = new List<INames> { m_book.Names };
             foreach (WorksheetImpl other in m_list)
-            {
-                if (other.HasFormulaNaming(sheetName))
-                    return true;
                 names.Add(other.Names);
-            }
             foreach (INames collection in names)
                 for (int i = 0; i < collection.Count; i++)
                     if ((collection[i].Value ?? string.Empty).IndexOf(sheetName, StringComparison.OrdinalIgnoreCase) >= 0)
