@@ -15,7 +15,8 @@ namespace WinForms.Tests
     /// <summary>
     /// A workbook of two sheets opened in the spreadsheet under its ribbon, as the example's
     /// window builds it: Team's costs are hours times a rate on Rates, with sums; Rates sums
-    /// some of Team's costs. Its formulas follow an edit, a row is deleted after a number format
+    /// some of Team's costs. Its formulas follow an edit (and one of Team reading a cell of Rates
+    /// that reads Team is right from the opening), a row is deleted after a number format
     /// (and its undo gives the sums back, which then follow an edit), a merge is saved, a paste
     /// leaves no sheet of its own behind (one with nothing on the clipboard pastes nothing and
     /// leaves no undo step open; its options Values and Formatting paste what they name;
@@ -28,7 +29,7 @@ namespace WinForms.Tests
     [Collection("Windows")]
     public class SpreadsheetFileTests
     {
-        private static MemoryStream TeamWorkbook()
+        private static MemoryStream TeamWorkbook(bool chained = false)
         {
             using (var engine = new ExcelEngine())
             {
@@ -48,7 +49,9 @@ namespace WinForms.Tests
                 rates.Range["B1"].Number = 30;
                 rates.Range["B2"].Number = 40;
                 rates.Range["B3"].Number = 50;
-                rates.Range["B4"].Formula = "=SUM(Team!D3:D4)";
+                rates.Range["B4"].Formula = chained ? "=Team!D7/2" : "=SUM(Team!D3:D4)";
+                if (chained)
+                    team.Range["F2"].Formula = "=Rates!B4+1";
                 var stream = new MemoryStream();
                 book.SaveAs(stream);
                 stream.Position = 0;
@@ -101,6 +104,24 @@ namespace WinForms.Tests
                 spreadsheet.SetActiveSheet("Rates");
                 SpreadsheetJobTests.Type(spreadsheet.ActiveGrid, 1, 2, "40");
                 Assert.Equal("680", Shown(spreadsheet.ActiveGrid, 4, 2));
+            }
+        }
+
+        [Fact]
+        public void AFormulaReadingACellOfTheOtherSheetThatReadsThisOneIsRightOnOpening()
+        {
+            using (var form = new Form())
+            {
+                // F2 is computed first: it reads Rates!B4, half of Team's D7.
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook(true));
+                SpreadsheetGrid team = spreadsheet.ActiveGrid;
+                Assert.Equal("1530", Shown(team, 7, 4));
+                Assert.Equal("766", Shown(team, 2, 6));
+                Assert.Equal("765", spreadsheet.Workbook.Worksheets["Rates"].Range["B4"].DisplayText);
+
+                SpreadsheetJobTests.Type(team, 3, 3, "20");
+                Assert.Equal("1830", Shown(team, 7, 4));
+                Assert.Equal("916", Shown(team, 2, 6));
             }
         }
 

@@ -199,8 +199,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
         }
 
         /// <summary>
-        /// Computes a parsed formula as the formula of a cell (so the cells it reads become its
-        /// precedents); the engine's current cell is put back afterwards.
+        /// Computes a parsed formula as the formula of a cell of the grid's sheet (so the cells it
+        /// reads become its precedents), also while the engine is reading a cell of another sheet
+        /// for a formula there; the engine's current cell and sheet are put back afterwards.
         /// </summary>
         private static string ComputeParsed(this SpreadsheetGrid grid, string parsedFormula, int row, int col)
         {
@@ -209,7 +210,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             engine.cell = GridRangeInfo.GetAlphaLabel(col) + row;
             try
             {
-                return engine.ComputedValue(parsedFormula);
+                return engine.ComputedValue(parsedFormula, grid);
             }
             catch (Exception ex)
             {
