@@ -72,12 +72,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
                         return cachedRenderer; 
                     }
                     this.cachedKey = key;
-                    // An unknown key is added with the currently cached renderer, which is null
-                    // after a Remove or Clear, so the lookup returns that value and the key now
-                    // exists.
+                    // An unknown key is added with a null renderer, so the lookup returns null
+                    // and the key now exists.
                     if (!this.ContainsKey(key))
                     {
                         cachedKey = key;
+                        cachedRenderer = null;
                         this.Add(cachedKey, cachedRenderer);
                     }
                     else
