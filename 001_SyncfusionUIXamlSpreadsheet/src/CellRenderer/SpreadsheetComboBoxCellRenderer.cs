@@ -34,10 +34,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
         /// </summary>
         protected override void OnInitializeDisplayElement(RowColumnIndex rowColumnIndex, TextBlock uiElement, SpreadsheetColumn column)
         {
-            // An empty cell leaves the text block as it is, so a recycled element may still hold
-            // earlier text.
+            // An empty cell clears the text block and reapplies the style, so a recycled element
+            // shows no earlier text.
             if (string.IsNullOrEmpty(column.DisplayText))
             {
+                uiElement.Text = string.Empty;
+                this.ApplyCellStyle(uiElement, column);
                 return;
             }
             uiElement.Text = column.DisplayText;
