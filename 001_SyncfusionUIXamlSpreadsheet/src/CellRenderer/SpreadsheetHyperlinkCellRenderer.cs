@@ -391,7 +391,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
             // Ctrl+click only selects the cell and does not follow the link.
             if (link != null && !SelectionHelper.CheckControlKeyPressed())
             {
-                await GridExcelHelper.OpenHyperlink(link, this.Grid, hyperlink.Tag.ToString());
+                await GridExcelHelper.OpenHyperlink(link, this.Grid, Convert.ToString(hyperlink.Tag));
             }
         }
 
