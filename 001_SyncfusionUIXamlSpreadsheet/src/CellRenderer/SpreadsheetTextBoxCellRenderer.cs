@@ -58,7 +58,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
         protected override void OnInitializeDisplayElement(RowColumnIndex rowColumnIndex, TextBlock uiElement, SpreadsheetColumn column)
         {
             if (string.IsNullOrEmpty(column.DisplayText))
+            {
+                uiElement.Text = string.Empty;
+                this.ApplyCellStyle(uiElement, column);
                 return;
+            }
             uiElement.Text = column.DisplayText;
             this.ApplyCellStyle(uiElement, column);
         }
@@ -305,7 +309,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
             uiElement.TextChanged -= OnTextChanged;
             uiElement.GotFocus -= uiElement_GotFocus;
             uiElement.ContextMenuOpening -= uiElement_ContextMenuOpening;
-
+            uiElement.RemoveHandler(TextBox.PointerPressedEvent, this.mouseEventHandler);
         }
 
         void uiElement_KeyDown(object sender, KeyRoutedEventArgs e)
