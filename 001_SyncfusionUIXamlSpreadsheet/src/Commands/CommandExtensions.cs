@@ -59,16 +59,16 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
         /// </summary>
         internal static bool CanExecuteSheetRangeCommand(this WeltaTro spreadsheet)
         {
-            // This method never returns false: a missing precondition throws, so callers' "return"
-            // branches are reached only by exception.
+            // A missing precondition returns false, so callers return without running the
+            // command.
             if (spreadsheet.ActiveSheet == null)
-                throw new InvalidOperationException("ActiveSheet is null");
+                return false;
             if (spreadsheet.ActiveGrid == null)
-                throw new InvalidOperationException("ActiveGrid is null");
+                return false;
             if (spreadsheet.ActiveGrid.CurrentCell == null)
-                throw new InvalidOperationException("CurrentCell is null");
+                return false;
             if (spreadsheet.CurrentCellStyle == null)
-                throw new InvalidOperationException("CurrentCellStyle is null");
+                return false;
 
             return true;
         }
@@ -215,10 +215,12 @@ FocusActiveGrid(WeltaTro);
                     if (fillColor == Windows.UI.Colors.Transparent)
                         style.FillPattern = ExcelPattern.None;
                     else
+                    {
                         style.Color = ConvertColor(fillColor);
 
-                    // The interior pattern is set to solid after either branch.
-                    style.Interior.FillPattern = ExcelPattern.Solid;
+                        // The interior pattern is set to solid when a colour is applied.
+                        style.Interior.FillPattern = ExcelPattern.Solid;
+                    }
                 }
 
                 WeltaTro.ActiveGrid.InvalidateCell(actualrange, true);
