@@ -958,6 +958,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                         for (int rowIndex = gridRange.Top; rowIndex <= gridRange.Bottom; rowIndex++)
                         {
                             this.ValidationRange = WorkSheet.Range[rowIndex, rangeColumn];
+                            bool firstIsReference = false;
+                            bool secondIsReference = false;
                             if (this.ValidationRange.DataValidation.FirstFormula != null)
                             {
                                 string source = (this.ValidationRange.DataValidation.FirstFormula);
@@ -968,7 +970,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                                 // recognises references.
                                 if (WeltaTro.Workbook.Names.Contains(source.ToUpper()) || (row > 0 && col > 0 && row < WeltaTro.ActiveGrid.RowCount && col < WeltaTro.ActiveGrid.ColumnCount))
                                 {
-                                    this.firstValueTxtBox.Text = this.firstValueTxtBox.Text.Insert(0, "=");
+                                    firstIsReference = true;
                                 }
                             }
                             if (this.ValidationRange.DataValidation.SecondFormula != null)
@@ -978,7 +980,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                                 int col = GridExcelHelper.ColumnIndex(source);
                                 if (WeltaTro.Workbook.Names.Contains(source.ToUpper()) || (row > 0 && col > 0 && row < WeltaTro.ActiveGrid.RowCount && col < WeltaTro.ActiveGrid.ColumnCount))
                                 {
-                                    this.secondValueTxtBox.Text = this.secondValueTxtBox.Text.Insert(0, "=");
+                                    secondIsReference = true;
                                 }
                             }
                             this.promptBoxTitleTxtBox.Text = this.ValidationRange.DataValidation.PromptBoxTitle;
@@ -1075,8 +1077,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                             }
                             else
                             {
-                                this.firstValueTxtBox.Text = this.ValidationRange.DataValidation.FirstFormula == null ? (string.Empty) : this.ValidationRange.DataValidation.FirstFormula;
-                                this.secondValueTxtBox.Text = this.ValidationRange.DataValidation.SecondFormula == null ? (string.Empty) : this.ValidationRange.DataValidation.SecondFormula;
+                                this.firstValueTxtBox.Text = this.ValidationRange.DataValidation.FirstFormula == null ? (string.Empty) : (firstIsReference ? "=" : string.Empty) + this.ValidationRange.DataValidation.FirstFormula;
+                                this.secondValueTxtBox.Text = this.ValidationRange.DataValidation.SecondFormula == null ? (string.Empty) : (secondIsReference ? "=" : string.Empty) + this.ValidationRange.DataValidation.SecondFormula;
                             }
                             return;
                         }
