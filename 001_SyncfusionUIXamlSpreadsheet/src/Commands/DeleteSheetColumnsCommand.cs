@@ -38,8 +38,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     return false;
                 }
             }            
-            // With no grid the command reports executable; OnExecute then relies on ActiveGrid.
-            return true;
+            // With no grid the command reports not executable, since OnExecute relies on ActiveGrid.
+            return this.WeltaTro.ActiveGrid != null;
         }
 
         /// <summary>
