@@ -100,6 +100,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             this.UnWireEvents();
             this.FoundRanges.Clear();
             this.FoundRanges = null;
+            this.FindAllDetailGrid.ItemsSource = null;
             this.FindAllDetailGrid.Items.Clear();
             this.FindAllDetailGrid = null;
         }
