@@ -54,7 +54,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                             style.Font.Size -= 1;
                     }
                     // Row height is copied from the grid's height for the current cell's row.
-                    this.WeltaTro.Workbook.ActiveSheet.Range.RowHeight = this.WeltaTro.ActiveGrid.RowHeights[this.WeltaTro.ActiveGrid.CurrentCell.RowIndex];
+                    activeSheet[activeRange].RowHeight = this.WeltaTro.ActiveGrid.RowHeights[this.WeltaTro.ActiveGrid.CurrentCell.RowIndex];
                     this.WeltaTro.ActiveGrid.InvalidateCell(range, true);
                 }
             }
