@@ -386,7 +386,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
 
                 if (range.CellStyle.Font.Size != (double)data[GridResourceWrapper.FormatCells_FontSize] && evaluator[GridResourceWrapper.FormatCells_FontSize])
                 {
-                    data[GridResourceWrapper.FormatCells_FontSize] = 0;
+                    data[GridResourceWrapper.FormatCells_FontSize] = 0d;
                     evaluator[GridResourceWrapper.FormatCells_FontSize] = false;
                 }
 
@@ -477,9 +477,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 }
 
                 var td = activegrid.Worksheet[GridExcelHelper.ConvertGridRangeToExcelRange(selectedRange, activegrid)].CellStyle.Borders.ColorRGB;
-                Color.FromArgb(255, td.R, td.G, td.B);
+                Color tdc = Color.FromArgb(255, td.R, td.G, td.B);
                
-                if (!bottombordercolor.Equals(td) && evaluator[GridResourceWrapper.FormatCells_Bottom])
+                if (!bottombordercolor.Equals(tdc) && evaluator[GridResourceWrapper.FormatCells_Bottom])
                 {
                     data[GridResourceWrapper.FormatCells_Bottom] = Color.FromArgb(255, 255, 255, 255);
                     evaluator[GridResourceWrapper.FormatCells_Bottom] = false;
@@ -514,7 +514,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     string rangevalue = GridExcelHelper.ConvertGridRangeToExcelRange(selectedRange.ExpandRange(selectedRange.Top, selectedRange.Left, selectedRange.Height, selectedRange.Width - 1), this.WeltaTro.ActiveGrid);
                     var cg = activegrid.Worksheet[rangevalue].CellStyle.Borders[ExcelBordersIndex.EdgeRight].ColorRGB;
                     
-                    if (!fill.Equals(cg) && evaluator[GridResourceWrapper.FormatCells_Fill])
+                    Color cgc = Color.FromArgb(255, cg.R, cg.G, cg.B);
+                    if (!fill.Equals(cgc) && evaluator[GridResourceWrapper.FormatCells_Fill])
                     {
                         data[GridResourceWrapper.FormatCells_Fill] = Colors.White;
                         evaluator[GridResourceWrapper.FormatCells_Fill] = false;
@@ -525,7 +526,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     string rangevalue = GridExcelHelper.ConvertGridRangeToExcelRange(selectedRange.ExpandRange(selectedRange.Top, selectedRange.Left, selectedRange.Height - 1, selectedRange.Width), this.WeltaTro.ActiveGrid);
                     var ch = activegrid.Worksheet[rangevalue].CellStyle.Borders[ExcelBordersIndex.EdgeBottom].ColorRGB;
 
-                    if (!nofill.Equals(ch) && evaluator[GridResourceWrapper.FormatCells_NoColor])
+                    Color chc = Color.FromArgb(255, ch.R, ch.G, ch.B);
+                    if (!nofill.Equals(chc) && evaluator[GridResourceWrapper.FormatCells_NoColor])
                     {
                         data[GridResourceWrapper.FormatCells_NoColor] = Colors.White;
                         evaluator[GridResourceWrapper.FormatCells_NoColor] = false;
