@@ -66,7 +66,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 WeltaTro.DisplayMessageBox(GridResourceWrapper.CellStyles_97to2003Warning, MessageBoxType.OK);
                 return;
             }
-            parameter = (BuiltInStyles)parameter;
+            parameter = parameter as BuiltInStyles?;
             if (parameter != null && parameter is BuiltInStyles)
             {
                 // All selected ranges share one transaction, so a single undo reverts the style
