@@ -318,10 +318,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 else
                 {
                     Hyperlink.Type = ExcelHyperLinkType.File;
-                    // A plain file name is joined to the folder shown in docpathtext. That folder
-                    // comes from the browse picker with its trailing separator kept, so the two
-                    // join into a full path.
-                    Hyperlink.Address = docpathtext.Text + addresstxt.Text;
+                    // A plain file name is joined to the folder shown in docpathtext. A separator
+                    // is added between them when the folder does not already end with one.
+                    Hyperlink.Address = docpathtext.Text.EndsWith("\\") ? docpathtext.Text + addresstxt.Text : docpathtext.Text + '\\' + addresstxt.Text;
                 }
                 // The address is used as the screen tip when none is given.
                 Hyperlink.ScreenTip = !string.IsNullOrEmpty(screenTipTxt.Text) ? screenTipTxt.Text : addresstxt.Text;
@@ -749,7 +748,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             }
             else if (string.IsNullOrEmpty(DisplayText) && !string.IsNullOrEmpty(emailtxt.Text))
             {
-                displayTxt.Text = emailtxt.Text + "?subject=" + textbox.Text;
+                displayTxt.Text = emailtxt.Text + "?subject=" + subjecttxt.Text;
             }
         }
 
