@@ -91,7 +91,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                         {
                             // The trailing delete is recorded as its own history entry, separate
                             // from the insert entry pushed below.
-                            this.WeltaTro.HistoryManager.Push(new HistoryDeleteCommand(this.WeltaTro.ActiveGrid.Worksheet[GridExcelHelper.ConvertGridRangeToExcelRange(gridRange, this.WeltaTro.ActiveGrid)], this.WeltaTro, GridRangeInfoType.Cols));
+                            this.WeltaTro.HistoryManager.Push(new HistoryDeleteCommand(this.WeltaTro.ActiveGrid.Worksheet[GridExcelHelper.ConvertGridRangeToExcelRange(GridRangeInfo.Cols(start, start + width - 1), this.WeltaTro.ActiveGrid)], this.WeltaTro, GridRangeInfoType.Cols));
                         }
                     }
 
