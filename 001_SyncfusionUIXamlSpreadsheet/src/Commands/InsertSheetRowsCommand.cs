@@ -40,7 +40,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 }
             }
 
-            return true;
+            return this.WeltaTro.ActiveGrid != null;
         }
 
         /// <summary>
