@@ -641,7 +641,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (args.NewValue != null && args.NewValue.ToString().StartsWith("="))
                 length = model.ComputedValue(model.Parse(args.NewValue.ToString())).Length;
             else
-                length = args.NewValue.ToString().Length;
+                length = args.NewValue != null ? args.NewValue.ToString().Length : 0;
             if (validation.CompareOperator == ExcelDataValidationComparisonOperator.Between)
             {
                 // Both bounds are included. With bounds 2 and 5, a length of 5 passes and a length
@@ -741,7 +741,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             }
             // An entry passes if its computed value matches a list item exactly, or if its raw
             // text matches one ignoring case under the current culture.
-            if (!valueList.Contains(currentValue.ToString()) && args.NewValue != null && !valueList.Contains(args.NewValue.ToString(), StringComparer.CurrentCultureIgnoreCase))
+            if (args.NewValue != null && !valueList.Contains(currentValue.ToString()) && !valueList.Contains(args.NewValue.ToString(), StringComparer.CurrentCultureIgnoreCase))
                 cancel = DisplayErrorMessage(validation, currentCell, ExcelSheet, args, spreadsheet);
             else
                 validvalue = args.NewValue;
