@@ -567,7 +567,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                 {
                     if (cell.ColumnIndex <= OriginalRange.Right)
                     {
-                        this.MoveDirection = MovingDirection.Right;
+                        this.MoveDirection = MovingDirection.Left;
                         this.extendFillRange = GridRangeInfo.Cols(cell.ColumnIndex, OriginalRange.Left - 1);
                         this.FillRange = GridRangeInfo.Col(OriginalRange.Left).UnionRange(GridRangeInfo.Col(cell.ColumnIndex));
                         this.IsReverseFill = true;
@@ -967,12 +967,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                             {
                                 if (MoveDirection == MovingDirection.Right)
                                 {
-                                    tempbackuprange = GridRangeInfo.Rows(oldRange.Right + 1, newRange.Right);
+                                    tempbackuprange = GridRangeInfo.Cols(oldRange.Right + 1, newRange.Right);
 
                                 }
                                 else
                                 {
-                                    tempbackuprange = GridRangeInfo.Rows(newRange.Left, oldRange.Left - 1);
+                                    tempbackuprange = GridRangeInfo.Cols(newRange.Left, oldRange.Left - 1);
                                 }
                             }
                             else
@@ -1004,11 +1004,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                                 {
                                     if (MoveDirection == MovingDirection.Right)
                                     {
-                                        originalCopyRange = this.spreadsheetGrid.Spreadsheet.Workbook.ActiveSheet.Range[GridExcelHelper.ConvertGridRangeToExcelRange(GridRangeInfo.Rows(oldRange.Right + 1, newRange.Right), spreadsheetGrid)];
+                                        originalCopyRange = this.spreadsheetGrid.Spreadsheet.Workbook.ActiveSheet.Range[GridExcelHelper.ConvertGridRangeToExcelRange(GridRangeInfo.Cols(oldRange.Right + 1, newRange.Right), spreadsheetGrid)];
                                     }
                                     else
                                     {
-                                        originalCopyRange = this.spreadsheetGrid.Spreadsheet.Workbook.ActiveSheet.Range[GridExcelHelper.ConvertGridRangeToExcelRange(GridRangeInfo.Rows(newRange.Left, oldRange.Left - 1), spreadsheetGrid)];
+                                        originalCopyRange = this.spreadsheetGrid.Spreadsheet.Workbook.ActiveSheet.Range[GridExcelHelper.ConvertGridRangeToExcelRange(GridRangeInfo.Cols(newRange.Left, oldRange.Left - 1), spreadsheetGrid)];
                                     }
                                 }
                                 else
