@@ -1079,7 +1079,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                     else
                     {
                         e.Handled = true;
-                        await this.AddNamedRange(text.ToUpper(), this.spreadsheet.ActiveGrid.SelectedRanges.ActiveRange);
+                        await this.AddNamedRange(text, this.spreadsheet.ActiveGrid.SelectedRanges.ActiveRange);
                     }
 
                     this.UpdateNameBox();
