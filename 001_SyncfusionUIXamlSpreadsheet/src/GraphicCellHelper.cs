@@ -96,8 +96,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             var graphicObject = new GraphicObject(chart as ShapeImpl, null);
             graphicObject.Chart = chart;
             weltaTro.ActiveGrid.GraphicModel.GraphicObjects.Add(graphicObject);
-            // Unlike AddImage, there is no null check on the container here.
-            weltaTro.ActiveGrid.Container.GraphicsPanel.InvalidateMeasure();
+            // As in AddImage, the container is only invalidated once it has been created.
+            if (weltaTro.ActiveGrid.Container != null)
+                weltaTro.ActiveGrid.Container.GraphicsPanel.InvalidateMeasure();
             return chart;
         }
 
@@ -121,7 +122,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             // The RTF is read back from the shape, so the display shows what the shape stored.
             var graphicObject = new GraphicObject(textBox, textBox.RichText.RtfText);
             weltaTro.ActiveGrid.GraphicModel.GraphicObjects.Add(graphicObject);
-            weltaTro.ActiveGrid.Container.GraphicsPanel.InvalidateMeasure();
+            if (weltaTro.ActiveGrid.Container != null)
+                weltaTro.ActiveGrid.Container.GraphicsPanel.InvalidateMeasure();
             return textBox;
         }
         #endregion
