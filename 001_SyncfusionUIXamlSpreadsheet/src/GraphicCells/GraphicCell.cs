@@ -239,13 +239,16 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                 render = this.graphicModel.GetCellRenderer(ExcelShapeType.Chart, graphicObject.Chart);
             else
                 render = this.graphicModel.GetCellRenderer(graphicObject.Shape.ShapeType, null);
-            // When the renderer changes, the old one unloads the normal control's elements, even
-            // when it is a frozen copy being updated.
+            // When the renderer changes, the old one unloads the elements of every existing copy,
+            // and each copy is prepared again by the new renderer.
             if (Renderer != null && Renderer != render)
             {
-                Renderer.UnloadUIElements(Control);
+                IGraphicCellRenderer oldRenderer = Renderer;
                 this.renderer = render;
-                hasSameType = true;
+                RefreshCopy(oldRenderer, ref this.control);
+                RefreshCopy(oldRenderer, ref this.frozenRowControl);
+                RefreshCopy(oldRenderer, ref this.frozenColControl);
+                RefreshCopy(oldRenderer, ref this.frozenControl);
             }
             else if (Renderer == null)
             {
@@ -264,6 +267,23 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                     // through it.
                     control.GraphicModel = this.graphicModel;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Unloads an existing copy from the old renderer and prepares it with the current one.
+        /// </summary>
+        /// <param name="oldRenderer">The previous renderer.</param>
+        /// <param name="copy">The graphic cell control copy.</param>
+        private void RefreshCopy(IGraphicCellRenderer oldRenderer, ref GraphicCellControl copy)
+        {
+            if (copy == null)
+                return;
+            oldRenderer.UnloadUIElements(copy);
+            if (this.renderer != null)
+            {
+                copy = this.renderer.PrepareUIElements(copy, this.GraphicObject);
+                copy.GraphicModel = this.graphicModel;
             }
         }
         #endregion
