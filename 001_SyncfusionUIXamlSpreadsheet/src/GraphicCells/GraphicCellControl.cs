@@ -190,6 +190,15 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
         private void OnGraphicCellContextMenuOpening(Windows.UI.Xaml.Input.PointerRoutedEventArgs e)
         {
             var spreadsheetGrid = this.GraphicModel.SpreadsheetGrid;
+            var args = new GraphicCellContextMenuOpeningEventArgs(this.GraphicCell.GraphicObject.Shape);
+            this.GraphicModel.SpreadsheetGrid.OnGraphicCellContextMenuOpening(args);
+            // A handler's menu replaces the grid's menu only when it has at least one item; an
+            // empty or null menu keeps the default.
+            if (args.GraphicContextMenu != null && args.GraphicContextMenu.Items.Count > 0)
+            {
+                this.GraphicModel.SpreadsheetGrid.CellContextMenu = args.GraphicContextMenu;
+            }
+
             var contextMenu = spreadsheetGrid.CellContextMenu;
             // Right-click opens the menu, while a left press only hides an open one; other buttons
             // leave the popup as it is.
@@ -209,15 +218,6 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
             else if (e.GetCurrentPoint(null).Properties.IsLeftButtonPressed)
             {
                 contextMenu.ShowHidePopup(false);
-            }
-
-            var args = new GraphicCellContextMenuOpeningEventArgs(this.GraphicCell.GraphicObject.Shape);
-            this.GraphicModel.SpreadsheetGrid.OnGraphicCellContextMenuOpening(args);
-            // A handler's menu replaces the grid's menu only when it has at least one item; an
-            // empty or null menu keeps the default.
-            if (args.GraphicContextMenu != null && args.GraphicContextMenu.Items.Count > 0)
-            {
-                this.GraphicModel.SpreadsheetGrid.CellContextMenu = args.GraphicContextMenu;
             }
 
             // The event's Handled flag follows the handler's choice, so the press keeps routing
@@ -274,6 +274,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
             if (e.Key == VirtualKey.Application)
             {
                 var spreadsheetGrid = this.GraphicModel.SpreadsheetGrid;
+                if (spreadsheetGrid.CellContextMenu == null)
+                {
+                    spreadsheetGrid.InitializeContextMenu();
+                }
+
                 var args = new GraphicCellContextMenuOpeningEventArgs(this.GraphicCell.GraphicObject.Shape);
                 spreadsheetGrid.OnGraphicCellContextMenuOpening(args);
                 if (args.GraphicContextMenu != null && args.GraphicContextMenu.Items.Count > 0)
@@ -284,8 +289,13 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                 e.Handled = args.Handled;
 
                 var contextMenu = spreadsheetGrid.CellContextMenu;
+                // A null menu skips the popup setup, as in the hold path.
+                if (contextMenu == null)
+                {
+                    return;
+                }
+
                 var shape = this.GraphicCell.GraphicObject.Shape;
-                // CellContextMenu is used here without a null check, unlike the hold path.
                 spreadsheetGrid.CellContextMenu.CellGrid = spreadsheetGrid;
                 spreadsheetGrid.OpenGraphicCellContextMenu(shape);
                 contextMenu.AddItemsListView();
