@@ -199,12 +199,13 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                 T recycleElement = (T)RecycleElementsBin.Dequeue(this);
                 if (recycleElement != null)
                 {
+                    this.WireUIElement(recycleElement);
                     return recycleElement;
                 }
             }
 
-            // A new element is wired once here; UnloadUIElements unwires it before it goes into
-            // the bin.
+            // A new element is wired here, and a recycled one is wired again above; UnloadUIElements
+            // unwires it before it goes into the bin.
             T element = this.OnCreateElement(obj);
             this.WireUIElement(element);
             return element;
