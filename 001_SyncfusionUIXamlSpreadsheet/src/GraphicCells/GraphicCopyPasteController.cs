@@ -79,8 +79,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
         /// </summary>
         protected internal virtual bool CanDelete()
         {
-            // True only when more than one shape is held.
-            if (this.spreadsheet.GraphicCopyPaste.CopiedShapes.Count() > 1)
+            // True when at least one shape is held.
+            if (this.spreadsheet.GraphicCopyPaste.CopiedShapes.Count() > 0)
                 return true;
             return false;
         }
