@@ -374,6 +374,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
         {
             // Each pass clears the grid selection before adding the range, so with several saved
             // ranges only the last one stays selected.
+            if (gridSelectedRanges != null)
             foreach (var range in gridSelectedRanges)
             {
                 model.SpreadsheetGrid.CurrentCell.MoveCurrentCell(currentcellRowColumnIndex);
