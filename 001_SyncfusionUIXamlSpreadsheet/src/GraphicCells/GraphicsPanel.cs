@@ -114,7 +114,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                 {
                     //Arrange Chart control
                     ArrangeChartAsGraphiCell(cell, finalSize);
-                    return;
+                    continue;
                 }
 
                 int width = this.Grid.GetShapeWidth(shape);
@@ -132,7 +132,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                     // Normal content scrolls, so it is clipped to the body pane. Adding the scroll
                     // offsets moves that pane into the panel's scrolled coordinates, which are the
                     // coordinates rect uses.
-                    var clipRect = this.Container.GetClipRect(ScrollAxisRegion.Header, ScrollAxisRegion.Header);
+                    var clipRect = this.Container.GetClipRect(ScrollAxisRegion.Body, ScrollAxisRegion.Body);
 
                     //To draw the shape while scrolling.
                     clipRect.X += this.Container.HorizontalOffset;
@@ -151,7 +151,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                     rectX = this.Grid.GetShapeLeft(shape) - renderOffsetX + headerX;
                     // Adding VerticalOffset cancels the vertical scroll, so this copy stays pinned
                     // vertically but still moves with horizontal scrolling.
-                    rectY = shape.Top + headerY + this.Container.VerticalOffset;
+                    rectY = this.Grid.GetShapeTop(shape) + headerY + this.Container.VerticalOffset;
                     clipRect.X += this.Container.HorizontalOffset;
                     clipRect.Y += this.Container.VerticalOffset;
 
@@ -331,7 +331,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
                 if (shape == null)
                 {
                     EnsureChartAsGraphicCell(graphicObject, availableSize);
-                    return;
+                    continue;
                 }
                 bool toCreate = false;
                 GraphicRegion region = GraphicRegion.Normal;
