@@ -1997,7 +1997,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 
                 // Updates the first entry for this range, or adds one. The same entries also hold
                 // Value2 and PercentileValue, so all three caches share one entry per range.
-                if (spreadsheetGrid.GridConditionalFormats.Any(format => (format.Condition.Range.Equals(range) && (format.Condition.Value1 == null || (double)format.Condition.Value1 != minValue))))
+                if (spreadsheetGrid.GridConditionalFormats.Any(format => format.Condition.Range.Equals(range)))
                 {
                     spreadsheetGrid.GridConditionalFormats.FirstOrDefault(format => format.Condition.Range == range).Condition.Value1 = result;
                 }
