@@ -66,8 +66,28 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
         internal static void CreateXMLFile(this WeltaTro weltaTro, XElement formulaCells)
         {
             var stream = CreateXMLFile(formulaCells);
-            ((ITabSheet)weltaTro.ActiveSheet).Workbook.CustomXmlparts.Clear();
-            ((ITabSheet)weltaTro.ActiveSheet).Workbook.CustomXmlparts.Add("SpreadsheetCalcChain").Data = stream;
+            var customXmlParts = ((ITabSheet)weltaTro.ActiveSheet).Workbook.CustomXmlparts;
+            // The calc chain goes first (customXml/item1.xml, the part read on load); the workbook's
+            // other parts are kept after it, and a calc chain saved before is replaced.
+            var otherParts = customXmlParts.Where(part => part.Id != "SpreadsheetCalcChain" && !IsCalcChain(part.Data)).ToList();
+            customXmlParts.Clear();
+            customXmlParts.Add("SpreadsheetCalcChain").Data = stream;
+            foreach (var part in otherParts)
+            {
+                customXmlParts.Add(part.Id).Data = part.Data;
+            }
+        }
+
+        private static bool IsCalcChain(byte[] data)
+        {
+            try
+            {
+                return data != null && XDocument.Load(new MemoryStream(data)).Root.Name == "FormulaCells";
+            }
+            catch (System.Xml.XmlException)
+            {
+                return false;
+            }
         }
 
         private static byte[] CreateXMLFile(XElement formulaCells)
@@ -94,9 +114,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 // expected to be CellAddress entries with "r" and "i" attributes.
                 foreach (var item in XDocument.Parse((XElement.Load(zipArchiveExt[zipArchiveExt.XMLItems["Custom"]].DataStream).ToString())).Root.Elements())
                 {
-                    // The first element without attributes stops processing, so any later entries
+                    // The first element without the expected attributes stops processing, so any later entries
                     // are not parsed.
-                    if (!item.HasAttributes)
+                    if (!item.HasAttributes || item.Attribute("r") == null || item.Attribute("i") == null)
                     {
                         return;
                     }
