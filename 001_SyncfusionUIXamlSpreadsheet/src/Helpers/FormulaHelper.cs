@@ -97,8 +97,10 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
             weltaTro.ParsedFormulas.Clear();
             if (doc.Root != null)
             {
-                // TotalFormulasCount is the number of chain entries. ParseCalcChainFormulas
-                // compares its running count against this total to detect the end of parsing.
+                // TotalFormulasCount starts as the number of chain entries and is adjusted for
+                // entries without a sheet id by the number of sheets they are parsed on.
+                // ParseCalcChainFormulas compares its running count against this total to detect
+                // the end of parsing.
                 weltaTro.TotalFormulasCount = doc.Root.Elements().Count();
             }
 
@@ -135,6 +137,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 }
                 else
                 {
+                    List<SpreadsheetGrid> matchedGrids = new List<SpreadsheetGrid>();
                     foreach (string sheetName in weltaTro.SheetCollection.Values)
                     {
                         if (weltaTro.isDisposingInstance)
@@ -154,11 +157,22 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                             // parses also advances ParsedFormulaCount.
                             if (worksheet.GetCellType(row, col, false) == WorksheetImpl.TRangeValueType.Formula)
                             {
-                                weltaTro.ParseCalcChainFormulas(grid, r, range.Value);
+                                matchedGrids.Add(grid);
                             }
                         }
                     }
+
+                    weltaTro.TotalFormulasCount += matchedGrids.Count - 1;
+                    foreach (SpreadsheetGrid matchedGrid in matchedGrids)
+                    {
+                        weltaTro.ParseCalcChainFormulas(matchedGrid, r, matchedGrid.Worksheet[r].Value);
+                    }
                 }
+            }
+
+            if (weltaTro.TotalFormulasCount == 0)
+            {
+                weltaTro.IsFormulaParsingInProgress = false;
             }
         }
 
@@ -288,8 +302,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 }
 
                 // Equality, not greater-or-equal. If more entries are queued than
-                // TotalFormulasCount, for example through a chain entry without a sheet id that
-                // matches on several sheets, the count passes the total only once and the flag is
+                // TotalFormulasCount, the count passes the total only once and the flag is
                 // cleared at that moment.
                 if (weltaTro.ParsedFormulaCount == weltaTro.TotalFormulasCount)
                 {
@@ -453,7 +466,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                                 weltaTro.ParsedFormulas.Add(sheetCellRef, parsedFormula);
                             }
 
-                            grid.FormulaEngine.cell = colAlpha;
+                            gr.FormulaEngine.cell = colAlpha;
                             string value1;
                             // CalculatedValue memoises results within one pass, so a cell reached
                             // through several paths is computed once.
@@ -1122,7 +1135,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                     if (range.HasFormulaErrorValue)
                     {
                         string cellRef = GridRangeInfo.GetAlphaLabel(col) + row;
-                        gr.ParseandCompute(mWorksheet, cellRef, sheetToken + cellRef, range.Value, row, col);
+                        gr.ParseandCompute(mWorksheet, sheetToken + cellRef, sheetToken + cellRef, range.Value, row, col);
                         gr.InvalidateCell(row, col);
                     }
                 }
@@ -1132,8 +1145,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
         }
 
         /// <summary>
-        /// Recomputes and redraws the formula cells keyed like the deleted name in the precedent
-        /// table, so they now show the error for the missing name. Empty or non-formula cells are
+        /// Recomputes and redraws the formula cells that depend on the deleted name in the
+        /// precedent table, so they now show the error for the missing name. Empty or non-formula cells are
         /// skipped.
         /// </summary>
         internal static void OnDeletingNameRange(this WeltaTro weltaTro, string referToRange)
@@ -1144,11 +1157,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 return;
             }
 
-            Hashtable table = (Hashtable)grid.FormulaEngine.PrecedentCells.Clone();
+            Hashtable table = (Hashtable)((Hashtable)grid.FormulaEngine.PrecedentCells[referToRange]).Clone();
             foreach (object value in table.Keys)
             {
                 object sourceRange = value;
-                if (sourceRange.Equals(referToRange))
+                if (sourceRange.ToString() != string.Empty)
                 {
                     string cellRef = value as string;
                     string sheetToken = grid.FormulaEngine.SheetToken(cellRef);
@@ -1168,7 +1181,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                     WorksheetImpl mWorksheet = gr.Worksheet as WorksheetImpl;
                     XLSIORange range = mWorksheet[row, col];
                     string cell = GridRangeInfo.GetAlphaLabel(col) + row;
-                    gr.ParseandCompute(mWorksheet, cell, sheetToken + cell, range.Value, row, col);
+                    gr.ParseandCompute(mWorksheet, sheetToken + cell, sheetToken + cell, range.Value, row, col);
                     gr.InvalidateCell(GridRangeInfo.Cell(row, col), true);
                 }
             }
