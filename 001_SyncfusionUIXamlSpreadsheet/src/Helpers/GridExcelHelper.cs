@@ -318,7 +318,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                         return true;
                     }
 
-                    Uri ur = Regex.IsMatch(adr, @"\(?\b(http://|https://|www[.]|mailto:|ftp|gopher|telnet|file|notes|ms-help)[-A-Za-z0-9+&@#/%?=~_()|!:,.;]*[-A-Za-z0-9+&@#/%=~_()|]") ? new Uri(@adr) : null;
+                    Uri ur = null;
+                    if (Regex.IsMatch(adr, @"\(?\b(http://|https://|www[.]|mailto:|ftp|gopher|telnet|file|notes|ms-help)[-A-Za-z0-9+&@#/%?=~_()|!:,.;]*[-A-Za-z0-9+&@#/%=~_()|]"))
+                    {
+                        Uri.TryCreate(@adr, UriKind.Absolute, out ur);
+                    }
 
                     if (ur != null)
                     {
