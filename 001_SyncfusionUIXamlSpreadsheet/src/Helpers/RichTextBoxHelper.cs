@@ -56,9 +56,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                     }
                 }
 
-                // The font is read at the first place the gathered text occurs, so a repeated
-                // substring earlier in the text may give that earlier font.
-                var font = (IFont)richText.GetFont(richText.Text.IndexOf(builder.ToString()));
+                // The font is read at the current character, which always lies in the gathered run.
+                var font = (IFont)richText.GetFont(charindex);
                 if (font.Underline!= ExcelUnderline.None)
                 {
                     var underline = new Windows.UI.Xaml.Documents.Underline();
@@ -73,7 +72,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 {
                     var normalText = new Windows.UI.Xaml.Documents.Run();
                     normalText.Text = builder.ToString();
-                    blocks.Inlines.Add(AppendFormat(grid, richText.GetFont(richText.Text.IndexOf(normalText.Text)), normalText));
+                    blocks.Inlines.Add(AppendFormat(grid, richText.GetFont(charindex), normalText));
                     isFormatting = true;
                     builder.Clear();
                 }
