@@ -60,7 +60,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
             }
             else
             {
-                (Range.Worksheet as WorksheetImpl).InnerSetRowHeight(Range.Row, this.OldHeight, false, MeasureUnits.Pixel, true);
+                (Range.Worksheet as WorksheetImpl).InnerSetRowHeight(Range.Row, this.OldHeight, false, MeasureUnits.Point, true);
             }
            
             // Only the first row's height is pushed to the grid.
