@@ -20,6 +20,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
             this.row = rowIndex;
             this.col = colIndex;
             this.calculateValue = calculatedValue;
+            this.Range = worksheet[rowIndex, colIndex];
         }
 
         public override void Execute(CommandMode mode)
