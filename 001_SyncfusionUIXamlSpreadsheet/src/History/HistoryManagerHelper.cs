@@ -29,7 +29,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
             // True when any used-range row has a value in this column, provided the column lies
             // inside the used range.
             if (col <= worksheet.UsedRange.LastColumn)
-                for (int i = 1; i <= worksheet.UsedRange.Rows.Length; i++)
+                for (int i = 1; i <= worksheet.UsedRange.LastRow; i++)
                     if (!string.IsNullOrEmpty(worksheet[i, col].Value))
                         return true;
 
@@ -37,7 +37,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
             if (row > worksheet.UsedRange.LastRow)
                 return false;
 
-            for (int i = 1; i <= worksheet.UsedRange.Columns.Length; i++)
+            for (int i = 1; i <= worksheet.UsedRange.LastColumn; i++)
                 if (!string.IsNullOrEmpty(worksheet[row, i].Value))
                     return true;
 
