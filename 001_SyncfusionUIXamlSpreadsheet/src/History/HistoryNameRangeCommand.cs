@@ -140,6 +140,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
                             name.Value = this.OldNameRange.RefersTo.Replace("=", "");
                             name.Name = this.OldNameRange.Name;
                             this.WeltaTro.ActiveGrid.FormulaEngine.AddNamedRange(this.OldNameRange.Name, name.Value, this.OldNameRange.Scope);
+
+                            FormulaHelper.OnInsertingNameRange(this.WeltaTro);
                         }
                     }
 
