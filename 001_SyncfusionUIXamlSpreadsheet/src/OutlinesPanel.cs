@@ -429,9 +429,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (ActiveGrid.VisualContainer == null) 
                 return;
 
-            // Unlike Group, this does not clear the line lists or skip groups that share a summary
+            // Unlike Group, this does not skip groups that share a summary
             // row or column.
             this.Children.Clear();
+            GroupLineInfo.Clear();
+            DotLineInfo.Clear();
             var outlineList = (ActiveGrid.Worksheet as WorksheetImpl).OutlineWrappers;
             foreach (IOutlineWrapper wrapper in outlineList)
             {
