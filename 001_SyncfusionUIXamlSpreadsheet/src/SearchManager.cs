@@ -137,9 +137,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         /// <returns>Returns the all the founded ranges as array</returns>
         private IRange[] FindAll(string searchWithinOption, IWorksheet worksheet, string searchText, SearchBy searchByOption, ExcelFindType findType, bool matchCase, bool matchEntireCell)
         {
-            // The find type is compared by its enum name, so only Formula and Values are handled.
-            // Any other type leaves foundRanges unchanged from the previous call, and that old
-            // value is returned.
+            // The find type is compared by its enum name: Formula and Values have their own cases,
+            // and any other type searches the whole sheet or workbook with the given options.
             switch (findType.ToString())
             {
                 case "Formula":
@@ -202,8 +201,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                             GridRangeInfo activeRange = spreadsheet.ActiveGrid.SelectedRanges.ActiveRange;
                             // The search is only limited to the selection when the selection
                             // touches exactly one merged cell; otherwise the whole sheet is
-                            // searched. When the sheet's MergedCells is null, foundRanges is not
-                            // assigned in this branch and keeps its previous value.
+                            // searched. When the sheet's MergedCells is null, only the selection
+                            // is searched.
                             if (activeRange.Height > 1 || activeRange.Width > 1)
                             {
                                 int frozen = 0;
@@ -223,6 +222,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                                     else
                                         foundRanges = worksheet.Range[range].FindAll(searchText, ExcelFindType.Formula);
                                 }
+                                else
+                                    foundRanges = worksheet.Range[range].FindAll(searchText, ExcelFindType.Formula);
                             }
                             else
                                 foundRanges = worksheet.FindAll(searchText, ExcelFindType.Formula);
@@ -295,6 +296,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                         }
                         else foundRanges = worksheet.Workbook.FindAll(searchText, ExcelFindType.Values);
                     }
+                    break;
+
+                default:
+                    ExcelFindOptions findOptions = (matchCase ? ExcelFindOptions.MatchCase : ExcelFindOptions.None) | (matchEntireCell ? ExcelFindOptions.MatchEntireCellContent : ExcelFindOptions.None);
+                    foundRanges = searchWithinOption == "Worksheet" ? worksheet.FindAll(searchText, findType, findOptions) : worksheet.Workbook.FindAll(searchText, findType, findOptions);
                     break;
             }
             // The library returns the matches in row order. For column order they are sorted by
@@ -470,9 +476,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                     // The search text is escaped so that characters such as "." or "*" match
                     // literally, and every "$" in the replacement is doubled so that Regex.Replace
                     // does not read "$1" or "$&" as a group reference. Example: replacing "a" with
-                    // "$1" writes the literal "$1". RegexOptions.IgnoreCase is passed even when
-                    // matchCase is set, so every casing of the text inside the cell is rewritten.
-                    spreadsheet.ActiveGrid.SetCellValue(range, System.Text.RegularExpressions.Regex.Replace(range.Value, Regex.Escape(searchText), replaceText.Replace("$", "$$"), RegexOptions.IgnoreCase));
+                    // "$1" writes the literal "$1". RegexOptions.IgnoreCase is passed only when
+                    // matchCase is not set, so with match case only the exact casing is rewritten.
+                    spreadsheet.ActiveGrid.SetCellValue(range, System.Text.RegularExpressions.Regex.Replace(range.Value, Regex.Escape(searchText), replaceText.Replace("$", "$$"), matchCase ? RegexOptions.None : RegexOptions.IgnoreCase));
                 }
             }
             else
