@@ -913,7 +913,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
 
                     // Without a template axis part a new line is created and kept in AxisBarLine;
                     // if there is one, it is reused and made visible.
-                    if (Element.PART_AxisBarLine == null)
+                    if (Element?.PART_AxisBarLine == null)
                     {
                         AxisBarLine = new Windows.UI.Xaml.Shapes.Line();
                         AxisBarLine.Stroke = barAxisColor;
