@@ -554,11 +554,10 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (OnCopying(args))
             {
                 // The handler may replace the range and the cut flag, so the args are read back.
-                // The clipboard text, however, is still addressed from the original range
-                // parameter.
+                // The clipboard text is addressed from the handler's range as well.
                 this.SourceRange = args.Range;
                 this.NeedToCut = args.IsCut;
-                string copiedRange = GridExcelHelper.ConvertGridRangeToExcelRange(range, this.ActiveGrid);
+                string copiedRange = GridExcelHelper.ConvertGridRangeToExcelRange(this.SourceRange, this.ActiveGrid);
                 this.SourceWorkbookRange = this.ActiveWorksheet.Range[copiedRange];
                 this.CopyToClipboard(this.SourceRange);
                 this.SourceGrid = this.ActiveGrid;
@@ -938,7 +937,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                         this.TargetRange = (GridRangeInfo)expandedRanges[count].Clone();
                         var pastingArgs = new SpreadsheetPastingEventArgs(this.SourceRange, this.TargetRange, this.NeedToCut, this.ActiveGrid, this.option);
                         // A handler that cancels stops the whole paste at once. The transaction is
-                        // not committed and no Pasted event fires.
+                        // committed and no Pasted event fires.
                         if (this.OnPasting(pastingArgs))
                         {
                             // A Pasting handler may change the target, the cut flag and the
@@ -1035,6 +1034,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                         }
                         else
                         {
+                            if (!this.isOptionChanged)
+                            {
+                                this.CommitTransaction(this.PasteRangeList);
+                            }
+
+                            this.isOptionChanged = false;
                             return;
                         }
 
