@@ -416,10 +416,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                             isevaluate = val.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty)) >= 0;
                             break;
                         case GridConditionType.Between:
-                            isevaluate = val.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty)) < 0 && val.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty)) > 0;
+                            // The bounds may come in either order: the value is between them (ends included)
+                            // unless it lies on the same side of both.
+                            isevaluate = Math.Sign(val.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty))) * Math.Sign(val.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty))) <= 0;
                             break;
                         case GridConditionType.NotBetween:
-                            isevaluate = val.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty)) >= 0 || val.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty)) <= 0;
+                            isevaluate = Math.Sign(val.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty))) * Math.Sign(val.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty))) > 0;
                             break;
                     }
 
