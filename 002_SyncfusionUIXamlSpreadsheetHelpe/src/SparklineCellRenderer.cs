@@ -125,19 +125,19 @@ namespace Syncfusion.UI.Xaml.SpreadsheetHelper
         }
 
         /// <summary>
-        /// Reads the sparkline's data range across columns on the sparkline cell's own row; the
-        /// data range row is not used.
+        /// Reads the sparkline's data range row by row, across columns within each row.
         /// </summary>
         private System.Collections.IEnumerable GetItemsSource(SpreadsheetColumn column)
         {
             List<double> collection = new List<double>();
             // Both ends are inclusive, so a range from column 2 to column 5 yields four values.
+            for (int r = column.Sparkline.DataRange.Row; r <= column.Sparkline.DataRange.LastRow; r++)
             for (int i = column.Sparkline.DataRange.Column; i <= column.Sparkline.DataRange.LastColumn; i++)
             {
                 double value = 0;
                 // Text that does not parse as a number, including empty cells, becomes 0, so gaps
                 // never reach the sparkline as missing points.
-                double.TryParse(Grid.GetDependentCellValue(column.RowIndex, i), out value);
+                double.TryParse(Grid.GetDependentCellValue(r, i), out value);
                 collection.Add(value);
             }
             return collection.AsEnumerable();
