@@ -285,9 +285,10 @@ namespace Syncfusion.SyvaBex.Android
                 if (background != value)
                 {
                     this.background = value;
-                    // Requires LegendLayout, which exists only after the legend has been made
+                    // Applied only when LegendLayout exists; it is created when the legend is made
                     // visible.
-                    LegendLayout.SetBackgroundColor(Background);
+                    if (LegendLayout != null)
+                        LegendLayout.SetBackgroundColor(Background);
                 }
             }
         }
@@ -435,7 +436,9 @@ namespace Syncfusion.SyvaBex.Android
         internal RectangleF Measure(RectangleF rect)
         {
             // Position uses the measured size from the last layout pass, and it runs before the
-            // early return, so the legend is placed even with no items.
+            // no-items return, so the legend is placed even with no items.
+            if (LegendLayout == null)
+                return rect;
             UpdateLegendPosition(rect);
             //Get the actual legend width and height
             legendWidth = LegendLayout.MeasuredWidth;
