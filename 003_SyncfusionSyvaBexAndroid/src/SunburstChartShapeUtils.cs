@@ -282,8 +282,8 @@ namespace Syncfusion.SyvaBex.Android
             // Scaling about the bounds centre keeps that centre fixed. For example, bounds left
             // 100 and width 20 scaled to width 10 about centre 110 give a new left of 105.
             matrix.PreScale(
-                width / bounds.Width(),
-                height / bounds.Height(),
+                bounds.Width() == 0 ? 1 : width / bounds.Width(),
+                bounds.Height() == 0 ? 1 : height / bounds.Height(),
                 bounds.CenterX(),
                 bounds.CenterY());
 
