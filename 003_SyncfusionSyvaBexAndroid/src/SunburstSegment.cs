@@ -746,9 +746,8 @@ namespace Syncfusion.SyvaBex.Android
             // Either selection flag uses the selection stroke width scaled by density; otherwise
             // the segment's own width when CanUpdate is set, or else the chart's width.
             strokeWidth = IsSelectedColor ? (float)(SelectionBehavior.SelectionStrokeWidth * Chart.Density) : IsSelectedStroke ? (float)(SelectionBehavior.SelectionStrokeWidth * Chart.Density) : CanUpdate ? StrokeWidth : Chart.StrokeWidth;
-            // This compares the property with itself, so it is always true and only CanUpdate
-            // decides.
-            if (CanUpdate && StrokeColor == this.StrokeColor)
+            // Only an unset stroke colour takes the chart's colour when CanUpdate is set.
+            if (CanUpdate && StrokeColor == default(Color))
             {
                 StrokeColor = Chart.StrokeColor;
             }
