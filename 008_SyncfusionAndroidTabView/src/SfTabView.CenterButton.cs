@@ -157,7 +157,7 @@ namespace Syncfusion.Android.TabView
                 if (this.bitmap == null)
                 {
                     // With no name given, this returns null, so no image is drawn.
-                    this.bitmap = this.GetBitMapFromImageName();
+                    this.bitmap = this.GetBitMapFromImageName(this.ImagePath);
                 }
 
                 if (this.bitmap != null)
