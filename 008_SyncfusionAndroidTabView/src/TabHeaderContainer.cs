@@ -448,7 +448,7 @@ namespace Syncfusion.Android.TabView
                         this.width += (int)overFlowWidth - headerWidth;
                     }
 
-                    view.Layout(flowFactor ? startPosition : rightPosition - width, 0, flowFactor ? width : rightPosition - width + headerWidth, bottom);
+                    view.Layout(flowFactor ? startPosition : rightPosition - width, 0, flowFactor ? width : rightPosition - width + (view is MoreButton ? (int)overFlowWidth : headerWidth), bottom);
                     tabIndex++;
                 }
             }
