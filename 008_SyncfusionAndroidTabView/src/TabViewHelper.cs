@@ -77,7 +77,7 @@ namespace Syncfusion.Android.TabView
 
             var defaultBounds = GetHeaderItemBounds(context, width, height, imageSize, false, paddingBounds, paint, text, textPosition);
             var imageBounds = GetHeaderItemBounds(context, width, height, imageSize, isImage, paddingBounds, paint, fontText, imagePosition);
-            var textBounds = GetHeaderItemBounds(context, width, height, imageSize, isImage, paddingBounds, paint, fontText, imagePosition);
+            var textBounds = GetHeaderItemBounds(context, width, height, imageSize, false, paddingBounds, paint, text, textPosition);
 
             return new Tuple<RectF, RectF, RectF>(defaultBounds, imageBounds, textBounds);
         }
