@@ -567,20 +567,21 @@ namespace Syncfusion.iOS.TabView
                 if (this.selectedIndex != value)
                 {
                     // The field is stored and SelectionChanged is raised before the range check
-                    // below. A value at or past Items.Count is then reset to 0 by a nested set,
-                    // which raises SelectionChanged a second time, for index 0.
+                    // below. A negative value, or one at or past Items.Count, is then reset to 0
+                    // by a nested set, which raises SelectionChanged a second time, for index 0.
                     this.selectedIndex = value;
                     this.TriggerSelectionChanged();
                     // Tap-driven changes are animated by UpdateOnNavigationButtonClick, so a
                     // rebuild here is only done for changes that come from code or a swipe end.
-                    if (!this.isTouchInteracted && this.Items.Count > 0)
+                    if (!this.isTouchInteracted && this.Items.Count > 0 &&
+                        this.selectedIndex >= 0 && this.selectedIndex < this.Items.Count)
                     {
                         this.NavigateTabItem();
                     }
 
                     if (this.Items != null)
                     {
-                        if (this.selectedIndex >= this.Items.Count)
+                        if (this.selectedIndex >= this.Items.Count || this.selectedIndex < 0)
                         {
                             this.SelectedIndex = 0;
                         }
