@@ -62,6 +62,7 @@ namespace Syncfusion.XForms.iOS.TabView
             // views are never shown at once.
             if (e.OldElement != null)
             {
+                e.OldElement.SizeChanged -= FormsTabView_SizeChanged;
                 if (this.Control != null)
                 {
                     Control.RemoveFromSuperview();
@@ -77,8 +78,8 @@ namespace Syncfusion.XForms.iOS.TabView
             if (e.NewElement != null)
 			{
 			    this.formsTabView = e.NewElement;
-			    // Unsubscribed in Dispose; the handler assumes nativeTabView is set, which holds
-			    // from here until disposal.
+			    // Unsubscribed when the element is replaced or in Dispose; the handler assumes
+			    // nativeTabView is set, which holds while it is subscribed.
 			    this.formsTabView.SizeChanged += FormsTabView_SizeChanged;
 
                 this.nativeTabView = new Syncfusion.iOS.TabView.SfTabView();
