@@ -358,12 +358,20 @@ namespace Syncfusion.iOS.TabView
                         }
                         else
                         {
-                            // An empty collection removes every subview of the tab view.
+                            // An empty collection clears the header and content views and removes
+                            // every other subview of the tab view.
                             if (Subviews != null)
                             {
                                 foreach (var view in Subviews)
                                 {
-                                    view.RemoveFromSuperview();
+                                    if (view == contentView || view == tabHeader)
+                                    {
+                                        RemoveFromParentview(view);
+                                    }
+                                    else
+                                    {
+                                        view.RemoveFromSuperview();
+                                    }
                                 }
                             }
                         }
@@ -915,6 +923,8 @@ namespace Syncfusion.iOS.TabView
 
             foreach (var item in formsTabViewControl.Items)
             {
+                imageSource = string.Empty;
+
                 if (item.ImageSource != null && item.ImageSource is FileImageSource)
                 {
                     imageSource = ((FileImageSource)item.ImageSource).File.ToString();
@@ -1113,6 +1123,8 @@ namespace Syncfusion.iOS.TabView
                         // Content is parented to the forms view's parent, or to the forms view
                         // itself when it has none, so element lookups go through that ancestor.
                         tabItem.Content.Parent = formsTabView.Parent == null ? formsTabView : formsTabView.Parent;
+
+                        imageSourceString = string.Empty;
 
                         if (tabItem.ImageSource != null)
                         {
