@@ -1000,6 +1000,11 @@ namespace Com.Syncfusion.Treemap
 		void GroupFormsTreeMapItems(IList<TreeMapItem> rootItems)
 		{
 			List<TreeMapItem> flat;
+			if (Levels.Count == 0)
+			{
+				GroupTreeMapItems();
+				return;
+			}
 			object level = Levels[0];
 			if (!IsDrilledIn)
 			{
@@ -1234,10 +1239,10 @@ namespace Com.Syncfusion.Treemap
 					prevLevel = new TreeMapLevel();
 				}
 				else
-				if(levelIndex == Levels.Count - 1)
+				if(levelIndex >= Levels.Count - 1)
 				{
 					level = LeafItemSettings;
-					prevLevel = Levels[levelIndex];
+					prevLevel = Levels[Levels.Count - 1];
 				}
 				else
 				{
