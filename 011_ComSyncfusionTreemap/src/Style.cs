@@ -64,7 +64,7 @@ namespace Com.Syncfusion.Treemap
             set
             {
                 backgroundColor = value;
-                
+                OnPropertyChanged("BackgroundColor");
             }
         }
 
