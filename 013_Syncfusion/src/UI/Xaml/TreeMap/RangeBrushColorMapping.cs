@@ -95,15 +95,15 @@ namespace Syncfusion.UI.Xaml.TreeMap
                 var resultPalette = new List<Brush>();
 
                 // Every brush contributes one horizontal gradient with ten stops, at offsets 0,
-                // 0.1 … 0.9. The stops come from GenerateGradientCollection, so GradientColors
-                // must hold at least one colour.
+                // 0.1 … 0.9. The stops come from GenerateGradientCollection, or repeat the solid
+                // Color when a brush has no gradient colours.
                 for (int brushIndex = 0; brushIndex < instance.Brushes.Count; brushIndex++)
                 {
                     List<Color> colorRange = new List<Color>(10);
                     RangeBrush currentBrush = instance.Brushes[brushIndex];
-                    colorRange = GenerateGradientCollection(currentBrush.GradientColors);
+                    colorRange = currentBrush.GradientColors != null && currentBrush.GradientColors.Count > 0 ? GenerateGradientCollection(currentBrush.GradientColors) : Enumerable.Repeat(currentBrush.Color, 10).ToList();
 
-                    if (resultPalette.Count < (instance.Brushes.Count * 9))
+                    if (resultPalette.Count < (instance.Brushes.Count * 10))
                     {
                         LinearGradientBrush brush = new LinearGradientBrush();
                         brush.StartPoint = new Point(0, 0.5);
@@ -122,7 +122,7 @@ namespace Syncfusion.UI.Xaml.TreeMap
                         int index = brushIndex;
                         if (brushIndex != 0)
                         {
-                            index = brushIndex * 9;
+                            index = brushIndex * 10;
                         }
 
                         double from = currentBrush.From;
