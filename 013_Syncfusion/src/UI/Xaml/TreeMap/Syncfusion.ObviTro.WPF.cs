@@ -56,10 +56,11 @@ namespace Syncfusion.UI.Xaml.TreeMap
             }
 
             TreeMapItem parentNode = focusedItem;
-            var index = parentNode.LeafNodes.IndexOf(focusedNode);
+            var index = parentNode.LeafNodes is not null ? parentNode.LeafNodes.IndexOf(focusedNode) : 0;
 
-            // Focus leaves the group only when the focused node is its first leaf. Any later leaf,
-            // or a node not in this group (-1), keeps the current group.
+            // Focus leaves the group when the focused node is its first leaf, or when the group has
+            // no leaf nodes. Any later leaf, or a node not in this group (-1), keeps the current
+            // group.
             if (index > 0 || index == -1)
             {
                 return focusedItem;
