@@ -47,8 +47,8 @@ namespace Syncfusion.ObviTro.XForms
     {
 #pragma warning disable
         /// <summary>
-        /// Ordered log of changed property names. It is empty after construction, so nothing is
-        /// appended until an entry exists.
+        /// Ordered log of changed property names. It holds an "Initialized" entry after construction,
+        /// so names are appended from the start.
         /// </summary>
         internal List<string> PropertiesChanged { get; set; }
 #pragma warning restore
@@ -58,9 +58,9 @@ namespace Syncfusion.ObviTro.XForms
         /// </summary>
         public DesaturationColorMapping()
         {
-            // Unlike Range, no "Initialized" entry is seeded here, so the Count > 0 check in the
-            // handler skips recording from the start.
-            this.PropertiesChanged = new List<string>();
+            // As with Range, an "Initialized" entry is seeded here, so the Count > 0 check in the
+            // handler records changes from the start.
+            this.PropertiesChanged = new List<string>() { "Initialized" };
         }
 #pragma warning disable
         internal object NativeObject { get; set; }
