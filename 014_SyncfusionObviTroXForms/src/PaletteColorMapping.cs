@@ -64,8 +64,8 @@ namespace Syncfusion.ObviTro.XForms
     {
 #pragma warning disable
         /// <summary>
-        /// Ordered log of changed property names. It starts empty, so nothing is appended until an
-        /// entry exists.
+        /// Ordered log of changed property names. It starts empty and each changed property name is
+        /// appended.
         /// </summary>
         internal List<string> PropertiesChanged { get; set; }
 #pragma warning restore
@@ -77,9 +77,10 @@ namespace Syncfusion.ObviTro.XForms
             this.PropertiesChanged = new List<string>();
             // The ColorsProperty default is one collection shared by every instance that never
             // sets Colors, so each mapping gets its own here. This fires OnColorsChanged, which
-            // needs PropertiesChanged to exist already; the list is still empty, so "Colors" is
-            // not recorded.
+            // needs PropertiesChanged to exist already; the list is cleared afterwards, so "Colors"
+            // is not recorded.
             Colors = new ObservableCollection<Color>();
+            this.PropertiesChanged.Clear();
         }
 #pragma warning disable
         internal object NativeObject { get; set; }
@@ -87,7 +88,7 @@ namespace Syncfusion.ObviTro.XForms
         private void OnPaletteColorMappingPropertyChanged(string propertyName)
         {
             OnPropertyChanged(propertyName);
-            if (this.PropertiesChanged.Count > 0)
+            if (this.PropertiesChanged != null)
             {
                 this.PropertiesChanged.Add(propertyName);
             }
