@@ -37,6 +37,7 @@ namespace Syncfusion.ObviTro.XForms
             // the "HeaderLabelStyle" dynamic resource, parents it to this level, and records
             // "HeaderStyle".
             HeaderStyle = new Style();         
+            LabelStyle = new Style();
             // Theme resources are set up after the header style exists, so the style is already
             // attached when the theme is applied.
             Syncfusion.XForms.Themes.ThemeElement.InitializeThemeResources(this, "ObviTroTheme");
