@@ -284,10 +284,10 @@ namespace Syncfusion.ObviTro.XForms.Android
             // Layout is forced here because the view is returned to the native adapter without
             // going through the Forms layout pass.
             renderer.Tracker.UpdateLayout();
-            ViewGroup.LayoutParams param = new ViewGroup.LayoutParams((int)(item.Bounds.Width() / density), (int)(item.Bounds.Height() / density));
+            ViewGroup.LayoutParams param = new ViewGroup.LayoutParams((int)item.Bounds.Width(), (int)item.Bounds.Height());
             viewGroup.LayoutParameters = param;
             view.Layout(new Rectangle(0, 0, view.WidthRequest, view.HeightRequest));
-            viewGroup.Layout(0, 0, (int)view.WidthRequest, (int)view.HeightRequest);
+            viewGroup.Layout(0, 0, (int)item.Bounds.Width(), (int)item.Bounds.Height());
             // Clipping is turned off so template content reaching past the item bounds is still
             // drawn.
             viewGroup.SetClipChildren(false);
