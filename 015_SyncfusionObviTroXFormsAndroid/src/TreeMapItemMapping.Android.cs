@@ -68,8 +68,9 @@ namespace Syncfusion.ObviTro.XForms.Android
             }
             else if (propertyName == TreeMapItem.ChildItemsProperty.PropertyName)
             {
-                // Children are only appended and the native list is not cleared first, so raising
-                // this change again adds the same children twice.
+                // The native list is cleared first, so raising this change again replaces the
+                // children rather than adding them twice.
+                nativeItem.ChildItems.Clear();
                 foreach(TreeMapItem item in formItem.ChildItems)
                 {
                     // Each child gets its own mapping, so its changes are tracked on its own and
