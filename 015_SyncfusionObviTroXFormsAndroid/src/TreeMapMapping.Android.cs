@@ -56,45 +56,56 @@ namespace Syncfusion.ObviTro.XForms.Android
             //changes goes form backend to frontend.
             if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add || e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
             {
-                // Only the children of top-level native items are searched, so a selected
-                // top-level item or a deeper descendant is never reported.
-                foreach (var native in NativeTree.Items)
+                // Native items at every level are searched, top-level items included.
+                foreach (var item in GetAllItems(NativeTree.Items))
                 {
-                    foreach (var item in native.ChildItems)
+                    var nametiveTreeMapItem = item as TreeMapItemMapping;
+
+                    // Only the first new item is checked, so a change adding several items
+                    // reports just one.
+                    if (e.NewItems != null && e.NewItems[0].Equals(nametiveTreeMapItem))
                     {
-                        var nametiveTreeMapItem = item as TreeMapItemMapping;
-
-                        // Only the first new item is checked, so a change adding several items
-                        // reports just one.
-                        if (e.NewItems != null && e.NewItems[0].Equals(nametiveTreeMapItem))
+                        //if XForms selected items collection does not contain particular item and native selected items contain...
+                        if ((!formstree.SelectedItems.Contains(nametiveTreeMapItem.formItem.Data)) && NativeTree.SelectedItems.Contains(e.NewItems[0]))
                         {
-                            //if XForms selected items collection does not contain particular item and native selected items contain...
-                            if ((!formstree.SelectedItems.Contains(nametiveTreeMapItem.formItem.Data)) && NativeTree.SelectedItems.Contains(e.NewItems[0]))
-                            {
-                                //Add the particular item to the xForms selected items collection.
-                                formstree.SelectedItems.Add(nametiveTreeMapItem.formItem.Data);
-                                // The selected event carries the item's Data, not the native item.
-                                formstree.OnTreeMapItemSelected(nametiveTreeMapItem.formItem.Data);
-                            }
+                            //Add the particular item to the xForms selected items collection.
+                            formstree.SelectedItems.Add(nametiveTreeMapItem.formItem.Data);
+                            // The selected event carries the item's Data, not the native item.
+                            formstree.OnTreeMapItemSelected(nametiveTreeMapItem.formItem.Data);
                         }
+                    }
 
-                        // This runs for each child whose data is still selected, but the Contains
-                        // check below lets only the first pass remove the data.
-                        if (e.OldItems != null && formstree.SelectedItems.Count != 0 && formstree.SelectedItems.Contains(nametiveTreeMapItem.formItem.Data))
+                    // This runs for each item whose data is still selected, but the Contains
+                    // check below lets only the first pass remove the data.
+                    if (e.OldItems != null && formstree.SelectedItems.Count != 0 && formstree.SelectedItems.Contains(nametiveTreeMapItem.formItem.Data))
+                    {
+                        // The removed item is assumed to be a TreeMapItemMapping; any other
+                        // type makes this cast null and the access throws.
+                        var item1 = (e.OldItems[0] as TreeMapItemMapping).formItem.Data;
+                        if (formstree.SelectedItems.Contains(item1))
                         {
-                            // The removed item is assumed to be a TreeMapItemMapping; any other
-                            // type makes this cast null and the access throws.
-                            var item1 = (e.OldItems[0] as TreeMapItemMapping).formItem.Data;
-                            if (formstree.SelectedItems.Contains(item1))
-                            {
-                                //Remove the particular item to the XForms selectedItems collection.
-                                formstree.SelectedItems.Remove(item1);
-                                // Deselection is reported with null rather than the removed data.
-                                formstree.OnTreeMapItemSelected(null);
-                            }
+                            //Remove the particular item to the XForms selectedItems collection.
+                            formstree.SelectedItems.Remove(item1);
+                            // Deselection is reported with null rather than the removed data.
+                            formstree.OnTreeMapItemSelected(null);
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Returns the given native items and all their descendants.
+        /// </summary>
+        private static IEnumerable<TreeMapItemMapping> GetAllItems(System.Collections.IEnumerable items)
+        {
+            if (items == null)
+                yield break;
+            foreach (var item in items.OfType<TreeMapItemMapping>())
+            {
+                yield return item;
+                foreach (var child in GetAllItems(item.ChildItems))
+                    yield return child;
             }
         }
 
