@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Windows.UI.Xaml;
@@ -32,17 +33,16 @@ namespace Syncfusion.ObviTro.XForms.UWP
             treeMap = formstree;
             (nativetree.SelectedItems as ObservableCollection<object>).CollectionChanged += ((sender, e) =>
             {
-                // Every currently selected native item is checked on each change, not only the
-                // items carried in the event arguments.
-                foreach (var selection in nativetree.SelectedItems as ObservableCollection<object>)
+                // Additions check every currently selected native item; removals check the items
+                // carried in the event arguments.
+                foreach (var selection in (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove ? e.OldItems : nativetree.SelectedItems as System.Collections.IList))
                 {
                     if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add && !(formstree.SelectedItems as ObservableCollection<object>).Contains(selection))
                     {
                         (formstree.SelectedItems as ObservableCollection<object>).Add(selection);
                     }
-                    // Items already present in the Forms collection are skipped, so this removal
-                    // only runs for items the Forms side does not hold.
-                    if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove && !(formstree.SelectedItems as ObservableCollection<object>).Contains(selection))
+                    // Only items the Forms collection still holds are removed from it.
+                    if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove && (formstree.SelectedItems as ObservableCollection<object>).Contains(selection))
                     {
                         (formstree.SelectedItems as ObservableCollection<object>).Remove(selection);
                     }
@@ -73,8 +73,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
                 }
                 else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
                 {
-                    // The leaf nodes are enumerated without a null check, unlike the Add branch.
-                    if (e.OldItems != null)
+                    // The leaf nodes are enumerated only once they exist, as in the Add branch.
+                    if (e.OldItems != null && nativetree.LeafNodes != null)
                     {
                         foreach (TreeMapLeafNode item in nativetree.LeafNodes)
                         {
@@ -114,18 +114,19 @@ namespace Syncfusion.ObviTro.XForms.UWP
             {
                 if (tree.DataSource != null)
                 {
-                    // The static map is emptied first so entries from an earlier data source do
-                    // not stay bound to this mapping.
-                    TemplateHelper.TemplateMapping.Clear();
+                    // This mapping's entries are removed first so entries from an earlier data
+                    // source do not stay bound to this mapping.
+                    foreach (var key in TemplateHelper.TemplateMapping.Where(p => p.Value == this).Select(p => p.Key).ToList())
+                        TemplateHelper.TemplateMapping.Remove(key);
                     nativetree.ItemsSource = tree.DataSource;
                     if (tree.ItemTemplate != null)
                     {
                         foreach (object data in tree.DataSource as System.Collections.IEnumerable)
                         {
                             // Each data object is registered against this mapping so
-                            // ItemViewConverter can find the Forms template for a leaf; a repeated
-                            // data object throws from Dictionary.Add.
-                            TemplateHelper.TemplateMapping.Add(data, this);
+                            // ItemViewConverter can find the Forms template for a leaf; a data
+                            // object already registered, here or by another tree map, is taken over.
+                            TemplateHelper.TemplateMapping[data] = this;
                         }
                     }
                 }
@@ -239,7 +240,7 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // brush.
             stringBuilder.Append(color);
             stringBuilder.Append("\" StrokeThickness=\"");
-            stringBuilder.Append(settings.BorderWidth);
+            stringBuilder.Append(System.Convert.ToString(settings.BorderWidth, CultureInfo.InvariantCulture));
             stringBuilder.Append("\" />");
             if(settings.ShowLabels)
             {
@@ -251,7 +252,7 @@ namespace Syncfusion.ObviTro.XForms.UWP
                                                   (byte)(settings.LabelStyle.Color.B * 255));
                 stringBuilder.Append(labelColor.ToString());
                 stringBuilder.Append("\" FontSize=\"");
-                stringBuilder.Append(settings.LabelStyle.Font.FontSize);
+                stringBuilder.Append(System.Convert.ToString(settings.LabelStyle.Font.FontSize, CultureInfo.InvariantCulture));
                 stringBuilder.Append("\" HorizontalAlignment=\"Left\"" +
                     " Margin=\"10,10,0,0\" " +
                     " VerticalAlignment=\"Top\" />");
