@@ -72,6 +72,7 @@ namespace Syncfusion.ObviTro.XForms.UWP
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.OnElementPropertyChanged(sender, e);
             if (sender is ObviTro)
             {
                     this.treeMapping.OnTreeMapPropertiesChanged(e.PropertyName, this.tree, this.nativetree);
