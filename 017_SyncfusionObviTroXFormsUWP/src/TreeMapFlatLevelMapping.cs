@@ -95,10 +95,15 @@ namespace Syncfusion.ObviTro.XForms.UWP
             }
             else if (propertyName == TreeMapFlatLevel.HeaderStyleProperty.PropertyName || propertyName == TreeMapFlatLevel.ShowHeaderProperty.PropertyName)
             {
-                // Turning headers off does not clear an existing native header template here.
+                // Turning headers off clears the native header template.
                 if (formLevel.ShowHeader)
                 {
+                    nativeLevel.HeaderHeight = (float)formLevel.HeaderHeight;
                     nativeLevel.HeaderTemplate = GetHeaderTemplate(formLevel.HeaderStyle);
+                }
+                else
+                {
+                    nativeLevel.HeaderTemplate = null;
                 }
             }
         }
