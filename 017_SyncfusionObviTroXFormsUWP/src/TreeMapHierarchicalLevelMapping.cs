@@ -116,6 +116,7 @@ namespace Syncfusion.ObviTro.XForms.UWP
                 // header always matches ShowHeader.
                 if (formLevel.ShowHeader)
                 {
+                    nativeLevel.HeaderHeight = (float)formLevel.HeaderHeight;
                     nativeLevel.HeaderTemplate = GetHeaderTemplate(formLevel.HeaderStyle, formLevel.HeaderPath);
                 }
                 else
