@@ -64,9 +64,11 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
             else if (propertyName == TreeMapFlatLevel.HeaderStyleProperty.PropertyName || propertyName == TreeMapFlatLevel.ShowHeaderProperty.PropertyName)
             {
                 // The header template is rebuilt when either the style or ShowHeader changes;
-                // hiding the header leaves an existing template in place.
+                // hiding the header clears an existing template.
                 if (formLevel.ShowHeader)
                     nativeLevel.HeaderTemplate = GetHeaderTemplate(formLevel.HeaderStyle);
+                else
+                    nativeLevel.HeaderTemplate = null;
             }
         }
 
@@ -84,9 +86,9 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
             // parser must accept that form.
             builder.Append(headerTextColor.ToString());
             builder.Append("\" FontSize=\"");
-            // FontSize is appended using the current culture's number format, so a comma decimal
-            // separator would end up in the XAML.
-            builder.Append(settings.Font.FontSize);
+            // FontSize is appended using the invariant number format, so the XAML always uses a
+            // dot decimal separator.
+            builder.Append(settings.Font.FontSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
             builder.Append("\" HorizontalAlignment=\"Left\" Margin=\"10,0,0,0\"  VerticalAlignment=\"Center\" />");
             builder.Append("</Grid></DataTemplate>");
             // XamlReader.Load throws if the assembled string is not valid XAML.
