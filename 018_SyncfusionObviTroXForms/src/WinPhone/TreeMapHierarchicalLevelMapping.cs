@@ -100,8 +100,8 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
             System.Windows.Media.Color headerTextColor = System.Windows.Media.Color.FromArgb((byte)(settings.Color.A * 255), (byte)(settings.Color.R * 255), (byte)(settings.Color.G * 255), (byte)(settings.Color.B * 255));
             builder.Append(headerTextColor.ToString());
             builder.Append("\" FontSize=\"");
-            // The font size is formatted with the current culture, as in the flat-level template.
-            builder.Append(settings.Font.FontSize);
+            // The font size is formatted with the invariant culture so the XAML parses everywhere.
+            builder.Append(settings.Font.FontSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
             builder.Append("\" HorizontalAlignment=\"Left\" Margin=\"10,0,0,0\"  VerticalAlignment=\"Center\" />");
             builder.Append("</Grid></DataTemplate>");
             // The parsed template is cast to DataTemplate; parse failures surface as exceptions to
