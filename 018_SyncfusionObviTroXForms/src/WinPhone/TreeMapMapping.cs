@@ -39,18 +39,18 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
             colorMapMapping = new ColorMapMapping();
             leafItemMapping = new TreeMapLeafItemsMapping();
 
-            // Native to cross-platform direction: walks the whole native selection on every change
-            // instead of only the changed items.
+            // Native to cross-platform direction: walks the whole native selection on an add, and
+            // only the removed items on a remove.
             nativetree.SelectedItems.CollectionChanged += (sender, e) =>
             {
-                foreach (var item in nativetree.SelectedItems)
+                foreach (var item in (e.Action == NotifyCollectionChangedAction.Remove ? e.OldItems : (System.Collections.IEnumerable)nativetree.SelectedItems))
                 {
                     // The Contains check keeps the cross-platform list free of duplicates, and
                     // also stops the other handler from adding the item back to the native side.
                     if (e.Action == NotifyCollectionChangedAction.Add && !formstree.SelectedItems.Contains(item))
                         formstree.SelectedItems.Add(item);
 
-                    if (e.Action == NotifyCollectionChangedAction.Remove && !formstree.SelectedItems.Contains(item))
+                    if (e.Action == NotifyCollectionChangedAction.Remove && formstree.SelectedItems.Contains(item))
                         formstree.SelectedItems.Remove(item);
                 }
             };
@@ -116,7 +116,7 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
                         // find which mapping builds the view for that item's leaf.
                         foreach (var item in tree.DataSource as System.Collections.IEnumerable)
                         {
-                            TemplateHelper.TemplateMapping.Add(item, this);                           
+                            TemplateHelper.TemplateMapping[item] = this;
                         }
                     }
                 }
@@ -144,6 +144,13 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
                     // template.
                     nativetree.LeafTemplate =
                         (System.Windows.DataTemplate) XamlReader.Load(GetDataTemplate(stringBuilder));
+                    if (tree.DataSource != null)
+                    {
+                        foreach (var item in tree.DataSource as System.Collections.IEnumerable)
+                        {
+                            TemplateHelper.TemplateMapping[item] = this;
+                        }
+                    }
                 }
             }
             else if (propertyName == ObviTro.LeafItemColorMappingProperty.PropertyName)
@@ -219,7 +226,7 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
             // Color.ToString writes a #AARRGGBB string, which the XAML parser reads as a brush.
             stringBuilder.Append(leafBorderColor);
             stringBuilder.Append("\" StrokeThickness=\"");
-            stringBuilder.Append(settings.BorderWidth);
+            stringBuilder.Append(System.Convert.ToString(settings.BorderWidth, System.Globalization.CultureInfo.InvariantCulture));
             stringBuilder.Append("\" />");
             if (settings.ShowLabels)
             {
@@ -230,7 +237,7 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
                                                                                              (byte)(settings.LabelStyle.Color.B * 255));
                 stringBuilder.Append(foreground.ToString());
                 stringBuilder.Append("\" FontSize=\"");
-                stringBuilder.Append(settings.LabelStyle.Font.FontSize);
+                stringBuilder.Append(System.Convert.ToString(settings.LabelStyle.Font.FontSize, System.Globalization.CultureInfo.InvariantCulture));
                 stringBuilder.Append("\" HorizontalAlignment=\"Left\" Margin=\"10,10,0,0\"  VerticalAlignment=\"Top\" />");
             }
             stringBuilder.Append("</Grid></DataTemplate>");
