@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using Windows.UI.Xaml.Markup;
 using Windows.UI;
 using System.Text;
+using System.Globalization;
 namespace Syncfusion.ObviTro.XForms.WinRT
 {
     /// <summary>
@@ -60,8 +61,15 @@ namespace Syncfusion.ObviTro.XForms.WinRT
 							formstree.SelectedItems.Add(item);
 					}
 					
-					if (e.Action == NotifyCollectionChangedAction.Remove && (!formstree.SelectedItems.Contains(item)))
-						formstree.SelectedItems.Remove(item);
+				}
+
+				if (e.Action == NotifyCollectionChangedAction.Remove && e.OldItems != null)
+				{
+					foreach (var item in e.OldItems)
+					{
+						if (formstree.SelectedItems.Contains(item))
+							formstree.SelectedItems.Remove(item);
+					}
 				}
 			};
 			
@@ -244,7 +252,7 @@ namespace Syncfusion.ObviTro.XForms.WinRT
             // The colour's string form is written into the XAML as the stroke value.
             stringBuilder.Append(borderColor);
             stringBuilder.Append("\" StrokeThickness=\"");
-            stringBuilder.Append(settings.BorderWidth);
+            stringBuilder.Append(Convert.ToString(settings.BorderWidth, CultureInfo.InvariantCulture));
             stringBuilder.Append("\" />");
             if (settings.ShowLabels)
             {
@@ -252,7 +260,7 @@ namespace Syncfusion.ObviTro.XForms.WinRT
                 var labelColor = Windows.UI.Color.FromArgb((byte)(settings.LabelStyle.Color.A * 255), (byte)(settings.LabelStyle.Color.R * 255), (byte)(settings.LabelStyle.Color.G * 255), (byte)(settings.LabelStyle.Color.B * 255));
                 stringBuilder.Append(labelColor.ToString());
                 stringBuilder.Append("\" FontSize=\"");
-                stringBuilder.Append(settings.LabelStyle.Font.FontSize);
+                stringBuilder.Append(Convert.ToString(settings.LabelStyle.Font.FontSize, CultureInfo.InvariantCulture));
                 stringBuilder.Append("\" HorizontalAlignment=\"Left\" Margin=\"10,10,0,0\"  VerticalAlignment=\"Top\" />");
             }
             stringBuilder.Append("</Grid></DataTemplate>");
