@@ -67,10 +67,23 @@ namespace Syncfusion.Drawing
         /// <returns>The font family that was added.</returns>
 		public static FontFamily AddMemoryFont(IntPtr memory, int length)
 		{
+			FontFamily[] before = PrivateFonts.Families;
 			PrivateFonts.AddMemoryFont(memory, length);
 
-			// The last entry of Families is taken as the family just added.
+			// The entry of Families whose name was not present before is taken as the family
+			// just added; the last entry is used when no new name appears.
 			FontFamily[] families = privateFonts.Families;
+			foreach (FontFamily f in families)
+			{
+				bool known = false;
+				foreach (FontFamily b in before)
+				{
+					if (b.Name == f.Name)
+						known = true;
+				}
+				if (!known)
+					return f;
+			}
 			return families[families.Length - 1];
 		}
 
@@ -299,7 +312,8 @@ namespace Syncfusion.Drawing
 
 			try
 			{
-				IntPtr ret = NativeMethods.SelectObject(hdc, font.ToHfont());
+				IntPtr hFont = font.ToHfont();
+				IntPtr ret = NativeMethods.SelectObject(hdc, hFont);
 
 				// With a zero size and null buffer, GetOutlineTextMetrics returns the number of
 				// bytes needed.
@@ -326,6 +340,7 @@ namespace Syncfusion.Drawing
 
 				// Restore the previously selected object before the HDC is released.
 				NativeMethods.SelectObject(hdc, ret);
+				NativeMethods.DeleteObject(hFont);
 			}
 			finally 
 			{
