@@ -47,9 +47,9 @@ namespace Syncfusion.WinForms.Controls.Accessibility
         {
             get
             {
-                // A form with no parent control reports no accessible parent, even though its own
-                // accessibility object exists.
-                if (sfForm.Parent != null)
+                // The form's own accessibility object is the accessible parent, whether or not the
+                // form has a parent control.
+                if (sfForm != null)
                 {
                     return sfForm.AccessibilityObject;
                 }
