@@ -1122,6 +1122,7 @@ namespace Syncfusion.WinForms.Controls
 
             richTextBox.DrawRichText(hdc, Rectangle.Ceiling(textRect));
             graphics.ReleaseHdc();
+            richTextBox.Dispose();
         }
     }
 }
