@@ -889,6 +889,7 @@ namespace Syncfusion.WinForms.Core
         public static void DrawLine(IntPtr hdc, System.Drawing.Pen pen, int x1, int y1, int x2, int y2)
         {
             IntPtr hPen = IntPtr.Zero;
+            IntPtr oldPen = IntPtr.Zero;
 
             try
             {
@@ -896,7 +897,7 @@ namespace Syncfusion.WinForms.Core
                 // numbers. The width is truncated to whole pixels, so 1.5 becomes 1. The pen is
                 // deleted in the finally block once drawing is done.
                 hPen = NativeMethods.CreatePen((int)pen.DashStyle, (int)pen.Width, (new NativePaint.RGB(pen.Color)).ToInt32());
-                NativeMethods.SelectObject(hdc, hPen);
+                oldPen = NativeMethods.SelectObject(hdc, hPen);
                 // MoveToEx sets the start point, so LineTo draws from (x1, y1) to (x2, y2) and
                 // leaves the current position at the end point.
                 NativeMethods.MoveToEx(hdc, x1, y1, IntPtr.Zero);
@@ -904,6 +905,8 @@ namespace Syncfusion.WinForms.Core
             }
             finally
             {
+                if (oldPen != IntPtr.Zero)
+                    NativeMethods.SelectObject(hdc, oldPen);
                 if (hPen != IntPtr.Zero)
                 {
                     NativeMethods.DeleteObject(hPen);
@@ -920,6 +923,7 @@ namespace Syncfusion.WinForms.Core
         public static void DrawRectangle(IntPtr hdc, System.Drawing.Pen pen, Rectangle rect)
         {
             IntPtr hPen = IntPtr.Zero;
+            IntPtr oldPen = IntPtr.Zero;
 
             try
             {
@@ -929,13 +933,15 @@ namespace Syncfusion.WinForms.Core
                 // The pen is built as in DrawLine, with the dash style cast and the width
                 // truncated to whole pixels.
                 hPen = NativeMethods.CreatePen((int)pen.DashStyle, (int)pen.Width, (new NativePaint.RGB(pen.Color)).ToInt32());
-                NativeMethods.SelectObject(hdc, hPen);
+                oldPen = NativeMethods.SelectObject(hdc, hPen);
                 NativeMethods.RectangleCE(hdc, rect.Left, rect.Top, rect.Right, rect.Bottom);
                 NativeMethods.SetBkMode(hdc, oldMode);
 
             }
             finally
             {
+                if (oldPen != IntPtr.Zero)
+                    NativeMethods.SelectObject(hdc, oldPen);
                 if (hPen != IntPtr.Zero)
                 {
                     NativeMethods.DeleteObject(hPen);
