@@ -23,7 +23,7 @@ namespace Syncfusion.Windows.Forms
                 textColor = Color.FromArgb(68, 68, 68);
 
             // Disabled always wins. When enabled, Pressed outranks Default, which outranks
-            // MouseOver. An enabled button with none of those three flags draws no text.
+            // MouseOver. An enabled button with none of those three flags draws with textColor.
             if (Button.Enabled)
             {
                 if ((Button.State & ButtonAdvState.Pressed) == ButtonAdvState.Pressed)
@@ -32,6 +32,8 @@ namespace Syncfusion.Windows.Forms
                     base.DrawText(g, Button.ThemeStyle.ForeColor);
                 else if((Button.State & ButtonAdvState.MouseOver) == ButtonAdvState.MouseOver)
                     base.DrawText(g, Button.ThemeStyle.HoverForeColor);
+                else
+                    base.DrawText(g, textColor);
             }
             else
             {
