@@ -55,9 +55,9 @@ namespace Syncfusion.Windows.Forms.ComponentModel
                 return false;
             }
 
-            // With a non-null default, the result is whether the current value Equals that
+            // With a non-null default, the result is whether the current value differs from that
             // default.
-            return defaultValueAttribute.Value.Equals( GetValue( component ) );
+            return !defaultValueAttribute.Value.Equals( GetValue( component ) );
         }
 
         /// <summary>
