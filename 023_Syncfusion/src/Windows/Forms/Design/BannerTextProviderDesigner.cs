@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
@@ -60,9 +61,10 @@ namespace Syncfusion.Windows.Forms.Design
             {
                 MessageBox.Show("Multiple instances of BannerTextProvider are not allowed.\nThe new instance will be removed.", "Multiple BannerTextProvider instances warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 DestroyComponentAsyncHandler destroy = new DestroyComponentAsyncHandler(host.DestroyComponent);
-                // The destroy goes through the delegate's BeginInvoke, so it does not run inside
+                // The destroy is posted to the designer's UI thread, so it does not run inside
                 // this ComponentAdded notification.
-                IAsyncResult asyncResult = destroy.BeginInvoke(component, null, null);
+                SynchronizationContext context = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
+                context.Post(delegate { destroy(component); }, null);
                 ISelectionService service = (ISelectionService)this.GetService(typeof(ISelectionService));
                 // Selecting the surviving provider keeps the selection off the instance being
                 // destroyed.
