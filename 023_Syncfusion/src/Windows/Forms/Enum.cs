@@ -495,7 +495,7 @@ namespace Syncfusion.Windows.Forms
         /// <summary>
         /// The all states of ButtonAdv
         /// </summary>
-        All = Default | Inactive
+        All = Default | MouseOver | Pressed | Checked | Flat | Inactive
     }
 
     /// <summary>
