@@ -613,6 +613,15 @@ namespace Syncfusion.Windows.Forms
                         g.SmoothingMode = mode;
                         checkPen.Dispose();
                     }
+                    if (intermediate)
+                    {
+                        SolidBrush fillB = new SolidBrush(SystemColors.ControlDarkDark);
+                        Pen p = new Pen(SystemColors.ControlDarkDark);
+                        g.DrawRectangle(p, tmpRect.X - 1, tmpRect.Y - 1, tmpRect.Width + 1, tmpRect.Height + 1);
+                        g.FillRectangle(fillB, tmpRect);
+                        p.Dispose();
+                        fillB.Dispose();
+                    }
                     if (mixedState && (state & ButtonState.Inactive) == 0)
                     {
                         LinearGradientBrush mixedFillBr = new LinearGradientBrush(tmpRect, Color.FromArgb(0x7b, 0xcb, 0xe7), Color.FromArgb(0x21, 0x59, 140), LinearGradientMode.Vertical);
