@@ -62,6 +62,7 @@ namespace Syncfusion.Windows.Forms
                     defaultStyle.DisabledBackColor = ColorTranslator.FromHtml("#FFFFFF");
                     defaultStyle.HoverBackColor = ColorTranslator.FromHtml("#deecf9");
                     defaultStyle.SelectedBackColor = ColorTranslator.FromHtml("#c7e0f4");
+                    defaultStyle.SelectedHoverBackColor = defaultStyle.SelectedBackColor;
                     defaultStyle.BorderColor = Color.Transparent;
                     defaultStyle.HoverBorderColor = Color.Transparent;
                     defaultStyle.SelectedBorderColor = Color.Transparent;
