@@ -630,6 +630,7 @@ namespace Syncfusion.Windows.Forms
 
             if (icon != null)
             {
+                icon = (System.Drawing.Icon)icon.Clone();
 
                 m_image.Size = icon.Size;
                 m_image.Image = icon.ToBitmap();
@@ -837,7 +838,7 @@ namespace Syncfusion.Windows.Forms
             if (MessageBoxAdv.CanResize)
             {
                 if (MessageBoxAdv.detailsText == string.Empty)
-                    this.m_buttonsPanel.Padding = new Padding(ClientSize.Width - GetButtonsWidth(), 0, c_nHorzPad, 0);
+                    this.m_buttonsPanel.Padding = new Padding(ClientSize.Width - (CustomBtnCollection != null && CustomBtnCollection.Count > 0 ? GetCustomButtonsWidth() : GetButtonsWidth()), 0, c_nHorzPad, 0);
                 else if (MessageBoxAdv.detailsText != string.Empty)
                 {
 
@@ -1598,6 +1599,7 @@ namespace Syncfusion.Windows.Forms
                     messageBoxAdvDetailsContainer1.ToggleVisibility(false);
                     this.panel1.Height = this.m_details.Height + 11;
                     m_details.Image = MessageBoxAdv.GetButtonImage("Expand.png");
+                    heightBeforeExpand = this.Height;
                     ValidateMessageBoxSize();
                 }
                 else
@@ -1606,6 +1608,7 @@ namespace Syncfusion.Windows.Forms
                     this.panel1.Height = this.m_details.Height + 11 + messageBoxAdvDetailsContainer1.Height;
                     m_details.Image = MessageBoxAdv.GetButtonImage("Collapse.png");
                     ValidateMessageBoxSize();
+                    heightBeforeCollapse = this.Height;
                 }
             }
             if (messageBoxAdvDetailsContainer1.IsVisible && this.RightToLeft == RightToLeft.Yes && messageBoxAdvDetailsContainer1.RichTextBox.Text == string.Empty && MessageBoxAdv.detailsText != string.Empty)
