@@ -46,8 +46,8 @@ namespace Syncfusion.Windows.Forms
             m_ButtonDefaultTopColor = System.Drawing.Color.Orange;
             m_ButtonDefaultBottomColor = System.Drawing.Color.Orange;
             m_ButtonDefaultBorderColor = System.Drawing.Color.Orange;
-            // The default internal border here is Magenta rather than the orange accent.
-            m_ButtonDefaultInternalBorderColor = System.Drawing.Color.Magenta;
+            // The default internal border uses the orange accent.
+            m_ButtonDefaultInternalBorderColor = System.Drawing.Color.Orange;
             // The pressed internal border is orange, while the pressed outer border keeps the
             // pressed colour set above.
             m_ButtonPressedInternalBorderColor = System.Drawing.Color.Orange;
