@@ -419,7 +419,7 @@ namespace Syncfusion.Windows.Forms
         /// </summary>
         protected bool ShouldSerializeCaptionBarColor()
         {
-            return this.CaptionBarColor != this.captionBarColor;
+            return this.CaptionBarColor != Color.White;
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace Syncfusion.Windows.Forms
 
         protected bool ShouldSerializeBackColor()
         {
-            return this.BackColor != this.backColor;
+            return this.BackColor != System.Drawing.Color.White;
         }
 
         public virtual void ResetBackColor()
@@ -483,7 +483,7 @@ namespace Syncfusion.Windows.Forms
         }
         protected bool ShouldSerializeBorderColor()
         {
-            return this.BorderColor != this.borderColor;
+            return this.BorderColor != Color.FromArgb(22, 165, 220);
         }
 
         public virtual void ResetBorderColor()
@@ -495,7 +495,7 @@ namespace Syncfusion.Windows.Forms
         /// </summary>
         protected bool ShouldSerializeOKButtonBackColor()
         {
-            return this.OKButtonBackColor != this.okbuttonbackcolor;
+            return this.OKButtonBackColor != Color.FromArgb(22, 165, 220);
         }
 
         public virtual void ResetOKButtonBackColor()
