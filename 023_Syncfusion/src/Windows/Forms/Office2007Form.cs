@@ -3493,7 +3493,7 @@ namespace Syncfusion.Windows.Forms
 							else if (f.IsMdiChild == true)
 							{
 								// add for MDI Toolbar window caption bar is visible
-								NativeMethods.SetWindowLong(handle, (int)NativeMethods.WindowLongFlags.GWL_EXSTYLE, (IntPtr)(maskMdi | maskForm));
+								NativeMethods.SetWindowLong(handle, (int)NativeMethods.WindowLongFlags.GWL_STYLE, (IntPtr)(m_style | mask));
 							}
 							else
 							{
