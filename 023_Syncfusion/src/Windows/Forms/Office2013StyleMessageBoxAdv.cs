@@ -688,6 +688,7 @@ namespace Syncfusion.Windows.Forms
 
             if (icon != null)
             {
+                icon = (Icon)icon.Clone();
                 m_image.Size = icon.Size;
                 // ToBitmap makes a separate bitmap, so the icon can be disposed afterwards.
                 m_image.Image = icon.ToBitmap();
@@ -894,8 +895,10 @@ namespace Syncfusion.Windows.Forms
             }
             if (MessageBoxAdv.ButtonFont != null)
             {
-                foreach (ButtonAdv btn in this.m_buttonsPanel.Controls)
+                foreach (Control control in this.m_buttonsPanel.Controls)
                 {
+                    ButtonAdv btn = control as ButtonAdv;
+                    if (btn == null) continue;
                     foreach (string str in buttons)
                     {
                         if (btn.Text == "&" + str && btn is ButtonExt && (btn as ButtonExt).CustomButton == true)
@@ -927,7 +930,7 @@ namespace Syncfusion.Windows.Forms
                 {
                     // Left padding takes all the width the buttons do not use, keeping them on the
                     // right edge as the box resizes.
-                    this.m_buttonsPanel.Padding = new Padding(this.ClientSize.Width - this.GetButtonsWidth(), 0, 10, 0);
+                    this.m_buttonsPanel.Padding = new Padding(this.ClientSize.Width - (this.CustomBtnCollection != null && this.CustomBtnCollection.Count > 0 ? this.GetCustomButtonsWidth() : this.GetButtonsWidth()), 0, 10, 0);
                 }
                 else if (MessageBoxAdv.detailsText != string.Empty)
                 {
@@ -966,8 +969,10 @@ namespace Syncfusion.Windows.Forms
             }
             if (MessageBoxAdv.ButtonFont != null)
             {
-                foreach (ButtonAdv btn in this.m_buttonsPanel.Controls)
+                foreach (Control control in this.m_buttonsPanel.Controls)
                 {
+                    ButtonAdv btn = control as ButtonAdv;
+                    if (btn == null) continue;
                     // m_spaceBtn is flagged as an option button and keeps its font.
                     if (!btn.MessageBoxAdvOptionButton)
                         btn.Font = MessageBoxAdv.ButtonFont;
@@ -1856,6 +1861,7 @@ namespace Syncfusion.Windows.Forms
                     this.messageBoxAdvDetailsContainer1.ToggleVisibility(false);
                     this.panel1.Height = this.m_details.Height + (11);
                     this.m_details.Image = MessageBoxAdv.GetButtonImage("Expand.png");
+                    this.heightBeforeExpand = this.Height;
                     ValidateMessageBoxSize();
                 }
                 else
@@ -1864,6 +1870,7 @@ namespace Syncfusion.Windows.Forms
                     this.panel1.Height = this.m_details.Height + (11) + this.messageBoxAdvDetailsContainer1.Height;
                     this.m_details.Image = MessageBoxAdv.GetButtonImage("Collapse.png");
                     ValidateMessageBoxSize();
+                    this.heightBeforeCollapse = this.Height;
                 }
 
             }
