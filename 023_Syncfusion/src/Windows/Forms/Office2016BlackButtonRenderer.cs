@@ -22,11 +22,13 @@ namespace Syncfusion.Windows.Forms
         }
 
         /// <summary>
-        /// Builds new brush and pens on every call, so each paint makes fresh objects in this
-        /// theme's colours.
+        /// Builds the brush and pens in this theme's colours on the first call and reuses them
+        /// on later paints.
         /// </summary>
         private void CreateDrawingObjects()
         {
+            if (this.blackBrush != null)
+                return;
             this.blackBrush = new SolidBrush(Color.FromArgb(54, 54, 54));
             this.borderColor = new Pen(Office2016Colors.Bordercolorblack, 1);
             this.hoverBorder = new Pen(Color.FromArgb(146, 192, 224));
