@@ -26,6 +26,10 @@ namespace Syncfusion.Windows.Forms
         /// </summary>
         private void CreateDrawingObjects()
         {
+            if (this.colorfulBrush != null) this.colorfulBrush.Dispose();
+            if (this.borderColor != null) this.borderColor.Dispose();
+            if (this.hoverBorder != null) this.hoverBorder.Dispose();
+            if (this.disabledBorder != null) this.disabledBorder.Dispose();
             this.colorfulBrush = new SolidBrush(ColorTranslator.FromHtml("#FDFDFD"));
             this.borderColor = new Pen(Office2016Colors.BordercolorColorful, 1);
             this.hoverBorder = new Pen(ColorTranslator.FromHtml("#92C0E0"));
