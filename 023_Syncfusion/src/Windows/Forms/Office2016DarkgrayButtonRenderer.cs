@@ -26,6 +26,10 @@ namespace Syncfusion.Windows.Forms
         /// </summary>
         private void CreateDrawingObjects()
         {
+            if (this.darkgrayBrush != null) this.darkgrayBrush.Dispose();
+            if (this.borderColor != null) this.borderColor.Dispose();
+            if (this.hoverBorder != null) this.hoverBorder.Dispose();
+            if (this.disabledBorder != null) this.disabledBorder.Dispose();
             this.darkgrayBrush = new SolidBrush(Color.FromArgb(212, 212, 212));
             this.borderColor = new Pen(Office2016Colors.Bordercolordarkgray, 1);
             this.hoverBorder = new Pen(Color.FromArgb(146, 192, 224));
