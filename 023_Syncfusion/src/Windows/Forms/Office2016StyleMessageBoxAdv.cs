@@ -887,6 +887,7 @@ namespace Syncfusion.Windows.Forms
             }
             if (icon != null)
             {
+                icon = (Icon)icon.Clone();
                 m_image.Size = icon.Size;
                 m_image.Image = icon.ToBitmap();
                 m_image.Visible = true;
@@ -1110,7 +1111,7 @@ namespace Syncfusion.Windows.Forms
             if (MessageBoxAdv.ButtonFont != null)
             {
 
-                foreach (ButtonAdv btn in m_buttonsPanel.Controls)
+                foreach (Control btn in m_buttonsPanel.Controls)
                 {
                     foreach (string button in buttons)
                     {
@@ -1150,9 +1151,9 @@ namespace Syncfusion.Windows.Forms
                 // Every button except those flagged MessageBoxAdvOptionButton, such as m_spaceBtn,
                 // gets the font. panel1 then becomes the height of a button from the current set
                 // plus 11 px.
-                foreach (ButtonAdv c in m_buttonsPanel.Controls)
+                foreach (Control c in m_buttonsPanel.Controls)
                 {
-                    if (!c.MessageBoxAdvOptionButton)
+                    if (c is ButtonAdv && !((ButtonAdv)c).MessageBoxAdvOptionButton)
                     {
                         c.Font = MessageBoxAdv.ButtonFont;
                     }
@@ -1192,7 +1193,7 @@ namespace Syncfusion.Windows.Forms
                 if (MessageBoxAdv.detailsText == string.Empty)
                 {
 
-                    m_buttonsPanel.Padding = new Padding((ClientSize.Width - GetButtonsWidth()), 0, 10, 0);
+                    m_buttonsPanel.Padding = new Padding((ClientSize.Width - (CustomBtnCollection != null && CustomBtnCollection.Count > 0 ? GetCustomButtonsWidth() : GetButtonsWidth())), 0, 10, 0);
 
                 }
                 else if (MessageBoxAdv.detailsText != string.Empty)
@@ -1973,6 +1974,7 @@ namespace Syncfusion.Windows.Forms
                     messageBoxAdvDetailsContainer1.ToggleVisibility(false);
                     panel1.Height = m_details.Height + 11;
                     m_details.Image = MessageBoxAdv.GetButtonImage("Expand.png");
+                    heightBeforeExpand = this.Height;
                     ValidateMessageBoxSize();
                 }
                 else
@@ -1981,6 +1983,7 @@ namespace Syncfusion.Windows.Forms
                     panel1.Height = m_details.Height + 11 + messageBoxAdvDetailsContainer1.Height;
                     m_details.Image = MessageBoxAdv.GetButtonImage("Collapse.png");
                     ValidateMessageBoxSize();
+                    heightBeforeCollapse = this.Height;
                 }
             }
             if (messageBoxAdvDetailsContainer1.IsVisible)
