@@ -64,12 +64,12 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                // Pushed tabs get white text and others black. Without a parent tab, as in
+                // Pushed tabs get the pushed tab fore colour and others black. Without a parent tab, as in
                 // colour-table instances, the base colour is used.
                 if (Parent != null)
                 {
                     if (Parent.Pushed)
-                        return Color.White;
+                        return PushedTabForeColor;
                     return Color.Black;
                 }
                 return base.ForeColor;
