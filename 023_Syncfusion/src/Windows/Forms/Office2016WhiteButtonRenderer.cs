@@ -27,6 +27,7 @@ namespace Syncfusion.Windows.Forms
 
 		private void CreateDrawingObjects()
 		{
+			if (this.whiteBrush != null) return;
 			this.whiteBrush = new SolidBrush(Color.FromArgb(253, 253, 253));
 			this.borderColor = new Pen(Office2016Colors.Bordercolorwhite);
 			this.hoverBorder = new Pen(Color.FromArgb(146, 192, 224));
