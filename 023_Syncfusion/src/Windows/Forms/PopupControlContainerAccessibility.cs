@@ -65,7 +65,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return this.m_PopupControlContainer.AccessibilityObject;
+                return base.Parent;
             }
         }
         public override string Value
