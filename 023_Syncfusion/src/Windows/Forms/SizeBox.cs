@@ -102,7 +102,7 @@ namespace Syncfusion.Windows.Forms
                 // IgnoreSizeGripStyleHideShow overrides the style, so the grip then shows exactly
                 // when resizing is possible. With Show, the grip is drawn even when WndProc will
                 // not turn it into a sizing border.
-                if (ScrollControl.IgnoreSizeGripStyleHideShow)
+                if (ScrollControl != null && ScrollControl.IgnoreSizeGripStyleHideShow)
                     return CanResizeThroughSizeBox();
                 switch (sizeGripStyle)
                 {
@@ -126,7 +126,7 @@ namespace Syncfusion.Windows.Forms
         /// </summary>
         private bool CanResizeThroughSizeBox()
         {
-            return (sizeGripStyle != SizeGripStyle.Hide || ScrollControl.IgnoreSizeGripStyleHideShow)
+            return (sizeGripStyle != SizeGripStyle.Hide || (ScrollControl != null && ScrollControl.IgnoreSizeGripStyleHideShow))
                 && parentFormWindowState != FormWindowState.Maximized
                 && RightToLeft != RightToLeft.Yes
                 && target.Parent != null
