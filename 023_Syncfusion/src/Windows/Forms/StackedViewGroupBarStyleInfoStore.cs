@@ -26,7 +26,7 @@ namespace Syncfusion.Windows.Forms
 		/// so adding a property means adding another field that goes through GetStaticData.
 		/// </summary>
 		public readonly static StyleInfoProperty HeaderForeColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "HeaderForeColor");
-		public readonly static StyleInfoProperty HeaderFontProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "HeaderFont");
+		public readonly static StyleInfoProperty HeaderFontProperty = GetStaticData().CreateStyleInfoProperty(typeof(Font), "HeaderFont");
 		public readonly static StyleInfoProperty SplitterBackColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "SplitterBackColor");
 		public readonly static StyleInfoProperty SplitterForeColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "SplitterForeColor");
 		public readonly static StyleInfoProperty CollapsedItemsPanelBackColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "CollapsedItemsPanelBackColor");
