@@ -74,10 +74,22 @@ namespace Syncfusion.Windows.Forms
 		public virtual void Clear()
 		{
 			InternalTabCollection ictc=this.owner.Bar.TabBarChild.Tabs;
+			TabBarPage[] pages=new TabBarPage[this.Count];
+			CopyTo(pages,0);
 			// Each internal tab is disposed before the collection is emptied.
 			foreach(InternalTab it in ictc)
 				it.Dispose();
 			ictc.Clear();
+			foreach(TabBarPage page in pages)
+			{
+				if(page==null)
+					continue;
+				if(this.owner.ActiveControl==page)
+					this.owner.ActiveControl=null;
+				if(owner.Controls.Contains(page))
+					owner.Controls.Remove(page);
+				this.owner.OnTabBarVisibleChanged(new TabBarVisibleChangedEventArgs(page, false));
+			}
 		}
 
 		#endregion
@@ -101,7 +113,7 @@ namespace Syncfusion.Windows.Forms
 		{
 			if(value is TabBarPage)
 			{
-				this.Add((TabBarPage) value);
+				this.Insert(index, (TabBarPage) value);
 				this.IndexOf((TabBarPage) value);
 			}
 			else
@@ -182,6 +194,7 @@ namespace Syncfusion.Windows.Forms
 			set
 			{
 				InternalTab it = this.owner.Bar.TabBarChild.Tabs[index];
+				TabBarPage old = it != null ? it.Cookie as TabBarPage : null;
 				if(it!=null)
 					it.Cookie=value;
 				else
@@ -191,6 +204,15 @@ namespace Syncfusion.Windows.Forms
 				}
 				it.ToolTip = value.ToolTipText;
 				it.Label=value.Text;
+				if(old != null && old != value)
+				{
+					if(this.owner.ActiveControl==old)
+						this.owner.ActiveControl=null;
+					if(owner.Controls.Contains(old))
+						owner.Controls.Remove(old);
+				}
+				if (!owner.Controls.Contains((Control)value))
+					owner.Controls.Add((Control)value);
 				this.owner.Refresh();
 			}
 		}
