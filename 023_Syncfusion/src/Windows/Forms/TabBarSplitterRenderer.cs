@@ -229,10 +229,12 @@ namespace Syncfusion.Windows.Forms
                     visualRect.Width -= 10;
                     g.FillRectangle(brush, rectTextAndImage.X, -1, rectTextAndImage.Width, rectTextAndImage.Height - 6);
                 }
-                g.DrawRectangle(new Pen(new SolidBrush(borderColor)), visualRect);
+                using (Pen pen = new Pen(borderColor))
+                    g.DrawRectangle(pen, visualRect);
                 // A 2 pixel bottom line one pixel below the outline. For Bounds (0, 0, 100, 30)
                 // the outline becomes (0, -1, 90, 25), and the line runs at y 25 from x 1 to x 90.
-                g.DrawLine(new Pen(new SolidBrush(bottomLineColor), 2), new Point(visualRect.X + 1, visualRect.Y + visualRect.Height + 1), new Point(visualRect.X + visualRect.Width + 1 - 1, visualRect.Y + visualRect.Height + 1));
+                using (Pen pen = new Pen(bottomLineColor, 2))
+                    g.DrawLine(pen, new Point(visualRect.X + 1, visualRect.Y + visualRect.Height + 1), new Point(visualRect.X + visualRect.Width + 1 - 1, visualRect.Y + visualRect.Height + 1));
             }
             else
             {
@@ -244,12 +246,16 @@ namespace Syncfusion.Windows.Forms
                 }
 
                 // A 3 pixel pen centred on y -1, so only its lower part falls inside the tab.
-                g.DrawLine(new Pen(new SolidBrush(borderColor), 3), new Point(visualRect.X, visualRect.Y), new Point(visualRect.X + visualRect.Width, visualRect.Y));
+                using (Pen pen = new Pen(borderColor, 3))
+                    g.DrawLine(pen, new Point(visualRect.X, visualRect.Y), new Point(visualRect.X + visualRect.Width, visualRect.Y));
                 // Separators sit at the left edge and 11 logical pixels in from the right, just
                 // left of the 10 pixel strip. They are DPI scaled, so at 100% with X 0 and Width
                 // 100 the right one is at x 89. The bottom end uses Height, not Y + Height.
-                g.DrawLine(new Pen(new SolidBrush(separatorLineColor), 1), new Point(rectTextAndImage.X, rectTextAndImage.Y + (int)DpiAware.LogicalToDeviceUnits(3)), new Point(rectTextAndImage.X, rectTextAndImage.Height - (int)DpiAware.LogicalToDeviceUnits(6)));
-                g.DrawLine(new Pen(new SolidBrush(separatorLineColor), 1), new Point(rectTextAndImage.X + rectTextAndImage.Width - (int)DpiAware.LogicalToDeviceUnits(11), rectTextAndImage.Y + (int)DpiAware.LogicalToDeviceUnits(3)), new Point(rectTextAndImage.X + rectTextAndImage.Width - (int)DpiAware.LogicalToDeviceUnits(11), rectTextAndImage.Height - (int)DpiAware.LogicalToDeviceUnits(6)));
+                using (Pen pen = new Pen(separatorLineColor, 1))
+                {
+                    g.DrawLine(pen, new Point(rectTextAndImage.X, rectTextAndImage.Y + (int)DpiAware.LogicalToDeviceUnits(3)), new Point(rectTextAndImage.X, rectTextAndImage.Height - (int)DpiAware.LogicalToDeviceUnits(6)));
+                    g.DrawLine(pen, new Point(rectTextAndImage.X + rectTextAndImage.Width - (int)DpiAware.LogicalToDeviceUnits(11), rectTextAndImage.Y + (int)DpiAware.LogicalToDeviceUnits(3)), new Point(rectTextAndImage.X + rectTextAndImage.Width - (int)DpiAware.LogicalToDeviceUnits(11), rectTextAndImage.Height - (int)DpiAware.LogicalToDeviceUnits(6)));
+                }
             }
         }
 
@@ -286,7 +292,7 @@ namespace Syncfusion.Windows.Forms
                 Rectangle rectImage = Rectangle.Empty;
                 Rectangle rectText = Rectangle.Empty;
                 IInternalTabParent tb = m_parent.Owner as IInternalTabParent;
-                if (tb != null && tb.ImageList != null && m_parent.ImageIndex >= 0)
+                if (tb != null && tb.ImageList != null && m_parent.ImageIndex >= 0 && m_parent.ImageIndex < tb.ImageList.Images.Count)
                 {
                     int imgWidth = tb.ImageList.ImageSize.Width;
                     int imgHeight = tb.ImageList.ImageSize.Height;
@@ -326,9 +332,7 @@ namespace Syncfusion.Windows.Forms
                     rectText.Width -= (GetOverlappedWidth() / 2);
                 }
                 }
-                Font font = InactiveTabFont;
-                if (m_parent.Pushed)
-                    font = ActiveTabFont;
+                Font font = m_parent.Pushed ? ActiveTabFont : InactiveTabFont;
                 // Built with FontStyle.Regular, so hovered text keeps the same style as the other
                 // states.
                 Font boldFont = new Font(font, FontStyle.Regular);
@@ -337,7 +341,8 @@ namespace Syncfusion.Windows.Forms
                     // Pushed text uses InactiveTabFont with the pressed colour. Hovered text is
                     // always drawn enabled, whatever page.TabEnabled says.
                     if (Parent.Pushed)
-                        DrawText(g, TabText, InactiveTabFont, ((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabForeColor, rectText, page.TabEnabled);
+                        using (Font inactiveFont = InactiveTabFont)
+                            DrawText(g, TabText, inactiveFont, ((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabForeColor, rectText, page.TabEnabled);
                     else if (Parent.Hovered)
                         DrawText(g, TabText, boldFont, ((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.HoverTabForeColor, rectText, true);
                     else
@@ -345,6 +350,8 @@ namespace Syncfusion.Windows.Forms
                 }
                 else
                     DrawText(g, TabText, font, ForeColor, rectText, page.TabEnabled);
+                boldFont.Dispose();
+                font.Dispose();
             }
         }
         public override Size GetItemPreferredSize()
