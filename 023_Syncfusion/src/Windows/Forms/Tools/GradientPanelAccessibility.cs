@@ -77,7 +77,7 @@ namespace Syncfusion.Windows.Forms.Tools
 		{
 			get
 			{
-				return m_gradientpanel.AccessibilityObject; 
+				return base.Parent; 
 			}
 		}
 
