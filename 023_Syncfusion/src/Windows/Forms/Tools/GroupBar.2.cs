@@ -592,7 +592,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     }
                     else
                     {
-                        SolidBrush brush = new SolidBrush(Color.Red);
+                        SolidBrush brush = new SolidBrush(SystemColors.Highlight);
                         gph.FillRectangle(brush, cmirror.VirtualBounds);
                         brush.Dispose();
                     }
