@@ -207,6 +207,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 virt.DrawRectangle(pen, secondRect);
 
             pen.Dispose();
+            drawer.Dispose();
         }
 
         /// <summary>
