@@ -133,14 +133,14 @@ namespace Syncfusion.Windows.Forms.Tools
                         {
                             return new DropDownButtonAccessibleItem(ctrlGroupBar);
                         }
-                        else if (index == activeCount + 1)
+                        else if (index == activeCount + 1 && ctrlGroupBar.GroupBarItems[ctrlGroupBar.SelectedItem].Client != null)
                         {
                             return ctrlGroupBar.GroupBarItems[ctrlGroupBar.SelectedItem].Client.AccessibilityObject;
                         }
                     }
                 }
             }
-            // Negative or out-of-range indexes, and a missing client when not stacked, give null.
+            // Negative or out-of-range indexes, and a missing client, give null.
             return null;
         }       
         /// <summary>
