@@ -74,6 +74,8 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         protected void GroupBar_BackColorChanged( object sender, EventArgs e )
 		{
+			if(groupBarCtrl == null)
+				return;
 			if(!bBackColorSet)
 				ResetBackColor();
 			if(!bBorderColorsSet)
@@ -224,7 +226,7 @@ namespace Syncfusion.Windows.Forms.Tools
 					Control wndTmp = wndClient;
 					wndClient = null;
 
-					if ( wndTmp != null )
+					if ( wndTmp != null && groupBarCtrl != null )
 						groupBarCtrl.Controls.Remove( wndTmp );
 
 					if ( value != null )
