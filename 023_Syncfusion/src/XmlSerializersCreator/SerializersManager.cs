@@ -45,13 +45,13 @@ namespace Syncfusion.XmlSerializersCreator
                     strTypeName = strTypeName.Remove(typeName.Length -2 , 2).Insert(0, "ArrayOf");
                 }
 
-                // Only the end of the full name must match, so the generated classes may sit in
+                // Only the simple name must match, so the generated classes may sit in
                 // any namespace.
-                if (strTypeName.EndsWith(deserializerName))
+                if (string.Equals(currentType.Name, deserializerName, StringComparison.Ordinal))
                 {
                     deserializationType = currentType;
                 }
-                if (strTypeName.EndsWith(serializerName))
+                if (string.Equals(currentType.Name, serializerName, StringComparison.Ordinal))
                 {
                     serializationType = currentType;
                 }
