@@ -147,6 +147,19 @@ namespace Syncfusion.Mvc.Shared
             else
                 galleryDiv.AddClass(Model.CssClass);
 
+            if (htmlAttributes != null)
+            {
+                foreach (KeyValuePair<string, object> attributeEntry in htmlAttributes)
+                {
+                    string key = Convert.ToString(attributeEntry.Key, System.Globalization.CultureInfo.InvariantCulture);
+                    string value = Convert.ToString(attributeEntry.Value, System.Globalization.CultureInfo.InvariantCulture);
+                    if (key.ToLower() == "class")
+                        galleryDiv.AddClass(value);
+                    else if (key.ToLower() != "id")
+                        galleryDiv.Attributes(key, value);
+                }
+            }
+
             // Runs last so the client object is registered under the final ID.
             RegisterResource();
             return galleryDiv.ToString();
