@@ -263,15 +263,17 @@ namespace Syncfusion.Mvc.Shared
         /// <returns>MaskedTextbox For control</returns>
         public MaskEditTextBoxBuilder RenderFor(MvcHtmlString textboxfor, MaskEditTextBoxBuilder controlbuilder)
         {
-            // This sets a static field, so the value is shared by every builder in the application
-            // domain and across concurrent requests, until the next call overwrites it.
+            // The textbox is kept on this builder and on the builder passed in, so each builder
+            // renders only its own textbox.
             textbox = textboxfor;
+            if (controlbuilder != null)
+                controlbuilder.textbox = textboxfor;
             // The builder passed in is returned, not this instance, so the chain continues on that
             // builder.
             return controlbuilder;
         }
 
-        private static MvcHtmlString textbox = null;
+        private MvcHtmlString textbox = null;
 
         /// <summary>
         /// Converting into String type.
@@ -280,7 +282,7 @@ namespace Syncfusion.Mvc.Shared
         public override string ToString()
         {
             // When IsFor is set, the markup wraps the textbox passed to RenderFor instead of
-            // making its own input. That value comes from the shared static field.
+            // making its own input. That value comes from this builder's own field.
             if (Model.IsFor == true)
             {
                 MaskEditTextBox maskeditProperties = new MaskEditTextBox(Name, Model, htmlAttributes, htmlHelper);
