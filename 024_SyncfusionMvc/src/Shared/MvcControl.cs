@@ -29,7 +29,7 @@ namespace Syncfusion.Mvc.Shared
         {
             if (!string.IsNullOrEmpty(controlId))
             {
-                this.Attributes.Add("id", controlId);
+                this.ID = controlId;
             }
             else
             {
@@ -69,8 +69,7 @@ namespace Syncfusion.Mvc.Shared
         {
             get
             {
-                // The descriptor takes the runtime type's full name and the ID property, not the
-                // constructor id.
+                // The descriptor takes the runtime type's full name and the ID property.
                 return new MvcAjaxScriptDescriptor(this.GetType().ToString(), this.ID);
             }
         }
@@ -105,8 +104,7 @@ namespace Syncfusion.Mvc.Shared
 
         protected override void Load()
         {
-            // An empty ID adds no id or name, so any id given to the constructor is the only one
-            // rendered.
+            // An empty ID adds no id or name.
             if (!string.IsNullOrEmpty(ID))
             {
                 Attributes.Add(HtmlTextWriterAttribute.Id, ID);
