@@ -16,11 +16,10 @@ namespace Syncfusion.Mvc.Shared
     public class NumericTextBoxBuilder : INumericTextBoxBuilder
     {
         /// <summary>
-        /// Static, so one value is shared by every builder instance and every request in the
-        /// application domain. RenderFor stores into it and Render reads it back when Model.IsFor
-        /// is set, which means concurrent requests can see each other's markup.
+        /// Held per builder instance. RenderFor stores into the builder it returns and Render
+        /// reads it back when Model.IsFor is set.
         /// </summary>
-        static MvcHtmlString textbox = null;
+        MvcHtmlString textbox = null;
         #region Constructor
 
         /// <summary>
@@ -533,21 +532,21 @@ namespace Syncfusion.Mvc.Shared
         public void Render()
         {
             // IsFor selects the strongly typed path, which wraps markup stored earlier through
-            // RenderFor in the static field, instead of building the input from Name.
+            // RenderFor in the instance field, instead of building the input from Name.
             if (Model.IsFor)
             {
-                // This local hides the static field of the same name, which is why the field is
-                // qualified with the class name on the next lines.
+                // This local hides the instance field of the same name, which is why the field is
+                // qualified with this on the next lines.
                 NumericTextBox textbox = new NumericTextBox(Name, Model, this.htmlAttributes, this.htmlHelper);
                 string s = string.Empty;
                 // On AJAX requests the pending script is appended to the markup, presumably
                 // because a partial response has no later point where page scripts are emitted.
                 // Full page requests leave the scripts to be written elsewhere.
                 if (htmlHelper.ViewContext.HttpContext.Request.IsAjaxRequest())  
-                    s = textbox.RenderFor(NumericTextBoxBuilder.textbox) + htmlHelper.Syncfusion().ScriptManager().GetRenderScript();    
+                    s = textbox.RenderFor(this.textbox) + htmlHelper.Syncfusion().ScriptManager().GetRenderScript();    
                 
                 else
-                    s = textbox.RenderFor(NumericTextBoxBuilder.textbox);  
+                    s = textbox.RenderFor(this.textbox);  
               StringHelper.WriteTo(htmlHelper, s);
             }
             else
@@ -572,9 +571,9 @@ namespace Syncfusion.Mvc.Shared
         /// <returns>NumericTextBox Builder.</returns>
         public NumericTextBoxBuilder RenderFor(MvcHtmlString textboxfor, NumericTextBoxBuilder controlbuilder)
         {
-            // Only stores the markup in the static field and returns the given builder. The markup
+            // Only stores the markup in the given builder's field and returns that builder. The markup
             // is used only by a later Render while Model.IsFor is true.
-            textbox = textboxfor;
+            (controlbuilder ?? this).textbox = textboxfor;
             return controlbuilder;
         }
 
