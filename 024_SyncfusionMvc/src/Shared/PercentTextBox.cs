@@ -117,7 +117,7 @@ namespace Syncfusion.Mvc.Shared
             string numericStringValue;
             // A posted value in ModelState takes priority over view data and the model, so a
             // redisplayed form keeps what the user typed.
-            string attemptedValue = (string)this.GetModelStateValue(this.ID, typeof(string));
+            string attemptedValue = (string)this.GetModelStateValue(this.Name, typeof(string));
             string viewDataString = this.GetViewData(this.ID);
             numericStringValue = this.Model.Value.ToString();
             // An empty posted string counts as absent, so it falls through to the view data or the
@@ -210,7 +210,7 @@ namespace Syncfusion.Mvc.Shared
             descriptor.AddProperty("readonly", Model.ReadOnly);
             // A field that failed server-side model binding is flagged as an error, so the client
             // script can start in the error state.
-            if (!htmlHelper.ViewData.ModelState.IsValidField(this.ID))
+            if (!htmlHelper.ViewData.ModelState.IsValidField(this.Name))
                 this.Model.Error = true;
             descriptor.AddProperty("error", Model.Error);
             descriptor.AddProperty("strictMode", Model.StrictMode);
@@ -288,9 +288,8 @@ namespace Syncfusion.Mvc.Shared
             Assembly assembly = this.GetType().Assembly;
             MvcStaticResourceManager dynamicResourceManager = MvcStaticResourceManager.GetStaticResourceManager(htmlHelper);
 
-            // The base theme stylesheet is registered only when AutoFormat is None and no custom
-            // CSS is given.
-            if (this.Model.AutoFormat == Skins.None && string.IsNullOrEmpty(this.Model.CustomCSS))
+            // The base theme stylesheet is registered only when a skin other than None is chosen.
+            if (this.Model.AutoFormat != Skins.None)
                 dynamicResourceManager.RegisterCssResource(new EmbeddedResource("Syncfusion.Theme.Base", "Syncfusion.Theme.Base.Themes." + Model.AutoFormat.ToString() + ".sf-tools.css"));
 
         }
@@ -421,9 +420,9 @@ namespace Syncfusion.Mvc.Shared
                 builder.InnerHtml += upbtn.ToString() + downbtn.ToString();
             }
             // error launch
-            if (!htmlHelper.ViewData.ModelState.IsValidField(this.ID))
+            if (!htmlHelper.ViewData.ModelState.IsValidField(this.Name))
             {
-                var modelState = htmlHelper.ViewData.ModelState[this.ID];
+                var modelState = htmlHelper.ViewData.ModelState[this.Name];
                 var modelErrors = modelState == null ? null : modelState.Errors;
                 // Only the first model error for this field is shown.
                 var modelError = (((modelErrors != null) && (modelErrors.Count != 0)) ? modelErrors[0] : null);
