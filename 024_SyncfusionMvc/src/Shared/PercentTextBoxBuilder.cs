@@ -426,11 +426,10 @@ namespace Syncfusion.Mvc.Shared
             StringHelper.WriteTo(htmlHelper, renderptb);
         }
         /// <summary>
-        /// This field is static, so it is shared by every builder and every request in the
-        /// application domain; the textbox stored by one RenderFor call is what the next ToString
-        /// on any builder will use.
+        /// This field belongs to one builder; the textbox stored by RenderFor is what ToString
+        /// on that builder will use.
         /// </summary>
-        private static MvcHtmlString textbox = null;
+        private MvcHtmlString textbox = null;
 
 
         /// <summary>
@@ -444,6 +443,8 @@ namespace Syncfusion.Mvc.Shared
             // Only stores the textbox and hands back the given builder; nothing is rendered until
             // ToString runs.
             textbox = textboxfor; 
+            if (controlbuilder != null)
+                controlbuilder.textbox = textboxfor;
             return controlbuilder;
         }
         /// <summary>
