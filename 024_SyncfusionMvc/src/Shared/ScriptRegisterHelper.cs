@@ -10,11 +10,15 @@ namespace Syncfusion.Mvc.Shared
         /// </summary>
         static Dictionary<string, string> registeredResourceCollection = new Dictionary<string, string>();
 
+        static readonly object registerLock = new object();
+
         /// <summary>
         /// Method to Reference resource URL
         /// </summary>
         public static string RegisterResource(string resource)
         {
+            lock (registerLock)
+            {
             if (registeredResourceCollection.ContainsValue(resource))
             {
                 foreach (KeyValuePair<string, string> keyvaluePair in registeredResourceCollection)
@@ -30,6 +34,7 @@ namespace Syncfusion.Mvc.Shared
                 return uniqueKey;
             }
            return null;
+            }
         }
 
         /// <summary>
@@ -37,7 +42,8 @@ namespace Syncfusion.Mvc.Shared
         /// </summary>
         public static string GetResource(string key)
         {
-            return registeredResourceCollection[key];
+            lock (registerLock)
+                return registeredResourceCollection[key];
         }
 
         /// <summary>
