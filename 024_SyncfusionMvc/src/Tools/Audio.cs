@@ -186,7 +186,7 @@ namespace Syncfusion.Mvc.Tools
             Audio audio = new Audio();
             Audio currentAudio = new Audio();
             currentAudio.dataLenght = 0;
-            currentAudio.lenght = 0;
+            currentAudio.lenght = 36;
             foreach (string path in resourcePath)
             {
                 string filepath = path;
@@ -194,7 +194,7 @@ namespace Syncfusion.Mvc.Tools
                 // values of the last file.
                 audio.ReadWaveHeader(filepath);
                 currentAudio.dataLenght += audio.dataLenght;
-                currentAudio.lenght += audio.lenght;
+                currentAudio.lenght += audio.dataLenght;
             }
 
             // The combined header takes its format from the last file. All letter files are
