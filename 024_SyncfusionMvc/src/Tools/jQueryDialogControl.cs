@@ -161,7 +161,7 @@ namespace Syncfusion.Mvc.Tools
                         wrapper.MergeAttribute(key, value + ";" + heightcss);
                     else if (key == "class")
                         wrapper.MergeAttribute(key, value + " " + cssclass);
-                    else
+                    else if (key.ToLower() != "id")
                         wrapper.Attributes.Add(key, value);
                 }
             }
@@ -197,7 +197,7 @@ namespace Syncfusion.Mvc.Tools
                         wrapper.MergeAttribute(key, value + ";" + heightcss);
                     else if (key == "class")
                         wrapper.MergeAttribute(key, value + " " + cssclass);
-                    else
+                    else if (key.ToLower() != "id")
                         wrapper.Attributes.Add(key, value);
                 }
             }
