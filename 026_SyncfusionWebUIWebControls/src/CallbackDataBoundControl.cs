@@ -670,11 +670,12 @@ namespace Syncfusion.Web.UI.WebControls
         /// <param name="writer"></param>
         protected override void Render(HtmlTextWriter writer)
         {
-            // Rendering is left entirely to the enabler, which draws both callback and normal
-            // output. In XHTML mode nothing is written, because base.Render is not called on
-            // either path.
+            // Outside XHTML mode rendering is left to the enabler, which draws both callback and
+            // normal output. In XHTML mode base.Render draws the control instead.
             if (!EnableXHTML)
                 CallbackEnabler.Render(writer);
+            else
+                base.Render(writer);
         }
 
         #endregion
