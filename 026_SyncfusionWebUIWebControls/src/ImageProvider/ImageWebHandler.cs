@@ -18,6 +18,16 @@ namespace Syncfusion.Web.UI.WebControls.ImageProvider
 		{
 		}
 
+		internal static ImageCodecInfo GetEncoder(string mimeType)
+		{
+			foreach(ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
+			{
+				if(string.Compare(codec.MimeType, mimeType, true) == 0)
+					return codec;
+			}
+			return null;
+		}
+
 		#region IHttpHandler Members
 		/// <summary>
 		/// Writes the cached image to the response, or returns 404 if it is missing.
@@ -43,7 +53,13 @@ namespace Syncfusion.Web.UI.WebControls.ImageProvider
 						context.Response.OutputStream.Write(buffer,0,buffer.GetLength(0));
 					}
 					else
-						info.Image.Save(context.Response.OutputStream, info.Image.RawFormat);
+					{
+						ImageCodecInfo encoder = GetEncoder(info.MimeType);
+						if(encoder != null)
+							info.Image.Save(context.Response.OutputStream, encoder, null);
+						else
+							info.Image.Save(context.Response.OutputStream, info.Image.RawFormat);
+					}
 
 					error = false;
 
