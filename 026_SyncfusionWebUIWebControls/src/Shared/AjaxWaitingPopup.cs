@@ -121,7 +121,11 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 				{
 					object[] state = (object[]) savedState;
 					base.LoadViewState(state[0]);
-					ViewStateCompressor.DeserializeObject<AjaxWaitingPopup>(state[1].ToString());
+					AjaxWaitingPopup popup = ViewStateCompressor.DeserializeObject<AjaxWaitingPopup>(state[1].ToString());
+					PopupId = popup.PopupId;
+					PopupString = popup.PopupString;
+					PopupImageUrl = popup.PopupImageUrl;
+					WireWithUpdatePanel = popup.WireWithUpdatePanel;
 				}
 			}
 			else
