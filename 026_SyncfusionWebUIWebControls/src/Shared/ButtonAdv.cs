@@ -1016,9 +1016,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared
                         {
                             String sFullPath = this.ResolveClientUrl( item );
 
-                            // RenderStyleLinkElement adds only the first link per page, because it
-                            // registers a single marker key. Only the first custom file ever
-                            // reaches the header.
+                            // RenderStyleLinkElement registers one marker key per path, so each
+                            // custom file reaches the header once.
                             this.RenderStyleLinkElement( this, sFullPath );
                         }
                     }
@@ -1091,13 +1090,14 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
         private void RenderStyleLinkElement( ButtonAdv ButtonAdv, string sFullPath )
         {
-            // The key is shared by the skin, default and custom links, so the first ButtonAdv on
-            // the page decides which stylesheet is linked for all of them.
-            if ( !this.Page.ClientScript.IsClientScriptBlockRegistered( this.GetType(), "Syncfusion.Web.UI.ButtonAdv" ) )
+            // The key includes the stylesheet path, so each distinct stylesheet is linked once per
+            // page.
+            string sKey = "Syncfusion.Web.UI.ButtonAdv:" + sFullPath;
+            if ( !this.Page.ClientScript.IsClientScriptBlockRegistered( this.GetType(), sKey ) )
             {
                 //This registration must be here (otherwise stylesheet will be rendered multiple times if Autocallback event occurs-
                 // in that case OnPreRender event will be called multiple times)
-                this.Page.ClientScript.RegisterClientScriptBlock( this.GetType(), "Syncfusion.Web.UI.ButtonAdv", "" );
+                this.Page.ClientScript.RegisterClientScriptBlock( this.GetType(), sKey, "" );
 
                 HtmlLinkElement theStyle = new HtmlLinkElement();
                 theStyle.HRef = sFullPath;
