@@ -279,9 +279,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
             // The argument is expected as "controlId|innerArgument". With no '|' nothing is routed
             // and the list stays empty. Only the first '|' separates the id from the argument
-            // passed on; further segments are dropped, so an argument "G1|a|b" reaches the control
-            // as just "a". A null argument throws here.
-            string[] arrControlIDsToRefresh = eventArgument.Split(new char [] { '|' });
+            // passed on; the rest, including any further '|', reaches the control, so an argument
+            // "G1|a|b" reaches the control as "a|b". A null argument throws here.
+            string[] arrControlIDsToRefresh = eventArgument.Split(new char [] { '|' }, 2);
             ISFCallbackControl cc = null;
             if (arrControlIDsToRefresh.Length > 1)
                 cc =this.Page.FindControl(arrControlIDsToRefresh[0]) as ISFCallbackControl;
