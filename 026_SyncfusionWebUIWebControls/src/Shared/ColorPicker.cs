@@ -560,14 +560,13 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 			{
                 if (!this.DesignMode)
                 {
-                    // Registration is skipped during callbacks. In this method the else branch is
-                    // also reached during a callback, so a callback reaching pre-render throws
-                    // here even with a ScriptManager on the page.
+                    // Registration is skipped during callbacks. As in Render, only a missing
+                    // ScriptManager throws here.
                     if (IsScriptManagerPresent && !this.Page.IsCallback)
                     {
                         ScriptManager.GetCurrent(this.Page).RegisterScriptControl(this);
                     }
-                    else
+                    else if (!IsScriptManagerPresent)
                     {
                         throw new InvalidOperationException("No ScriptManager found in page");
                     }
