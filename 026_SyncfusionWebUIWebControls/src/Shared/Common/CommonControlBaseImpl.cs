@@ -155,13 +155,14 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
             // Script names are de-duplicated, so a second reference with the same Name is ignored
             // even if its path or assembly differs. The list is created lazily and stays null
             // until the first script is added.
-            if (m_htRegisteredScripts[script.Name] == null)
+            string sKey = String.IsNullOrEmpty(script.Name) ? (script.Path ?? String.Empty) : script.Name;
+            if (m_htRegisteredScripts[sKey] == null)
             {
                 if (m_arrScriptReferences == null)
                     m_arrScriptReferences = new List<ScriptReference>();
 
                 m_arrScriptReferences.Add(script);
-                m_htRegisteredScripts[script.Name] = new object();
+                m_htRegisteredScripts[sKey] = new object();
             }
         }
 
