@@ -487,8 +487,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared
                 if (!Utilities.IsStringEmpty(CustomCSS))
                 {
                     // CustomCSS may hold several paths split by SplitCustomCSSString, and empty
-                    // entries are skipped. RenderStyleLinkElement registers one key per page, so
-                    // only the first non-empty path gets a header link.
+                    // entries are skipped. RenderStyleLinkElement registers one key per path, so
+                    // each distinct non-empty path gets one header link.
                     string[] sCSSTextStringArray = Common.Utilities.SplitCustomCSSString(this.CustomCSS);
                     foreach (string sCSSText in sCSSTextStringArray)
                     {
@@ -574,9 +574,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// </summary>
         private void RenderStyleLinkElement(GalleryView Gallery, string sFullPath)
         {
-            // The key is shared between the skin, default and custom links. On any page, only the
-            // first of these to be registered is added.
-            string sRCName = "Syncfusion.Web.UI.GalleryView";
+            // The key includes the path, so each distinct skin, default or custom stylesheet is
+            // linked once per page.
+            string sRCName = "Syncfusion.Web.UI.GalleryView_" + sFullPath;
 
             if (Page.ClientScript.IsClientScriptBlockRegistered(GetType(), sRCName) == false)
             {
