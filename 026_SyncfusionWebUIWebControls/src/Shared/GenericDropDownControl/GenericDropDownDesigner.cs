@@ -152,13 +152,11 @@ namespace Syncfusion.Web.UI.WebControls.Shared.GenericDropDownControl
                 }
                 else if (ce.Member.Name == "Height")
                 {
-                    // Unlike Width, the control's own Height is not restored, so both Height and
-                    // PopupHeight end up with the new value.
+                    // As with Width, the control keeps its old height and the new value becomes
+                    // the popup height.
+                    DropDownControl.Height = (Unit)ce.OldValue;
                     Unit height = (Unit)ce.NewValue;
                     DropDownControl.PopupHeight = height;
-                    // The Height change is reported once here, and again below as a PopupHeight
-                    // change.
-                    base.OnComponentChanged(sender, ce);
 
                     // Update the designer
                     PropertyDescriptorCollection pdc = TypeDescriptor.GetProperties(DropDownControl);
