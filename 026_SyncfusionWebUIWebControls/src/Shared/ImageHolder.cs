@@ -58,7 +58,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 		private static void SetImage(object key, ImageHolder imgHolder)
 		{
 			// A second holder with an equal key replaces the first without disposing it.
-			htImagesByKey[key] = imgHolder;
+			lock(htImagesByKey.SyncRoot)
+			{
+				htImagesByKey[key] = imgHolder;
+			}
 		}
 
 		/// <summary>
@@ -68,14 +71,17 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 		{
 			// Disposing during the loop does not change the table; it is cleared only after the
 			// loop ends.
-			foreach(object key in htImagesByKey.Keys)
+			lock(htImagesByKey.SyncRoot)
 			{
-				ImageHolder imgHolder = htImagesByKey[key] as ImageHolder;
-				// Run-time holders only lose their guid here, while design-time holders also
-				// delete their bitmap file.
-				imgHolder.Dispose(); // Indictes that the file should be deleted
+				foreach(object key in htImagesByKey.Keys)
+				{
+					ImageHolder imgHolder = htImagesByKey[key] as ImageHolder;
+					// Run-time holders only lose their guid here, while design-time holders also
+					// delete their bitmap file.
+					imgHolder.Dispose(); // Indictes that the file should be deleted
+				}
+				htImagesByKey.Clear();
 			}
-			htImagesByKey.Clear();
 		}
 
 		/// <summary>
@@ -87,7 +93,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 			{
 				// Only removes the registration; the holder is not disposed and stays in
 				// Application state.
-				htImagesByKey.Remove(key);
+				lock(htImagesByKey.SyncRoot)
+				{
+					htImagesByKey.Remove(key);
+				}
 			}
 		}
 
