@@ -62,9 +62,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
         private static readonly Mask m_mDigit = new Mask( MaskCollections.c_chDigit, @"[0-9]", "[0-9{0}]{{{1}}}" );
         /// <summary>
-        /// The regex equivalent here begins with a space, unlike the 'a' mask.
+        /// The regex equivalent here matches digits only, unlike the 'a' mask.
         /// </summary>
-        private static readonly Mask m_mDigitOptional = new Mask( MaskCollections.c_chDigitOptional, @" [a-zA-Z0-9]", @"[a-zA-Z0-9{0}]{{0,{1}}}" );
+        private static readonly Mask m_mDigitOptional = new Mask( MaskCollections.c_chDigitOptional, @"[0-9]", @"[0-9{0}]{{0,{1}}}" );
         private static readonly Mask m_mSymbolRequired = new Mask( MaskCollections.c_chSymbolRequired, "[a-zA-Z]", "[a-zA-Z{0}]{{{1}}}" );
         private static readonly Mask m_mAllCharacterRequired = new Mask( MaskCollections.c_chAllCharacterRequired, "[a-zA-Z0-9]", "[a-zA-Z0-9{0}]{{{1}}}" );
         private static readonly Mask m_mAllCharacterOptional = new Mask( MaskCollections.c_chAllCharacterOptional, "[a-zA-Z0-9]", "[a-zA-Z0-9{0}]{{0,{1}}}" );
@@ -83,10 +83,9 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         private static readonly Mask m_mToLowerCase = new Mask( MaskCollections.c_chToLowerCase, "", "" );
         private static readonly Mask m_mAllCharacter = new Mask( MaskCollections.c_chAllCharacter, "(.)", @"(.){{{1}}}" );
         /// <summary>
-        /// Here placeholder 1 has no braces, so the count is inserted as a literal digit and not as
-        /// a quantifier.
+        /// Here placeholder 1 is wrapped in braces, so the count is inserted as a quantifier.
         /// </summary>
-        private static readonly Mask m_mProtectedSymbol = new Mask( MaskCollections.c_chProtectedSymbol, "\\" + MaskCollections.c_chProtectedSymbol, @"(\{0}){1}" );
+        private static readonly Mask m_mProtectedSymbol = new Mask( MaskCollections.c_chProtectedSymbol, "\\" + MaskCollections.c_chProtectedSymbol, @"(\{0}){{{1}}}" );
 
         /// <summary>
         /// Every MaskName must be distinct, or Hashtable.Add throws ArgumentException when the
