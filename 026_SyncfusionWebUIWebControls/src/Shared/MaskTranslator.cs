@@ -249,6 +249,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 				else if((0 < i) && (MaskCollections.c_chProtectedSymbol == sMask[i - 1]) && (false != bIsCurrentHandScreeningOn))
 				{
 					sRet += Utilities.ToString(chMask);
+					bIsCurrentHandScreeningOn = false;
 					continue;
 				}
 				bIsCurrentHandScreeningOn = false;
