@@ -559,12 +559,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared
             {
                 string strP = arrP[iPos];
                 // Only negative patterns contain {2}; a third argument is passed only for those.
-                // With "%" and "n", negative pattern 0 gives "-n %" and positive pattern 2 gives
+                // With "n" and "%", negative pattern 0 gives "-n %" and positive pattern 2 gives
                 // "%n".
                 if (strP.IndexOf("{2}") > -1)
-                    arr.Add(String.Format(arrP[iPos], "%", "n", "-"));
+                    arr.Add(String.Format(arrP[iPos], "n", "%", "-"));
                 else
-                    arr.Add(String.Format(arrP[iPos], "%", "n"));
+                    arr.Add(String.Format(arrP[iPos], "n", "%"));
             }
             return (string[]) arr.ToArray(typeof (string));
         }
