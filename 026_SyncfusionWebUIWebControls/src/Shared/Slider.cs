@@ -209,10 +209,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared.SliderControl
         private const string c_sDefaultSliderScriptsFilePath = "Syncfusion.Web.UI.WebControls.Shared.Scripts";
 
         private const string c_sOff2007BlueImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.SliderControl.Images.Office2007Blue";
-        private const string c_sOff2007BlackImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.Slider.Images.Office2007Black";
-        private const string c_sOff2007SilverImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.Slider.Images.Office2007Silver";
-        private const string c_sVistaImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.Slider.Images.Vista";
-        private const string c_sBlackImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.Slider.Images.Black";
+        private const string c_sOff2007BlackImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.SliderControl.Images.Office2007Black";
+        private const string c_sOff2007SilverImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.SliderControl.Images.Office2007Silver";
+        private const string c_sVistaImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.SliderControl.Images.Vista";
+        private const string c_sBlackImageResourceRoot = "Syncfusion.Web.UI.WebControls.Shared.SliderControl.Images.Black";
 
         public SliderWebResourceManager(WebControl crlHost)
             : base(crlHost)
