@@ -30,8 +30,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared
             InitProps();
         }
         /// <summary>
-        /// Step is kept in this field rather than in view state, so only the value set in the
-        /// constructor survives a postback.
+        /// Initial step applied by InitProps; the current step is kept in view state so that it
+        /// survives a postback.
         /// </summary>
         private int step=1;
         private void InitProps()
@@ -43,7 +43,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared
             // Values begins as null, so "values" is not sent to the client until a caller assigns
             // an array.
             RangeValues = null;
-            // Max must already be set when this runs, because the Step setter clamps against Max.
+            // Max must already be set when this runs, because the Step setter checks against Max
+            // at design time.
             this.Step = step;
             this.Orientation = jQueryUISliderDefaults.Orientation;
             this.Range = jQueryUISliderDefaults.Range;
@@ -132,19 +133,19 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         [Browsable(true), Bindable(true)]
         public int Step
         {
-            get { return step; }
+            get
+            {
+                int stored = (int)GetViewState("Step", jQueryUISliderDefaults.Step);
+                return stored > Max ? Max : stored;
+            }
             set
             {
                 // At design time, a Step larger than Max throws an exception. At runtime it is
-                // clamped to Max instead; for example, with Max 100 and Step 250, the stored step
-                // becomes 100.
-                if (value > Max)
-                    if (Utilities.IsDesignTime())
-                        throw new ArgumentOutOfRangeException("The Step value must be less than or equal to the Max value");
-                    else
-                        step = Max;
-                else
-                    step = value;
+                // clamped to Max when read; for example, with Max 100 and Step 250, the returned
+                // step is 100.
+                if (value > Max && Utilities.IsDesignTime())
+                    throw new ArgumentOutOfRangeException("The Step value must be less than or equal to the Max value");
+                SetViewState("Step", value, jQueryUISliderDefaults.Step);
             }
         }
 
