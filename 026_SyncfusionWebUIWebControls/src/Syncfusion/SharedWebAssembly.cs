@@ -45,9 +45,9 @@ namespace Syncfusion
 
             for (int i = 0; i < assemblyList.Length; i++)
             {
-                // Compares only the simple name, so this loop matches only a request that carries
-                // no version or culture details.
-                if (assemblyList[i].GetName().Name == e.Name)
+                // Compares only the simple name, so a request that carries version or culture
+                // details still matches.
+                if (assemblyList[i].GetName().Name == e.Name.Split(',')[0].Trim())
                     return assemblyList[i];
             }
             return null;
