@@ -26,13 +26,10 @@ namespace Syncfusion.Web.UI
 		/// <param name="pageHost">A Page instance to use with the manager.</param>
 		public static void Ensure( Page pageHost )
 		{
-			// Only the first page seen creates the instance; later calls do nothing until Kill
-			// clears it, so other pages are not wrapped in between.
-			if ( null == m_instance )
-			{
-				m_instance = new UniqueClientHTMLManager();
-				m_instance.Initialize( pageHost );
-			}
+			// Every page is handled by its own instance; Initialize leaves a page whose storage
+			// is already wrapped alone.
+			UniqueClientHTMLManager manager = new UniqueClientHTMLManager();
+			manager.Initialize( pageHost );
 		}
 
 		/// <summary>
