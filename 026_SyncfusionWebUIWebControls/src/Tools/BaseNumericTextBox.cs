@@ -943,15 +943,19 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			{
 				number = number.Replace(decSep, ".");
 			}
-            // If parsing fails, TryParse writes 0 into currency, so the MinValue-based starting
-            // value is overwritten either way. The parsed number is unsigned, and the sign is
-            // applied next.
-            double.TryParse(number, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite |
-                NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowExponent, invariant, out currency);
+            // If parsing fails, the MinValue-based starting value is kept. The parsed number is
+            // unsigned, and the sign is applied next.
+            double parsed;
+            if (double.TryParse(number, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite |
+                NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowExponent, invariant, out parsed))
+            {
+                currency = parsed;
+            }
 
             currency = IsNegative ? -currency : currency;
-			// Going through the Value setter applies the MinValue/MaxValue check, so out-of-range
-			// text throws here.
+			// Out-of-range text is brought into the MinValue/MaxValue range before it reaches the
+			// Value setter.
+			currency = Math.Min(Math.Max(currency, MinValue), MaxValue);
 			Value = currency;
 			UpdateRegExp(DecimalSeparator, GroupSeparator);
 		}
