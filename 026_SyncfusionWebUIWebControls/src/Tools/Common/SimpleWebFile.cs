@@ -19,7 +19,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
         /// </summary>
         private static readonly Regex c_rgAbsolutePath       = new Regex("^//");
         private static readonly Regex c_rgFullPath           = new Regex("^\\w+://");
-        private static readonly Regex c_rgFormatRelativePath = new Regex("^\\w+://\\w+");
+        private static readonly Regex c_rgFormatRelativePath = new Regex("^\\w+://[^/]+");
 
         private enum EURLType
         {
