@@ -448,7 +448,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 				}
 				// Windows IE and Opera get their own scripts, and any other browser gets the
 				// Mozilla script.
-				RegisterClientScriptResource(sBrCpFile, EResourceScope.Min);
+				if(false == Syncfusion.Web.UI.WebControls.Tools.Utilities.IsStringEmpty(sBrCpFile))
+				{
+					RegisterClientScriptResource(sBrCpFile, EResourceScope.Min);
+				}
 			}
 			if(0 != (EResourceScript.DragDropManager & eResourceBitMask))
 			{
