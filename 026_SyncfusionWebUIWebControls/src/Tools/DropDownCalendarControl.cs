@@ -395,6 +395,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		protected override void OnChangeValue(EventArgs e)
 		{
 			base.OnChangeValue(e);
+			RefreshMonthYearCombos();
             
 			m_comboMonthes.SelectedIndex = Value.Month - 1;
 			// StartYear is Value.Year minus CountYearInCombo/2, so with 10 years this index is
