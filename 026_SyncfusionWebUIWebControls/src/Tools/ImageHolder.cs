@@ -41,7 +41,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		private static void SetImage(object key, ImageHolder imgHolder)
 		{
-			htImagesByKey[key] = imgHolder;
+			lock(htImagesByKey.SyncRoot)
+			{
+				htImagesByKey[key] = imgHolder;
+			}
 		}
 
 		/// <summary>
@@ -50,13 +53,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// </summary>
 		public static void ClearSavedImages()
 		{
-			foreach(object key in htImagesByKey.Keys)
+			lock(htImagesByKey.SyncRoot)
 			{
-				ImageHolder imgHolder = htImagesByKey[key] as ImageHolder;
-				imgHolder.Dispose();
-			}
+				foreach(object key in htImagesByKey.Keys)
+				{
+					ImageHolder imgHolder = htImagesByKey[key] as ImageHolder;
+					imgHolder.Dispose();
+				}
 
-			htImagesByKey.Clear();
+				htImagesByKey.Clear();
+			}
 		}
 
 		/// <summary>
@@ -66,7 +72,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		{
 			if(null != key)
 			{
-				htImagesByKey.Remove(key);
+				lock(htImagesByKey.SyncRoot)
+				{
+					htImagesByKey.Remove(key);
+				}
 			}
 		}
 
