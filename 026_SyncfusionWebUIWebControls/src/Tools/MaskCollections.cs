@@ -168,7 +168,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			m_mDigit = new Mask(c_chDigit, "[0-9]", @"[0-9{0}]{{{1}}}");
 			// The optional forms use {0,n}, so up to n characters are allowed, while the required
 			// forms use exactly n.
-			m_mDigitOptional = new Mask(c_chDigitOptional, @" [a-zA-Z0-9]", @"[a-zA-Z0-9{0}]{{0,{1}}}");
+			m_mDigitOptional = new Mask(c_chDigitOptional, "[0-9]", @"[0-9{0}]{{0,{1}}}");
 			m_mSymbolRequired = new Mask(c_chSymbolRequired, "[a-zA-Z]",@"[a-zA-Z{0}]{{{1}}}");
 
 			m_mAllCharacterRequired = new Mask(c_chAllCharacterRequired, "[a-zA-Z0-9]", @"[a-zA-Z0-9{0}]{{{1}}}");
