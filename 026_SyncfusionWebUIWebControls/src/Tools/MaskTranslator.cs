@@ -389,7 +389,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 						// gives "-{2}".
 						if( curItem.Length > 1 ) 
 						{
-							sRes += string.Format( "{0}{{1}}", strItemToAdd, curItem.Length );
+							sRes += string.Format( "{0}{{{1}}}", strItemToAdd, curItem.Length );
 						}
 						else 
 						{
