@@ -114,7 +114,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// </remarks>
         /// <defaultValue>The DefaultCultureInfo.NumberFormat.NumberDecimalDigits value</defaultValue>
 		[Bindable(true),
-		DefaultValue(0),
 		TypeConverter(typeof(IntTypeConverter)),
 		Description("The Numeric value to use when a decimal digit position is specified."),
 		Category("Culture")]
