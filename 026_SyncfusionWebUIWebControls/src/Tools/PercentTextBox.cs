@@ -505,15 +505,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             for(int i = 0, arrPatternLen = aPatterns.Length; i < arrPatternLen; i++)
             {
                 string pattern = aPatterns[i];
-                // Only negative patterns contain {2}; formatting with sample values "%", "n" and
+                // Only negative patterns contain {2}; formatting with sample values "n", "%" and
                 // "-" gives display samples like "-n %" and "n %".
                 if (pattern.IndexOf("{2}") > -1)
                 {
-                    arrs.Add(string.Format(aPatterns[i], "%", "n", "-"));
+                    arrs.Add(string.Format(aPatterns[i], "n", "%", "-"));
                 }
                 else
                 {
-                    arrs.Add(string.Format(aPatterns[i], "%", "n"));
+                    arrs.Add(string.Format(aPatterns[i], "n", "%"));
                 }
             }
             return (string[])arrs.ToArray(typeof(string));
