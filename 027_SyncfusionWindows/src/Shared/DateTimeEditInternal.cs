@@ -1142,8 +1142,13 @@ namespace Syncfusion.Windows.Shared
 					width+=part.GetWidth();
 				// When the caret is within 30 units of the end of the text and mask input is on, a
 				// key opens the masked-entry popup instead of editing in place.
-				if((owner.IsMaskInputEnabled==true) && this.mAdorner.m_widthCaret >= (width - 30))
+				if((owner.IsMaskInputEnabled==true) && null != this.mAdorner && this.mAdorner.m_widthCaret >= (width - 30))
                 {
+                    if (null == this.mMaskInputPopup)
+                    {
+                        this.mMaskInputPopup = owner.MaskInputPopup;
+                        this.mMaskInputTextBox = (MaskedTextBox)this.mMaskInputPopup.Child;
+                    }
                     this.mMaskInputPopup.StaysOpen = false;
                     string mask = "";
             
@@ -1199,8 +1204,8 @@ namespace Syncfusion.Windows.Shared
                     else if (KeyInterop.VirtualKeyFromKey(e.Key) >= KeyInterop.VirtualKeyFromKey(Key.NumPad0) 
                         && KeyInterop.VirtualKeyFromKey(e.Key) <= KeyInterop.VirtualKeyFromKey(Key.NumPad9))
                     {
-                        string s = mMaskInputTextBox.Text.Remove(0);
-                        mMaskInputTextBox.Text.Insert(0, (e.Key.ToString()[6]).ToString());
+                        string s = mMaskInputTextBox.Text.Remove(0, 1);
+                        mMaskInputTextBox.Text = s.Insert(0, (e.Key.ToString()[6]).ToString());
                     }
                     this.mMaskInputTextBox.Width = owner.Width - 20;
                     this.mMaskInputTextBox.Height = owner.Height;
