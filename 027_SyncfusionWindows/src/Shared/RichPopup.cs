@@ -350,12 +350,14 @@ namespace Syncfusion.Windows.Shared
 			if (BrowserInteropHelper.IsBrowserHosted == true)
 			{
                 mCalendar.Visibility = Visibility.Hidden;
-                mWatch.Visibility = Visibility.Hidden;
+                if(mWatch != null)
+                    mWatch.Visibility = Visibility.Hidden;
             }
 			else
 			{
 				AnimationCalendar(false);
-				AnimationWatch(false);
+				if(mWatch != null)
+					AnimationWatch(false);
 			}
 
 			// The timer is one-shot: it stops after hiding the panels, until the next ShowTab.
@@ -415,7 +417,10 @@ namespace Syncfusion.Windows.Shared
 				{
                     // Stops the clock from writing its value into the owner once the clock panel
                     // is being left; it is attached again on every ShowWatch.
-                    mWatch.DateTimeChanged -= new PropertyChangedCallback(OnClockDateTimeChanged);
+                    if(mWatch != null)
+                    {
+                        mWatch.DateTimeChanged -= new PropertyChangedCallback(OnClockDateTimeChanged);
+                    }
 
 					// A panel that is still shown is hidden only after the timer's 2000 ms pause,
 					// and the tab strip comes back once the closing animation ends; with no panel
@@ -486,11 +491,11 @@ namespace Syncfusion.Windows.Shared
 		/// <param name="owner">The owner.</param>
 		private void SetCalendarDate(DateTimeEdit owner)
 		{
-			// The owner's minimum is overwritten from the calendar, so the calendar's MinDate wins
+			// The calendar's minimum is overwritten from the owner, so the owner's MinDateTime wins
 			// when the two differ.
 			if(mCalendar.MinDate != owner.MinDateTime)
 			{
-				owner.MinDateTime = mCalendar.MinDate;
+				mCalendar.MinDate = owner.MinDateTime;
 			}
 
 			DateTimeEditInternal internalBorder = owner.Template.FindName(C_InternalBorder, owner) as DateTimeEditInternal;
@@ -700,8 +705,9 @@ namespace Syncfusion.Windows.Shared
 			AnimationClock animation = (AnimationClock)sender;
 			animation.Completed -= new EventHandler(CompletedDoubleAnimation);
 
-			// The tab strip or clock is restored only when it is Collapsed, not when it is Hidden.
-			if(PopupState.ShowTab == this.PopupState && Visibility.Collapsed == mTitle.Visibility)
+			// The tab strip is restored whenever it is not visible; the clock only when it is
+			// Collapsed, not when it is Hidden.
+			if(PopupState.ShowTab == this.PopupState && Visibility.Visible != mTitle.Visibility)
 			{
 				mTitle.Visibility = Visibility.Visible;
 			}
