@@ -23,8 +23,6 @@ namespace Syncfusion.Windows.Shared
         /// <param name="culture">The culture.</param>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            DictionaryList listThemes = (DictionaryList)values[0];
-
             if (values.Length != 2)
             {
                 throw new ArgumentException(
@@ -32,7 +30,9 @@ namespace Syncfusion.Windows.Shared
                     "values");
             }
 
-            string theme = (string)(values[1]);
+            DictionaryList listThemes = values[0] as DictionaryList;
+
+            string theme = values[1] as string;
 
             // The converter parameter is the resource key; a non-string parameter throws on this
             // cast.
