@@ -189,7 +189,7 @@ namespace Syncfusion.Windows.Shared
                 // was. That happens when the index reaches the pattern length, passes the measured
                 // characters, or lands on the end of a ScrollOnly part (the whole name is one unit
                 // there). A Fraction with a '%' pattern never holds a caret inside it.
-                if ((this.mPattern.Length == value) || (this.mWidthChars.Count < value)
+                if ((this.mPattern.Length == value) || (this.WidthChars.Count < value)
                     || ((this.mWidthChars.Count == value) && (RunMode.ScrollOnly == this.mRunMode))
                     || ((DatePart.Fraction == this.mDatePart) && (CharPercent == this.mPattern[0])))
                 {
