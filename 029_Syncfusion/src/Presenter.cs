@@ -33,9 +33,10 @@ namespace Syncfusion
                 return CoreAssembly.Assembly;
             }
 
-            // The whole requested string is compared with simple names, ignoring case, so only a
-            // bare name like "Foo" can match here.
-            string requestedName = e.Name.ToLower();
+            // The simple name part of the requested string is compared with simple names, ignoring
+            // case, so a full display name matches a loaded assembly of that name.
+            int comma = e.Name.IndexOf(",");
+            string requestedName = (comma < 0 ? e.Name : e.Name.Substring(0, comma)).Trim().ToLower();
             Assembly[] loaded = AppDomain.CurrentDomain.GetAssemblies();
             for (int index = 0; index < loaded.Length; index++)
             {
