@@ -79,6 +79,8 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// </summary>
         private double CalculateFloorPrecise(double d1, double d2)
         {
+            if (d2 == 0)
+                return 0;
             if (d1 < 0)
                 return double.Parse(ComputeRoundup((d1 / d2).ToString())) * d2;
             else
@@ -92,6 +94,8 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// </summary>
         private double CalculateCeilingValue(double d1, double d2)
         {
+            if (d2 == 0)
+                return 0;
             if (d1 < 0)
                 return double.Parse(ComputeRounddown((d1 / d2).ToString())) * d2;
             else
@@ -955,7 +959,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
 			else
 			{
                 //rounding using the rules for each currency
-				Dictionary<string,int> roundingDecimalDigits = new Dictionary<string,int>() {
+				Dictionary<string,int> roundingDecimalDigits = new Dictionary<string,int>(StringComparer.OrdinalIgnoreCase) {
 			    { "BEF", 0 },
 			    { "LUF", 0 },
 			    { "DEM", 2 },
