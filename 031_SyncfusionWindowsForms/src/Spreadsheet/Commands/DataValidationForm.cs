@@ -1860,6 +1860,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                             {
                                 ValidationRange = this.WorkSheet.Range[j, i];
                                 SetVisibility((ExcelDataType)AllowComboBox.SelectedValue, (ExcelDataValidationComparisonOperator)DataComboBox.SelectedValue);
+                                bool firstIsReference = false;
+                                bool secondIsReference = false;
                                 if (ValidationRange.DataValidation.FirstFormula != null)
                                 {
                                     string firstFormula = ValidationRange.DataValidation.FirstFormula;
@@ -1868,10 +1870,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
                                     if (WeltaTro.Workbook.Names.Contains(firstFormula.ToUpper()) || (firstFormularow > 0 && firstFormulacol > 0 && firstFormularow < WeltaTro.ActiveGrid.RowCount && firstFormulacol < WeltaTro.ActiveGrid.ColumnCount))
                                     {
-                                        // This "=" is prefixed to whatever the start box holds at
-                                        // this point. The later assignments to the start box
-                                        // decide its final text.
-                                        StartTextBox.Text = StartTextBox.Text.Insert(0, "=");
+                                        // A reference bound is shown with a leading "=", which is
+                                        // how OnApplySettings recognises references.
+                                        firstIsReference = true;
                                     }
                                 }
                                 if (ValidationRange.DataValidation.SecondFormula != null)
@@ -1882,7 +1883,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
                                     if (WeltaTro.Workbook.Names.Contains(secondFormula.ToUpper()) || (secondFormularow > 0 && secondFormulacol > 0 && secondFormularow < WeltaTro.ActiveGrid.RowCount && secondFormulacol < WeltaTro.ActiveGrid.ColumnCount))
                                     {
-                                        EndTextBox.Text = EndTextBox.Text.Insert(0, "=");
+                                        secondIsReference = true;
                                     }
                                 }
 
@@ -1986,8 +1987,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                                 }
                                 else
                                 {
-                                    StartTextBox.Text = ValidationRange.DataValidation.FirstFormula != null ? ValidationRange.DataValidation.FirstFormula : string.Empty;
-                                    EndTextBox.Text = ValidationRange.DataValidation.SecondFormula != null ? ValidationRange.DataValidation.SecondFormula : string.Empty;
+                                    StartTextBox.Text = ValidationRange.DataValidation.FirstFormula != null ? (firstIsReference ? "=" : string.Empty) + ValidationRange.DataValidation.FirstFormula : string.Empty;
+                                    EndTextBox.Text = ValidationRange.DataValidation.SecondFormula != null ? (secondIsReference ? "=" : string.Empty) + ValidationRange.DataValidation.SecondFormula : string.Empty;
                                 }
                                 // Only the first cell of the first selected range is loaded. The
                                 // return also skips base.OnLoaded on this path.
