@@ -46,19 +46,18 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
         /// </returns>
         internal static bool CanExecuteSheetRangeCommand(this Spreadsheet spreadsheet)
         {
-            // Each missing piece throws rather than returning false, so callers that test the
-            // result only ever see true.
+            // Each missing piece returns false, so callers return without running the command.
             if (spreadsheet.ActiveSheet == null)
-                throw new InvalidOperationException("ActiveSheet is null");
+                return false;
 
             if (spreadsheet.ActiveGrid == null)
-                throw new InvalidOperationException("ActiveGrid is null");
+                return false;
 
             if (spreadsheet.ActiveGrid.CurrentCell == null)
-                throw new InvalidOperationException("CurrentCell is null");
+                return false;
 
             if (spreadsheet.CurrentCellStyle == null)
-                throw new InvalidOperationException("CurrentCellStyle is null");
+                return false;
 
             return true;
         }
@@ -226,8 +225,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         style.FillPattern = ExcelPattern.None;
                     }
                     else
+                    {
                         style.Color = ConvertColor(fillColor);
-                    style.Interior.FillPattern = ExcelPattern.Solid;
+                        style.Interior.FillPattern = ExcelPattern.Solid;
+                    }
                 }
 
                 WeltaTro.ActiveGrid.InvalidateCell(expandRange, true);
