@@ -24,7 +24,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
         /// <inheritdoc/>
         public override bool OnCanExecute(object parameter)
         {
-            // With no active grid the checks below are skipped and the command reports it can run.
+            // With no active grid the checks below are skipped and the command reports it cannot run.
             if (this.WeltaTro.ActiveGrid != null)
             {
                 IWorksheet sheet = this.WeltaTro.Workbook.ActiveSheet;
@@ -37,7 +37,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 }
             }
 
-            return true;
+            return this.WeltaTro.ActiveGrid != null;
         }
 
         /// <inheritdoc/>
