@@ -29,7 +29,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
         /// <returns>True if the command can be executed successfully; otherwise, false</returns>
         public override bool OnCanExecute(object parameter)
         {
-            // With no active grid the command reports it can run; the shape, protection and
+            // With no active grid the command reports it cannot run; the shape, protection and
             // selection checks only apply once a grid exists.
             if (this.WeltaTro.ActiveGrid != null)
             {
@@ -42,7 +42,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 }
             }
 
-            return true;
+            return this.WeltaTro.ActiveGrid != null;
         }
 
         /// <summary>
