@@ -25,7 +25,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                     || WeltaTro.ActiveGrid.SelectedRanges.ActiveRange.IsTable))
                     return false;
             }
-            return true;
+            return WeltaTro.ActiveGrid != null;
         }
 
         protected override void OnExecute(object parameter)
