@@ -70,7 +70,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                     || WeltaTro.ActiveGrid.SelectedRanges.ActiveRange.IsCols || WeltaTro.ActiveGrid.SelectedRanges.ActiveRange.IsTable)
                     return false;
             }
-            return true;
+            return WeltaTro.ActiveGrid != null;
         }
 
         protected override void OnExecute(object parameter)
@@ -152,7 +152,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                     || WeltaTro.ActiveGrid.SelectedRanges.ActiveRange.IsRows || WeltaTro.ActiveGrid.SelectedRanges.ActiveRange.IsTable)
                     return false;
             }
-            return true;
+            return WeltaTro.ActiveGrid != null;
         }
 
         protected override void OnExecute(object parameter)
