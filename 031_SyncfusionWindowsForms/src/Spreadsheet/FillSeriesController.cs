@@ -520,7 +520,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 {
                     if (cell.ColumnIndex <= OriginalRange.Right)
                     {
-                        this.MoveDirection = MovingDirection.Right;
+                        this.MoveDirection = MovingDirection.Left;
                         this.extendFillRange = GridRangeInfo.Cols(cell.ColumnIndex, OriginalRange.Left - 1);
                         this.FillRange = GridRangeInfo.Col(OriginalRange.Left).UnionRange(GridRangeInfo.Col(cell.ColumnIndex));
                         IsReverseFill = true;
