@@ -297,11 +297,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
 
             if (this.Renderer != null && this.Renderer != tempRenderer)
             {
-                // When the renderer changes, the old renderer unloads its elements from the
-                // primary control only, whichever region control is being updated.
-                this.Renderer.UnloadUIElements(this.Control);
+                // When the renderer changes, the old renderer unloads the elements of every
+                // existing copy, and each copy is prepared again by the new renderer.
+                IGraphicCellRenderer oldRenderer = this.Renderer;
                 this.renderer = tempRenderer;
-                updated = true;
+                this.RefreshCopy(oldRenderer, ref this.control);
+                this.RefreshCopy(oldRenderer, ref this.frozenRowControl);
+                this.RefreshCopy(oldRenderer, ref this.frozenColControl);
+                this.RefreshCopy(oldRenderer, ref this.frozenControl);
             }
             else if (this.Renderer == null)
             {
@@ -321,6 +324,23 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
                     // and resize logic reads the grid through control.GraphicModel.
                     control.GraphicModel = this.graphicModel;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Unloads an existing copy from the old renderer and prepares it with the current one.
+        /// </summary>
+        /// <param name="oldRenderer">The previous renderer.</param>
+        /// <param name="copy">The graphic cell control copy.</param>
+        private void RefreshCopy(IGraphicCellRenderer oldRenderer, ref GraphicCellControl copy)
+        {
+            if (copy == null)
+                return;
+            oldRenderer.UnloadUIElements(copy);
+            if (this.renderer != null)
+            {
+                copy = (GraphicCellControl)this.renderer.PrepareUIElements(copy, this.GraphicObject);
+                copy.GraphicModel = this.graphicModel;
             }
         }
         #endregion
