@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.Spreadsheet;
 using Syncfusion.Windows.Forms.Spreadsheet.CellRenderer;
+using Syncfusion.Windows.Forms.Spreadsheet.Commands;
 using Syncfusion.XlsIO;
 using Xunit;
 
@@ -189,6 +190,34 @@ namespace WinForms.Tests
                 Assert.Equal("2.0", sheet.Range["B2"].DisplayText);
                 spreadsheet.HistoryManager.Undo();
                 Assert.Equal("General", sheet.Range["B2"].NumberFormat);
+            }
+        }
+
+        [Fact]
+        public void NoFillTakesTheFillOfTheSelectionAway()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+
+                Select(grid, GridRangeInfo.Cells(2, 2, 3, 2));
+                spreadsheet.ChangeFillColor(Color.Yellow);
+                Assert.Equal(ExcelPattern.Solid, sheet.Range["B2"].CellStyle.FillPattern);
+
+                // No Fill (transparent) leaves the cells without a fill pattern.
+                spreadsheet.ChangeFillColor(Color.Transparent);
+                Assert.Equal(ExcelPattern.None, sheet.Range["B2"].CellStyle.FillPattern);
+                Assert.Equal(ExcelPattern.None, sheet.Range["B3"].CellStyle.FillPattern);
+
+                // So does the Format Cells dialog's No Color.
+                spreadsheet.ChangeFillColor(Color.Yellow);
+                FormatCellsSettings settings = FormatCellsSettings.FromCell(sheet.Range["B2"]);
+                settings.FillColor = Color.Empty;
+                settings.Apply(spreadsheet);
+                Assert.Equal(ExcelPattern.None, sheet.Range["B2"].CellStyle.FillPattern);
             }
         }
 
