@@ -153,5 +153,44 @@ namespace WinForms.Tests
                 Assert.Equal("48", sheet.Range["D3"].DisplayText);
             }
         }
+
+        [Fact]
+        public void TheValidationDialogShowsABoundThatIsACellWithItsEqualsSign()
+        {
+            var workbook = new System.IO.MemoryStream();
+            using (var engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Range["E1"].Number = 24;
+                IDataValidation rule = sheet.Range["B2"].DataValidation;
+                rule.AllowType = ExcelDataType.Decimal;
+                rule.CompareOperator = ExcelDataValidationComparisonOperator.LessOrEqual;
+                rule.FirstFormula = "=E1";
+                book.SaveAs(workbook);
+            }
+            workbook.Position = 0;
+
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form, workbook);
+                SpreadsheetJobTests.Select(spreadsheet.ActiveGrid, GridRangeInfo.Cell(2, 2));
+                string shown = null;
+                using (new FormsWatcher(dialog =>
+                {
+                    if (dialog is Syncfusion.Windows.Forms.Spreadsheet.Commands.DataValidationForm)
+                    {
+                        shown = JobTests.Find<TextBox>(dialog).First(box => box.Name == "StartTextBox").Text;
+                        dialog.Close();
+                    }
+                }))
+                {
+                    spreadsheet.Commands.DataValidation.Execute(null);
+                }
+                // The bound read from the file is the cell E1, shown as the reference the dialog
+                // takes back on OK.
+                Assert.Equal("=E1", shown);
+            }
+        }
     }
 }
