@@ -80,7 +80,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                         this.WeltaTro.ActiveGrid.Model.RemoveRows(index, height);
                         if (this.WeltaTro.HistoryManager.Enabled)
                         {
-                            IRange range = this.WeltaTro.ActiveGrid.Worksheet[GridExcelHelper.ConvertGridRangeToExcelRange(gridRange, this.WeltaTro.ActiveGrid)];
+                            IRange range = this.WeltaTro.ActiveGrid.Worksheet[GridExcelHelper.ConvertGridRangeToExcelRange(GridRangeInfo.Rows(index, index + height - 1), this.WeltaTro.ActiveGrid)];
                             // The trim is pushed as a separate delete entry before the insert
                             // entry, so the history holds two steps for one command.
                             this.WeltaTro.HistoryManager.Push(new HistoryDeleteCommand(range, this.WeltaTro, GridRangeInfoType.Rows));
