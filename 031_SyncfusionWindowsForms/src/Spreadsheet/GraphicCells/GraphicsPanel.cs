@@ -86,7 +86,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
                 if (shape == null)
                 {
                     EnsureChartAsGraphicCell(graphicObject, availableSize);
-                    return;
+                    continue;
                 }
                 bool toCreate = false;
                 GraphicRegion region = GraphicRegion.Normal;
@@ -215,7 +215,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
                 if (shape == null)
                 {
                     ArrangeChartAsGraphicCell(cell, finalSize);
-                    return;
+                    continue;
                 }
                 int width = grid.GetShapeWidth(shape);
                 int height = grid.GetShapeHeight(shape);
