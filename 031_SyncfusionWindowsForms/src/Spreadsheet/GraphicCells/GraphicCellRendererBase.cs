@@ -77,7 +77,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             {
                 T recycled = recycleElementsBin.Dequeue(this);
                 if (recycled != null)
+                {
+                    WireUIElement(recycled);
                     return recycled;
+                }
             }
             T element = OnCreateElement(graphicObject);
             WireUIElement(element);
