@@ -103,7 +103,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         /// </summary>
         protected internal virtual bool CanDelete()
         {
-            return spreadsheet.GraphicCopyPaste.CopiedShapes.Count() > 1;
+            return spreadsheet.GraphicCopyPaste.CopiedShapes.Count() > 0;
         }
 
         #endregion // Protected Method
