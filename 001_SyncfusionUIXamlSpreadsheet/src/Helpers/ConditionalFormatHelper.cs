@@ -2042,7 +2042,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 spreadsheetGrid.FormulaEngine.isFormulainConditionalFormat = false;
                 var maxValue = result;
 
-                if (spreadsheetGrid.GridConditionalFormats.Any(format => (format.Condition.Range.Equals(range) && (format.Condition.Value2 == null || (double)format.Condition.Value2 != maxValue))))
+                if (spreadsheetGrid.GridConditionalFormats.Any(format => format.Condition.Range.Equals(range)))
                 {
                     spreadsheetGrid.GridConditionalFormats.FirstOrDefault(format => format.Condition.Range == range).Condition.Value2 = result;
                 }
