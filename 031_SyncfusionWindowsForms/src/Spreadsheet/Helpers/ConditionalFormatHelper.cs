@@ -2498,10 +2498,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 double.TryParse(spreadsheetGrid.FormulaEngine.ComputeMin(range), out result);
                 spreadsheetGrid.FormulaEngine.isFormulainConditionalFormat = false;
                 double minValue = result;
-                // When an entry for this range exists but holds a different minimum, the first
-                // entry for the range is overwritten. Otherwise a new entry carrying only the
-                // range and Value1 is added.
-                if (spreadsheetGrid.GridConditionalFormats.Any((GridConditionalFormat format) => format.Condition.Range.Equals(range) && (format.Condition.Value1 == null || (double)format.Condition.Value1 != minValue)))
+                // When an entry for this range exists, the first entry for the range is
+                // overwritten. Otherwise a new entry carrying only the range and Value1 is added.
+                if (spreadsheetGrid.GridConditionalFormats.Any((GridConditionalFormat format) => format.Condition.Range.Equals(range)))
                 {
                     spreadsheetGrid.GridConditionalFormats.FirstOrDefault((GridConditionalFormat format) => format.Condition.Range == range).Condition.Value1 = result;
                     return;
@@ -2539,10 +2538,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 double.TryParse(spreadsheetGrid.FormulaEngine.ComputeMax(range), out result);
                 spreadsheetGrid.FormulaEngine.isFormulainConditionalFormat = false;
                 double maxValue = result;
-                // When an entry for this range exists with a different maximum, the first matching
-                // entry is overwritten. Otherwise a new entry holding the range and Value2 is
-                // added.
-                if (spreadsheetGrid.GridConditionalFormats.Any((GridConditionalFormat format) => format.Condition.Range.Equals(range) && (format.Condition.Value2 == null || (double)format.Condition.Value2 != maxValue)))
+                // When an entry for this range exists, the first matching entry is overwritten.
+                // Otherwise a new entry holding the range and Value2 is added.
+                if (spreadsheetGrid.GridConditionalFormats.Any((GridConditionalFormat format) => format.Condition.Range.Equals(range)))
                 {
                     spreadsheetGrid.GridConditionalFormats.FirstOrDefault((GridConditionalFormat format) => format.Condition.Range == range).Condition.Value2 = result;
                     return;
