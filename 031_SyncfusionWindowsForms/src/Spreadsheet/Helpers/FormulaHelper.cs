@@ -675,7 +675,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 if (range.HasFormulaErrorValue)
                 {
                     string cellRef = GridRangeInfo.GetAlphaLabel(col) + row;
-                    gr.ParseandCompute(worksheet, cellRef, sheetToken + cellRef, range.Formula, row, col);
+                    gr.ParseandCompute(worksheet, sheetToken + cellRef, sheetToken + cellRef, range.Formula, row, col);
                     gr.InvalidateCell(row, col);
                 }
             }
@@ -708,7 +708,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     continue;
                 WorksheetImpl worksheet = gr.Worksheet as WorksheetImpl;
                 string cell = GridRangeInfo.GetAlphaLabel(col) + row;
-                gr.ParseandCompute(worksheet, cell, sheetToken + cell, worksheet[row, col].Formula, row, col);
+                gr.ParseandCompute(worksheet, sheetToken + cell, sheetToken + cell, worksheet[row, col].Formula, row, col);
                 gr.InvalidateCell(GridRangeInfo.Cell(row, col), true);
             }
         }
