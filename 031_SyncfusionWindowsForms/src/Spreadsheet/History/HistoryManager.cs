@@ -405,16 +405,16 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
             // cells C1 through C10 are scanned.
             if (col <= worksheet.UsedRange.LastColumn)
             {
-                for (int i = 1; i <= worksheet.UsedRange.Rows.Length; i++)
+                for (int i = 1; i <= worksheet.UsedRange.LastRow; i++)
                 {
                     if (!string.IsNullOrEmpty(worksheet[i, col].Value))
                         return true;
                 }
             }
-            // The row scan runs over columns 1 through the used range's column count.
+            // The row scan runs over columns 1 through the used range's last column.
             if (row <= worksheet.UsedRange.LastRow)
             {
-                for (int i = 1; i <= worksheet.UsedRange.Columns.Length; i++)
+                for (int i = 1; i <= worksheet.UsedRange.LastColumn; i++)
                 {
                     if (!string.IsNullOrEmpty(worksheet[row, i].Value))
                         return true;
