@@ -99,6 +99,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
                             actualName.Value = this.OldNameRange.RefersTo.Replace("=", string.Empty);
                             actualName.Name = this.OldNameRange.Name;
                             this.WeltaTro.ActiveGrid.FormulaEngine.AddNamedRange(this.OldNameRange.Name, actualName.Value, this.OldNameRange.Scope);
+                            FormulaHelper.OnInsertingNameRange(this.WeltaTro);
                         }
                     }
 
