@@ -233,7 +233,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     return true;
 
                 Regex r = new Regex(@"\(?\b(http://|https://|www[.]|mailto:|ftp|gopher|telnet|file|notes|ms-help)[-A-Za-z0-9+&@#/%?=~_()|!:,.;]*[-A-Za-z0-9+&@#/%=~_()|]");
-                Uri url = (r.IsMatch(address)) ? new Uri(address) : null;
+                Uri url = null;
+                if (r.IsMatch(address))
+                    Uri.TryCreate(address, UriKind.Absolute, out url);
 
                 if (url != null)
                 {
