@@ -885,9 +885,15 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                     TargetRange = (GridRangeInfo)GetExpandedRange(PasteRangeList)[i].Clone();
                     SpreadsheetPastingEventArgs args = new SpreadsheetPastingEventArgs(SourceRange, TargetRange, NeedToCut, ActiveGrid, option);
                     // A Pasting handler can cancel the paste or change the target, the cut flag
-                    // and the option. A cancel returns without committing the open transaction.
+                    // and the option. A cancel commits the open transaction and returns.
                     if (!OnPasting(args))
                     {
+                        if (!this.isOptionChanged)
+                        {
+                            CommitTransaction(PasteRangeList);
+                        }
+
+                        this.isOptionChanged = false;
                         return;
                     }
 
