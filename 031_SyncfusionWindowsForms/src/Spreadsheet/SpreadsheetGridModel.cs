@@ -346,10 +346,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
 							returnVal = valueObject.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty)) >= 0;
 							break;
 						case GridConditionType.Between:
-							returnVal = valueObject.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty)) < 0 && valueObject.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty)) > 0;
+							// The bounds may come in either order: the value is between them (ends included)
+							// unless it lies on the same side of both.
+							returnVal = Math.Sign(valueObject.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty))) * Math.Sign(valueObject.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty))) <= 0;
 							break;
 						case GridConditionType.NotBetween:
-							returnVal = valueObject.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty)) >= 0 || !(valueObject.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty)) > 0);
+							returnVal = Math.Sign(valueObject.ToString().ToUpper().Replace("\"", string.Empty).CompareTo(conditionalFormat.Condition.Value1.ToString().ToUpper().Replace("\"", string.Empty))) * Math.Sign(valueObject.ToString().Replace("\"", string.Empty).ToUpper().CompareTo(conditionalFormat.Condition.Value2.ToString().ToUpper().Replace("\"", string.Empty))) > 0;
 							break;
 					}
 					return returnVal;
