@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.CellGrid.ScrollAxis;
 using Syncfusion.Windows.Forms.Spreadsheet;
+using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 using Syncfusion.Windows.Forms.Spreadsheet.Resources;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.XlsIO;
@@ -174,6 +175,28 @@ namespace WinForms.Tests
 
                 Assert.Equal(new[] { "Team", "Rates" }, spreadsheet.GridCollection.Keys.ToArray());
                 Assert.Equal("10", spreadsheet.ActiveGrid.Worksheet.Range["C11"].DisplayText);
+            }
+        }
+
+        [Fact]
+        public void APasteCancelledByAHandlerLeavesNoTransactionOpenAndTheNextPasteWorks()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(3));
+                spreadsheet.Commands.Copy.Execute(null);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Row(10));
+                SpreadsheetPastingEventHandler cancel = (sender, e) => e.Cancel = true;
+                spreadsheet.CopyPaste.Pasting += cancel;
+                spreadsheet.Commands.Paste.Execute(null);
+                spreadsheet.CopyPaste.Pasting -= cancel;
+                Assert.Equal(string.Empty, grid.Worksheet.Range["C10"].DisplayText);
+                Assert.False(spreadsheet.HistoryManager.InTransaction);
+
+                spreadsheet.Commands.Paste.Execute(null);
+                Assert.Equal("10", grid.Worksheet.Range["C10"].DisplayText);
             }
         }
 
