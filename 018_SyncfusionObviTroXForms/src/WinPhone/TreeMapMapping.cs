@@ -106,9 +106,10 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
                 // shows.
                 if (tree.DataSource != null)
                 {
-                    // The shared map is cleared before it is refilled, so no item from an earlier
-                    // data source still points at a mapping.
-                    TemplateHelper.TemplateMapping.Clear();
+                    // This mapping's entries are removed before it is refilled, so no item from an
+                    // earlier data source still points at it; other tree maps keep theirs.
+                    foreach (var key in TemplateHelper.TemplateMapping.Where(p => p.Value == this).Select(p => p.Key).ToList())
+                        TemplateHelper.TemplateMapping.Remove(key);
                     nativetree.ItemsSource = tree.DataSource;
                     if (tree.ItemTemplate != null)
                     {
