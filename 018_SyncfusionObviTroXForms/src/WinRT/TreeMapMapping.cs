@@ -6,6 +6,7 @@ using Windows.UI.Xaml.Markup;
 using Windows.UI;
 using System.Text;
 using System.Globalization;
+using System.Linq;
 namespace Syncfusion.ObviTro.XForms.WinRT
 {
     /// <summary>
@@ -140,22 +141,23 @@ namespace Syncfusion.ObviTro.XForms.WinRT
                 // were.
                 if (tree.DataSource != null)
                 {
-                    // The template map is static and shared, so it is emptied before this source's
-                    // items are added; items from an earlier source would otherwise still resolve
-                    // to this instance.
-                    TemplateHelper.TemplateMapping.Clear();
+                    // The template map is static and shared, so this instance's entries are removed
+                    // before this source's items are added; items from an earlier source would
+                    // otherwise still resolve to this instance.
+                    foreach (var key in TemplateHelper.TemplateMapping.Where(p => p.Value == this).Select(p => p.Key).ToList())
+                        TemplateHelper.TemplateMapping.Remove(key);
                     nativetree.ItemsSource = tree.DataSource;
 
                     if (tree.ItemTemplate != null)
                     {
                         // Every data item is a key mapping to this instance, which
-                        // ItemViewConverter uses to find GetView; Add throws if the source holds
-                        // the same item twice.
+                        // ItemViewConverter uses to find GetView; an item held twice, or already
+                        // registered by another tree map, maps to this instance.
                         var list = tree.DataSource as System.Collections.IEnumerable;
 
                         foreach (var item in list)
                         {
-                            TemplateHelper.TemplateMapping.Add(item, this);
+                            TemplateHelper.TemplateMapping[item] = this;
                         }
                     }
                 }
@@ -180,6 +182,13 @@ namespace Syncfusion.ObviTro.XForms.WinRT
                     // The native leaf template only hosts a converter that builds the Forms
                     // ItemTemplate view for each leaf at bind time.
                     nativetree.LeafTemplate = (Windows.UI.Xaml.DataTemplate)XamlReader.Load(TreeMapMapping.GetDataTemplate(stringBuilder));
+                    if (tree.DataSource != null)
+                    {
+                        foreach (var item in tree.DataSource as System.Collections.IEnumerable)
+                        {
+                            TemplateHelper.TemplateMapping[item] = this;
+                        }
+                    }
                 }
             }
             else if (propertyName == ObviTro.LeafItemColorMappingProperty.PropertyName)
