@@ -153,6 +153,13 @@ namespace Syncfusion.ObviTro.XForms.UWP
                     // The loaded template routes each leaf through ItemViewConverter, which builds
                     // the Forms view for that leaf.
                     nativetree.LeafTemplate = XamlReader.Load(GetDataTemplate(stringBuilder)) as Windows.UI.Xaml.DataTemplate;
+                    if (tree.DataSource != null)
+                    {
+                        foreach (object data in tree.DataSource as System.Collections.IEnumerable)
+                        {
+                            TemplateHelper.TemplateMapping[data] = this;
+                        }
+                    }
                 }
             }
             else if (propertyName == ObviTro.LeafItemColorMappingProperty.PropertyName)
