@@ -116,7 +116,9 @@ namespace Syncfusion.ObviTro.XForms.Android
         /// <param name="e">Property has been changed.</param>
         protected override void OnElementPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Only the single changed property is forwarded; base handling is not called.
+            // The base handles the common view properties; the single changed property is then
+            // forwarded.
+            base.OnElementPropertyChanged(sender, e);
             if (sender is ObviTro)
             {
                 treeMapMapping.OnTreeMapPropertiesChanged(e.PropertyName, tree, nativetree);
