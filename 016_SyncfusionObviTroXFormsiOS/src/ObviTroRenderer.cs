@@ -109,7 +109,8 @@ namespace Syncfusion.ObviTro.XForms.iOS
         }
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Only the mapped property is pushed; base handling is not called here.
+            // The base handles the common view properties; the mapped property is then pushed.
+            base.OnElementPropertyChanged(sender, e);
             if (sender is ObviTro)
                 this.treeMapping.OnTreeMapPropertiesChanged(e.PropertyName, this.tree, this.nativetree);
         }
