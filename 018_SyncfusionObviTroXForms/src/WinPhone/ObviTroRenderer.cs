@@ -87,6 +87,7 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.OnElementPropertyChanged(sender, e);
             if (sender is ObviTro)
                 treeMapping.OnTreeMapPropertiesChanged(e.PropertyName, tree, nativetree);
         }
