@@ -103,10 +103,9 @@ namespace Syncfusion.ObviTro.XForms.WinRT
 		/// <param name="e">The value for PropertyChangedEventArgs.</param>
 		protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
+			base.OnElementPropertyChanged(sender, e);
 			if (sender is ObviTro)
 			{
-				// This override never calls the base, so base property handling does not run for
-				// this renderer.
 				this.treeMapping.OnTreeMapPropertiesChanged(e.PropertyName, this.tree, this.nativetree);
 			}
 		}
