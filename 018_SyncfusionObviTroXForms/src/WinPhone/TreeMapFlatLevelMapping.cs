@@ -66,7 +66,10 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
                 // The header template is rebuilt when either the style or ShowHeader changes;
                 // hiding the header clears an existing template.
                 if (formLevel.ShowHeader)
+                {
+                    nativeLevel.HeaderHeight = (float)formLevel.HeaderHeight;
                     nativeLevel.HeaderTemplate = GetHeaderTemplate(formLevel.HeaderStyle);
+                }
                 else
                     nativeLevel.HeaderTemplate = null;
             }
