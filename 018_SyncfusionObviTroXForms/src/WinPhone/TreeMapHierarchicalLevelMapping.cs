@@ -78,7 +78,10 @@ namespace Syncfusion.ObviTro.XForms.WinPhone
                 // Showing the header again rebuilds the template from the current style and path;
                 // hiding it clears the template.
                 if (formLevel.ShowHeader)
+                {
+                    nativeLevel.HeaderHeight = (float)formLevel.HeaderHeight;
                     nativeLevel.HeaderTemplate = this.GetHeaderTemplate(formLevel.HeaderStyle, formLevel.HeaderPath);
+                }
                 else
                     nativeLevel.HeaderTemplate = null;
             }
