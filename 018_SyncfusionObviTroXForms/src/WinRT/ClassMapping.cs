@@ -473,10 +473,15 @@ namespace Syncfusion.ObviTro.XForms.WinRT
             else if (propertyName == TreeMapFlatLevel.HeaderStyleProperty.PropertyName || propertyName == TreeMapFlatLevel.ShowHeaderProperty.PropertyName)
             {
                 // The header template depends on both the style and ShowHeader, so a change to
-                // either one rebuilds it. When headers are hidden, nothing is built here.
+                // either one rebuilds it. When headers are hidden, the template is cleared.
                 if (formLevel.ShowHeader)
                 {
+                    nativeLevel.HeaderHeight = (float)formLevel.HeaderHeight;
                     nativeLevel.HeaderTemplate = this.GetHeaderTemplate(formLevel.HeaderStyle);
+                }
+                else
+                {
+                    nativeLevel.HeaderTemplate = null;
                 }
             }
         }
@@ -608,6 +613,7 @@ namespace Syncfusion.ObviTro.XForms.WinRT
                 // rebuilds it or clears it.
                 if (formLevel.ShowHeader)
                 {
+                    nativeLevel.HeaderHeight = (float)formLevel.HeaderHeight;
                     nativeLevel.HeaderTemplate = this.GetHeaderTemplate(formLevel.HeaderStyle, formLevel.HeaderPath);
                 }
                 else
