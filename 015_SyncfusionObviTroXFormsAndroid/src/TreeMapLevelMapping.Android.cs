@@ -18,7 +18,7 @@ namespace Syncfusion.ObviTro.XForms.Android
             if (propertyName == TreeMapLevel.HeaderHeightProperty.PropertyName)
             {
                 // Height is copied only while the header is shown; a height set while it is hidden
-                // is not applied, and turning the header on later does not resend it.
+                // is applied when the header is turned on.
                 if (formLevel.ShowHeader)
                     nativeLevel.HeaderHeight = (double)((float)formLevel.HeaderHeight);
             }
@@ -33,6 +33,8 @@ namespace Syncfusion.ObviTro.XForms.Android
             else if (propertyName == TreeMapLevel.ShowHeaderProperty.PropertyName)
             {
                 nativeLevel.ShowHeader = formLevel.ShowHeader;
+                if (formLevel.ShowHeader)
+                    nativeLevel.HeaderHeight = (double)((float)formLevel.HeaderHeight);
             }
             else if (propertyName == TreeMapLevel.HeaderStyleProperty.PropertyName)
             {
