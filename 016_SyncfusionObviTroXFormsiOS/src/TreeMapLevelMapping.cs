@@ -54,9 +54,8 @@ namespace Syncfusion.ObviTro.XForms.iOS
             // HeaderHeight
             if (propertyName == TreeMapLevel.HeaderHeightProperty.PropertyName)
             {
-                // HeaderHeight is copied only while ShowHeader is true. Whether it is applied
-                // during the initial replay therefore depends on ShowHeader being set first, and
-                // turning ShowHeader on later does not resend the height.
+                // HeaderHeight is copied only while ShowHeader is true; turning ShowHeader on
+                // sends the height.
                 if (formLevel.ShowHeader)
                     nativeLevel.HeaderHeight = (nfloat)(float)formLevel.HeaderHeight;
             }
@@ -101,6 +100,8 @@ namespace Syncfusion.ObviTro.XForms.iOS
             else if (propertyName == TreeMapLevel.ShowHeaderProperty.PropertyName)
             {
                 nativeLevel.ShowHeader = formLevel.ShowHeader;
+                if (formLevel.ShowHeader)
+                    nativeLevel.HeaderHeight = (nfloat)(float)formLevel.HeaderHeight;
             }
             // HeaderStyle
             else if (propertyName == TreeMapLevel.HeaderStyleProperty.PropertyName)
@@ -160,8 +161,8 @@ namespace Syncfusion.ObviTro.XForms.iOS
             // HeaderHeight
             if (propertyName == TreeMapLevel.HeaderHeightProperty.PropertyName)
             {
-                // As with flat levels, the height is sent only while ShowHeader is true, and a
-                // later ShowHeader change does not resend it.
+                // As with flat levels, the height is sent only while ShowHeader is true, and
+                // turning ShowHeader on sends it.
                 if (formLevel.ShowHeader)
                     nativeLevel.HeaderHeight = (nfloat)(float)formLevel.HeaderHeight;
             }
@@ -206,6 +207,8 @@ namespace Syncfusion.ObviTro.XForms.iOS
             else if (propertyName == TreeMapLevel.ShowHeaderProperty.PropertyName)
             {
                 nativeLevel.ShowHeader = formLevel.ShowHeader;
+                if (formLevel.ShowHeader)
+                    nativeLevel.HeaderHeight = (nfloat)(float)formLevel.HeaderHeight;
             }
             // HeaderStyle
             else if (propertyName == TreeMapLevel.HeaderStyleProperty.PropertyName)
