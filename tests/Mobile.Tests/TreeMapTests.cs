@@ -59,6 +59,18 @@ namespace Mobile.Tests
         }
 
         [Fact]
+        public void DrilldownTreeMapWithItemsAndNoLevelsLaysOutItsItems()
+        {
+            var treeMap = new ObviTro(new Context()) { EnableDrilldown = true };
+            treeMap.Items.Add(new TreeMapItem { Label = "North", Weight = 3 });
+            treeMap.Items.Add(new TreeMapItem { Label = "South", Weight = 1 });
+
+            treeMap.Layout(0, 0, 400, 300);
+
+            Assert.Equal(new[] { "North", "South" }, treeMap.RootTreeMapItems.Select(i => i.Label).OrderBy(l => l));
+        }
+
+        [Fact]
         public void UnlicensedTreeMapShowsTheLicenceMessage()
         {
             AlertDialog.Shown.Clear();
