@@ -43,5 +43,16 @@ namespace Mobile.Tests
 
             Assert.Equal(new object[] { tree.Items[1] }, native.SelectedItems);
         }
+
+        [Fact]
+        public void DeselectingANativeLeafRemovesItsDataFromTheFormsSelection()
+        {
+            var (tree, native) = Render();
+            tree.SelectedItems.Add(tree.Items[1]);
+
+            native.SelectedItems.Remove(tree.Items[1]);
+
+            Assert.Empty(tree.SelectedItems);
+        }
     }
 }
