@@ -535,11 +535,18 @@ namespace Syncfusion.iOS.TabView
                         }
                         else if (this.Subviews != null)
                         {
-                            // An empty collection removes every subview of the control, including
-                            // the header and the content container, not just the tab pages.
+                            // An empty collection clears the header and the content container and
+                            // removes every other subview of the control.
                             foreach (var subview in this.Subviews)
                             {
-                                subview.RemoveFromSuperview();
+                                if (subview == this.contentView || subview == this.tabHeader)
+                                {
+                                    this.RemoveFromParentview(subview);
+                                }
+                                else
+                                {
+                                    subview.RemoveFromSuperview();
+                                }
                             }
                         }
                     }
