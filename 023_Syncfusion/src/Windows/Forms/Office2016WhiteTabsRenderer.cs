@@ -81,8 +81,8 @@ namespace Syncfusion.Windows.Forms
         }
 
         /// <summary>
-        /// Same rule as the base: white when pushed, black otherwise, and the base colour when
-        /// there is no parent tab.
+        /// Same rule as the base: the pushed tab fore colour when pushed, black otherwise, and the
+        /// base colour when there is no parent tab.
         /// </summary>
         protected override Color ForeColor
         {
@@ -91,7 +91,7 @@ namespace Syncfusion.Windows.Forms
                 if (Parent != null)
                 {
                     if (Parent.Pushed)
-                        return Color.White;
+                        return PushedTabForeColor;
                     return Color.Black;
                 }
                 return base.ForeColor;
