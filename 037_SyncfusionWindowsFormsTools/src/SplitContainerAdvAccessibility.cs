@@ -140,9 +140,8 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get
             {
-                // This returns the control's own accessibility object rather than that of its
-                // parent container.
-                return this.m_SplitContainerAdv.AccessibilityObject;
+                // The parent container's accessibility object, not the control's own.
+                return base.Parent;
             }
         }
 
