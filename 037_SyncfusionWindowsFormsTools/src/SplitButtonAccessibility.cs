@@ -35,9 +35,9 @@ namespace Syncfusion.Windows.Forms.Tools
         public override string Help => string.Empty;
 
         /// <summary>
-        /// The parent is taken from the control's own AccessibilityObject.
+        /// The parent is taken from the control's parent container.
         /// </summary>
-        public override System.Windows.Forms.AccessibleObject Parent => m_SplitButton.AccessibilityObject;
+        public override System.Windows.Forms.AccessibleObject Parent => base.Parent;
 
         /// <summary>
         /// Setting the accessible value writes straight through to the button's Text.
