@@ -203,9 +203,9 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get
             {
-                // This returns the accessible object of the same item this object wraps, not the
-                // accessible object of the navigator that contains it.
-                return this.m_TreeMenuItem.AccessibilityObject;
+                // The accessible object of the control that contains the item, not the item's
+                // own.
+                return base.Parent;
             }
         }
 
