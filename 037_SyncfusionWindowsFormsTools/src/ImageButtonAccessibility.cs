@@ -96,7 +96,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get
             {
-                return m_ImageButton.AccessibilityObject;
+                return base.Parent;
             }
         }
         /// <summary>
