@@ -74,8 +74,8 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                // This returns the button's own accessibility object, not its container's.
-                return this.m_ImageButton.AccessibilityObject;
+                // The container's accessibility object, not the button's own.
+                return base.Parent;
             }
         }
 
