@@ -99,7 +99,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get
             {
-                return m_ribbonpanel.AccessibilityObject;
+                return base.Parent;
             }
         }
         /// <summary>
