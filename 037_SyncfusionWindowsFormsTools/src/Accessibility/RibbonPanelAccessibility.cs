@@ -90,7 +90,7 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                return m_ribbonpanel.AccessibilityObject;
+                return base.Parent;
             }
         }
 
