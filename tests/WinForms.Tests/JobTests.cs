@@ -65,6 +65,40 @@ namespace WinForms.Tests
             Assert.Equal(DialogResult.No, result);
         }
 
+        [Theory]
+        [InlineData(MessageBoxStyle.Office2013)]
+        [InlineData(MessageBoxStyle.Office2016)]
+        [InlineData(MessageBoxStyle.Metro)]
+        public void ResizableMessageBoxWithAButtonFontShowsAndOpensItsDetails(MessageBoxStyle style)
+        {
+            bool expanded = false;
+            MessageBoxAdv.MessageBoxStyle = style;
+            MessageBoxAdv.CanResize = true;
+            MessageBoxAdv.ButtonFont = new System.Drawing.Font("Arial", 10f);
+            DialogResult result;
+            try
+            {
+                using (new FormsWatcher(form =>
+                {
+                    var all = Find<ButtonAdv>(form).Where(b => b.Visible).ToList();
+                    all.First(b => b.Text == "&Details").PerformClick();
+                    expanded = Find<MessageBoxAdvDetailsContainer>(form).Single().IsVisible;
+                    all.First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }))
+                {
+                    result = MessageBoxAdv.Show(null, "Saved.", "Editor", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, "1 file written");
+                }
+            }
+            finally
+            {
+                MessageBoxAdv.ButtonFont = null;
+                MessageBoxAdv.CanResize = false;
+            }
+
+            Assert.True(expanded);
+            Assert.Equal(DialogResult.OK, result);
+        }
+
         internal static System.Collections.Generic.IEnumerable<T> Find<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls)
