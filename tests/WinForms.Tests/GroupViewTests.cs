@@ -71,5 +71,25 @@ namespace WinForms.Tests
                 Assert.Equal(2, view.SelectedItem);
             }
         }
+
+        [Fact]
+        public void AThemedSelectedItemUnderTheMouseKeepsItsSelectedBackground()
+        {
+            using (GroupView view = Create(4))
+            {
+                view.ThemeName = "Office2019Colorful";
+                int y = 2 + RowHeight(view) + 3;
+                Press(view, "OnMouseDown", 30, y);
+                Press(view, "OnMouseUp", 30, y);
+                TabBarTests.Raise(view, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 30, y, 0));
+
+                using (var bitmap = new Bitmap(view.Width, view.Height))
+                {
+                    view.DrawToBitmap(bitmap, new Rectangle(Point.Empty, view.Size));
+                    Assert.Equal(1, view.SelectedItem);
+                    Assert.Equal(view.ThemeStyle.ItemStyle.SelectedBackColor.ToArgb(), bitmap.GetPixel(view.Width - 12, y).ToArgb());
+                }
+            }
+        }
     }
 }
