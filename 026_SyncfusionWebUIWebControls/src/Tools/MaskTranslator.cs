@@ -166,6 +166,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				if( 0 < i && MaskCollections.c_chProtectedSymbol == sMask[i - 1] && ( false != bLiteralMode ) )
 				{
 					sValueToReturn += Utilities.ToString( chRegExp );
+					bLiteralMode = false;
 					continue;
 				}
 
