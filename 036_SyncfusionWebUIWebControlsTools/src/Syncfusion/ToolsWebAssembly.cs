@@ -50,7 +50,7 @@ namespace Syncfusion
 			System.Reflection.Assembly[] assemblies = System.AppDomain.CurrentDomain.GetAssemblies();
 			for (int i = 0; i < assemblies.Length; i++)
 			{
-				if (assemblies[i].GetName().Name == e.Name)
+				if (assemblies[i].GetName().Name == e.Name.Split(',')[0].Trim())
 				{
 					return assemblies[i];
 				}
