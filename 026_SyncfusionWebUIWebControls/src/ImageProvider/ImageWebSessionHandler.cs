@@ -1,5 +1,6 @@
 #region Using namespaces...
 
+using System.Drawing.Imaging;
 using System.Web;
 using System.Web.SessionState;
 using Syncfusion.Web.UI.WebControls.Shared;
@@ -35,8 +36,8 @@ namespace Syncfusion.Web.UI.WebControls.ImageProvider
 				{
 					context.Response.ContentType = cacheInfo.MimeType;
 
-					// Either writes the prepared bytes or saves the bitmap in its own raw format
-					// straight to the response.
+					// Either writes the prepared bytes or saves the bitmap in the format of its
+					// content type straight to the response.
 					if( !cacheInfo.CanServeDirectly() ) 
 					{
                         byte[] buffer = cacheInfo.ToBytes();
@@ -45,7 +46,11 @@ namespace Syncfusion.Web.UI.WebControls.ImageProvider
 					else 
 					{
 						// serve the image directly from the Bitmap...
-                        cacheInfo.Image.Save(context.Response.OutputStream, cacheInfo.Image.RawFormat);
+						ImageCodecInfo encoder = ImageWebHandler.GetEncoder( cacheInfo.MimeType );
+						if( encoder != null )
+							cacheInfo.Image.Save( context.Response.OutputStream, encoder, null );
+						else
+							cacheInfo.Image.Save(context.Response.OutputStream, cacheInfo.Image.RawFormat);
 					}
 					blnNotFound = false;
 					// The entry is removed after one serve, so a second request for the same id,
