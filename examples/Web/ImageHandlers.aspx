@@ -54,6 +54,9 @@
     {
         CachedImage.Controls.Add(new Swatch { ID = "CachedSwatch" });
         SessionImage.Controls.Add(new Swatch { ID = "SessionSwatch", InSession = true });
+        // The same pictures as JPEG: each handler serves them in the format of their content type.
+        JpegImages.Controls.Add(new Swatch { ID = "JpegSwatch", ImageFormat = ImageFormat.Jpeg });
+        JpegImages.Controls.Add(new Swatch { ID = "JpegSessionSwatch", ImageFormat = ImageFormat.Jpeg, InSession = true });
     }
 </script>
 <!DOCTYPE html>
@@ -63,6 +66,7 @@
   <form id="form1" runat="server">
     <p>Cached image: <asp:PlaceHolder ID="CachedImage" runat="server" /></p>
     <p>Session image: <asp:PlaceHolder ID="SessionImage" runat="server" /></p>
+    <p>JPEG images: <asp:PlaceHolder ID="JpegImages" runat="server" /></p>
     <asp:Button ID="Send" runat="server" Text="Post back" />
   </form>
 </body>

@@ -59,5 +59,21 @@ namespace Web.Tests
 			Assert.Equal( 200, sessionImage.Status );
 			Assert.Equal( 404, browser.Get( session ).Status );
 		}
+
+		[Fact]
+		public void AJpegImageIsServedAsJpegByBothHandlers()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "ImageHandlers.aspx" );
+			foreach( string handler in new[] { "syncfusion_image_generate", "syncfusion_image_generate_session" } )
+			{
+				MatchCollection images = Regex.Matches( page.Text, "src=\"(" + handler + "\\.axd\\?id=\\w+)\"" );
+				// The last of each handler's images is the JPEG one.
+				Response image = browser.Get( images[images.Count - 1].Groups[1].Value );
+				Assert.Equal( 200, image.Status );
+				Assert.Equal( "image/jpeg", image.ContentType );
+				Assert.Equal( new byte[] { 0xFF, 0xD8 }, new[] { image.Body[0], image.Body[1] } );
+			}
+		}
 	}
 }
