@@ -6,6 +6,13 @@
         // compiler takes no dates from the markup; the picker keeps no dates in its view state).
         Picker.DefaultDate = new DateTime(2024, 5, 15);
     }
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        // The second slider's step is set from code on the first request only.
+        if (!IsPostBack)
+            Stepped.Step = 25;
+    }
 </script>
 <!DOCTYPE html>
 <html>
@@ -24,6 +31,7 @@
     </sf:jQueryUITab>
     <sf:jQueryUIDatePicker ID="Picker" runat="server" />
     <sf:jQueryUISlider ID="Slider" runat="server" Min="0" Max="50" Value="20" />
+    <sf:jQueryUISlider ID="Stepped" runat="server" Min="0" Max="200" />
     <sf:jQueryUIDialog ID="Dialog" runat="server" HeaderText="A dialog" AutoOpen="true">
       <DialogContent><p>The dialog's content.</p></DialogContent>
     </sf:jQueryUIDialog>

@@ -44,5 +44,17 @@ namespace Web.Tests
 			Assert.Contains( "$('#Accordion').accordion({active:1,collapsible:true,header:\"h3\"});", back.Text );
 			Assert.Contains( "$('#Tabs').tabs({cache:false,selected:1});", back.Text );
 		}
+
+		[Fact]
+		public void SliderKeepsAStepSetFromCodeOverAPostBack()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "jQueryUI.aspx" );
+			Assert.Matches( "\\$\\('#Stepped'\\)\\.slider\\(\\{[^}]*step:25", page.Text );
+
+			Response back = browser.PostBack( "jQueryUI.aspx", page.Text, new Dictionary<string, string> { { "Send", "Post back" } } );
+			Assert.Equal( 200, back.Status );
+			Assert.Matches( "\\$\\('#Stepped'\\)\\.slider\\(\\{[^}]*step:25", back.Text );
+		}
 	}
 }
