@@ -143,13 +143,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Captcha.Controls
             Audio combinedWav = new Audio();
 
             combinedWav.dataLenght = 0;
-            combinedWav.lenght = 0;
+            combinedWav.lenght = 36;
 
             foreach (string fileName in resourcePath)
             {
                 dummyWav.ReadWaveHeader(fileName);
                 combinedWav.dataLenght += dummyWav.dataLenght;
-                combinedWav.lenght += dummyWav.lenght;
+                combinedWav.lenght += dummyWav.dataLenght;
             }
 
             combinedWav.bitPerSample = dummyWav.bitPerSample;
