@@ -59,7 +59,7 @@ namespace Syncfusion.Mvc.Shared
         {
             string attemptedValue = null;
             ModelState modelState;
-            if (htmlHelper.ViewData.ModelState.TryGetValue(this.ID, out modelState) && modelState.Value != null)
+            if (htmlHelper.ViewData.ModelState.TryGetValue(this.Name, out modelState) && modelState.Value != null)
                 attemptedValue = modelState.Value.AttemptedValue;
             if (attemptedValue == string.Empty)
                 attemptedValue = null;
@@ -105,7 +105,7 @@ namespace Syncfusion.Mvc.Shared
                 descriptor.AddProperty("allowmouse", Model.AllowMouse);
                 descriptor.AddProperty("textalign", Model.TextAlign.ToString());
                 descriptor.AddProperty("rightToLeft", Model.RightToLeft);
-                if (!htmlHelper.ViewData.ModelState.IsValidField(this.ID))
+                if (!htmlHelper.ViewData.ModelState.IsValidField(this.Name))
                     Model.Error = true;
                 descriptor.AddProperty("error", Model.Error);
                 if (Model.DecimalSeparator != null) descriptor.AddProperty("decimalSeparator", Model.DecimalSeparator);
@@ -197,7 +197,7 @@ namespace Syncfusion.Mvc.Shared
                 builder.InnerHtml += up.ToString() + down.ToString();
             }
             ModelState modelState;
-            if (htmlHelper.ViewData.ModelState.TryGetValue(this.ID, out modelState) && modelState.Errors.Count > 0)
+            if (htmlHelper.ViewData.ModelState.TryGetValue(this.Name, out modelState) && modelState.Errors.Count > 0)
             {
                 TagBuilder error = new TagBuilder("span");
                 error.MergeAttribute("class", "error");
