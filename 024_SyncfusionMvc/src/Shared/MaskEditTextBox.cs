@@ -30,7 +30,7 @@ namespace Syncfusion.Mvc.Shared
             this.htmlHelper = htmlHelper;
             this.htmlAttributes = htmlAttributes;
             ModelState modelState;
-            if (htmlHelper.ViewData.ModelState.TryGetValue(this.ID, out modelState) && modelState.Value != null)
+            if (htmlHelper.ViewData.ModelState.TryGetValue(this.Name, out modelState) && modelState.Value != null)
                 this.Model.Value = modelState.Value.AttemptedValue;
         }
 
@@ -75,7 +75,7 @@ namespace Syncfusion.Mvc.Shared
                 descriptor.AddProperty("textalign", Model.TextAlign.ToString());
                 descriptor.AddProperty("hidePromptOnLeave", Model.HidePromptOnLeave);
                 descriptor.AddProperty("bindingMode", Model.BindingMode.ToString());
-                if (!htmlHelper.ViewData.ModelState.IsValidField(this.ID))
+                if (!htmlHelper.ViewData.ModelState.IsValidField(this.Name))
                     Model.Error = true;
                 descriptor.AddProperty("error", Model.Error);
                 string[,] events =
