@@ -100,6 +100,13 @@ namespace Design.Tests
         }
 
         [Fact]
+        public void AssemblyResolverFindsALoadedAssemblyAskedForByItsFullName()
+        {
+            Assembly loaded = typeof(Xunit.FactAttribute).Assembly;
+            Assert.Same(loaded, Syncfusion.SharedBaseAssembly.AssemblyResolver(null, new ResolveEventArgs(loaded.FullName)));
+        }
+
+        [Fact]
         public void AssemblyResolverLeavesANameThatOnlyBeginsLikeAKnownLibrary()
         {
             string design = typeof(Syncfusion.SharedBaseAssembly).Assembly.GetName().Name;
