@@ -133,6 +133,20 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void FloorPreciseOfAnArrayWithAZeroSignificanceIsZero()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+
+                Type(grid, 8, 1, "=FLOOR.PRECISE({5.5,7.5},0)");
+                Assert.Equal("0", grid.Worksheet.Range["A8"].DisplayText);
+            }
+        }
+
         /// <summary>
         /// Selects a range of the grid, its top-left cell current.
         /// </summary>
