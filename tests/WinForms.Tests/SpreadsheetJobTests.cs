@@ -147,6 +147,21 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void EuroConvertRoundsALowerCaseTargetCurrencyByItsOwnRule()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+
+                // Belgian francs round to whole francs.
+                Type(grid, 8, 1, "=EUROCONVERT(1,\"EUR\",\"bef\")");
+                Assert.Equal("40", grid.Worksheet.Range["A8"].DisplayText);
+            }
+        }
+
         /// <summary>
         /// Selects a range of the grid, its top-left cell current.
         /// </summary>
