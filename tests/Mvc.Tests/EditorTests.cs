@@ -66,6 +66,15 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void PercentTextBoxKeepsAValuePostedUnderADottedName()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Html.ViewData.ModelState.SetModelValue("Order.Rate", new ValueProviderResult("35", "35", CultureInfo.InvariantCulture));
+            view.Factory.PercentTextBox("Order.Rate").Value(20).ToString();
+            Assert.Contains("name=\"Order.Rate\" type=\"hidden\" value=\"35\"", view.Output.ToString());
+        }
+
+        [Fact]
         public void MaskEditTextBoxWithItsValidator()
         {
             ViewFixture view = new ViewFixture();
