@@ -75,6 +75,14 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void PercentTextBoxRegistersItsSkinsStylesheet()
+        {
+            ViewFixture view = new ViewFixture();
+            view.Factory.PercentTextBox("rate").Value(20).ToString();
+            Assert.Contains("<link ", view.Factory.ScriptManager().GetRenderScript());
+        }
+
+        [Fact]
         public void MaskEditTextBoxWithItsValidator()
         {
             ViewFixture view = new ViewFixture();
