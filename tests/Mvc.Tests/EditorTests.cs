@@ -131,5 +131,13 @@ namespace Mvc.Tests
             Assert.Equal(3, html.Split(new[] { "class=\"galleryrow\"" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("$(\"#g\").sfGalleryView(", view.Factory.ScriptManager().GetRenderScript());
         }
+
+        [Fact]
+        public void GalleryViewPutsTheGivenAttributesOnItsElement()
+        {
+            ViewFixture view = new ViewFixture();
+            string html = view.Factory.GalleryView("g", new GalleryViewModel(), new { title = "Pictures", @class = "wide" }).ToString();
+            Assert.Contains("<div name=\"g\" id=\"g\" title=\"Pictures\" class=\"sf-galleryview Office2007Blue wide\"", html);
+        }
     }
 }
