@@ -139,7 +139,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                 style.Font.Underline = Underline;
                 style.Font.RGBColor = FontColor;
                 if (FillColor.IsEmpty)
-                    style.ColorIndex = ExcelKnownColors.None;
+                    style.FillPattern = ExcelPattern.None;
                 else
                     style.Color = FillColor;
                 if (OutlineBorder != ExcelLineStyle.None)
