@@ -57,6 +57,14 @@ namespace Syncfusion.Windows.Forms.CellGrid
         {
             string[] Splitargs = SplitArgsPreservingQuotedCommas(args);
             int argslength = Splitargs.GetLength(0);
+            if (argslength < 2)
+            {
+                if (RethrowLibraryComputationExceptions)
+                {
+                    throw new ArgumentException(FormulaErrorStrings[wrong_number_arguments]);
+                }
+                return (FormulaErrorStrings[wrong_number_arguments]);
+            }
 
             string text = string.Empty;
             string delimiter = string.Empty;
@@ -100,10 +108,10 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 }
                 if (index != -1)
                 {
-                    // FindIndexOfWord returns the word's start, and adding the length moves index
-                    // one past its end. The Substring(index + 1) below then skips one more
-                    // character, which is the separator that Split removed.
-                    index += delimiter.Length;
+                    // FindIndexOfWord returns the delimiter's start, and adding the length minus
+                    // one moves index to its last character, so the Substring(index + 1) below
+                    // starts just after it.
+                    index += delimiter.Length - 1;
                 }
             }
 
@@ -119,7 +127,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 }
                 if (index != -1)
                 {
-                    index += delimiter.Length;
+                    index += delimiter.Length - 1;
                 }
             }
 
@@ -168,7 +176,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
             text = ValidateArgumentType(args[0], FormulaArgumentType.Text);
             if (!ErrorStrings.Contains(text))
             {
-                text = GetValueFromArg(text);
+                text = GetValueFromArg(text).Replace(TIC, string.Empty);
             }
             delimiter = ValidateArgumentType(args[1], FormulaArgumentType.Text);
             if (!ErrorStrings.Contains(delimiter))
@@ -182,12 +190,12 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 {
                     instance_num = GetValueFromArg(instance_num);
                 }
-                // int.Parse throws if instance_num is an error string or is non-numeric. A zero
-                // instance, or one whose magnitude exceeds text.Length, becomes ErrorStrings[1],
-                // which the caller later returns through CheckForErrorValue. Negative values skip
-                // this upper bound.
-                int Instance = int.Parse(instance_num);
-                if ((Instance > text.Length || Instance == 0))
+                // int.Parse throws if instance_num is non-numeric; an error string is kept as it
+                // is. A zero instance, or one whose magnitude exceeds text.Length, becomes
+                // ErrorStrings[1], which the caller later returns through CheckForErrorValue.
+                // Negative values skip this upper bound.
+                int Instance;
+                if (!ErrorStrings.Contains(instance_num) && ((Instance = int.Parse(instance_num)) > text.Length || Instance == 0))
                 {
                     if (RethrowLibraryComputationExceptions)
                     {
@@ -279,6 +287,14 @@ namespace Syncfusion.Windows.Forms.CellGrid
         {
             string[] Splitargs = SplitArgsPreservingQuotedCommas(args);
             int argslength = Splitargs.GetLength(0);
+            if (argslength < 2)
+            {
+                if (RethrowLibraryComputationExceptions)
+                {
+                    throw new ArgumentException(FormulaErrorStrings[wrong_number_arguments]);
+                }
+                return (FormulaErrorStrings[wrong_number_arguments]);
+            }
 
             string text = string.Empty;
             string delimiter = string.Empty;
@@ -391,24 +407,28 @@ namespace Syncfusion.Windows.Forms.CellGrid
 
         int FindIndexOfWordFromEnd(string text, string delimiter, string instance_num)
         {
-            // Matching is done on whole words split by space and punctuation, so a delimiter that
-            // contains one of these characters can never match. The position found is the first
-            // ordinal occurrence of the word anywhere in text, which is not necessarily the
-            // counted occurrence.
-            var words = text.Split(new char[] { ' ', '.', ',', '!', '?' }, StringSplitOptions.RemoveEmptyEntries);
-            int delimitercount = 0;
-            for (int i = words.Length - 1; i >= 0; i--)
+            // Occurrences of the delimiter are searched in text from the end, and the position
+            // of the counted occurrence is returned. The "-" and "u" prefixes are stripped first.
+            if (delimiter.Length == 0)
             {
-                if (words[i].Equals(delimiter))
+                return -1;
+            }
+            int instance = int.Parse(instance_num.Replace("-", string.Empty).Replace("u", string.Empty));
+            int delimitercount = 0;
+            int start = text.Length;
+            while (start >= delimiter.Length)
+            {
+                int found = text.LastIndexOf(delimiter, start - 1, start, StringComparison.Ordinal);
+                if (found == -1)
                 {
-                    delimitercount++;
-                    // instance_num is negative on this path, so delimitercount, which only counts
-                    // upward from 1, never equals it and the method returns -1.
-                    if (delimitercount == int.Parse(instance_num))
-                    {
-                        return text.IndexOf(words[i], StringComparison.Ordinal);
-                    }
+                    return -1;
                 }
+                delimitercount++;
+                if (delimitercount == instance)
+                {
+                    return found;
+                }
+                start = found;
             }
 
             return -1;
@@ -416,18 +436,17 @@ namespace Syncfusion.Windows.Forms.CellGrid
 
         int FindIndexOfWord(string text, string delimiter, string instance_num)
         {
-            var words = text.Split(new char[] { ' ', '.', ',', '!', '?' }, StringSplitOptions.RemoveEmptyEntries);
+            int instance = int.Parse(instance_num);
             int delimitercount = 0;
-            for (int i = 0; i < words.Length; i++)
+            int found = text.IndexOf(delimiter, 0, StringComparison.Ordinal);
+            while (found != -1)
             {
-                if (words[i].Equals(delimiter))
+                delimitercount++;
+                if (delimitercount == instance)
                 {
-                    delimitercount++;
-                    if (delimitercount == int.Parse(instance_num))
-                    {
-                        return text.IndexOf(words[i], StringComparison.Ordinal);
-                    }
+                    return found;
                 }
+                found = text.IndexOf(delimiter, found + delimiter.Length, StringComparison.Ordinal);
             }
 
             return -1;
@@ -547,9 +566,16 @@ namespace Syncfusion.Windows.Forms.CellGrid
             string result2 = string.Empty;
             if (range[0].StartsWith(TIC) && range[0].EndsWith(TIC))
             {
-                // result1 stays null when range[0] is not fully quoted, and both branches below
-                // then dereference it.
+                // A fully quoted inline array is split into its elements.
                 result1 = range[0].Replace(TIC, string.Empty).Split(new char[] { ',' });
+            }
+            else if (IsRange(range[0]))
+            {
+                result1 = GetCellsFromArgs(range[0]).Select(cell => GetValueFromArg(cell)).ToArray();
+            }
+            else
+            {
+                result1 = new string[] { GetValueFromArg(range[0]) };
             }
             string format = string.Empty;
             var resultString = new StringBuilder();
