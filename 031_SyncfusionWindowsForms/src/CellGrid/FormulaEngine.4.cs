@@ -326,7 +326,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 else
                 {
                     array2 = new string[1];
-                    array2[0] = array;
+                    array2[0] = array.Replace(TIC, "");
                 }
                 length1 = array2.Length;
                 length2 = SplitArgsPreservingQuotedCommas(array2[0]).Length;
@@ -345,6 +345,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
             {
                 expandedArray = new string[1, 1];
                 expandedArray[0, 0] = GetValueFromArg(array);
+                length1 = length2 = 1;
             }
 
             // An empty rows or cols argument keeps the source size. A value of 0 is then raised to
@@ -787,8 +788,8 @@ namespace Syncfusion.Windows.Forms.CellGrid
             if (this.computeFunctionLevel > 0)
                 return TIC + values + TIC;
             // At the top level only the first column of the first row is kept. The ';' row break
-            // is not split off here.
-            return values.Split(parseArgumentSeparator)[0];
+            // is split off first.
+            return values.Split(';')[0].Split(parseArgumentSeparator)[0];
         }
 
         /// <summary>
@@ -1009,17 +1010,16 @@ namespace Syncfusion.Windows.Forms.CellGrid
                             eachByColValue.Add(valueInCell);
                         }
                         string[] range = args[i].Split(':');
-                        // Removing the first character compares what follows the column letter, so
-                        // this only works for single-letter columns. The same row number at both
+                        // The row indexes of both ends are compared. The same row number at both
                         // ends means the by_array runs along a row.
-                        if (range[0].Remove(0, 1) == range[1].Remove(0, 1))
+                        if (RowIndex(range[0]) == RowIndex(range[1]))
                         {
                             isSameRow = true;
                         }
                         // A by_array range must share its column letter or its row part at both
                         // ends, or it returns ErrorStrings[1]. In other words it must be a single
                         // row or column.
-                        if (range[0].Remove(0, 1) != range[1].Remove(0, 1) && (range[0].Remove(1)) != range[1].Remove(1))
+                        if (RowIndex(range[0]) != RowIndex(range[1]) && ColIndex(range[0]) != ColIndex(range[1]))
                         {
                             if (this.RethrowLibraryComputationExceptions)
                                 throw new ArgumentException(this.FormulaErrorStrings[this.invalid_argument]);
