@@ -463,9 +463,9 @@ public double[] ListToDouble(ArrayList arrayList)
 						int jdx = args.IndexOf('!', sheetIdx + 1);
 						if (jdx > -1)
 						{
-							// The length passed here is jdx, not jdx - sheetIdx, so this cuts the
-							// intended token "!n!" only when the sheet token starts the string.
-							name = args.Substring(sheetIdx, jdx);
+							// The length passed here is jdx - sheetIdx + 1, so this cuts the
+							// whole sheet token "!n!" wherever it sits in the string.
+							name = args.Substring(sheetIdx, jdx - sheetIdx + 1);
 							args = args.Replace(name, "");
 							idx = args.IndexOf(':');
 						}
@@ -548,7 +548,7 @@ public double[] ListToDouble(ArrayList arrayList)
 			{
 				double dbl;
 				if (ExcelLikeComputations && UseDatesInCalculations && !double.TryParse(arg.Replace(TIC, string.Empty), out dbl)
-					&& DateTime.TryParse(arg, System.Globalization.CultureInfo.CurrentCulture, DateTimeStyles.None, out dt)
+					&& DateTime.TryParse(arg.Replace(TIC, string.Empty), System.Globalization.CultureInfo.CurrentCulture, DateTimeStyles.None, out dt)
 					&& dateTime1900 <= dt)
 					return dt.ToOADate().ToString();
 
