@@ -110,6 +110,8 @@ namespace Syncfusion.Windows.Forms.CellGrid
                     if (!this.IsRange(args[row]))
                     {
                         data = GetValueFromArg(args[row]);
+                        if (double.TryParse(data, out double indexValue))
+                            data = ((int)indexValue).ToString();
                         if (data == "0")
                         {
                             if (RethrowLibraryComputationExceptions)
@@ -409,13 +411,14 @@ namespace Syncfusion.Windows.Forms.CellGrid
             {
                 step = "1";
             }
-            // A non-integer value, such as a decimal, falls back to 0 rather than being rounded,
-            // so rows or columns of 0 produce an empty array.
-            int intRowValue = int.TryParse(rowValue, out int rows) ? rows : 0;
-            int intColumnValue = int.TryParse(columnValue, out int columns) ? columns : 0;
-            int intStartValue = int.TryParse(startValue, out int start) ? start : 0;
-            int intStep = int.TryParse(step, out int incr) ? incr : 0;
-            int[,] result = CreateSequence(intRowValue, intColumnValue, intStartValue, intStep);
+            // A decimal rows or columns value is truncated toward zero, and a non-numeric value
+            // falls back to 0, so rows or columns of 0 produce an empty array. Start and step keep
+            // their decimals.
+            int intRowValue = double.TryParse(rowValue, out double rows) ? (int)rows : 0;
+            int intColumnValue = double.TryParse(columnValue, out double columns) ? (int)columns : 0;
+            double doubleStartValue = double.TryParse(startValue, out double start) ? start : 0;
+            double doubleStep = double.TryParse(step, out double incr) ? incr : 0;
+            double[,] result = CreateSequence(intRowValue, intColumnValue, doubleStartValue, doubleStep);
             if (computeFunctionLevel > 0)
             {
                 string str = string.Empty;
@@ -424,7 +427,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 // The result is flattened row-major into ';'-separated rows. For example,
                 // SEQUENCE(2,3) gives "1,2,3;4,5,6". This relies on intColumnValue being non-zero
                 // for the modulo.
-                foreach (int item in result)
+                foreach (double item in result)
                 {
                     index++;
                     str = item.ToString();
@@ -455,7 +458,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
             GetFormulaArrayBounds(this.cell, intRowValue, intColumnValue, out int formulaCompute_row, out int formulaCompute_column, out int resultRow, out int resultColumn);
             int value1 = (rowIndex - formulaCompute_row);
             int value2 = (columnIndex - formulaCompute_column);
-            int value = result[value1, value2];
+            double value = result[value1, value2];
             return value.ToString();
         }
 
@@ -467,13 +470,13 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// <param name="start">start point</param>
         /// <param name="step">goes like 100,101</param>
         /// <returns>return the sequenced values</returns>
-        int[,] CreateSequence(int rows, int columns, int start, int step)
+        double[,] CreateSequence(int rows, int columns, double start, double step)
         {
             // Values run across each row, then continue on the next row. For example, rows=2,
             // columns=2, start=10, step=5 gives 10,15 / 20,25. Negative rows or columns make the
             // array constructor throw.
-            int[,] array = new int[rows, columns];
-            int value = start;
+            double[,] array = new double[rows, columns];
+            double value = start;
 
             for (int row = 0; row < rows; row++)
             {
