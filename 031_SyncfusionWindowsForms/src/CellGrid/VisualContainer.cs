@@ -230,13 +230,12 @@ namespace Syncfusion.Windows.Forms.CellGrid
                     double y = rowLine.Origin;
                     GridColumn column = row.ColumnElements.Find(col => col.IsFloatingCell && col.IsEditing);
                     double height = rowLine.ClippedSize;
-                    // These adjustments to height are not passed on; the clip rectangle below
-                    // always uses the line's own Size.
+                    // These adjustments to height are passed on to the clip rectangle below.
                     if (column != null && column.FloatingCellSize.Height > rowLine.Size)
                         height += column.FloatingCellSize.Height;
                     if (row.IsSpannedRow && row.RowSpanHeight > 0)
                         height += row.RowSpanHeight - rowLine.Size;
-                    Rectangle clip = new Rectangle((int)x, (int)y, (int)this.ScrollColumns.ViewSize, (int)rowLine.Size);
+                    Rectangle clip = new Rectangle((int)x, (int)y, (int)this.ScrollColumns.ViewSize, (int)height);
                     row.Element.ArrangeItems(clip, paint);
                 }
                 else
