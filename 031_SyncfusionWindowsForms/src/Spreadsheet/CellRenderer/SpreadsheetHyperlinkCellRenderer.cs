@@ -198,7 +198,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
 			{
                 if (Regex.IsMatch(fileName.ToString(), @"\(?\b(http://|https://|www[.]|mailto:|ftp|gopher|telnet|file|notes|ms-help)[-A-Za-z0-9+&@#/%?=~_()|!:,.;]*[-A-Za-z0-9+&@#/%=~_()|]"))
 				{
-					System.Uri uri = new System.Uri(fileName.ToString());
+					System.Uri uri;
+					System.Uri.TryCreate(fileName.ToString(), System.UriKind.RelativeOrAbsolute, out uri);
 				}
                 // The type name is compared with a trailing space, so only a value whose text
                 // matches exactly takes this branch.
