@@ -172,11 +172,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
         #region Process key commands
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter applies the settings and then still passes the key to the base handler, so
-            // both run on the same key press.
+            // Enter applies the settings and marks the key as handled, so it is not passed on to
+            // the base handler or the focused control.
             if (keyData == Keys.Return)
             {
                 OnApplySettings();
+                return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
