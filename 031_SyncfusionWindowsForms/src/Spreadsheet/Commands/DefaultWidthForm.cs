@@ -208,8 +208,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 				WeltaTro.DisplayMessageBox(GridResourceWrapper.StandardWidthError, GridResourceWrapper.Caption,  MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 defaultWidth.SelectAll();
             }
-
-            base.OnApplySettings();
         }
 		#endregion
 	}
