@@ -311,10 +311,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // cell, and never when IsIntersectCell is set.
             if ((this.Value.AddressLocal.Contains(":") && !this.IsIntersectCell) || (this.IsRangeSingleCell && !this.IsIntersectCell))
             {
+                bool isTransactionOpen = false;
                 try
                 {
                     // Every push up to CommitTransaction forms a single undo step.
                     WeltaTro.HistoryManager.BeginTransaction("Format Table");
+                    isTransactionOpen = true;
                     GridRangeInfo rangeInfo = GridExcelHelper.ConvertExcelRangeToGridRange(this.Value);
                     SpreadsheetGrid grid = WeltaTro.ActiveGrid;
                     string sheetToken = FormulaHelper.GetSheetToken(grid, false);
@@ -368,11 +370,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         // transaction as the cell snapshots.
                         WeltaTro.HistoryManager.Push(new HistoryFormatTableCommand(WeltaTro, value, true, TableStyle, true));
                     }
-                    // The name counts existing tables. For example, with two tables already on the
-                    // sheet the new one is named "Table3".
-                    WorkSheet.ListObjects.Create("Table" + (WorkSheet.ListObjects.Count + 1).ToString(), this.Value).BuiltInTableStyle = this.TableStyle;
+                    // The name starts from the count of tables on the sheet and moves on to the
+                    // first one not already used in the workbook.
+                    WorkSheet.ListObjects.Create(GetUniqueTableName(), this.Value).BuiltInTableStyle = this.TableStyle;
                     grid.SelectionController.AddSelection(rangeInfo);
                     WeltaTro.HistoryManager.CommitTransaction();
+                    isTransactionOpen = false;
                     // The range is repainted only after the transaction is committed.
                     grid.InvalidateCell(rangeInfo, true);
                     isFormat = true;
@@ -381,8 +384,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
                 catch (Exception)
                 {
-                    // On failure the transaction is not committed. The dialog closes before the
-                    // warning is shown.
+                    // On failure the open transaction is committed so the snapshots form one undo
+                    // step. The dialog closes before the warning is shown.
+                    if (isTransactionOpen)
+                        WeltaTro.HistoryManager.CommitTransaction();
                     this.Close();
                     WeltaTro.DisplayMessageBox(GridResourceWrapper.ValidationMessage_TableFormatInvalidRange, GridResourceWrapper.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -398,6 +403,27 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             if (isFormat)
                 this.Close();
             base.OnApplySettings();
+        }
+
+        private string GetUniqueTableName()
+        {
+            int index = WorkSheet.ListObjects.Count + 1;
+            while (true)
+            {
+                string name = "Table" + index.ToString();
+                bool isUsed = false;
+                foreach (IWorksheet sheet in WorkSheet.Workbook.Worksheets)
+                {
+                    foreach (IListObject table in sheet.ListObjects)
+                    {
+                        if (string.Equals(table.Name, name, StringComparison.OrdinalIgnoreCase))
+                            isUsed = true;
+                    }
+                }
+                if (!isUsed)
+                    return name;
+                index++;
+            }
         }
 
       
