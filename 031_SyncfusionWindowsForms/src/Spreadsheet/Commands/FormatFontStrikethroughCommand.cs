@@ -48,6 +48,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // even if they differ now.
             int rowIndex = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int colIndex = this.WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool strikethrough = !workSheet.Range[rowIndex, colIndex].CellStyle.Font.Strikethrough;
 
             foreach (GridRangeInfo range in this.WeltaTro.ActiveGrid.SelectedRanges)
             {
@@ -73,7 +74,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
                     // Toggling from the current cell rather than per range keeps a mixed selection
                     // uniform: if the current cell is struck, every range is cleared.
-                    cell.Font.Strikethrough = !workSheet.Range[rowIndex, colIndex].CellStyle.Font.Strikethrough;
+                    cell.Font.Strikethrough = strikethrough;
                 }
 
                 // Redraw uses the expanded range so merged or expanded cells repaint fully.
