@@ -31,6 +31,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             IWorksheet worksheet = WeltaTro.Workbook.ActiveSheet;
             int ActiveRowIndex = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int ActiveColumnIndex = this.WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool formulaHidden = !worksheet.Range[ActiveRowIndex, ActiveColumnIndex].CellStyle.FormulaHidden;
             foreach (GridRangeInfo selectedRange in WeltaTro.ActiveGrid.SelectedRanges)
             {
                 string rangeReference = GridExcelHelper.ConvertGridRangeToExcelRange(selectedRange,WeltaTro.ActiveGrid);
@@ -54,7 +55,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                     }
                     // The new value is the opposite of the current cell's flag, so every range
                     // ends up with the same state, not a per-cell toggle.
-                    style.FormulaHidden = !worksheet.Range[ActiveRowIndex, ActiveColumnIndex].CellStyle.FormulaHidden;
+                    style.FormulaHidden = formulaHidden;
                 }
                 WeltaTro.ActiveGrid.InvalidateCell(range, true);
             }
