@@ -202,7 +202,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
         protected override void OnLoad(EventArgs e)
         {
-            WireEvents();
             // The selection is cloned before anything else changes so Escape can restore it
             // exactly.
             selectedrangeslist=WeltaTro.ActiveGrid.SelectedRanges.Clone();
@@ -221,13 +220,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // Floating cells draw past their column, so the popup is placed after the floating
             // text rather than after the cell rectangle.
             if (gridColumn != null && gridColumn.IsFloatingCell)
-                this.Left = (int)gridColumn.FloatingCellStartPosition + gridColumn.FloatingCellSize.Width + 2;
+                this.Left = (int)gridColumn.FloatingCellStartPosition + gridColumn.FloatingCellSize.Width + screenPoint.X + 2;
             else
                 this.Left = rect.Right + screenPoint.X + 2;
             this.Top = rect.Top + screenPoint.Y + 2;
             // The popup ends 4 pixels right of and below the cell's top-right corner: 2 from the
             // Left/Top assignments plus 2 more here.
             this.SetBounds(this.Left + 2, this.Top + 2, range.Comment.Width, range.Comment.Height);
+            WireEvents();
             // The caret is put at the end so typing continues the existing note.
             this.CommentTextBox.SelectionStart = this.CommentTextBox.Text.Length;
             base.OnLoad(e);
