@@ -308,15 +308,15 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         // not hold the file open.
                         workbookData = new byte[stream.Length];
                         stream.Read(workbookData, 0, (int)stream.Length);
-                        // The path and name are set before Open, so they change even if opening
-                        // the data then fails.
-                        WeltaTro.FilePath = fileDialog.FileName;
-                        WeltaTro.FileName = Path.GetFileNameWithoutExtension(fileDialog.SafeFileName);
                     }
 
                     stream.Close();
                     MemoryStream memStream = new MemoryStream(workbookData);
                     this.WeltaTro.Open(memStream);
+                    // The path and name are set only after Open, so a file that fails to open
+                    // leaves them as they were.
+                    WeltaTro.FilePath = fileDialog.FileName;
+                    WeltaTro.FileName = Path.GetFileNameWithoutExtension(fileDialog.SafeFileName);
                 }
                 catch (Exception ex)
                 {
@@ -324,6 +324,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                     // user is then asked whether to open the file read-only.
                     if (ex is IOException && ex.Message.Contains("The process cannot access the file"))
                         WeltaTro.isOpenReadOnly = WeltaTro.DisplayMessageBox(fileDialog.FileName + " used by another process. Open as read-only? ", GridResourceWrapper.Open, MessageBoxButtons.YesNo, MessageBoxIcon.None);
+                    else
+                        WeltaTro.DisplayMessageBox(ex.Message, GridResourceWrapper.Warning, MessageBoxButtons.OK, MessageBoxIcon.None);
                     // isOpenReadOnly keeps its value after this, and FileSaveCommand later uses it
                     // to turn Save into SaveAs.
                     if (WeltaTro.isOpenReadOnly)
