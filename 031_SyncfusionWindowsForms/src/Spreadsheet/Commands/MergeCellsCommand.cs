@@ -104,6 +104,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             if (WeltaTro.HasSelectedRange)
             {
                 WeltaTro.HistoryManager.BeginTransaction("Merge Cells");
+                foreach (GridRangeInfo checkrange in grid.SelectedRanges)
+                {
+                    if (!CanMerge(sheet.Range[GridExcelHelper.ConvertGridRangeToExcelRange(checkrange, grid)]))
+                    {
+                        WeltaTro.HistoryManager.CommitTransaction();
+                        return;
+                    }
+                }
 
                 List<GridRangeInfo> covreragerange = new List<GridRangeInfo>();
                 foreach (GridRangeInfo selectedrange in grid.SelectedRanges)
@@ -152,11 +160,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         }
                     }
                     List<CoveredCellInfo> coveredCells = new List<CoveredCellInfo>();
-                    if (!CanMerge(sheet.Range[address]))
-                    {
-                        WeltaTro.HistoryManager.CommitTransaction();
-                        return;
-                    }
                     switch (MergeOptions)
                     {
                         case "MergeAndCenter":
