@@ -304,6 +304,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(546, 396);
             this.Controls.Add(this.datagridpanel);
+            this.Controls.Add(this.filterbutton);
             this.Controls.Add(this.refername_label);
             this.Controls.Add(this.editor_textbox);
             this.Controls.Add(this.endedit_button);
