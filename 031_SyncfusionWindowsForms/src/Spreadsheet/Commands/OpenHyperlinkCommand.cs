@@ -64,11 +64,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             }
             else
             {
-                // Assumes at least one shape is selected when there is no current cell; only the
-                // first one is opened.
-                ShapeImpl anchor = this.WeltaTro.ActiveGrid.GraphicModel.SelectedShapes[0];
+                // When there is no current cell, the first selected shape, if any, is opened.
+                ShapeImpl anchor = this.WeltaTro.ActiveGrid.GraphicModel.SelectedShapes.Count > 0 ? this.WeltaTro.ActiveGrid.GraphicModel.SelectedShapes[0] : null;
 
-                if (anchor.Hyperlink != null)
+                if (anchor != null && anchor.Hyperlink != null)
                 {
                     GridExcelHelper.OpenHyperlink(anchor.Hyperlink, this.WeltaTro.ActiveGrid, anchor.Hyperlink.Address);
                 }
