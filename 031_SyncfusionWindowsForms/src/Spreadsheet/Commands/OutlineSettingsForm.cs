@@ -224,7 +224,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
         {
             // This form sets no AcceptButton, so Enter applies the settings here. The key is still
             // passed on to the base handler.
-            if (keyData == Keys.Return)
+            if (keyData == Keys.Return && !this.OkButton.Focused && !this.CancelButton.Focused)
                 OnApplySettings();
             return base.ProcessCmdKey(ref msg, keyData);
         }
