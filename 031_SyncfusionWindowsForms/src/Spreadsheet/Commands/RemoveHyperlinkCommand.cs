@@ -56,8 +56,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             {
                 // All cell removals for the selection form one undo step.
                 this.WeltaTro.HistoryManager.BeginTransaction("RemoveHyperlink"); 
-                // The count is read once, before the loop; removals in earlier ranges lower the
-                // real count, so later ranges can index past the end.
+                // The count is read again for each range, since removals in earlier ranges lower
+                // the real count.
                 int hyperlinkCount = this.WeltaTro.ActiveSheet.Range.Hyperlinks.Count;
                 foreach (GridRangeInfo range in this.WeltaTro.ActiveGrid.SelectedRanges)
                 {
@@ -78,6 +78,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
                     string address = GridExcelHelper.ConvertGridRangeToExcelRange(range, this.WeltaTro.ActiveGrid);
                     // Walking backwards keeps lower indexes valid after RemoveAt.
+                    hyperlinkCount = this.WeltaTro.ActiveSheet.Range.Hyperlinks.Count;
                     for (int i = hyperlinkCount - 1; i >= 0; i--)
                     {
                         GridRangeInfo hyperlinkRange = GridExcelHelper.ConvertExcelRangeToGridRange(this.WeltaTro.ActiveSheet.Range.Hyperlinks[i].Range);
