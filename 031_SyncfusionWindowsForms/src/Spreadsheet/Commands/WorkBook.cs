@@ -53,10 +53,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // the whole selection at once.
             this.WeltaTro.HistoryManager.BeginTransaction("LockCell");
             IWorksheet worksheet = this.WeltaTro.Workbook.ActiveSheet;
-            // The current cell's lock state is read once per range and decides the new state for
-            // every selected range.
+            // The current cell's lock state is read once, before any range changes, and decides the
+            // new state for every selected range.
             int row = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int col = this.WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool newLocked = !worksheet.Range[row, col].CellStyle.Locked;
             foreach (GridRangeInfo info in this.WeltaTro.ActiveGrid.SelectedRanges)
             {
                 // The Excel range string addresses the style that gets changed, while the expanded
@@ -86,7 +87,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
                     // This is a toggle based on the current cell. A mixed selection therefore ends
                     // up uniform: all locked or all unlocked.
-                    style.Locked = !worksheet.Range[row, col].CellStyle.Locked;
+                    style.Locked = newLocked;
                 }
 
                 // The repaint is done even when no style was returned, so the grid still matches
