@@ -16,6 +16,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
         CellValue,
         SpecificText,
         Blank,
+        NoBlank,
         Error,
         NoError,
         DatesOccurring,
@@ -223,6 +224,9 @@ namespace Syncfusion.Windows.Forms.CellGrid
             {
                 case GridConditionalFormatType.Blank:
                     body = Expression.Call(typeof(string).GetMethod("IsNullOrWhiteSpace"), text);
+                    break;
+                case GridConditionalFormatType.NoBlank:
+                    body = Expression.Not(Expression.Call(typeof(string).GetMethod("IsNullOrWhiteSpace"), text));
                     break;
                 case GridConditionalFormatType.Error:
                     body = StartsWithError(text);

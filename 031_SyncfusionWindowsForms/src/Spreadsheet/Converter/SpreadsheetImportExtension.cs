@@ -1183,7 +1183,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
             else if (format.FormatType == ExcelCFType.NoBlank)
             {
                 ImportConditionalFormatToCell(conditionalFormat, format, excelRange, gridRange);
-                conditionalFormat.ConditionalFormatType = GridConditionalFormatType.Blank;
+                conditionalFormat.ConditionalFormatType = GridConditionalFormatType.NoBlank;
+                // The rule has no comparison; the operator it is read with (Between unless set)
+                // would make an empty cell be tested as 0, so none is kept.
+                conditionalFormat.Condition.ConditionType = GridConditionType.None;
             }
             else if (format.FormatType == ExcelCFType.ContainsErrors)
             {
