@@ -31,6 +31,21 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         internal static extern IntPtr CreateSolidBrush(int color);
         [DllImport("gdi32.dll")]
         internal static extern int SetBkColor(IntPtr hdc, int color);
+        [DllImport("gdi32.dll")]
+        internal static extern bool DeleteObject(IntPtr hObject);
+
+        IntPtr _backBrush = IntPtr.Zero;
+        Color _backBrushColor;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (_backBrush != IntPtr.Zero)
+            {
+                DeleteObject(_backBrush);
+                _backBrush = IntPtr.Zero;
+            }
+            base.Dispose(disposing);
+        }
         
         
         /// <summary>
@@ -70,7 +85,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 // WParam is used as the edit area's device context, so text is drawn on the
                 // control's BackColor.
                 SetBkColor(m.WParam, (ColorTranslator.ToWin32(this.BackColor)));
-                IntPtr oWhiteBrush = CreateSolidBrush(ColorTranslator.ToWin32(this.BackColor));
+                if (_backBrush == IntPtr.Zero || _backBrushColor != this.BackColor)
+                {
+                    if (_backBrush != IntPtr.Zero)
+                        DeleteObject(_backBrush);
+                    _backBrush = CreateSolidBrush(ColorTranslator.ToWin32(this.BackColor));
+                    _backBrushColor = this.BackColor;
+                }
+                IntPtr oWhiteBrush = _backBrush;
                 // The brush returned in Result is what the edit area is filled with, so it matches
                 // BackColor.
                 m.Result = oWhiteBrush;
