@@ -903,6 +903,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             // the list.
             if (spreadsheet.NamedRanges != null && spreadsheet.NamedRanges.Count > 0)
             {
+                if (NameBox.DataSource != null)
+                {
+                    NameBox.DataSource = null;
+                    NameBox.DisplayMember = "Name";
+                }
                 NameBox.Items.Clear();
                 for (int i = 0; i < spreadsheet.NamedRanges.Count; i++)
                 {
