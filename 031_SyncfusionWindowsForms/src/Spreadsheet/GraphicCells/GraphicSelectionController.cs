@@ -198,7 +198,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
                 currentcellRowColumnIndex=model.SpreadsheetGrid.CurrentCell.CellRowColumnIndex;
             }
            
-            gridSelectedRanges = model.SpreadsheetGrid.SelectedRanges.Clone();
+            if (gridSelectedRanges == null || model.SpreadsheetGrid.SelectedRanges.Count > 0)
+                gridSelectedRanges = model.SpreadsheetGrid.SelectedRanges.Clone();
             // Shapes and cells are not kept selected together. Selecting a shape removes the
             // current cell and the cell ranges.
             if (SelectedShapes.Count>0 && model.SpreadsheetGrid.SelectedRanges.Count > 0)
