@@ -2760,6 +2760,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             {
                 if (value <= num)
                 {
+                    dataBarRect.Width = 0;
                     return dataBarRect;
                 }
                 if (value >= num2)
