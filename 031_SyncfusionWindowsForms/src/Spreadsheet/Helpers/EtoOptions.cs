@@ -3,8 +3,7 @@ namespace  Syncfusion.Windows.Forms.Spreadsheet.Helpers
     using System;
 
     /// <summary>
-    /// These are bit flags passed to text output. ETO_NUMERICSLATIN and ETO_RTLREADING share the
-    /// value 0x800.
+    /// These are bit flags passed to text output.
     /// </summary>
     [Flags]
     internal enum EtoOptions : uint
@@ -16,6 +15,6 @@ namespace  Syncfusion.Windows.Forms.Spreadsheet.Helpers
         ETO_NUMERICSLOCAL = 0x400,
         ETO_OPAQUE = 2,
         ETO_PDY = 0x2000,
-        ETO_RTLREADING = 0x800
+        ETO_RTLREADING = 0x80
     }
 }
