@@ -134,6 +134,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
         internal static extern IntPtr GetWindowDC(IntPtr hWnd);
 
         [DllImport("user32.dll")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
+        [DllImport("user32.dll")]
         internal static extern bool GetWindowRect(IntPtr hwnd, ref Syncfusion.WinForms.Core.NativePaint.RECT rect);
 
         internal readonly Graphics Graphics;
@@ -174,6 +177,15 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
         {
             Graphics = g;
 
+            GetHdc();
+        }
+
+        /// <summary>
+        /// Takes the HDC of the Graphics, held until Dispose, and copies the clip region of the
+        /// Graphics onto it.
+        /// </summary>
+        private void GetHdc()
+        {
             // The clip region is taken as an HRGN before GetHdc, because the Graphics object
             // cannot be used for other calls while its HDC is held.
             IntPtr hrgn = Graphics.Clip.GetHrgn(Graphics);
@@ -191,8 +203,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             SelectClipRgn(Hdc, hrgn);
 
             DeleteObject(hrgn);
-
-            Graphics.ReleaseHdc(Hdc);
 
         }
 
@@ -463,6 +473,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 }
             }
             column.TextRect = rect;
+            // GDI+ cannot draw on the Graphics while its HDC is held, so the HDC is given back
+            // for the rotated text and taken again after it.
+            Graphics.ReleaseHdc(Hdc);
             int rotationAngle = column.ExcelStyle.Rotation;
             Brush solidBrush = new SolidBrush(foreColor);
             var width = paint.Graphics.MeasureString(column.DisplayText, font).Width;
@@ -540,6 +553,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     paint.Graphics.ResetTransform();
                     break;
             }
+            GetHdc();
         }
 
         /// <summary>
@@ -644,7 +658,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     int charFitWidth = 0;
                     do
                     {
-                        word = word.Substring(charFit);
+                        word = word.Substring(charFit > 1 ? charFit - 1 : charFit);
                         // A trailing space is measured with each word, so charFit counts that
                         // space. Substring(0, charFit - 1) removes it again. For example, "cat"
                         // fitting entirely gives charFit 4 and the piece "cat".
@@ -856,7 +870,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
 
         /// <summary>
         /// Copies from a device context compatible with the control's window into the bitmap's
-        /// Graphics. The source offset is the bitmap's own width and height.
+        /// Graphics. The source offset is the origin.
         /// </summary>
         internal static void DrawToBitMap(Bitmap bitmap, Control c)
         {
@@ -871,7 +885,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             IntPtr bitmapDC = CreateCompatibleDC(dc2);
             IntPtr oldBitmap = SelectObject(bitmapDC, bitmap.GetHbitmap());
 
-            BitBlt(dc1, r.X, r.Y, r.Width, r.Height, bitmapDC, bitmap.Width, bitmap.Height, SRCCOPY);
+            BitBlt(dc1, r.X, r.Y, r.Width, r.Height, bitmapDC, 0, 0, SRCCOPY);
 
             graphics1.ReleaseHdc(dc1);
             graphics2.ReleaseHdc(dc2);
@@ -932,6 +946,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                         DeleteDC(hDCMem);
                     }
                 }
+                ReleaseDC(m.HWnd, hdc);
             }
         }
 
@@ -991,11 +1006,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             // The precision drops from 10 significant digits down to 1 until the text fits. For
             // example, 3.14159265 as G4 gives "3.142". If nothing fits, the text falls back to
             // four, three, two and then one '#'.
-            if (format.Equals("General") && !column.HasError && !column.HasDateTime) //error check only for invaid field 
+            double value;
+            if (format.Equals("General") && !column.HasError && !column.HasDateTime && double.TryParse(str, out value)) //error check only for invaid field 
             {
-                double value;
-                // A failed parse leaves value at 0, so text that is not a number shrinks to "0".
-                double.TryParse(str, out value);
+                // Only text that parses as a number takes this path.
 
                 string[] formats = new string[] { "G10", "G9", "G8", "G7", "G6", "G5", "G4", "G3", "G2", "G1", "####", "###", "##", "#" };
 
@@ -1068,7 +1082,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
         }
 
         /// <summary>
-        /// Removes the clip region from the HDC and clears the stored handle, so a second Dispose
+        /// Removes the clip region from the HDC, releases it to the Graphics and clears the stored handle, so a second Dispose
         /// does nothing.
         /// </summary>
         protected virtual void Dispose(bool disposing)
@@ -1081,6 +1095,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             if (Hdc != IntPtr.Zero)
             {
                 SelectClipRgn(Hdc, IntPtr.Zero);
+
+                Graphics.ReleaseHdc(Hdc);
 
                 Hdc = IntPtr.Zero;
             }
