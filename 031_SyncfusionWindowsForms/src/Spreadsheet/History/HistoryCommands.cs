@@ -114,8 +114,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
         /// <param name="column">Current cell column.</param>
         public HistoryTransactionCommand(Spreadsheet weltaTro, IRange[] ranges, int row, int col, GridColumn column)
         {
-            if (column == null)
-                throw new ArgumentNullException("column");
             _ranges = ranges;
             // Indexing throws IndexOutOfRangeException for an empty array, and a null array throws
             // as well.
