@@ -20,6 +20,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
             // the state the range holds at that moment.
             this.Range = range;
             this.WeltaTro = weltaTro;
+            this.HadDataValidation = Range.HasDataValidation;
             if (Range.HasDataValidation)
             {
                 // Only a DataValidationWrapper is copied; any other validation type leaves the
@@ -63,6 +64,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
         /// Gets or sets the DataValidationWrapper values
         /// </summary>
         private DataValidationWrapper DataValidationWrapper { get; set; }
+
+        /// <summary>
+        /// Gets or sets whether the range had validation at construction
+        /// </summary>
+        private bool HadDataValidation { get; set; }
         #endregion
 
         #region Private Methods
@@ -72,10 +78,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
         private void UpdateDataValidation()
         {
             // No rule was saved when the range had no validation at construction, and in that case
-            // the current rule is left unchanged.
+            // the rule the range holds now is removed.
             if (this.DataValidationWrapper != null)
             {
                 CloneValidationRule(this.Range.DataValidation, this.DataValidationWrapper);
+            }
+            else if (!this.HadDataValidation && this.Range.HasDataValidation)
+            {
+                this.Range.Clear(ExcelClearOptions.ClearDataValidations);
             }
         }
         #endregion
