@@ -38,8 +38,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
                 case CommandMode.Undo:
                     {
                         // The opposite command is pushed with the same lists before anything
-                        // changes. Redo then removes entries from the covered cell list, and that
-                        // list is shared with this command.
+                        // changes.
                         this.WeltaTro.HistoryManager.RedoStack.Push(new HistoryMergeCommand(this.WeltaTro, this.ExistingCoveredCells, this.CoverdCells, this.Grid, this.SourceGrid));
                         // Each added span is cleared from both the grid cover list and the
                         // worksheet, so the two stay in step.
@@ -65,7 +64,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
                     break;
                 case CommandMode.Redo:
                     {
-                        this.WeltaTro.HistoryManager.UndoStack.Push(new HistoryMergeCommand(this.WeltaTro, this.ExistingCoveredCells, this.CoverdCells, this.Grid, this.SourceGrid));
+                        this.WeltaTro.HistoryManager.UndoStack.Push(new HistoryMergeCommand(this.WeltaTro, this.ExistingCoveredCells, new List<CoveredCellInfo>(this.CoverdCells), this.Grid, this.SourceGrid));
                         // Each earlier span is looked up by its top-left cell. A null result means
                         // that span is already gone, and it is skipped.
                         foreach (var coveredCells in this.ExistingCoveredCells.Select(existingCoveredCell => this.SourceGrid.CoveredCells.GetCoveredCell(existingCoveredCell.Top, existingCoveredCell.Left)))
