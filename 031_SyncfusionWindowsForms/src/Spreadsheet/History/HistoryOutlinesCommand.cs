@@ -118,7 +118,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
 
             var sheet = this.Range.Worksheet as XlsIO.Implementation.WorksheetImpl;
             var grid = WeltaTro.GridCollection[sheet.Name];
-            var outlines = sheet.OutlineWrappers;
+            var outlines = sheet.OutlineWrappers.ToArray();
             // All current groups are ungrouped before the snapshot is reapplied. Otherwise the old
             // groups and the restored groups would nest as extra outline levels.
             foreach (var outline in outlines)
