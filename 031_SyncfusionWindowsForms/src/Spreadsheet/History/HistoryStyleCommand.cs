@@ -16,7 +16,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
         {
             this.Range = range;
             this.WeltaTro = weltaTro;
-            if (System.Enum.IsDefined(typeof(BuiltInStyles), (int)this.Range.BuiltInStyle.Value))
+            if (this.Range.BuiltInStyle.HasValue && System.Enum.IsDefined(typeof(BuiltInStyles), (int)this.Range.BuiltInStyle.Value))
             {
                 CellStyle = this.Range.BuiltInStyle;
             }
