@@ -213,6 +213,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.HistoryManager
                             if (string.Equals(this.PastedSheetName, this.CopiedSheetName))
                             {
                                 this.WeltaTro.Workbook.Worksheets[this.CopiedSheetName].InsertColumn(this.CopiedContent.Column, Enumerable.Count<IRange>(this.CopiedContent.Columns), ExcelInsertOptions.FormatDefault);
+                                this.WeltaTro.ActiveGrid.Model.InsertColumns(this.CopiedContent.Column, Enumerable.Count<IRange>(this.CopiedContent.Columns));
                             }
 
                             // The lower of the two sheets' last used rows bounds the column block
