@@ -210,9 +210,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         /// </summary>
         public static void ReleaseResources()
         {
-            // Throws NullReferenceException if called before any lookup or SetResources has
-            // created the loader.
-            loader.resources.ReleaseAllResources();
+            // Does nothing if called before any lookup or SetResources has created the loader.
+            if (loader != null)
+            {
+                loader.resources.ReleaseAllResources();
+            }
         }
 
         /// <summary>
@@ -224,9 +226,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Resources
         /// <returns>string value</returns>
         public static string GetString(CultureInfo culture, string name, params object[] args)
         {
-            // Casting args to object passes the whole array as one argument, not spread as
-            // separate params entries.
-            return SpreadsheetLocalizationResourceAccessor.Instance.GetString(culture, name, (object)args);
+            // The args array is passed on as the separate params entries.
+            return SpreadsheetLocalizationResourceAccessor.Instance.GetString(culture, name, args);
         }
         
         public static string GetString(string name)
