@@ -185,126 +185,131 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             List<FilterElement> checkeditemsCollection = new List<FilterElement>();
             List<string> checkeditemsString = new List<string>();
             int filterCellColumnIndex = Spreadsheet.ActiveGrid.CurrentCell.ColumnIndex;
-
-            #region history checkbox
-            //save existing filter items
-            List<KeyValuePair<int, List<FilterElement>>> existingItems = Spreadsheet.ActiveGrid.CheckboxFilterItemsCollection;
-            // If this column was never filtered, Find returns a default pair whose Value is null,
-            // and the search-fallback loop below would then throw.
-            KeyValuePair<int, List<FilterElement>> existingColumnItem = existingItems.Find(pair => pair.Key == filterCellColumnIndex);
-
-            //delete existingItemlist
-            if (string.IsNullOrEmpty(SearchTextBox.Text))
+            try
             {
-                // The saved item list for the column is replaced only when no search text is
-                // active, so a search-filtered subset never overwrites the full list of values.
-                existingItems.RemoveAll(pair => pair.Key == filterCellColumnIndex);
-                existingItems.Add(new KeyValuePair<int, List<FilterElement>>(filterCellColumnIndex, DistinctCollection));
-            }
+                #region history checkbox
+                //save existing filter items
+                List<KeyValuePair<int, List<FilterElement>>> existingItems = Spreadsheet.ActiveGrid.CheckboxFilterItemsCollection;
+                // If this column was never filtered, Find returns a default pair whose Value is null,
+                // and the search-fallback loop below then uses DistinctCollection.
+                KeyValuePair<int, List<FilterElement>> existingColumnItem = existingItems.Find(pair => pair.Key == filterCellColumnIndex);
 
-            #endregion
-
-
-            // Collect the items that are not checked.
-            foreach (FilterElement item in DistinctCollection)
-            {
-                // An item is hidden only when it is both absent from the checked list and not
-                // marked selected, so either source of selection keeps it visible.
-                if (!CheckListBox.CheckedItems.Contains(item) && item.IsSelected == false)
+                //delete existingItemlist
+                if (string.IsNullOrEmpty(SearchTextBox.Text))
                 {
-                    hiddenRows.Add(item);
+                    // The saved item list for the column is replaced only when no search text is
+                    // active, so a search-filtered subset never overwrites the full list of values.
+                    existingItems.RemoveAll(pair => pair.Key == filterCellColumnIndex);
+                    existingItems.Add(new KeyValuePair<int, List<FilterElement>>(filterCellColumnIndex, DistinctCollection));
                 }
-            }
 
-            // With no unchecked items but an active search, every value missing from the checked
-            // search results is treated as hidden and unselected.
-            if (hiddenRows.Count == 0)
-            {
-                List<FilterElement> missingRowCollection = new List<FilterElement>();
-                if (!searchedItems.Count.Equals(0))
+                #endregion
+
+
+                // Collect the items that are not checked.
+                foreach (FilterElement item in DistinctCollection)
                 {
-                    foreach (FilterElement element in existingColumnItem.Value)
+                    // An item is hidden only when it is both absent from the checked list and not
+                    // marked selected, so either source of selection keeps it visible.
+                    if (!CheckListBox.CheckedItems.Contains(item) && item.IsSelected == false)
                     {
-                        if (!checkboxItemsValue.Select(x => (x as FilterElement).DisplayText).Contains(element.DisplayText))
+                        hiddenRows.Add(item);
+                    }
+                }
+
+                // With no unchecked items but an active search, every value missing from the checked
+                // search results is treated as hidden and unselected.
+                if (hiddenRows.Count == 0)
+                {
+                    List<FilterElement> missingRowCollection = new List<FilterElement>();
+                    if (!searchedItems.Count.Equals(0))
+                    {
+                        foreach (FilterElement element in existingColumnItem.Value ?? DistinctCollection)
                         {
-                            missingRowCollection.Add(element);
-                            element.IsSelected = false;
+                            if (!checkboxItemsValue.Select(x => (x as FilterElement).DisplayText).Contains(element.DisplayText))
+                            {
+                                missingRowCollection.Add(element);
+                                element.IsSelected = false;
+                            }
                         }
-                    }
 
-                    hiddenRows = missingRowCollection;
-                }
-            }
-
-            // A default pair with a null Value means this column had no hidden rows yet; the
-            // restore loop then falls back to DistinctCollection.
-            KeyValuePair<int, List<FilterElement>> temp = hiddenRowsCollection.Find(pair => pair.Key == filterCellColumnIndex);
-
-
-            foreach (FilterElement elem in hiddenRows)
-            {
-                string removeItem = elem.DisplayText;
-                // Values are matched by display text, so every row sharing a text is hidden, not
-                // only the row of the listed element.
-                foreach (FilterElement row in DistinctCollection)
-                {
-                    if (row.DisplayText.Equals(removeItem))
-                    {
-                        this.Spreadsheet.ActiveGrid.RowHeights.SetHidden(row.RowIndex, row.RowIndex, true);
-                        checkeditemsCollection.Add(row);
+                        hiddenRows = missingRowCollection;
                     }
                 }
-                // Each hidden text is recorded once per hidden element, so duplicated texts can
-                // appear more than once.
-                checkeditemsString.Add(removeItem);
-            }
 
-            // Restore the rows which were hidden when clicking OK button in FilterGrid.
-            foreach (object elem in checkboxItemsValue)
-            {
-                string restoreItem = (elem as FilterElement).DisplayText;
+                // A default pair with a null Value means this column had no hidden rows yet; the
+                // restore loop then falls back to DistinctCollection.
+                KeyValuePair<int, List<FilterElement>> temp = hiddenRowsCollection.Find(pair => pair.Key == filterCellColumnIndex);
 
-                // Rows hidden by an earlier filter on this column are restored from that column's
-                // saved list; otherwise the current rows are used.
-                if (temp.Value != null && temp.Value.Count != 0)
+
+                foreach (FilterElement elem in hiddenRows)
                 {
-                    foreach (FilterElement row in temp.Value)
-                    {
-                        if (row.DisplayText.Equals(restoreItem))
-                        {
-                            Spreadsheet.ActiveGrid.RowHeights.SetHidden(row.RowIndex, row.RowIndex, false);
-                        }
-                    }
-                }
-                else
-                {
+                    string removeItem = elem.DisplayText;
+                    // Values are matched by display text, so every row sharing a text is hidden, not
+                    // only the row of the listed element.
                     foreach (FilterElement row in DistinctCollection)
                     {
-                        if (row.DisplayText.Equals(restoreItem))
+                        if (row.DisplayText.Equals(removeItem))
                         {
-                            this.Spreadsheet.ActiveGrid.RowHeights.SetHidden(row.RowIndex, row.RowIndex, false);
+                            this.Spreadsheet.ActiveGrid.RowHeights.SetHidden(row.RowIndex, row.RowIndex, true);
+                            checkeditemsCollection.Add(row);
                         }
                     }
+                    // Each hidden text is recorded once per hidden element, so duplicated texts can
+                    // appear more than once.
+                    checkeditemsString.Add(removeItem);
                 }
 
-                listItems.Add(restoreItem);
+                // Restore the rows which were hidden when clicking OK button in FilterGrid.
+                foreach (object elem in checkboxItemsValue)
+                {
+                    string restoreItem = (elem as FilterElement).DisplayText;
+
+                    // Rows hidden by an earlier filter on this column are restored from that column's
+                    // saved list; otherwise the current rows are used.
+                    if (temp.Value != null && temp.Value.Count != 0)
+                    {
+                        foreach (FilterElement row in temp.Value)
+                        {
+                            if (row.DisplayText.Equals(restoreItem))
+                            {
+                                Spreadsheet.ActiveGrid.RowHeights.SetHidden(row.RowIndex, row.RowIndex, false);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        foreach (FilterElement row in DistinctCollection)
+                        {
+                            if (row.DisplayText.Equals(restoreItem))
+                            {
+                                this.Spreadsheet.ActiveGrid.RowHeights.SetHidden(row.RowIndex, row.RowIndex, false);
+                            }
+                        }
+                    }
+
+                    listItems.Add(restoreItem);
+                }
+
+                // The filter command is pushed inside its own transaction so undo reverts the whole
+                // filter in one step.
+                Spreadsheet.HistoryManager.BeginTransaction("Filtering");
+
+                #region history checkbox
+
+                if (this.Spreadsheet.HistoryManager.Enabled)
+                    this.Spreadsheet.HistoryManager.Push(new HistoryFilterCommand(this.Spreadsheet, this.Spreadsheet.ActiveSheet, filterCellColumnIndex, existingItems, checkeditemsCollection, false));
+                #endregion
+                Spreadsheet.HistoryManager.CommitTransaction();
+
+                //Removing default hide rows before filtering
+                autoFilter.RemoveText(checkeditemsString);
+                autoFilter.AddTextFilter(listItems);
             }
-
-            // The filter command is pushed inside its own transaction so undo reverts the whole
-            // filter in one step.
-            Spreadsheet.HistoryManager.BeginTransaction("Filtering");
-
-            #region history checkbox
-
-            if (this.Spreadsheet.HistoryManager.Enabled)
-                this.Spreadsheet.HistoryManager.Push(new HistoryFilterCommand(this.Spreadsheet, this.Spreadsheet.ActiveSheet, filterCellColumnIndex, existingItems, checkeditemsCollection, false));
-            #endregion
-            Spreadsheet.HistoryManager.CommitTransaction();
-
-            //Removing default hide rows before filtering
-            autoFilter.RemoveText(checkeditemsString);
-            autoFilter.AddTextFilter(listItems);
-            this.Spreadsheet.ActiveGrid.RowHeights.ResumeUpdates();
+            finally
+            {
+                this.Spreadsheet.ActiveGrid.RowHeights.ResumeUpdates();
+            }
 
             // The column's hidden-row entry is replaced, keeping at most one entry per column in
             // the collection.
@@ -333,6 +338,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             };
             bgwork.RunWorkerCompleted += (object o, RunWorkerCompletedEventArgs args) =>
             {
+                if (args.Error != null)
+                    Spreadsheet.ActiveGrid.InvalidateCells(true);
                 Spreadsheet.BusyIndicator.IsBusy = false;
             };
             Spreadsheet.BusyIndicator.IsBusy = true;
@@ -430,9 +437,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             #region history checkbox
             List<KeyValuePair<int, List<FilterElement>>> checkboxFilterItems = this.Spreadsheet.ActiveGrid.CheckboxFilterItemsCollection;
-            // Last throws when the collection is empty, so this must only run after at least one
-            // checkbox filter has been recorded.
-            KeyValuePair<int, List<FilterElement>> item = checkboxFilterItems.Last();
+            // With no checkbox filter recorded yet (a search that kept every value of a column
+            // never filtered), the default pair's key 0 matches no column, so every filter is
+            // cleared below.
+            KeyValuePair<int, List<FilterElement>> item = checkboxFilterItems.LastOrDefault();
             int lastFilterColumnIndex = item.Key;
             #endregion
             List<string> clearedFilterItems = new List<string>();
