@@ -374,7 +374,6 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             // lockCellsToolStripMenuItem
             this.lockCellsToolStripMenuItem.Name = "LockCellsToolStripMenuItem";
             this.lockCellsToolStripMenuItem.Size = new System.Drawing.Size((int)DpiAware.LogicalToDeviceUnits(185f), (int)DpiAware.LogicalToDeviceUnits(27f));
-            this.lockCellsToolStripMenuItem.Size = new System.Drawing.Size(185, 27);
             this.lockCellsToolStripMenuItem.AutoSize = false;
             this.lockCellsToolStripMenuItem.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lockCellsToolStripMenuItem.Text = GridResourceWrapper.LockCell;
