@@ -131,7 +131,11 @@ namespace Syncfusion.Mvc.Tools
                 {
                     string key = Convert.ToString(kvp.Key, CultureInfo.InvariantCulture);
                     var value = Convert.ToString(kvp.Value, CultureInfo.InvariantCulture);
-                    if (key.ToLower() != "id")
+                    if (key.ToLower() == "class")
+                        baseDiv.AddCssClass(value);
+                    else if (key.ToLower() == "style")
+                        baseDiv.Attributes["style"] += value;
+                    else if (key.ToLower() != "id")
                         baseDiv.Attributes.Add(key, value);
                 }
             }
