@@ -139,6 +139,18 @@ namespace Syncfusion.Mvc.Tools
                 themeClass = " sf-uploadbox " + this.Model.CustomCSS.ToString();
 			else
 				themeClass = " sf-uploadbox " + this.Model.AutoFormat.ToString();
+            if (this.htmlAttributes != null)
+            {
+                foreach (KeyValuePair<string, object> entry in this.htmlAttributes)
+                {
+                    string attrName = Convert.ToString(entry.Key, System.Globalization.CultureInfo.InvariantCulture);
+                    string attrValue = Convert.ToString(entry.Value, System.Globalization.CultureInfo.InvariantCulture);
+                    if (attrName.ToLower() == "class")
+                        themeClass += " " + attrValue;
+                    else if (attrName.ToLower() != "id")
+                        uploadbox.Attributes(attrName, attrValue);
+                }
+            }
             uploadbox.Attributes("class", themeClass);
 			// Registration happens after the markup is built. The script descriptor is keyed by
 			// ID, which is final by now.
