@@ -103,6 +103,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Captcha.Controls
             {
                 this.IsSpeakSuccess = false;
             }
+            finally
+            {
+                speech.Dispose();
+            }
         }
         #endregion Speech Synthesizer       
 
