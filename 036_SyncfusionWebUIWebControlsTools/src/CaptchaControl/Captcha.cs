@@ -441,22 +441,22 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
             {
                 if (StrikeThrough)
                 {
-                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2,2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2,2) + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
+                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
                 }
                 else
                 {
-                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2,2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2,2) + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
+                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
                 }
             }
             else
             {
                 if (StrikeThrough)
                 {
-                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2,2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2,2) + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
+                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
                 }
                 else
                 {
-                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2,2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2,2) + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
+                    this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
                 }
             }
             this.m_captchaImage.ID = this.ClientID + "__CaptchaImage";
@@ -546,11 +546,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
             }
 #endif
             this.RegisterResources();
+            base.OnPreRender(e);
 
             if (!Page.IsPostBack)
             {
-                base.OnPreRender(e);
-
                 SetInitProperties();
                 if (this.UseAudioFiles)
                 {
@@ -573,22 +572,22 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
                 {
                     if (StrikeThrough)
                     {
-                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2, 2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2, 2) + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
+                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
                     }
                     else
                     {
-                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2, 2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2, 2) + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
+                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name + "&af=" + UseAudioFiles + "&afp=" + AudioFilesPath;
                     }
                 }
                 else
                 {
                     if (StrikeThrough)
                     {
-                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2, 2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2, 2) + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
+                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=1&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
                     }
                     else
                     {
-                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + m_width.ToString().Remove(m_width.ToString().Length - 2, 2) + "&h=" + m_height.ToString().Remove(m_height.ToString().Length - 2, 2) + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
+                        this.m_captchaImage.ImageUrl = "Captcha.axd?code=" + HttpUtility.UrlEncode(m_encryptedCode) + "&w=" + ((int)this.Width.Value).ToString() + "&h=" + ((int)this.Height.Value).ToString() + "&sr=0&fc=" + this.ForeColor.Name + "&bc=" + BackColor.Name;
                     }
                 }
                 this.m_captchaImage.ID = this.ClientID + "__CaptchaImage";
