@@ -133,7 +133,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
                     }
                     context.Response.StatusCode = 400;
                     context.Response.Write("<html><head></head><body> </br> <p> <h3> Captcha Exception and its details</h3> </p> </br></br>");
-                    context.Response.Write("<b>Error Message: </b> " + errorTracker + "</br></br>");
+                    context.Response.Write("<b>Error Message: </b> Invalid captcha request parameters.</br></br>");
                     context.Response.Write("</body></html>");
                 }
 
