@@ -67,7 +67,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
 
                 // The branches below find the component that UrlBuilder uses to resolve the chosen
                 // address. The first matching branch wins.
-                if (iContext.Instance is WebControl)
+                if (iContext == null)
+                {
+                    // Without a context there is no instance, so the component stays null and the
+                    // address is built through the provider's services.
+                }
+                else if (iContext.Instance is WebControl)
                 {
                     iComponent = (IComponent)iContext.Instance;
                 }
@@ -94,7 +99,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
 
                 // The component is still null when the instance matches no branch. A null result
                 // from BuildUrl means the dialog was cancelled.
-                sUrl = UrlBuilder.BuildUrl(iComponent, null, sUrl, sCaption, sFilter, Options);
+                sUrl = (iContext == null) ? UrlBuilder.BuildUrl(iProvider, null, sUrl, sCaption, sFilter, Options) : UrlBuilder.BuildUrl(iComponent, null, sUrl, sCaption, sFilter, Options);
 
                 // Only a non-null result replaces the value, so cancelling keeps the previous
                 // address.
