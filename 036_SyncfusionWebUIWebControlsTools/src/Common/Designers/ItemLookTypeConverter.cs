@@ -69,7 +69,7 @@ internal class ItemLookTypeConverter : ItemLookAsStringConverterBase
 
         else
         {
-            retValue = base.ConvertTo(context, destinationType);        
+            retValue = base.ConvertTo(context, culture, oValue, destinationType);        
         }
 
         return retValue;
