@@ -120,7 +120,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
 			{
                 // A reported change commits the transaction; anything else, including an exception
                 // from the form, cancels it.
-                if(bTransactionSettedUp && transaction != null)
+                if(transaction != null)
                 {
                     if(bChanged)
                     {
