@@ -438,7 +438,7 @@ public class ItemLooksCollectionEditorForm : System.Windows.Forms.Form
     {
         int idxLook = m_lbCustomLooks.SelectedIndex;
         // Does nothing for the last item.
-        if ( idxLook < m_lbCustomLooks.Items.Count - 1 )
+        if ( idxLook >= 0 && idxLook < m_lbCustomLooks.Items.Count - 1 )
         {
             int newIdx = idxLook + 1;
 
