@@ -350,6 +350,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
                 object oPreviousItem = m_lbItems.Items[nPreviousItemIndex];
                 m_lbItems.Items[nPreviousItemIndex] = m_lbItems.Items[nCurrentItemIndex];
                 m_lbItems.Items[nCurrentItemIndex] = oPreviousItem;
+                SyncItemCollectionOrder();
 
                 // Reset selection
                 m_lbItems.SelectedIndex = nPreviousItemIndex;
@@ -375,6 +376,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
                 object oNextItem = m_lbItems.Items[nNextItemIndex];
                 m_lbItems.Items[nNextItemIndex] = m_lbItems.Items[nCurrentItemIndex];
                 m_lbItems.Items[nCurrentItemIndex] = oNextItem;
+                SyncItemCollectionOrder();
 
                 // Reset selection
                 m_lbItems.SelectedIndex = nNextItemIndex;
@@ -510,6 +512,18 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 
             // Update controls
             m_pgLookProperties.SelectedObject = sSelectedObject;
+        }
+
+        /// <summary>
+        /// Puts the edited collection in the same order as the list entries.
+        /// </summary>
+        private void SyncItemCollectionOrder()
+        {
+            foreach (IObjectWithID item in m_lbItems.Items)
+            {
+                m_icItems.Remove(item);
+                m_icItems.Add(item);
+            }
         }
 
         private IObjectWithID GetSelectedItem()
