@@ -119,7 +119,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             {
                 // A reported change commits the transaction; anything else, including an exception
                 // from the form, cancels it.
-                if (bTransactionSettedUp && (transaction != null))
+                if (transaction != null)
                 {
                     if (bChanged)
                     {
@@ -131,8 +131,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
                     }
                 }
             }
-            // The value returned is the boxed change flag.
-            return bChanged;
+            // The value returned is the object that was passed in.
+            return oValue;
         }
 
         /// <summary>
