@@ -146,9 +146,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
                         blockChild			= BuildChildItemContainer(ipNeed , pSubMenu , Parent);
                         
-                        // This adds "class" as an inline style entry, not as an HTML class
-                        // attribute.
-                        blockChild.Style.Add("class", gbBar.Level2CSS);
+                        // This adds "class" as an HTML class attribute.
+                        blockChild.Attributes.Add("class", gbBar.Level2CSS);
                     
                         divContainer.Controls.Add(blockChild);
                     }
@@ -194,7 +193,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
                         blockChild			= BuildChildItemContainer(ipNeed2 , pSubMenu1 , Parent1);
                         
-                        blockChild.Style.Add("class", gbBar.Level2CSS);
+                        blockChild.Attributes.Add("class", gbBar.Level2CSS);
                     
                         divContainer.Controls.Add(blockChild);
                     }
@@ -546,6 +545,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
             {
                 tmpextchar					= new char[1] { '|' };
                 ExpandedParents				= gbBar.StoreExpandedParentID.Split(tmpextchar);
+                HtmlGenericControlEx.SetCustomAttribute(mbeContainer,
+                    "HasChild", mn.HasSubmenu.ToString());
+                HtmlGenericControlEx.SetCustomAttribute(mbeContainer,
+                    "Expanded" , iGroup.IsExpanded.ToString());
                 // Every list entry that does not match writes HasChild and Expanded again with the
                 // same values, so a matching header can carry both PostBackExpanded and the
                 // default attributes.
@@ -660,7 +663,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
                     // Assign the style classes.
                     if(ilLook.LeftImageCSS != "")
-                        himg.Style.Add("class" , ilLook.LeftImageCSS);
+                        himg.Attributes.Add("class" , ilLook.LeftImageCSS);
 
                     // A zero height or width leaves that image dimension unset, so the browser
                     // uses the image's own size.
@@ -701,7 +704,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 }
 
                 if(ilLook.RightImageCSS != "")
-                    rimg.Style.Add("class" , ilLook.RightImageCSS);
+                    rimg.Attributes.Add("class" , ilLook.RightImageCSS);
 
                 rimg.Attributes.Add("src" , ilLook.RightImageUrl);
                 rimg.Attributes.Add("align" , 
