@@ -2071,6 +2071,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 					if(pif != null) 
 					{
 						GroupBarItem bbItem = m as GroupBarItem;
+						if (bbItem == null)
+							continue;
 						// The key joins the item's UniqueID and its TemplateID. The hashtable
 						// check keeps repeated calls, such as one per load, from adding the same
 						// container twice.
