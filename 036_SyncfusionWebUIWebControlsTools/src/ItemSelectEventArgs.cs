@@ -19,6 +19,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		{
 			SelectedItem = key;
 		}
+
+		/// <summary>
+		/// Gets the text of the list item that is selected.
+		/// </summary>
+		public string SelectedValue
+		{
+			get { return SelectedItem; }
+		}
 		
 	
 	}
