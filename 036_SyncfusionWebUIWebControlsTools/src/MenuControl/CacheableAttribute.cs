@@ -85,7 +85,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl {
     /// <summary>
     /// Shared by every subclass, so one table holds entries for all attribute types.
     /// </summary>
-    private static Hashtable m_htAttributes = new Hashtable();
+    private static Hashtable m_htAttributes = Hashtable.Synchronized(new Hashtable());
     protected object m_oVal;
 
     #endregion
