@@ -32,7 +32,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus.Designers
             {
                 IServiceProvider host = PanelItemBase.Host;
                 // Offers the IDs of the registered templates as the standard values.
-                ITemplateCollection provider = host.GetService(typeof(ITemplateCollection)) as ITemplateCollection;
+                ITemplateCollection provider = (host != null) ? host.GetService(typeof(ITemplateCollection)) as ITemplateCollection : null;
 
                 // process if got any service host
                 if (provider != null)
