@@ -414,8 +414,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 	
 		/// <summary>
 		/// Deep copy. First the table is copied, then every stored value is replaced by its own
-		/// Clone. Afterwards the copy and the original share no ItemLookStateData. Every value in
-		/// m_htLooks is expected to implement ICloneable.
+		/// Clone. Afterwards the copy and the original share no ItemLookStateData. Every non-null
+		/// value in m_htLooks is expected to implement ICloneable.
 		/// </summary>
 		public override object Clone()
 		{
@@ -428,7 +428,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			{
 				icloneable = de.Value as ICloneable;
 
-				look.m_htLooks[de.Key] = icloneable.Clone();
+				if( icloneable != null )
+				{
+					look.m_htLooks[de.Key] = icloneable.Clone();
+				}
 			}
 
 			return look;
