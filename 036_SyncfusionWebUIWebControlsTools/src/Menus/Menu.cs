@@ -645,8 +645,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			base.OnLoad(e);
 
 			// This repeats the OnInit check, so a DataSource assigned in the page's Load handler
-			// before this control loads is still applied on the first request.
-			if( !EnableViewState || !Page.IsPostBack )
+			// before this control loads is still applied on the first request. A source already
+			// built into the core is not built again.
+			if( ( !EnableViewState || !Page.IsPostBack ) && m_xdDataSource != m_xdBuiltDataSource )
 			{
 				BuildMenuDOMFromXML();
 			}
@@ -801,6 +802,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				if( null != xdDataSource )
 				{
 					m_xdDataSource = xdDataSource;
+					m_xdBuiltDataSource = null;
 					bSetOK = true;
 				}
 			}
@@ -830,6 +832,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			MenuBuilder mnbBuilder = new MenuBuilder();
 			mnbBuilder.StoreToXML( MenuCore, ref xdDataSource );
 			m_xdDataSource = xdDataSource;
+			m_xdBuiltDataSource = xdDataSource;
 		}
 
 		private bool BuildMenuDOMFromXML()
@@ -842,6 +845,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				object oHostForBuilding = MenuCore;
 				MenuBuilder mnbBuilder = new MenuBuilder();
 				mnbBuilder.LoadFromXML( m_xdDataSource, ref oHostForBuilding );
+				m_xdBuiltDataSource = m_xdDataSource;
 			}
 
 			return( bSuccess );
@@ -1013,6 +1017,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 
 		private MenuCore m_mcMenuCore;
 		private XmlDocument m_xdDataSource;
+		private XmlDocument m_xdBuiltDataSource;
 
 		private RendererBase m_rbRenderer;
 		private TemplateCollection m_tcTemplates;
