@@ -841,14 +841,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		#region Private Methods of MenuBuilder
 
 		/// <summary>
-		/// A root whose name does not decode is accepted as well as the content element, so any
-		/// root element name loads.
+		/// A root whose name does not decode is accepted as well as the content and menu elements,
+		/// so the stored root and unrecognised root names load.
 		/// </summary>
 		private bool IsRootElementValid(XmlElement xeRoot) 
 		{
 			XMLConstants.EElement eEl = XMLConstants.DecodeElement(xeRoot.Name);
 
-			bool bRes = XMLConstants.EElement.Unknown == eEl || XMLConstants.EElement.Content == eEl;
+			bool bRes = XMLConstants.EElement.Unknown == eEl || XMLConstants.EElement.Content == eEl || XMLConstants.EElement.Menu == eEl;
 
 			return bRes;
 		}
