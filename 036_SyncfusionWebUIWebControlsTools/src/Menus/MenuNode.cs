@@ -195,7 +195,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			{
 				// Built from the running index and cached: index 5 gives "Item5". m_sUniqueID is
 				// not serialized, so after deserializing it is recomputed from the restored index;
-				// a reindex does not refresh an already cached value.
+				// a reindex clears the cached value so it is rebuilt from the new index.
 				m_sUniqueID = c_sDefaultItemIDPrefix + this.Index.ToString();
 			}
 			return m_sUniqueID;
@@ -246,6 +246,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		private void ResetIndex()
 		{
 			SureGetIndex(true);
+			m_sUniqueID = "";
 		}
 		private void ResetParentDependentData()
 		{
