@@ -131,9 +131,9 @@ public abstract class PanelBase : MenuNodeContainerBase,
 	///</summary>
 	private bool ShouldSerializeHeightOwn()
 	{
-		// Compares the inheritable Height, not the own field m_uHeight, so this decision does not
-		// follow HeightOwn.
-		return this.Height != MenuDefaults.PanelDefaults.Height;
+		// Compares the own field m_uHeight with its empty default, so this decision follows
+		// HeightOwn.
+		return this.HeightOwn != Unit.Empty;
 	}
 
 	/// <summary>
