@@ -530,7 +530,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
                 // set UniqueID which is invariant when it is located within other naming containers
                 string       sContainerUniqueID_Curr              = tcContainer.UniqueID;
                 // Remove current NamingContainer IDs, build ID to column
-                int          iUniqueIDIndex                       = sContainerUniqueID_Curr.IndexOf(mnuMenu.IDSeparator);
+                int          iUniqueIDIndex                       = sContainerUniqueID_Curr.LastIndexOf(mnuMenu.IDSeparator);
 				string       sContainerHostID                     = sContainerUniqueID_Curr.Substring(iUniqueIDIndex + 1);
 
                 tcContainer.ID               = sContainerHostID;
