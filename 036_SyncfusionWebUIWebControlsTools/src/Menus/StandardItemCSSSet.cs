@@ -428,14 +428,28 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		} // Equals
 
         ///<summary>
-        /// Forwards to base class.
+        /// Combines the hash codes of all members compared in Equals.
         ///</summary>
         ///<returns>Hash code of "this".</returns>
 		public override int GetHashCode()
 		{
-			// The hash comes from the base class and does not read any of the members compared in
-			// Equals.
-			return base.GetHashCode ();
+			// The hash reads the same eleven members that Equals compares, so equal sets give
+			// equal hash codes.
+			string[] aValues = new string[]
+			{
+				ItemCSSClass, LeftImageCellCSSClass, LeftImageContainerCSSClass, LeftImageCSSClass, LeftImageURL,
+				RightImageCellCSSClass, RightImageContainerCSSClass, RightImageCSSClass, RightImageURL,
+				TextCellCSSClass, TextContainerCSSClass
+			};
+			int iHash = 17;
+			unchecked
+			{
+				foreach (string sValue in aValues)
+				{
+					iHash = iHash * 31 + (null == sValue ? 0 : sValue.GetHashCode());
+				}
+			}
+			return iHash;
 		} // GetHashCode
  
 		#endregion System.Object overrides
