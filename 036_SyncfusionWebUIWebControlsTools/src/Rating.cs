@@ -798,6 +798,24 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
         #region Overridden Functions
         /// <summary>
+        /// Reads the posted rating value before the page's event handlers run
+        /// </summary>
+        /// <param name="e">EventArgs object </param>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // to get the hiddenvalue whennever the page is posted back.
+            if (!AutoPostBack && !Utilities.IsDesignTime())
+            {
+                // The key must match the name given to the hidden input further down, which is
+                // UniqueID plus "$HiddenField".
+                hiddenValue = this.Page.Request.Form[this.UniqueID + "$HiddenField"];
+                if (!string.IsNullOrEmpty(hiddenValue))
+                    CurrentValue = System.Convert.ToDouble(hiddenValue);
+            }
+        }
+
+        /// <summary>
         /// to render the Client side Script
         /// </summary>
         /// <param name="e">EventArgs object </param>
@@ -805,13 +823,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         {
             if (!DesignMode)
             {
-                // The control throws at run time when there is no ScriptManager. It also throws
-                // during a callback, because that case falls into the same else branch.
+                // The control throws at run time when there is no ScriptManager. During a
+                // callback nothing is registered here.
                 if (IsScriptManagerPresent && !Page.IsCallback)
                 {
                     ScriptManager.GetCurrent(Page).RegisterScriptControl<Rating>(this);
                 }
-                else
+                else if (!IsScriptManagerPresent)
                 {
                     throw new InvalidOperationException("No ScriptManager found in page");
                 }
@@ -935,16 +953,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools
                 sAutoFormat = AutoFormat;
             }
 
-            // to get the hiddenvalue whennever the page is posted back.
-            if (!AutoPostBack && !Utilities.IsDesignTime())
-            {
-                // The key must match the name given to the hidden input further down, which is
-                // UniqueID plus "$HiddenField".
-                hiddenValue = this.Page.Request.Form[this.UniqueID + "$HiddenField"];
-                if (!string.IsNullOrEmpty(hiddenValue))
-                    CurrentValue = System.Convert.ToDouble(hiddenValue);
-            }
-
             double currValue = roundOffCurrValue();
 
             // Rendering the main container of the webrating   
@@ -1027,13 +1035,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             {
                 Object objValue;
                 // The label index is CurrentValue - 1, so a value above the number of labels
-                // reuses the last label. A value of 0 would give index -1.
+                // reuses the last label. A value of 0 shows an empty label.
                 if (stringcoll.Count < CurrentValue)
                 {
                     objValue = m_stringcoll[m_stringcoll.Count - 1];
                 }
-                else
+                else if (CurrentValue > 0)
                     objValue = m_stringcoll[(int)(CurrentValue - 1)];
+                else
+                    objValue = String.Empty;
                 HtmlGenericControl textSpan = new HtmlGenericControl("span");
                 textSpan.Attributes.Add("id", this.ClientID + "_RatingText");
                 textSpan.Attributes.Add("class", "ratingtextcontainer");
