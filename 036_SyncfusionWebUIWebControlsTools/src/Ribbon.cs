@@ -679,9 +679,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// <param name="e"></param>
         protected override void OnPreRender(EventArgs e)
         {
-            // The script key is ClientObjectId. ASP.NET emits one startup script per type and key,
-            // so each ribbon on a page needs its own ClientObjectId for its script to be written.
-            Page.ClientScript.RegisterStartupScript(this.GetType(), this.ClientObjectId,CreateStartupScript(), true);
+            // The script key is ClientID. ASP.NET emits one startup script per type and key,
+            // and ClientID is unique per ribbon, so each ribbon's script is written.
+            Page.ClientScript.RegisterStartupScript(this.GetType(), this.ClientID,CreateStartupScript(), true);
             AutoFormat.ToString();
 
             // The hierarchy is rebuilt here so that changes made during postback event handling
@@ -1109,7 +1109,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
                 HtmlBlockElement element = new HtmlBlockElement();
                 element.InnerText = ApplicationMenuText;
-                m_appContainer.SetClassName("menuContainerText");
+                element.SetClassName("menuContainerText");
                 m_appContainer.Controls.Add(element);
                 RenderMenuItems();
             }
