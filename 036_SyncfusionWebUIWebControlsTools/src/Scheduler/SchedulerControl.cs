@@ -344,14 +344,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 			get             { return (DateTime)GetViewState("MaxDate", dMaxDate); }
 			set 
 			{
-				if (MinDate != value) 
+				if (MaxDate != value) 
 				{
 					DateTime currentValue = value;
 					if (currentValue == Utilities.DateTimeEmpty) {
 						value = dMaxDate;
 					}
 
-					SetViewState("MaxDate", currentValue, dMaxDate );
+					SetViewState("MaxDate", value, dMaxDate );
 					
 				}			
 			}
@@ -1418,7 +1418,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 			int visibleResCount = GetVisibleResourceCount();
 			while((visibleResCount > 0) && (++i) < Resources.Count )
 			{
-				if (Resources[visibleResCount].Visible)
+				if (Resources[i].Visible)
 				{
 					ResourceIndex=i;
 					valid = true;
@@ -1439,7 +1439,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 			int vRes = GetVisibleResourceCount();
 			while((vRes > 0) && (--i) >= 0 )
 			{
-				if (Resources[vRes].Visible)
+				if (Resources[i].Visible)
 				{
 					ResourceIndex=i;
 					vRes--;
@@ -1664,7 +1664,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 
 						dateCell.Controls.Add(dayLabel);
 					}
-					else if ((daycolumn > 0 && daycolumn < (VisibleDays - 1))  || (!(ShowNavigator) || DayNavigatorPosition == NavigatorPosition.None))
+					else if ((daycolumn > 0 && daycolumn < (VisibleDays - 1))  || (!(ShowNavigator) || DayNavigatorPosition != NavigatorPosition.HeaderLeftRight))
 					{
 						Label dayLabel= new Label();
 						dayLabel.Text = countText;
@@ -1815,8 +1815,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 					if(valid)
 						visibleCount++;
 				}
-				ColSpan = visibleCount;
 			}
+			ColSpan = visibleCount;
 		}
 
 		private void RenderAppointmentRows()
