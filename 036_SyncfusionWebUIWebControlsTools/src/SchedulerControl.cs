@@ -381,7 +381,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 					if (savedState == Utilities.DateTimeEmpty) 
 					{
-						value = dMaxDate;
+						savedState = dMaxDate;
 					}
 
 					SetViewState("MaxDate", savedState, dMaxDate);
@@ -1912,7 +1912,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
                 for (;iVisibleResources > 0 && ++iIndex < Resources.Count ;)
 				{
-					if (Resources[iVisibleResources].Visible == true)
+					if (Resources[iIndex].Visible == true)
 					{
 						ResourceIndex = iIndex;
 						bResourceIndexChange = true;
@@ -1944,7 +1944,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             
 				for(; iVisibleResources > 0 && --iIndex >=0;)
 				{
-					if (Resources[iVisibleResources].Visible == true)
+					if (Resources[iIndex].Visible == true)
 					{
 						ResourceIndex = iIndex;
 						iVisibleResources--;
@@ -2595,7 +2595,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 					}
 
 
-					if(m_24Hour && hour.Hours > 12)
+					if(m_24Hour && hour.Hours >= 12)
 					{
 						TimeSpan pmHour = new TimeSpan(12,0,0);
 						TimeSpan pmTimeSpan = hour - pmHour;
