@@ -687,7 +687,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabControl.Designers
             if (rootElementsLook.RightImageUrl != null && rootElementsLook.RightImageUrl != "")
             {
                 outputTDImage = new HtmlTableCell();
-                outputTDImage.Style.Add("class", rootElementsLook.RightImageCSS);
+                outputTDImage.Attributes.Add("class", rootElementsLook.RightImageCSS);
                 HtmlImage outputImage = new HtmlImage();
 
                 // A width or height of zero is left unset, so the image keeps its natural size.
@@ -722,7 +722,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabControl.Designers
             if (rootElementsLook.LeftImageUrl != null && rootElementsLook.LeftImageUrl != "")
             {
                 outputTDImage = new HtmlTableCell();
-                outputTDImage.Style.Add("class", rootElementsLook.LeftImageCSS);
+                outputTDImage.Attributes.Add("class", rootElementsLook.LeftImageCSS);
                 HtmlImage outputImage = new HtmlImage();
 
                 if (rootElementsLook.LeftImageWidth.Value != 0)
