@@ -413,6 +413,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 				object iItem = m_lbItems.Items[ iNewListIndex ];
 				m_lbItems.Items[ iNewListIndex ] = m_lbItems.Items[ iOriginalListIndex ];
 				m_lbItems.Items[ iOriginalListIndex ] = iItem;
+				SyncToolBarItemsOrder();
 				m_lbItems.SelectedIndex = iNewListIndex;
 				UpdateItemSelection();
 			}
@@ -428,8 +429,20 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 				object iItem = m_lbItems.Items[ iNewListIndex ];
 				m_lbItems.Items[ iNewListIndex ] = m_lbItems.Items[ iOriginalListIndex ];
 				m_lbItems.Items[ iOriginalListIndex ] = iItem;
+				SyncToolBarItemsOrder();
 				m_lbItems.SelectedIndex = iNewListIndex;
 				UpdateItemSelection();
+			}
+		}
+
+		private void SyncToolBarItemsOrder()
+		{
+			// Re-append every item in list box order so the toolbar's items follow it.
+			foreach( object oItem in m_lbItems.Items )
+			{
+				Syncfusion.Web.UI.WebControls.Tools.Common.IObjectWithID iItem = (Syncfusion.Web.UI.WebControls.Tools.Common.IObjectWithID) oItem;
+				ToolBarItems.Remove( iItem );
+				ToolBarItems.Add( iItem );
 			}
 		}
 		#endregion
