@@ -52,7 +52,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 			{
 				EAppearanceMode appearanceModel				= GetInheritAppearanceMode(iItem);
 
-				if(EAppearanceMode.ImageAndText != appearanceModel || !Utilities.IsStringEmpty(iItem.Text))
+				if(EAppearanceMode.ImageAndText != appearanceModel || !Utilities.IsStringEmpty(iItem.Text) || !Utilities.IsStringEmpty(iItem.ImageURL))
 				{
 					if(EAppearanceMode.TextOnly != appearanceModel || !Utilities.IsStringEmpty(iItem.Text))
 					{	
