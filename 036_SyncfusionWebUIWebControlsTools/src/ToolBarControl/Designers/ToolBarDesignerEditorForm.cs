@@ -516,8 +516,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 		private void OnMoveDownButton_Click(object sender, System.EventArgs e)
 		{
 			int nCurrentPosition = m_lbItems.SelectedIndex;
-			// Does nothing for the last entry.
-			if (nCurrentPosition < m_lbItems.Items.Count - 1)
+			// Does nothing for the last entry or with no selection (-1).
+			if (nCurrentPosition >= 0 && nCurrentPosition < m_lbItems.Items.Count - 1)
 			{
 				int nNewPosition = nCurrentPosition + 1;
 				// ---
