@@ -150,7 +150,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Trees.Designers
 				{
 					// Add dummy Div container when node service side
 					subPanelContainerElement = new HtmlBlockElement();
-					subPanelContainerElement.ID = "Dummy" + mn.Index;
+					subPanelContainerElement.ID = "Dummy" + tview.ClientID + "_" + mn.Index;
 					subPanelContainerElement.Style.Add("display","none");
 					HtmlGenericControlEx.SetCustomAttribute(rootItemElement, "SubMenu",subPanelContainerElement.ID);
 					((ControlCollection)rootItemContainer.Controls).Add(subPanelContainerElement);
