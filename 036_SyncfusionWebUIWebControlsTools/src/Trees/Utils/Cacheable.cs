@@ -34,7 +34,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Trees.Utils
             int nTmp = GetCompositeHash( tTargetClassAsKey, tAttrKey );
 
             // store
-            m_htAttributes[ nTmp ] = new InstanceData( caAttrInst );
+            lock ( m_htAttributes.SyncRoot )
+            {
+                m_htAttributes[ nTmp ] = new InstanceData( caAttrInst );
+            }
         }
 
         /// <summary>
