@@ -255,12 +255,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 				{
 					if (Utilities.IsDesignTime())
 					{
-						// Width is parsed by stripping "px", so a width set in another unit such
-						// as "50%" or "10em" makes Convert.ToInt32 throw.
+						// Width is parsed by stripping "px"; a width set in another unit such
+						// as "50%" or "10em" falls back to the 320px default.
 						string sWidth = (this.HostControl.Width.IsEmpty ? "320px" : this.HostControl.Width.ToString());
 
 						sWidth = sWidth.Replace("px", "");
-						int nWidth = Convert.ToInt32(sWidth);
+						int nWidth;
+						if (!int.TryParse(sWidth, out nWidth))
+							nWidth = 320;
 
 						if (nWidth < 184)
 							htmlFileElement.Size = 0;
