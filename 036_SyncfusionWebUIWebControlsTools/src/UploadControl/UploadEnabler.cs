@@ -83,7 +83,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 		{
 			bool bResult = false;
 			UploadFile file = GetFile( sUploadID );
-			string sPath = Path.Combine( sUploadFolder.Replace('~','.') , GetFileName( sUploadID ) );
+			string sFolder = sUploadFolder.StartsWith( "~", StringComparison.Ordinal )
+				? System.Web.Hosting.HostingEnvironment.MapPath( sUploadFolder ) : sUploadFolder;
+			string sPath = Path.Combine( sFolder , GetFileName( sUploadID ) );
 			if( bCanOverride || !File.Exists( sPath ) )
 			{
 				file.MoveTo( sPath, true );
