@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security;
 using System.Security.Permissions;
 
 namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
@@ -8,7 +9,6 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 	/// This class represents a file that has been uploaded to the server.
 	/// The file can be requested at a later time when the server finishes handling the requests.
 	/// </summary>
-	[PermissionSet(SecurityAction.Assert, Name = "FullTrust")]
 	public class UploadFile
 	{
 
@@ -19,6 +19,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 		private string m_sTempFileName;
 		private string m_sContentType;
 
+		[PermissionSet(SecurityAction.Assert, Name = "FullTrust")]
 		private void Initialize( string sFileName, string sContentType )
 		{
 			// initialize the filename
@@ -43,6 +44,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 		{
 			Initialize( sFileName, sContentType );
 		}
+		[PermissionSet(SecurityAction.Assert, Name = "FullTrust")]
 		public virtual void Dispose()
 		{
 			if ( m_fiTempFile.Exists && m_fiTempFile.FullName == new FileInfo(m_sTempFileName).FullName )
@@ -72,11 +74,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 		/// posted to the server.
 		/// </summary>
 		/// <returns></returns>
+		[PermissionSet(SecurityAction.Assert, Name = "FullTrust")]
 		public virtual Stream CreateStream()
 		{
 			return m_fiTempFile.Create();
 		}
 
+		[PermissionSet(SecurityAction.Assert, Name = "FullTrust")]
 		public Stream OpenRead()
 		{
 			return m_fiTempFile == null ? null : m_fiTempFile.OpenRead();
@@ -84,6 +88,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 
 		public void MoveTo( string sFilePath, bool bCanOverride )
 		{
+			new FileIOPermission( FileIOPermissionAccess.Write, Path.GetFullPath( sFilePath ) ).Demand();
+			new PermissionSet( PermissionState.Unrestricted ).Assert();
 			string sDir = Path.GetDirectoryName(Path.GetFullPath( sFilePath ));
 			if ( !Directory.Exists(sDir) )
 				Directory.CreateDirectory(sDir);
