@@ -106,7 +106,7 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
             // no match, the control's default hit test is used.
             foreach (ColorUIAdvGroup group in colorPickerUIAdv.Groups)
             {
-                if (group.Bounds.Contains(x, y) && group.Visible)
+                if (group.Bounds.Contains(colorPickerUIAdv.PointToClient(new Point(x, y))) && group.Visible)
                 {
                     return group.CreateAccessibilityInstance();
                 }
