@@ -71,7 +71,7 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                return this.hostController.AccessibilityObject;
+                return base.Parent;
             }
         }
         /// <summary>
