@@ -55,7 +55,7 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                return this.dragSplitter.AccessibilityObject;
+                return base.Parent;
             }
         }
         /// <summary>
