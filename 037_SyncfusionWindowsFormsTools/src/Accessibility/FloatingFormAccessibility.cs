@@ -57,7 +57,7 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                return this.form.AccessibilityObject;
+                return base.Parent;
             }
         }
 
