@@ -70,9 +70,8 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                // Shares the same visibility rule as the drop-down button, so hiding the drop-down
-                // button also marks the whole strip Invisible.
-                if (this.m_ribbon.ShowQuickItemsDropDownButton && this.m_ribbon.QuickPanelVisible)
+                // The strip is visible whenever the quick panel is visible.
+                if (this.m_ribbon.QuickPanelVisible)
                     return AccessibleStates.None;
                 return AccessibleStates.Invisible;
             }
@@ -117,16 +116,15 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
 
         public override AccessibleObject GetChild(int index)
         {
-            // Index 1 is taken by the drop-down whenever it is shown, so the quick item at index 1
-            // is never returned in that case.
-            if (this.m_ribbon.ShowQuickItemsDropDownButton && index == 1)
+            // The drop-down, when shown, takes the last counted index, after all quick items.
+            if (this.m_ribbon.ShowQuickItemsDropDownButton && this.m_ribbon.Header != null && this.m_ribbon.Header.QuickItems != null
+                && index == this.m_ribbon.Header.QuickItems.Count)
             {
                 return new RibbonQuickItemsDropDownButtonAccessibility(this.m_ribbon);
             }
             if (this.m_ribbon.Header != null && this.m_ribbon.Header.QuickItems != null && this.m_ribbon.Header.QuickItems.Count>0)
             {
-                // Any other index goes straight to QuickItems, so the last counted index, Count,
-                // is out of range and throws.
+                // Any other index goes straight to QuickItems.
                 return this.m_ribbon.Header.QuickItems[index].AccessibilityObject;
             }
             return base.GetChild(index);
