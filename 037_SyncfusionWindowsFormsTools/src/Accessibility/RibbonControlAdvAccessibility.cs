@@ -94,8 +94,8 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                // This returns the ribbon's own accessibility object, not the container's.
-                return this.m_ribbon.AccessibilityObject;
+                // This returns the accessibility object of the ribbon's container.
+                return base.Parent;
             }
         }
 
@@ -157,16 +157,16 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             switch (navdir)
             {
-                // FirstChild goes to the selected tab; if child controls exist but SelectedTab is
-                // null, this throws. Every other direction returns null.
+                // FirstChild goes to the selected tab when one exists. Every other case uses the
+                // base navigation.
                 case AccessibleNavigation.FirstChild:
-                    if (this.GetChildCount() > 0)
+                    if (this.GetChildCount() > 0 && this.m_ribbon.SelectedTab != null)
                     {
                         return this.m_ribbon.SelectedTab.AccessibilityObject;
                     }
-                    return null;
+                    break;
             }
-            return null;
+            return base.Navigate(navdir);
         }
 
     }
