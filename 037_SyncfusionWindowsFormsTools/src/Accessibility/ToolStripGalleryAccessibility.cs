@@ -27,10 +27,9 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
         {
             get
             {
-                // The gallery Bounds are relative to the owning strip; the as-cast gives null when
-                // that strip is not a ToolStripEx.
+                // The gallery Bounds are relative to the owning strip, whatever its type.
                 Rectangle rect = toolStripGallery.Bounds;
-                return (this.toolStripGallery.GetCurrentParent() as ToolStripEx).RectangleToScreen(rect);
+                return this.toolStripGallery.GetCurrentParent().RectangleToScreen(rect);
             }
         }
 
@@ -69,9 +68,8 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
 
         public override int GetChildCount()
         {
-            // The count is one more than the item count, but GetChild indexes Items directly, so
-            // the last counted index throws.
-            return toolStripGallery.Items.Count + 1;
+            // The count matches the item count, since GetChild indexes Items directly.
+            return toolStripGallery.Items.Count;
         }
 
         public override AccessibleObject GetChild(int index)
