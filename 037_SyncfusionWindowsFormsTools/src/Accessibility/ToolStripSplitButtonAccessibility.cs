@@ -47,9 +47,8 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
                 // Only the image area is reported, not the whole content rectangle, so the bounds
                 // cover the left-hand push half.
                 Rectangle ImageBounds = this.m_button.ImageBounds;
-                // The cast gives null when the parent is not a ToolStripEx, and RectangleToScreen
-                // then throws.
-                return (this.m_button.GetCurrentParent() as ToolStripEx).RectangleToScreen(ImageBounds);
+                // The parent may be any ToolStrip, so its RectangleToScreen is used directly.
+                return this.m_button.GetCurrentParent().RectangleToScreen(ImageBounds);
             }
         }
 
