@@ -440,10 +440,9 @@ namespace Syncfusion.Windows.Forms.Tools
 				else
 				{
 					currentText = createArgs.TextForAutoCompletion;
-					// A handled customize event moves the popup to the edit control's own Left and
-					// Top, not to the location in the arguments. ProcessAutoComplete uses
-					// AutoSuggestLocation here instead.
-					location = new Point(GetActiveEditControl().Left, GetActiveEditControl().Top);
+					// A handled customize event moves the popup to the location in the arguments,
+					// as ProcessAutoComplete does.
+					location = createArgs.AutoSuggestLocation;
 				}
 			}
 
@@ -817,7 +816,7 @@ namespace Syncfusion.Windows.Forms.Tools
 					}
 					// An empty row is skipped by stepping up once more. When that row is row 0,
 					// the index becomes -1.
-					if (this.DropDownList.Items[DropDownList.GetSelectedIndex()].Text == "")
+					if (DropDownList.GetSelectedIndex() >= 0 && this.DropDownList.Items[DropDownList.GetSelectedIndex()].Text == "")
 					{
 						dropDownListView.SelectItem(dropDownListView.GetSelectedIndex()-1, true);
 					}
@@ -840,7 +839,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			else if ((e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Tab))
 			{
 				AddItemOnValidate(ctrl);
-				if (this.IsDropDownShowing()==true && this.DropDownList.Items[DropDownList.GetSelectedIndex()].Text != "")
+				if (this.IsDropDownShowing()==true && (DropDownList.GetSelectedIndex() < 0 || this.DropDownList.Items[DropDownList.GetSelectedIndex()].Text != ""))
 				{
 					dropDownContainer.HidePopup(PopupCloseType.Done);
 				}
