@@ -84,10 +84,11 @@ namespace Syncfusion.Windows.Forms.Tools
             toolstripbutton.Image = reflectedButton.Image;
             toolstripbutton.ToolTipText = reflectedButton.Text;
             toolstripbutton.Enabled = reflectedButton.Enabled;
-            // Assigned to the field directly, so the ReflectedButton setter's EnabledChanged and
-            // VisibleChanged subscriptions and its Reset call do not run for this copy.
+            // Assigned to the field directly, so the ReflectedButton setter's VisibleChanged
+            // subscription and its Reset call do not run for this copy.
             m_reflectedButton = toolstripbutton;
             m_reflectedButton.Paint += new PaintEventHandler(m_reflectedButton_Paint);
+            m_reflectedButton.EnabledChanged += new EventHandler(OnReflectedButtonEnabledChanged);
             // Keeps the copy's Enabled equal to the ButtonAdv's; this item's Enabled getter reads
             // the copy.
             reflectedButton.EnabledChanged += new EventHandler(Button_EnabledChanged);
@@ -322,13 +323,12 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             // OnClick is not public, so it is reached through reflection. The new instance is
             // created only to get the Type whose method is looked up; the call is made on button.
-            // Both button and m_reflectedButton must be set, which the parameterless constructor
-            // does not do.
+            // m_reflectedButton must be set; the ButtonAdv click runs only when button is set.
             if (button is BackStageButton)
             {
                 button.GetType().Assembly.CreateInstance("Syncfusion.Windows.Forms.BackStageButton").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
             }
-            else
+            else if (button != null)
             {
                 button.GetType().Assembly.CreateInstance("Syncfusion.Windows.Forms.ButtonAdv").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
             }
@@ -448,7 +448,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     {
                         this.Image = m_reflectedButton.Image;
                     }
-                    else if (this.button.Image != null)
+                    else if (this.button != null && this.button.Image != null)
                     {
                         this.Image = this.button.Image;
                     }
@@ -463,9 +463,8 @@ namespace Syncfusion.Windows.Forms.Tools
                         }
                     }
                 }
-                // The ButtonAdv's text is used when the copy has none; this needs button to be
-                // set.
-                if (string.IsNullOrEmpty(m_reflectedButton.Text))
+                // The ButtonAdv's text is used when the copy has none and button is set.
+                if (string.IsNullOrEmpty(m_reflectedButton.Text) && button != null)
                     this.Text = button.Text;
                 else
                     this.Text = m_reflectedButton.Text;
