@@ -169,7 +169,7 @@ namespace Syncfusion.Windows.Forms.Tools
             ToolStripMenuItem tempMenuItem = new ToolStripMenuItem();
             Font defaultFont = tempMenuItem.Font;
             Color defaultColor = tempMenuItem.ForeColor;
-            ToolStripMenuItem item =   e.Item as ToolStripMenuItem;
+            ToolStripItem item =   e.Item;
             string themename = this.ContextMenuStripEx.ThemeName;
             // Office2019Colorful always uses the item's own fore colour. HighContrastBlack swaps a
             // default fore colour for black when selected and white otherwise. Any other theme, or
