@@ -157,7 +157,7 @@ namespace Syncfusion.Windows.Forms.Tools
                         // so no state wrapper is added for it below.
                         if (alautohide.Contains(dcb))
                         {
-                            DockTabController dockTabController = AssembleTabControl(dockablectrls);
+                            DockControllerBase dockTabController = AssembleTabControl(dockablectrls) ?? dcb;
                             DockControllerBase prevParent = dockTabController.ParentController;
                             prevParent.RemoveChild(dockTabController);
                             if (prevParent is FloatingFormController) //fix for hang while sizing on loading state
@@ -286,7 +286,7 @@ namespace Syncfusion.Windows.Forms.Tools
                         prevController.RemoveChild(newTabControl);
                         if (prevController.ToplevelController != parent.ToplevelController)
                         {
-                            parent.ToplevelController.HostControl.Controls.Add(lastdchc.ParentController.HostControl);
+                            parent.ToplevelController.HostControl.Controls.Add(newTabControl.HostControl);
                         }
                         if (prevController is FloatingFormController)
                         {
