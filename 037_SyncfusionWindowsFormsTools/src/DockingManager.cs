@@ -494,7 +494,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <returns>True, if not default.</returns>
         protected bool ShouldSerializeDockTabForeColor()
         {
-            return (this.DockTabForeColor != m_DockTabForeColor);
+            return (this.DockTabForeColor != Color.Empty);
         }
 
         /// <summary>
