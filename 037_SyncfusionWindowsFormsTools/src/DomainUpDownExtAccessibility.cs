@@ -50,9 +50,9 @@ namespace Syncfusion.Windows.Forms.Tools
              get
              {
                  // Description joins text, selected index and item, bounds relative to the parent,
-                 // name, focus and enabled state with commas; a null SelectedItem makes this
-                 // getter throw.
-                 return "DomainUpDownExt," + m_DomainUpDownExt.Text.ToString() + "," + m_DomainUpDownExt.SelectedIndex.ToString() + "," + m_DomainUpDownExt.SelectedItem.ToString()+ "," + m_DomainUpDownExt.Bounds.X.ToString() + "," + m_DomainUpDownExt.Bounds.Y.ToString() + "," + m_DomainUpDownExt.Bounds.Width.ToString() + "," + m_DomainUpDownExt.Bounds.Height.ToString() + "," + m_DomainUpDownExt.Name.ToString() + "," + m_DomainUpDownExt.ContainsFocus.ToString() + "," + m_DomainUpDownExt.Enabled.ToString();
+                 // name, focus and enabled state with commas; a null SelectedItem yields an
+                 // empty field.
+                 return "DomainUpDownExt," + m_DomainUpDownExt.Text.ToString() + "," + m_DomainUpDownExt.SelectedIndex.ToString() + "," + m_DomainUpDownExt.SelectedItem + "," + m_DomainUpDownExt.Bounds.X.ToString() + "," + m_DomainUpDownExt.Bounds.Y.ToString() + "," + m_DomainUpDownExt.Bounds.Width.ToString() + "," + m_DomainUpDownExt.Bounds.Height.ToString() + "," + m_DomainUpDownExt.Name.ToString() + "," + m_DomainUpDownExt.ContainsFocus.ToString() + "," + m_DomainUpDownExt.Enabled.ToString();
              }
          }
          #endregion
