@@ -363,7 +363,7 @@ namespace Syncfusion.Windows.Forms.Tools
 					ctrl.DragDockInfo.DP == DockPreference.Tabbed) 
 				{
 					ITabFeedback ift=ctrl.DragDockInfo.dController.HostControl as ITabFeedback;
-					bool provfdbk = ift.ProvideTabFeedback(ctrl,MouseAction.LBtnUp);
+					bool provfdbk = ift.ProvideTabFeedback(ctrl,MouseAction.MouseMove);
 
 					if(!provfdbk)
 					{
