@@ -13,11 +13,11 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         /// Property BorderColorProperty
         /// </summary>
-        public static readonly StyleInfoProperty BorderColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(int), "BorderColor");
+        public static readonly StyleInfoProperty BorderColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(System.Drawing.Color), "BorderColor");
         /// <summary>
         /// Property BackColorProperty
         /// </summary>
-        public static readonly StyleInfoProperty BackColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(int), "BackColor");
+        public static readonly StyleInfoProperty BackColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(System.Drawing.Color), "BackColor");
 
         /// <summary>
         /// Property ListItemStyleProperty

@@ -92,8 +92,6 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get
             {
-                // The cast expects a stored Color, although the store registers this property with
-                // typeof(int).
                 return (Color)GetValue(FontListBoxStyleInfoStore.BorderColorProperty);
             }
             set
@@ -113,8 +111,6 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get
             {
-                // The cast expects a stored Color, although the store registers this property with
-                // typeof(int).
                 return (Color)GetValue(FontListBoxStyleInfoStore.BackColorProperty);
             }
             set
