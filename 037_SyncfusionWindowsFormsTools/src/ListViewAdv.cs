@@ -661,6 +661,7 @@ namespace Syncfusion.Windows.Forms.Tools
 										string boldText = itemText.Substring(startIndex, typedKeyLength);
 										TextRenderer.DrawText(e.Graphics,boldText, boldFont, rect, foreColor,flags);
 										left += TextRenderer.MeasureText(boldText, boldFont, System.Drawing.Size.Empty, format2).Width;
+										boldFont.Dispose();
 										if (left < rect.Right)
 										{
 											startIndex += typedKeyLength;
@@ -720,6 +721,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             rect.X -= width;
 										TextRenderer.DrawText(e.Graphics,boldText, boldFont, rect, foreColor,flags);
 										rect.Width=rect.Width-width;
+										boldFont.Dispose();
 
 										int threshold = 20;
 										// The remainder is still drawn while the width used so far
