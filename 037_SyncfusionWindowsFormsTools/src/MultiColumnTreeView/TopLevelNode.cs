@@ -164,10 +164,8 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
                     return -1;
                 for (int i = 0; i < inde; i++)
                 {
-                    // An invisible earlier sibling takes one off the index instead of adding rows.
-                    if (!nodes[i].Visible)
-                        index -= 1;
-                    else
+                    // An invisible earlier sibling adds no rows to the index.
+                    if (nodes[i].Visible)
                         index += nodes[i].GetYAmountCache();
                 }
                 return index;
