@@ -45,7 +45,7 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
                 {
                     // Only the sibling directly before is checked; if it is hidden the result is
                     // null and no earlier sibling is tried.
-                    if (treeAdvNodes[index - 1].Visible)
+                    if (index > 0 && treeAdvNodes[index - 1].Visible)
                         preNode = treeAdvNodes[index - 1];
                     if (preNode != null && preNode.Expanded)
                         preNode = GetLastNode(preNode);
