@@ -59,7 +59,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get
             {
-                return ColorTranslator.FromHtml("#cc1616");
+                return ColorTranslator.FromHtml("#2b2b2b");
             }
         }
 
