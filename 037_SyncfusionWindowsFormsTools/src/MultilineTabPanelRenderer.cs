@@ -266,6 +266,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 else
                 {
                     newTabBounds[renderer] = RectangleF.Empty;
+                    ((ArrayList)rows[rowIndex]).Add(tabRenderersList[index]);
                 }
             }
             emptySpaceInEachLine.Add(maxWidth - x);
