@@ -82,9 +82,9 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             VisualState visualState = GetControlState(DrawerMenuItem.ParentDrawer);
 
-            // This check reads Enabled from the parent drawer, while the other three methods read
-            // it from the item.
-            if (!DrawerMenuItem.ParentDrawer.Enabled)
+            // This check reads Enabled from the item and the parent drawer, while the other three
+            // methods read it from the item only.
+            if (!DrawerMenuItem.Enabled || !DrawerMenuItem.ParentDrawer.Enabled)
             {
                 return DrawerMenuItem.ParentDrawer.ThemeStyle.ItemStyle.DisabledForeColor;
             }
