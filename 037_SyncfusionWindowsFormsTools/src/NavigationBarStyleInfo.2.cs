@@ -85,7 +85,7 @@ namespace Syncfusion.Windows.Forms.Tools
             // matter which field initializer reaches this first.
             if (sd == null)
             {
-                sd = new StaticData(typeof(NavigationBarStyleInfoStore), typeof(NavigationTextBoxStyleInfo), false);
+                sd = new StaticData(typeof(NavigationBarStyleInfoStore), typeof(NavigationBarStyleInfo), false);
             }
 
             return sd;
