@@ -102,7 +102,9 @@ namespace Syncfusion.Windows.Forms.Tools
                         gr.DrawString(IconFontHelper.GetFontAsString(IconFontHelper.IconFont.dropdown), Arrowfont, ArrowBrush, iconWidth, iconHeight);
                         break;
                 }
+                Arrowfont.Dispose();
             }
+            gr.Dispose();
         }
         #endregion
 
