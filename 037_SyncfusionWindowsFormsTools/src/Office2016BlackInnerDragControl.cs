@@ -281,13 +281,13 @@ namespace Syncfusion.Windows.Forms.Tools
                 graphics.DrawImage(m_ParentControl.GetImage(DEF_LEFT_TARGET + DEF_INNER_TARGET_START_INDEX), m_Rectangles[DEF_LEFT_TARGET]);
 
             if ((DockAbility | DockAbility.Top) == DockAbility)
-                graphics.DrawImage(m_ParentControl.GetImage(DEF_TOP_TARGET), m_Rectangles[DEF_TOP_TARGET]);
+                graphics.DrawImage(m_ParentControl.GetImage(DEF_TOP_TARGET + DEF_INNER_TARGET_START_INDEX), m_Rectangles[DEF_TOP_TARGET]);
 
             if ((DockAbility | DockAbility.Right) == DockAbility)
-                graphics.DrawImage(m_ParentControl.GetImage(DEF_RIGHT_TARGET), m_Rectangles[DEF_RIGHT_TARGET]);
+                graphics.DrawImage(m_ParentControl.GetImage(DEF_RIGHT_TARGET + DEF_INNER_TARGET_START_INDEX), m_Rectangles[DEF_RIGHT_TARGET]);
 
             if ((DockAbility | DockAbility.Bottom) == DockAbility)
-                graphics.DrawImage(m_ParentControl.GetImage(DEF_BOTTOM_TARGET), m_Rectangles[DEF_BOTTOM_TARGET]);
+                graphics.DrawImage(m_ParentControl.GetImage(DEF_BOTTOM_TARGET + DEF_INNER_TARGET_START_INDEX), m_Rectangles[DEF_BOTTOM_TARGET]);
 
             if ((DockAbility | DockAbility.Tabbed) == DockAbility)
                 graphics.DrawImage(m_ParentControl.GetImage(DEF_TAB_TARGET + DEF_INNER_TARGET_START_INDEX), m_Rectangles[DEF_TAB_TARGET]);
