@@ -27,6 +27,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private Bitmap m_innerCross;
         private Point m_crossLocation;
         private Point[] m_hilightPath;
+        private bool? m_loadedCrossConfig;
         private const int DEF_LEFT_TARGET = 0;
         private const int DEF_TOP_TARGET = 1;
         private const int DEF_RIGHT_TARGET = 2;
@@ -77,6 +78,16 @@ namespace Syncfusion.Windows.Forms.Tools
                 m_ParentControl.UpdateOwner(sender);
             }
         }
+        private void LoadInnerCross(bool allHints)
+        {
+            if (m_innerCross != null && m_loadedCrossConfig == allHints)
+                return;
+            Bitmap old = m_loadedCrossConfig.HasValue ? m_innerCross : null;
+            this.m_innerCross = (Bitmap)ImageLoader.Load(Office2016ColorfulDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(allHints, allHints ? Office2016ColorfulDragControlConsts.DEF_INNER_TAB_TARGET_IMAGE_NAME : Office2016ColorfulDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME));
+            m_loadedCrossConfig = allHints;
+            if (old != null)
+                old.Dispose();
+        }
         /// <summary>
         /// Rebuilds the target rectangles and the dragTargetPosition map. The map is keyed by
         /// rectangle, so it is cleared first; otherwise Add would throw on a key that is already
@@ -95,13 +106,13 @@ namespace Syncfusion.Windows.Forms.Tools
                 }
                 defaultControlSize = GetSize(m_tabSize.Height);
                 m_ControlSize = GetSize(m_tabSize.Height);
-                this.m_innerCross = (Bitmap)ImageLoader.Load(Office2016ColorfulDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(true, Office2016ColorfulDragControlConsts.DEF_INNER_TAB_TARGET_IMAGE_NAME));
+                LoadInnerCross(true);
             }
             else
             {
                 defaultControlSize = new Size(131, 131);
                 m_ControlSize = new Size(131, 131);
-                this.m_innerCross = (Bitmap)ImageLoader.Load(Office2016ColorfulDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(false, Office2016ColorfulDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME));
+                LoadInnerCross(false);
             }
             Size bitmapSize = m_innerCross.Size;
             // When only the basic hints are shown, the high DPI case doubles the baseline sizes
@@ -229,6 +240,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 innerRectangle = new Rectangle(1, 0, 262, 262);  
             }
             g.DrawImage(innerTabBitmap, innerRectangle);
+            innerTabBitmap.Dispose();
             // DockAbility is a flag set. OR-ing in a flag leaves it unchanged exactly when that
             // flag is already present.
             if ((DockAbility | DockAbility.Left) == DockAbility)
