@@ -200,8 +200,8 @@ namespace Syncfusion.Windows.Forms.Tools
             m_Center.X = (m_ControlSize.Width + 1) / 2;
             // Rounds up, so 131 gives a centre of 66.
             m_Center.Y = (m_ControlSize.Height + 1) / 2;
-            // This is read before the DPI doubling below, so the centre still reflects the
-            // unscaled size.
+            // This is read before the DPI doubling below; the centre is recomputed there from
+            // the doubled size.
             Size baseCrossSize = this.m_innerCross.Size;
             if (Syncfusion.Windows.Forms.DpiAware.GetCurrentDpi() >= 168f)
             {
@@ -211,6 +211,8 @@ namespace Syncfusion.Windows.Forms.Tools
                 m_ControlSize = new Size(defaultControlSize.Width * 2, defaultControlSize.Height * 2);
                 m_tabSize = new Size(defaultTabSize.Width * 2, defaultTabSize.Height * 2);
                 m_hitSize = new Size(defaultHitSize.Width * 2, defaultHitSize.Height * 2);
+                m_Center.X = (m_ControlSize.Width + 1) / 2;
+                m_Center.Y = (m_ControlSize.Height + 1) / 2;
             }
 
             // The map is rebuilt on each call, so stale rectangles from a previous layout cannot
