@@ -47,7 +47,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // The icon size is in points, so the glyph scales with the font rather than with a
             // fixed pixel box.
-            Font IconFont = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular);
+            using (Font IconFont = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular))
             using (SolidBrush Brush = new SolidBrush(ArrowColor))
             {
                 e.Graphics.DrawString(Helper.IconFontHelper.GetFontAsString(Helper.IconFontHelper.IconFont.BottomArrow), IconFont, Brush, new PointF(x, y));
