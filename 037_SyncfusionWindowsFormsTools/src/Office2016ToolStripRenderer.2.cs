@@ -512,8 +512,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
             Rectangle imageRect = ToolStripRendererUtils.GetImageRect(e);            
             if (image != null && imageRect.Width > 0 && imageRect.Height > 0)
             {
-                // Set whenever a disabled copy is made, because only those copies belong to this
-                // method and get disposed at the end.
+                // Set whenever a disabled copy or clone is made, because only those copies belong
+                // to this method and get disposed at the end.
                 bool disposeDisabled = false;
                 if (!e.Item.Enabled)
                 {                                        
@@ -561,11 +561,16 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                     // rectangle itself.
                     if ((e.Item is ToolStripLabel) || (e.Item is ToolStripMenuItem))
                     {
+                        if (disposeDisabled)
+                        {
+                            image.Dispose();
+                            disposeDisabled = false;
+                        }
                         image = e.Item.Image;
                         if (!e.Item.Enabled)
                         {
-                            // A second disabled copy replaces the first here, so only this later
-                            // copy is disposed at the end.
+                            // The first disabled copy is freed above, so only this later copy is
+                            // disposed at the end.
                             image = CreateDisabledImage(image);
                             disposeDisabled = true;
                         }
@@ -661,12 +666,22 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                             if (e.Image!=null)
                             {
                                 // The default path draws a clone of e.Image; the clone is disposed
-                                // only if a disabled copy replaces it.
+                                // after drawing.
+                                if (disposeDisabled)
+                                {
+                                    image.Dispose();
+                                }
                                 image = (e.Image.Clone()) as Image;
+                                disposeDisabled = true;
                             }
                             if (!e.Item.Enabled)
                             {
+                                Image sourceImage = image;
                                 image = CreateDisabledImage(image);
+                                if (disposeDisabled)
+                                {
+                                    sourceImage.Dispose();
+                                }
                                 disposeDisabled = true;
                             }
                             graphics.DrawImage(image, new Point(x, y));
