@@ -100,7 +100,7 @@ namespace Syncfusion.Windows.Forms.Tools
                             {
                                 if (textAlign == ContentAlignment.BottomCenter)
                                 {
-                                    flags = Win32API.DrawTextFormatFlags.DT_CENTER | Win32API.DrawTextFormatFlags.DT_BOTTOM; //Text-Align Bottom Center
+                                    flags = Win32API.DrawTextFormatFlags.DT_CENTER | Win32API.DrawTextFormatFlags.DT_BOTTOM | Win32API.DrawTextFormatFlags.DT_SINGLELINE; //Text-Align Bottom Center
                                 }
                                 else if (textAlign == ContentAlignment.TopCenter)
                                 {
@@ -108,11 +108,11 @@ namespace Syncfusion.Windows.Forms.Tools
                                 }
                                 else if (textAlign == ContentAlignment.MiddleCenter)
                                 {
-                                    flags = Win32API.DrawTextFormatFlags.DT_CENTER | Win32API.DrawTextFormatFlags.DT_VCENTER; //Text-Align Middle Center
+                                    flags = Win32API.DrawTextFormatFlags.DT_CENTER | Win32API.DrawTextFormatFlags.DT_VCENTER | Win32API.DrawTextFormatFlags.DT_SINGLELINE; //Text-Align Middle Center
                                 }
                                 else if (textAlign == ContentAlignment.BottomRight)
                                 {
-                                    flags = Win32API.DrawTextFormatFlags.DT_RIGHT | Win32API.DrawTextFormatFlags.DT_BOTTOM; //Text-Align Bottom Right
+                                    flags = Win32API.DrawTextFormatFlags.DT_RIGHT | Win32API.DrawTextFormatFlags.DT_BOTTOM | Win32API.DrawTextFormatFlags.DT_SINGLELINE; //Text-Align Bottom Right
                                 }
                                 else if (textAlign == ContentAlignment.TopRight)
                                 {
@@ -120,11 +120,11 @@ namespace Syncfusion.Windows.Forms.Tools
                                 }
                                 else if (textAlign == ContentAlignment.MiddleRight)
                                 {
-                                    flags = Win32API.DrawTextFormatFlags.DT_RIGHT | Win32API.DrawTextFormatFlags.DT_VCENTER; //Text-Align Middle Right
+                                    flags = Win32API.DrawTextFormatFlags.DT_RIGHT | Win32API.DrawTextFormatFlags.DT_VCENTER | Win32API.DrawTextFormatFlags.DT_SINGLELINE; //Text-Align Middle Right
                                 }
                                 else if (textAlign == ContentAlignment.BottomLeft)
                                 {
-                                    flags = Win32API.DrawTextFormatFlags.DT_BOTTOM; //Text-Align Bottom Left
+                                    flags = Win32API.DrawTextFormatFlags.DT_BOTTOM | Win32API.DrawTextFormatFlags.DT_SINGLELINE; //Text-Align Bottom Left
                                 }
                                 else if (textAlign == ContentAlignment.TopLeft)
                                 {
@@ -132,7 +132,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                 }
                                 else
                                 {
-                                    flags = Win32API.DrawTextFormatFlags.DT_VCENTER; //Text-Align Middle Left
+                                    flags = Win32API.DrawTextFormatFlags.DT_VCENTER | Win32API.DrawTextFormatFlags.DT_SINGLELINE; //Text-Align Middle Left
                                 }
                             }
                             else if (itemAlignment == RightToLeft.Yes)
