@@ -315,7 +315,7 @@ namespace Syncfusion.Windows.Forms.Tools
                  case Office2016ColorScheme.Colorful:
                      // Colorful uses the hovered colour unless it equals that fixed grey, in which
                      // case it uses the split-button selected colour.
-                     color = Office2016ColorTable.ButtonBackgroundHovered != ColorTranslator.FromHtml("#c5c5c5")? Office2016ColorTable.ButtonBackgroundHovered:Office2016ColorTable.SplitButtonBackgroundSelected;
+                     color = Office2016ColorTable == null ? ColorTranslator.FromHtml("#c5c5c5") : Office2016ColorTable.ButtonBackgroundHovered != ColorTranslator.FromHtml("#c5c5c5")? Office2016ColorTable.ButtonBackgroundHovered:Office2016ColorTable.SplitButtonBackgroundSelected;
                      break;
              }
 
@@ -347,8 +347,10 @@ namespace Syncfusion.Windows.Forms.Tools
                     // image spreads right and down from that point.
                     var x = rect.X + (rect.Width - toolstripItemImageSelected.Size.Width) / 2;
                     var y = rect.Y + (rect.Height - toolstripItemImageSelected.Size.Height) / 2;
-                    toolstripItemImageSelected = new Bitmap(toolstripItemImageSelected, new Size((int)DpiAware.LogicalToDeviceUnits((float)toolstripItemImageSelected.Width), (int)DpiAware.LogicalToDeviceUnits((float)toolstripItemImageSelected.Height)));
-                    e.Graphics.DrawImage(toolstripItemImageSelected, x, y);
+                    using (var scaledImage = new Bitmap(toolstripItemImageSelected, new Size((int)DpiAware.LogicalToDeviceUnits((float)toolstripItemImageSelected.Width), (int)DpiAware.LogicalToDeviceUnits((float)toolstripItemImageSelected.Height))))
+                    {
+                        e.Graphics.DrawImage(scaledImage, x, y);
+                    }
                    flag = true;
                 }
             }
