@@ -345,13 +345,14 @@ namespace Syncfusion.Windows.Forms.Tools
                         // For 270-degree text, the origin moves to the bottom-left of the text
                         // column before rotating, so the rotated text reads from bottom to top
                         // inside the item.
+                        GraphicsState textState = e.Graphics.Save();
                         e.Graphics.TranslateTransform(textRectangle.X, splitButton.Height);
                         e.Graphics.RotateTransform(270);
                         e.Graphics.DrawString(splitButton.Text, splitButton.Font, new SolidBrush(toolstripTextColor), textRectangle, format);
-                        // ResetTransform clears every transform on the Graphics, not only the
-                        // rotation added above. The Restore call at the end restores the saved
+                        // Restoring the state saved before the translation removes only the
+                        // transforms added above. The Restore call at the end restores the saved
                         // state.
-                        e.Graphics.ResetTransform();
+                        e.Graphics.Restore(textState);
                     }
                     else
                     {
@@ -512,6 +513,7 @@ namespace Syncfusion.Windows.Forms.Tools
             #region Private Data Members
             private WeakReference m_parentRenderer;
             private IntPtr m_hHoverWindow;
+            private IntPtr m_hEditBrush = IntPtr.Zero;
             private Color menuColor = Color.Blue;
             #endregion
 
@@ -590,7 +592,9 @@ namespace Syncfusion.Windows.Forms.Tools
                         Color color = Color.White;
                         // The brush is returned to Windows as the message result, and the colour
                         // is packed as a COLORREF (0x00BBGGRR). White gives 0x00FFFFFF.
-                        m.Result = WindowsAPI.CreateSolidBrush(Convert.ToUInt32(color.R | ((uint)color.G) << 8 | ((uint)color.B) << 16));
+                        if (this.m_hEditBrush == IntPtr.Zero)
+                            this.m_hEditBrush = WindowsAPI.CreateSolidBrush(Convert.ToUInt32(color.R | ((uint)color.G) << 8 | ((uint)color.B) << 16));
+                        m.Result = this.m_hEditBrush;
                         return true;
                     }
                 }
