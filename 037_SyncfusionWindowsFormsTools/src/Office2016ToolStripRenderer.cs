@@ -298,7 +298,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             // The caption is laid out in the gallery's own coordinates, starting at the origin.
             Rectangle gRect = new Rectangle(0, 0, gallery.Width, gallery.Height);
-            using (Brush brush = new SolidBrush(Color.Black))
+            using (Brush brush = new SolidBrush(Color.White))
             {
                 g.FillRectangle(brush, new Rectangle(gRect.Location, new Size(gRect.Width, gallery.CaptionHeight)));
             }
@@ -674,7 +674,7 @@ namespace Syncfusion.Windows.Forms.Tools
                         {
                             forecolor1 = Color.White;
                         }
-                        else if (this.ToolStipOffice2016ColorScheme == Office2016ColorScheme.Colorful)
+                        else if (this.ToolStipOffice2016ColorScheme == Office2016ColorScheme.Colorful && this.Office2016ColorTable != null)
                         {
                             forecolor1 = this.Office2016ColorTable.LauncherColorNormal;
                         }
@@ -771,6 +771,8 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        private Bitmap arrowRightImageCache;
+
         /// <summary>
         /// Gets the arrow Right image.
         /// </summary>
@@ -780,11 +782,11 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 // The image is built only once, so its colors come from the system brushes at the
                 // time of first use.
-                if (this.arrowDownImage == null)		// create an right arrow instead
+                if (this.arrowRightImageCache == null)		// create an right arrow instead
                 {
-                    this.arrowDownImage = new Bitmap(ARROW_HEIGHT + 1, ARROW_WIDTH);
+                    this.arrowRightImageCache = new Bitmap(ARROW_HEIGHT + 1, ARROW_WIDTH);
 
-                    using (Graphics graphics = Graphics.FromImage(this.arrowDownImage))
+                    using (Graphics graphics = Graphics.FromImage(this.arrowRightImageCache))
                     {
                         graphics.Clear(Color.Transparent);
 
@@ -824,7 +826,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     }
                 }
 
-                return this.arrowDownImage;
+                return this.arrowRightImageCache;
             }
         }
         /// <summary>
