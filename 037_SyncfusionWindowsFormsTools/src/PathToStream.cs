@@ -29,9 +29,8 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             else if (File.Exists(path))
             {
-                // OpenOrCreate with ReadWrite means the file must allow writing, even though it
-                // already exists here.
-                return new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                // The existing file is opened for reading only, so a read-only file can be loaded.
+                return new FileStream(path, FileMode.Open, FileAccess.Read);
             }
             else
             {
@@ -39,7 +38,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 // C:\app.
                 string source_getFilePath = Path.GetDirectoryName(Path.GetDirectoryName(Directory.GetCurrentDirectory()));
                 if (File.Exists(source_getFilePath + "\\" + path))
-                    return new FileStream(source_getFilePath + "\\" + path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    return new FileStream(source_getFilePath + "\\" + path, FileMode.Open, FileAccess.Read);
                 else
                 {
                     // Only '/' separates the parts here, so a path written with backslashes stays
@@ -53,18 +52,28 @@ namespace Syncfusion.Windows.Forms.Tools
                         {
                             source_getFilePath = Path.GetDirectoryName(Path.GetDirectoryName(Directory.GetCurrentDirectory())) + "\\" + item;
                             if (File.Exists(source_getFilePath))
-                                return new FileStream(source_getFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                                return new FileStream(source_getFilePath, FileMode.Open, FileAccess.Read);
                             else
                             {
                                 source_getFilePath = Path.GetDirectoryName(Path.GetDirectoryName(Directory.GetCurrentDirectory()));
-                                // Searches every folder below the base, and the first match in
-                                // returned order wins; a part with wildcard characters acts as a
-                                // pattern.
-                                var paths = Directory.GetFiles(source_getFilePath, item, SearchOption.AllDirectories);
+                                // Searches every folder below the base unless the base is missing or
+                                // a drive root, and the first match in returned order wins; a part
+                                // with wildcard characters acts as a pattern.
+                                string[] paths = new string[0];
+                                if (!string.IsNullOrEmpty(source_getFilePath) && Path.GetPathRoot(source_getFilePath) != source_getFilePath)
+                                {
+                                    try
+                                    {
+                                        paths = Directory.GetFiles(source_getFilePath, item, SearchOption.AllDirectories);
+                                    }
+                                    catch (UnauthorizedAccessException)
+                                    {
+                                    }
+                                }
                                 foreach (var p in paths)
                                 {
                                     if (File.Exists(p))
-                                        return new FileStream(p, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                                        return new FileStream(p, FileMode.Open, FileAccess.Read);
                                 }
 
                             }
