@@ -664,8 +664,11 @@ namespace Syncfusion.Windows.Forms.Tools
                             PopupHost.Size = new Size((int)(zoomfactor * Size.Width), (int)(zoomfactor * Size.Height));
                         }
                         this.Size = new Size((int)(zoomfactor * this.Width), (int)(zoomfactor * this.Height));
-                        list.Size = PopupHost.Size;
-                        fontlist.Size = PopupHost.Size;
+                        if (PopupHost != null)
+                        {
+                            list.Size = PopupHost.Size;
+                            fontlist.Size = PopupHost.Size;
+                        }
                         if (this.CurrentFontListbox != null && this.PopupHost != null)
                         {
                             this.CurrentFontListbox.RadialMenuFontListBox.MinimumSize = this.MinimumSize;
@@ -834,8 +837,13 @@ namespace Syncfusion.Windows.Forms.Tools
                             {
                                 _ptFirst.X = (int)gi.ptsLocation.x;
                                 _ptFirst.Y = (int)gi.ptsLocation.y;
-                                _iArguments = (int)(gi.ullArguments & ULL_ARGUMENTS_BIT_MASK);
-                                double dblAngle = ArgToRadians(_iArguments);
+                                int iCurrentArguments = (int)(gi.ullArguments & ULL_ARGUMENTS_BIT_MASK);
+                                double dblAngle = ArgToRadians(iCurrentArguments);
+                                if (_iArguments != 0)
+                                {
+                                    dblAngle -= ArgToRadians(_iArguments);
+                                }
+                                _iArguments = iCurrentArguments;
                                 // The angle is multiplied by 6 and subtracted from the start
                                 // angle, so a small finger turn gives a large turn of the menu.
                                 _startAngle -= (dblAngle * 6);
