@@ -701,8 +701,6 @@ namespace Syncfusion.Windows.Forms.Tools
                                     this.ColorCollectionVisibility = false;
 
                                     prevOpened = new PreviousLevelOpened(this, PieColorPalatte);
-
-                                    this.PreviousLevelOpened(this, prevOpened);
                                 }
                                 else if (this.SliderVisibility)
                                 {
@@ -745,8 +743,6 @@ namespace Syncfusion.Windows.Forms.Tools
                             {
 
                                 this.RadialSlider.PerformPreviousLevelOpening();
-
-                                cancelArgs = new PreviousLevelOpening(this, false, this.RadialSlider);
 
                                 // The slider is detached, and the items under its parent item are
                                 // shown again.
