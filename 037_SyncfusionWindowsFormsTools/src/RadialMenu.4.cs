@@ -96,8 +96,11 @@ namespace Syncfusion.Windows.Forms.Tools
                           // An Index of -1 gets no region.
                           if (itemIndex != -1)
                           {
-                              (element as RadialMenuItem).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
-                              (element as RadialMenuItem).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
+                              using (Graphics regionGraphics = this.CreateGraphics())
+                              {
+                                  (element as RadialMenuItem).MenuRegion = GetOuterRegion(regionGraphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
+                                  (element as RadialMenuItem).ItemRegion = GetItemRegion(regionGraphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
+                              }
                               // Only items with sub-items need regions for their children, so an
                               // empty Items collection skips the call.
                               if ((element as RadialMenuItem).Items.Count > 0)
@@ -110,9 +113,9 @@ namespace Syncfusion.Windows.Forms.Tools
 
                       else if (element is RadialMenuSlider)
                       {
+                          itemIndex = (element as RadialMenuSlider).Index;
                           if (itemIndex != -1)
                           {
-                              itemIndex = (element as RadialMenuSlider).Index;
                               (element as RadialMenuSlider).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
                               (element as RadialMenuSlider).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
                           }
@@ -121,9 +124,9 @@ namespace Syncfusion.Windows.Forms.Tools
                       }
                       else if (element is RadialColorPalette)
                       {
+                          itemIndex = (element as RadialColorPalette).Index;
                           if (itemIndex != -1)
                           {
-                              itemIndex = (element as RadialColorPalette).Index;
                               (element as RadialColorPalette).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
                               (element as RadialColorPalette).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
                           }
@@ -132,9 +135,9 @@ namespace Syncfusion.Windows.Forms.Tools
                       }
                       else if (element is RadialFontListBox)
                       {
+                          itemIndex = (element as RadialFontListBox).Index;
                           if (itemIndex != -1)
                           {
-                              itemIndex = (element as RadialFontListBox).Index;
                               (element as RadialFontListBox).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
                               (element as RadialFontListBox).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
                           }
@@ -283,9 +286,9 @@ namespace Syncfusion.Windows.Forms.Tools
                           }
                           else if (control is RadialMenuSlider)
                           {
+                              itemIndex = (control as RadialMenuSlider).Index;
                               if (itemIndex != -1)
                               {
-                                  itemIndex = (control as RadialMenuSlider).Index;
                                   // Same bound as for menu items: an index at or past WedgeCount
                                   // would start on top of an earlier wedge.
                                   if (itemIndex < this.WedgeCount)
@@ -360,9 +363,9 @@ namespace Syncfusion.Windows.Forms.Tools
                           }
                           else if (control is RadialColorPalette)
                           {
+                              itemIndex = (control as RadialColorPalette).Index;
                               if (itemIndex != -1)
                               {
-                                  itemIndex = (control as RadialColorPalette).Index;
                                   // Colour palettes follow the same arc fill and outline rules as
                                   // sliders. The upper bound is checked after Index is read.
                                   if (itemIndex < this.WedgeCount)
@@ -437,9 +440,9 @@ namespace Syncfusion.Windows.Forms.Tools
                           }
                           else if (control is RadialFontListBox)
                           {
+                              itemIndex = (control as RadialFontListBox).Index;
                               if (itemIndex != -1)
                               {
-                                  itemIndex = (control as RadialFontListBox).Index;
                                   // Font lists follow the same arc rules as sliders and palettes.
                                   if (itemIndex < this.WedgeCount)
                                   {
@@ -1766,7 +1769,7 @@ namespace Syncfusion.Windows.Forms.Tools
                       {
                           this.DrawRadialMenuSlider(e);
                       }
-                      else if (uiVal < this.WedgeCount)
+                      else if (!this.PiePalatteVisibility && uiVal < this.WedgeCount)
                       {
                           // Child menu items need no sub-items here. Any child with an index
                           // inside the ring gets its contents painted.
