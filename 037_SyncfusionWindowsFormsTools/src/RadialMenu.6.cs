@@ -112,12 +112,13 @@ namespace Syncfusion.Windows.Forms.Tools
                 #region Inner Menu Bar
                 if (!UseIndexBasedOrder)
                 {
+                    using (Graphics regionGraphics = this.CreateGraphics())
                     foreach (Control control in Items)
                     {
                         if (control is RadialMenuItem)
                         {
-                            (control as RadialMenuItem).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
-                            (control as RadialMenuItem).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialMenuItem).MenuRegion = GetOuterRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialMenuItem).ItemRegion = GetItemRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
                             if ((control as RadialMenuItem).Items.Count > 0)
                             {
                                 SetRegion(control as RadialMenuItem);
@@ -125,18 +126,18 @@ namespace Syncfusion.Windows.Forms.Tools
                         }
                         else if (control is RadialMenuSlider)
                         {
-                            (control as RadialMenuSlider).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
-                            (control as RadialMenuSlider).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialMenuSlider).MenuRegion = GetOuterRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialMenuSlider).ItemRegion = GetItemRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
                         }
                         else if (control is RadialColorPalette)
                         {
-                            (control as RadialColorPalette).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
-                            (control as RadialColorPalette).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialColorPalette).MenuRegion = GetOuterRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialColorPalette).ItemRegion = GetItemRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
                         }
                         else if (control is RadialFontListBox)
                         {
-                            (control as RadialFontListBox).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
-                            (control as RadialFontListBox).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialFontListBox).MenuRegion = GetOuterRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
+                            (control as RadialFontListBox).ItemRegion = GetItemRegion(regionGraphics, Color.Red, (float)startAngle + itemCounter * wedgeCount - wedgeCount / 2);
                         }
                         itemCounter++;
                     }
