@@ -557,8 +557,8 @@ namespace Syncfusion.Windows.Forms.Tools.Renderers
         {
             // This evaluates to true only when the objects were not built before or a rebuild is
             // requested. The block below then builds every pen and brush and sets the flag.
-            m_GraphicObjectsCreated = (m_GraphicObjectsCreated == false) || recreate;
-            if (m_GraphicObjectsCreated)
+            bool create = (m_GraphicObjectsCreated == false) || recreate;
+            if (create)
             {
                 m_BorderBrush = new SolidBrush(ActiveDockingOuterBorderColor);
                 m_InnerBorderBrush = new SolidBrush(ActiveDockingOuterBorderColor);
