@@ -336,14 +336,15 @@ namespace Syncfusion.Windows.Forms.Tools
 		/// </summary>
 		void LoadTabPrimitives()
 		{
-			// When the flag is set and the button is already present, the else branch still runs
-			// and removes it. Keep that in mind if this condition is restructured.
+			// When the flag is set and the button is already present, neither branch runs and
+			// the button stays. Keep that in mind if this condition is restructured.
 			if ((TabPrimitiveMode & TabPrimitiveMode.FirstTab) == TabPrimitiveMode.FirstTab &&
 				!TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(firstTab))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Add(firstTab);
 			}
-			else if (TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(firstTab))
+			else if ((TabPrimitiveMode & TabPrimitiveMode.FirstTab) != TabPrimitiveMode.FirstTab &&
+				TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(firstTab))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Remove(firstTab);
 			}
@@ -353,7 +354,8 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Add(previousTab);
 			}
-			else if (TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(previousTab))
+			else if ((TabPrimitiveMode & TabPrimitiveMode.PreviousTab) != TabPrimitiveMode.PreviousTab &&
+				TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(previousTab))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Remove(previousTab);
 			}
@@ -363,7 +365,8 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Add(previousPage);
 			}
-			else if (TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(previousPage))
+			else if ((TabPrimitiveMode & TabPrimitiveMode.PreviousPage) != TabPrimitiveMode.PreviousPage &&
+				TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(previousPage))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Remove(previousPage);
 			}
@@ -373,7 +376,8 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Add(nextPage);
 			}
-			else if (TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(nextPage))
+			else if ((TabPrimitiveMode & TabPrimitiveMode.NextPage) != TabPrimitiveMode.NextPage &&
+				TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(nextPage))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Remove(nextPage);
 			}
@@ -383,7 +387,8 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Add(nextTab);
 			}
-			else if (TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(nextTab))
+			else if ((TabPrimitiveMode & TabPrimitiveMode.NextTab) != TabPrimitiveMode.NextTab &&
+				TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(nextTab))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Remove(nextTab);
 			}
@@ -393,7 +398,8 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Add(lastTab);
 			}
-			else if (TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(lastTab))
+			else if ((TabPrimitiveMode & TabPrimitiveMode.LastTab) != TabPrimitiveMode.LastTab &&
+				TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(lastTab))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Remove(lastTab);
 			}
@@ -403,7 +409,8 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Add(dropDown);
 			}
-			else if (TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(dropDown))
+			else if ((TabPrimitiveMode & TabPrimitiveMode.DropDown) != TabPrimitiveMode.DropDown &&
+				TabbedControl.TabPrimitivesHost.TabPrimitives.Contains(dropDown))
 			{
 				TabbedControl.TabPrimitivesHost.TabPrimitives.Remove(dropDown);
 			}
