@@ -103,15 +103,14 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>
-        /// Gets the accessibility object of the SplitPanelAdv
+        /// Gets the accessibility object of the SplitPanelAdv's parent
         /// </summary>
         public override AccessibleObject Parent
         {
             get
             {
-                // This returns the panel's own accessibility object, not that of the containing
-                // SplitContainerAdv.
-                return this.m_SplitPanelAdv.AccessibilityObject ;
+                // This returns the accessibility object of the containing SplitContainerAdv.
+                return this.m_SplitPanelAdv.Parent != null ? this.m_SplitPanelAdv.Parent.AccessibilityObject : base.Parent;
             }
         }
 
