@@ -114,7 +114,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         ///  StyleInfoProperty corresponds to Backcolor property of the control.
         /// </summary>
-        public static readonly StyleInfoProperty BackColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(int), "BackColor");
+        public static readonly StyleInfoProperty BackColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "BackColor");
 
         /// <summary>
         ///  StyleInfoProperty corresponds to GripColor property of the control.
