@@ -299,7 +299,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				// The notice row draws its subitems one after another. nowcol counts them so only
 				// the first subitem draws the text. Any other subitem resets the counter to 0.
-				if(nowcol == 0)
+				if(nowcol == 0 || e.ColumnIndex == 0)
 				{
 					Rectangle rect;
 					rect = new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width + 200, e.Bounds.Height);
