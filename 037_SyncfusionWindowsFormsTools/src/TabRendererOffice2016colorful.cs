@@ -361,7 +361,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
 			// For side and bottom alignments, a short tick is drawn at the edge facing the panel.
 			// Top alignment matches none of these branches.
-			if (parent != null && parent is TabControlAdv && (parent as TabControlAdv).ShowSeparator)
+			if (parent != null && parent is TabControlAdv && (parent as TabControlAdv).ShowSeparator && panelRenderer != null && panelRenderer.TabPanelData != null)
 			{
 				if (panelRenderer.TabPanelData.Alignment == TabAlignment.Left)
 				{
