@@ -203,7 +203,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 for (int i = 0; i < rootNode; i++)
                 {
                     if (list[i].Height == 0)
-                        index = index - 1;
+                        continue;
                     else
                         index += list[i].GetYAmountCache();
 
