@@ -209,7 +209,9 @@ namespace Syncfusion.Windows.Forms.Tools
                         positionY += treeNode1.Height;
 
                     //scroll value calculation and index fetching in case of inner nodes.
-                    positionY = this.RowIndexToScrollValue(treeNode1.Nodes, ref index, rowIndex);
+                    int startIndex = index;
+                    int childY = this.RowIndexToScrollValue(treeNode1.Nodes, ref index, rowIndex);
+                    positionY = (startIndex < rowIndex && index >= rowIndex) ? childY : positionY + childY;
                     if (index <= rowIndex)
                         continue;
                     break;
