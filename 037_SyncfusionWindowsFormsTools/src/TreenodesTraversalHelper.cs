@@ -42,10 +42,11 @@ namespace Syncfusion.Windows.Forms.Tools
                     if (parent.parent == null && node.Height > 0)
                         return node;
                 }
-                else
+                else if (indexOfNode > 0)
                 {
-                    if (parentNodeList[indexOfNode - 1].Height > 0)
-                        visibleNode = parentNodeList[indexOfNode - 1];
+                    for (int i = indexOfNode - 1; i >= 0 && visibleNode == null; i--)
+                        if (parentNodeList[i].Height > 0)
+                            visibleNode = parentNodeList[i];
                     if (visibleNode != null && visibleNode.Expanded)
                         visibleNode = GetLastNode(visibleNode);
                 }
@@ -56,8 +57,9 @@ namespace Syncfusion.Windows.Forms.Tools
                 int indexOfNode = parentNodeList.IndexOf(node);
                 if (indexOfNode > 0)
                 {
-                    if (parentNodeList[indexOfNode - 1].Height > 0)
-                        visibleNode = parentNodeList[indexOfNode - 1];
+                    for (int i = indexOfNode - 1; i >= 0 && visibleNode == null; i--)
+                        if (parentNodeList[i].Height > 0)
+                            visibleNode = parentNodeList[i];
                     if (visibleNode != null && visibleNode.Expanded)
                         visibleNode = GetLastNode(visibleNode);
                 }
@@ -80,6 +82,7 @@ namespace Syncfusion.Windows.Forms.Tools
             // nonzero Height.
             if (lastNode != null && lastNode.Height == 0)
             {
+                lastNode = null;
                 for (int i = nodeList.Count - 1; i >= 0; i--)
                 {
                     if (nodeList[i].Height > 0)
