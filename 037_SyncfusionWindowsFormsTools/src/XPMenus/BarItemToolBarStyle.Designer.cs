@@ -34,7 +34,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     defaultStyle.BackColor = ColorTranslator.FromHtml("#ffffff");
                     defaultStyle.HoverBackColor = ColorTranslator.FromHtml("#2a8ad4");
                     defaultStyle.PressedBackColor = ColorTranslator.FromHtml("#ffffff");
-                    defaultStyle.ForeColor = ColorTranslator.FromHtml("#FFFFFF");
+                    defaultStyle.ForeColor = ColorTranslator.FromHtml("#000000");
                     defaultStyle.HoverForeColor = ColorTranslator.FromHtml("#ffffff");
                     defaultStyle.PressedForeColor = ColorTranslator.FromHtml("#0173c7");
                     defaultStyle.BorderColor = ColorTranslator.FromHtml("#c5c5c5");
