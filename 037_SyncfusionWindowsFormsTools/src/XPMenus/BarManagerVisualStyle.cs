@@ -88,8 +88,8 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     defaultStyle = new BarItemStyleInfo();
 
                     // State colors are assigned in groups (back, fore, border), with normal, hover
-                    // and pressed in each group. FocusedBorderColor and DisabledBorderColor get no
-                    // value here.
+                    // and pressed in each group. FocusedBorderColor and DisabledBorderColor take
+                    // the normal border color.
                     defaultStyle.BackColor =  ColorTranslator.FromHtml("#ffffff");
                     defaultStyle.HoverBackColor = ColorTranslator.FromHtml("#2a8ad4");
                     defaultStyle.PressedBackColor =  ColorTranslator.FromHtml("#ffffff");
@@ -101,6 +101,8 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     defaultStyle.BorderColor =  ColorTranslator.FromHtml("#c5c5c5");
                     defaultStyle.PressedBorderColor =  ColorTranslator.FromHtml("#aeaeae");
                     defaultStyle.HoverBorderColor =  ColorTranslator.FromHtml("#969696");
+                    defaultStyle.FocusedBorderColor = defaultStyle.BorderColor;
+                    defaultStyle.DisabledBorderColor = defaultStyle.BorderColor;
 
 
                     // Tick Promotion
