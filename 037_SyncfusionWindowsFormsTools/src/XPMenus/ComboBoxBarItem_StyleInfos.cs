@@ -52,9 +52,9 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     defaultStyle.ArrowBackColor = ColorTranslator.FromHtml("#ffffff");
                     defaultStyle.HoverArrowBackColor = ColorTranslator.FromHtml("#969696");
                     defaultStyle.PressedArrowBackColor = ColorTranslator.FromHtml("#ffffff");
-                    defaultStyle.ArrowColor = ColorTranslator.FromHtml("#ffffff");
+                    defaultStyle.ArrowColor = ColorTranslator.FromHtml("#444444");
                     defaultStyle.HoverArrowColor = ColorTranslator.FromHtml("#444444");
-                    defaultStyle.PressedArrowColor = ColorTranslator.FromHtml("#ffffff");
+                    defaultStyle.PressedArrowColor = ColorTranslator.FromHtml("#444444");
                     defaultStyle.ComboBoxBorderColor = ColorTranslator.FromHtml("#c5c5c5");
                     defaultStyle.PressedComboBoxBorderColor = ColorTranslator.FromHtml("#aeaeae");
                     defaultStyle.HoverComboBoxBorderColor = ColorTranslator.FromHtml("#969696");
