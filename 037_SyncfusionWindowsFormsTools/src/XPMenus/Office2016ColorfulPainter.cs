@@ -1103,7 +1103,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         {
             Office2016ColorfulPainter t = new Office2016ColorfulPainter(style);
             Rectangle arrowRect = GetArrowRect(rect);
-            using (SolidBrush b = new SolidBrush(t.ComboBoxArrowColor))
+            using (SolidBrush b = new SolidBrush(metroColor))
             {
                 g.FillPolygon(b, GetArrowPolygon(arrowRect, bRTL));
             }
