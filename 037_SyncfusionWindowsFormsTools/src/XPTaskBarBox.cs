@@ -96,14 +96,14 @@ namespace Syncfusion.Windows.Forms.Tools
             DrawThemeBackground(g,Syncfusion.Runtime.InteropServices.NativeMethods.TBP_BACKGROUND,0,rect);
         }
         /// <summary>
-        /// State starts at 2 and is raised to 1 when the header is hit and a toggle is allowed. The
-        /// left-button check comes last, so state 3 overrides 1 while the button is held.
+        /// State starts at 1 and is raised to 2 when the header is hit and a toggle is allowed. The
+        /// left-button check comes last, so state 3 overrides 2 while the button is held.
         /// </summary>
         public void DrawButton(Graphics g, Rectangle rect, bool expand)
         {
-            int state = 2;
+            int state = 1;
             if(this.taskBarBox.HeaderHit && this.taskBarBox.ShouldToggle())
-                state = 1;
+                state = 2;
             if(Control.MouseButtons == MouseButtons.Left && this.taskBarBox.HeaderHit && this.taskBarBox.ShouldToggle())
                 state = 3;
             DrawThemeBackground(g,expand?Syncfusion.Runtime.InteropServices.NativeMethods.TBP_EXPANDBUTTON:Syncfusion.Runtime.InteropServices.NativeMethods.TBP_COLLAPSEBUTTON,state,rect);
