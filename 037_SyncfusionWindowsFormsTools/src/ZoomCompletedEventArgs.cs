@@ -41,7 +41,7 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 if (m_ZoomScaleIndex != value)
                 {
-                    m_ZoomScaleIndex = value * 100;
+                    m_ZoomScaleIndex = value;
                 }
             }
         }
