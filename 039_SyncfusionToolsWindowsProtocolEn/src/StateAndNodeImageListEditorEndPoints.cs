@@ -122,10 +122,12 @@ namespace Syncfusion.Tools.Windows.Protocol.EndPoints
                         {
                             using (System.IO.MemoryStream ms = new System.IO.MemoryStream(imageBytes))
                             {
-                                // The stream is disposed right after Add; this relies on ImageList
-                                // copying the image when it is added.
-                                Image image = Image.FromStream(ms);
-                                imageList.Images.Add(image);
+                                // The stream is disposed right after Add; the decoded image is
+                                // copied into a Bitmap first so it no longer depends on the stream.
+                                using (Image image = Image.FromStream(ms))
+                                {
+                                    imageList.Images.Add(new Bitmap(image));
+                                }
                             }
                         }
                     }
