@@ -104,7 +104,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
 
                 // Each branch picks the component used to resolve relative addresses. The first
                 // matching branch is taken.
-                if (iContext.Instance is WebControl)
+                if (iContext == null)
+                {
+                    // Without a context there is no instance, so the component stays null and the
+                    // address is built through the provider's services.
+                }
+                else if (iContext.Instance is WebControl)
                 {
                     iComponent = (IComponent)iContext.Instance;
                 }
@@ -131,7 +136,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
                 
                 // The component may still be null here. A null return from BuildUrl marks a
                 // cancelled dialog.
-                sUrl = UrlBuilder.BuildUrl(iComponent, null, sUrl, sCaption, sFilter, Options);
+                sUrl = (iContext == null) ? UrlBuilder.BuildUrl(iProvider, null, sUrl, sCaption, sFilter, Options) : UrlBuilder.BuildUrl(iComponent, null, sUrl, sCaption, sFilter, Options);
 
                 // Cancelling keeps the old value, because only a non-null path overwrites it.
                 if (sUrl != null)
