@@ -74,8 +74,12 @@ public class NavigateUrlEditor : UrlEditor
 
             // We need IComponent interface in BuildUrl
     		IComponent compnt   = null;
+			// No context: the address is built through the provider's services
+            if ( iContext == null )
+            {
+            }
 			// WebControl case
-            if ( iContext.Instance is WebControl)
+            else if ( iContext.Instance is WebControl)
             {
                 compnt  = (IComponent)iContext.Instance;
             }
@@ -92,7 +96,7 @@ public class NavigateUrlEditor : UrlEditor
                 ControlCore   webControl = iContext.Instance as ControlCore;
                 compnt  = webControl.HostControl;
             }
-            value           = UrlBuilder.BuildUrl(compnt, null, value, caption, filter, Options);
+            value           = ( iContext == null ) ? UrlBuilder.BuildUrl(iProvider, null, value, caption, filter, Options) : UrlBuilder.BuildUrl(compnt, null, value, caption, filter, Options);
             
 			// A null result, as from a cancelled dialog, keeps the old value.
 			if( value != null )
