@@ -11,7 +11,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 	abstract internal class CacheableAttribute : System.Attribute
 	{
 		protected object	m_oVal;
-		static private System.Collections.Hashtable m_htAttributes = new System.Collections.Hashtable();
+		static private System.Collections.Hashtable m_htAttributes = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
 
 		public CacheableAttribute (object oVal)
 		{
