@@ -99,7 +99,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Utils
         /// A single table is shared by every CacheableAttribute subclass, so the attribute type is
         /// part of the key.
         /// </summary>
-        private static Hashtable m_htAttributes = new Hashtable();
+        private static Hashtable m_htAttributes = Hashtable.Synchronized(new Hashtable());
         //-------------------------------------------------------------------------------
 
         #region InstanceData definition
