@@ -35,7 +35,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabControl.Utils
 		/// Process-wide cache shared by every subclass, keyed by one int built from the target type
 		/// and the attribute type.
 		/// </summary>
-		private static Hashtable m_htAttributes = new Hashtable();
+		private static Hashtable m_htAttributes = Hashtable.Synchronized(new Hashtable());
 
 		private class InstanceData
 		{
