@@ -31,7 +31,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
                 IServiceProvider spServices = il_nodeInstance.Host;
 
                 // Retrieve item list
-                ITemplateCollection itemList = spServices.GetService(typeof(ITemplateCollection)) as ITemplateCollection;
+                ITemplateCollection itemList = (spServices != null) ? spServices.GetService(typeof(ITemplateCollection)) as ITemplateCollection : null;
                 if (itemList != null)
                 {
                     sIDs = itemList.GetIDs();
