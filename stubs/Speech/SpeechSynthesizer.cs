@@ -6,7 +6,7 @@ using System.IO;
 
 namespace System.Speech.Synthesis
 {
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private const int HeaderLength = 44;
         private Stream output;
@@ -74,6 +74,13 @@ namespace System.Speech.Synthesis
             dataLength += samples;
             WriteHeader(BitConverter.ToInt16(bytes, format + 2), BitConverter.ToInt32(bytes, format + 4), BitConverter.ToInt16(bytes, format + 14));
             output.Position = start + HeaderLength + dataLength;
+        }
+
+        /// <summary>
+        /// Holds nothing to release: each Speak's espeak-ng has ended, and the output stream stays the caller's.
+        /// </summary>
+        public void Dispose()
+        {
         }
 
         private void WriteHeader(short channels, int sampleRate, short bitsPerSample)

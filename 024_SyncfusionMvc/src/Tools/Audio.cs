@@ -144,6 +144,10 @@ namespace Syncfusion.Mvc.Tools
             {
                 this.IsSpeakSuccess = false;
             }
+            finally
+            {
+                speechSynthesizer.Dispose();
+            }
         }
         /// <summary>
         /// Method Generate Audio From Memory Stream
