@@ -7,6 +7,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Routing;
 using System.Web.Script.Serialization;
 using Syncfusion.Mvc.Shared;
 using Syncfusion.Mvc.Tools;
@@ -216,6 +217,25 @@ namespace Mvc.Tests
             Assert.Contains("Syncfusion.Mvc.Tools\").Rating=", served);
             Assert.Contains("Syncfusion.Mvc.Tools\").UploadBox=", served);
             Assert.DoesNotContain("\n    ", served);
+        }
+
+        [Fact]
+        public void CaptchaAndUploadBoxPutTheGivenClassAndStyleOnTheirTag()
+        {
+            ViewFixture view = new ViewFixture();
+            HttpContext.Current = Hosting.Context("", "", new StringWriter());
+            try
+            {
+                new CaptchaBuilder("captcha", new RouteValueDictionary(new { @class = "wide", style = "margin:4px;" }), view.Html).Render();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+            view.Factory.UploadBox("files", new { @class = "wide", style = "margin:4px;" }).Render();
+            string html = view.Output.ToString();
+            Assert.Contains("<div class=\"wide sf-captcha Office2007Blue\" id=\"captcha\" style=\"height:40px; width:250px;margin:4px;\">", html);
+            Assert.Contains("<div id=\"files\" style=\"margin:4px;\" class=\" sf-uploadbox Office2007Blue wide\">", html);
         }
     }
 }
