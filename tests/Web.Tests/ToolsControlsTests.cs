@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
 using Syncfusion.Web.UI.WebControls.Tools.CaptchaControl;
@@ -216,6 +217,28 @@ namespace Web.Tests
 				{ "Combo_selected", "1" }, { "Combo_value", "Banana (Yellow)" }, { "__EVENTTARGET", "Combo" }, { "__EVENTARGUMENT", "itemchanged" } } );
 			Assert.Contains( "Picked row 1: Banana (Yellow)", picked.Text );
 			Assert.Contains( "<td>Banana</td><td>Yellow</td>", picked.Text );
+		}
+
+		[Fact]
+		public void ACaptchaWithoutASizeDrawsTheDefaultOneAndIsPreRenderedOnPostBack()
+		{
+			File.WriteAllText( Path.Combine( m_site.Root, "CaptchaDefaultSize.aspx" ),
+				"<%@ Page Language=\"C#\" %>\n" +
+				"<script runat=\"server\">protected void Captcha_PreRender(object sender, EventArgs e) { Shown.Text = \"Pre-rendered\"; }</script>\n" +
+				"<html><head runat=\"server\"><title>Captcha</title></head><body><form id=\"form1\" runat=\"server\">\n" +
+				"<asp:ScriptManager ID=\"ScriptManager1\" runat=\"server\" />\n" +
+				"<captcha:Captcha ID=\"Captcha1\" runat=\"server\" OnPreRender=\"Captcha_PreRender\" />\n" +
+				"<asp:Label ID=\"Shown\" runat=\"server\" EnableViewState=\"false\" />\n" +
+				"</form></body></html>\n" );
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "CaptchaDefaultSize.aspx" );
+			string src = HttpUtility.HtmlDecode( Regex.Match( page.Text, "src=\"(Captcha\\.axd\\?[^\"]+)\"" ).Groups[1].Value );
+			Assert.Contains( "&w=40&h=40&", src );
+			Assert.Equal( 200, browser.Get( src ).Status );
+
+			Response back = browser.PostBack( "CaptchaDefaultSize.aspx", page.Text, new Dictionary<string, string>() );
+			Assert.Contains( "&amp;w=40&amp;h=40&amp;", back.Text );
+			Assert.Contains( "Pre-rendered", back.Text );
 		}
 	}
 }
