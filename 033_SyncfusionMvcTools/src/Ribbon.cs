@@ -134,6 +134,15 @@ namespace Syncfusion.Mvc.Tools
                     contextTab.Add(this.groupContainer);
                 }).Attributes("name", this.Name).Id(this.ID).Style("width", this.Model.Width.ToString()).Style("height",this.Model.Height.ToString()).Style("tab_height", this.Model.TabHeight.ToString())
                 .AddClass("sf-ribboncontainer").AddClass(this.Model.CssClass.ToString());
+            if (this.htmlAttributes != null)
+            {
+                foreach (var pair in this.htmlAttributes)
+                {
+                    string key = Convert.ToString(pair.Key, System.Globalization.CultureInfo.InvariantCulture);
+                    if (key.ToLower() != "id")
+                        ribbonContainer.Attributes(key, Convert.ToString(pair.Value, System.Globalization.CultureInfo.InvariantCulture));
+                }
+            }
             if (Model.Resizable)
             {
                 HtmlTag div = new HtmlTag("div").Id(ID + "Footer").AddClass("rrbResizeHandle");
