@@ -43,10 +43,10 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
                 }
                 else
                 {
-                    // Only the sibling directly before is checked; if it is hidden the result is
-                    // null and no earlier sibling is tried.
-                    if (index > 0 && treeAdvNodes[index - 1].Visible)
-                        preNode = treeAdvNodes[index - 1];
+                    // The nearest visible earlier sibling is taken; hidden ones are passed over.
+                    for (int i = index - 1; i >= 0 && preNode == null; i--)
+                        if (treeAdvNodes[i].Visible)
+                            preNode = treeAdvNodes[i];
                     if (preNode != null && preNode.Expanded)
                         preNode = GetLastNode(preNode);
                 }
@@ -57,8 +57,9 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
                 int index = treeAdvNodes.IndexOf(node);
                 if (index > 0)
                 {
-                    if (treeAdvNodes[index - 1].Visible)
-                        preNode = treeAdvNodes[index - 1];
+                    for (int i = index - 1; i >= 0 && preNode == null; i--)
+                        if (treeAdvNodes[i].Visible)
+                            preNode = treeAdvNodes[i];
                     if (preNode != null && preNode.Expanded)
                         preNode = GetLastNode(preNode);
                 }
@@ -80,6 +81,7 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
             TreeNodeAdv lastNode = nodes.LastOrDefault<TreeNodeAdv>();
             if (lastNode != null && !lastNode.Visible)
             {
+                lastNode = null;
                 for (int i = nodes.Count - 1; i >= 0; i--)
                 {
                     if (nodes[i].Visible)
