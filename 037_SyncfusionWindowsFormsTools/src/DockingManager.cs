@@ -485,7 +485,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         public void ResetDockTabForeColor()
         {
-            this.DockTabForeColor = this.m_DockTabForeColor;
+            this.DockTabForeColor = Color.Empty;
         }
 
         /// <summary>
@@ -910,7 +910,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         public void ResetAutoHideTabForeColor()
         {
-            this.AutoHideTabForeColor = this.m_AHTabForeColor;
+            this.AutoHideTabForeColor = Color.Empty;
         }
 
         /// <summary>
@@ -919,7 +919,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <returns>True, if not default.</returns>
         protected bool ShouldSerializeAutoHideTabForeColor()
         {
-            return (this.AutoHideTabForeColor != this.m_AHTabForeColor);
+            return (this.AutoHideTabForeColor != Color.Empty);
         }
 
         /// <summary>
