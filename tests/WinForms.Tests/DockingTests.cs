@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -377,6 +378,29 @@ namespace WinForms.Tests
         {
             var wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)2, IntPtr.Zero) });
+        }
+
+        [Fact]
+        public void TheAccessibleObjectsOfADockedWindowItsSplitterAndItsFloatingFormLeadUpToTheirContainers()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 400) })
+            {
+                var output = new TextBox { Name = "Output", Multiline = true };
+                var docking = new DockingManager { HostControl = form };
+                docking.DockControl(output, form, DockingStyle.Bottom, 100);
+                form.Show();
+                Application.DoEvents();
+
+                DockHost host = (DockHost)docking.GetController(output).HostControl;
+                DragSplitter splitter = JobTests.Find<DragSplitter>(form).First();
+                Assert.Same(host.Parent.AccessibilityObject, host.AccessibilityObject.Parent);
+                Assert.Same(splitter.Parent.AccessibilityObject, splitter.AccessibilityObject.Parent);
+
+                docking.FloatControl(output, new Rectangle(100, 100, 200, 150));
+                FloatingForm floating = docking.GetController(output).FloatingForm;
+                Assert.NotSame(floating.AccessibilityObject, floating.AccessibilityObject.Parent);
+                docking.Dispose();
+            }
         }
     }
 }
