@@ -402,5 +402,20 @@ namespace WinForms.Tests
                 docking.Dispose();
             }
         }
+
+        [Fact]
+        public void TheDesignerSavesACustomTabForeColourAndAResetTakesItAway()
+        {
+            using (var docking = new DockingManager())
+            {
+                PropertyDescriptor property = TypeDescriptor.GetProperties(docking)["DockTabForeColor"];
+                Assert.False(property.ShouldSerializeValue(docking));
+                property.SetValue(docking, Color.Red);
+                Assert.True(property.ShouldSerializeValue(docking));
+                property.ResetValue(docking);
+                Assert.Equal(Color.Empty, docking.DockTabForeColor);
+                Assert.False(property.ShouldSerializeValue(docking));
+            }
+        }
     }
 }
