@@ -431,5 +431,29 @@ namespace WinForms.Tests
             form.Show();
             return navigator;
         }
+
+        [Fact]
+        public void AGalleryAndASplitButtonOnAPlainToolStripGiveTheirAccessibleBoundsAndEveryGalleryItem()
+        {
+            using (var form = new Form())
+            {
+                var strip = new ToolStrip { AutoSize = false, Height = 70 };
+                var gallery = new ToolStripGallery { ItemDisplayStyle = ToolStripItemDisplayStyle.Text, ItemSize = new Size(60, 26), Size = new Size(140, 56) };
+                foreach (string style in new[] { "Normal", "Title", "Quote" })
+                {
+                    gallery.Items.Add(new ToolStripGalleryItem { Text = style });
+                }
+                var split = new ToolStripSplitButtonEx("Paste");
+                strip.Items.Add(gallery);
+                strip.Items.Add(split);
+                form.Controls.Add(strip);
+                form.Show();
+
+                AccessibleObject styles = gallery.ToolStripGalleryAccessibility;
+                Assert.Equal(strip.RectangleToScreen(gallery.Bounds), styles.Bounds);
+                Assert.Equal(new[] { "Normal", "Title", "Quote" }, Enumerable.Range(0, styles.GetChildCount()).Select(i => styles.GetChild(i).Name));
+                Assert.Equal(split.ImageBounds.Size, split.PushButtonAccessibility.Bounds.Size);
+            }
+        }
     }
 }
