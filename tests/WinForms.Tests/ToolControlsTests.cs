@@ -455,5 +455,23 @@ namespace WinForms.Tests
                 Assert.Equal(split.ImageBounds.Size, split.PushButtonAccessibility.Bounds.Size);
             }
         }
+
+        [Fact]
+        public void AThemedContextMenuPaintsALabelBesideItsMenuItems()
+        {
+            using (var menu = new ContextMenuStripEx { ThemeName = "Office2019Colorful" })
+            using (var bitmap = new Bitmap(200, 100))
+            {
+                menu.Items.Add(new ToolStripMenuItem("Cut"));
+                var recent = new ToolStripLabel("Recent");
+                menu.Items.Add(recent);
+                menu.Show(new Point(100, 100));
+
+                menu.DrawToBitmap(bitmap, new Rectangle(Point.Empty, menu.Size));
+                Rectangle label = recent.Bounds;
+                Assert.True(Enumerable.Range(label.Left, label.Width).SelectMany(x => Enumerable.Range(label.Top, label.Height).Select(y => bitmap.GetPixel(x, y).ToArgb())).Distinct().Count() > 1);
+                menu.Close();
+            }
+        }
     }
 }
