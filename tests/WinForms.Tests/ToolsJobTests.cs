@@ -114,5 +114,40 @@ namespace WinForms.Tests
                 Assert.False(auto.IsDropDownShowing());
             }
         }
+
+        [Fact]
+        public void AutoCompleteListRefreshedWithNoRowChosenTakesTheArrowAndReturnKeys()
+        {
+            string[] countries = { "Brazil", "Cambodia", "Canada", "Chile" };
+            string[] matches = new string[0];
+            using (var form = new Form())
+            using (var box = new TextBox())
+            using (var auto = new AutoCompleteAdv())
+            {
+                auto.Columns.Add(new AutoCompleteDataColumnInfo("Country", 150));
+                auto.DropDownList.resizableColomn = 0;
+                auto.FilterEventHandler += (s, e) =>
+                {
+                    matches = Array.FindAll(countries, c => c.StartsWith(e.FilterText, StringComparison.OrdinalIgnoreCase));
+                    e.ItemCount = matches.Length;
+                };
+                auto.RetriveItem += (s, e) => e.Item = new ListViewItem(matches[e.ItemIndex]);
+                auto.ItemSelected += (s, e) => { e.SelectedValue = matches[e.SelectedIndex]; e.ItemArray = new[] { matches[e.SelectedIndex] }; e.SelectedItemProperties = e.ItemArray; };
+                form.Controls.Add(box);
+                form.Show();
+                auto.SetAutoComplete(box, AutoCompleteModes.MultiSuggest);
+                box.Focus();
+                auto.ActiveFocusControl = box;
+
+                auto.RefreshAutoComplete("ca");
+                Assert.True(auto.IsDropDownShowing());
+                Assert.Equal(-1, auto.DropDownList.GetSelectedIndex());
+                NavigationJobTests.KeyDown(box, Keys.Up);
+                Assert.True(auto.IsDropDownShowing());
+                NavigationJobTests.KeyDown(box, Keys.Return);
+                Assert.False(auto.IsDropDownShowing());
+                Assert.Equal("Cambodia", box.Text);
+            }
+        }
     }
 }
