@@ -91,5 +91,21 @@ namespace WinForms.Tests
                 Assert.Equal(4, changes);
             }
         }
+
+        [Fact]
+        public void DomainUpDownDescribesItselfToAScreenReaderBeforeAndAfterAnItemIsPicked()
+        {
+            using (var form = new Form())
+            {
+                var sizes = new DomainUpDownExt { Name = "sizes" };
+                sizes.Items.AddRange(new[] { "Small", "Large" });
+                form.Controls.Add(sizes);
+                form.Show();
+
+                Assert.StartsWith("DomainUpDownExt,,-1,,", sizes.AccessibilityObject.Description);
+                sizes.SelectedIndex = 1;
+                Assert.StartsWith("DomainUpDownExt,Large,1,Large,", sizes.AccessibilityObject.Description);
+            }
+        }
     }
 }
