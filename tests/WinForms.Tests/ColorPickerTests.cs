@@ -59,6 +59,24 @@ namespace WinForms.Tests
                 Assert.Null(standard.SelectedItem);
             }
         }
+
+        [Fact]
+        public void AScreenReaderPointingAtAGroupOfTheColourPaletteFindsThatGroup()
+        {
+            using (var form = new Form { ClientSize = new Size(600, 450) })
+            {
+                var palette = new ColorPickerUIAdv { Location = new Point(300, 100), Size = new Size(220, 290) };
+                form.Controls.Add(palette);
+                form.Show();
+                Application.DoEvents();
+
+                foreach (ColorUIAdvGroup group in palette.Groups.Where(g => g.Visible && !g.Bounds.IsEmpty))
+                {
+                    Point centre = palette.PointToScreen(new Point(group.Bounds.X + group.Bounds.Width / 2, group.Bounds.Y + group.Bounds.Height / 2));
+                    Assert.Equal(group.Name, palette.AccessibilityObject.HitTest(centre.X, centre.Y).Name);
+                }
+            }
+        }
     }
 
     internal static class ColorPickerButtonAccess
