@@ -240,5 +240,21 @@ namespace Web.Tests
 			Assert.Contains( "&amp;w=40&amp;h=40&amp;", back.Text );
 			Assert.Contains( "Pre-rendered", back.Text );
 		}
+
+		[Fact]
+		public void RatingClearedByTheServerShowsNoStarsAndAnEmptyText()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Rating.aspx" );
+			Response rated = browser.PostBack( "Rating.aspx", page.Text, new Dictionary<string, string> { { "Rating1$HiddenField", "3" } } );
+			Assert.Contains( "<span id=\"Rating1_RatingText\" class=\"ratingtextcontainer\">Good</span>", rated.Text );
+
+			// The button's handler sets the value the page posted back to 0.
+			Response cleared = browser.PostBack( "Rating.aspx", rated.Text, new Dictionary<string, string> { { "Clear", "Clear" } } );
+			Assert.Equal( 200, cleared.Status );
+			Assert.Equal( "0", Value( cleared.Text ) );
+			Assert.Equal( 0, Regex.Matches( cleared.Text, "class=\"stars selected\"" ).Count );
+			Assert.Contains( "<span id=\"Rating1_RatingText\" class=\"ratingtextcontainer\"></span>", cleared.Text );
+		}
 	}
 }
