@@ -84,6 +84,7 @@
         </tools:RibbonTabContext>
       </TabContext>
     </tools:Ribbon>
+    <tools:Ribbon ID="Ribbon2" runat="server" Width="600px" />
     <p><asp:Label ID="Result" runat="server" EnableViewState="false" /></p>
     <asp:Button ID="Send" runat="server" Text="Post back" />
   </form>

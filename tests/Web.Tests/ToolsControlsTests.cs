@@ -256,5 +256,14 @@ namespace Web.Tests
 			Assert.Equal( 0, Regex.Matches( cleared.Text, "class=\"stars selected\"" ).Count );
 			Assert.Contains( "<span id=\"Rating1_RatingText\" class=\"ratingtextcontainer\"></span>", cleared.Text );
 		}
+
+		[Fact]
+		public void TwoRibbonsGetTheirClientObjectsAndTheMenuItsClasses()
+		{
+			Response page = m_site.Browser().Get( "Ribbon.aspx" );
+			Assert.Contains( "var Ribbon1 = new QuasaTra(\"Ribbon1\"", page.Text );
+			Assert.Contains( "var Ribbon2 = new QuasaTra(\"Ribbon2\"", page.Text );
+			Assert.Matches( "<li id=\"Ribbon1_ApplicationText\"[^>]* class=\"appMenuContainer\"><div class=\"menuContainerText\">File</div>", page.Text );
+		}
 	}
 }
