@@ -374,7 +374,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 						value = Utilities.DateTimeMin;
 					}
 
-					SetViewState("MinDate", currentValue, Utilities.DateTimeMin );
+					SetViewState("MinDate", value, Utilities.DateTimeMin );
 					
 				}			
 			}
