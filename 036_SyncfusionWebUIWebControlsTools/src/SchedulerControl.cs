@@ -375,7 +375,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 			set 
 			{
-				if (MinDate != value) 
+				if (MaxDate != value) 
 				{
 					DateTime savedState = value;
 
@@ -412,7 +412,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 					if (savedState == Utilities.DateTimeEmpty) 
 					{
-						value = Utilities.DateTimeMin;
+						savedState = Utilities.DateTimeMin;
 					}
 
 					SetViewState("MinDate", savedState, Utilities.DateTimeMin);
@@ -2439,8 +2439,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 							k+=1;
 						}
                     }
-					ColSpan = k;
 			}
+			ColSpan = k;
 		}
 	
 
