@@ -422,8 +422,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 		private void OnMoveDownButton_Click( object sender, System.EventArgs e )
 		{
 			int	iOriginalListIndex = m_lbItems.SelectedIndex;
-			// The last entry cannot move down.
-			if( iOriginalListIndex < (m_lbItems.Items.Count - 1) )
+			// The last entry cannot move down, nor can a value of -1 (no selection).
+			if( iOriginalListIndex >= 0 && iOriginalListIndex < (m_lbItems.Items.Count - 1) )
 			{
 				int iNewListIndex = iOriginalListIndex + 1;
 				object iItem = m_lbItems.Items[ iNewListIndex ];
