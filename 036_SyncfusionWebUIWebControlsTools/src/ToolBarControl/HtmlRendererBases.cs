@@ -118,12 +118,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl
 		}
 
 		/// <summary>
-		/// A visible item renders, unless its mode shows text and it has none.
+		/// A visible item renders, unless its mode shows text and it has none (in image and text
+		/// mode, nor an image).
 		/// </summary>
 		protected bool CanRender(IToolBarItemRendering iItem)
 		{
 			AppearanceMode eMode = GetInheritAppearanceMode(iItem);
-			return iItem.Visible && (AppearanceMode.ImageOnly == eMode || !Utilities.IsStringEmpty(iItem.Text));
+			return iItem.Visible && (AppearanceMode.ImageOnly == eMode || !Utilities.IsStringEmpty(iItem.Text)
+				|| (AppearanceMode.ImageAndText == eMode && !Utilities.IsStringEmpty(iItem.ImagePath)));
 		}
 
 		private void RenderEventHandlers(HtmlControl ctrlParent, IToolBarItemRendering iItem)
