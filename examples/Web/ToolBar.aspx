@@ -23,6 +23,7 @@
         <tb:ToolBarItem ID="BoldItem" runat="server" Text="Bold" ButtonType="Toggle" />
         <tb:ToolBarItem ID="SaveItem" runat="server" Text="Save" KeyboardShortcut="Alt+S" />
         <tb:ToolBarItem ID="PrintItem" runat="server" Text="Print" Disabled="true" />
+        <tb:ToolBarItem ID="CutItem" runat="server" AppearanceMode="ImageAndText" ImageURL="cut.gif" ToolTip="Cut" />
       </Items>
     </tb:ToolBar>
     <asp:Label ID="Clicked" runat="server" />

@@ -26,6 +26,7 @@
         <tools:ToolBarItem ID="Colour" Text="Colour" ButtonType="DropDown" ClientOnItemDropDown="ShowColours" AppearanceMode="TextOnly" Look="Wide" />
         <tools:ToolBarItem ID="Search" TemplateID="SearchBox" AppearanceMode="ImageOnly" />
         <tools:ToolBarItem ID="Print" Text="Print" Disabled="true" AppearanceMode="TextOnly" />
+        <tools:ToolBarItem ID="Copy" ImagePath="cut.gif" ToolTip="Copy the selection" />
       </Items>
       <ItemLooks>
         <tools:ToolBarItemLook ID="Wide" ItemWidth="90px" />

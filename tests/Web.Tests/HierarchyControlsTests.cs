@@ -198,5 +198,18 @@ namespace Web.Tests
 				linked |= browser.Get( System.Web.HttpUtility.HtmlDecode( m.Groups[1].Value ) ).Text.Contains( ".tvView_Events" );
 			Assert.True( linked );
 		}
+
+		[Fact]
+		public void ToolBarsInImageAndTextModeShowAnItemWithAnImageAndNoText()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "ToolBar.aspx" );
+			Assert.Contains( "_sfToolBar1.RegisterItem(\"CutItem\");", page.Text );
+			Assert.Contains( "title=\"Cut\"", ItemTag( page.Text, "CutItem" ) );
+
+			Response bar = browser.Get( "ToolBarControl.aspx" );
+			Assert.Contains( "title=\"Copy the selection\"", Regex.Match( bar.Text, "<div id=\"Bar_Copy\"[^>]*>" ).Value );
+			Assert.Contains( "<img src=\"images/cut.gif\" id=\"Bar_Copy_I\"", bar.Text );
+		}
 	}
 }
