@@ -100,9 +100,10 @@ public class BarItemImageIndexEditorEndpoint : Endpoint<BarItemImageIndexEditorE
             {
                 using (var ms = new MemoryStream(bytes))
                 {
-                    // The image is built from the stream inside the using block, after which the
-                    // stream is disposed.
-                    Image = Image.FromStream(ms);
+                    // The stream is disposed after the using block; the decoded image is copied
+                    // into a Bitmap so it no longer depends on the stream.
+                    using (Image image = Image.FromStream(ms))
+                        Image = new Bitmap(image);
                 }
             }
             else
