@@ -88,7 +88,9 @@ public class ButtonEditTypeEditorEndpoint : Endpoint<ButtonEditTypeEditorEndpoin
             {
                 using (var ms = new MemoryStream(bytes))
                 {
-                    Image = Image.FromStream(ms);
+                    // Copied into a Bitmap, so the image no longer depends on the stream.
+                    using (Image image = Image.FromStream(ms))
+                        Image = new Bitmap(image);
                 }
             }
             else
