@@ -53,7 +53,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers
 
                 // A WebControl is matched before TabStrip, so a TabStrip that derives from
                 // WebControl takes the first branch; a tab item is resolved to its owning strip.
-                if (iContext.Instance is System.Web.UI.WebControls.WebControl)
+                if (iContext == null)
+                {
+                    // Without a context there is no instance, so the component stays null and the
+                    // address is built through the provider's services.
+                }
+                else if (iContext.Instance is System.Web.UI.WebControls.WebControl)
                 {
                     component = (System.ComponentModel.IComponent)iContext.Instance;
                 }
@@ -69,7 +74,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers
                 }
 
                 // component stays null when the instance is none of these types.
-                sValue = UrlBuilder.BuildUrl(component, null, sValue, sUrlCaption, sUrlFilter, this.Options);
+                sValue = (iContext == null) ? UrlBuilder.BuildUrl(iProvider, null, sValue, sUrlCaption, sUrlFilter, this.Options) : UrlBuilder.BuildUrl(component, null, sValue, sUrlCaption, sUrlFilter, this.Options);
 
                 // A null result means the dialog was cancelled, so the old value is kept.
                 if (sValue != null)
