@@ -42,7 +42,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				// The URL builder needs the owning web control. Menu cores and menu items reach it
 				// through their host's services, and an item without a host leaves it null.
 				IComponent iCompInstance		= null;
-				if (iContext.Instance is WebControl)
+				if (iContext == null)
+				{
+					// Without a context there is no instance, so the component stays null and the
+					// address is built through the provider's services.
+				}
+				else if (iContext.Instance is WebControl)
 				{
 					iCompInstance = ((IComponent)(WebControl)iContext.Instance);
 				}
@@ -61,7 +66,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				}
 
 				// build an url
-				sURLString = UrlBuilder.BuildUrl (iCompInstance, null, sURLString, sCaption, sFilter, Options);
+				sURLString = (iContext == null) ? UrlBuilder.BuildUrl (iProvider, null, sURLString, sCaption, sFilter, Options) : UrlBuilder.BuildUrl (iCompInstance, null, sURLString, sCaption, sFilter, Options);
 
 				// Set the new URL to return
      			if (sURLString != null) 
