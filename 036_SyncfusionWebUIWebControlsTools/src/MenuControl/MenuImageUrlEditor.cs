@@ -45,7 +45,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
         // Picks the component handed to UrlBuilder: the web control itself, or the WebControl
         // service of a MenuCore or of a MenuItem's host. For any other instance, or a MenuItem
         // without a host, it stays null.
-        if (iContext.Instance is WebControl)
+        if (iContext == null)
+        {
+          // Without a context there is no instance, so the component stays null and the
+          // address is built through the provider's services.
+        }
+        else if (iContext.Instance is WebControl)
         {
           webCtrl = (System.ComponentModel.IComponent) iContext.Instance;
         }
@@ -64,7 +69,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
           
 
         // A null result keeps the previous value.
-        initialUrl = UrlBuilder.BuildUrl(webCtrl, null, initialUrl, builderCaption, builderFilter, this.Options);
+        initialUrl = (iContext == null) ? UrlBuilder.BuildUrl(iProvider, null, initialUrl, builderCaption, builderFilter, this.Options) : UrlBuilder.BuildUrl(webCtrl, null, initialUrl, builderCaption, builderFilter, this.Options);
         if (initialUrl != null)
         {
           oValue = initialUrl;
