@@ -44,7 +44,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 
                 // Any WebControl, including a GroupBar, is matched first, so the later GroupBar
                 // branch is reached only for instances that are not WebControls.
-                if (iContext.Instance is System.Web.UI.WebControls.WebControl)
+                if (iContext == null)
+                {
+                    // Without a context there is no instance, so the component stays null and the
+                    // address is built through the provider's services.
+                }
+                else if (iContext.Instance is System.Web.UI.WebControls.WebControl)
                     component = (IComponent)iContext.Instance;
                else if ((iContext.Instance) is GroupBarItem)
                 {
@@ -60,7 +65,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
                 }
                 
                 // BuildUrl returns null when the dialog is cancelled.
-                currentUrl = System.Web.UI.Design.UrlBuilder.BuildUrl(component, null, currentUrl, caption, filter, this.Options);
+                currentUrl = (iContext == null) ? System.Web.UI.Design.UrlBuilder.BuildUrl(iProvider, null, currentUrl, caption, filter, this.Options) : System.Web.UI.Design.UrlBuilder.BuildUrl(component, null, currentUrl, caption, filter, this.Options);
 
                 // Null means cancel, so the previous value is kept rather than cleared.
                 if (currentUrl != null)
