@@ -348,9 +348,22 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 		}
 		public override int GetHashCode()
 		{
-			// Uses reference identity, so two sets that Equals calls equal can still hash
-			// differently; hashed collections will not match them by value.
-			return base.GetHashCode();
+			// The hash reads the same seven members that Equals compares, so equal sets give
+			// equal hash codes.
+			string[] aValues = new string[]
+			{
+				ImageCellCSSClass, ImageCSSClass, ItemCSSClass, TextCSSClass, ImageContainerCSSClass,
+				TextCellCSSClass, ImageURL
+			};
+			int iHash = 17;
+			unchecked
+			{
+				foreach (string sValue in aValues)
+				{
+					iHash = iHash * 31 + (null == sValue ? 0 : sValue.GetHashCode());
+				}
+			}
+			return iHash;
 		}
 		/// <devdoc>
 		/// <para>Override in derived class</para>
