@@ -28,7 +28,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
         {
             // The constructor snapshots the range's current validation rule so that Execute can
             // write it back later. If the range has no validation, both snapshots stay null and
-            // Execute restores nothing.
+            // Execute removes the rule the range holds by then.
             this.Range = range;
             this.WeltaTro = weltaTro;
 
@@ -66,8 +66,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
         /// <param name="sourceObject">the SourceObject</param>
         private static void CloneValidationRule(IDataValidation destinationObject, IDataValidation sourceObject)
         {
-            // Missing input on either side is skipped quietly, so undo has no effect when no
-            // snapshot was taken.
+            // Missing input on either side is skipped quietly.
             if (sourceObject == null || destinationObject == null)
             {
                 return;
@@ -109,9 +108,13 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
             {
                 CloneValidationRule(this.Range.DataValidation, this.DataValidationWrapper);
             }
-            else
+            else if (this.DataValidationArray != null)
             {
                 CloneValidationRule(this.Range.DataValidation, this.DataValidationArray);
+            }
+            else if (this.Range.HasDataValidation)
+            {
+                this.Range.Clear(ExcelClearOptions.ClearDataValidations);
             }
         }
 
