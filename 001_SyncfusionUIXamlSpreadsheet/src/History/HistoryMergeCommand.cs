@@ -22,8 +22,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
         {
             this.WeltaTro = weltaTro;
             this.Grid = grid;
-            // The list is shared with the opposite command, and the redo branch removes entries
-            // from it, so undo and redo of one step operate on the same list.
+            // The redo branch removes entries from this list, so the undo command it pushes
+            // takes a copy.
             this.CoverdCells = coveredCells;
             this.ExistingCoveredCells = existingCoveredCells;
             this.SourceGrid = sourceGrid;
@@ -80,7 +80,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
                     break;
                 case CommandMode.Redo:
                     {
-                        WeltaTro.HistoryManager.UndoStack.Push(new HistoryMergeCommand(WeltaTro, this.ExistingCoveredCells, CoverdCells, this.Grid, this.SourceGrid));
+                        WeltaTro.HistoryManager.UndoStack.Push(new HistoryMergeCommand(WeltaTro, this.ExistingCoveredCells, new List<CoveredCellInfo>(CoverdCells), this.Grid, this.SourceGrid));
 
                         // GetCoveredCell returns null when the source grid no longer holds a span
                         // at that top-left cell, and those entries are skipped.
