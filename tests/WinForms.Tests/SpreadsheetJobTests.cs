@@ -350,5 +350,26 @@ namespace WinForms.Tests
                 Assert.IsType<Bitmap>(graphics[0].Content);
             }
         }
+
+        [Fact]
+        public void ACellStyleOverACellOfAnotherStyleIsUndoneAndRedone()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+                sheet.Range["A2"].CellStyle = spreadsheet.Workbook.Styles.Add("Mine");
+
+                Select(grid, GridRangeInfo.Cell(2, 1));
+                spreadsheet.Commands.FormatCellStyle.Execute(BuiltInStyles.Heading1);
+                Assert.Equal(BuiltInStyles.Heading1, sheet.Range["A2"].BuiltInStyle);
+                spreadsheet.HistoryManager.Undo();
+                Assert.True(sheet.Range["A2"].CellStyle.Font.Size < 15);
+                spreadsheet.HistoryManager.Redo();
+                Assert.Equal(BuiltInStyles.Heading1, sheet.Range["A2"].BuiltInStyle);
+            }
+        }
     }
 }
