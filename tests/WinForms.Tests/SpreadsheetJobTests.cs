@@ -371,5 +371,30 @@ namespace WinForms.Tests
                 Assert.Equal(BuiltInStyles.Heading1, sheet.Range["A2"].BuiltInStyle);
             }
         }
+
+        [Fact]
+        public void UndoAndRedoOfClearAllTakeTheValidationOfTheCellBackAndAwayAgain()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(Workbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+                IDataValidation rule = sheet.Range["C3"].DataValidation;
+                rule.AllowType = ExcelDataType.Integer;
+                rule.CompareOperator = ExcelDataValidationComparisonOperator.Between;
+                rule.FirstFormula = "0";
+                rule.SecondFormula = "24";
+
+                Select(grid, GridRangeInfo.Cell(3, 3));
+                spreadsheet.Commands.ClearContents.Execute("ClearAll");
+                Assert.False(sheet.Range["C3"].HasDataValidation);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal(ExcelDataType.Integer, sheet.Range["C3"].DataValidation.AllowType);
+                spreadsheet.HistoryManager.Redo();
+                Assert.False(sheet.Range["C3"].HasDataValidation);
+            }
+        }
     }
 }
