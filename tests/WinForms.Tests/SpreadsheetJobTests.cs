@@ -396,5 +396,46 @@ namespace WinForms.Tests
                 Assert.False(sheet.Range["C3"].HasDataValidation);
             }
         }
+
+        [Fact]
+        public void ASearchKeepingEveryValueOfAColumnNeverFilteredHidesNoRow()
+        {
+            var stream = new MemoryStream();
+            using (var engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                string[] colours = { "Colour", "Red", "Reed", "Rex" };
+                for (int i = 0; i < colours.Length; i++)
+                    sheet.Range[i + 1, 1].Text = colours[i];
+                book.SaveAs(stream);
+            }
+            stream.Position = 0;
+
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(stream);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                Select(grid, GridRangeInfo.Cells(1, 1, 4, 1));
+                spreadsheet.Commands.Filter.Execute(null);
+
+                grid.CurrentCell.MoveCurrentCell(1, 1);
+                var filter = spreadsheet.FilterControl;
+                filter.InitializeFilterPopup();
+                var until = DateTime.Now.AddSeconds(10);
+                while (filter.DistinctCollection.Count == 0 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+                filter.SearchTextBox.Text = "re";
+                filter.InvokeCheckboxFilter();
+                Application.DoEvents();
+
+                Assert.False(Hidden(grid, 2));
+                Assert.False(Hidden(grid, 3));
+                Assert.False(Hidden(grid, 4));
+            }
+        }
     }
 }
