@@ -437,5 +437,40 @@ namespace WinForms.Tests
                 Assert.False(Hidden(grid, 4));
             }
         }
+
+        [Fact]
+        public void ClearingTheSelectedPictureGivesTheCellsTheirSelectionBack()
+        {
+            using (var form = new Form())
+            {
+                var stream = new MemoryStream();
+                using (var engine = new ExcelEngine())
+                {
+                    IWorkbook book = engine.Excel.Workbooks.Create(1);
+                    using (var bitmap = new Bitmap(40, 30))
+                    using (var png = new MemoryStream())
+                    {
+                        bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        png.Position = 0;
+                        book.Worksheets[0].Pictures.AddPicture(2, 2, png);
+                    }
+                    book.SaveAs(stream);
+                }
+                stream.Position = 0;
+
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(stream);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                Select(grid, GridRangeInfo.Cells(5, 4, 6, 5));
+                var pictures = grid.GraphicModel;
+                pictures.GraphicSelectionController.AddSelection(pictures.GraphicObjects.Select(o => o.Shape).ToList());
+                Assert.Empty(grid.SelectedRanges);
+
+                pictures.GraphicSelectionController.ClearSelection(Syncfusion.Windows.Forms.CellGrid.Helpers.ActivationTrigger.Keyboard);
+
+                Assert.Equal(new Syncfusion.Windows.Forms.CellGrid.ScrollAxis.RowColumnIndex(5, 4), grid.CurrentCell.CellRowColumnIndex);
+                Assert.Equal(GridRangeInfo.Cells(5, 4, 6, 5), grid.SelectedRanges.Single());
+            }
+        }
     }
 }
