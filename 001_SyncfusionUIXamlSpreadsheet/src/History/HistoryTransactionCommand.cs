@@ -117,12 +117,6 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
         /// <param name="column">Represents the instance of <see cref="Syncfusion.UI.Xaml.CellGrid.GridColumn"/>.</param>
         public HistoryTransactionCommand(WeltaTro weltaTro, XlsIO.IRange[] ranges, int row, int col, GridColumn column)
         {
-            // Only this overload rejects a null column; the GridCurrentCell overload copies
-            // whatever Column it holds.
-            if(column == null)
-            {
-                throw new ArgumentNullException("column");
-            }
             this._ranges = ranges;
             this.Range = ranges[0];
             CurrentCellCol = col;
