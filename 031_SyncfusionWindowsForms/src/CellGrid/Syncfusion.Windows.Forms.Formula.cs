@@ -41,6 +41,8 @@ namespace Syncfusion.Windows.Forms.CellGrid
                     foreach (string range in gettingValues)
                     {
                         data = this.GetValueFromArg(range);
+                        if (double.TryParse(data, out double rangeIndexValue))
+                            data = ((int)rangeIndexValue).ToString();
                         // Index 0 has no position, so it ends evaluation with ErrorStrings[1]. It
                         // throws instead when RethrowLibraryComputationExceptions is set.
                         if (data == "0")
@@ -54,8 +56,8 @@ namespace Syncfusion.Windows.Forms.CellGrid
                                 return ErrorStrings[1].ToString();
                             }
                         }
-                        // int.Parse throws on a non-integer value, such as a decimal or text cell
-                        // in the range. It is not turned into an error string.
+                        // A decimal is truncated above; int.Parse throws on a text cell in the
+                        // range. It is not turned into an error string.
                         if (int.Parse(data) > 0)
                         {
                             indexList.Add(int.Parse(data) - 1);
@@ -81,6 +83,8 @@ namespace Syncfusion.Windows.Forms.CellGrid
                         // Quotes are stripped from each element before it is resolved, so a quoted
                         // number is accepted as an index.
                         data = GetValueFromArg(value.Replace(this.TIC, string.Empty)).ToString();
+                        if (double.TryParse(data, out double arrayIndexValue))
+                            data = ((int)arrayIndexValue).ToString();
                         if (data == "0")
                         {
                             if (RethrowLibraryComputationExceptions)
