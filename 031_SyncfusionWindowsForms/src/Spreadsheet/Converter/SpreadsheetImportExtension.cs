@@ -1179,6 +1179,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
             {
                 ImportConditionalFormatToCell(conditionalFormat, format, excelRange, gridRange);
                 conditionalFormat.ConditionalFormatType = GridConditionalFormatType.Blank;
+                // The rule has no comparison; the operator it is read with (Between unless set)
+                // would make an empty cell be tested as 0, so none is kept.
+                conditionalFormat.Condition.ConditionType = GridConditionType.None;
             }
             else if (format.FormatType == ExcelCFType.NoBlank)
             {
