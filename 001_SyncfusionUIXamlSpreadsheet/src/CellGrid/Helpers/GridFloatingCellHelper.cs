@@ -1103,9 +1103,9 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                 }
                 else
                 {
-                    // For right alignment with extra rows, Left is set to columnIndex and Right to
-                    // the lower outRange.
-                    range = GridRangeInfo.Cells(altRange.Top, columnIndex, altRange.Bottom, outRange);
+                    // For right alignment with extra rows, Left is set to the lower outRange and
+                    // Right to columnIndex.
+                    range = GridRangeInfo.Cells(altRange.Top, outRange, altRange.Bottom, columnIndex);
                 }
             }
             else if (outRange >= columnIndex)
