@@ -1050,7 +1050,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Converter
         }
 
         /// <summary>
-        /// NoBlank is mapped to the same Blanks type as Blank. Error conditions read
+        /// NoBlank is mapped to NoBlanks, Blank to Blanks. Error conditions read
         /// excelRange.FormulaErrorValue when this runs. Any other format type returns a
         /// GridConditionalFormat with no condition set.
         /// </summary>
@@ -1075,7 +1075,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Converter
             else if (format.FormatType == ExcelCFType.NoBlank)
             {
                 ImportConditionalFormatToCell(conditionalFormat, format, excelRange, gridRange);
-                conditionalFormat.ConditionalFormatType = GridConditionalFormatType.Blanks;
+                conditionalFormat.ConditionalFormatType = GridConditionalFormatType.NoBlanks;
             }
             else if (format.FormatType == ExcelCFType.ContainsErrors)
             {
