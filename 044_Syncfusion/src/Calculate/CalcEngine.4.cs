@@ -522,7 +522,7 @@ namespace Syncfusion.Calculate
 			if (arg[0] == TIC[0] && !multiTick)
 			{
 				double results;
-				if (this.ExcelLikeComputations && this.UseDatesInCalculations && !double.TryParse(arg.Replace(TIC, string.Empty), out results) && DateTime.TryParse(arg, CultureInfo.CurrentCulture, DateTimeStyles.None, out dateVal) && dateTime1900 <= dateVal)
+				if (this.ExcelLikeComputations && this.UseDatesInCalculations && !double.TryParse(arg.Replace(TIC, string.Empty), out results) && DateTime.TryParse(arg.Replace(TIC, string.Empty), CultureInfo.CurrentCulture, DateTimeStyles.None, out dateVal) && dateTime1900 <= dateVal)
 					return dateVal.ToOADate().ToString();
 				else
 				return arg;
