@@ -188,5 +188,36 @@ namespace WinForms.Tests
         {
             Assert.Equal(expected, IncreaseDecreaseDecimalCommand.AdjustDecimals(format, null, increase));
         }
+
+        [Fact]
+        public void TextAfterAndTextBeforeFindADelimiterOfSeveralCharactersWhereverItStands()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid sales = spreadsheet.ActiveGrid;
+                IWorksheet sheet = sales.Worksheet;
+                SpreadsheetJobTests.Type(sales, 11, 1, "east and west and south");
+                SpreadsheetJobTests.Type(sales, 12, 1, "=SQRT(-1)");
+
+                // The second "and", the last " and " counted from the end, and a delimiter that
+                // holds a space and parts of two words.
+                SpreadsheetJobTests.Type(sales, 8, 1, "=TEXTAFTER(A11,\"and\",2)");
+                Assert.Equal("south", sheet.Range["A8"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 9, 1, "=TEXTBEFORE(A11,\" and \",-1)");
+                Assert.Equal("east and west", sheet.Range["A9"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 10, 1, "=TEXTAFTER(A11,\"t a\")");
+                Assert.Equal("nd west and south", sheet.Range["A10"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 10, 2, "=TEXTAFTER(\"east and west\",\" and \")");
+                Assert.Equal("west", sheet.Range["B10"].DisplayText);
+
+                // An instance that is an error gives that error; the text alone is too few
+                // arguments.
+                SpreadsheetJobTests.Type(sales, 8, 2, "=TEXTAFTER(A11,\"and\",A12)");
+                Assert.Equal("#NUM!", sheet.Range["B8"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 9, 2, "=TEXTBEFORE(A11)");
+                Assert.Equal("wrong number of arguments", sheet.Range["B9"].DisplayText);
+            }
+        }
     }
 }
