@@ -219,5 +219,34 @@ namespace WinForms.Tests
                 Assert.Equal("wrong number of arguments", sheet.Range["B9"].DisplayText);
             }
         }
+
+        [Fact]
+        public void ExpandSortAndSortByKeepTheSourceValuesAndReadColumnsOfTwoLetters()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid sales = spreadsheet.ActiveGrid;
+                IWorksheet sheet = sales.Worksheet;
+
+                // A cell expanded keeps its value at the top left; a row of values keeps its
+                // width and is padded.
+                SpreadsheetJobTests.Type(sales, 8, 1, "=EXPAND(B2,2,2,0)");
+                Assert.Equal("2", sheet.Range["A8"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 9, 1, "=ARRAYTOTEXT(EXPAND({1,2},2,3,5))");
+                Assert.Equal("1,2,5,5,5,5", sheet.Range["A9"].DisplayText);
+
+                // A sorted column shows its first value.
+                SpreadsheetJobTests.Type(sales, 10, 1, "=SORT(C2:C5)");
+                Assert.Equal("1", sheet.Range["A10"].DisplayText);
+
+                // A row sorted by a row of keys in columns AA to AD.
+                double[] keys = { 4, 3, 2, 1 };
+                for (int i = 0; i < keys.Length; i++)
+                    sheet.Range[1, 27 + i].Number = keys[i];
+                SpreadsheetJobTests.Type(sales, 11, 1, "=SORTBY(A2:D2,AA1:AD1)");
+                Assert.Equal("20", sheet.Range["A11"].DisplayText);
+            }
+        }
     }
 }
