@@ -248,5 +248,23 @@ namespace WinForms.Tests
                 Assert.Equal("20", sheet.Range["A11"].DisplayText);
             }
         }
+
+        [Fact]
+        public void ChooseRowsAndSequenceTakeDecimalNumbers()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid sales = spreadsheet.ActiveGrid;
+                IWorksheet sheet = sales.Worksheet;
+
+                SpreadsheetJobTests.Type(sales, 8, 1, "=ARRAYTOTEXT(CHOOSEROWS(A2:A5,2.5))");
+                Assert.Equal("Paper", sheet.Range["A8"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 9, 1, "=ARRAYTOTEXT(SEQUENCE(2.5))");
+                Assert.Equal("1,2", sheet.Range["A9"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 10, 1, "=ARRAYTOTEXT(SEQUENCE(3,1,1,0.5))");
+                Assert.Equal("1,1.5,2", sheet.Range["A10"].DisplayText);
+            }
+        }
     }
 }
