@@ -266,5 +266,34 @@ namespace WinForms.Tests
                 Assert.Equal("1,1.5,2", sheet.Range["A10"].DisplayText);
             }
         }
+
+        [Fact]
+        public void TheGridFunctionsReadARangeOverTwoSheetsAndQuotedDates()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid sales = spreadsheet.ActiveGrid;
+                IWorksheet sheet = sales.Worksheet;
+                SpreadsheetGrid notes = spreadsheet.GridCollection["Notes"];
+                spreadsheet.SetActiveSheet("Notes");
+                Application.DoEvents();
+                SpreadsheetJobTests.Type(notes, 2, 2, "5");
+                spreadsheet.SetActiveSheet("Sales");
+                Application.DoEvents();
+
+                SpreadsheetJobTests.Type(sales, 8, 1, "=ARRAYTOTEXT(TOCOL(Sales!B2:Notes!B2))");
+                Assert.Equal("2,5", sheet.Range["A8"].DisplayText);
+
+                // With dates in calculations, a quoted date is its serial number, in the grid's
+                // functions and in the engine's.
+                sales.FormulaEngine.ExcelLikeComputations = true;
+                sales.FormulaEngine.UseDatesInCalculations = true;
+                SpreadsheetJobTests.Type(sales, 9, 1, "=VALUETOTEXT(\"2020-01-15\")");
+                Assert.Equal("43845", sheet.Range["A9"].DisplayText);
+                SpreadsheetJobTests.Type(sales, 10, 1, "=ABS(\"2020-01-15\")");
+                Assert.Equal("43845", sheet.Range["A10"].DisplayText);
+            }
+        }
     }
 }
