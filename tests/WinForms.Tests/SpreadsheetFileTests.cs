@@ -470,5 +470,55 @@ namespace WinForms.Tests
                 Assert.NotNull(spreadsheet.ActiveGrid.CoveredCells.GetCoveredCell(9, 2));
             }
         }
+
+        [Fact]
+        public void ANotBlankRuleOfTheFileColoursTheFilledCellsOnlyAndABlankRuleTheEmptyOnes()
+        {
+            var red = System.Drawing.Color.FromArgb(255, 0, 0);
+            var blue = System.Drawing.Color.FromArgb(0, 0, 255);
+            var stream = new MemoryStream();
+            using (var engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Range["A1"].Text = "filled";
+                sheet.Range["B2"].Text = "filled";
+                foreach (string cell in new[] { "A1", "A2", "B1", "B2" })
+                {
+                    IConditionalFormat rule = sheet.Range[cell].ConditionalFormats.AddCondition();
+                    rule.FormatType = cell[0] == 'A' ? ExcelCFType.NoBlank : ExcelCFType.Blank;
+                    rule.BackColorRGB = cell[0] == 'A' ? red : blue;
+                }
+                book.SaveAs(stream);
+                stream.Position = 0;
+            }
+
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetJobTests.Show(form);
+                spreadsheet.Open(stream);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                grid.Refresh();
+                for (int i = 0; i < 10; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(30);
+                }
+                using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                {
+                    using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                        graphics.CopyFromScreen(grid.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, grid.Size);
+                    System.Func<int, int, int> colour = (row, column) =>
+                    {
+                        System.Drawing.Rectangle rect = grid.GetCellRect(row, column);
+                        return bitmap.GetPixel(rect.Right - 3, rect.Top + rect.Height / 2).ToArgb();
+                    };
+                    Assert.Equal(red.ToArgb(), colour(1, 1));
+                    Assert.NotEqual(red.ToArgb(), colour(2, 1));
+                    Assert.Equal(blue.ToArgb(), colour(1, 2));
+                    Assert.NotEqual(blue.ToArgb(), colour(2, 2));
+                }
+            }
+        }
     }
 }
