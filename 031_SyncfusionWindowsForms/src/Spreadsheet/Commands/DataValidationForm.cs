@@ -2038,6 +2038,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                                 isApplyValidation = false;
                                 // The apply stops at the first invalid check, and
                                 // base.OnApplySettings is not called.
+                                if (this.WeltaTro.HistoryManager.InTransaction)
+                                    this.WeltaTro.HistoryManager.CommitTransaction();
                                 return;
                             }
                             // The whole expanded range is repainted after every cell, so the grid
