@@ -1174,9 +1174,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                                                     extendFillRange.Bottom, extendFillRange.Right));
                 if (this.spreadsheetGrid.CoveredCells.Ranges.AnyRangeIntersects(FillRange) && infolist.Count > 0)
                 {
-                    // The fill is refused unless the merges fall on whole source repeats and the
-                    // first merge lines up with the far edge of the extension.
-                    if ((OriginalRange.Height % extendFillRange.Height != 0) || (OriginalRange.Width % extendFillRange.Width != 0) ||
+                    // The fill is refused unless the extension is whole source repeats or a whole
+                    // part of the source, and the first merge lines up with the far edge of the
+                    // extension.
+                    if ((extendFillRange.Height % OriginalRange.Height != 0 && OriginalRange.Height % extendFillRange.Height != 0) || (extendFillRange.Width % OriginalRange.Width != 0 && OriginalRange.Width % extendFillRange.Width != 0) ||
                         ((MoveDirection == MovingDirection.Right | MoveDirection == MovingDirection.Down) &&
                         (extendFillRange.Bottom != infolist[0].Bottom || extendFillRange.Right != infolist[0].Right)) ||
                         ((MoveDirection == MovingDirection.Left | MoveDirection == MovingDirection.Up) &&
