@@ -1238,11 +1238,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                 if (this.spreadsheetGrid.CoveredCells.Ranges.AnyRangeIntersects(this.FillRange) && searchMergedRanges.Count > 0)
                 {
                     // A merged block in the extension is accepted only if it lines up with the
-                    // source. The source height and width must each be a whole multiple of the
-                    // extension's, and the first merged span found must end at the far edge when
-                    // dragging Right/Down, or start at the near edge when dragging Left/Up. Any
-                    // other layout shows the merge error and blocks the fill.
-                    if ((this.OriginalRange.Height % this.extendFillRange.Height != 0) || (this.OriginalRange.Width % this.extendFillRange.Width != 0) ||
+                    // source. The extension's height and width must each be a whole multiple of
+                    // the source's, or a whole part of it, and the first merged span found must
+                    // end at the far edge when dragging Right/Down, or start at the near edge when
+                    // dragging Left/Up. Any other layout shows the merge error and blocks the fill.
+                    if ((this.extendFillRange.Height % this.OriginalRange.Height != 0 && this.OriginalRange.Height % this.extendFillRange.Height != 0) || (this.extendFillRange.Width % this.OriginalRange.Width != 0 && this.OriginalRange.Width % this.extendFillRange.Width != 0) ||
                     ((this.MoveDirection == MovingDirection.Right | this.MoveDirection == MovingDirection.Down) &&
                     (this.extendFillRange.Bottom != searchMergedRanges[0].Bottom || this.extendFillRange.Right != searchMergedRanges[0].Right)) ||
                     ((this.MoveDirection == MovingDirection.Left | this.MoveDirection == MovingDirection.Up) &&
