@@ -235,8 +235,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         /// <summary>
         /// With a current cell, the shape goes to that cell's position in sheet coordinates: scroll
         /// offsets are added, and it is shifted up 20 and left 26 pixels. Without one, it is offset
-        /// by 10 from the selected shape at the same index. Otherwise it is placed from the first
-        /// selected shape by the gap between neighbouring copied shapes.
+        /// by 10 from the selected shape at the same index, or from the copied shape when nothing
+        /// is selected (as after a cut). Otherwise it is placed from the first selected shape by
+        /// the gap between neighbouring copied shapes.
         /// </summary>
         private void SetPosition(Rectangle currentCellRect, GraphicObject graphicObject, int index)
         {
@@ -253,10 +254,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             }
             else
             {
-                if (CopiedShapes.Count <= 1 || index - 1 < 0)
+                if (CopiedShapes.Count <= 1 || index - 1 < 0 || shapes.Count == 0)
                 {
-                    graphicObject.Shape.Top = shapes[index].Top + 10;
-                    graphicObject.Shape.Left = shapes[index].Left + 10;
+                    ShapeImpl source = index < shapes.Count ? shapes[index] : CopiedShapes[index].Shape;
+                    graphicObject.Shape.Top = source.Top + 10;
+                    graphicObject.Shape.Left = source.Left + 10;
                 }
                 else
                 {
