@@ -217,13 +217,14 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
             }
             else
             {
-                if (this.CopiedShapes.Count <= 1 || (index - 1 < 0))
+                if (this.CopiedShapes.Count <= 1 || (index - 1 < 0) || selectedShapes.Count == 0)
                 {
                     // A single copy, or the first of several, sits 10 points down and right of the
-                    // selected shape at the same index, so the selection must hold at least index
-                    // + 1 shapes.
-                    graphicObject.Shape.Top = selectedShapes[index].Top + 10 ;
-                    graphicObject.Shape.Left = selectedShapes[index].Left + 10 ;
+                    // selected shape at the same index, or of the copied shape when nothing is
+                    // selected (as after a cut).
+                    ShapeImpl source = index < selectedShapes.Count ? selectedShapes[index] : this.CopiedShapes[index].Shape;
+                    graphicObject.Shape.Top = source.Top + 10 ;
+                    graphicObject.Shape.Left = source.Left + 10 ;
                 }
                 else
                 {
