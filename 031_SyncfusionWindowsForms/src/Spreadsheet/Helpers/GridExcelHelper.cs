@@ -235,7 +235,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 Regex r = new Regex(@"\(?\b(http://|https://|www[.]|mailto:|ftp|gopher|telnet|file|notes|ms-help)[-A-Za-z0-9+&@#/%?=~_()|!:,.;]*[-A-Za-z0-9+&@#/%=~_()|]");
                 Uri url = null;
                 if (r.IsMatch(address))
-                    Uri.TryCreate(address, UriKind.Absolute, out url);
+                    Uri.TryCreate(address.StartsWith("www.", StringComparison.OrdinalIgnoreCase) ? "http://" + address : address, UriKind.Absolute, out url);
 
                 if (url != null)
                 {
@@ -263,7 +263,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                    
                     GridRangeInfo rangenfo = GridRangeInfo.Empty;
-                    if (row < 1 && col < 1 && name != null && name.RefersToRange != null && name.RefersToRange.Worksheet != null)
+                    if (name != null && name.RefersToRange != null && name.RefersToRange.Worksheet != null)
                     {
                         sheetName = name.RefersToRange.Worksheet.Name;
                         rangenfo = GridExcelHelper.ConvertExcelRangeToGridRange(name.RefersToRange);
