@@ -321,7 +321,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                     Uri ur = null;
                     if (Regex.IsMatch(adr, @"\(?\b(http://|https://|www[.]|mailto:|ftp|gopher|telnet|file|notes|ms-help)[-A-Za-z0-9+&@#/%?=~_()|!:,.;]*[-A-Za-z0-9+&@#/%=~_()|]"))
                     {
-                        Uri.TryCreate(@adr, UriKind.Absolute, out ur);
+                        Uri.TryCreate(adr.StartsWith("www.", StringComparison.OrdinalIgnoreCase) ? "http://" + adr : adr, UriKind.Absolute, out ur);
                     }
 
                     if (ur != null)
@@ -353,11 +353,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                         }
                         //Range
                         GridRangeInfo rangeinfo = GridRangeInfo.Empty;
-                        // RowIndex returns -1 or a value above 0, and ColumnIndex returns 0 or
-                        // more. Because of that, this branch is reached only when the target has
-                        // neither a row number nor a column letter, that is when it is a name. In
-                        // that case the named range gives the sheet and the cell at its top-left.
-                        if (row < 1 && column < 1 && name != null && name.RefersToRange != null && name.RefersToRange.Worksheet != null)
+                        // When the target is a name, the named range gives the sheet and the cell
+                        // at its top-left.
+                        if (name != null && name.RefersToRange != null && name.RefersToRange.Worksheet != null)
                         {
                             value = name.RefersToRange.Worksheet.Name;
                             rangeinfo = name.RefersToRange.ConvertExcelRangeToGridRange();
