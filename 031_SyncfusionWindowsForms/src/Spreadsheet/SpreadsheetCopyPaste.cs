@@ -445,7 +445,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             {
                 this.SourceRange = args.Range;
                 this.NeedToCut = args.IsCut;
-                string excelSourceRange = GridExcelHelper.ConvertGridRangeToExcelRange(range, this.ActiveGrid);
+                string excelSourceRange = GridExcelHelper.ConvertGridRangeToExcelRange(this.SourceRange, this.ActiveGrid);
 
                 // Get the selected source range in grid.
                 this.SourceWorkbookRange = this.ActiveWorksheet.Range[excelSourceRange];
