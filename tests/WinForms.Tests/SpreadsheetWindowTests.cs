@@ -192,5 +192,38 @@ namespace WinForms.Tests
                 Assert.Equal("=E1", shown);
             }
         }
+
+        [Fact]
+        public void TheValidationDialogRefusingOkThenCancelledLeavesTheNextEditWorking()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(3, 2));
+                using (new FormsWatcher(dialog =>
+                {
+                    if (dialog is Syncfusion.Windows.Forms.Spreadsheet.Commands.DataValidationForm)
+                    {
+                        // A whole number between "ten" and 20: OK is refused with a message (the
+                        // watcher closes it), and the dialog is then cancelled.
+                        JobTests.Find<ComboBox>(dialog).First(box => box.Name == "AllowComboBox").SelectedValue = ExcelDataType.Integer;
+                        JobTests.Find<ComboBox>(dialog).First(box => box.Name == "DataComboBox").SelectedValue = ExcelDataValidationComparisonOperator.Between;
+                        JobTests.Find<TextBox>(dialog).First(box => box.Name == "StartTextBox").Text = "ten";
+                        JobTests.Find<TextBox>(dialog).First(box => box.Name == "EndTextBox").Text = "20";
+                        Button ok = JobTests.Find<Button>(dialog).First(button => button.Name == "OKButton");
+                        Button cancel = JobTests.Find<Button>(dialog).First(button => button.Name == "Cancel_Button");
+                        dialog.BeginInvoke((Action)(() => { ok.PerformClick(); cancel.PerformClick(); }));
+                    }
+                }))
+                {
+                    spreadsheet.Commands.DataValidation.Execute(null);
+                }
+                Assert.False(spreadsheet.HistoryManager.InTransaction);
+
+                SpreadsheetJobTests.Type(grid, 3, 2, "7");
+                Assert.Equal("28", grid.Worksheet.Range["D3"].DisplayText);
+            }
+        }
     }
 }
