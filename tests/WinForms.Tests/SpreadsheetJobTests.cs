@@ -472,5 +472,37 @@ namespace WinForms.Tests
                 Assert.Equal(GridRangeInfo.Cells(5, 4, 6, 5), grid.SelectedRanges.Single());
             }
         }
+
+        [Fact]
+        public void AHyperlinkToANameOnASheetAsksToGoToTheNamedCell()
+        {
+            using (var form = new Form())
+            {
+                var stream = new MemoryStream();
+                using (var engine = new ExcelEngine())
+                {
+                    IWorkbook book = engine.Excel.Workbooks.Open(Workbook());
+                    IWorksheet sheet = book.Worksheets[0];
+                    book.Names.Add("Total", sheet.Range["D6"]);
+                    sheet.HyperLinks.Add(sheet.Range["A8"], ExcelHyperLinkType.Workbook, "Sales!Total", null);
+                    book.SaveAs(stream);
+                }
+                stream.Position = 0;
+
+                Spreadsheet spreadsheet = Show(form);
+                spreadsheet.Open(stream);
+                Application.DoEvents();
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                Syncfusion.Windows.Forms.CellGrid.Helpers.CellRequestNavigateEventArgs asked = null;
+                grid.CellRequestNavigate += (sender, e) => { if (!string.IsNullOrEmpty(e.Name)) asked = e; };
+                grid.CurrentCell.MoveCurrentCell(8, 1);
+                Application.DoEvents();
+                spreadsheet.Commands.OpenHyperlink.Execute(null);
+
+                Assert.NotNull(asked);
+                Assert.Equal("Sales", asked.Name);
+                Assert.Equal(new Syncfusion.Windows.Forms.CellGrid.ScrollAxis.RowColumnIndex(6, 4), asked.RowColumnIndex);
+            }
+        }
     }
 }
