@@ -520,5 +520,25 @@ namespace WinForms.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ACopyWhoseRangeAHandlerChangedPastesTheRangeTheHandlerGave()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(2, 3));
+                SpreadsheetCopyingEventHandler toNextRow = (sender, e) => e.Range = GridRangeInfo.Cell(3, 3);
+                spreadsheet.CopyPaste.Copying += toNextRow;
+                spreadsheet.Commands.Copy.Execute(null);
+                spreadsheet.CopyPaste.Copying -= toNextRow;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(10, 3));
+                spreadsheet.Commands.Paste.Execute(null);
+
+                // C3 (10 hours) was copied, not the selected C2 (8 hours).
+                Assert.Equal("10", grid.Worksheet.Range["C10"].DisplayText);
+            }
+        }
     }
 }
