@@ -57,8 +57,7 @@ namespace WinForms.Tests
                 SpreadsheetGrid grid = spreadsheet.ActiveGrid;
                 IWorksheet sheet = grid.Worksheet;
 
-                // Each range takes the opposite of the current cell's state as it is then, so the
-                // current cell is in the range done last.
+                // Every range takes the opposite of the current cell's state before the command.
                 grid.CurrentCell.MoveCurrentCell(5, 1);
                 grid.SelectionController.ClearSelection();
                 grid.SelectionController.AddSelection(GridRangeInfo.Cells(2, 1, 3, 1));

@@ -496,6 +496,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             IWorksheet workSheet = this.WeltaTro.Workbook.ActiveSheet;
             int rowIndex = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int columnIndex = this.WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool isUnderlined = workSheet.Range[rowIndex, columnIndex].CellStyle.Font.Underline == ExcelUnderline.Single;
             foreach (GridRangeInfo item in this.WeltaTro.ActiveGrid.SelectedRanges)
             {
                 string excelRange = item.ConvertGridRangeToExcelRange(this.WeltaTro.ActiveGrid);
@@ -538,7 +539,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         // When toggling, the state of the current cell alone decides the result
                         // for every range. A Double underline counts as not Single, so it becomes
                         // Single.
-                        if (workSheet.Range[rowIndex, columnIndex].CellStyle.Font.Underline == ExcelUnderline.Single)
+                        if (isUnderlined)
                         {
                             currentRangeStyle.Font.Underline = ExcelUnderline.None;
                         }
@@ -588,6 +589,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             IWorksheet workSheet = this.WeltaTro.Workbook.ActiveSheet;
             int rowIndex = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int columnIndex = this.WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool italic = !(workSheet.Range[rowIndex, columnIndex].CellStyle.Font.Italic);
             foreach (GridRangeInfo item in this.WeltaTro.ActiveGrid.SelectedRanges)
             {
                 string excelRange = item.ConvertGridRangeToExcelRange(this.WeltaTro.ActiveGrid);
@@ -609,7 +611,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                     }
                     // Every selected range gets the opposite of the current cell's italic state,
                     // even ranges where the state is mixed.
-                    currentRangeStyle.Font.Italic = !(workSheet.Range[rowIndex, columnIndex].CellStyle.Font.Italic);
+                    currentRangeStyle.Font.Italic = italic;
                 }
                 this.WeltaTro.ActiveGrid.InvalidateCell(expandRange, true);
             }
@@ -651,6 +653,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             IWorksheet workSheet = this.WeltaTro.Workbook.ActiveSheet;
             int rowIndex = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int columnIndex = this.WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool bold = !(workSheet.Range[rowIndex, columnIndex].CellStyle.Font.Bold);
             foreach (GridRangeInfo item in this.WeltaTro.ActiveGrid.SelectedRanges)
             {
                 string excelRange = item.ConvertGridRangeToExcelRange(this.WeltaTro.ActiveGrid);
@@ -670,7 +673,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                         }
                     }
                     // Every selected range gets the opposite of the current cell's bold state.
-                    currentRangeStyle.Font.Bold = !(workSheet.Range[rowIndex, columnIndex].CellStyle.Font.Bold);
+                    currentRangeStyle.Font.Bold = bold;
                 }
                 this.WeltaTro.ActiveGrid.InvalidateCell(expandRange, true);
             }
