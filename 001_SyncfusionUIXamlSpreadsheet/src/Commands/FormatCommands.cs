@@ -419,6 +419,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             IWorksheet sheet = WeltaTro.Workbook.ActiveSheet;
             int rowIndex = WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int columnIndex = WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool bold = !sheet.Range[rowIndex, columnIndex].CellStyle.Font.Bold;
             foreach (GridRangeInfo gridRange in WeltaTro.ActiveGrid.SelectedRanges)
             {
                 string range = gridRange.ConvertGridRangeToExcelRange(WeltaTro.ActiveGrid);
@@ -440,7 +441,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     // cell, so one click gives every selected range the same state: the opposite
                     // of what the current cell shows. If the current cell is already bold, a mixed
                     // selection becomes all not bold.
-                    style.Font.Bold = !sheet.Range[rowIndex, columnIndex].CellStyle.Font.Bold;
+                    style.Font.Bold = bold;
                 }
                 // The expanded area is redrawn even when the style is null, so merged areas always
                 // repaint as a whole.
@@ -494,6 +495,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             IWorksheet sheet = WeltaTro.Workbook.ActiveSheet;
             int rowIndex = WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int columnIndex = WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool italic = !sheet.Range[rowIndex, columnIndex].CellStyle.Font.Italic;
             foreach (GridRangeInfo gridRange in WeltaTro.ActiveGrid.SelectedRanges)
             {
                 string range = gridRange.ConvertGridRangeToExcelRange(WeltaTro.ActiveGrid);
@@ -517,7 +519,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     // The italic state is taken from the current cell only, so every selected
                     // range gets the opposite of the current cell's italic flag rather than each
                     // cell being flipped on its own.
-                    style.Font.Italic = !sheet.Range[rowIndex, columnIndex].CellStyle.Font.Italic;
+                    style.Font.Italic = italic;
                 }
                 WeltaTro.ActiveGrid.InvalidateCell(expandedRange, true);
             }
@@ -567,6 +569,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             IWorksheet sheet = WeltaTro.Workbook.ActiveSheet;
             int rowIndex = WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int columnIndex = WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool strikethrough = !sheet.Range[rowIndex, columnIndex].CellStyle.Font.Strikethrough;
             foreach (GridRangeInfo gridRange in WeltaTro.ActiveGrid.SelectedRanges)
             {
                 string range = gridRange.ConvertGridRangeToExcelRange(WeltaTro.ActiveGrid);
@@ -587,7 +590,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     }
                     // Strikethrough follows the same rule as bold and italic: the current cell
                     // decides the new state for every range in the selection.
-                    style.Font.Strikethrough = !sheet.Range[rowIndex, columnIndex].CellStyle.Font.Strikethrough;
+                    style.Font.Strikethrough = strikethrough;
                 }
                 WeltaTro.ActiveGrid.InvalidateCell(expandedRange, true);
             }
@@ -638,6 +641,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             IWorksheet sheet = WeltaTro.Workbook.ActiveSheet;
             int rowIndex = WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int columnIndex = WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool isUnderlined = sheet.Range[rowIndex, columnIndex].CellStyle.Font.Underline == ExcelUnderline.Single;
 
             foreach (GridRangeInfo gridRange in WeltaTro.ActiveGrid.SelectedRanges)
             {
@@ -683,7 +687,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                         // With no underline style given, this acts as a toggle keyed on Single
                         // only. A current cell with Double underline is treated as not underlined,
                         // so it turns into Single rather than None.
-                        if (sheet.Range[rowIndex, columnIndex].CellStyle.Font.Underline == ExcelUnderline.Single)
+                        if (isUnderlined)
                         {
                             style.Font.Underline = ExcelUnderline.None;
                         }
