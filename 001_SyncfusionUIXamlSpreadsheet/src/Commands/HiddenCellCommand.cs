@@ -30,6 +30,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             // selection becomes uniform.
             int row = WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int col = WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool formulaHidden = !wSheet.Range[row, col].CellStyle.FormulaHidden;
             foreach (GridRangeInfo gridRange in WeltaTro.ActiveGrid.SelectedRanges)
             {
                 var range = GridExcelHelper.ConvertGridRangeToExcelRange(gridRange, WeltaTro.ActiveGrid);
@@ -50,7 +51,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                         }
                     }
                     // Sets the opposite of the current cell's flag, not each cell's own opposite.
-                    cellStyle.FormulaHidden = !wSheet.Range[row, col].CellStyle.FormulaHidden;
+                    cellStyle.FormulaHidden = formulaHidden;
                 }
                 WeltaTro.ActiveGrid.InvalidateCell(expandedGridRange, true);
             }
