@@ -49,6 +49,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             IWorksheet worksheet = this.WeltaTro.Workbook.ActiveSheet;
             int currentRow = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
             int currentCol = this.WeltaTro.ActiveGrid.CurrentCell.ColumnIndex;
+            bool locked = !worksheet.Range[currentRow, currentCol].CellStyle.Locked;
 
             foreach (GridRangeInfo gridRange in this.WeltaTro.ActiveGrid.SelectedRanges)
             {
@@ -75,7 +76,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     // The new state comes from the current cell, not from each range; every
                     // selected range gets the inverse of the current cell's lock state, so mixed
                     // selections become uniform.
-                    style.Locked = !worksheet.Range[currentRow, currentCol].CellStyle.Locked;
+                    style.Locked = locked;
                 }
 
                 // Redraw uses the expanded range, so cells covered by the expansion are repainted
