@@ -172,7 +172,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             {
                 // A floating cell's text spills past its own bounds, so the popup is placed after
                 // the floating content, not after the cell.
-                this.ModalPopup.HorizontalOffset = col.FloatingCellStartPosition + col.FloatingCellSize.Width;
+                this.ModalPopup.HorizontalOffset = col.FloatingCellStartPosition + col.FloatingCellSize.Width + offset.X;
             }
             else
             {
