@@ -56,10 +56,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
 
                 else
                 {
-                    // With no current cell, the first selected shape is assumed to exist. An empty
-                    // shape selection would make this index fail.
-                    ShapeImpl shape = WeltaTro.ActiveGrid.GraphicModel.SelectedShapes[0];
-                    if (shape.Hyperlink != null)
+                    // With no current cell, the first selected shape, if any, is opened.
+                    ShapeImpl shape = WeltaTro.ActiveGrid.GraphicModel.SelectedShapes.Count > 0 ? WeltaTro.ActiveGrid.GraphicModel.SelectedShapes[0] : null;
+                    if (shape != null && shape.Hyperlink != null)
                     {
                         GridExcelHelper.OpenHyperlink(shape.Hyperlink, WeltaTro.ActiveGrid, shape.Hyperlink.Address);
                     }
