@@ -75,7 +75,9 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
 
                     GridExcelHelper.ConvertGridRangeToExcelRange(info, WeltaTro.ActiveGrid);
                     // Iterates backwards so RemoveAt does not shift the indices still to be
-                    // visited.
+                    // visited. The count is read again for each range, since removals in earlier
+                    // ranges lower it.
+                    count = WeltaTro.ActiveSheet.Range.Hyperlinks.Count;
                     for (int i = count - 1; i >= 0; i--)
                     {
                         GridRangeInfo gridRange = GridExcelHelper.ConvertExcelRangeToGridRange(WeltaTro.ActiveSheet.Range.Hyperlinks[i].Range);
