@@ -137,6 +137,16 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 // All history entries pushed below, for every selected range, are grouped into one
                 // undoable transaction.
                 WeltaTro.HistoryManager.BeginTransaction("Merge Cells");
+                // The confirmation is asked for every selected range before anything changes, so a
+                // cancel leaves the existing merges and the parsed formulas as they were.
+                foreach (var checkRange in grid.SelectedRanges)
+                {
+                    if (!await CanMerge(worksheet.Range[Helpers.GridExcelHelper.ConvertGridRangeToExcelRange(checkRange, grid)]))
+                    {
+                        WeltaTro.HistoryManager.CommitTransaction();
+                        return;
+                    }
+                }
                 var intersectedRanges = new List<GridRangeInfo>();
                 foreach (var selectedrange in grid.SelectedRanges)
                 {
@@ -196,67 +206,54 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     }
                     List<CoveredCellInfo> coveredCells = new List<CoveredCellInfo>();
 
-                    // The confirmation is asked per selected range, after the cells of that range
-                    // have already been pushed to history.
-                    var validated = await CanMerge(worksheet.Range[range]);
-                    if (validated)
+                    switch (MergeOptions)
                     {
-                        switch (MergeOptions)
-                        {
-                            case "MergeAndCenter":
-                                // A Merge and Center over a selection that already held merges
-                                // leaves them unmerged and only resets the alignment to General,
-                                // which acts as a toggle.
-                                if (intersectedRanges.Count == 0)
-                                {
-                                    var info = new Syncfusion.UI.Xaml.CellGrid.CoveredCellInfo(expandedRange.Top, expandedRange.Left, expandedRange.Bottom, expandedRange.Right);
-                                    coveredCells.Add(info);
-                                    grid.CoveredCells.Add(info);
-                                    worksheet.Range[range].Merge(true);
-                                    worksheet.Range[range].HorizontalAlignment = ExcelHAlign.HAlignCenter;
-                                }
-                                else
-                                {
-                                    worksheet.Range[range].HorizontalAlignment = ExcelHAlign.HAlignGeneral;
-                                }
+                        case "MergeAndCenter":
+                            // A Merge and Center over a selection that already held merges
+                            // leaves them unmerged and only resets the alignment to General,
+                            // which acts as a toggle.
+                            if (intersectedRanges.Count == 0)
+                            {
+                                var info = new Syncfusion.UI.Xaml.CellGrid.CoveredCellInfo(expandedRange.Top, expandedRange.Left, expandedRange.Bottom, expandedRange.Right);
+                                coveredCells.Add(info);
+                                grid.CoveredCells.Add(info);
+                                worksheet.Range[range].Merge(true);
+                                worksheet.Range[range].HorizontalAlignment = ExcelHAlign.HAlignCenter;
+                            }
+                            else
+                            {
+                                worksheet.Range[range].HorizontalAlignment = ExcelHAlign.HAlignGeneral;
+                            }
+                            break;
+                        case "MergeAcross":
+                            // Merge Across makes one covered region per row. The grid uses the
+                            // expanded columns, but the workbook merge uses the original
+                            // selection columns.
+                            for (int row = expandedRange.Top; row <= expandedRange.Bottom; row++)
+                            {
+                                var info = new Syncfusion.UI.Xaml.CellGrid.CoveredCellInfo(row, expandedRange.Left, row, expandedRange.Right);
+                                coveredCells.Add(info);
+                                grid.CoveredCells.Add(info);
+                                worksheet.Range[row, selectedRange.Left, row, selectedRange.Right].Merge(true);
+                            }
+                            break;
+                        case "MergeCells":
+                            {
+                                var info = new Syncfusion.UI.Xaml.CellGrid.CoveredCellInfo(expandedRange.Top, expandedRange.Left, expandedRange.Bottom, expandedRange.Right);
+                                coveredCells.Add(info);
+                                grid.CoveredCells.Add(info);
+                                worksheet.Range[range].Merge(true);
                                 break;
-                            case "MergeAcross":
-                                // Merge Across makes one covered region per row. The grid uses the
-                                // expanded columns, but the workbook merge uses the original
-                                // selection columns.
-                                for (int row = expandedRange.Top; row <= expandedRange.Bottom; row++)
-                                {
-                                    var info = new Syncfusion.UI.Xaml.CellGrid.CoveredCellInfo(row, expandedRange.Left, row, expandedRange.Right);
-                                    coveredCells.Add(info);
-                                    grid.CoveredCells.Add(info);
-                                    worksheet.Range[row, selectedRange.Left, row, selectedRange.Right].Merge(true);
-                                }
-                                break;
-                            case "MergeCells":
-                                {
-                                    var info = new Syncfusion.UI.Xaml.CellGrid.CoveredCellInfo(expandedRange.Top, expandedRange.Left, expandedRange.Bottom, expandedRange.Right);
-                                    coveredCells.Add(info);
-                                    grid.CoveredCells.Add(info);
-                                    worksheet.Range[range].Merge(true);
-                                    break;
-                                }
-                            case "UnMerge":
-                                {
-                                    // UnMerge does not merge anything. It only sets center and
-                                    // bottom alignment, because the earlier unmerge loop has
-                                    // already split any merges.
-                                    worksheet.Range[range].HorizontalAlignment = ExcelHAlign.HAlignCenter;
-                                    worksheet.Range[range].VerticalAlignment = ExcelVAlign.VAlignBottom;
-                                }
-                                break;
-                        }
-                    }
-                    else
-                    {
-                        // If the user cancels, the transaction is committed with whatever was
-                        // pushed so far, and any remaining selected ranges are skipped.
-                        WeltaTro.HistoryManager.CommitTransaction();
-                        return;
+                            }
+                        case "UnMerge":
+                            {
+                                // UnMerge does not merge anything. It only sets center and
+                                // bottom alignment, because the earlier unmerge loop has
+                                // already split any merges.
+                                worksheet.Range[range].HorizontalAlignment = ExcelHAlign.HAlignCenter;
+                                worksheet.Range[range].VerticalAlignment = ExcelVAlign.VAlignBottom;
+                            }
+                            break;
                     }
                     if (WeltaTro.HistoryManager.Enabled)
                     {
