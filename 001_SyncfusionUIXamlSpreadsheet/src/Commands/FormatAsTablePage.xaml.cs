@@ -228,10 +228,10 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                         HistoryFormatTableCommand historyTable = new HistoryFormatTableCommand(this.WeltaTro,addedRange , true, this.TableStyle, true);
                         this.WeltaTro.HistoryManager.Push(historyTable);
                     }
-                    // The name follows the current table count, e.g. with 2 tables on the sheet
-                    // the new one is "Table3". An exception thrown here, or in any step above, is
-                    // caught and shown as an invalid-range message.
-                    IListObject obj = sheet.ListObjects.Create("Table" + (sheet.ListObjects.Count + 1), Value);
+                    // The name starts from the count of tables on the sheet and moves on to the
+                    // first one not already used in the workbook. An exception thrown here, or in
+                    // any step above, is caught and shown as an invalid-range message.
+                    IListObject obj = sheet.ListObjects.Create(GetUniqueTableName(sheet), Value);
                     obj.BuiltInTableStyle = this.TableStyle;
                     // The selection is reset to exactly the new table's range and redrawn.
                     grid.SelectionController.ClearSelection();
@@ -253,6 +253,27 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 this.WeltaTro.DisplayMessageBox(GridResourceWrapper.ValidationMessage_TableFormatInvalidFormula,MessageBoxType.OK);
             }
             base.OnApplySettings();
+        }
+
+        string GetUniqueTableName(IWorksheet sheet)
+        {
+            int index = sheet.ListObjects.Count + 1;
+            while (true)
+            {
+                string name = "Table" + index;
+                bool isUsed = false;
+                foreach (IWorksheet worksheet in sheet.Workbook.Worksheets)
+                {
+                    foreach (IListObject table in worksheet.ListObjects)
+                    {
+                        if (string.Equals(table.Name, name, StringComparison.OrdinalIgnoreCase))
+                            isUsed = true;
+                    }
+                }
+                if (!isUsed)
+                    return name;
+                index++;
+            }
         }
 
         void Apply_Click(object sender, RoutedEventArgs e)
