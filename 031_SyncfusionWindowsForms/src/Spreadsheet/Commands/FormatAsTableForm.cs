@@ -230,11 +230,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter applies the settings, and the key is still passed on to the base handling
-            // afterwards.
+            // Enter applies the settings and marks the key as handled, so it is not passed on to
+            // the base handling or the focused button.
             if (keyData == Keys.Return)
             {
                 OnApplySettings();
+                return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
