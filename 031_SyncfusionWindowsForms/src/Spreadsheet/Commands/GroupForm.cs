@@ -108,14 +108,16 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             CancelAction();
         }
         /// <summary>
-        /// The form sets no AcceptButton, so Return is caught here. It applies the settings, then
-        /// still passes the key to the base handler.
+        /// The form sets no AcceptButton, so Return is caught here. It applies the settings and
+        /// marks the key as handled, so it is not passed on to the base handler or the focused
+        /// button.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Return)
             {
                 OnApplySettings();
+                return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
