@@ -294,5 +294,34 @@ namespace WinForms.Tests
                 Assert.Equal("43845", sheet.Range["A10"].DisplayText);
             }
         }
+
+        [Fact]
+        public void AToggleGivesEverySelectedRangeTheSameStateWhenTheCurrentCellIsInTheFirst()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+                grid.CurrentCell.MoveCurrentCell(2, 1);
+                grid.SelectionController.ClearSelection();
+                grid.SelectionController.AddSelection(GridRangeInfo.Cells(2, 1, 3, 1));
+                grid.SelectionController.AddSelection(GridRangeInfo.Cells(5, 1, 5, 1));
+
+                spreadsheet.Commands.FormatFontStrikethrough.Execute(null);
+                spreadsheet.Commands.FormatFontBold.Execute(null);
+                spreadsheet.Commands.HiddenCell.Execute(null);
+                spreadsheet.Commands.LockCell.Execute(null);
+
+                foreach (string cell in new[] { "A2", "A3", "A5" })
+                {
+                    IStyle style = sheet.Range[cell].CellStyle;
+                    Assert.True(style.Font.Strikethrough, cell + " struck through");
+                    Assert.True(style.Font.Bold, cell + " bold");
+                    Assert.True(style.FormulaHidden, cell + " hidden");
+                    Assert.False(style.Locked, cell + " locked");
+                }
+            }
+        }
     }
 }
