@@ -323,5 +323,28 @@ namespace WinForms.Tests
                 }
             }
         }
+
+        [Fact]
+        public void RemoveHyperlinkTakesTheLinksOfEverySelectedRange()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+                sheet.HyperLinks.Add(sheet.Range["A2"], ExcelHyperLinkType.Url, "http://example.com/pens", null);
+                sheet.HyperLinks.Add(sheet.Range["A4"], ExcelHyperLinkType.Url, "http://example.com/ink", null);
+                grid.CurrentCell.MoveCurrentCell(2, 1);
+                grid.SelectionController.ClearSelection();
+                grid.SelectionController.AddSelection(GridRangeInfo.Cell(2, 1));
+                grid.SelectionController.AddSelection(GridRangeInfo.Cell(4, 1));
+
+                spreadsheet.Commands.RemoveHyperlink.Execute(null);
+
+                Assert.Equal(0, sheet.HyperLinks.Count);
+                spreadsheet.HistoryManager.Undo();
+                Assert.Equal(2, sheet.HyperLinks.Count);
+            }
+        }
     }
 }
