@@ -346,5 +346,24 @@ namespace WinForms.Tests
                 Assert.Equal(2, sheet.HyperLinks.Count);
             }
         }
+
+        [Fact]
+        public void ALinkToAWebAddressWrittenWithoutItsSchemeIsOpened()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+                sheet.HyperLinks.Add(sheet.Range["A8"], ExcelHyperLinkType.Url, "www.example.com", null);
+                string navigated = null;
+                grid.CellRequestNavigate += (s, e) => { navigated = e.NavigateText; e.Handled = true; };
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(8, 1));
+
+                spreadsheet.Commands.OpenHyperlink.Execute(null);
+
+                Assert.Equal("www.example.com", navigated);
+            }
+        }
     }
 }
