@@ -225,5 +225,31 @@ namespace WinForms.Tests
                 Assert.Equal("28", grid.Worksheet.Range["D3"].DisplayText);
             }
         }
+
+        [Fact]
+        public void AMergeCancelledAtItsWarningKeepsTheMergesAndFormulasOfTheRange()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                IWorksheet sheet = grid.Worksheet;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(8, 2, 8, 3));
+                spreadsheet.Commands.MergeCells.Execute("MergeCells");
+                Assert.NotNull(grid.CoveredCells.GetCoveredCell(8, 3));
+
+                // B5:D8 holds several values, so the merge asks first; its warning is closed, as
+                // by its Cancel.
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(5, 2, 8, 4));
+                using (new FormsWatcher(f => { }))
+                {
+                    spreadsheet.Commands.MergeCells.Execute("MergeCells");
+                }
+                Assert.NotNull(grid.CoveredCells.GetCoveredCell(8, 3));
+                Assert.Equal("B8:C8", sheet.Range["B8"].MergeArea.AddressLocal);
+                SpreadsheetJobTests.Type(grid, 5, 3, "3");
+                Assert.Equal("15", sheet.Range["D5"].DisplayText);
+            }
+        }
     }
 }
