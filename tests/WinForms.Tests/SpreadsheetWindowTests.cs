@@ -251,5 +251,33 @@ namespace WinForms.Tests
                 Assert.Equal("15", sheet.Range["D5"].DisplayText);
             }
         }
+
+        [Fact]
+        public void ANewTableIsNamedApartFromTheTablesOfTheOtherSheets()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                IWorksheet notes = spreadsheet.Workbook.Worksheets["Notes"];
+                notes.ListObjects.Create("Table1", notes.Range["A1:A2"]);
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(1, 1, 5, 4));
+                using (new FormsWatcher(dialog =>
+                {
+                    if (dialog is Syncfusion.Windows.Forms.Spreadsheet.Commands.FormatAsTableForm)
+                    {
+                        // Clicked once the watcher's tick is over, so it can close a warning.
+                        Button ok = JobTests.Find<Button>(dialog).First(button => button.Text == Syncfusion.Windows.Forms.Spreadsheet.Resources.GridResourceWrapper.Ok);
+                        dialog.BeginInvoke((Action)ok.PerformClick);
+                    }
+                }))
+                {
+                    spreadsheet.Commands.FormatAsTable.Execute(TableBuiltInStyles.TableStyleMedium2);
+                }
+                IListObject table = grid.Worksheet.ListObjects.Single();
+                Assert.Equal("Table2", table.Name);
+                Assert.Equal("A1:D5", table.Location.AddressLocal);
+            }
+        }
     }
 }
