@@ -149,7 +149,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // PropertyChanged.
             double _value;
             // TryParse without a provider uses the current culture's decimal separator. Unparsable
-            // text shows a warning and still reaches base.OnApplySettings.
+            // text shows a warning and returns before base.OnApplySettings.
             if (double.TryParse(sizetxtbox.Text, out _value))
             {
                 WorkbookImpl workbook = (WorkSheet as ITabSheet).Workbook as WorkbookImpl;
@@ -184,6 +184,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             {
                 WeltaTro.DisplayMessageBox(GridResourceWrapper.DoubleValueError, GridResourceWrapper.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 sizetxtbox.SelectAll();
+                return;
             }
             base.OnApplySettings();
         }
