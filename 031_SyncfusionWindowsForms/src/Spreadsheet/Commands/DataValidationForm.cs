@@ -2031,6 +2031,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                             // entry shows its message before anything is applied to that cell.
                             if (Checkvalues(range))
                             {
+                                // The history entry is pushed before the rule is applied, while
+                                // the cell still holds its previous rule.
+                                if (WeltaTro.HistoryManager.Enabled)
+                                    WeltaTro.HistoryManager.Push(new History.HistoryDataValidationCommand(range, WeltaTro));
                                 isApplyValidation = CommandExtensions.ApplyDataValidation(this.WeltaTro, worksheet, range, (ExcelDataType)AllowComboBox.SelectedValue, (ExcelDataValidationComparisonOperator)DataComboBox.SelectedValue, StartTextBox.Text, EndTextBox.Text, PromptBoxTitle.Text, PromptBoxText.Text, ErrorTitleBox.Text, ErrorText.Text, ShowPromptBox.Checked, ShowErrorCheckBox.Checked, IgnoreBlankBox.Checked, IncellDropDownBox.Checked);
                             }
                             else
