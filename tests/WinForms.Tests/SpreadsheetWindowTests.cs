@@ -279,5 +279,41 @@ namespace WinForms.Tests
                 Assert.Equal("A1:D5", table.Location.AddressLocal);
             }
         }
+
+        [Fact]
+        public void ARuleAddedThroughTheValidationDialogIsUndoneAndRedone()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = Open(form);
+                IRange cell = spreadsheet.ActiveGrid.Worksheet.Range["C3"];
+                Assert.False(cell.HasDataValidation);
+                SpreadsheetJobTests.Select(spreadsheet.ActiveGrid, GridRangeInfo.Cell(3, 3));
+                using (new FormsWatcher(dialog =>
+                {
+                    if (dialog is Syncfusion.Windows.Forms.Spreadsheet.Commands.DataValidationForm)
+                    {
+                        // A whole number from 1 to 20, taken by OK.
+                        JobTests.Find<ComboBox>(dialog).First(box => box.Name == "AllowComboBox").SelectedValue = ExcelDataType.Integer;
+                        JobTests.Find<ComboBox>(dialog).First(box => box.Name == "DataComboBox").SelectedValue = ExcelDataValidationComparisonOperator.Between;
+                        JobTests.Find<TextBox>(dialog).First(box => box.Name == "StartTextBox").Text = "1";
+                        JobTests.Find<TextBox>(dialog).First(box => box.Name == "EndTextBox").Text = "20";
+                        Button ok = JobTests.Find<Button>(dialog).First(button => button.Name == "OKButton");
+                        dialog.BeginInvoke((Action)(() => ok.PerformClick()));
+                    }
+                }))
+                {
+                    spreadsheet.Commands.DataValidation.Execute(null);
+                }
+                Assert.Equal(ExcelDataType.Integer, cell.DataValidation.AllowType);
+
+                spreadsheet.HistoryManager.Undo();
+                Assert.False(cell.HasDataValidation);
+
+                spreadsheet.HistoryManager.Redo();
+                Assert.Equal(ExcelDataType.Integer, cell.DataValidation.AllowType);
+                Assert.Equal("20", cell.DataValidation.SecondFormula);
+            }
+        }
     }
 }
