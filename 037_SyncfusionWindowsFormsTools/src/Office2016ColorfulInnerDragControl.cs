@@ -247,13 +247,13 @@ namespace Syncfusion.Windows.Forms.Tools
                 g.DrawImage(m_ParentControl.GetImage(5), m_Rectangles[0]);
 
             if ((DockAbility | DockAbility.Top) == DockAbility)
-                g.DrawImage(m_ParentControl.GetImage(1), m_Rectangles[1]);
+                g.DrawImage(m_ParentControl.GetImage(6), m_Rectangles[1]);
 
             if ((DockAbility | DockAbility.Right) == DockAbility)
-                g.DrawImage(m_ParentControl.GetImage(2), m_Rectangles[2]);
+                g.DrawImage(m_ParentControl.GetImage(7), m_Rectangles[2]);
 
             if ((DockAbility | DockAbility.Bottom) == DockAbility)
-                g.DrawImage(m_ParentControl.GetImage(3), m_Rectangles[3]);
+                g.DrawImage(m_ParentControl.GetImage(8), m_Rectangles[3]);
 
             if ((DockAbility | DockAbility.Tabbed) == DockAbility)
                 g.DrawImage(m_ParentControl.GetImage(9), m_Rectangles[4]);
