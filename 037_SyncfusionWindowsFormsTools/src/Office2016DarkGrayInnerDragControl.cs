@@ -27,6 +27,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// The inner cross image.
         /// </summary>
         private Bitmap m_innerCross ;
+        private bool? m_loadedCrossConfig;
 
         /// <summary>
         /// The inner cross image location.
@@ -176,6 +177,16 @@ namespace Syncfusion.Windows.Forms.Tools
                 m_ParentControl.UpdateOwner(sender);
             }
         }
+        private void LoadInnerCross(bool allHints)
+        {
+            if (m_innerCross != null && m_loadedCrossConfig == allHints)
+                return;
+            Bitmap old = m_loadedCrossConfig.HasValue ? m_innerCross : null;
+            m_innerCross = ImageLoader.Load(Office2016DarkGrayDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(allHints, allHints ? Office2016DarkGrayDragControlConsts.DEF_INNER_TAB_TARGET_IMAGE_NAME : Office2016DarkGrayDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME)) as Bitmap;
+            m_loadedCrossConfig = allHints;
+            if (old != null)
+                old.Dispose();
+        }
         protected override void CalculateControlsPosition()
         {
             // When all hints are shown, the size comes from GetSize with the tab height, and the
@@ -186,13 +197,13 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 defaultControlSize = GetSize(m_tabSize.Height);
                 m_ControlSize = GetSize(m_tabSize.Height);
-                m_innerCross = ImageLoader.Load(Office2016DarkGrayDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(true, Office2016DarkGrayDragControlConsts.DEF_INNER_TAB_TARGET_IMAGE_NAME)) as Bitmap;
+                LoadInnerCross(true);
             }
             else
             {
                 defaultControlSize = new Size(131, 131);
                 m_ControlSize = new Size(131, 131);
-                m_innerCross = ImageLoader.Load(Office2016DarkGrayDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(false, Office2016DarkGrayDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME)) as Bitmap;
+                LoadInnerCross(false);
             }
            
 
@@ -385,28 +396,28 @@ namespace Syncfusion.Windows.Forms.Tools
             if (!isDPI && Syncfusion.Windows.Forms.DpiAware.GetCurrentDpi() >= 168f)
                 bound = new Rectangle(1, 0, 262, 262);
             graphics.DrawImage(logo, bound);
+            logo.Dispose();
 
             // Each bit test is true only when that flag is already set in DockAbility.
             if ((this.DockAbility | DockAbility.Left) == this.DockAbility)
             {
-                // The left inner arrow comes from slot 5, while top, right and bottom use slots 1
-                // to 3.
+                // The inner arrows come from slots 5 to 8, left to bottom.
                 graphics.DrawImage(m_ParentControl.GetImage(5), m_Rectangles[0]);
             }
 
             if ((this.DockAbility | DockAbility.Top) == this.DockAbility)
             {
-                graphics.DrawImage(m_ParentControl.GetImage(1), m_Rectangles[1]);
+                graphics.DrawImage(m_ParentControl.GetImage(6), m_Rectangles[1]);
             }
 
             if ((this.DockAbility | DockAbility.Right) == this.DockAbility)
             {
-                graphics.DrawImage(m_ParentControl.GetImage(2), m_Rectangles[2]);
+                graphics.DrawImage(m_ParentControl.GetImage(7), m_Rectangles[2]);
             }
 
             if ((this.DockAbility | DockAbility.Bottom) == this.DockAbility)
             {
-                graphics.DrawImage(m_ParentControl.GetImage(3), m_Rectangles[3]);
+                graphics.DrawImage(m_ParentControl.GetImage(8), m_Rectangles[3]);
             }
 
             // center rectangle
