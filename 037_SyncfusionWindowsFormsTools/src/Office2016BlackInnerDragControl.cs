@@ -15,6 +15,7 @@ namespace Syncfusion.Windows.Forms.Tools
         #region var
 
         private Bitmap m_innerCross;
+        private bool? m_loadedCrossConfig;
         /// <summary>
         /// Holds the scaled size in use; it doubles at 168 dpi and above, and the defaults below
         /// keep the 96 dpi values so that scaling starts from them.
@@ -117,6 +118,17 @@ namespace Syncfusion.Windows.Forms.Tools
             }
         }
 
+        private void LoadInnerCross(bool allHints)
+        {
+            if (this.m_innerCross != null && this.m_loadedCrossConfig == allHints)
+                return;
+            Bitmap old = this.m_loadedCrossConfig.HasValue ? this.m_innerCross : null;
+            this.m_innerCross = (Bitmap)ImageLoader.Load(Office2016BlackDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(allHints, allHints ? Office2016BlackDragControlConsts.DEF_INNER_TAB_TARGET_IMAGE_NAME : Office2016BlackDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME));
+            this.m_loadedCrossConfig = allHints;
+            if (old != null)
+                old.Dispose();
+        }
+
         /// <summary>
         /// Override the calculating the control position method
         /// </summary>
@@ -137,13 +149,13 @@ namespace Syncfusion.Windows.Forms.Tools
                 // the DPI doubling above.
                 this.defaultControlSize = GetSize(this.m_tabSize.Height);
                 this.m_ControlSize = GetSize(this.m_tabSize.Height);
-                this.m_innerCross = (Bitmap)ImageLoader.Load(Office2016BlackDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(true, Office2016BlackDragControlConsts.DEF_INNER_TAB_TARGET_IMAGE_NAME));
+                this.LoadInnerCross(true);
             }
             else
             {
                 this.defaultControlSize = new Size(131, 131);
                 this.m_ControlSize = new Size(131, 131);
-                this.m_innerCross = (Bitmap)ImageLoader.Load(Office2016BlackDragControlConsts.DEF_IMAGES_PATH + GetPNGStringFromBMP(false, Office2016BlackDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME));
+                this.LoadInnerCross(false);
             }
 
             Size innerCrossSize = this.m_innerCross.Size;
@@ -274,6 +286,7 @@ namespace Syncfusion.Windows.Forms.Tools
             if (!isShowAllDockHints && DpiAware.GetCurrentDpi() >= 168f)
                 defImageWidth = new Rectangle(1, 0, 262, 262);
             graphics.DrawImage(image, defImageWidth);
+            image.Dispose();
 
             // OR-ing in the flag leaves DockAbility unchanged only when that flag is already set,
             // so each target is drawn only when it is allowed.
