@@ -46,7 +46,7 @@ namespace Syncfusion.Windows.Forms.Tools
             ArrowColorDefault = new SolidBrush(ArrowColor);
 
             // The size is in points, so the glyph scales with the font.
-            Font IconFont = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular);
+            using (Font IconFont = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular))
             using (SolidBrush Brush = new SolidBrush(ArrowColor))
             {
                 e.Graphics.DrawString(Helper.IconFontHelper.GetFontAsString(Helper.IconFontHelper.IconFont.BottomArrow), IconFont, Brush, new PointF(x, y));
