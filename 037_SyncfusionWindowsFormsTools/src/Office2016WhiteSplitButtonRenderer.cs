@@ -28,7 +28,7 @@ namespace Syncfusion.Windows.Forms.Tools
             this.ArrowColorDefault = new SolidBrush(ArrowColor);
             // imageWidth doubles as the glyph's em size in points, so resizing the arrow also
             // moves it in x.
-            Font fontFamily = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular);
+            using (Font fontFamily = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular))
             using (SolidBrush backbrush = new SolidBrush(ArrowColor))
             {
                 e.Graphics.DrawString(Helper.IconFontHelper.GetFontAsString(Helper.IconFontHelper.IconFont.SmallDownArrow), fontFamily, backbrush, new PointF(x, y));
