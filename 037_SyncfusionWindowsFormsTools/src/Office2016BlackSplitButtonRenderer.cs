@@ -47,7 +47,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // The size argument is in points, so the arrow glyph scales with the font, not the
             // pixel box.
-            Font IconFont = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular);
+            using (Font IconFont = new Font(Helper.IconFontHelper.FontFamilies[0], imageWidth, FontStyle.Regular))
             using (SolidBrush Brush = new SolidBrush(ArrowColor))
             {
                 e.Graphics.DrawString(Helper.IconFontHelper.GetFontAsString(Helper.IconFontHelper.IconFont.BottomArrow), IconFont, Brush, new PointF(x, y));
