@@ -594,6 +594,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                                 }
                                 else
                                 {
+                                    if (disposeDisabled)
+                                        image.Dispose();
                                     image = itemImage;
                                     if (!e.Item.Enabled)
                                     {
@@ -630,6 +632,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                                     }
                                     else
                                     {
+                                        if (disposeDisabled)
+                                            image.Dispose();
                                         image = itemImage;
                                         if (!e.Item.Enabled)
                                         {
@@ -726,6 +730,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                         && (ts.SmallItemImage.TryGetValue(e.Item, out itemImage) || ts.MediumItemImage.TryGetValue(e.Item, out itemImage))
                         && itemImage != null)
                     {
+                                if (disposeDisabled)
+                                    image.Dispose();
                                 image = itemImage;
                                 if (!e.Item.Enabled)
                                 {
@@ -839,6 +845,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                                 }
                                 else
                                 {
+                                    if (disposeDisabled)
+                                        image.Dispose();
                                     image = itemImage;
                                     if (!e.Item.Enabled)
                                     {
@@ -867,6 +875,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                         {
                                         if (itemImage != null)
                                         {
+                                            if (disposeDisabled)
+                                                image.Dispose();
                                             image = itemImage;
                                             if (!e.Item.Enabled)
                                             {
@@ -902,6 +912,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                                 }
                                 else
                                 {
+                                    if (disposeDisabled)
+                                        image.Dispose();
                                     image = itemImage;
                                     if (!e.Item.Enabled)
                                     {
@@ -939,6 +951,8 @@ protected override void OnRenderToolStripStatusLabelBackground(ToolStripItemRend
                             }
                             if ((e.Item.Owner as SimplifiedOverflowDropDown).ItemImage.TryGetValue(e.Item, out itemImage))
                             {
+                                if (disposeDisabled)
+                                    image.Dispose();
                                 image = itemImage;
                                 if (!e.Item.Enabled)
                                 {
