@@ -268,9 +268,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 }
                 else if (this.ToolStipOffice2016ColorScheme == Office2016ColorScheme.Colorful)
                 {
-                    // Under Colorful the color table is read without a null check. A null
-                    // Office2016ColorTable would throw here.
-                    m_colorLauncher = this.Office2016ColorTable.LauncherColorNormal;
+                    m_colorLauncher = this.Office2016ColorTable != null ? this.Office2016ColorTable.LauncherColorNormal : ColorTranslator.FromHtml("#ababab");
                 }
                 else if (this.ToolStipOffice2016ColorScheme == Office2016ColorScheme.DarkGray || this.ToolStipOffice2016ColorScheme == Office2016ColorScheme.White)
                 {
@@ -389,6 +387,7 @@ namespace Syncfusion.Windows.Forms.Tools
                             else
                                 g.DrawString(Syncfusion.Windows.Forms.Helper.IconFontHelper.GetFontAsString(Syncfusion.Windows.Forms.Helper.IconFontHelper.IconFont.IconFontLunarcher_16_16_Normal), launcherIcon, launcherColor, new Point(launcher.X + (int)DpiAware.LogicalToDeviceUnits(start) - end, launcher.Y + end));
                         }
+                        img.Dispose();
                     }
                     return true;
                 }
@@ -531,9 +530,8 @@ namespace Syncfusion.Windows.Forms.Tools
                         break;
                     case Office2016ColorScheme.Colorful:
                         // Under Colorful, the hover color is used unless it equals the default
-                        // gray, in which case the selected color is used. The table is read
-                        // without a null check here.
-                        m_backgroundColorSelected = this.Office2016ColorTable.ButtonBackgroundHovered != ColorTranslator.FromHtml("#c5c5c5") ? this.Office2016ColorTable.ButtonBackgroundHovered : this.Office2016ColorTable.ButtonBackgroundSelected;
+                        // gray, in which case the selected color is used.
+                        m_backgroundColorSelected = this.Office2016ColorTable == null ? ColorTranslator.FromHtml("#c5c5c5") : this.Office2016ColorTable.ButtonBackgroundHovered != ColorTranslator.FromHtml("#c5c5c5") ? this.Office2016ColorTable.ButtonBackgroundHovered : this.Office2016ColorTable.ButtonBackgroundSelected;
                         break;
                     default:
                         break;
