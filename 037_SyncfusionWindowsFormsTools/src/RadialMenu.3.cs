@@ -707,9 +707,6 @@ namespace Syncfusion.Windows.Forms.Tools
                                     this.SliderVisibility = false;
 
                                     prevOpened = new PreviousLevelOpened(this, this.RadialSlider);
-
-                                    this.PreviousLevelOpened(this, prevOpened);
-
                                 }
                                 else
                                 {
