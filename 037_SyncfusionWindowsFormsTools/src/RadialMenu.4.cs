@@ -116,8 +116,8 @@ namespace Syncfusion.Windows.Forms.Tools
                           itemIndex = (element as RadialMenuSlider).Index;
                           if (itemIndex != -1)
                           {
-                              (element as RadialMenuSlider).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
-                              (element as RadialMenuSlider).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
+                              (element as RadialMenuSlider).MenuRegion = GetOuterRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
+                              (element as RadialMenuSlider).ItemRegion = GetItemRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
                           }
                           uiVal++;
 
@@ -127,8 +127,8 @@ namespace Syncfusion.Windows.Forms.Tools
                           itemIndex = (element as RadialColorPalette).Index;
                           if (itemIndex != -1)
                           {
-                              (element as RadialColorPalette).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
-                              (element as RadialColorPalette).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
+                              (element as RadialColorPalette).MenuRegion = GetOuterRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
+                              (element as RadialColorPalette).ItemRegion = GetItemRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
                           }
                           uiVal++;
 
@@ -138,8 +138,8 @@ namespace Syncfusion.Windows.Forms.Tools
                           itemIndex = (element as RadialFontListBox).Index;
                           if (itemIndex != -1)
                           {
-                              (element as RadialFontListBox).MenuRegion = GetOuterRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
-                              (element as RadialFontListBox).ItemRegion = GetItemRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
+                              (element as RadialFontListBox).MenuRegion = GetOuterRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2);
+                              (element as RadialFontListBox).ItemRegion = GetItemRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - (360 / this.WedgeCount) / 2);
                           }
                           uiVal++;
                       }
@@ -210,14 +210,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (Style == RadialMenuStyle.Default)
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(Color.Gray))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (this.RadialMenuRenderer != null)
@@ -227,7 +227,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                           // the outline below.
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       // The outline is drawn whatever the fill, in RimBackground,
@@ -235,8 +235,8 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // when it is left unfilled.
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else
@@ -246,7 +246,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                           using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                           {
 
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (Style == RadialMenuStyle.Default)
@@ -254,7 +254,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                           using (SolidBrush wedgeBrush = new SolidBrush(Color.Gray))
                                           {
 
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (this.RadialMenuRenderer != null)
@@ -262,14 +262,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                           using (SolidBrush wedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                           {
 
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
 
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -299,27 +299,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (Style == RadialMenuStyle.Default)
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(Color.Gray))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (this.RadialMenuRenderer != null)
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           using (Pen pen = new Pen(this.RimBackground))
                                           {
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else
@@ -328,27 +328,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (Style == RadialMenuStyle.Default)
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(Color.Gray))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (this.RadialMenuRenderer != null)
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           using (Pen pen = new Pen(this.RimBackground))
                                           {
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                           }
                                       }
@@ -376,27 +376,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (Style == RadialMenuStyle.Default)
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(Color.Gray))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (this.RadialMenuRenderer != null)
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           using (Pen pen = new Pen(this.RimBackground))
                                           {
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else
@@ -405,27 +405,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (Style == RadialMenuStyle.Default)
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(Color.Gray))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (this.RadialMenuRenderer != null)
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           using (Pen pen = new Pen(this.RimBackground))
                                           {
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                           }
                                       }
@@ -452,27 +452,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (Style == RadialMenuStyle.Default)
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(Color.Gray))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (this.RadialMenuRenderer != null)
                                           {
                                               using (SolidBrush selectedWedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                               {
-                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           using (Pen pen = new Pen(this.RimBackground))
                                           {
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else
@@ -481,27 +481,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (Style == RadialMenuStyle.Default)
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(Color.Gray))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           else if (this.RadialMenuRenderer != null)
                                           {
                                               using (SolidBrush wedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                               {
-                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                                  e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                               }
                                           }
                                           using (Pen pen = new Pen(this.RimBackground))
                                           {
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                           }
                                       }
@@ -579,7 +579,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // above, so a style change shows on the next paint.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuItem).BackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
@@ -591,14 +591,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // unfilled.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuItem).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   //To draw OuterPathContents
@@ -616,7 +616,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                   // The clip keeps images and long text inside this wedge's outer
                                   // path. It stays in force through the Checked and Selected
                                   // overlays and is reset only at the end of the item.
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   // DisplayStyle belongs to the menu, not the item, so every wedge
                                   // uses the same layout.
                                   switch (DisplayStyle)
@@ -772,14 +772,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                       {
                                           using (SolidBrush brush = new SolidBrush(Color.FromArgb(150, this.HighlightedArcColor)))
                                           {
-                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else
                                       {
                                           using (SolidBrush brush = new SolidBrush(Color.FromArgb(200, Color.Gray)))
                                           {
-                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       // The inner and outer paths are traced in the menu's
@@ -787,8 +787,8 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // against its neighbours.
                                       using (Pen pen = new Pen(this.BackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -801,7 +801,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       // The back colour is reapplied here because the outline
                                       // below uses the item's BackColor. The same
@@ -823,8 +823,8 @@ namespace Syncfusion.Windows.Forms.Tools
                                       }
                                       using (Pen pen = new Pen((control as RadialMenuItem).BackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -852,21 +852,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // BackColor and get no theme reset.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuSlider).ItemBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuSlider).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
 
@@ -878,7 +878,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                   PointF points = this.DegreesToXY(360 - degrees, this.Width / 2 - this.Width / 5, new Point(this.Width / 2 - 12, this.Height / 2 - 22));
                                   Size size = TextRenderer.MeasureText((control as RadialMenuSlider).Text, (control as RadialMenuSlider).Font);
 
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   switch (DisplayStyle)
                                   {
                                       case DisplayStyle.ImageAboveText:
@@ -1034,14 +1034,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // slider gets the opaque highlight.
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       // The outline uses ItemBackColor, matching the path fill
                                       // above.
                                       using (Pen pen = new Pen((control as RadialMenuSlider).ItemBackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -1070,21 +1070,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // Palettes fill with ItemBackColor and get no theme reset.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialColorPalette).ItemBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialColorPalette).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
 
@@ -1098,7 +1098,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                   PointF points = this.DegreesToXY(360 - degrees, this.Width / 2 - this.Width / 5, new Point(this.Width / 2 - this.MenuItemImageSize.Width / 2, this.Height / 2 - (this.MenuItemImageSize.Height - 2)));
                                   Size size = TextRenderer.MeasureText((control as RadialColorPalette).Text, (control as RadialColorPalette).Font);
 
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   switch (DisplayStyle)
                                   {
                                       case DisplayStyle.ImageAboveText:
@@ -1249,14 +1249,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // palette gets the opaque highlight.
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       // The outline uses ItemBackColor to match the palette's path
                                       // fill.
                                       using (Pen pen = new Pen((control as RadialColorPalette).ItemBackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -1287,21 +1287,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // Font lists fill with ItemBackColor and get no theme reset.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialFontListBox).ItemBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialFontListBox).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
 
@@ -1315,7 +1315,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                   // The clip confines the font list's image and text to its own
                                   // outer path.
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   switch (DisplayStyle)
                                   {
                                       case DisplayStyle.ImageAboveText:
@@ -1465,12 +1465,12 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // highlight. There is no Checked overlay.
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       using (Pen pen = new Pen((control as RadialFontListBox).ItemBackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -1534,12 +1534,12 @@ namespace Syncfusion.Windows.Forms.Tools
                                   {
                                       using (SolidBrush selectedWedgeBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                       {
-                                          e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else
@@ -1547,12 +1547,12 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // Unselected child menu item arcs always use OuterArcColor.
                                       using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                       {
-                                          e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -1575,21 +1575,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                   {
                                       using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                       {
-                                          e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, (int)this.startAngle + itemIndex * (360 / this.WedgeCount) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, (int)this.startAngle + itemIndex * (360 / this.WedgeCount) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else
                                   {
                                       using (SolidBrush wedgeBrush = new SolidBrush(Color.Gray))
                                       {
-                                          e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, (int)this.startAngle + itemIndex * (360 / this.WedgeCount) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, (int)this.startAngle + itemIndex * (360 / this.WedgeCount) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   // The outline is drawn in RimBackground whatever the fill.
                                   using (Pen pen = new Pen(this.RimBackground))
                                   {
-                                      e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                      e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                      e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                      e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                   }
                                   this.PaintTriangle(itemIndex, e.Graphics, (control as RadialMenuSlider).Enabled, (control as RadialMenuSlider).MenuSelected);
@@ -1610,27 +1610,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (Style == RadialMenuStyle.Default)
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(Color.Gray))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (this.RadialMenuRenderer != null)
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else
@@ -1639,27 +1639,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                       {
                                           using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                           {
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (Style == RadialMenuStyle.Default)
                                       {
                                           using (SolidBrush wedgeBrush = new SolidBrush(Color.Gray))
                                           {
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (this.RadialMenuRenderer != null)
                                       {
                                           using (SolidBrush wedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                           {
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -1680,27 +1680,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (Style == RadialMenuStyle.Default)
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(Color.Gray))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (this.RadialMenuRenderer != null)
                                       {
                                           using (SolidBrush selectedWedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                           {
-                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(selectedWedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else
@@ -1709,27 +1709,27 @@ namespace Syncfusion.Windows.Forms.Tools
                                       {
                                           using (SolidBrush wedgeBrush = new SolidBrush(this.OuterArcColor))
                                           {
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (Style == RadialMenuStyle.Default)
                                       {
                                           using (SolidBrush wedgeBrush = new SolidBrush(Color.Gray))
                                           {
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (this.RadialMenuRenderer != null)
                                       {
                                           using (SolidBrush wedgeBrush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                           {
-                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(wedgeBrush, this.GetArcRegion(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       using (Pen pen = new Pen(this.RimBackground))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion1(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetArcRegion2(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -1805,7 +1805,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                       }
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuItem).BackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
@@ -1815,14 +1815,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // With a null renderer the path stays unfilled.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuItem).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
 
@@ -1834,7 +1834,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                   PointF points = this.DegreesToXY(360 - degrees, this.Width / 2 - this.Width / 5, new Point(this.Width / 2 - this.MenuItemImageSize.Width / 2, this.Height / 2 - (this.MenuItemImageSize.Height - 2)));
                                   // The clip is set before any content is drawn, so the image,
                                   // text and overlays all stay inside the outer path.
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   Size size = TextRenderer.MeasureText((control as RadialMenuItem).Text, (control as RadialMenuItem).Font);
                                   switch (DisplayStyle)
                                   {
@@ -1996,28 +1996,28 @@ namespace Syncfusion.Windows.Forms.Tools
                                       {
                                           using (SolidBrush brush = new SolidBrush(Color.FromArgb(150, this.HighlightedArcColor)))
                                           {
-                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (Style == RadialMenuStyle.Default)
                                       {
                                           using (SolidBrush brush = new SolidBrush(Color.FromArgb(200, Color.Gray)))
                                           {
-                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       else if (this.RadialMenuRenderer != null)
                                       {
                                           using (SolidBrush brush = new SolidBrush(this.RadialMenuRenderer.RadialMenuDisabledArcColor))
                                           {
-                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                              e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                           }
                                       }
                                       // The checked overlay is outlined in the menu's BackColor.
                                       using (Pen pen = new Pen(this.BackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
 
@@ -2030,14 +2030,14 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       // In this branch the selected outline uses the menu's
                                       // BackColor, not the item's.
                                       using (Pen pen = new Pen(this.BackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -2062,21 +2062,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // branch, not ItemBackColor.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuSlider).BackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialMenuSlider).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
 
@@ -2085,7 +2085,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                   format.Alignment = StringAlignment.Center;
                                   // Default image origin from MenuItemImageSize.
                                   PointF points = this.DegreesToXY(360 - degrees, this.Width / 2 - this.Width / 5, new Point(this.Width / 2 - this.MenuItemImageSize.Width / 2, this.Height / 2 - (this.MenuItemImageSize.Height - 2)));
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   Size size = TextRenderer.MeasureText((control as RadialMenuSlider).Text, (control as RadialMenuSlider).Font);
                                   switch (DisplayStyle)
                                   {
@@ -2234,14 +2234,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // highlight. There is no Checked overlay.
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       // The outline uses ItemBackColor even though the path above
                                       // was filled with BackColor.
                                       using (Pen pen = new Pen((control as RadialMenuSlider).ItemBackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -2267,21 +2267,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // Child palettes fill with ItemBackColor.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialColorPalette).ItemBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialColorPalette).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
 
@@ -2290,7 +2290,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                   format.Alignment = StringAlignment.Center;
                                   // Default image origin from MenuItemImageSize.
                                   PointF points = this.DegreesToXY(360 - degrees, this.Width / 2 - this.Width / 5, new Point(this.Width / 2 - this.MenuItemImageSize.Width / 2, this.Height / 2 - (this.MenuItemImageSize.Height - 2)));
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   Size size = TextRenderer.MeasureText((control as RadialColorPalette).Text, (control as RadialColorPalette).Font);
                                   switch (DisplayStyle)
                                   {
@@ -2436,12 +2436,12 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // highlight.
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       using (Pen pen = new Pen((control as RadialColorPalette).ItemBackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
@@ -2468,21 +2468,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // Child font lists fill with ItemBackColor.
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialFontListBox).ItemBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (Style == RadialMenuStyle.Default)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush((control as RadialFontListBox).DisabledColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
                                   else if (this.RadialMenuRenderer != null)
                                   {
                                       using (SolidBrush forwardPath = new SolidBrush(this.RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                       {
-                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillPath(forwardPath, this.GetItemPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                   }
 
@@ -2491,7 +2491,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                   format.Alignment = StringAlignment.Center;
                                   // Default image origin from MenuItemImageSize.
                                   PointF points = this.DegreesToXY(360 - degrees, this.Width / 2 - this.Width / 5, new Point(this.Width / 2 - this.MenuItemImageSize.Width / 2, this.Height / 2 - (this.MenuItemImageSize.Height - 2)));
-                                  e.Graphics.SetClip(this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                  e.Graphics.SetClip(this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                   Size size = TextRenderer.MeasureText((control as RadialFontListBox).Text, (control as RadialFontListBox).Font);
                                   switch (DisplayStyle)
                                   {
@@ -2640,12 +2640,12 @@ namespace Syncfusion.Windows.Forms.Tools
                                       // highlight.
                                       using (SolidBrush brush = new SolidBrush(this.HighlightedArcColor))
                                       {
-                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.FillRegion(brush, this.GetArcRegion3(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
                                       }
                                       using (Pen pen = new Pen((control as RadialFontListBox).ItemBackColor))
                                       {
-                                          e.Graphics.DrawPath(pen, this.GetInnerPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
-                                          e.Graphics.DrawPath(pen, this.GetOuterPath(this.CreateGraphics(), Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetInnerPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
+                                          e.Graphics.DrawPath(pen, this.GetOuterPath(e.Graphics, Color.Red, ((int)this.startAngle + itemIndex * (360 / this.WedgeCount)) - 360 / this.WedgeCount / 2));
 
                                       }
                                   }
