@@ -174,7 +174,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -183,7 +183,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -192,7 +192,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
 
@@ -201,8 +201,8 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
 
 
@@ -213,7 +213,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -222,7 +222,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -231,15 +231,15 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
                                                 }
                                             }
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
 
@@ -257,7 +257,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -266,7 +266,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -275,15 +275,15 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
                                                 }
                                             }
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -292,7 +292,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -301,7 +301,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -310,7 +310,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
                                                 }
@@ -318,8 +318,8 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         PaintTriangle(menuSelectCount, e.Graphics, (control as RadialMenuSlider).Enabled, (control as RadialMenuSlider).MenuSelected);
@@ -335,7 +335,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -344,7 +344,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -353,7 +353,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
 
@@ -362,8 +362,8 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -372,7 +372,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -381,7 +381,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -390,7 +390,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
                                                 }
@@ -398,8 +398,8 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         PaintTriangle(menuSelectCount, e.Graphics, (control as RadialColorPalette).Enabled, (control as RadialColorPalette).MenuSelected);
@@ -415,7 +415,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -424,7 +424,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -433,7 +433,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
 
@@ -441,8 +441,8 @@ namespace Syncfusion.Windows.Forms.Tools
                                             }
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -451,7 +451,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -460,7 +460,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -469,7 +469,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
                                                 }
@@ -477,8 +477,8 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                             using (Pen Rimpen = new Pen(RimBackground))
                                             {
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         PaintTriangle(menuSelectCount, e.Graphics, (control as RadialFontListBox).Enabled, (control as RadialFontListBox).MenuSelected);
@@ -518,7 +518,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             }
                                             using (SolidBrush EnabledColor = new SolidBrush((child as RadialMenuItem).BackColor))
                                             {
-                                                e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -527,7 +527,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialMenuItem).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -536,7 +536,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                     {
-                                                        e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
 
                                                 }
@@ -552,7 +552,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         Size textSize = TextRenderer.MeasureText((child as RadialMenuItem).Text, (child as RadialMenuItem).Font);
 
 
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -689,7 +689,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush blackbrush = new SolidBrush(Color.FromArgb(150, this.HighlightedArcColor)))
                                                 {
-                                                    e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -698,7 +698,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush blackbrush = new SolidBrush(Color.FromArgb(200, Color.Gray)))
                                                     {
-                                                        e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                                 else
@@ -707,7 +707,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                     {
                                                         using (SolidBrush blackbrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                         {
-                                                            e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                            e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                         }
                                                     }
 
@@ -717,21 +717,21 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         if ((child as RadialMenuItem).Selected && (child as RadialMenuItem).Enabled)
                                         {
                                             using (SolidBrush blackbrush = new SolidBrush(this.HighlightedArcColor))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
 
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
@@ -747,7 +747,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush EnabledColor = new SolidBrush((child as RadialMenuSlider).ItemBackColor))
                                             {
-                                                e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -756,7 +756,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialMenuSlider).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -765,7 +765,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                     {
-                                                        e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                             }
@@ -776,7 +776,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                                       this.Height / 2 - (MenuItemImageSize.Height - 2)));
                                         Size textSize = TextRenderer.MeasureText((child as RadialMenuSlider).Text, (child as RadialMenuSlider).Font);
 
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -922,13 +922,13 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush blackbrush = new SolidBrush(this.HighlightedArcColor))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
 
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
@@ -944,7 +944,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush EnabledColor = new SolidBrush((child as RadialColorPalette).ItemBackColor))
                                             {
-                                                e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -953,7 +953,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialColorPalette).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -962,7 +962,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                     {
-                                                        e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                             }
@@ -974,7 +974,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                                       this.Height / 2 - (MenuItemImageSize.Height - 2)));
                                         Size textSize = TextRenderer.MeasureText((child as RadialColorPalette).Text, (child as RadialColorPalette).Font);
 
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -1120,13 +1120,13 @@ namespace Syncfusion.Windows.Forms.Tools
 
                                             using (SolidBrush blackbrush = new SolidBrush(this.HighlightedArcColor))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
 
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
@@ -1142,7 +1142,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush EnabledColor = new SolidBrush((child as RadialFontListBox).ItemBackColor))
                                             {
-                                                e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -1151,7 +1151,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialFontListBox).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -1160,7 +1160,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                     {
-                                                        e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                             }
@@ -1171,7 +1171,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                                       this.Height / 2 - (MenuItemImageSize.Height - 2)));
                                         Size textSize = TextRenderer.MeasureText((child as RadialFontListBox).Text, (child as RadialFontListBox).Font);
                                         // The region of the menu is independent therefore even if WedgeCount -1 = menuSelectCount the image must be drawn at the appropriate location
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -1293,12 +1293,12 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush blackbrush = new SolidBrush(this.HighlightedArcColor))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
@@ -1347,7 +1347,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                             {
-                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -1356,7 +1356,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -1365,7 +1365,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
 
@@ -1373,8 +1373,8 @@ namespace Syncfusion.Windows.Forms.Tools
                                         }
                                         using (Pen rimBackgroundPen = new Pen(RimBackground))
                                         {
-                                            e.Graphics.DrawPath(rimBackgroundPen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                            e.Graphics.DrawPath(rimBackgroundPen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(rimBackgroundPen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(rimBackgroundPen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
 
                                     }
@@ -1384,20 +1384,20 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                             {
-                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
                                         {
                                             using (SolidBrush disabledColor = new SolidBrush(Color.Gray))
                                             {
-                                                e.Graphics.FillRegion(disabledColor, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(disabledColor, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         using (Pen Rimpen = new Pen(RimBackground))
                                         {
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
                                     }
                                     PaintTriangle(menuSelectCount, e.Graphics, (control as RadialMenuItem).Enabled, (control as RadialMenuItem).MenuSelected);
@@ -1414,7 +1414,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                             {
-                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -1423,7 +1423,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -1432,15 +1432,15 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                             }
                                         }
                                         using (Pen Rimpen = new Pen(RimBackground))
                                         {
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
                                     }
                                     else
@@ -1449,21 +1449,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                             {
-                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
                                         {
                                             using (SolidBrush disabledColor = new SolidBrush(Color.Gray))
                                             {
-                                                e.Graphics.FillRegion(disabledColor, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(disabledColor, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
 
                                         using (Pen Rimpen = new Pen(RimBackground))
                                         {
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
                                     }
                                     PaintTriangle(menuSelectCount, e.Graphics, (control as RadialMenuSlider).Enabled, (control as RadialMenuSlider).MenuSelected);
@@ -1477,21 +1477,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                     {
                                         using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                         {
-                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
                                     }
                                     else
                                     {
                                         using (SolidBrush disabledColor = new SolidBrush(Color.Gray))
                                         {
-                                            e.Graphics.FillRegion(disabledColor, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.FillRegion(disabledColor, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
                                     }
 
                                     using (Pen Rimpen = new Pen(RimBackground))
                                     {
-                                        e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                        e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                        e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                        e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                     }
                                     PaintTriangle(menuSelectCount, e.Graphics, (control as RadialColorPalette).Enabled, (control as RadialColorPalette).MenuSelected);
                                 }
@@ -1506,7 +1506,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcHighLightedColor))
                                             {
-                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -1515,7 +1515,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush OuterBrush = new SolidBrush(Color.Gray))
                                                 {
-                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -1524,15 +1524,15 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush OuterBrush = new SolidBrush(RadialMenuRenderer.RadialMenuDisabledArcColor))
                                                     {
-                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                             }
                                         }
                                         using (Pen Rimpen = new Pen(RimBackground))
                                         {
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
                                     }
                                     else
@@ -1541,21 +1541,21 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush OuterBrush = new SolidBrush(this.OuterArcColor))
                                             {
-                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(OuterBrush, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
                                         {
                                             using (SolidBrush disabledColor = new SolidBrush(Color.Gray))
                                             {
-                                                e.Graphics.FillRegion(disabledColor, GetArcRegion(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(disabledColor, GetArcRegion(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
 
                                         using (Pen Rimpen = new Pen(RimBackground))
                                         {
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion1(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                            e.Graphics.DrawPath(Rimpen, GetArcRegion2(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                         }
                                     }
                                     PaintTriangle(menuSelectCount, e.Graphics, (control as RadialFontListBox).Enabled, (control as RadialFontListBox).MenuSelected);
@@ -1608,7 +1608,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             }
                                             using (SolidBrush EnabledColor = new SolidBrush((child as RadialMenuItem).BackColor))
                                             {
-                                                e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -1617,7 +1617,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialMenuItem).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -1626,7 +1626,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                     {
-                                                        e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
 
@@ -1639,7 +1639,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                                       this.Height / 2 - (MenuItemImageSize.Height - 2)));
                                         Size textSize = TextRenderer.MeasureText((child as RadialMenuItem).Text, (child as RadialMenuItem).Font);
                                         // The region of the menu is independent therefore even if WedgeCount -1 = menuSelectCount the image must be drawn at the appropriate location
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -1786,34 +1786,34 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush blackbrush = new SolidBrush(Color.FromArgb(150, HighlightedArcColor)))
                                                 {
-                                                    e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
                                             {
                                                 using (SolidBrush blackbrush = new SolidBrush(Color.FromArgb(200, Color.Gray)))
                                                 {
-                                                    e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
 
                                             using (Pen paintBgColor = new Pen(BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         if ((child as RadialMenuItem).Selected && (child as RadialMenuItem).Enabled)
                                         {
                                             using (SolidBrush blackbrush = new SolidBrush(Color.FromArgb(150, HighlightedArcColor)))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
 
                                             using (Pen paintBgColor = new Pen(BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
@@ -1829,7 +1829,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush EnabledColor = new SolidBrush((child as RadialMenuSlider).ItemBackColor))
                                             {
-                                                e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -1838,7 +1838,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialMenuSlider).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -1847,7 +1847,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                     {
-                                                        e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
 
                                                 }
@@ -1859,7 +1859,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         PointF imageLoc = DegreesToXY(360 - angle, this.Width / 2 - this.Width / 5, new Point(this.Width / 2 + this.Width / 2 - MenuItemImageSize.Width / 2 - this.Width / 2, this.Height / 2 + this.Height / 2 - this.Height / 2 - (MenuItemImageSize.Height - 2)));
                                         Size textSize = TextRenderer.MeasureText((child as RadialMenuSlider).Text, (child as RadialMenuSlider).Font);
                                         // The region of the menu is independent therefore even if WedgeCount -1 = menuSelectCount the image must be drawn at the appropriate location
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -2003,13 +2003,13 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush blackbrush = new SolidBrush(this.HighlightedArcColor))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
 
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
@@ -2027,7 +2027,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush EnabledColor = new SolidBrush((child as RadialColorPalette).ItemBackColor))
                                                 {
-                                                    e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -2036,7 +2036,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush EnabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemBackcolor))
                                                     {
-                                                        e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                             }
@@ -2047,14 +2047,14 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialColorPalette).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
 
@@ -2065,7 +2065,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                                       this.Height / 2 - (MenuItemImageSize.Height - 2)));
                                         Size textSize = TextRenderer.MeasureText((child as RadialColorPalette).Text, (child as RadialColorPalette).Font);
                                         // The region of the menu is independent therefore even if WedgeCount -1 = menuSelectCount the image must be drawn at the appropriate location
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -2210,13 +2210,13 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush blackbrush = new SolidBrush(this.HighlightedArcColor))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
 
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
@@ -2232,7 +2232,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush EnabledColor = new SolidBrush((child as RadialFontListBox).ItemBackColor))
                                             {
-                                                e.Graphics.FillPath(EnabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillPath(EnabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         else
@@ -2241,7 +2241,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                             {
                                                 using (SolidBrush disabledColor = new SolidBrush((child as RadialFontListBox).DisabledColor))
                                                 {
-                                                    e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                    e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                 }
                                             }
                                             else
@@ -2250,7 +2250,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                 {
                                                     using (SolidBrush disabledColor = new SolidBrush(RadialMenuRenderer.RadialMenuItemDisabledBackColor))
                                                     {
-                                                        e.Graphics.FillPath(disabledColor, GetItemPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                        e.Graphics.FillPath(disabledColor, GetItemPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                                     }
                                                 }
                                             }
@@ -2261,7 +2261,7 @@ namespace Syncfusion.Windows.Forms.Tools
                                                                       this.Height / 2 - (MenuItemImageSize.Height - 2)));
                                         Size textSize = TextRenderer.MeasureText((child as RadialFontListBox).Text, (child as RadialFontListBox).Font);
                                         // The region of the menu is independent therefore even if WedgeCount -1 = menuSelectCount the image must be drawn at the appropriate location
-                                        e.Graphics.SetClip(GetOuterPath(this.CreateGraphics(), Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
+                                        e.Graphics.SetClip(GetOuterPath(e.Graphics, Color.Red, (int)startAngle + menuSelectCount * (360 / WedgeCount) - 360 / WedgeCount / 2));
                                         switch (DisplayStyle)
                                         {
                                             case DisplayStyle.ImageAboveText:
@@ -2385,12 +2385,12 @@ namespace Syncfusion.Windows.Forms.Tools
                                         {
                                             using (SolidBrush blackbrush = new SolidBrush(this.HighlightedArcColor))
                                             {
-                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.FillRegion(blackbrush, GetArcRegion3(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                             using (Pen paintBgColor = new Pen(this.BackColor))
                                             {
-                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
-                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(this.CreateGraphics(), Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetInnerPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
+                                                e.Graphics.DrawPath(paintBgColor, GetOuterPath(e.Graphics, Color.Red, (float)startAngle + menuSelectCount * wedgeCount - wedgeCount / 2));
                                             }
                                         }
                                         (child as IRadialMenuItem).ItemBounds = Rectangle.Round(GetSuperAcceleratorLocation(menuSelectCount));
