@@ -122,6 +122,7 @@ namespace Syncfusion.Windows.Forms.Tools.Renderers
                 brBackColorBrush1 = new SolidBrush(fri.HotExpandLine);
 
             this.DrawRound(e, brBackColorBrush1, penExpandLine, rectThumbnail, fri, splitterwidth);
+            brBackColorBrush1.Dispose();
         }
 
         /// <summary>
