@@ -412,8 +412,8 @@ namespace Syncfusion.Windows.Forms.Tools.Renderers
 		{
 			// The graphic objects are built on the first call or when recreate is asked for; a
 			// second plain call does nothing.
-			this.m_GraphicObjectsCreated = (!this.m_GraphicObjectsCreated || recreate);
-			if (this.m_GraphicObjectsCreated)
+			bool create = (!this.m_GraphicObjectsCreated || recreate);
+			if (create)
 			{
 				this.m_BorderBrush = new SolidBrush(ActiveDockingOuterBorderColor);
 				this.m_InnerBorderBrush = new SolidBrush(ActiveDockingOuterBorderColor);
