@@ -104,12 +104,12 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         ///  StyleInfoProperty corresponds to Border color property of the control.
         /// </summary>
-        public static readonly StyleInfoProperty BorderColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(int), "BorderColor");
+        public static readonly StyleInfoProperty BorderColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "BorderColor");
 
         /// <summary>
         ///  StyleInfoProperty corresponds to DisabledBorder color property of the control.
         /// </summary>
-        public static readonly StyleInfoProperty DisabledBorderColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(int), "DisabledBorderColor");
+        public static readonly StyleInfoProperty DisabledBorderColorProperty = GetStaticData().CreateStyleInfoProperty(typeof(Color), "DisabledBorderColor");
 
         /// <summary>
         ///  StyleInfoProperty corresponds to Backcolor property of the control.
