@@ -94,7 +94,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     defaultStyle.HoverBackColor = ColorTranslator.FromHtml("#2a8ad4");
                     defaultStyle.PressedBackColor =  ColorTranslator.FromHtml("#ffffff");
                     //ForeColor Properties
-                    defaultStyle.ForeColor =  ColorTranslator.FromHtml("#FFFFFF");
+                    defaultStyle.ForeColor =  ColorTranslator.FromHtml("#000000");
                     defaultStyle.HoverForeColor =  ColorTranslator.FromHtml("#ffffff");
                     defaultStyle.PressedForeColor =  ColorTranslator.FromHtml("#0173c7");
                     //Border Properties
