@@ -40,6 +40,8 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     defaultStyle.BorderColor = ColorTranslator.FromHtml("#c5c5c5");
                     defaultStyle.PressedBorderColor = ColorTranslator.FromHtml("#aeaeae");
                     defaultStyle.HoverBorderColor = ColorTranslator.FromHtml("#969696");
+                    defaultStyle.FocusedBorderColor = defaultStyle.BorderColor;
+                    defaultStyle.DisabledBorderColor = defaultStyle.BorderColor;
                     defaultStyle.TickColor = ColorTranslator.FromHtml("#FFFFFF"); 
                     defaultStyle.TickBorderColor = ColorTranslator.FromHtml("#c5c5c5");
                     defaultStyle.HoverTickColor = ColorTranslator.FromHtml("#FFFFFF");
