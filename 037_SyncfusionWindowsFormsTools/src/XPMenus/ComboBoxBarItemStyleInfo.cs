@@ -70,7 +70,7 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                     defaultStyle.PressedArrowBackColor = ColorTranslator.FromHtml("#ffffff");
                     defaultStyle.ArrowColor = ColorTranslator.FromHtml("#444444");
                     defaultStyle.HoverArrowColor = ColorTranslator.FromHtml("#444444");
-                    defaultStyle.PressedArrowColor = ColorTranslator.FromHtml("#ffffff");
+                    defaultStyle.PressedArrowColor = ColorTranslator.FromHtml("#444444");
                     defaultStyle.ComboBoxBorderColor = ColorTranslator.FromHtml("#c5c5c5");
                     defaultStyle.PressedComboBoxBorderColor = ColorTranslator.FromHtml("#aeaeae");
                     defaultStyle.HoverComboBoxBorderColor = ColorTranslator.FromHtml("#969696");
