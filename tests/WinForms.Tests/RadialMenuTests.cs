@@ -253,5 +253,42 @@ namespace WinForms.Tests
         {
             Mouse.Click(control, point);
         }
+
+        [Fact]
+        public void GoingBackFromTheShadesIsRaisedOnceAndACancelledStepBackKeepsTheDial()
+        {
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(40, 40) })
+            using (var menu = Open(form))
+            {
+                var palette = new RadialColorPalette { Text = "Colour" };
+                menu.Items.Add(palette);
+                menu.WedgeCount = 1;
+                menu.Refresh();
+                Click(menu, Wedge(menu, 0, 1));
+                menu.Refresh();
+                Click(menu, Rim(menu, 0, palette.DefaultColorPaletteItemCollection.Count));
+                menu.Refresh();
+                int opened = 0;
+                menu.PreviousLevelOpened += (s, e) => opened++;
+                Click(menu, Centre(menu));
+                Assert.Equal(1, opened);
+            }
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(40, 40) })
+            using (var menu = Open(form))
+            {
+                var slider = new RadialMenuSlider { Text = "Zoom", MinimumValue = 0, MaximumValue = 100 };
+                menu.Items.Add(slider);
+                menu.WedgeCount = 1;
+                menu.Refresh();
+                Click(menu, Wedge(menu, 0, 1));
+                int opened = 0;
+                menu.PreviousLevelOpened += (s, e) => opened++;
+                menu.PreviousLevelOpening += (s, e) => e.Cancel = true;
+                Click(menu, Centre(menu));
+                Assert.Equal(0, opened);
+                Click(menu, new Point(12, menu.Height / 2));
+                Assert.Equal(60, slider.SliderValue, 0);
+            }
+        }
     }
 }
