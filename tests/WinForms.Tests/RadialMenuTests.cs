@@ -290,5 +290,24 @@ namespace WinForms.Tests
                 Assert.Equal(60, slider.SliderValue, 0);
             }
         }
+
+        [Fact]
+        public void AWedgePlacedByIndexAfterAnUnplacedItemStillOpens()
+        {
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(40, 40) })
+            using (var menu = Open(form))
+            {
+                menu.UseIndexBasedOrder = true;
+                menu.Items.Add(new RadialMenuItem { Text = "Unplaced" });
+                var slider = new RadialMenuSlider { Text = "Zoom", MinimumValue = 0, MaximumValue = 100, Index = 1 };
+                menu.Items.Add(slider);
+                menu.WedgeCount = 2;
+                menu.Refresh();
+
+                Click(menu, Wedge(menu, 1, 2));
+                Click(menu, new Point(12, menu.Height / 2));
+                Assert.Equal(60, slider.SliderValue, 0);
+            }
+        }
     }
 }
