@@ -203,6 +203,18 @@ namespace WinForms.Tests
                 Assert.Equal("A", control.SelectedTab.Text);
             }
         }
+
+        [Fact]
+        public void NavigationButtonsStayWhenTheModeIsSetAgainWithTheirFlag()
+        {
+            using (var control = new SfTabbedFormControl())
+            {
+                var inner = control.Controls.OfType<TabControlAdv>().Single();
+                control.TabPrimitiveMode = TabPrimitiveMode.DropDown;
+                control.TabPrimitiveMode = TabPrimitiveMode.DropDown | TabPrimitiveMode.NextPage;
+                Assert.Equal("DropDown NextPage", string.Join(" ", inner.TabPrimitivesHost.TabPrimitives.Select(p => p.Type)));
+            }
+        }
     }
 }
 
