@@ -146,5 +146,22 @@ namespace WinForms.Tests
                 Assert.Null(auto.SelectedItem);
             }
         }
+
+        [Fact]
+        public void ADictionaryThatIsNotThereIsLookedForWithoutAFailureFromAShallowWorkingFolder()
+        {
+            string current = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try
+            {
+                var spellChecker = new SpellCheckerAdv();
+                spellChecker.DictionaryPath = "words/none.dic";
+                Assert.True(spellChecker.HasError("dictionary"));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(current);
+            }
+        }
     }
 }
