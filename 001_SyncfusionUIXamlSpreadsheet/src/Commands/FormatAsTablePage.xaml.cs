@@ -264,11 +264,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 bool isUsed = false;
                 foreach (IWorksheet worksheet in sheet.Workbook.Worksheets)
                 {
-                    foreach (IListObject table in worksheet.ListObjects)
-                    {
-                        if (string.Equals(table.Name, name, StringComparison.OrdinalIgnoreCase))
-                            isUsed = true;
-                    }
+                    if (worksheet.ListObjects[name] != null)
+                        isUsed = true;
                 }
                 if (!isUsed)
                     return name;

@@ -415,11 +415,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                 bool isUsed = false;
                 foreach (IWorksheet sheet in WorkSheet.Workbook.Worksheets)
                 {
-                    foreach (IListObject table in sheet.ListObjects)
-                    {
-                        if (string.Equals(table.Name, name, StringComparison.OrdinalIgnoreCase))
-                            isUsed = true;
-                    }
+                    if (sheet.ListObjects[name] != null)
+                        isUsed = true;
                 }
                 if (!isUsed)
                     return name;
