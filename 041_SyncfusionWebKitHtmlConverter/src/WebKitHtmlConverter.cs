@@ -283,11 +283,19 @@ namespace Syncfusion.WebKitHtmlConverter
         /// <seealso cref="ConvertPartialHtml(string,string,int,int)"/>
         public HtmlToPdfResult ConvertPartialHtml(string url, string htmlElementID, int width, int height)
         {
-            // The element id is stored on the shared inner converter and is not cleared
-            // afterwards, so it also applies to every later conversion made through this instance,
-            // including the whole-page Convert and ConvertToImage overloads.
+            // The element id is set on the shared inner converter only for this call; the previous
+            // value is restored afterwards, so later whole-page conversions made through this
+            // instance are not limited to the element.
+            string previousElementID = htmlConverter.HtmlElementID;
             htmlConverter.HtmlElementID = htmlElementID;
-            return htmlConverter.Convert(url, ImageType.Jpeg, width, height, AspectRatio.Ratio11);
+            try
+            {
+                return htmlConverter.Convert(url, ImageType.Jpeg, width, height, AspectRatio.Ratio11);
+            }
+            finally
+            {
+                htmlConverter.HtmlElementID = previousElementID;
+            }
         }
 
         /// <summary>
@@ -301,9 +309,17 @@ namespace Syncfusion.WebKitHtmlConverter
         /// <seealso cref="ConvertPartialHtml(string,string,string,int,int)"/>
         public HtmlToPdfResult ConvertPartialHtml(string html, string baseUrl, string htmlElementID, int width, int height)
         {
-            // As above, the element id remains set on the inner converter after this call returns.
+            // As above, the element id is set for this call only.
+            string previousElementID = htmlConverter.HtmlElementID;
             htmlConverter.HtmlElementID = htmlElementID;
-            return htmlConverter.Convert(html, baseUrl, ImageType.Jpeg, width, height, AspectRatio.Ratio11);
+            try
+            {
+                return htmlConverter.Convert(html, baseUrl, ImageType.Jpeg, width, height, AspectRatio.Ratio11);
+            }
+            finally
+            {
+                htmlConverter.HtmlElementID = previousElementID;
+            }
         }
 
         /// <summary>
@@ -318,9 +334,17 @@ namespace Syncfusion.WebKitHtmlConverter
         /// <seealso cref="ConvertPartialHtml(string,string,int,int,string,string)"/>
         public HtmlToPdfResult ConvertPartialHtml(string url, string htmlElementID, int width, int height, string username, string password)
         {
-            // As above, the element id remains set on the inner converter after this call returns.
+            // As above, the element id is set for this call only.
+            string previousElementID = htmlConverter.HtmlElementID;
             htmlConverter.HtmlElementID = htmlElementID;
-            return htmlConverter.Convert(url, ImageType.Jpeg, width, height, AspectRatio.Ratio11, username, password);
+            try
+            {
+                return htmlConverter.Convert(url, ImageType.Jpeg, width, height, AspectRatio.Ratio11, username, password);
+            }
+            finally
+            {
+                htmlConverter.HtmlElementID = previousElementID;
+            }
         }
 
         /// <summary>
@@ -363,10 +387,18 @@ namespace Syncfusion.WebKitHtmlConverter
         /// <param name="htmlElementID">The id of the html element starting from which the partial html content is to be converted.</param>
         public Image[] ConvertPartialHtmlToImage(string url, string htmlElementID)
         {
-            // The id stays on the inner converter for any later conversion made through this
-            // instance.
+            // The id is set on the inner converter for this conversion only.
+            string previousElementID = htmlConverter.HtmlElementID;
             htmlConverter.HtmlElementID = htmlElementID;
-            Stream stream = htmlConverter.ConvertToImage(url);
+            Stream stream;
+            try
+            {
+                stream = htmlConverter.ConvertToImage(url);
+            }
+            finally
+            {
+                htmlConverter.HtmlElementID = previousElementID;
+            }
             Image[] imgArray = new Image[1];
             // The stream stays open because the image still reads from it.
             imgArray[0] = Image.FromStream(stream);
@@ -381,11 +413,19 @@ namespace Syncfusion.WebKitHtmlConverter
         ///  <param name="htmlElementID">The id of the html element starting from which the partial html content is to be converted.</param>
         public Image[] ConvertPartialHtmlToImage(string url, string baseurl, string htmlElementID)
         {
-            // The id stays on the inner converter for any later conversion made through this
-            // instance.
+            // The id is set on the inner converter for this conversion only.
+            string previousElementID = htmlConverter.HtmlElementID;
             htmlConverter.HtmlElementID = htmlElementID;
-            // The first argument is the HTML text, not a page address.
-            Stream stream = htmlConverter.ConvertToImage(url, baseurl);
+            Stream stream;
+            try
+            {
+                // The first argument is the HTML text, not a page address.
+                stream = htmlConverter.ConvertToImage(url, baseurl);
+            }
+            finally
+            {
+                htmlConverter.HtmlElementID = previousElementID;
+            }
             Image[] imgArray = new Image[1];
             // The stream stays open because the image still reads from it.
             imgArray[0] = Image.FromStream(stream);
@@ -430,10 +470,17 @@ namespace Syncfusion.WebKitHtmlConverter
         /// <param name="outputPath">The path of the file to be saved.</param>
         public void ConvertPartialHtmlToSvg(string url, string htmlElementID, string outputPath)
         {
-            // The id stays on the inner converter for any later conversion made through this
-            // instance.
+            // The id is set on the inner converter for this conversion only.
+            string previousElementID = htmlConverter.HtmlElementID;
             htmlConverter.HtmlElementID = htmlElementID;
-            htmlConverter.ConvertToSvg(url, outputPath);
+            try
+            {
+                htmlConverter.ConvertToSvg(url, outputPath);
+            }
+            finally
+            {
+                htmlConverter.HtmlElementID = previousElementID;
+            }
         }
 
         /// <summary>
@@ -444,12 +491,20 @@ namespace Syncfusion.WebKitHtmlConverter
         /// <param name="outputStream">The stream instance where the output file will be written.</param>
         public void ConvertPartialHtmlToSvg(string url, string htmlElementID, Stream outputStream)
         {
-            // The id stays on the inner converter for any later conversion made through this
-            // instance.
+            // The id is set on the inner converter for this conversion only.
+            string previousElementID = htmlConverter.HtmlElementID;
             htmlConverter.HtmlElementID = htmlElementID;
-            // Same empty path rule as the whole-page stream overload: the SVG comes back as a byte
-            // array.
-            byte[] buffer = htmlConverter.ConvertToSvg(url, string.Empty);
+            byte[] buffer;
+            try
+            {
+                // Same empty path rule as the whole-page stream overload: the SVG comes back as a
+                // byte array.
+                buffer = htmlConverter.ConvertToSvg(url, string.Empty);
+            }
+            finally
+            {
+                htmlConverter.HtmlElementID = previousElementID;
+            }
             outputStream.Write(buffer, 0, buffer.Length);
             // Requires a seekable stream; the position is set to zero, not to the start of the
             // written data.

@@ -42,7 +42,7 @@ internal static class Program
                 return 1;
             Console.WriteLine("wrote " + name + ".svg");
 
-            // Last: the element's id stays set on the converter for its later conversions.
+            // The element of the given id alone, as an image.
             Image element = converter.ConvertPartialHtmlToImage(page, args[1])[0];
             var png = new MemoryStream();
             element.Save(png, ImageFormat.Png);
