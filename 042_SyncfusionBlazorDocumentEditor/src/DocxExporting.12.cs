@@ -102,10 +102,16 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 Syncfusion.DocIO.DLS.CheckBoxState uncheckState = new Syncfusion.DocIO.DLS.CheckBoxState();
                 System.Collections.Generic.Dictionary<string, object> checkUncheckState = System.Text.Json.JsonSerializer.Deserialize<System.Collections.Generic.Dictionary<string, object>>(contentProperties[KeyWords.UncheckedStateProperty[WordDocument.KeyIndex]].ToString());
-                // Unlike the checked state, a null value or font here throws on ToString, so both
-                // entries must be present and non-null.
-                uncheckState.Value = checkUncheckState[KeyWords.ValueProperty[WordDocument.KeyIndex]].ToString();
-                uncheckState.Font = checkUncheckState[KeyWords.FontProperty[WordDocument.KeyIndex]].ToString();
+                // As with the checked state, both keys must exist; a missing key throws, while an
+                // explicit JSON null is skipped by these checks.
+                if (checkUncheckState[KeyWords.ValueProperty[WordDocument.KeyIndex]] != null)
+                {
+                    uncheckState.Value = checkUncheckState[KeyWords.ValueProperty[WordDocument.KeyIndex]].ToString();
+                }
+                if (checkUncheckState[KeyWords.FontProperty[WordDocument.KeyIndex]] != null)
+                {
+                    uncheckState.Font = checkUncheckState[KeyWords.FontProperty[WordDocument.KeyIndex]].ToString();
+                }
 
                 contentProperty.UncheckedState = uncheckState;
             }
