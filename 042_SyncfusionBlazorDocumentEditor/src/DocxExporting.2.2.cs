@@ -93,9 +93,15 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 CheckBoxState uncheckState = new CheckBoxState();
                 Dictionary<string, object> checkUncheckState = JsonSerializer.Deserialize<Dictionary<string, object>>(contentProperties[KeyWords.UncheckedStateProperty[WordDocument.KeyIndex]].ToString());
-                // Both entries must be non-null here, since ToString is called unguarded.
-                uncheckState.Value = checkUncheckState[KeyWords.ValueProperty[WordDocument.KeyIndex]].ToString();
-                uncheckState.Font = checkUncheckState[KeyWords.FontProperty[WordDocument.KeyIndex]].ToString();
+                // Missing value or font keys throw; explicit nulls are skipped.
+                if (checkUncheckState[KeyWords.ValueProperty[WordDocument.KeyIndex]] != null)
+                {
+                    uncheckState.Value = checkUncheckState[KeyWords.ValueProperty[WordDocument.KeyIndex]].ToString();
+                }
+                if (checkUncheckState[KeyWords.FontProperty[WordDocument.KeyIndex]] != null)
+                {
+                    uncheckState.Font = checkUncheckState[KeyWords.FontProperty[WordDocument.KeyIndex]].ToString();
+                }
 
                 contentProperty.UncheckedState = uncheckState;
             }
