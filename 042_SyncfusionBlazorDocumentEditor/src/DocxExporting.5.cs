@@ -62,10 +62,9 @@ namespace Syncfusion.Blazor.DocumentEditor {
                             {
                                 listStyle.Name = listID.ToString();
                             }
-                            // The nsid key is looked up with ToString() on the key array itself,
-                            // while the value is read with the array as the indexer key, unlike
-                            // every other lookup here.
-                            if (abstractListValue.ContainsKey(KeyWords.NsidProperty.ToString()))
+                            // The nsid key is one plain name, not indexed by the key index (see
+                            // KeyWords.NsidProperty).
+                            if (abstractListValue.ContainsKey(KeyWords.NsidProperty))
                             {
                                 listStyle.ListID = long.Parse(abstractListValue[KeyWords.NsidProperty].ToString());
                             }
@@ -364,8 +363,8 @@ namespace Syncfusion.Blazor.DocumentEditor {
                         int rowSpan = int.Parse(cellFormat[KeyWords.RowSpanProperty[WordDocument.KeyIndex]].ToString());
                         bool currentCellFound = true;
                         // A pending merge that spans both rows and columns: the continuation cell
-                        // takes the grid span of the JSON cell now being read and the formatting
-                        // of the merge's start cell. For example, a start cell with rowSpan 3 and
+                        // takes the grid span and the formatting of the merge's start cell. For
+                        // example, a start cell with rowSpan 3 and
                         // columnSpan 2 leaves a count of 2 at its column, so the next two rows
                         // each get one continuing cell there, and columnIndex moves on by 2.
                         if (m_rowSpans.ContainsKey(columnIndex) && m_columnSpans.ContainsKey(columnIndex))
@@ -377,7 +376,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                             // tableRow.Cells.
                             cellCount++;
                             tableRow.Cells[i].CellFormat.VerticalMerge = CellMerge.Continue;
-                            tableRow.Cells[i].GridSpan = Convert.ToInt16(columnSpan);
+                            tableRow.Cells[i].GridSpan = Convert.ToInt16(m_columnSpans[columnIndex]);
                             SerializeCellFormats(cellVerticalSpans[columnIndex], tableRow.Cells[i]);
                             m_rowSpans[columnIndex] -= 1;
                             if (m_rowSpans[columnIndex] == 0)
