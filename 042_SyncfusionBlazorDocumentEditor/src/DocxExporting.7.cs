@@ -339,9 +339,6 @@ namespace Syncfusion.Blazor.DocumentEditor
                     if (inline.ContainsKey(KeyWords.EditableRangeStartProperty[WordDocument.KeyIndex]))
                     {
                         EditableRangeEnd editableRange = paragraph.AppendEditableRangeEnd(inline[KeyWords.EditRangeIdProperty[WordDocument.KeyIndex]].ToString());
-                        // The end returned by AppendEditableRangeEnd is then added to Items a
-                        // second time.
-                        paragraph.Items.Add(editableRange);
                     }
                     else
                     {
@@ -420,9 +417,11 @@ namespace Syncfusion.Blazor.DocumentEditor
                 Dictionary<string, object> chartArea = JsonSerializer.Deserialize<Dictionary<string, object>>(inline[KeyWords.ChartAreaProperty[WordDocument.KeyIndex]].ToString());
                 if (chartArea.ContainsKey(KeyWords.ForeColorProperty[WordDocument.KeyIndex]))
                 {
-                    // Whenever a fore colour key is present, the chart area fill is set to opaque
-                    // white. The colour value in the model is not read.
-                    chart.ChartArea.Fill.ForeColor = HelperMethods.GetColor("#FFFFFFFF");
+                    // Whenever a fore colour key is present, the chart area fill is set to the
+                    // colour value in the model; a null one (the model's chart area writes its
+                    // unset colour as null) gives opaque white.
+                    object foreColor = chartArea[KeyWords.ForeColorProperty[WordDocument.KeyIndex]];
+                    chart.ChartArea.Fill.ForeColor = HelperMethods.GetColor(foreColor == null ? "#FFFFFFFF" : foreColor.ToString());
                 }
             }
 
