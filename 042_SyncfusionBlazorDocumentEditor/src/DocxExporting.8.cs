@@ -132,7 +132,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 Dictionary<string, object> jsonline = JsonSerializer.Deserialize<Dictionary<string, object>>(jsonDataFormat[KeyWords.LineProperty[WordDocument.KeyIndex]].ToString());
                 if (jsonline.ContainsKey(KeyWords.ColorProperty[WordDocument.KeyIndex]))
                 {
-                    var lineColor = jsonline[KeyWords.RgbProperty[WordDocument.KeyIndex]].ToString();
+                    var lineColor = jsonline[KeyWords.ColorProperty[WordDocument.KeyIndex]].ToString();
                     lineColor = GetRgbCode(lineColor);
                     chartTitleArea.FrameFormat.Border.LineColor = HelperMethods.GetColor(lineColor);
                 }
