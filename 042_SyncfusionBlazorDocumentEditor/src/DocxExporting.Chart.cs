@@ -118,7 +118,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                             // FormatException.
                             if (value == "NaN")
                             {
-                                chart.ChartData.SetValue(categoryEndRow, j + 2, string.Empty);
+                                chart.ChartData.SetValue(categoryEndRow, (dataCollection.Count > 1 && chartType == "Bubble") ? dataRow : j + 2, string.Empty);
                             }
                             else
                             {
@@ -189,13 +189,13 @@ namespace Syncfusion.Blazor.DocumentEditor
 
                 if (chartType == "Bubble")
                 {
-                    // With more than two series, each bubble series reads its Y values from column
+                    // With more than one series, each bubble series reads its Y values from column
                     // count and its sizes from column count + 1, over rows 2 to the last category
                     // row.
-                    if (seriesCollection.Count > 2)
+                    if (seriesCollection.Count > 1)
                     {
                         chartSeries.Values = chart.ChartData[2, count, chart.Categories.Count + 1, count];
-                        chartSeries.CategoryLabels = chart.ChartData[2, chart.Series.Count, chart.Categories.Count + 1, chart.Series.Count];
+                        chartSeries.CategoryLabels = chart.ChartData[2, 1, chart.Categories.Count + 1, 1];
                         chartSeries.Bubbles = chart.ChartData[2, count + 1, chart.Categories.Count + 1, count + 1];
                     }
                     else if (i < 1)
