@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.Json;
 using System.Text.Encodings.Web;
 using Syncfusion.DocIO;
@@ -489,16 +490,18 @@ namespace Syncfusion.Blazor.DocumentEditor
             int index = numberformat.IndexOf(levelnumber);
             string prefix = null;
             string suffix = null;
+            int placeholderLength = 2;
             // When the placeholder is not in the format, matching falls back to index 0, which
             // gives an empty prefix.
             if (index == -1)
             {
                 index = 0;
+                placeholderLength = 0;
             }
 
             prefix = numberformat.Substring(0, index);
             prefix = CheckNumberPrefix(prefix);
-            int suffixstart = index + 2;
+            int suffixstart = index + placeholderLength;
 
             // A format shorter than suffixstart, including an empty format, gets an empty suffix
             // instead of a Substring call with an out-of-range start.
@@ -524,29 +527,29 @@ namespace Syncfusion.Blazor.DocumentEditor
 
         /// <summary>
         /// Page size, the four margins, different-first-page, odd/even and bidi are required keys.
-        /// Every other setting is applied only when present. Values are parsed with float.Parse and
-        /// int.Parse, which use the current culture.
+        /// Every other setting is applied only when present. Sizes and distances are parsed with the
+        /// invariant culture, as the editor writes them.
         /// </summary>
         internal static void SerializeSectionFormat(object data, IWSection section)
         {
             Dictionary<string, object> secFormat = JsonSerializer.Deserialize<Dictionary<string, object>>(data.ToString(), (JsonSerializerOptions)null);
-            section.PageSetup.PageSize = new SizeF(float.Parse(secFormat[KeyWords.PageWidthProperty[WordDocument.KeyIndex]].ToString()), float.Parse(secFormat[KeyWords.PageHeightProperty[WordDocument.KeyIndex]].ToString()));
-            section.PageSetup.Margins.Left = float.Parse(secFormat[KeyWords.LeftMarginProperty[WordDocument.KeyIndex]].ToString());
-            section.PageSetup.Margins.Right = float.Parse(secFormat[KeyWords.RightMarginProperty[WordDocument.KeyIndex]].ToString());
-            section.PageSetup.Margins.Top = float.Parse(secFormat[KeyWords.TopMarginProperty[WordDocument.KeyIndex]].ToString());
-            section.PageSetup.Margins.Bottom = float.Parse(secFormat[KeyWords.BottomMarginProperty[WordDocument.KeyIndex]].ToString());
+            section.PageSetup.PageSize = new SizeF(float.Parse(secFormat[KeyWords.PageWidthProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture), float.Parse(secFormat[KeyWords.PageHeightProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture));
+            section.PageSetup.Margins.Left = float.Parse(secFormat[KeyWords.LeftMarginProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
+            section.PageSetup.Margins.Right = float.Parse(secFormat[KeyWords.RightMarginProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
+            section.PageSetup.Margins.Top = float.Parse(secFormat[KeyWords.TopMarginProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
+            section.PageSetup.Margins.Bottom = float.Parse(secFormat[KeyWords.BottomMarginProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
             section.PageSetup.DifferentFirstPage = Helper.ParseBoolValue(secFormat[KeyWords.DifferentFirstPageProperty[WordDocument.KeyIndex]].ToString());
             section.PageSetup.DifferentOddAndEvenPages = Helper.ParseBoolValue(secFormat[KeyWords.DifferentOddAndEvenPagesProperty[WordDocument.KeyIndex]].ToString());
             section.PageSetup.Bidi = Helper.ParseBoolValue(secFormat[KeyWords.BidiProperty[WordDocument.KeyIndex]].ToString());
 
             if (secFormat.ContainsKey(KeyWords.HeaderDistanceProperty[WordDocument.KeyIndex]))
             {
-                section.PageSetup.HeaderDistance = float.Parse(secFormat[KeyWords.HeaderDistanceProperty[WordDocument.KeyIndex]].ToString());
+                section.PageSetup.HeaderDistance = float.Parse(secFormat[KeyWords.HeaderDistanceProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
             }
 
             if (secFormat.ContainsKey(KeyWords.FooterDistanceProperty[WordDocument.KeyIndex]))
             {
-                section.PageSetup.FooterDistance = float.Parse(secFormat[KeyWords.FooterDistanceProperty[WordDocument.KeyIndex]].ToString());
+                section.PageSetup.FooterDistance = float.Parse(secFormat[KeyWords.FooterDistanceProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
             }
 
             if (secFormat.ContainsKey(KeyWords.FootNoteNumberFormatProperty[WordDocument.KeyIndex]))
@@ -630,7 +633,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
         /// <summary>
         /// Adds one column per entry in input order. Each entry must have width and space values
-        /// that float.Parse accepts.
+        /// written with a decimal point.
         /// </summary>
         internal static void SerializeColumnLayout(Dictionary<string, object> secformat, IWSection section)
         {
@@ -638,8 +641,8 @@ namespace Syncfusion.Blazor.DocumentEditor
             foreach (object columnDetail in columnDetails)
             {
                 Dictionary<string, object> dictionary = JsonSerializer.Deserialize<Dictionary<string, object>>(columnDetail.ToString(), (JsonSerializerOptions)null);
-                float width = float.Parse(dictionary[KeyWords.WidthProperty[WordDocument.KeyIndex]].ToString());
-                float space = float.Parse(dictionary[KeyWords.SpaceProperty[WordDocument.KeyIndex]].ToString());
+                float width = float.Parse(dictionary[KeyWords.WidthProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
+                float space = float.Parse(dictionary[KeyWords.SpaceProperty[WordDocument.KeyIndex]].ToString(), CultureInfo.InvariantCulture);
                 section.AddColumn(width, space);
             }
         }
