@@ -217,7 +217,8 @@ namespace Syncfusion.Blazor.DocumentEditor
             return this.headerDistance != null || this.footerDistance != null || pageWidth != null || pageHeight != null || this.leftMargin != null ||
                 this.rightMargin != null || this.topMargin != null || this.bottomMargin != null || differentFirstPage != null || this.differentOddAndEvenPages != null
                 || this.bidi != null || restartPageNumbering != null || pageStartingNumber != null || this.endnoteNumberFormat != null ||
-                this.footNoteNumberFormat != null || this.restartIndexForEndnotes != null || this.restartIndexForFootnotes != null || this.initialEndNoteNumber != null || this.initialFootNoteNumber != null || this.numberOfColumns != null || this.equalWidth != null || this.lineBetweenColumns != null || (this.columns != null && this.columns.Count > 0);
+                this.footNoteNumberFormat != null || this.restartIndexForEndnotes != null || this.restartIndexForFootnotes != null || this.initialEndNoteNumber != null || this.initialFootNoteNumber != null || this.numberOfColumns != null || this.equalWidth != null || this.lineBetweenColumns != null || (this.columns != null && this.columns.Count > 0)
+                || this.pageNumberStyle != null || !string.IsNullOrEmpty(this.breakCode);
         }
         /// <summary>
         /// Write-only converter. Reading JSON back into this type is not supported.
