@@ -220,7 +220,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 object owner = this.Owner;
                 // Climbs the owner chain until a section is reached; an owner of none of these
-                // types, including null, never changes and the loop does not end.
+                // types, including null, ends the climb and the result is null.
                 while (!(owner is WSection))
                 {
                     if (owner is WCell)
@@ -243,6 +243,8 @@ namespace Syncfusion.Blazor.DocumentEditor
                         owner = (owner as WShape).Paragraph;
                     else if (owner is WGroupshape)
                         owner = (owner as WGroupshape).Paragraph;
+                    else
+                        break;
                 }
                 return owner as WSection;
 
