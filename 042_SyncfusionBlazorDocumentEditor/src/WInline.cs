@@ -80,7 +80,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 if (inlines != null)
                 {
                     int index = this.IndexInOwner;
-                    if (index < inlines.Count - 1)
+                    if (index != -1 && index < inlines.Count - 1)
                         return inlines[index + 1];
                     if (index == inlines.Count - 1)
                     {
