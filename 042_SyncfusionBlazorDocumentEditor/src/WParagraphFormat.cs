@@ -326,55 +326,55 @@ internal class WParagraphFormat
 	internal bool IsEqualParagraphFormat(WParagraphFormat dest)
 	{
 		//Checks left margin.
-		if (!dest.leftIndent.HasValue && this.leftIndent.HasValue || (dest.leftIndent.HasValue && this.LeftIndent != dest.LeftIndent))
+		if (!dest.leftIndent.HasValue && this.leftIndent.HasValue || (dest.leftIndent.HasValue && this.leftIndent != dest.leftIndent))
 			return false;
 		//Checks right margin.
-		if (!dest.rightIndent.HasValue && this.rightIndent.HasValue || (dest.rightIndent.HasValue && this.RightIndent != dest.RightIndent))
+		if (!dest.rightIndent.HasValue && this.rightIndent.HasValue || (dest.rightIndent.HasValue && this.rightIndent != dest.rightIndent))
 			return false;
 		//Checks fistline ident.
-		if (!dest.firstLineIndent.HasValue && this.firstLineIndent.HasValue || (dest.firstLineIndent.HasValue && this.FirstLineIndent != dest.FirstLineIndent))
+		if (!dest.firstLineIndent.HasValue && this.firstLineIndent.HasValue || (dest.firstLineIndent.HasValue && this.firstLineIndent != dest.firstLineIndent))
 			return false;
 		//Checks before spacing.
-		if (!dest.beforeSpacing.HasValue && this.beforeSpacing.HasValue || (dest.beforeSpacing.HasValue && this.BeforeSpacing != dest.BeforeSpacing))
+		if (!dest.beforeSpacing.HasValue && this.beforeSpacing.HasValue || (dest.beforeSpacing.HasValue && this.beforeSpacing != dest.beforeSpacing))
 			return false;
 		//Checks after spacing.
-		if (!dest.afterSpacing.HasValue && this.afterSpacing.HasValue || (dest.afterSpacing.HasValue && this.AfterSpacing != dest.AfterSpacing))
+		if (!dest.afterSpacing.HasValue && this.afterSpacing.HasValue || (dest.afterSpacing.HasValue && this.afterSpacing != dest.afterSpacing))
 			return false;
 		//Checks text alignment.
-		if (!dest.textAlignment.HasValue && this.textAlignment.HasValue || (dest.textAlignment.HasValue && this.TextAlignment != dest.TextAlignment))
+		if (!dest.textAlignment.HasValue && this.textAlignment.HasValue || (dest.textAlignment.HasValue && this.textAlignment != dest.textAlignment))
 			return false;
 		//Checks bidi.
-		if (!dest.bidi.HasValue && this.bidi.HasValue || (dest.bidi.HasValue && this.Bidi != dest.Bidi))
+		if (!dest.bidi.HasValue && this.bidi.HasValue || (dest.bidi.HasValue && this.bidi != dest.bidi))
 			return false;
 		//Checks contextual spacing.
-		if (!dest.contextualSpacing.HasValue && this.contextualSpacing.HasValue || (dest.contextualSpacing.HasValue && this.ContextualSpacing != dest.ContextualSpacing))
+		if (!dest.contextualSpacing.HasValue && this.contextualSpacing.HasValue || (dest.contextualSpacing.HasValue && this.contextualSpacing != dest.contextualSpacing))
 			return false;
 		//Checks keep with next.
-		if (!dest.keepWithNext.HasValue && this.keepWithNext.HasValue || (dest.keepWithNext.HasValue && this.KeepWithNext != dest.KeepWithNext))
+		if (!dest.keepWithNext.HasValue && this.keepWithNext.HasValue || (dest.keepWithNext.HasValue && this.keepWithNext != dest.keepWithNext))
 			return false;
 		//Checks keep lines together.
-		if (!dest.keepLinesTogether.HasValue && this.keepLinesTogether.HasValue || (dest.keepLinesTogether.HasValue && this.KeepLinesTogether != dest.KeepLinesTogether))
+		if (!dest.keepLinesTogether.HasValue && this.keepLinesTogether.HasValue || (dest.keepLinesTogether.HasValue && this.keepLinesTogether != dest.keepLinesTogether))
 			return false;
         // Checks widow control.
-        if (!dest.widowControl.HasValue && this.widowControl.HasValue || (dest.widowControl.HasValue && this.WidowControl != dest.WidowControl))
+        if (!dest.widowControl.HasValue && this.widowControl.HasValue || (dest.widowControl.HasValue && this.widowControl != dest.widowControl))
             return false;
 		//Checks outline level
-		if (!dest.outlineLevel.HasValue && this.outlineLevel.HasValue || (dest.outlineLevel.HasValue && this.OutlineLevel != dest.OutlineLevel))
+		if (!dest.outlineLevel.HasValue && this.outlineLevel.HasValue || (dest.outlineLevel.HasValue && this.outlineLevel != dest.outlineLevel))
 			return false;
         //Checks paragraph line spacing.
-		if (!dest.lineSpacing.HasValue && this.lineSpacing.HasValue || (dest.lineSpacing.HasValue && this.LineSpacing != dest.LineSpacing))
+		if (!dest.lineSpacing.HasValue && this.lineSpacing.HasValue || (dest.lineSpacing.HasValue && this.lineSpacing != dest.lineSpacing))
 			return false;
 		//Checks paragraph line spacing type.
-		if (!dest.lineSpacingType.HasValue && this.lineSpacingType.HasValue || (dest.lineSpacingType.HasValue && this.LineSpacingType != dest.LineSpacingType))
+		if (!dest.lineSpacingType.HasValue && this.lineSpacingType.HasValue || (dest.lineSpacingType.HasValue && this.lineSpacingType != dest.lineSpacingType))
 			return false;        
-		// Comparison is one-sided: a setting set in dest but unset here reaches the property
-		// getter and throws. Tabs, borders, the list format, the style name and the auto-spacing
+		// A setting set in dest but unset here counts as a difference.
+		// Tabs, borders, the list format, the style name and the auto-spacing
 		// flags are not compared.
 		return true;
 	}
     /// <summary>
     /// Merges only the settings that are set in the source, so values already held here survive
-    /// wherever the source is unset. Contextual spacing, tabs and borders are not copied.
+    /// wherever the source is unset. Tabs and borders are not copied.
     /// </summary>
     internal void CopyParagraphFormat(WParagraphFormat paragraphFormat)
     {
@@ -442,6 +442,10 @@ internal class WParagraphFormat
         if (paragraphFormat.bidi != null)
         {
             this.Bidi = paragraphFormat.Bidi;
+        }
+        if (paragraphFormat.contextualSpacing != null)
+        {
+            this.ContextualSpacing = paragraphFormat.ContextualSpacing;
         }
         if (paragraphFormat.ListFormat != null)
         {
