@@ -124,12 +124,12 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
 
                 PivotCellInfos newCells = new PivotCellInfos(newRows, newColumns);
 
-                // Only the current row is shifted down by one. Its covered range moves down with
+                // Every row is shifted down by one. Its covered range moves down with
                 // it, and only ranges that OkToAddRange accepts are kept.
-                int calcRow = row;
+                for (int calcRow = 1; calcRow < newRows; calcRow++)
                 for (int col = 0; col < newColumns; col++)
                 {
-                    // This reads the row above calcRow, so row must be at least 1 here.
+                    // This reads the row above calcRow, so calcRow starts at 1.
                     newCells[calcRow, col] = pivotValues[calcRow - 1, col];
                     if (newCells[calcRow, col] != null && newCells[calcRow, col].CellRange != null)
                     {
