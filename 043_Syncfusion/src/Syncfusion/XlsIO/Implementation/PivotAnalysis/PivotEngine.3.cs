@@ -61,7 +61,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     // Records each distinct innermost column header that is not itself a total.
                     // The summary-column pass at the end uses this to widen the range of cells it
                     // marks as totals.
-                    if (this.ShowSubTotalsForChildren && PivotColumns.Count > 2 && this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText != null && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.ToUpper().Contains("TOTAL") && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.Contains(this.PivotColumns[this.PivotColumns.Count - 1].TotalHeader))
+                    if (this.ShowSubTotalsForChildren && PivotColumns.Count > 2 && this.pivotValues[this.PivotColumns.Count - 1, col1] != null && this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText != null && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.ToUpper().Contains("TOTAL") && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.Contains(this.PivotColumns[this.PivotColumns.Count - 1].TotalHeader))
                     {
                             PivotTotalColumn.AddIfUnique(this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText);
                     }
@@ -502,6 +502,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     // excluded. Cells without a base value are blanked.
                                     if (this.pivotValues[row1, col1] != null && baseValue != null && row != this.rowCount - valueRowStart - 1)
                                     {
+                                        bool percentageFormat = UsePercentageFormat;
                                         if (compInfo.CalculationType == CalculationType.PercentageOf)
                                         {
                                             this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
@@ -519,11 +520,9 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             {
                                                 this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue));
                                             }
-                                            // This clears UsePercentageFormat on the engine. Cells
-                                            // processed after a DifferenceFrom cell are then
-                                            // formatted with their column format instead of
-                                            // "0.00%".
-                                            UsePercentageFormat = false;
+                                            // A DifferenceFrom cell is formatted with its column
+                                            // format instead of "0.00%".
+                                            percentageFormat = false;
                                         }
                                         if (compInfo.CalculationType == CalculationType.PercentageOfDifferenceFrom)
                                         {
@@ -539,7 +538,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 this.pivotValues[row1, col1].Value = (double)((Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue)) / Convert.ToDouble(baseValue) * 100);
                                             }
                                         }
-                                        if (!UsePercentageFormat)
+                                        if (!percentageFormat)
                                             this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
                                         else
                                             this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
@@ -766,7 +765,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // At the innermost row level, siblings are the rows
                                             // whose header text contains the parent label of this
                                             // row.
-                                            string temp1 = this.pivotValues[row1, basefield - 1] != null ? this.pivotValues[row1, basefield - 1].UniqueText : null;
+                                            string temp1 = basefield > 0 && this.pivotValues[row1, basefield - 1] != null ? this.pivotValues[row1, basefield - 1].UniqueText : null;
                                             if (temp1 != null && !temp1.Contains("Total"))
                                             {
                                                 for (int i = pivotColumns.Count + 1; i < this.rowCount - 1; i++)
@@ -850,7 +849,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 // At the innermost column level, siblings are the
                                                 // columns whose header contains the parent column's
                                                 // header text.
-                                                string temp1 = this.pivotValues[basefield-1, col1] != null ? this.pivotValues[basefield-1, col1].UniqueText : null;
+                                                string temp1 = basefield > 0 && this.pivotValues[basefield-1, col1] != null ? this.pivotValues[basefield-1, col1].UniqueText : null;
                                                 if (temp1 != null && !temp1.Contains("Total"))
                                                 {
                                                     for (int i = pivotRows.Count; i < this.columnCount-1; i = i + this.PivotCalculations.Count)
