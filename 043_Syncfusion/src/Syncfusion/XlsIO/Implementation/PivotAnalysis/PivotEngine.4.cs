@@ -111,7 +111,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     // header matches the current header text.
                                     for (int m = k; m < i1; m++)
                                     {
-                                        for (int n = k; n >= length; n--)
+                                        for (int n = loop + k - 1; n >= length; n--)
                                         {
                                             if (rowHeaders[n, PivotRows.Count - 1] != null)
                                             {
@@ -170,10 +170,10 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                         // currency symbol.
                                         string formatString = "{0:" + PivotCalculations[j % PivotCalculations.Count].Format + "}";
                                         var summaryType = this.PivotCalculations[j % this.PivotCalculations.Count].SummaryType;
-                                        if (summaryType == SummaryType.DoubleTotalSum && double.TryParse(string.Format(CultureInfo.CurrentUICulture, formatString, ((DoubleTotalSummary)valuesArea[k, j]).total), out doubleValue))
-                                            ((DoubleTotalSummary)valuesArea[k, j]).total = double.Parse(string.Format(CultureInfo.CurrentUICulture, formatString, ((DoubleTotalSummary)valuesArea[k, j]).total));
-                                        else if (summaryType == SummaryType.IntTotalSum && int.TryParse(string.Format(CultureInfo.CurrentUICulture, formatString, ((IntTotalSummary)valuesArea[k, j]).total), out intValue))
-                                            ((IntTotalSummary)valuesArea[k, j]).total = int.Parse(string.Format(CultureInfo.CurrentUICulture, formatString, ((IntTotalSummary)valuesArea[k, j]).total));
+                                        if (summaryType == SummaryType.DoubleTotalSum && double.TryParse(string.Format(CultureInfo.CurrentUICulture, formatString, ((DoubleTotalSummary)valuesArea[k, j]).total), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentUICulture, out doubleValue))
+                                            ((DoubleTotalSummary)valuesArea[k, j]).total = double.Parse(string.Format(CultureInfo.CurrentUICulture, formatString, ((DoubleTotalSummary)valuesArea[k, j]).total), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentUICulture);
+                                        else if (summaryType == SummaryType.IntTotalSum && int.TryParse(string.Format(CultureInfo.CurrentUICulture, formatString, ((IntTotalSummary)valuesArea[k, j]).total), NumberStyles.Integer, CultureInfo.CurrentUICulture, out intValue))
+                                            ((IntTotalSummary)valuesArea[k, j]).total = int.Parse(string.Format(CultureInfo.CurrentUICulture, formatString, ((IntTotalSummary)valuesArea[k, j]).total), NumberStyles.Integer, CultureInfo.CurrentUICulture);
                                     }
                                     // A row recorded in 'count' repeats a distinct base item
                                     // already seen in this group. It is combined only into the
