@@ -484,10 +484,10 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                         // the type will be the same as for items in the list.
                         if (this.ItemType == null)
                         {
-                            // The item type is taken from the first element. An empty list instead
-                            // falls back to the last class-typed property declared on the list
-                            // type. A source that is not an IList throws here.
-                            if ((this.DataSourceList as IList).Count > 0)
+                            // The item type is taken from the first element. An empty source instead
+                            // falls back to the last class-typed property declared on the source
+                            // type.
+                            if (this.DataSourceList.Cast<object>().Any())
                             {
                                 foreach (var item in this.DataSourceList)
                                 {
@@ -497,10 +497,10 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                             }
                             else
                             {
-                                for (int i = 0; i < (this.DataSourceList as IList).GetType().GetProperties().Count(); i++)
+                                for (int i = 0; i < this.DataSourceList.GetType().GetProperties().Count(); i++)
                                 {
-                                    if ((this.DataSourceList as IList).GetType().GetProperties()[i].PropertyType.IsClass == true)
-                                        this.ItemType = (this.DataSourceList as IList).GetType().GetProperties()[i].PropertyType;
+                                    if (this.DataSourceList.GetType().GetProperties()[i].PropertyType.IsClass == true)
+                                        this.ItemType = this.DataSourceList.GetType().GetProperties()[i].PropertyType;
                                 }
                             }
                         }
@@ -804,10 +804,15 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 }
                 PopulatePivotTable();
                 // An empty result marks population as complete and skips value calculation and all
-                // later layout steps.
+                // later layout steps, restoring only the swapped pivots and grand-total state.
                 if (this.EmptyPivot)
                 {
                     this.populationCompleted = true;
+                    if (!this.ShowCalculationsAsColumns && this.PivotCalculations.Count > 0)
+                    {
+                        SwapRowsColumns(false);
+                        if (!oldGrandState) showGrandTotals = oldGrandState;
+                    }
                     return;
                 }
                 CalculateValues();
@@ -1009,15 +1014,15 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     compInfo.Expression.Expression = compInfo.Formula;
                 }
                 // The DateTime path is taken only when the formula text contains the field name of
-                // the first DateTime-typed calculation. The format call there passes the value as
-                // the format string.
+                // the first DateTime-typed calculation. The result there is formatted with the
+                // calculation's format.
                 if (this.ItemProperties.Cast<PropertyDescriptor>().ToList().Any(x => x.PropertyType == typeof(DateTime))
                     && compInfo.FieldType == null && this.PivotCalculations.Any(x => ItemProperties[x.FieldName] != null && ItemProperties[x.FieldName].PropertyType == typeof(DateTime))
                     && compInfo.Formula.ToString().Contains
                     (this.PivotCalculations.Where(x => ItemProperties[x.FieldName] != null && ItemProperties[x.FieldName].PropertyType == typeof(DateTime)).FirstOrDefault().FieldName))
                 {
                     pivotValues[row1, col1].Value = CalculateValuesForDateTime(compInfo, dic);
-                    pivotValues[row1, col1].FormattedText = pivotValues[row1, col1].Value != null ? (compInfo.Format != null ? string.Format(pivotValues[row1, col1].Value.ToString(), compInfo.Format, CultureInfo.CurrentUICulture) : pivotValues[row1, col1].Value.ToString()) : "";
+                    pivotValues[row1, col1].FormattedText = pivotValues[row1, col1].Value != null ? (compInfo.Format != null ? string.Format(CultureInfo.CurrentUICulture, "{0:" + compInfo.Format + "}", pivotValues[row1, col1].Value) : pivotValues[row1, col1].Value.ToString()) : "";
                 }
                 else
                 {
@@ -1120,7 +1125,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                         // For a boolean IF result, the text is taken from the piece after the
                         // condition when true and the one after that when false. When a piece
                         // names a variable, its value is shown instead.
-                        pivotValues[row1, col1].FormattedText = pivotValues[row1, col1].Value.ToString() == "True" ? (splitdata[index].Contains(splitdata[index + 1]) ? dic[splitdata[index + 1]].ToString() : splitdata[index + 1]) : (splitdata.Contains(splitdata[index + 2]) ? dic[splitdata[index + 2]].ToString() : splitdata[index + 2]);
+                        pivotValues[row1, col1].FormattedText = pivotValues[row1, col1].Value.ToString() == "True" ? (splitdata[index].Contains(splitdata[index + 1]) ? dic[splitdata[index + 1]].ToString() : splitdata[index + 1]) : (dic.ContainsKey(splitdata[index + 2]) ? dic[splitdata[index + 2]].ToString() : splitdata[index + 2]);
                     }
                     else if (pivotValues[row1, col1].Value != null)
                     {
