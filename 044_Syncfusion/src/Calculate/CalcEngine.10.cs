@@ -183,13 +183,13 @@ namespace Syncfusion.Calculate
                 }
             }
             string finalText = string.Empty;
-            if (arg.Length > 1 && !string.IsNullOrEmpty(arg[1]))
-            {
-                string second = GetValueFromArg(arg[1]).Replace(TIC, string.Empty);
-                places = int.Parse(second);
-            }
             try
             {
+                if (arg.Length > 1 && !string.IsNullOrEmpty(arg[1]))
+                {
+                    string second = GetValueFromArg(arg[1]).Replace(TIC, string.Empty);
+                    places = int.Parse(second);
+                }
                 // 2^29 gives the range -536870912..536870911. -1 becomes 7777777777 after the
                 // ten-digit cut below.
                 if (ComputeIsNumber(rawVal) != TRUEVALUESTR || double.Parse(rawVal) < -(Math.Pow(2, 29)) || double.Parse(rawVal) > (Math.Pow(2, 29) - 1))
@@ -297,19 +297,19 @@ namespace Syncfusion.Calculate
                 return ErrorStrings[4].ToString();
             }
             string finalText = string.Empty;
-            if (arg.Length > 1 && !string.IsNullOrEmpty(arg[1]))
-            {
-                string second = GetValueFromArg(arg[1]).Replace(TIC, string.Empty);
-                places = int.Parse(second);
-            }
             try
             {
+                if (arg.Length > 1 && !string.IsNullOrEmpty(arg[1]))
+                {
+                    string second = GetValueFromArg(arg[1]).Replace(TIC, string.Empty);
+                    places = int.Parse(second);
+                }
                 // RACK 1743  - Performed Conversion after  checking the limitations of the values to reduce the execution time
-                if (ComputeIsNumber(rawVal) != TRUEVALUESTR || int.Parse(rawVal) < -(Math.Pow(2, 29)) || int.Parse(rawVal) > (Math.Pow(2, 29) - 1))
+                if (ComputeIsNumber(rawVal) != TRUEVALUESTR || int.Parse(rawVal) < -(Math.Pow(2, 39)) || int.Parse(rawVal) > (Math.Pow(2, 39) - 1))
                 {
                     if (RethrowLibraryComputationExceptions)
                     {
-                        throw new ArgumentException(FormulaErrorStrings[value_between] + " -536870912 & 536870911");
+                        throw new ArgumentException(FormulaErrorStrings[value_between] + " -549,755,813,888 & 549,755,813,887");
                     }
                     finalText = ErrorStrings[4].ToString();
                 }
@@ -399,7 +399,7 @@ namespace Syncfusion.Calculate
                 }
                 if (arg.Length > 1)
                 {
-                    places = int.Parse(arg[1]);
+                    places = int.Parse(GetValueFromArg(arg[1]));
                 }
                 if (val.Length == 10 && val.Substring(0, 1) == "1")
                 {
@@ -932,7 +932,7 @@ namespace Syncfusion.Calculate
             }
             if (arg.Length > 1)
             {
-                places = int.Parse(StripTics0(arg[1]));
+                places = (int)number;
             }
             try
             {
@@ -1078,6 +1078,11 @@ namespace Syncfusion.Calculate
                 }
                 //convert to decimal value
                 name = BaseToBase(val, 16, 10);
+                long lname;
+                if (val.Length == 10 && long.TryParse(name, out lname) && lname >= (1L << 39))
+                {
+                    name = (lname - (1L << 40)).ToString();
+                }
                 // FFFFFFFFFF is all forty bits set, -1 in two's complement.
                 if (val.Replace(TIC, string.Empty) == "FFFFFFFFFF")
                 {
@@ -1153,7 +1158,7 @@ namespace Syncfusion.Calculate
                 }
                 if (arg.Length > 1)
                 {
-                    places = int.Parse(arg[1]);
+                    places = int.Parse(GetValueFromArg(arg[1]));
                 }
                 //Convert from Octal to Binary
                 name = BaseToBase(val, 8, 2);
