@@ -50,11 +50,11 @@ namespace Syncfusion.Calculate
             string value;
             try
             {
-                // Zero x returns "0.0" before n is checked, so a negative n with x = 0 does not
-                // give the error.
+                // Zero x returns "1" for order 0 and "0.0" otherwise before n is checked, so a
+                // negative n with x = 0 does not give the error.
                 if (double.Parse(x) == 0)
                 {
-                    value = "0.0";
+                    value = double.Parse(n) == 0 ? "1" : "0.0";
                     return value;
                 }
                 // A negative order is rejected. It throws only when
@@ -102,9 +102,9 @@ namespace Syncfusion.Calculate
                             biz *= BIGNI;
                             bi *= BIGNI;
                         }
-                        // ComputeRound makes a non-integer n match an integer step. With the <=
-                        // test, result keeps being overwritten until miz reaches 1.
-                        if (int.Parse(ComputeRound(miz.ToString())) <= int.Parse(ComputeRound(n)))
+                        // ComputeRound makes a non-integer n match an integer step. With the ==
+                        // test, result is stored only at order n.
+                        if (int.Parse(ComputeRound(miz.ToString())) == int.Parse(ComputeRound(n)))
                             result = bi;
 
                     }
@@ -157,7 +157,7 @@ namespace Syncfusion.Calculate
                     result *= besseli0(double.Parse(x)) / biz;
                     
                     double retr = result;
-                    if (double.Parse(x)<0.9 && double.Parse(x)>0)
+                    if (double.Parse(x)<0.9 && double.Parse(x)>0 && double.Parse(n) == 0)
                     {
                         double res = besseli0(double.Parse(x));
                         value = res.ToString();
@@ -165,7 +165,7 @@ namespace Syncfusion.Calculate
                     }
                     else if (double.Parse(x) < 0)
                     {
-                        retr = retr * -1;
+                        retr = (int)double.Parse(n) % 2 != 0 ? retr * -1 : retr;
                         value = retr.ToString();
                         return value;
                     }
@@ -439,8 +439,8 @@ namespace Syncfusion.Calculate
                         jsum = !jsum;
                         string jb = ComputeRound(j.ToString());
                         string nt = ComputeRound(n);
-                        // With <=, s keeps updating until j reaches 1.
-                        if (int.Parse(jb) <= int.Parse(nt))
+                        // With ==, s is taken only at order n.
+                        if (int.Parse(jb) == int.Parse(nt))
                         {
                             s = bjp;
                         }
@@ -660,13 +660,12 @@ namespace Syncfusion.Calculate
                         throw new ArgumentException(FormulaErrorStrings[bad_formula]);
                     return ErrorStrings[4].ToString();
                 }
-                if (double.Parse(x) == 0)
+                if (double.Parse(x) == 0 || double.Parse(n) == 0)
                 {
                     double inner_ret = y0(double.Parse(x));
                     return inner_ret.ToString();
                 }
-                // Order 0 with nonzero x is handled by the recurrence branch below. With n = 0 the
-                // loop does not run and Y1 is returned.
+                // Order 0 is handled above with Y0. Order 1 uses Y1 directly.
                 if (double.Parse(n) == 1)
                 {
                     double inner_ret1 = y1(double.Parse(x));
@@ -677,6 +676,12 @@ namespace Syncfusion.Calculate
                     toy = 2 / double.Parse(x);
                     by = y1(double.Parse(x));
                     bym = y0(double.Parse(x));
+                    for (int j = 1; j < double.Parse(n); j++)
+                    {
+                        byp = j * toy * by - bym;
+                        bym = by;
+                        by = byp;
+                    }
                     return by.ToString();
                 }
                 else
@@ -975,6 +980,7 @@ namespace Syncfusion.Calculate
                 fb = 1;
                 rsum = 1;
                 tb = rsum;
+                tck = rsum;
                 k = 0;
                 do
                 {
