@@ -46,7 +46,7 @@ namespace Syncfusion.Calculate
                     {"ampere per meter", "A/m", "magnetic_field_intensity", "1" },
                     {"Ã¥ngstrÃ¶m", "Ã…", "length", "1E-10" },
                     {"are", "ar", "area", "100" },
-                    {"astronomical unit", "ua", "length", "1.49597870691667E-11" },
+                    {"astronomical unit", "ua", "length", "1.49597870691667E+11" },
                     {"bar", "bar", "pressure", "100000" },
                     {"barn", "b", "area", "1E-28" },
                     {"becquerel", "Bq", "radioactivity", "1" },
@@ -59,7 +59,7 @@ namespace Syncfusion.Calculate
                     {"cubic Ã¥ngstrÃ¶m", "ang3", "volume", "1E-30" },
                     {"cubic foot", "ft3", "volume", "0.028316846592" },
                     {"cubic inch", "in3", "volume", "0.000016387064" },
-                    {"cubic light-year", "ly3", "volume", "8.46786664623715E-47" },
+                    {"cubic light-year", "ly3", "volume", "8.46786664623715E+47" },
                     {"cubic metre", "mÂ³", "volume", "1" },
                     {"cubic mile", "mi3", "volume", "4168181825.44058" },
                     {"cubic nautical mile", "Nmi3", "volume", "6352182208" },
@@ -71,7 +71,7 @@ namespace Syncfusion.Calculate
                     {"degree", "Â°", "angle", "0.0174532925199433" },
                     {"degrees Rankine", "Rank", "temperature", "0.555555555555556" },
                     {"dyne", "dyn", "force", "0.00001" },
-                    {"electronvolt", "eV", "energy", "1.60217656514141" },
+                    {"electronvolt", "eV", "energy", "1.60217656514141E-19" },
                     {"ell", "ell", "length", "1.143" },
                     {"erg", "erg", "energy", "1E-07" },
                     {"farad", "F", "electric_capacitance", "1" },
@@ -107,7 +107,7 @@ namespace Syncfusion.Calculate
                     {"litre", "L", "volume", "0.001" },
                     {"lumen", "lm", "luminous_flux", "1" },
                     {"lux", "lx", "illuminance", "1" },
-                    {"maxwell", "Mx", "magnetic_flux", "1E-18" },
+                    {"maxwell", "Mx", "magnetic_flux", "1E-08" },
                     {"measurement ton", "MTON", "volume", "1.13267386368" },
                     {"meter per hour", "m/h", "speed", "0.00027777777777778" },
                     {"meter per second", "m/s", "speed", "1" },
@@ -201,23 +201,23 @@ namespace Syncfusion.Calculate
                     {"zepto", "z", "Measurement", "1E-21" },
                     {"yocto", "y", "Measurement", "1E-24" }
                 };
-            // Scans every row and keeps the last match, so when a symbol appears twice (for
+            // Scans every row and keeps the first match, so when a symbol appears twice (for
             // example "T" for tesla and tera, "G" for gauss and giga, "M" for nautical mile and
-            // mega, "P" for poise and peta) the later prefix row wins. The bound 165 must be kept
+            // mega, "P" for poise and peta) the earlier unit row wins. The bound 165 must be kept
             // equal to the number of rows in the table.
             for (int j = 0; j < 165; j++)
             {
                 
-                if (unit[j, 1] == fromunit)
+                if (unitvalue == null && unit[j, 1] == fromunit)
                 {
                     unitvalue = unit[j, 3];
                 }
             }
-            // Same last-match rule as the from-unit scan. The category column is never compared,
+            // Same first-match rule as the from-unit scan. The category column is never compared,
             // so units of different kinds (say length and time) still convert by their factors.
             for (int k = 0; k < 165; k++)
             {
-                if (unit[k, 1] == toUnit)
+                if (factor2 == null && unit[k, 1] == toUnit)
                 {
                     factor2 = unit[k, 3];
                 }
@@ -247,11 +247,10 @@ namespace Syncfusion.Calculate
                 else
                 {
                     //To perform unit conversions
-                        double result = (double.Parse(numexpr) * double.Parse(unitvalue)) / double.Parse(factor2);
+                        double result = (double.Parse(numexpr) * double.Parse(unitvalue, CultureInfo.InvariantCulture)) / double.Parse(factor2, CultureInfo.InvariantCulture);
                         // The value is scaled to base units and then into the target unit. For
-                        // example, 2 ft to in gives 2*0.3048/0.0254 = 24. double.Parse uses the
-                        // current culture, so the factor strings need a '.' decimal culture to
-                        // read as written.
+                        // example, 2 ft to in gives 2*0.3048/0.0254 = 24. The factor strings are
+                        // parsed with the invariant culture so they read as written.
                         return result.ToString();
                 }
             }
@@ -945,7 +944,7 @@ namespace Syncfusion.Calculate
 
                     if (char.IsLetter(range[i0]))
                     {
-                        for (++i0; i0 < range.Length - 1 && char.IsLetter(range[i0]); i0++)
+                        for (++i0; i0 < range.Length && char.IsLetter(range[i0]); i0++)
                         {
                             //loop through until a letter is found at position "i0"
                         }
