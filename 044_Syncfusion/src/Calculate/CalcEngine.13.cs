@@ -203,10 +203,9 @@ namespace Syncfusion.Calculate
                 {
                     dType = 0;
                 }
-                // This is the total payment per period, using the same formula as the nonzero-rate
-                // branch of ComputePmt.
+                // This is the total payment per period, using the same formulas as ComputePmt.
                 double pwr = Math.Pow((1 + dRate), dNper);
-                double pmt = (dRate * (dFv + dPv * pwr)) / ((1 + dRate * dType) * (1 - pwr));
+                double pmt = (dRate == 0) ? -(dFv + dPv) / dNper : (dRate * (dFv + dPv * pwr)) / ((1 + dRate * dType) * (1 - pwr));
                 double ipmt = 0;
                 // The interest part comes from ComputeIpmt on the original argument list. If its
                 // text does not parse, ipmt stays 0 and the whole payment counts as principal.
@@ -290,7 +289,7 @@ namespace Syncfusion.Calculate
 				{
 					return "0";
 				}
-				if (args[2] == "0")
+				if (args[2] == "0" && dFv == 0)
 				{
 					return "0";
 				}
@@ -690,7 +689,7 @@ namespace Syncfusion.Calculate
 					if (iargCount <= 6 || Double.TryParse(args[6], NumberStyles.Any, null, out noswitch))
 					{
 						// ddb is the share of the remaining book value taken each period. dsalvage
-						// is the straight-line amount per period.
+						// is the straight-line amount per period of what is left over the periods left.
 						double ddb = factor / life;
 						double restcost = 0;
 						double dsalvage = (cost - salvage) / life;
@@ -710,9 +709,10 @@ namespace Syncfusion.Calculate
 							else
 							{
 								dprestlife = (cost - restcost) * ddb;
-								// When no_switch is nonzero, the declining amount is never allowed
+								// When no_switch is zero, the declining amount is never allowed
 								// below the straight-line amount.
-								if (noSwitchFlag && dprestlife < dsalvage)
+								dsalvage = (cost - salvage - restcost) / (life - iindex + 1);
+								if (!noSwitchFlag && iindex < life && dprestlife < dsalvage)
 									dprestlife = dsalvage;
 							}
 							restcost += dprestlife;
@@ -1209,11 +1209,11 @@ namespace Syncfusion.Calculate
 			switch ((int)basisValue)
 			{
 				case 0:
-					dub = Double.Parse(ComputeDays360(issdate + ParseArgumentSeparator + setdate + ParseArgumentSeparator + TRUEVALUESTR));
+					dub = Double.Parse(ComputeDays360(issdate + ParseArgumentSeparator + setdate));
 					yearFraction = dub / 360;
 					break;
 				case 1:
-					dub = Double.Parse(ComputeDays360(issdate + ParseArgumentSeparator + setdate));
+					dub = Double.Parse(ComputeDays(setdate + ParseArgumentSeparator + issdate));
 					yearFraction = dub / 365;
 					break;
 				case 2:
@@ -1225,7 +1225,7 @@ namespace Syncfusion.Calculate
 					yearFraction = dub / 365;
 					break;
 				case 4:
-					dub = Double.Parse(ComputeDays360(issdate + ParseArgumentSeparator + setdate));
+					dub = Double.Parse(ComputeDays360(issdate + ParseArgumentSeparator + setdate + ParseArgumentSeparator + TRUEVALUESTR));
 					yearFraction = dub / 360;
 					break;
 				default:
