@@ -260,6 +260,7 @@ namespace Syncfusion.Calculate
                     {
                         settlement = CalcEngineHelper.FromOADate(settlValue).ToString(System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern);
                     }
+                    double.TryParse(maturity, out maturValue);
                     if (maturValue > 1)
                     {
                         maturity = CalcEngineHelper.FromOADate(maturValue).ToString(System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern);
@@ -341,8 +342,8 @@ namespace Syncfusion.Calculate
                             }
                             return ErrorStrings[4].ToString();
                         }
-                        // The period length is the 30/360 day count plus one, whatever the basis.
-                        double diff = double.Parse(ComputeDays360(dblVal + ParseArgumentSeparator.ToString() + maturVal)) + 1;
+                        // The period length is the 30/360 day count, whatever the basis.
+                        double diff = double.Parse(ComputeDays360(dblVal + ParseArgumentSeparator.ToString() + maturVal));
                         switch (basis)
                         {
                             case "0":
@@ -358,8 +359,8 @@ namespace Syncfusion.Calculate
                                 basis = 365.ToString();
                                 break;
                             case "4":
-                                // Basis 4 uses 30, not a year length, as the numerator.
-                                basis = "30";
+                                // Basis 4 uses a 360-day year as the numerator.
+                                basis = "360";
                                 break;
                             default:
                                 break;
@@ -484,10 +485,10 @@ namespace Syncfusion.Calculate
             // At rate 0 this divides 0 by 0 and gives NaN, which the fallback below handles.
             fv = (payment * (1 + rate * type) * (1 - x) / rate) - (pv * x);
             double t1 = (1 - x) / rate;
-            // The fallback divides by 1 instead of rate and uses 1 in place of the payment.
+            // At rate 0 the fallback adds the payment over all periods to the present value.
             if (double.IsNaN(fv) && (double.IsNaN(t1)))
             {
-                fv = (1 * (1 + rate * type) * (1 - x) / 1) - (pv * x);
+                fv = -(payment * periods) - (pv * x);
             }
             return fv.ToString();
         }
