@@ -406,7 +406,7 @@ namespace Syncfusion.Calculate
         }
         /// <summary>
         /// Builds the result range for the vector form of LOOKUP: a one-row lookup range widens the
-        /// result by its column span, and a one-column range also widens it across columns by its
+        /// result by its column span, and a one-column range extends it down the rows by its
         /// row span. A two-dimensional lookup range leaves the result as given.
         /// </summary>
         private string GetResultRange(string lookupRange, string resultRange, ref bool isRangeModified)
@@ -429,8 +429,8 @@ namespace Syncfusion.Calculate
             }
             else if (lookupSCol == lookupECol)
             {
-                resultSrow = RowIndex(resultRange);
-                resultScol = ColIndex(resultRange) + (lookupERow - lookupSRow);
+                resultSrow = RowIndex(resultRange) + (lookupERow - lookupSRow);
+                resultScol = ColIndex(resultRange);
             }
             else
             {
@@ -795,7 +795,9 @@ namespace Syncfusion.Calculate
             }
             else
             {
-                isRangeModified = true;
+                isRangeModified = newArgs.Length != 3;
+                if (!isRangeModified)
+                    indexColumn = 1;
             }
 
 
@@ -818,7 +820,7 @@ namespace Syncfusion.Calculate
                     }
                     // Reads up to the end of a cell reference, where a digit is followed by a
                     // letter of the next part.
-                    while (i != resArg.Length && (resArg[i] != '!' && (!char.IsNumber(resArg[i]) || !char.IsLetter(resArg[i + 1]))))
+                    while (i != resArg.Length && (resArg[i] != '!' && (!char.IsNumber(resArg[i]) || i + 1 == resArg.Length || !char.IsLetter(resArg[i + 1]))))
                         rangeValue = rangeValue + resArg[i++];
                     if (i != resArg.Length)
                     {
@@ -855,7 +857,9 @@ namespace Syncfusion.Calculate
             }
             else
             {
-                if (newArgs.Length == 2)
+                if (newArgs.Length == 2 && newArgs[1].IndexOf(':') == -1)
+                    resArg = newArgs[1];
+                else if (newArgs.Length == 2)
                 {
                     // In array form with a multi-row, multi-column range holding the value, the
                     // result comes from the last column of the same rows.
@@ -933,11 +937,11 @@ namespace Syncfusion.Calculate
 
             // Without an exact match the search falls back to the largest value not above the
             // lookup, mirroring LOOKUP's approximate mode.
-            if (!cellValue.Contains(lookUp) && !resultArray.Contains(lookUp))
+            if (!cellValue.Contains(lookUp) && (s.Length == 3 || !resultArray.Contains(lookUp)))
             {
                 // An empty cellValue list throws here.
                 string nextValue = cellValue[0];
-                int count1 = 0;
+                int count1 = 0, match = 0;
                 if (!isRangeModified)
                 {
                     for (int i = 0; i < cellValue.Count; i++)
@@ -952,6 +956,7 @@ namespace Syncfusion.Calculate
                                 if (lookupnumVal >= cellnumVal)
                                 {
                                     nextValue = cellValue[i];
+                                    match = i;
                                     count1++;
                                 }
                             }
@@ -961,6 +966,7 @@ namespace Syncfusion.Calculate
                             if (((cellValue[i].CompareTo(nextValue) == 1 && (lookUp.CompareTo(cellValue[i])) == 1 && (nextValue.CompareTo(lookUp) == 1)) || (lookUp.CompareTo(cellValue[i]) == 1)))
                             {
                                 nextValue = cellValue[i];
+                                match = i;
                                 count1++;
                             }
                         }
@@ -999,6 +1005,9 @@ namespace Syncfusion.Calculate
                 // No value at or below the lookup value means nothing was found.
                 if (count1 == 0)
                     return ErrorStrings[0].ToString();
+                // In the three-argument form the result comes from the result vector at the match.
+                if (!isRangeModified && s.Length == 3)
+                    return resultArray[match / index];
                 return nextValue;
             }
             int count = 0;
