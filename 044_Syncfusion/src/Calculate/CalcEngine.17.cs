@@ -201,7 +201,7 @@ namespace Syncfusion.Calculate
 
             List<string> possibleApproximateMatches = new List<string>();
 
-            if (enableOptimizedMatches && enableVlookUpCaching && matchLookupEntries.Count>0)
+            if (enableOptimizedMatches && enableVlookUpCaching && matchLookupEntries.Count>0 && matchLookupEntries.ContainsKey(find))
             {
                 if (matchLookupEntries.ContainsKey(find))
                 {
@@ -289,7 +289,7 @@ namespace Syncfusion.Calculate
                             if (!callAPI) break;
                             isMatching = false;
                         }
-                        if (!isExactMatch && isVLookup && find.ToUpper().StartsWith(current.ToUpper()) && current != string.Empty) //approximate match
+                        if (!isExactMatch && sorted && find.ToUpper().StartsWith(current.ToUpper()) && current != string.Empty) //approximate match
                         {
                             rowIndex = i;
                             isVLookup = true; isExactMatch = true;
@@ -321,7 +321,7 @@ namespace Syncfusion.Calculate
                             }
                             else if (find.Contains("?"))
                             {
-                                isValid = current.ToUpper().Length.Equals(find.ToUpper().Length);
+                                isValid = MatchesSingleCharWildcard(current.ToUpper(), find.ToUpper());
                             }
                             if (isValid)
                             {
@@ -361,8 +361,8 @@ namespace Syncfusion.Calculate
                     possibleApproximateMatches[0] = possibleApproximateMatches[0] == string.Empty ? "0" : possibleApproximateMatches[0];
                 }
 
-                if ((!isExactMatch && (!numericFind || (numericFind && possibleApproximateMatches != null && possibleApproximateMatches.Count > 0 && double.Parse(possibleApproximateMatches[0].ToString()) > double.Parse(find)))
-                    || (!isExactMatch && enableVlookUpCaching && numericFind && linearLookupEntries != null && double.Parse(linearLookupEntries[0]) > double.Parse(find))) || (!sorted && !isExactMatch))
+                if ((!isExactMatch && (!numericFind || (numericFind && possibleApproximateMatches != null && possibleApproximateMatches.Count > 0 && HasNoNumberAtOrBelow(possibleApproximateMatches, index)))
+                    || (!isExactMatch && enableVlookUpCaching && numericFind && linearLookupEntries != null && HasNoNumberAtOrBelow(linearLookupEntries, index))) || (!sorted && !isExactMatch))
                     return "#N/A";
                 if (extWorksheet != null)
                     output = GetValueFromParentObject(extWorksheet, rowIndex, indexInt + beginColumn - 1).ToString();
@@ -430,6 +430,7 @@ namespace Syncfusion.Calculate
                     return ErrorStrings[1].ToString();
             }
             count = ComputedValue(count);
+            count = ((int)double.Parse(count)).ToString();
             if (int.Parse(count) == 0)
                 ret = string.Empty;
 
@@ -558,7 +559,9 @@ namespace Syncfusion.Calculate
             }
             bool hasTics = ret.StartsWith(TIC) && ret.EndsWith(TIC);
             string number1 = GetValueFromArg(args[2]);
-            int i2 = int.Parse(number1);
+            if (ErrorStrings.Contains(number1))
+                return number1;
+            int i2 = (int)double.Parse(number1);
             if (args[1].IndexOf("#VALUE!") > -1)
                 return "#VALUE!";
             number1 = GetValueFromArg(args[1]);
@@ -913,6 +916,29 @@ namespace Syncfusion.Calculate
                 return "0";
             }
             return value;
+        }
+
+        private static bool MatchesSingleCharWildcard(string text, string pattern)
+        {
+            if (text.Length != pattern.Length)
+                return false;
+            for (int k = 0; k < text.Length; k++)
+            {
+                if (pattern[k] != '?' && pattern[k] != text[k])
+                    return false;
+            }
+            return true;
+        }
+
+        private static bool HasNoNumberAtOrBelow(List<string> entries, double target)
+        {
+            foreach (string entry in entries)
+            {
+                double number;
+                if (double.TryParse(entry, NumberStyles.Any, null, out number) && number <= target)
+                    return false;
+            }
+            return true;
         }
 
         private string SubstituteText(string text, string old_Text, string new_Text, string instance_num)
