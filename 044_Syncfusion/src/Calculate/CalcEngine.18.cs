@@ -52,8 +52,9 @@ namespace Syncfusion.Calculate
             // falls through and is returned quoted, unformatted.
             if (double.TryParse(arg, NumberStyles.Any, null, out d) || DateTime.TryParse(arg.Replace(TIC, string.Empty), out dt))
             {
-                // format[0] is read before the length check in the else-if, so an empty format
-                // throws here once the value parses.
+                // An empty format gives empty text once the value parses.
+                if (format.Length == 0)
+                    return TIC + TIC;
                 if (format[0].Equals('[') && NativeFormats.Contains(format))
                     return TIC + arg + TIC;
                 else if (format.Length > 0 && format.ToUpper().IndexOfAny(new char[] { 'M', 'D', 'Y', 'S', 'T' }) > -1)
@@ -83,9 +84,8 @@ namespace Syncfusion.Calculate
                         if (a == 's' && charArray[indexValue] == 'M')
                         {
                             charArray[indexValue] = 'm';
-                            // indexValue - 1 is read without a bounds check; this only works
-                            // because an 's' reaches here after at least one earlier letter.
-                            if (charArray[indexValue - 1] == 'M')
+                            // The letter before is only read when one exists.
+                            if (indexValue > 0 && charArray[indexValue - 1] == 'M')
                                 charArray[indexValue - 1] = 'm';
                         }
                         if (char.IsLetter(a))
@@ -1036,6 +1036,7 @@ namespace Syncfusion.Calculate
                         // running value unchanged.
                         if (operandsPrev.Length == operandsCurr.Length)
                         {
+                            tempValue = string.Empty;
                             for (int j = 0; j <= operandsPrev.Length - 1; j++)
                             {
                                 splitResult = GetValueFromArg((char)146 + "n" + operandsPrev[j] + "n" + operandsCurr[j] + currOper + (char)146);
