@@ -950,11 +950,11 @@ namespace Syncfusion.Calculate
                             return value;
                         }
 
-                        // Any value that parses as a date makes the whole result TRUE immediately,
-                        // and the remaining arguments are skipped.
+                        // Any value that parses as a date counts as TRUE, and evaluation moves on
+                        // to the remaining arguments.
                         if (DateTime.TryParse(value, out resultDate))
                         {
-                            return TRUEVALUESTR;
+                            continue;
                         }
 
                         if (!double.TryParse(value, out number) && !value.Equals(string.Empty) && !bool.TryParse(value.Replace(TIC, string.Empty), out valueasBool))
@@ -1027,8 +1027,8 @@ namespace Syncfusion.Calculate
                 // The index moves to the paired value, and the loop's own increment then moves to
                 // the next condition.
                 i++;
-                // Any number, including 0, counts as a true condition here.
-                if (val.Replace(TIC, string.Empty).ToUpper().Equals(TRUEVALUESTR) || double.TryParse(val, NumberStyles.Any, null, out dblValue))
+                // Any nonzero number counts as a true condition here.
+                if (val.Replace(TIC, string.Empty).ToUpper().Equals(TRUEVALUESTR) || (double.TryParse(val, NumberStyles.Any, null, out dblValue) && dblValue != 0))
                 {
                     val = GetValueFromArg(arrArg[i]).Replace(TIC, string.Empty);
                     return val;
@@ -1060,11 +1060,11 @@ namespace Syncfusion.Calculate
                     return retValue;
                 }
 
-                // On the final, unpaired argument a mismatch records it as the default. The
-                // increment that follows then ends the loop.
-                if (!vall.Equals(retValue) && argsIndex == length - 1 && length % 2 == 0)
+                // The final, unpaired argument is the default and is returned as it is.
+                if (argsIndex == length - 1 && length % 2 == 0)
                 {
                     defaultValue = GetValueFromArg(arrArg[argsIndex]).Replace(TIC, string.Empty);
+                    return defaultValue;
                 }
                 // The index moves to the result that pairs with this match, and the loop's
                 // increment then moves to the next match.
