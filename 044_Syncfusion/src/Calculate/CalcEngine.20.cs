@@ -477,7 +477,7 @@ namespace Syncfusion.Calculate
                 {
                     d = singleCell
                          ? ComputedValue(string.Format("{2}{0}{1}", RangeInfo.GetAlphaLabel(tlcol), tlrow, tok2 + tok1))
-                         : string.Format("{4}{0}{1}:{2}{3}", RangeInfo.GetAlphaLabel(tlcol), tlrow, RangeInfo.GetAlphaLabel(tlcol + height), tlrow + width, tok2 + tok1);
+                         : string.Format("{4}{0}{1}:{2}{3}", RangeInfo.GetAlphaLabel(tlcol), tlrow, RangeInfo.GetAlphaLabel(height < 0 ? brcol : tlcol + height), width < 0 ? brrow : tlrow + width, tok2 + tok1);
                 }
                 // A date-looking result is returned as its serial number so later arithmetic sees
                 // a number. Text that already parses as a number is left as it is.
