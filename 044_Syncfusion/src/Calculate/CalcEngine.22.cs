@@ -171,6 +171,14 @@ namespace Syncfusion.Calculate
             {
                 argsSection.Add(args[intArgs]);
                 intArgs = intArgs + 1;
+                if (intArgs >= numArgs)
+                {
+                    if (rethrowLibraryComputationExceptions)
+                    {
+                        throw new ArgumentException(FormulaErrorStrings[wrong_number_arguments]);
+                    }
+                    return FormulaErrorStrings[wrong_number_arguments];
+                }
                 criteriaSection.Add(args[intArgs]);
             }
             // Every later range must hold as many cells as the first one, or the result is
