@@ -786,6 +786,14 @@ namespace Syncfusion.Calculate
             }
             percentileValues.Sort();
             n = percentileValues.Count;
+            if (n == 0)
+            {
+                if (RethrowLibraryComputationExceptions)
+                {
+                    throw new ArgumentException(FormulaErrorStrings[invalid_arg_value]);
+                }
+                return ErrorStrings[4].ToString();
+            }
             // Each gap between neighbouring sorted values covers 1/(n-1) of the scale. The loop
             // finds the gap that holds val and interpolates inside it. For {1,2,3,4} and val 0.5:
             // index = 1/3, the gap is i = 1, the local position is 0.5, and the result is 2.5.
@@ -828,9 +836,9 @@ namespace Syncfusion.Calculate
 					{
 						double firstValue = 0;
 						string ref_value = GetValueFromArg(iSearch);
-						// NumberStyles.None takes only plain digits, so cells with a sign, decimal
-						// point or group separator are left out of this list.
-						if (double.TryParse(ref_value.Replace(this.TIC, ""), NumberStyles.None, (IFormatProvider)null, out firstValue))
+						// Cells that do not parse as numbers, including blanks and text, are left
+						// out of this list.
+						if (double.TryParse(ref_value.Replace(this.TIC, ""), NumberStyles.Number, (IFormatProvider)null, out firstValue))
 						{
 							percentileValues.Add(firstValue);
 						}
@@ -851,6 +859,10 @@ namespace Syncfusion.Calculate
 			}
 
 			int count = percentileValues.Count;
+			if (count == 0)
+			{
+				return ErrorStrings[4].ToString();
+			}
 			percentileValues.Sort();
 			// 1d is used so the division is floating-point; integer division would give 0 for any
 			// count above 2.
