@@ -277,6 +277,7 @@ namespace Syncfusion.Calculate
                 return ErrorStrings[0].ToString();
             }
             double sum1 = 0.0, sum2 = 0.0, sum3 = 0.0, sum4 = 0.0;
+            length = 0;
             // A pair is summed only when neither value is NaN. The NaN test compares formatted
             // strings because NaN never equals itself under ==.
             for (int i = 0; i < x.Length; i++)
@@ -287,9 +288,10 @@ namespace Syncfusion.Calculate
                         sum2 = sum2 + (x[i]);
                         sum3 = sum3 + (y[i]);
                         sum4 = sum4 + (x[i] * x[i]);
+                        length++;
                     }
-            // Uses the single-pass form (Sxy - Sx*Sy/n) / (Sxx - Sx*Sx/n). The divisor is always
-            // the full pair count, even though pairs containing NaN are left out of the sums. For
+            // Uses the single-pass form (Sxy - Sx*Sy/n) / (Sxx - Sx*Sx/n). The divisor is the
+            // count of pairs that were summed, so pairs containing NaN are left out of it. For
             // x = 1,2,3 and y = 2,4,6 this gives (28 - 6*12/3) / (14 - 36/3) = 4/2 = 2.
             string temp = ((sum1 - sum2 * sum3 / length) / (sum4 - sum2 * sum2 / length)).ToString();
             // Identical x values make the denominator zero, and the result becomes NaN or
@@ -514,8 +516,9 @@ namespace Syncfusion.Calculate
                 }
             }
             args = valuesList.ToArray();
-            // The count check uses the length taken before NaN removal, so a range with one number
-            // plus blank cells passes this check and then reaches sd with a single value.
+            count = args.GetLength(0);
+            // The count check uses the length taken after NaN removal, so blank cells do not
+            // count toward the minimum of two values.
             if (count.CompareTo(2) < 0)
             {
                 return ErrorStrings[3].ToString();
@@ -1190,7 +1193,7 @@ namespace Syncfusion.Calculate
                     {
                         for (j = 0; j <= _tempA.Length - 1; j++)
                         {
-                            if (((j + 1) <= _tempA.Length) && ComputeIsNumber(_tempA[j]) == "TRUE" && ComputeIsNumber(_tempA[j]) == "TRUE")
+                            if (((j + 1) <= _tempA.Length) && ComputeIsNumber(_tempA[j]) == "TRUE" && ComputeIsNumber(_tempB[j]) == "TRUE")
                             {
                                 valueB = valueB + GetValueFromArg("\x0092" + "n" + _tempA[j] + "n" + _tempB[j] + rangeB + "\x0092") + ";";
                             }
