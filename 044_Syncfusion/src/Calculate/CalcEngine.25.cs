@@ -241,6 +241,8 @@ namespace Syncfusion.Calculate
             parseArg = args.Remove(0,argList[0].Length+1);//Removes SubtotalNum from args
             IgnoreSubtotal = true;//This Will Enable SubtotalNums to be neglected while computing values.
             string results = string.Empty;
+            try
+            {
             switch(SubtotalNum)
             {
                case 1:
@@ -291,7 +293,11 @@ namespace Syncfusion.Calculate
                     results= ErrorStrings[1].ToString();
                     break;
             }
-            IgnoreSubtotal = false;
+            }
+            finally
+            {
+                IgnoreSubtotal = false;
+            }
             return results;
         }
         
@@ -697,9 +703,10 @@ namespace Syncfusion.Calculate
                                 }
                             }
 
-                            if (double.TryParse(parseArg, NumberStyles.Any, null, out value) &&
-                                value != 0)
+                            if (double.TryParse(parseArg, NumberStyles.Any, null, out value))
                             {
+                                if (value <= 0)
+                                    return this.ErrorStrings[4].ToString();
                                 count++;
                                 harmean += 1.0 / value;
                             }
@@ -734,9 +741,10 @@ namespace Syncfusion.Calculate
                             return parseArgError;
                         }
 
-                        if (double.TryParse(parseArg, NumberStyles.Any, null, out value) &&
-                            value != 0)
+                        if (double.TryParse(parseArg, NumberStyles.Any, null, out value))
                         {
+                            if (value <= 0)
+                                return this.ErrorStrings[4].ToString();
                             count++;
                             harmean += 1.0 / value;
                         }
@@ -752,6 +760,8 @@ namespace Syncfusion.Calculate
             }
             if (count > 0)
                 harmean = count / harmean; 
+            else
+                return this.ErrorStrings[4].ToString();
             return harmean.ToString();
         }
 
@@ -998,7 +1008,7 @@ namespace Syncfusion.Calculate
                     else
                     {
                         if (argList.Length < 3 &&
-                            (parseArg.Replace(TIC, string.Empty).ToUpper().Equals(FALSEVALUESTR) ||
+                            (parseArg.Replace(TIC, string.Empty).ToUpper().Equals(FALSEVALUESTR) || parseArg == string.Empty ||
                             double.TryParse(parseArg, NumberStyles.Any, null, out result) && result == 0))
                         {
                             parseArg = FALSEVALUESTR;
@@ -1117,7 +1127,7 @@ namespace Syncfusion.Calculate
             }
             catch
             {
-                argcheck = argcheck.ToUpper();
+                return this.GetValueFromArg(argList[1]);
             }
            
             if (argcheck.StartsWith(double.NaN.ToString().ToUpper()) || argcheck.StartsWith("INFINITY") || argcheck.StartsWith("-INFINITY")
