@@ -149,8 +149,7 @@ namespace Syncfusion.Calculate
         {
             double[] data = GetDoubleArray(range);
             int count = data.GetLength(0);
-            // Fewer than three values are rejected because the result divides by (count - 1) and
-            // (count - 2).
+            // Fewer than three values are rejected.
             if (count < 3)
             {
                 if (RethrowLibraryComputationExceptions)
@@ -159,15 +158,15 @@ namespace Syncfusion.Calculate
                 }
                 return FormulaErrorStrings[this.invalid_arguments];
             }
-            double xbar = 0, stdev = sd(data, out xbar);
+            double xbar = 0, stdev = sdP(data, out xbar);
             double ret = 0;
             for (int i = 0; i < count; i++)
             {
                 ret += Math.Pow((data[i] - xbar) / stdev, 3.0);
             }
-            // Adjusted skewness is count / ((count - 1)(count - 2)) times the sum of cubed
-            // standardized deviations; symmetric data such as {1, 2, 3} sums to 0.
-            return ((ret * count) / (count - 1) / (count - 2)).ToString();
+            // Population skewness is the mean of the cubed standardized deviations; symmetric
+            // data such as {1, 2, 3} sums to 0.
+            return (ret / count).ToString();
         }
 
         /// <summary>
@@ -417,6 +416,14 @@ namespace Syncfusion.Calculate
             }
             double[] nums = GetDoubleArray(args1[0]);
             int l = nums.GetLength(0);
+            if (l == 0)
+            {
+                if (RethrowLibraryComputationExceptions)
+                {
+                    throw new ArgumentException(ErrorStrings[4].ToString());
+                }
+                return ErrorStrings[4].ToString();
+            }
 
             Array.Sort(nums);
             // The sorted values sit at ranks 0, val, 2·val, up to 1, so val is the gap between
@@ -498,11 +505,11 @@ namespace Syncfusion.Calculate
             int count1 = data.GetLength(0);
 
             Array.Sort(data);
-            // Stays 1 when value equals no element, since only exact matches are ranked below.
+            // Stays 1 when value exceeds every element.
             double result = 1;
             for (int i = 0; i < count1; i++)
             {
-                if (data[i] == value)
+                if (data[i] >= value)
                 {
                     int n = 0;
                     // n counts how many elements equal value, starting at the first match.
@@ -510,16 +517,14 @@ namespace Syncfusion.Calculate
                     {
                         n++;
                     }
-                    // Because i + count1 - i - n equals count1 - n, this is (i - 1) / (count1 - n
-                    // - 1), the rank kept when the first match is at i = 0.
-                    result = (i - 1.0) / ((i + count1 - i - n) - 1);
-                    // In sorted data the element before the first match is smaller than value. The
-                    // interpolation fraction is then always 1, so result collapses to i / (count1
-                    // - 1): for data {1, 2, 3, 4} and value 3, i = 2 gives 2/3.
+                    // The first element not below value has exclusive rank (i + 1) / (count1 + 1).
+                    result = (i + 1.0) / (count1 + 1);
+                    // Between data[i - 1] and data[i] the rank is interpolated linearly from i /
+                    // (count1 + 1): for data {1, 2, 3, 4} and value 3, i = 2 gives 3/5.
                     if (i > 0 && data[i - 1] < value)
                     {
-                        double result1 = (double)i / (count1 - 1);
-                        result = result1 + ((result - result1) * (1 - (value - data[i - 1]) / (data[i] - data[i - 1])));
+                        double result1 = (double)i / (count1 + 1);
+                        result = result1 + ((result - result1) * ((value - data[i - 1]) / (data[i] - data[i - 1])));
                     }
                     break;
                 }
@@ -602,7 +607,7 @@ namespace Syncfusion.Calculate
 
             Array.Sort(nums);
             int m = nums.GetLength(0);
-            if (k <= 1 / (m + 1) && k >= m / (m + 1))
+            if (k * (m + 1) < 1 || k * (m + 1) > m)
             {
                 if (RethrowLibraryComputationExceptions)
                 {
@@ -612,6 +617,8 @@ namespace Syncfusion.Calculate
             }
 
             double ret = k * (m + 1);
+            int r = (int)ret;
+            ret = r >= m ? nums[m - 1] : nums[r - 1] + ((ret - r) * (nums[r] - nums[r - 1]));
 
             return ret.ToString();
         }
@@ -692,7 +699,7 @@ namespace Syncfusion.Calculate
                     {
                         n++;
                     }
-                    result = (i - 1.0) / ((i + count1 - i - n) - 1);
+                    result = i == 0 ? 0 : (i - 1.0) / ((i + count1 - i - n) - 1);
                     // Linear interpolation between the ranks of data[i - 1] and data[i]. For {1,
                     // 2, 4, 5} and val 3: i = 2, the raw rank is 1/3, result1 is 2/3 and the
                     // fraction is 0.5, giving 0.5. When val equals data[i], the fraction is 1 and
@@ -800,7 +807,7 @@ namespace Syncfusion.Calculate
             double[] data = GetDoubleArrayA(range);
 
             int count = data.GetLength(0);
-            return ((((count - 1) * var(data)) / (count)) - 1).ToString();
+            return var(data).ToString();
         }
         #endregion
 
@@ -930,7 +937,8 @@ namespace Syncfusion.Calculate
                 }
                 if (args != 3)
                 {
-                    cumlative = args1[3] == TRUEVALUESTR ? 1 : 0;
+                    double flag;
+                    cumlative = args1[3] == TRUEVALUESTR || (double.TryParse(args1[3], NumberStyles.Any, null, out flag) && flag != 0) ? 1 : 0;
                 }
                 if (cumlative == 0)
                 {
@@ -1042,12 +1050,12 @@ namespace Syncfusion.Calculate
                 if (args == 2)
                 {
                     // The second argument selects the cumulative form when it equals TRUEVALUESTR
-                    // or is any number, including 0; other text selects the density.
+                    // or is a nonzero number; 0 and other text select the density.
                     cumulative = args1[1] == TRUEVALUESTR ? 1 : 0;
                     double value;
                     if (double.TryParse(args1[1], NumberStyles.Any, null, out value))
                     {
-                        cumulative = 1;
+                        cumulative = value != 0 ? 1 : 0;
                     }
                 }
                 if (cumulative == 0)
