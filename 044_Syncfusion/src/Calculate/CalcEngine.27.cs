@@ -61,12 +61,12 @@ namespace Syncfusion.Calculate
                 if (length != 3)
                 {
                     // The flag is set by the literal TRUEVALUESTR or by any fourth argument that
-                    // parses as a number, whatever its value. Any other text gives the density.
+                    // parses as a nonzero number. Any other text gives the density.
                     cumulativeResult = ((argArray[3] == TRUEVALUESTR) ? 1 : 0);
                     double tempdouble = 0;
                     if (Double.TryParse(argArray[3], NumberStyles.Any, null, out tempdouble))
                     {
-                        cumulativeResult = 1;
+                        cumulativeResult = (tempdouble != 0) ? 1 : 0;
                     }
                 }
                 // cumulativeResult is reused: first as a 1/0 flag, then as the result.
