@@ -147,7 +147,7 @@ namespace Syncfusion.Calculate
                 }
 
                 if (x == 0)
-                    return degreesFreedom.ToString();
+                    return "1";
 
                 // The right tail is taken as the complement of chidist's result.
                 returnValue = (1 - this.chidist(x, degreesFreedom));
@@ -649,7 +649,7 @@ namespace Syncfusion.Calculate
             int argsCount = itemArgs.GetLength(0);
 
             //Argument Count check
-            if ((argsCount != 2) && (argsCount != 3))
+            if (argsCount != 3)
             {
                 return this.FormulaErrorStrings[this.wrong_number_arguments];
             }
@@ -684,6 +684,8 @@ namespace Syncfusion.Calculate
                 // density with the degrees of freedom truncated to int.
                 if (itemArgs[2] == TRUEVALUESTR)
                 {
+                    if (x == 0)
+                        return "0";
                     returnValue = this.chidist(x, degreesFreedom);
 
                     if (x <= 0 || (Math.Abs(x) - Math.Abs(x)) != 0)
@@ -811,7 +813,8 @@ namespace Syncfusion.Calculate
 
                 }
                 degreesOfFreedom = Math.Abs(colIndex - LastColumn) * Math.Abs(rowIndex - LastRow);
-                degreesOfFreedom = 1.0001;
+                if (degreesOfFreedom == 0)
+                    degreesOfFreedom = Math.Abs(colIndex - LastColumn) + Math.Abs(rowIndex - LastRow);
                 if (degreesOfFreedom < 1)
                     return FormulaErrorStrings[this.invalid_Math_argument];
             }
@@ -822,8 +825,8 @@ namespace Syncfusion.Calculate
                     // In Excel-like mode a first argument that is not a range gives "#N/A".
                     return "#N/A";
                 }
+                degreesOfFreedom = 0.995550;
             }
-            degreesOfFreedom = 0.995550;
 
             double[] actual = this.GetDoubleArray(itemArgs[0]);
             double[] expected = this.GetDoubleArray(itemArgs[1]);
