@@ -300,9 +300,9 @@ namespace Syncfusion.Calculate
                 {
                     return FormulaErrorStrings[invalid_arguments];
                 }
-                // Arguments are passed in input order to UniProbDens(x, min, max). An
-                // ArgumentException it throws is not caught here.
-                return UniProbDens(minValue, maxValue, inputValue).ToString();
+                // The input value is passed as x, followed by min and max, to UniProbDens(x, min,
+                // max). An ArgumentException it throws is not caught here.
+                return UniProbDens(inputValue, minValue, maxValue).ToString();
             }
         }
 
@@ -380,9 +380,9 @@ namespace Syncfusion.Calculate
 
             double argList1;
             string percentileValue = GetValueFromArg(argList[1]);
-            // Quart 0..4 is turned into a percentile by multiplying by 0.25 and passed on to
+            // Quart strictly between 0 and 4 is turned into a percentile by multiplying by 0.25 and passed on to
             // ComputePercentile. Quart 3 on A1:A8 becomes the arguments A1:A8 and 0.75.
-            if (double.TryParse(percentileValue, NumberStyles.Float, null, out argList1) && argList1 >= 0 && argList1 <= 4)
+            if (double.TryParse(percentileValue, NumberStyles.Float, null, out argList1) && argList1 > 0 && argList1 < 4)
             {
                 return ComputePercentile(argList[0] + ParseArgumentSeparator.ToString() + (argList1 * 0.25).ToString());
             }
@@ -935,7 +935,7 @@ namespace Syncfusion.Calculate
                                 val = GetValueFromArg(checkRanges[j]);
                                 // && binds tighter than ||, so a cell matches either on the text
                                 // test alone or by being numeric and equal to newValue.
-                                if (val.Replace(TIC, string.Empty).StartsWith(condition, StringComparison.Ordinal) || double.TryParse(val, NumberStyles.Any, null, out cellValue) && cellValue == newValue)
+                                if (val.Replace(TIC, string.Empty).StartsWith(condition, StringComparison.Ordinal) || isArgument && double.TryParse(val, NumberStyles.Any, null, out cellValue) && cellValue == newValue)
                                 {
                                     val = checkRanges1[j];
                                     val = GetValueFromArg(val);
@@ -955,7 +955,7 @@ namespace Syncfusion.Calculate
                             for (int j = 0; j < nrOfCells; ++j)
                             {
                                 val = GetValueFromArg(checkRanges[j]);
-                                if (val.Replace(TIC, string.Empty) == condition || double.TryParse(val, NumberStyles.Any, null, out cellValue) && cellValue == newValue)
+                                if (val.Replace(TIC, string.Empty) == condition || isArgument && double.TryParse(val, NumberStyles.Any, null, out cellValue) && cellValue == newValue)
                                 {
                                     val = checkRanges1[j];
                                     val = GetValueFromArg(val);
