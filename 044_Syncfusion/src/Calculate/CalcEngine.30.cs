@@ -386,7 +386,11 @@ namespace Syncfusion.Calculate
             int start_num = int.Parse(length) + (b_quote ? 0 : -1);
             if (start_num + num_chars > arg1.Length)
             {
-                return this.FormulaErrorStrings[this.invalid_arguments];
+                if (start_num >= arg1.Length - (b_quote ? 1 : 0))
+                {
+                    return this.FormulaErrorStrings[this.invalid_arguments];
+                }
+                num_chars = arg1.Length - start_num;
             }
 
             string str = arg1.Substring(start_num, num_chars);
@@ -468,7 +472,7 @@ namespace Syncfusion.Calculate
                 try
                 {
                     string decimalString = StripTics0(GetValueFromArg(ar[1]));
-                    string argumentString = StripTics0(GetValueFromArg(ar[2]));
+                    string argumentString = numArguments > 2 ? StripTics0(GetValueFromArg(ar[2])) : argumentSeparator.ToString();
 
                     if (decimalString.Equals("invalid expression") || argumentString.Equals("invalid expression") ||
                    (string.IsNullOrEmpty(decimalString) && string.IsNullOrEmpty(argumentString)))
@@ -495,7 +499,7 @@ namespace Syncfusion.Calculate
             }
             var commaIndex = Result.IndexOf(decimalSeparator);
             var parenIndex = Result.IndexOf(argumentSeparator);
-            if ((parenIndex >= commaIndex) && (commaIndex != -1 || parenIndex != -1))
+            if ((parenIndex >= commaIndex) && (commaIndex != -1))
             {
                 return RethrowLibraryComputationExceptions
                     ? throw new ArgumentException(this.ErrorStrings[1].ToString())
@@ -580,7 +584,7 @@ namespace Syncfusion.Calculate
                     foreach (string part in result)
                     {
                         TextInfo ty = CultureInfo.CurrentCulture.TextInfo;
-                        properStr = ty.ToLower(properStr);
+                        properStr += ty.ToTitleCase(ty.ToLower(part));
                     }
                     return properStr;
                 }
@@ -591,7 +595,7 @@ namespace Syncfusion.Calculate
                 else
                 {
                     TextInfo myTI = CultureInfo.CurrentCulture.TextInfo;
-                    properStr = myTI.ToLower(properStr);
+                    properStr = myTI.ToTitleCase(myTI.ToLower(properStr));
                     return properStr;
                 }
             }
@@ -609,7 +613,7 @@ namespace Syncfusion.Calculate
             else
             {
                 TextInfo myTI = CultureInfo.CurrentCulture.TextInfo;
-                properStr = myTI.ToLower(properStr).Replace(" '", "'");
+                properStr = myTI.ToTitleCase(myTI.ToLower(properStr)).Replace(" '", "'");
                 return properStr.ToString();
             }
         }
@@ -682,13 +686,13 @@ namespace Syncfusion.Calculate
                         return newText;
                     }                   
                     /// If the start of string length is smaller than the replacing string length then add replacing string at grater than of old string length.
-                    else if (oldText.Length <= stNum && stNum > numChar)
+                    else if (oldText.Length < stNum && stNum > numChar)
                     {
                         replaceValue = oldText + newText;
                     }
 					/// If the start of string length is less than or equal to old string length then
 					/// Find and replace to the old string, which has similar value from start index position.
-					else if (oldText.Length <= stNum)
+					else if (oldText.Length < stNum)
                     {
                         DataStr = oldText;
                         replaceValue = oldText.Replace(DataStr, newText);
@@ -697,7 +701,7 @@ namespace Syncfusion.Calculate
                     /// old string length, then the old replaced value will be repaced to new string.
                     else
                     {
-                        DataStr = oldText.Substring(stNum-1, numChar);
+                        DataStr = oldText.Substring(stNum-1, Math.Min(numChar, oldText.Length - stNum + 1));
                         replaceValue = oldText.Remove(stNum - 1, DataStr.Length).Insert(stNum - 1, newText);
                     }
                 }
@@ -795,13 +799,13 @@ namespace Syncfusion.Calculate
             string strFind = StripTics0(GetValueFromArg(ar[0]));
             string strSearch = StripTics0(GetValueFromArg(ar[1]));
 
-            result = (strSearch.IndexOf(strFind)) + 1;
+            result = (strSearch.IndexOf(strFind, StringComparison.CurrentCultureIgnoreCase)) + 1;
 
             if (numArguments == 3 && Int32.TryParse(GetValueFromArg(ar[2]), out startPos))
             {
                 try
                 {
-                    result = (strSearch.IndexOf(strFind, startPos - 1)) + 1;
+                    result = (strSearch.IndexOf(strFind, startPos - 1, StringComparison.CurrentCultureIgnoreCase)) + 1;
                 }
                 catch
                 {
@@ -979,7 +983,7 @@ namespace Syncfusion.Calculate
             /// CHAR(0) to CHAR(31) remove every characters from string. 
             for (int i = 0; i <= 31; ++i)
             {
-                string obj = ComputeChar(i.ToString());
+                string obj = ((char)i).ToString();
 
                 /// .Replace the empty character value on string at runtime.
                 if (argVal.Contains(obj))
