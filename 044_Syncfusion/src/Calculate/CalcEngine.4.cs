@@ -184,7 +184,10 @@ namespace Syncfusion.Calculate
 				{
 					if (IterationValues.ContainsKey(cell) && computedValueLevel > 0)
 					{
-						return IterationValues[cell].ToString();
+						string iterValue = IterationValues[cell].ToString();
+						this.grid = gd;
+						this.cell = myCell;
+						return iterValue;
 					}
 				}
 			}
@@ -683,7 +686,7 @@ namespace Syncfusion.Calculate
 					{
 						sSplit = new string[2]{
 												  args.Substring(0, lastColonIndex),
-												  lastColonIndex < args.Length ? args.Substring(lastColonIndex + 1, args.Length - 1 - firstColonIndex) : null
+												  lastColonIndex < args.Length ? args.Substring(lastColonIndex + 1, args.Length - 1 - lastColonIndex) : null
 											   };
 					}
 					args = string.Empty;
