@@ -298,7 +298,7 @@ namespace Syncfusion.Calculate
                                         par_count++;
                                         inner_func = true;
                                     }
-                                    else if (formula[end] == this.LEFTBRACKET)
+                                    else if (formula[end] == this.RIGHTBRACKET)
                                     {
                                         par_count--;
                                     }
@@ -310,7 +310,7 @@ namespace Syncfusion.Calculate
                                 // function runs.
                                 if (inner_func)
                                 {
-                                    string args = formula.Substring(start, end - start - 2);
+                                    string args = formula.Substring(start, end - start);
                                     string argsubstitute = string.Empty;
                                     // Commas inside quoted text are kept inside their argument, so
                                     // they do not split it.
@@ -328,9 +328,9 @@ namespace Syncfusion.Calculate
                                             argsubstitute += innerfunc.Substring(0, k) + this.ComputedValue(innerfunc.Substring(k));
                                         else argsubstitute += this.ComputedValue(innerfunc);
                                     }
-                                    // The two characters before end are kept, so the closing part
-                                    // of the argument list survives the splice.
-                                    formula = formula.Substring(0, start) + argsubstitute + formula.Substring(end - 2);
+                                    // The closing bracket at end is kept, so the argument list
+                                    // stays closed after the splice.
+                                    formula = formula.Substring(0, start) + argsubstitute + formula.Substring(end);
                                 }
                                 string fname = formula.Substring(ix + 1, pos);
                                 // In Excel-like mode, AVG is treated as an unknown function and
@@ -353,15 +353,18 @@ namespace Syncfusion.Calculate
                                         string[] argarr = SplitArgsPreservingQuotedCommas(args);
                                         StringBuilder newArgs = new StringBuilder();
                                         bool isExternalRef = false;
+                                        bool anyNamedRange = false;
                                         for (int y = 0; y < argarr.Length; y++)
                                         {
                                             string argpart = argarr[y];
                                             // The flag is cleared before each argument. After the
-                                            // loop it is true only if the named-range check set it
-                                            // on some argument.
+                                            // loop anyNamedRange is true only if the named-range
+                                            // check set the flag on some argument.
                                             findNamedRange = false;
                                             if (NamedRanges.Count > 0 && !string.IsNullOrEmpty(argpart.Trim()))
                                                 argpart = CheckForNamedRange(argpart);
+                                            if (findNamedRange)
+                                                anyNamedRange = true;
                                             //For updating Parsed Formula externally
                                             if (!findNamedRange && !argpart.StartsWith("!") && argpart.Contains("!") && argpart.Contains("'[") && argpart.Contains("]"))
                                             {
@@ -385,7 +388,7 @@ namespace Syncfusion.Calculate
                                         // The rebuilt argument list is used only if some argument
                                         // was actually rewritten. Otherwise the original text is
                                         // passed on unchanged.
-                                        if (isExternalRef || findNamedRange)
+                                        if (isExternalRef || anyNamedRange)
                                             args = newArgs.ToString();
 
                                         // Cleared again so this argument scan does not carry over
