@@ -38,12 +38,12 @@ namespace Syncfusion.Calculate
             }
             if (argList.Contains(TIC))
             {
-                // Quote characters are removed before the length and number checks run on the
+                // Quote characters are removed before the length check runs on the
                 // argument text.
                 argList = argList.Replace(TIC, string.Empty);
             }
 
-            if ((ComputeIsNumber(argList[0].ToString()) != TRUEVALUESTR) && (ComputeIsNumber(argList[1].ToString()) != TRUEVALUESTR))
+            if ((ComputeIsNumber(GetValueFromArg(args[0])) != TRUEVALUESTR) || (ComputeIsNumber(GetValueFromArg(args[1])) != TRUEVALUESTR))
             {
                 if(RethrowLibraryComputationExceptions)
                 {
@@ -71,7 +71,7 @@ namespace Syncfusion.Calculate
             string Result;
             try
             {
-                Result = (Num1 * Num2).ToString();
+                Result = Math.BigMul(Num1, Num2).ToString();
                 return Result.ToString();
             }
             catch
@@ -400,10 +400,9 @@ namespace Syncfusion.Calculate
                                 // the end, Substring throws, and the catch below turns that into
                                 // ErrorStrings[1].
                                 subText = source.Substring(start_no, length);
-                                // String.Replace changes every occurrence of subText, not only the
-                                // one at start_no. "abab" with start 0, length 2 and "x" becomes
-                                // "xx".
-                                resultText = source.Replace(subText, newText);
+                                // Only the characters at start_no are replaced. "abab" with start 0,
+                                // length 2 and "x" becomes "xab".
+                                resultText = source.Substring(0, start_no) + newText + source.Substring(start_no + length);
 
                             }
                         }
@@ -501,7 +500,7 @@ namespace Syncfusion.Calculate
             double[] valuesXarray = null;
             if (argsCount > 1 && args[1] == string.Empty)
             {
-                valuesXarray = valuesYarray;
+                valuesXarray = (double[])valuesYarray.Clone();
             }
             else
             {
@@ -802,12 +801,12 @@ namespace Syncfusion.Calculate
                     int colonLocation = s.Substring(start + 1).IndexOf(':');
                     while (colonLocation > -1 && colonLocation < end)
                     {
-                        s = s.Substring(colonLocation + start) + " " + s.Substring(colonLocation + start + 1);
+                        s = s.Substring(0, colonLocation + start + 1) + " " + s.Substring(colonLocation + start + 2);
                         colonLocation = s.Substring(start + 1).IndexOf(':');
                     }
                 }
                 // move along the string
-                start = end;
+                start = end > -1 ? s.IndexOf(TIC, start + end + 2) : -1;
             }
             return s;
         }
