@@ -114,10 +114,10 @@ namespace Syncfusion.Calculate
             }
             else if (loc1 > -1)
             {
-                int loc3 = 0;
-                int len1 = loc1;
+                int loc3 = ReservedWordOperators[reservedWord_IF].Length;
+                int len1 = loc1 - loc3;
                 int loc4 = loc1 + ReservedWordOperators[reservedWord_THEN].Length;
-                int len2 = text.Length - loc4 + 1;
+                int len2 = text.Length - loc4;
                 text = string.Format("IF(({0}){2}({1}))",
                     text.Substring(loc3, len1),
                     text.Substring(loc4, len2), ParseArgumentSeparator);
@@ -188,9 +188,9 @@ namespace Syncfusion.Calculate
                     tobecheck = (count == 3) ? poppedItem : tobecheck;
                     count--;
                 }
-                // After the two pops the stack must not be empty, or Peek throws. This relies on
-                // the Count == 2 check plus whatever the caller pushed earlier.
-                if (_tempStack.Peek().Equals(TIC + TIC))
+                // After the two pops the stack may be empty, so Peek is only called when an item
+                // remains.
+                if (_tempStack.Count > 0 && _tempStack.Peek().Equals(TIC + TIC))
                 {
                     _tempStack.Pop();
                 }
