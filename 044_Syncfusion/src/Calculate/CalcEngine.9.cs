@@ -53,9 +53,9 @@ namespace Syncfusion.Calculate
             var isvalueNAN = double.TryParse(strStartDate, out startDateOut);
             var isNAN = double.TryParse(strEndDate, out endDateOut);
             // A zero serial on either side skips the 30/360 rules and returns the plain difference
-            // of the two serials. For example, a start of 0 and an end of 45 give "-45".
+            // of the two serials. For example, a start of 0 and an end of 45 give "45".
             if (isvalueNAN && startDateOut == 0 || (isNAN && endDateOut == 0))
-                return (startDateOut - endDateOut).ToString();
+                return (endDateOut - startDateOut).ToString();
             DateTime startDate = dateTime1900;
             DateTime endDate = dateTime1900;
 
@@ -235,12 +235,12 @@ namespace Syncfusion.Calculate
                     {
                         enddays = 30;
                     }
-                    else if (startMonth == 1 && endMonth == 1 && datesInstartMon == startdays && datesInendMon == enddays)
+                    else if (startMonth == 2 && endMonth == 2 && datesInstartMon == startdays && datesInendMon == enddays)
                     {
                         startdays = 30;
                         enddays = 30;
                     }
-                    else if (startMonth == 1 && datesInstartMon == startdays)
+                    else if (startMonth == 2 && datesInstartMon == startdays)
                     {
                         startdays = 30;
                     }
@@ -251,19 +251,19 @@ namespace Syncfusion.Calculate
                     break;
 
                 case "1":
-                    double basisYearCount = 366;
+                    double basisYearCount = 365;
                     // A span inside one calendar year, or one that is no longer than a year, is
                     // divided by a single year length.
                     if (startYear == endYear || startYear + 1 == endYear && (startMonth > endMonth || startMonth == endMonth && startdays >= enddays))
                     {
 
-                        // Every branch here keeps the length at 366, so this path always divides
-                        // by 366.
+                        // The length becomes 366 when the span lies in a leap year or takes in
+                        // 29 February.
                         if (startYear == endYear && DateTime.IsLeapYear(int.Parse(startYear.ToString())))
                         {
                             basisYearCount = 366;
                         }
-                        else if (Daysfeb29(startDate, endDate) || endMonth == 1 && enddays == 29)
+                        else if (Daysfeb29(startDate, endDate) || endMonth == 2 && enddays == 29)
                         {
                             basisYearCount = 366;
                         }
@@ -739,8 +739,8 @@ namespace Syncfusion.Calculate
             // value does as well.
             int day = int.Parse(days[optional].ToString());
             lastWeekStartDate = new DateTime(ResStartDate.Year, 1, 1);
-            // This is the day of the month of 1 January, which is always 1, not the weekday.
-            int firstWeekday = lastWeekStartDate.Day;
+            // This is the weekday of 1 January, with Sunday as 0.
+            int firstWeekday = (int)lastWeekStartDate.DayOfWeek;
             int diffBetweenFirstWeekday = firstWeekday < day ? (day - firstWeekday + 1) : (firstWeekday - day);
             TimeSpan diffSpan = new TimeSpan(diffBetweenFirstWeekday, 0, 0, 0);
             DateTime lastYearFirstDate = lastWeekStartDate.Subtract(diffSpan);
@@ -837,9 +837,9 @@ namespace Syncfusion.Calculate
                 boolVal = days.IndexOf(firstday) + 1;
             }
 
-            // The year starts Friday to Sunday, so 1 to 3 January belong to the last ISO week of
-            // the previous year. The week is counted from the previous 1 January.
-            if (StartDate.Month == 1 && boolVal > 4 && StartDate.Day < 4)
+            // The year starts Friday to Sunday, so the January days before the first Monday belong
+            // to the last ISO week of the previous year. The week is counted from the previous 1 January.
+            if (StartDate.Month == 1 && boolVal > 4 && StartDate.Day <= 8 - boolVal)
             {
                 DateTime lastWeekStartDate = new DateTime((StartDate.Year - 1), 1, 1);
                 DateTime dateUpdate = new DateTime(StartDate.Year, 1, 1);
@@ -873,7 +873,7 @@ namespace Syncfusion.Calculate
                 double iRes = System.Math.Floor(iFirstYearDateRange / 7);
                 return iRes.ToString();
             }
-            else if (StartDate.Month == 12 && StartDate.Day > 28 && boolVal <= 3)
+            else if (StartDate.Month == 12 && StartDate.Day > 28 && StartDate.Day - days.IndexOf(StartDate.DayOfWeek.ToString()) > 28)
             {
                 int iRes = 1;
                 return iRes.ToString();
