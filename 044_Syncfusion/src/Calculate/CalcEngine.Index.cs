@@ -130,7 +130,18 @@ namespace Syncfusion.Calculate
 							}
 							for (var j = 0; j < temp; j++)
 							{
-								result[endCell, j] = double.Parse(GetValueFromArg(colValues[j]));
+								double parsedValue;
+								if (!double.TryParse(GetValueFromArg(colValues[j]), out parsedValue))
+								{
+									if (this.RethrowLibraryComputationExceptions)
+									{
+										throw new ArgumentException(this.FormulaErrorStrings[this.invalid_arguments]);
+									}
+
+									return ErrorStrings[1].ToString();
+								}
+
+								result[endCell, j] = parsedValue;
 							}
 						}
 						double firstIndex = -1;
