@@ -77,7 +77,7 @@ namespace Syncfusion.Calculate
                 {
                     return real;
                 }
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imaginary))
                 {
                     throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
                 }
@@ -92,7 +92,7 @@ namespace Syncfusion.Calculate
                         double r = double.Parse(real);
                         double i = double.Parse(imaginary);
                         double m = (Math.Log(Math.Sqrt(r * r + (i * i)))) / Math.Log(10);
-                        double thetha = Math.Atan((i) / (r)) / Math.Log(10);
+                        double thetha = Math.Atan2(i, r) / Math.Log(10);
                         string result = m + ParseArgumentSeparator.ToString() + thetha + ParseArgumentSeparator.ToString() + suffix;
                         return ComputeComplex(result);
                     }
@@ -203,7 +203,7 @@ namespace Syncfusion.Calculate
                 {
                     return real;
                 }
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imaginary))
                 {
                     throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
                 }
@@ -219,7 +219,7 @@ namespace Syncfusion.Calculate
 
                     double m = (Math.Log(Math.Sqrt(r * r + (i * i)))) / Math.Log(2);
 
-                    double thetha = Math.Atan((i) / (r)) / Math.Log(2);
+                    double thetha = Math.Atan2(i, r) / Math.Log(2);
 
                     string result = m + ParseArgumentSeparator.ToString() + thetha + ParseArgumentSeparator.ToString() + suffix;
                     return ComputeComplex(result);
@@ -321,7 +321,7 @@ namespace Syncfusion.Calculate
                 {
                     return real;
                 }
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imaginary))
                 {
                     throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
                 }
@@ -335,7 +335,7 @@ namespace Syncfusion.Calculate
                     double r = double.Parse(real);
                     double i = double.Parse(imaginary);
                     double m = Math.Log(Math.Sqrt(r * r + (i * i)));
-                    double thetha = Math.Atan((i) / (r));
+                    double thetha = Math.Atan2(i, r);
                     string result = m + ParseArgumentSeparator.ToString() + thetha + ParseArgumentSeparator.ToString() + suffix;
                     return ComputeComplex(result);
                 }
@@ -446,7 +446,7 @@ namespace Syncfusion.Calculate
                 {
                     return real;
                 }
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imaginary))
                 {
                     throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
                 }
@@ -566,7 +566,7 @@ namespace Syncfusion.Calculate
             {
                 return real;
             }
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imaginary))
             {
                 throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
             }
@@ -814,7 +814,7 @@ namespace Syncfusion.Calculate
                     }
                 }
 
-                int n1, n2;
+                long n1, n2;
                 string preCheck = FormulaErrorStringCheck(argList, FormulaArgumentType.Numbers);
                 if (ErrorStrings.Contains(preCheck))
                     return preCheck;
@@ -830,8 +830,8 @@ namespace Syncfusion.Calculate
                 value2 = bool.TryParse(value2, out booValue) ? Convert.ToInt16(booValue).ToString() : value2;
                 value2 = value2.Replace(TIC, "");
 
-                n1 = int.Parse(value1);
-                n2 = int.Parse(value2);
+                n1 = long.Parse(value1);
+                n2 = long.Parse(value2);
                 return (n1 | n2).ToString();
             }
             catch
@@ -986,7 +986,7 @@ namespace Syncfusion.Calculate
                         return FormulaErrorStrings[13].ToString();
                     }
                 }
-                int n1, n2;
+                long n1, n2;
                 string preCheck = FormulaErrorStringCheck(argList, FormulaArgumentType.Numbers);
                 if (ErrorStrings.Contains(preCheck))
                     return preCheck;
@@ -1002,8 +1002,8 @@ namespace Syncfusion.Calculate
                 value2 = bool.TryParse(value2, out booValue) ? Convert.ToInt16(booValue).ToString() : value2;
                 value2 = value2.Replace(TIC, "");
 
-                n1 = int.Parse(value1);
-                n2 = int.Parse(value2);
+                n1 = long.Parse(value1);
+                n2 = long.Parse(value2);
                 return (n1 & n2).ToString();
             }
             catch
