@@ -980,11 +980,9 @@ namespace Syncfusion.Calculate
             string formula = number.Replace(TIC, "");
             if (formula.Length > 1)
             {
-                // The suffix is read from three characters before the end, measured on number
-                // rather than on formula, which has the quote marks removed, so it only equals "i"
-                // or "j" when the lengths line up that way. If it is anything else, the suffix
-                // falls back to "i".
-                character = formula.Substring(number.Length - 3);
+                // The suffix is the last character of formula, which has the quote marks removed.
+                // If it is anything else, the suffix falls back to "i".
+                character = formula.Substring(formula.Length - 1);
                 isImaginary = character == "i" || character == "j";
                 character = (character == "i" || character == "j") ? character : "i";
             }
@@ -1015,9 +1013,8 @@ namespace Syncfusion.Calculate
             }
             try
             {
-                // The imaginary value is passed with a '-' in front, so 4 becomes "-4"; a negative
-                // part gives "--4", which makes double.Parse in ComputeComplex fail.
-                string argListComplex = double.Parse(real) + ParseArgumentSeparator.ToString() + "-" + double.Parse(imaginary) + ParseArgumentSeparator.ToString() + character;
+                // The imaginary value is passed negated, so 4 becomes -4 and -4 becomes 4.
+                string argListComplex = double.Parse(real) + ParseArgumentSeparator.ToString() + (-double.Parse(imaginary)) + ParseArgumentSeparator.ToString() + character;
                 // A value with a zero imaginary part is its own conjugate and is returned as
                 // given.
                 result = (imaginary != "0") ? this.ComputeComplex(argListComplex) : number;
