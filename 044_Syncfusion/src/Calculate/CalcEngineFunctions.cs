@@ -216,7 +216,7 @@ namespace Syncfusion.Calculate
 		public string ComputeQuotient(string range)
 		{
 			string[] param = SplitArgsPreservingQuotedCommas(range);
-            if (param.Length > 2 || string.IsNullOrEmpty(range))
+            if (param.Length != 2 || string.IsNullOrEmpty(range))
             {
 				
 				if (RethrowLibraryComputationExceptions)                
@@ -249,6 +249,8 @@ namespace Syncfusion.Calculate
 				Double.TryParse(args1, NumberStyles.Any, CultureInfo.CurrentCulture, out double denom)))
 				return ErrorStrings[1].ToString();
 			
+			if (denom == 0)
+				return ErrorStrings[3].ToString();
 			double quotient = number / denom;
 			// Truncate cuts toward zero. For example, -7/2 = -3.5 gives -3, and 7/2 gives 3.
 			returnString = Math.Truncate(quotient).ToString();
@@ -746,6 +748,7 @@ namespace Syncfusion.Calculate
 					return ComputeRound(string.Format("{0}", number));
 
 				}
+				return ErrorStrings[1].ToString();
 			}
 			else if (noParameters != 2)
 			{
@@ -892,6 +895,8 @@ namespace Syncfusion.Calculate
 				return FormulaErrorStrings[invalid_arguments];
 			}
 
+			if (!string.IsNullOrEmpty(name))
+				arg = name;
 			string[] param = SplitArgsPreservingQuotedCommas(arg);
 			if (param.Length != 1)
 			{
@@ -1163,7 +1168,7 @@ namespace Syncfusion.Calculate
 				string[] splitNames = SplitArguments(cellReference, '!');
 				// Each sheet token adds two '!' marks. For example, a reference split into three
 				// pieces spans one sheet, and one split into five pieces spans two.
-				SheetNumber = (splitNames.Length - 1) / 2;
+				SheetNumber = splitNames.Length > 1 ? (splitNames.Length - 1) / 2 : 1;
 			}
 			catch (Exception)
 			{
