@@ -236,11 +236,11 @@ namespace Syncfusion.Calculate
                 return this.ErrorStrings[3].ToString();
             }
             string value = ComputeMath(argList, Math.Tan);
-            if (value != "#NUM!" || value != "#VALUE!")
+            if (value != "#NUM!" && value != "#VALUE!")
             {
                 // The reciprocal is taken in decimal, so the Tan result string must parse as a
                 // decimal number.
-                value = (1 / (Convert.ToDecimal(value))).ToString();
+                value = (1 / (decimal.Parse(value, NumberStyles.Any))).ToString();
             }
             return (value);
         }
@@ -312,9 +312,9 @@ namespace Syncfusion.Calculate
             // works because coth(-x) = -coth(x).
             argList = (argList.Contains("-")) ? argList.Replace("-", string.Empty) : argList;
             string value = ComputeMath(argList, Math.Tanh);
-            if (value != "#NUM!" || value != "#VALUE!")
+            if (value != "#NUM!" && value != "#VALUE!")
             {
-                value = (1 / (Convert.ToDecimal(value))).ToString();
+                value = (1 / (decimal.Parse(value, NumberStyles.Any))).ToString();
             }
             // Restore the sign removed before Tanh was applied.
             if (hasNegativeValue)
@@ -386,10 +386,10 @@ namespace Syncfusion.Calculate
                 return this.ErrorStrings[3].ToString();
             }
             string value = ComputeMath(argList, Math.Sin);
-            if (value != "#NUM!" || value != "#VALUE!")
+            if (value != "#NUM!" && value != "#VALUE!")
             {
                 // Cosecant is 1 / sin(x), computed in decimal from the string result of Sin.
-                value = (1 / (Convert.ToDecimal(value))).ToString();
+                value = (1 / (decimal.Parse(value, NumberStyles.Any))).ToString();
             }
             return (value);
         }
@@ -452,13 +452,11 @@ namespace Syncfusion.Calculate
                     throw new ArgumentException(this.ErrorStrings[3].ToString());
                 return this.ErrorStrings[3].ToString();
             }
-            // Any minus sign is removed before the computation.
-            argList = (argList.Contains("-")) ? argList.Replace("-", string.Empty) : argList;
             double value;
             if (double.TryParse(argList, out value))
             {
                 // This computes 2 / (e^x - e^-x), which is 1 / sinh(x). For x = 1: 2 / (2.71828 -
-                // 0.36788) ≈ 0.85092. The sign was stripped above, so x is non-negative here.
+                // 0.36788) ≈ 0.85092, and csch(-x) = -csch(x).
                 string csch_value = (2 / (Math.Exp(value) - Math.Exp(-value))).ToString();
                 return (csch_value);
             }
@@ -911,10 +909,10 @@ namespace Syncfusion.Calculate
                     result -= d2;
                 }
             }
-            //// If the multiple is 0.1 then just return d1.
+            //// If the multiple is 0.1 then round the result to one decimal place.
             if (d2 == 0.1)
             {
-                result = d1;
+                result = Math.Round(result, 1);
             }
 
             //// return result.
