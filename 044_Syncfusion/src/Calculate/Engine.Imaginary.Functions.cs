@@ -59,13 +59,13 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
             else
             {
-                // Principal square root of a+bi. R is the modulus, u = sqrt((R-a)/2) is the
+                // Principal square root of a+bi. R is the modulus, u = sqrt((R-a)/2), signed like b, is the
                 // imaginary part and v = b/(2u) is the real part. For 3+4i: R = 5, u = 1, v = 4/2
                 // = 2, which gives 2+1i.
                 try
@@ -73,7 +73,7 @@ namespace Syncfusion.Calculate
                     // R = sqrt(a^2 + b^2), and R is never less than |a|, so R - a is never
                     // negative.
                     string R = Math.Sqrt(((Double.Parse(realpart)) * (Double.Parse(realpart))) + (Double.Parse(imgpart) * Double.Parse(imgpart))).ToString();
-                    string u = Math.Sqrt((Double.Parse(R) - Double.Parse(realpart)) / 2).ToString();
+                    string u = ((Double.Parse(imgpart) < 0 ? -1 : 1) * Math.Sqrt((Double.Parse(R) - Double.Parse(realpart)) / 2)).ToString();
                     // u is zero only when b is zero and a is at least zero; the division by 2u is
                     // then skipped and the root is just sqrt(a). For 4+0i this gives v = 2.
                     string v = Double.Parse(u) == 0 ? Math.Sqrt(Double.Parse(realpart)).ToString() : (Double.Parse(imgpart) / (2 * (Double.Parse(u)))).ToString();
@@ -188,7 +188,7 @@ namespace Syncfusion.Calculate
                 else if (imginary == 0.0 && real > 0.0)
                     return "0";
                 else if (imginary == 0.0 && real < 0.0)
-                    return (-Math.PI).ToString();
+                    return (Math.PI).ToString();
                 else if (real > 0.0)
                     return (Math.Atan(imginary / real)).ToString();
                 else if (real < 0.0 && imginary >= 0.0)
