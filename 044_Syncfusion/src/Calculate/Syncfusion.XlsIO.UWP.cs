@@ -851,9 +851,9 @@ namespace Syncfusion.Calculate
         /// </summary>
         public void PutTokensForSheets(ref string text)
         {
-            // && binds tighter than ||, so any text containing ".XLSM" enters this branch even
-            // without a handler. This can call a null UpdateExternalFormula.
-            if (this.UpdateExternalFormula != null && text.Contains("[") && text.Contains("]") && text.Contains(".XLSX") || text.Contains(".XLSM"))
+            // The branch is entered only when a handler is attached and the text names an
+            // external .XLSX or .XLSM workbook.
+            if (this.UpdateExternalFormula != null && text.Contains("[") && text.Contains("]") && (text.Contains(".XLSX") || text.Contains(".XLSM")))
             {
                 UpdateExternalFormulaEventArgs args = new UpdateExternalFormulaEventArgs(text);
                 this.UpdateExternalFormula(this, args);
@@ -946,7 +946,7 @@ namespace Syncfusion.Calculate
                             string endToken = family.SheetNameToToken[startSheetName.Trim()].ToString();
                             string beginToken = family.SheetNameToToken[endSheetName.Trim()].ToString();
                             // Replace the single ranges with a formula containing all involved sheets
-                            if (endToken.CompareTo(beginToken) == -1)
+                            if (int.Parse(endToken.Replace("!", string.Empty)) < int.Parse(beginToken.Replace("!", string.Empty)))
                             {
                                 string temp = endToken;
                                 endToken = beginToken;
