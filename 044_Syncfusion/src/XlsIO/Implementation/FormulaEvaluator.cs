@@ -79,22 +79,22 @@ namespace Syncfusion.XlsIO.Implementation
                         {
                             // Only the stored result of the referenced cell's formula is read; it
                             // is not recalculated, so a stale cached value is returned as is.
-                            WorksheetImpl.TRangeValueType rangeType = (sheet as WorksheetImpl).GetCellType(range.Row, range.Column, true);
+                            WorksheetImpl.TRangeValueType rangeType = (range.Worksheet as WorksheetImpl).GetCellType(range.Row, range.Column, true);
                             switch (rangeType)
                             {
                                 case WorksheetImpl.TRangeValueType.Formula | WorksheetImpl.TRangeValueType.Error:
-                                    value = (sheet as WorksheetImpl).GetFormulaErrorValue(range.Row, range.Column);
+                                    value = (range.Worksheet as WorksheetImpl).GetFormulaErrorValue(range.Row, range.Column);
                                     break;
 
                                 case WorksheetImpl.TRangeValueType.Formula | WorksheetImpl.TRangeValueType.Boolean:
-                                    value = (sheet as WorksheetImpl).GetFormulaBoolValue(range.Row, range.Column);
+                                    value = (range.Worksheet as WorksheetImpl).GetFormulaBoolValue(range.Row, range.Column);
                                     break;
 
                                 case WorksheetImpl.TRangeValueType.Formula | WorksheetImpl.TRangeValueType.Number:
-                                    value = (sheet as WorksheetImpl).GetFormulaNumberValue(range.Row, range.Column);
+                                    value = (range.Worksheet as WorksheetImpl).GetFormulaNumberValue(range.Row, range.Column);
                                     break;
                                 case WorksheetImpl.TRangeValueType.Formula | WorksheetImpl.TRangeValueType.String:
-                                    value = (sheet as WorksheetImpl).GetFormulaStringValue(range.Row, range.Column);
+                                    value = (range.Worksheet as WorksheetImpl).GetFormulaStringValue(range.Row, range.Column);
                                     break;
                             }
                         }
