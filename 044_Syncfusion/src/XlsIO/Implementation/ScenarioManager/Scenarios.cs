@@ -421,6 +421,16 @@ namespace Syncfusion.XlsIO.Implementation.ScenarioManager
         /// </summary>
         private void AddResultCells(IWorksheet summaryWorksheet, int scenariostartRow, int scenariostartColumn, int startColumn, IRange resultancells)
         {
+            Dictionary<string, string> originalValues = new Dictionary<string, string>();
+            foreach (IScenario scenario in this)
+            {
+                foreach (IRange cell in scenario.ChangingCells.Cells)
+                {
+                    if (!originalValues.ContainsKey(cell.AddressLocal))
+                        originalValues.Add(cell.AddressLocal, m_worksheet.Range[cell.AddressLocal].Value);
+                }
+            }
+
             foreach (IScenario scenario in this)
             {
                 AddResultantCellValues(summaryWorksheet, scenario, scenariostartRow, scenariostartColumn, resultancells);
@@ -431,8 +441,10 @@ namespace Syncfusion.XlsIO.Implementation.ScenarioManager
                 scenariostartColumn++;
             }
 
-            // The source sheet keeps the values of the last scenario in the collection, not the
-            // values it had before.
+            // The source sheet gets back the values it had before.
+            foreach (KeyValuePair<string, string> pair in originalValues)
+                m_worksheet.Range[pair.Key].Value = pair.Value;
+
             summaryWorksheet.Range.AutofitColumns();
         }
 
@@ -498,7 +510,7 @@ namespace Syncfusion.XlsIO.Implementation.ScenarioManager
                                 // Every matching name gets its own row, so two names on one cell
                                 // add an extra row.
                                 worksheet.Range[startRow, startColumn].Value = name.Name;
-                                keyvaluePairsRange.Add(rangeref, name.Name);
+                                keyvaluePairsRange[rangeref] = name.Name;
                                 startRow++;
                             }
                         }
