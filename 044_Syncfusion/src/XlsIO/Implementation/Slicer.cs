@@ -242,12 +242,12 @@ namespace Syncfusion.XlsIO.Implementation
         /// <value>The size of the slicer item.</value>
         public double SlicerItemHeight
         {
-            get { return m_slicerItemHeight; }
+            get { return m_slicerItemHeight * 72 / 914400; }
             set
             {
-                // Stored as item height in points multiplied by 914400, so the getter does not
-                // return the value that was set.
-                m_slicerItemHeight = value * 914400;
+                // Stored as item height in points multiplied by 914400 / 72; the getter converts
+                // it back to points.
+                m_slicerItemHeight = value * 914400 / 72;
                 m_slicerItemHeightInPixels = (int)(value / 0.75);
             }
         }
@@ -274,7 +274,7 @@ namespace Syncfusion.XlsIO.Implementation
             set
             {
                 m_slicerItemHeightInPixels = value;
-                // Goes through SlicerItemHeight, so the stored height is scaled by 914400 as well.
+                // Goes through SlicerItemHeight, so the stored height is scaled by 914400 / 72 as well.
                 SlicerItemHeight = value * 0.75;
             }
         }
@@ -514,7 +514,7 @@ namespace Syncfusion.XlsIO.Implementation
             m_worksheet = sheet;
             m_slicerName = name;               
             m_slicerCaption = caption;
-            // The row height is stored as parsed, with no scaling by 914400 as the setter applies.
+            // The row height is stored as parsed: the file gives it in EMU, the unit the setter stores.
             m_slicerItemHeight = int.Parse(rowHeight);
             IListObject list = null;
             m_slicerCahceName = cache;
