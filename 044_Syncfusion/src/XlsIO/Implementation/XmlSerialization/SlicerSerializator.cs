@@ -1,5 +1,5 @@
 using System;
-
+using System.Globalization;
 using System.Xml;
 
 
@@ -58,9 +58,9 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 {
                     writer.WriteAttributeString("showCaption", "0");
                 }
-                // The row height is always written, using the current culture's number format from
-                // ToString.
-                writer.WriteAttributeString("rowHeight", pivotslicer.SlicerItemHeight.ToString());
+                // The row height is always written, in EMU (914400 / 72 per point, as the parser
+                // reads it), using the invariant culture's number format from ToString.
+                writer.WriteAttributeString("rowHeight", Math.Round(pivotslicer.SlicerItemHeight * 914400 / 72).ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
             }
             writer.WriteEndElement();
