@@ -63,6 +63,17 @@ namespace Design.Tests
         }
 
         [Fact]
+        public void AWholePageConversionAfterAPartialOneConvertsTheWholePage()
+        {
+            var converter = new Syncfusion.WebKitHtmlConverter.WebKitHtmlConverter();
+            int wholeHeight = converter.ConvertToImage(Page, string.Empty)[0].Height;
+
+            converter.ConvertPartialHtmlToImage(Page, string.Empty, "part");
+
+            Assert.Equal(wholeHeight, converter.ConvertToImage(Page, string.Empty)[0].Height);
+        }
+
+        [Fact]
         public void PageConvertsToSvgInTheCallersStream()
         {
             string page = Path.Combine(Path.GetTempPath(), "design-tests-page.html");
