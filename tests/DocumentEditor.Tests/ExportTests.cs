@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -101,6 +102,16 @@ namespace DocumentEditor.Tests
             Assert.Equal(2, last.Count);
             Assert.Equal(W.MergedCellValues.Continue, last[0].TableCellProperties.VerticalMerge.Val.Value);
             Assert.Equal("c", last[1].InnerText);
+        }
+
+        [Fact]
+        public void ContinuationOfACellMergedBothWaysKeepsTheStartCellsSpan()
+        {
+            string cell = "{{ \"cellFormat\": {{ \"columnSpan\": {0}, \"rowSpan\": {1}, \"cellWidth\": 100 }}, \"blocks\": [ {{ \"inlines\": [ {{ \"text\": \"{2}\" }} ] }} ] }}";
+            string rows = "{ \"rowFormat\": {}, \"cells\": [ " + string.Format(cell, 2, 2, "big") + ", " + string.Format(cell, 1, 1, "a") + " ] },"
+                + "{ \"rowFormat\": {}, \"cells\": [ " + string.Format(cell, 1, 1, "b") + " ] }";
+            W.TableRow second = Export(Body("{ \"tableFormat\": {}, \"rows\": [ " + rows + " ] }"), out _).Body.Descendants<W.TableRow>().Last();
+            Assert.Equal(new[] { 2, 1 }, second.Elements<W.TableCell>().Select(c => c.TableCellProperties.GridSpan?.Val?.Value ?? 1));
         }
 
         [Fact]
@@ -238,6 +249,37 @@ namespace DocumentEditor.Tests
             Assert.Equal("new", p.Elements<W.InsertedRun>().Single().InnerText);
             Assert.Equal("Bo", p.Elements<W.InsertedRun>().Single().Author.Value);
             Assert.Equal("old", p.Elements<W.DeletedRun>().Single().Descendants<W.DeletedText>().Single().Text);
+        }
+
+        [Fact]
+        public void CheckBoxWhoseUncheckedStateHasANullFontIsExported()
+        {
+            string control = "{ \"contentControlProperties\": { \"type\": \"CheckBox\", \"uncheckedState\": { \"value\": \"2610\", \"font\": null } }, \"inlines\": [ { \"text\": \"x\" } ] }";
+            Assert.Equal("x", Export(Body("{ \"inlines\": [ " + control + " ] }"), out _).Body.Descendants<W.SdtRun>().Single().InnerText);
+        }
+
+        [Fact]
+        public void ListLevelWithoutANumberPlaceholderKeepsItsWholeText()
+        {
+            string rest = ", \"lists\": [ { \"listId\": 0, \"abstractListId\": 0 } ], \"abstractLists\": [ { \"abstractListId\": 0, \"levels\": [ { \"listLevelPattern\": \"None\", \"numberFormat\": \"Note:\" } ] } ]";
+            Export(Body("{ \"paragraphFormat\": { \"listFormat\": { \"listId\": 0, \"listLevelNumber\": 0 } }, \"inlines\": [ { \"text\": \"b\" } ] }", rest), out WordprocessingDocument package);
+            Assert.Equal("Note:", package.MainDocumentPart.NumberingDefinitionsPart.Numbering.Descendants<W.LevelText>().Single().Val.Value);
+        }
+
+        [Fact]
+        public void SectionSizesWithADecimalPointAreReadAlikeInEveryCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                string json = Body("{ \"inlines\": [] }").Replace("\"leftMargin\": 72", "\"leftMargin\": 72.5");
+                Assert.Equal(1450u, Export(json, out _).Body.Descendants<W.PageMargin>().Single().Left.Value);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }
