@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using Syncfusion.XlsIO.Implementation.PivotAnalysis;
 using Xunit;
 
@@ -219,6 +220,34 @@ namespace Core.Tests
             Assert.Equal(485.0 / 21, (double)engine[3, 3].Value, 9);
         }
 
+        [Fact]
+        public void IfFormulaShowsTheTextOfTheChosenPiece()
+        {
+            PivotComputationInfo size = new PivotComputationInfo { FieldName = "Amount", FieldHeader = "Size", CalculationType = CalculationType.Formula, Formula = "IF(Amount>100,Big,Small)" };
+            PivotEngine engine = Engine(Sales(), new[] { "Region", "Product" }, new string[0], Sum("Amount"), size);
+            engine.Populate();
+
+            Assert.Equal(new[] { "East", "Apples", "220", "Big" }, Row(engine, 1));
+            Assert.Equal(new[] { null, "Pears", "40", "Small" }, Row(engine, 2));
+        }
+
+        // A rank whose base field is the only row or column field.
+
+        [Theory]
+        [InlineData("Region")]
+        [InlineData("Year")]
+        public void RankOverTheOnlyRowOrColumnFieldIsLaidOut(string baseField)
+        {
+            PivotComputationInfo rank = Sum("Amount");
+            rank.CalculationType = CalculationType.RankLargestToSmallest;
+            rank.BaseField = baseField;
+            PivotEngine engine = Engine(Sales(), new[] { "Region" }, new[] { "Year" }, rank);
+            engine.Populate();
+
+            Assert.Equal(4, engine.RowCount);
+            Assert.Equal("West", engine[2, 0].FormattedText);
+        }
+
         // Filters and computed fields.
 
         [Fact]
@@ -286,6 +315,16 @@ namespace Core.Tests
             Assert.Equal(new[] { null, "4" }, Row(engine, 1));
             Assert.Equal(new[] { "East", "4.5" }, Row(engine, 2));
             Assert.Equal(new[] { "Grand Total", "10.5" }, Row(engine, 4));
+        }
+
+        [Fact]
+        public void EnumerableThatIsNotAListIsPivoted()
+        {
+            PivotEngine engine = Engine(Sales().Where(sale => sale.Year == 2024), new[] { "Region" }, new string[0], Sum("Amount"));
+            engine.Populate();
+
+            Assert.Equal(new[] { "East", "120" }, Row(engine, 1));
+            Assert.Equal(new[] { "Grand Total", "285" }, Row(engine, 3));
         }
 
         // Empty data: no record, or every record filtered out, gives the empty PivotTable.
