@@ -127,6 +127,30 @@ namespace Core.Tests
             }
         }
 
+        [Fact]
+        public void SheetRangeTakesEverySheetFromItsFirstToItsLast()
+        {
+            try
+            {
+                // Tokens numbered from 0: the third sheet's is one digit, the eleventh's two.
+                CalcEngine.ResetSheetIDs();
+                int family = CalcEngine.CreateSheetFamilyID();
+                CalcEngine engine = null;
+                for (int i = 1; i <= 11; i++)
+                {
+                    TestSheet sheet = new TestSheet();
+                    sheet.Set("A1", i.ToString());
+                    engine = engine ?? NewEngine(sheet);
+                    engine.RegisterGridAsSheet("Sheet" + i, sheet, family);
+                }
+                Assert.Equal("63", engine.ParseAndComputeFormula("=SUM(Sheet3:Sheet11!A1)"));
+            }
+            finally
+            {
+                CalcEngine.ResetSheetFamilyID();
+            }
+        }
+
         // Rules of the parser.
 
         [Theory]

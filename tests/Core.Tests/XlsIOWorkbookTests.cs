@@ -486,6 +486,27 @@ namespace Core.Tests
             }
         }
 
+        [Fact]
+        public void ScenarioSummaryLeavesTheInputsOfTheSheet()
+        {
+            using (ExcelEngine engine = new ExcelEngine())
+            {
+                IWorkbook book = engine.Excel.Workbooks.Create(1);
+                IWorksheet sheet = book.Worksheets[0];
+                sheet.Range["A1"].Number = 10;
+                sheet.Range["B1"].Formula = "=A1*2";
+                sheet.Names.Add("Price", sheet.Range["A1"]);
+                sheet.Names.Add("Cost", sheet.Range["A1"]);
+                sheet.Scenarios.Add("Low", sheet.Range["A1"], 1);
+                sheet.Scenarios.Add("High", sheet.Range["A1"], 100);
+                sheet.Scenarios.CreateSummary(sheet.Range["B1"]);
+
+                Assert.Equal(10, sheet.Range["A1"].Number);
+                Assert.Equal(20, sheet.Range["B1"].FormulaNumberValue);
+                Assert.Equal("200", book.Worksheets["Scenario Summary"].Range["F9"].DisplayText);
+            }
+        }
+
         // Error paths.
 
         [Fact]
