@@ -308,6 +308,50 @@ namespace Core.Tests
             }
         }
 
+        [Theory]
+        [InlineData("=WEEKNUM(44199)", "2")]
+        [InlineData("=ISOWEEKNUM(44564)", "1")]
+        [InlineData("=ISOWEEKNUM(45655)", "52")]
+        [InlineData("=YEARFRAC(44152,44225,1)", "0.2")]
+        [InlineData("=YEARFRAC(43890,44255,0)", "1")]
+        public void WeekNumbersAndYearFractionsFollowTheCalendarOfTheYear(string formula, string expected)
+        {
+            // 44199 is Sunday 3 January 2021, 44564 Monday 3 January 2022, 45655 Sunday
+            // 29 December 2024; 44152 to 44225 is 17 November 2020 to 29 January 2021 (73 days);
+            // 43890 is 29 February 2020 and 44255 28 February 2021.
+            using (CalcEngine engine = new CalcEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Theory]
+        [InlineData("=BIGMUL(100000,100000)", "10000000000")]
+        [InlineData("=DEC2HEX(1000000000)", "3B9ACA00")]
+        [InlineData("=HEX2DEC(\"FFFFFFFFFE\")", "-2")]
+        [InlineData("=BESSELI(0,0)", "1")]
+        [InlineData("=ROUND(BESSELI(1.5,2),4)", "0.3378")]
+        [InlineData("=ROUND(BESSELI(-1.5,2),4)", "0.3378")]
+        [InlineData("=ROUND(BESSELY(3,0),4)", "0.3769")]
+        [InlineData("=ROUND(BESSELY(1.5,2),4)", "-0.9322")]
+        public void EngineeringFunctionsKeepTheFullRangeAndTheRequestedOrder(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Fact]
+        public void AnIfThenFormulaWithoutElseGivesTheThenValue()
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                engine.SupportLogicalOperators = true;
+                Assert.Equal("20", engine.ParseAndComputeFormula("=if A1>5 then A2"));
+            }
+        }
+
         [Fact]
         public void ArrayFormulasComputeFunctionsCellByCell()
         {
