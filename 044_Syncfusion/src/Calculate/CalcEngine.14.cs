@@ -539,6 +539,9 @@ namespace Syncfusion.Calculate
                         {
                             type = 0;
                         }
+                        // With rate 0 no interest accrues in any period.
+                        if (rate == 0)
+                            return "0";
                         // First the level payment is derived from pv, fv and the number of
                         // periods. Then the interest for period per is the payment minus the
                         // principal part, and the principal part is the change in balance between
