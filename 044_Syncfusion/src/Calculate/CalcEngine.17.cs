@@ -565,6 +565,7 @@ namespace Syncfusion.Calculate
             if (args[1].IndexOf("#VALUE!") > -1)
                 return "#VALUE!";
             number1 = GetValueFromArg(args[1]);
+            number1 = ((int)double.Parse(number1)).ToString();
             int i1 = int.Parse(number1) + (hasTics ? 0 : -1);
             if (int.Parse(number1) < 1 || i2 < 0)
                 return "#VALUE!";
@@ -623,7 +624,7 @@ namespace Syncfusion.Calculate
                     return ErrorStrings[1].ToString();
             }
             count = ComputedValue(count);
-
+            count = ((int)double.Parse(count)).ToString();
             if (int.Parse(count) == 0)
                 ret = string.Empty;
             else
