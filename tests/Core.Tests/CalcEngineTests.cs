@@ -361,5 +361,22 @@ namespace Core.Tests
                 Assert.Equal("1;2;3", engine.ParseAndComputeFormula("{=ROW(A1:A3)}"));
             }
         }
+        [Theory]
+        [InlineData("=PPMT(0,1,10,1000)", "-100")]
+        [InlineData("=FV(0,10,-100)", "1000")]
+        [InlineData("=VDB(10000,0,5,3,4)", "1080")]
+        [InlineData("=DISC(45292,45474,97,100)", "0.06")]
+        [InlineData("=CONVERT(1,\"ua\",\"m\")", "149597870691.667")]
+        [InlineData("=IFS(0,\"a\",1,\"b\")", "b")]
+        [InlineData("=SWITCH(3,1,\"one\",3)", "3")]
+        [InlineData("=LEFT(\"abcdef\",2.5)", "ab")]
+        public void FinancialConversionLogicalAndTextFunctionsGiveTheirValues(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
     }
 }
