@@ -378,5 +378,20 @@ namespace Core.Tests
             }
         }
 
+        [Theory]
+        [InlineData("=LOOKUP(20,A1:A3,B1:B3)", "banana")]
+        [InlineData("=LOOKUP(25,A1:A3,B1:B3)", "banana")]
+        [InlineData("=LOOKUP(20,A1:A3,B1)", "banana")]
+        [InlineData("=VLOOKUP(\"cherry pie\",B1:B3,1,FALSE)", "#N/A")]
+        [InlineData("=SUMPRODUCT({1;2;3}*{4;5;6}*{7;8;9})", "270")]
+        [InlineData("=SUM(OFFSET(A1:A2,1,0))", "50")]
+        public void LookupAndReferenceFunctionsReadTheCellsTheyName(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
     }
 }
