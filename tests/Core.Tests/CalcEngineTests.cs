@@ -393,5 +393,54 @@ namespace Core.Tests
             }
         }
 
+        [Theory]
+        [InlineData("=VAR.S(A1:A3)", "100")]
+        [InlineData("=ROUND(SKEW.P(A1:A3,60),4)", "0.6872")]
+        [InlineData("=PERCENTILE.EXC(A1:A3,0.625)", "25")]
+        [InlineData("=PERCENTILE.EXC(A1:A3,0.25)", "10")]
+        [InlineData("=PERCENTRANK.EXC(A1:A3,30)", "0.75")]
+        [InlineData("=ROUND(NORM.DIST(A1,10,5,TRUE),4)", "0.5")]
+        [InlineData("=HARMEAN(A1:A3,0)", "#NUM!")]
+        [InlineData("=PERCENTILE(C1:C3,0.5)", "#NUM!")]
+        [InlineData("=ROUND(CHISQ.TEST(A1:A2,A2:A3),4)", "0.0039")]
+        public void StatisticalFunctionsGiveTheSpreadsheetValues(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Theory]
+        [InlineData("=PROPER(B1)", "Apple")]
+        [InlineData("=SEARCHB(\"AN\",B2)", "2")]
+        [InlineData("=MIDB(B3,4,10)", "rry")]
+        [InlineData("=REPLACE(B1,5,1,\"y\")", "apply")]
+        [InlineData("=REPLACE(B2,6,5,\"o\")", "banano")]
+        [InlineData("=NUMBERVALUE(\"1,234\")", "1234")]
+        public void TextFunctionsHandleWordsCaseAndTheEndOfTheText(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Fact]
+        public void LogicalFunctionsHandleBlanksAndErrorsAndAFailedSubtotalLeavesTheNextOneWorking()
+        {
+            TestSheet sheet = NumbersSheet();
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                sheet.Set("C1", "=1/0");
+                Assert.Equal("x", engine.ParseAndComputeFormula("=IFERROR(C1,\"x\")"));
+                Assert.Equal("FALSE", engine.ParseAndComputeFormula("=IF(D1,\"yes\")"));
+                Assert.Equal("wrong number of arguments", engine.ParseAndComputeFormula("=COUNTIF(A1:A3)"));
+
+                engine.RethrowLibraryComputationExceptions = true;
+                Assert.Throws<ArgumentException>(() => engine.ParseAndComputeFormula("=SUBTOTAL(1,D1:D3)"));
+                Assert.Equal("60", engine.ParseAndComputeFormula("=SUBTOTAL(9,A1:A3)"));
+            }
+        }
     }
 }
