@@ -158,7 +158,7 @@ namespace Syncfusion.Calculate
             {
                 if (ErrorStrings.Contains(realpart))
                     return realpart;
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                     throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
                 else if (ErrorStrings.Contains(imgpart))
                     return imgpart;
@@ -245,7 +245,7 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -319,7 +319,7 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -399,7 +399,7 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -470,7 +470,7 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -545,7 +545,7 @@ namespace Syncfusion.Calculate
 
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -603,7 +603,7 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -682,7 +682,7 @@ namespace Syncfusion.Calculate
             
                 if (ErrorStrings.Contains(ImCosResult))
                     return ImCosResult;
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(ImSinResult))
                     throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
                 else if (ErrorStrings.Contains(ImSinResult))
                     return ImSinResult;
@@ -746,7 +746,7 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -826,7 +826,7 @@ namespace Syncfusion.Calculate
                 
                 if (ErrorStrings.Contains(realpart))
                     return realpart;
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                     throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
                 else if (ErrorStrings.Contains(imgpart))
                     return imgpart;
@@ -904,7 +904,7 @@ namespace Syncfusion.Calculate
             
             if (ErrorStrings.Contains(realpart))
                 return realpart;
-            else if (rethrowLibraryComputationExceptions)
+            else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                 throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
             else if (ErrorStrings.Contains(imgpart))
                 return imgpart;
@@ -968,7 +968,7 @@ namespace Syncfusion.Calculate
                 string ImCosResult = ComputeImCosH(argList);
                 if (ErrorStrings.Contains(ImSinResult))
                     return ImSinResult;
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(ImCosResult))
                     throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
                 else if (ErrorStrings.Contains(ImCosResult))
                     return ImCosResult;
@@ -1037,7 +1037,7 @@ namespace Syncfusion.Calculate
 
                 if (ErrorStrings.Contains(realpart))
                     return realpart;
-                else if (rethrowLibraryComputationExceptions)
+                else if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imgpart))
                     throw new ArgumentException(this.FormulaErrorStrings[invalid_parameter]);
                 else if (ErrorStrings.Contains(imgpart))
                     return imgpart;
