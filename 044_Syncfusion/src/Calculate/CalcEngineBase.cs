@@ -486,9 +486,7 @@ namespace Syncfusion.Calculate
             {
                 return real;
             }
-            // With rethrowing on, this throws for any input that reaches it, even valid complex
-            // numbers; only the path with rethrowing off goes on to compute the modulus.
-            if (rethrowLibraryComputationExceptions)
+            if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imaginary))
             {
                 throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
             }
@@ -613,13 +611,6 @@ namespace Syncfusion.Calculate
                 {
                     return imaginary1;
                 }
-                // With rethrowing on, any call with two or more operands throws here, before any
-                // multiplication is done.
-                if (rethrowLibraryComputationExceptions)
-                {
-                    throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
-                }
-                else
                 {
                     try
                     {
@@ -818,12 +809,6 @@ namespace Syncfusion.Calculate
                 {
                     return third_number;
                 }
-                // With rethrowing on, adding two or more operands always throws at this point.
-                if (rethrowLibraryComputationExceptions)
-                {
-                    throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
-                }
-                else
                 {
                     argsArray[i] = GetValueFromArg(argsArray[i]).Replace(TIC, string.Empty);
                     string character1 = argsArray[i].Substring(argsArray[i].Length - 1, 1);
@@ -922,11 +907,6 @@ namespace Syncfusion.Calculate
                 {
                     return second_imaginary;
                 }
-                if (rethrowLibraryComputationExceptions)
-                {
-                    throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
-                }
-                else
                 {
                     try
                     {
@@ -1003,7 +983,7 @@ namespace Syncfusion.Calculate
             {
                 return real;
             }
-            if (rethrowLibraryComputationExceptions)
+            if (rethrowLibraryComputationExceptions && ErrorStrings.Contains(imaginary))
             {
                 throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
             }
@@ -1101,11 +1081,6 @@ namespace Syncfusion.Calculate
                 {
                     return imaginary_sec;
                 }
-                if (rethrowLibraryComputationExceptions)
-                {
-                    throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
-                }
-                else
                 {
                     // A divisor of zero is caught by comparing strings, so only an exact "0" for
                     // both parts counts as zero here.
