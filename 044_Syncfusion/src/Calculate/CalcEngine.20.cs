@@ -1356,6 +1356,8 @@ namespace Syncfusion.Calculate
                 }
             }
 
+            if (!string.IsNullOrEmpty(name))
+                arg = name;
             int start;
             int end;
             int theCount;
