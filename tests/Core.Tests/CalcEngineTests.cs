@@ -442,5 +442,37 @@ namespace Core.Tests
                 Assert.Equal("60", engine.ParseAndComputeFormula("=SUBTOTAL(9,A1:A3)"));
             }
         }
+        [Theory]
+        [InlineData("=QUOTIENT(7,0)", "#DIV/0!")]
+        [InlineData("=CSCH(-1)", "-0.8509181282393216")]
+        [InlineData("=CSCH(0.00001)", "99999.99999878976")]
+        [InlineData("=FLOOR(1.25,0.1)", "1.2")]
+        [InlineData("=COT(1E-20)", "100000000000000000000")]
+        [InlineData("=BITOR(4294967296,1)", "4294967297")]
+        [InlineData("=SHEETS(A1)", "1")]
+        public void MathFunctionsKeepSignsMultiplesAndRanges(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Theory]
+        [InlineData("=IMLN(\"-1\")", "3.141592653589793i")]
+        [InlineData("=IMSQRT(\"-3-4i\")", "1-2i")]
+        [InlineData("=IMARGUMENT(\"-2\")", "3.141592653589793")]
+        [InlineData("=IMCONJUGATE(\"3-4i\")", "3+4i")]
+        [InlineData("=IMABS(\"3+4i\")", "5")]
+        public void ComplexFunctionsGiveThePrincipalValueAlsoWhenRethrowing(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+                engine.RethrowLibraryComputationExceptions = true;
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
     }
 }
