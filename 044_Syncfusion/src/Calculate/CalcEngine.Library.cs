@@ -755,28 +755,29 @@ namespace Syncfusion.Calculate
         }
 
         /// <summary>
-        /// The right-tailed probability of the chi-squared distribution.
+        /// The cumulative (left-tailed) probability of the chi-squared distribution, as its callers
+        /// take it (the right tail is 1 minus it).
         /// </summary>
         private double chidist(double x, double degreesOfFreedom)
         {
             if (x <= 0)
-                return 1;
-            return 1 - IncompleteGamma(degreesOfFreedom / 2, x / 2);
+                return 0;
+            return IncompleteGamma(degreesOfFreedom / 2, x / 2);
         }
 
         /// <summary>
-        /// The inverse of <see cref="chidist"/>: the x whose right-tailed probability is p.
+        /// The x whose right-tailed probability (1 minus <see cref="chidist"/>) is p.
         /// </summary>
         private double chiinv(double p, double degreesOfFreedom)
         {
             double low = 0;
             double high = Math.Max(1, degreesOfFreedom);
-            while (chidist(high, degreesOfFreedom) > p)
+            while (1 - chidist(high, degreesOfFreedom) > p)
                 high *= 2;
             for (int i = 0; i < 200 && high - low > 1E-12 * Math.Max(1, high); i++)
             {
                 double mid = (low + high) / 2;
-                if (chidist(mid, degreesOfFreedom) > p)
+                if (1 - chidist(mid, degreesOfFreedom) > p)
                     low = mid;
                 else
                     high = mid;
