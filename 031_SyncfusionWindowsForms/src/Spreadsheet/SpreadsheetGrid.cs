@@ -294,7 +294,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         /// </summary>
         private void OnCurrentCellValidatingChanged(object sender, CurrentCellValidatingEventArgs e)
         {
-            if (Spreadsheet == null || !DataValidation.Validate(Worksheet, e, (SpreadsheetCurrentCell)CurrentCell, Spreadsheet))
+            if (Spreadsheet == null || !DataValidation.Validate(Worksheet, e, CurrentCell, Spreadsheet))
                 return;
             if (e.IsValid)
                 CurrentCell.EndEdit(false);

@@ -175,7 +175,7 @@ namespace Syncfusion.Windows.Forms
 		{
 			Rectangle rectText = rectTextAndImage;
 			rectText.Inflate( -GetOverlappedWidth() / 2, 0 );
-			IInternalTabParent tb = parent.Owner as IInternalTabParent;
+			IInternalTabParent tb = parent.Owner;
 			if ( tb != null && tb.ImageList != null && parent.ImageIndex >= 0 && parent.ImageIndex < tb.ImageList.Images.Count )
 			{
 				Size imageSize = tb.ImageList.ImageSize;
@@ -205,7 +205,7 @@ namespace Syncfusion.Windows.Forms
 		{
 			string text = string.IsNullOrEmpty( TabText ) ? "X" : TabText;
 			Size size = new Size( Math.Max( TextRenderer.MeasureText( text, ActiveTabFont ).Width, TextRenderer.MeasureText( text, InactiveTabFont ).Width ), 0 );
-			IInternalTabParent tb = parent.Owner as IInternalTabParent;
+			IInternalTabParent tb = parent.Owner;
 			if ( tb != null && tb.ImageList != null && parent.ImageIndex >= 0 && parent.ImageIndex < tb.ImageList.Images.Count )
 			{
 				size.Width += tb.ImageList.ImageSize.Width + m_imageTextIndent;

@@ -256,7 +256,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             if (chart == null || cell.Control == null)
                 return;
             // A chart sheet shows its chart centred in the view.
-            chart.Width = (int)(finalSize.Width / 2);
+            chart.Width = finalSize.Width / 2;
             chart.Height = finalSize.Height - 20;
             int height = grid.GetChartHeight(chart);
             int width = grid.GetChartWidth(chart);
