@@ -147,7 +147,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public CommonItemLookCollection ItemLooks
 		{
-			get { return (CommonItemLookCollection)TreeViewCore.ItemLookCollection; }
+			get { return TreeViewCore.ItemLookCollection; }
 		}
 
 		/// <summary>

@@ -22,7 +22,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
 		public TreeViewNode()
 		{
-			m_ticItems = new TreeViewItemCollection((IHierarchyNode)this);
+			m_ticItems = new TreeViewItemCollection(this);
 		}
 
 		public TreeViewNode(string sText) : this()

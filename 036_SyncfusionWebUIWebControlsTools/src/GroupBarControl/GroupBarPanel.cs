@@ -23,7 +23,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 
 		public GroupBarPanel(IItemHost iHost) : base(iHost)
 		{
-			m_gicItems = new GroupBarItemCollection((IHierarchyNode)this);
+			m_gicItems = new GroupBarItemCollection(this);
 		}
 
 		public GroupBarItemCollection Items

@@ -271,7 +271,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
 		protected override void AddAttributesToRender( HtmlTextWriter writer )
 		{
-			CssClass = ( AutoFormat != "None" ) ? ( (CommonAutoFormatBase)OwnAutoFormatImpl.GetCurrentAutoFormat() ).ControlRootCssClass : ControlRootCSSClass;
+			CssClass = ( AutoFormat != "None" ) ? OwnAutoFormatImpl.GetCurrentAutoFormat().ControlRootCssClass : ControlRootCSSClass;
 			base.AddAttributesToRender( writer );
 			if( !Utilities.IsStringEmpty( ClientSideOnValueChange ) )
 				writer.AddAttribute( "onvaluechange", ClientSideOnValueChange );
