@@ -100,16 +100,13 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
                 string sScriptObjectName = ScriptObjectName;
                 // Yields a prefix such as if(window['_sfTree1'])_sfTree1, so that a handler
                 // appended as .Method() runs only once the client object exists.
-                string sSafeEventHandlerBase = "if(window['" + sScriptObjectName + "'])" + sScriptObjectName;
-
-                return sSafeEventHandlerBase;
+                return "if(window['" + sScriptObjectName + "'])" + sScriptObjectName;
             }
         }
         
 		public  string GetControlID( bool bClient)
 		{
-			string sControlID = bClient ? m_sControlClientID : m_sControlID;
-			return sControlID;			    
+			return bClient ? m_sControlClientID : m_sControlID;
 		}
 
         public string ControlConstructionCode
@@ -136,16 +133,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
         { 
             string sObjectDecl = BuildObjectDeclarationCode( ScriptObjectName );
             
-            string sResult = String.Format( c_sControlConstructTemplate, sObjectDecl, GetScriptObjectClass(), ConstructorParameter );
-            
-            return sResult;
+            return String.Format( c_sControlConstructTemplate, sObjectDecl, GetScriptObjectClass(), ConstructorParameter );
         }
 
         public virtual string BuildControlConstructionParamsCode()
         { 
-            string sResult = string.Empty;
-
-            return sResult;
+            return string.Empty;
         }
 
         /// <summary>
@@ -172,16 +165,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 
         public virtual string BuildControlConstructionCreateCode()
         { 
-            string sResult = String.Format( c_sParamTemplate_Create, ScriptObjectName);
-            
-            return sResult;
+            return String.Format( c_sParamTemplate_Create, ScriptObjectName);
         }
        
         public static string BuildObjectDeclarationCode ( string sScriptObjectName )
         {
-            string sResult = String.Format( c_sControlDeclarationTemplate, sScriptObjectName);
-
-            return sResult;
+            return String.Format( c_sControlDeclarationTemplate, sScriptObjectName);
         }
 
         /// <summary>
@@ -216,16 +205,12 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
         public static string BuildScriptObjectName( string sControlID )
         {
             string sCleanId = RemoveServiceSymbols( sControlID  );
-            string sResult = String.Format( c_sScriptObjectNameTemplate, sCleanId);
-
-            return sResult;
+            return String.Format( c_sScriptObjectNameTemplate, sCleanId);
         }
 
         private static string RemoveServiceSymbols(string sText)
         {
-            string sResult = Utilities.RemoveServiceSymbols(sText);
-
-            return sResult;
+            return Utilities.RemoveServiceSymbols(sText);
         }
     }
 }
