@@ -391,9 +391,7 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
 
             // The owner is the first floating cell on the same row whose range holds this cell;
             // cells below the owner's row are not found, since only this row is searched.
-            GridColumn column = floodCell.GridRow.ColumnElements.Find(element => element.IsFloatingCell && element.FloatingCellRange.Contains(GridRangeInfo.Cell(floodCell.RowIndex, floodCell.ColumnIndex)));
-
-            return column;
+            return floodCell.GridRow.ColumnElements.Find(element => element.IsFloatingCell && element.FloatingCellRange.Contains(GridRangeInfo.Cell(floodCell.RowIndex, floodCell.ColumnIndex)));
         }
 
         /// <summary>
