@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Syncfusion.Runtime.InteropServices;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.Navigation;
@@ -79,7 +80,7 @@ namespace WinFormsExample
             TextBox box = view.Controls.OfType<TextBox>().First();
             bool editing = view.IsEditing;
             box.Text = "this pc\\documents\\invoices";
-            wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero) });
+            wndProc.Invoke(box, new object[] { Message.Create(box.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)(int)Keys.Enter, IntPtr.Zero) });
             Application.DoEvents();
             string typed = window.AddressLabel.Text;
             ClickAt(view, view.GetBarBounds(computer, false));
@@ -104,7 +105,7 @@ namespace WinFormsExample
             Save(window, "Browse_ComboBoxDropped");
             ChooseFromPopup(2);
             string chosen = window.SizeLabel.Text;
-            wndProc.Invoke(sizes.TextBox, new object[] { Message.Create(sizes.TextBox.Handle, 0x100, (IntPtr)(int)Keys.Down, IntPtr.Zero) });
+            wndProc.Invoke(sizes.TextBox, new object[] { Message.Create(sizes.TextBox.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)(int)Keys.Down, IntPtr.Zero) });
             Application.DoEvents();
             Report("combo box", (dropped ? "dropped down" : "not dropped down") + "; chosen: \"" + chosen + "\"; Down: \"" + window.SizeLabel.Text + "\"");
             if (!dropped || sizes.DroppedDown || chosen != "Size: Large" || window.SizeLabel.Text != "Size: Extra large" || sizes.Text != "Extra large")

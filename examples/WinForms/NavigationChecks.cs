@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Syncfusion.Runtime.InteropServices;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
@@ -94,7 +95,7 @@ namespace WinFormsExample
             if (editor != null)
             {
                 editor.Text = "report";
-                wndProc.Invoke(editor, new object[] { Message.Create(editor.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero) });
+                wndProc.Invoke(editor, new object[] { Message.Create(editor.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)(int)Keys.Enter, IntPtr.Zero) });
                 Application.DoEvents();
             }
             int bannerAfter = BannerPixels(toolBar, box);
@@ -125,7 +126,7 @@ namespace WinFormsExample
                 Save(menu, "XPMenus_Context");
                 Control panel = menu.Controls[0];
                 int row = panel.Font.Height + 8;
-                MouseMessage(panel, 0x200, new Point(20, 2 + 3 * row + 7 + row / 2), 0);
+                MouseMessage(panel, NativeMethods.WM_MOUSEMOVE, new Point(20, 2 + 3 * row + 7 + row / 2), 0);
                 sub = Application.OpenForms.OfType<PopupHost>().FirstOrDefault(f => f.Visible && f != menu);
                 if (sub != null)
                 {

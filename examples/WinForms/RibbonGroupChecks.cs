@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Syncfusion.Runtime.InteropServices;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.Accessibility;
 
@@ -20,7 +21,7 @@ namespace WinFormsExample
             var accessible = new ToolStripExLauncherAccessibility(font);
             Rectangle launcher = font.RectangleToClient(accessible.Bounds);
             Point centre = Centre(launcher);
-            MouseMessage(font, 0x200, centre, 0);
+            MouseMessage(font, NativeMethods.WM_MOUSEMOVE, centre, 0);
             bool lit = font.LauncherSelected;
             Save(window, "RibbonGroup_Launcher");
             Click(font, centre);
