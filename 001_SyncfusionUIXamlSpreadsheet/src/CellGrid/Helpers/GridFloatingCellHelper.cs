@@ -930,10 +930,6 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                     }
 
                     newTextSize = column.GetDisplayTextSize(text, constraintSize, true);
-                    //// Flood cell width is improper while autofit the column width.
-                    //// While editing end text wrap was not updated based on new height and width in column grid for flood cell, due to this
-                    //// incomplete text was shown in grid cell after displaying the flood cell. We have maintained new code to support and update
-                    //// the wrapping for text box with updated height and width onEdit only.
                     if (cellSize.Height < newTextSize.Height)
                     {
                         // The editor's line breaks and wrapping are switched on later through
@@ -1026,8 +1022,8 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                             break;
                         }
 
-                        // No text is appearing for the flood cell due to multiline and wordWrap was set while the condition than the newTextSize.Height greater cellSize.Height.
-                        // Here, we removed those both code from condition and queued them on the dispatcher 
+                        // The editor's line breaks and wrapping are switched on whatever the text's height,
+                        // through the dispatcher, after the current measure and layout pass.
                         var ignored = uiElement.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
                         {
                             uiElement.AcceptsReturn = true;
