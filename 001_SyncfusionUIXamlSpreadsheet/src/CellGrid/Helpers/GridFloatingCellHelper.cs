@@ -1224,21 +1224,21 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
             {
                 for (int columnIndex = floatingcell.Left; columnIndex <= floatingcell.Right; columnIndex++)
                 {
-                    GridColumn columns = SelectionHelper.GetGridColumn(column.GridRow.CellGrid,
+                    GridColumn cell = SelectionHelper.GetGridColumn(column.GridRow.CellGrid,
                         new RowColumnIndex(rowIndex, columnIndex));
-                    if (columns != null && columns != column)
+                    if (cell != null && cell != column)
                     {
-                        if (columns.IsFloatingCell)
+                        if (cell.IsFloatingCell)
                         {
                             // A floating cell inside this range is overrun, so its own spill is
                             // cleared before it is marked as a flood cell.
-                            ResetFloodCells(column, columns.FloatingCellRange, HorizontalAlignment.Center, 0, false);
-                            columns.IsFloatingCell = false;
+                            ResetFloodCells(column, cell.FloatingCellRange, HorizontalAlignment.Center, 0, false);
+                            cell.IsFloatingCell = false;
                         }
 
-                        if (!columns.IsFloodCell)
+                        if (!cell.IsFloodCell)
                         {
-                            columns.IsFloodCell = true;
+                            cell.IsFloodCell = true;
                         }
                     }
                 }
@@ -1315,20 +1315,20 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                         {
                             if (!(fcolumnIndex <= columnIndex && textAlignment == HorizontalAlignment.Left))
                             {
-                                GridColumn columns = SelectionHelper.GetGridColumn(column.GridRow.CellGrid,
+                                GridColumn cell = SelectionHelper.GetGridColumn(column.GridRow.CellGrid,
                                  new RowColumnIndex(rowIndex, fcolumnIndex));
-                                if ((columns != null) && (columns != null) && (columns.IsFloodCell))
+                                if ((cell != null) && (cell != null) && (cell.IsFloodCell))
                                 {
                                     ////Alt Enter floating cell column text does not shown properly.
                                     ////WRAP TEXT need to check because of the value should be reset when it is large than height.
-                                    if ((!CheckFloodCell(columns) && !resetAll) || resetAll)
+                                    if ((!CheckFloodCell(cell) && !resetAll) || resetAll)
                                     {
-                                        columns.IsFloodCell = false;
+                                        cell.IsFloodCell = false;
 
                                         // Right-aligned clears skip the repaint here, and cells
                                         // are repainted only while an edit is in progress.
-                                        if (columns.GridRow.CellGrid.CurrentCell.Column != null && columns.GridRow.CellGrid.CurrentCell.IsEditing && textAlignment != HorizontalAlignment.Right)
-                                            columns.GridRow.CellGrid.InvalidateCell(rowIndex, fcolumnIndex);
+                                        if (cell.GridRow.CellGrid.CurrentCell.Column != null && cell.GridRow.CellGrid.CurrentCell.IsEditing && textAlignment != HorizontalAlignment.Right)
+                                            cell.GridRow.CellGrid.InvalidateCell(rowIndex, fcolumnIndex);
                                     }
                                 }
                             }
@@ -1353,14 +1353,14 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                 {
                     if (resetAll || rowIndex > column.FloatingCellRange.Bottom)
                     {
-                        GridColumn columns = SelectionHelper.GetGridColumn(column.GridRow.CellGrid,
+                        GridColumn cell = SelectionHelper.GetGridColumn(column.GridRow.CellGrid,
                                  new RowColumnIndex(rowIndex, fcolumnIndex));
-                        if ((columns != null) && (columns.IsFloodCell))
+                        if ((cell != null) && (cell.IsFloodCell))
                         {
-                            columns.IsFloodCell = false;
+                            cell.IsFloodCell = false;
                             if (rowIndex > column.FloatingCellRange.Bottom || resetAll)
                             {
-                                columns.GridRow.CellGrid.InvalidateCell(rowIndex, fcolumnIndex);
+                                cell.GridRow.CellGrid.InvalidateCell(rowIndex, fcolumnIndex);
                             }
                         }
                     }
