@@ -605,27 +605,27 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                 CoveredCellInfo leftCoveredCell = grid.CoveredCells.GetCoveredCell(column.RowIndex, leftIndex);
                 if ((RightArrayIndex < totalColumnCount) && leftCoveredCell == null)
                 {
-                    GridColumn rightColumns = ColumnElements[RightArrayIndex];
-                    if (rightColumns.ColumnIndex < 0)
+                    GridColumn rightCell = ColumnElements[RightArrayIndex];
+                    if (rightCell.ColumnIndex < 0)
                     {
                         break;
                     }
 
-                    rightIndex = rightColumns.ColumnIndex;
+                    rightIndex = rightCell.ColumnIndex;
                     // A neighbour stops the spill when it has text, is being edited, already lies
                     // in the editing cell's range, or (for an unfrozen cell) lies left of the
                     // first scrolled column.
-                    if ((columnIndex >= grid.FrozenColumns && rightIndex < grid.VisualContainer.ColScrollLineIndex) || !string.IsNullOrEmpty(rightColumns.DisplayText) || rightColumns.IsEditing || CheckFloodCell(rightColumns))
+                    if ((columnIndex >= grid.FrozenColumns && rightIndex < grid.VisualContainer.ColScrollLineIndex) || !string.IsNullOrEmpty(rightCell.DisplayText) || rightCell.IsEditing || CheckFloodCell(rightCell))
                     {
                         break;
                     }
 
-                    rightOutRange += rightColumns.GetColumnWidth();
-                    leftColumn = rightColumns.ColumnIndex;
+                    rightOutRange += rightCell.GetColumnWidth();
+                    leftColumn = rightCell.ColumnIndex;
                     // Marking the neighbour as a flood cell right away means a later
                     // CheckFloodCell or reset sees it as taken even if the walk stops on the next
                     // step.
-                    rightColumns.IsFloodCell = true;
+                    rightCell.IsFloodCell = true;
                 }
                 else
                 {
@@ -640,23 +640,23 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                 CoveredCellInfo rightCoveredCell = grid.CoveredCells.GetCoveredCell(column.RowIndex, rightIndex);
                 if ((LeftArrayIndex >= 0) && rightCoveredCell == null)
                 {
-                    GridColumn leftColumns = ColumnElements[LeftArrayIndex];
-                    if (leftColumns.ColumnIndex < 0)
+                    GridColumn leftCell = ColumnElements[LeftArrayIndex];
+                    if (leftCell.ColumnIndex < 0)
                     {
                         break;
                     }
 
-                    rightIndex = leftColumns.ColumnIndex;
+                    rightIndex = leftCell.ColumnIndex;
                     // A frozen cell must not spill into the scrolling area, so the walk stops
                     // where frozen columns end.
-                    if ((columnIndex < grid.FrozenColumns && rightIndex >= grid.FrozenColumns) || (!string.IsNullOrEmpty(leftColumns.DisplayText) || leftColumns.IsEditing || CheckFloodCell(leftColumns)))
+                    if ((columnIndex < grid.FrozenColumns && rightIndex >= grid.FrozenColumns) || (!string.IsNullOrEmpty(leftCell.DisplayText) || leftCell.IsEditing || CheckFloodCell(leftCell)))
                     {
                         break;
                     }
 
-                    leftOutRange += leftColumns.GetColumnWidth();
-                    rightColumn = leftColumns.ColumnIndex;
-                    leftColumns.IsFloodCell = true;
+                    leftOutRange += leftCell.GetColumnWidth();
+                    rightColumn = leftCell.ColumnIndex;
+                    leftCell.IsFloodCell = true;
                 }
                 else
                 {
@@ -806,8 +806,8 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
             GridRangeInfo altRange = GridRangeInfo.Empty;
             bool isEmptyRight = false;
             bool isEmptyLeft = false;
-            GridColumn leftColumns = null;
-            GridColumn rightColumns = null;
+            GridColumn leftCell = null;
+            GridColumn rightCell = null;
             ObdeDex grid = column.GridRow.CellGrid;
             int frozenColumns = grid.FrozenColumns;
             // While the height flag is set the walk also continues when the text is too tall, not
@@ -829,17 +829,17 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
 
                 if (rightArrayIndex < ColumnElements.Count && leftArrayIndex >= 0)
                 {
-                    leftColumns = ColumnElements[leftArrayIndex];
-                    rightColumns = ColumnElements[rightArrayIndex];
+                    leftCell = ColumnElements[leftArrayIndex];
+                    rightCell = ColumnElements[rightArrayIndex];
                     // A negative column index on either side ends the walk through isEmptyRight,
                     // so centre spill only ever grows evenly on both sides.
-                    if (leftColumns.ColumnIndex < 0 || rightColumns.ColumnIndex < 0)
+                    if (leftCell.ColumnIndex < 0 || rightCell.ColumnIndex < 0)
                     {
                         isEmptyRight = true;
                     }
 
-                    leftIndex = leftColumns.ColumnIndex;
-                    rightIndex = rightColumns.ColumnIndex;
+                    leftIndex = leftCell.ColumnIndex;
+                    rightIndex = rightCell.ColumnIndex;
                 }
                 else
                 {
@@ -854,44 +854,44 @@ namespace Syncfusion.UI.Xaml.CellGrid.Helpers
                     break;
                 }
 
-                if (rightColumns.ColumnIndex == grid.VisualContainer.ColScrollLineIndex)
+                if (rightCell.ColumnIndex == grid.VisualContainer.ColScrollLineIndex)
                 {
                     var line = grid.ScrollColumns.GetVisibleLineAtLineIndex(grid.VisualContainer.ScrollColumns.ScrollLineIndex);
                     // When the lower neighbour is the first scrolled column and it is only partly
                     // visible, just its visible part is counted.
-                    rightOutRange += line.IsClipped ? line.ClippedSize : rightColumns.GetColumnWidth();
+                    rightOutRange += line.IsClipped ? line.ClippedSize : rightCell.GetColumnWidth();
                 }
                 else
                 {
-                    rightOutRange += rightColumns.GetColumnWidth();
+                    rightOutRange += rightCell.GetColumnWidth();
                 }
 
-                rightColumn = rightColumns.ColumnIndex;
-                if (rightColumns.IsFloatingCell)
+                rightColumn = rightCell.ColumnIndex;
+                if (rightCell.IsFloatingCell)
                 {
-                    ResetFloodCells(column, rightColumns.FloatingCellRange, HorizontalAlignment.Right, rightColumn, true);
-                    rightColumns.IsFloatingCell = false;
+                    ResetFloodCells(column, rightCell.FloatingCellRange, HorizontalAlignment.Right, rightColumn, true);
+                    rightCell.IsFloatingCell = false;
                 }
 
-                rightColumns.IsFloodCell = true;
-                if (leftColumns.ColumnIndex == grid.VisualContainer.ColLastBodyVisibleIndex)
+                rightCell.IsFloodCell = true;
+                if (leftCell.ColumnIndex == grid.VisualContainer.ColLastBodyVisibleIndex)
                 {
                     // The last visible body column adds only its clipped visible size.
-                    leftOutRange += grid.ScrollColumns.GetVisibleLineAtLineIndex(leftColumns.ColumnIndex).ClippedSize;
+                    leftOutRange += grid.ScrollColumns.GetVisibleLineAtLineIndex(leftCell.ColumnIndex).ClippedSize;
                 }
                 else
                 {
-                    leftOutRange += leftColumns.GetColumnWidth();
+                    leftOutRange += leftCell.GetColumnWidth();
                 }
 
-                leftColumn = leftColumns.ColumnIndex;
-                if (leftColumns.IsFloatingCell)
+                leftColumn = leftCell.ColumnIndex;
+                if (leftCell.IsFloatingCell)
                 {
-                    ResetFloodCells(column, leftColumns.FloatingCellRange, HorizontalAlignment.Left, leftColumn, true);
-                    leftColumns.IsFloatingCell = false;
+                    ResetFloodCells(column, leftCell.FloatingCellRange, HorizontalAlignment.Left, leftColumn, true);
+                    leftCell.IsFloatingCell = false;
                 }
 
-                leftColumns.IsFloodCell = true;
+                leftCell.IsFloodCell = true;
                 if (leftOutRange > 0 || rightOutRange > 0)
                 {
                     // The gathered widths are added on every step, unlike the display walker, so
