@@ -1,7 +1,7 @@
 using System;
 namespace Syncfusion.XlsIO
 {
-    // The enumerations of the object model that Enums.2.cs (A to F) leaves out: cells, styles, borders,
+    // The enumerations of the object model that Enums.ChartsAndData.cs (A to F) leaves out: cells, styles, borders,
     // versions, conditional formats, validations, shapes, tables and pivots, as their callers use them.
 
     public enum ExcelVersion
