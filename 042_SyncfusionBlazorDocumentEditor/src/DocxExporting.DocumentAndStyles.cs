@@ -97,7 +97,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 var _backgroundprop = JsonSerializer.Deserialize<Dictionary<string, string>>(_container[KeyWords.BackgroundProperty[WordDocument.KeyIndex]].ToString());
                 if (_backgroundprop.ContainsKey(KeyWords.ColorProperty[WordDocument.KeyIndex]))
                 {
-                    string color = _backgroundprop[KeyWords.ColorProperty[WordDocument.KeyIndex]].ToString();
+                    string color = _backgroundprop[KeyWords.ColorProperty[WordDocument.KeyIndex]];
                     color = GetRgbCode(color);
                     // GetRgbCode returns the literal "empty" for a color that has no value; that
                     // case maps to Color.Empty instead of being parsed as a color.
