@@ -113,8 +113,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             }
             if (_container.ContainsKey(KeyWords.FontSubstitutionTableProperty[WordDocument.KeyIndex]))
             {
-                var _fontsubstable = JsonSerializer.Deserialize<Dictionary<string, string>>(_container[KeyWords.FontSubstitutionTableProperty[WordDocument.KeyIndex]].ToString());
-                document.FontSubstitutionTable = _fontsubstable;
+                document.FontSubstitutionTable = JsonSerializer.Deserialize<Dictionary<string, string>>(_container[KeyWords.FontSubstitutionTableProperty[WordDocument.KeyIndex]].ToString());
             }
             if (_container.ContainsKey(KeyWords.CharacterFormatProperty[WordDocument.KeyIndex]))
             {
