@@ -22,13 +22,13 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         internal DocIO.DLS.WordDocument ConvertSfdtToDocIO(string sfdt)
         {
-            var _container = JsonSerializer.Deserialize<Dictionary<string, object>>(sfdt);
+            var container = JsonSerializer.Deserialize<Dictionary<string, object>>(sfdt);
             // A container with exactly one entry is taken to be the compressed form: its "sfdt"
             // value is base64 text of a zip archive whose first item holds the real JSON, which is
             // then parsed in place of the wrapper.
-            if (_container.Count == 1)
+            if (container.Count == 1)
             {
-                MemoryStream stream = new MemoryStream(Convert.FromBase64String(_container["sfdt"].ToString()));
+                MemoryStream stream = new MemoryStream(Convert.FromBase64String(container["sfdt"].ToString()));
                 Compression.Zip.ZipArchive compressedArchive = new Compression.Zip.ZipArchive();
                 compressedArchive.Open(stream, false);
                 // Only the first archive item is read; any further items are ignored.
@@ -39,12 +39,12 @@ namespace Syncfusion.Blazor.DocumentEditor
                 reader.Close();
                 // From here on the unwrapped JSON is the container, so all later key lookups run
                 // against the real document.
-                _container = JsonSerializer.Deserialize<Dictionary<string, object>>(sfdt);
+                container = JsonSerializer.Deserialize<Dictionary<string, object>>(sfdt);
             }
             // KeyIndex is static and picks which key spelling every KeyWords lookup uses, so it
             // must be set before the first lookup below. Index 1 is the optimized key set, 0 the
             // full one. Being static, it is shared by every conversion in the process.
-            if (_container.ContainsKey("optimizeSfdt") && bool.Parse(_container["optimizeSfdt"].ToString()))
+            if (container.ContainsKey("optimizeSfdt") && bool.Parse(container["optimizeSfdt"].ToString()))
             {
                 WordDocument.KeyIndex = 1;
             }
@@ -53,51 +53,51 @@ namespace Syncfusion.Blazor.DocumentEditor
                 WordDocument.KeyIndex = 0;
             }
             DocIO.DLS.WordDocument document = new DocIO.DLS.WordDocument();
-            if (_container.ContainsKey(KeyWords.AllowHyphensInBookmarkNamesProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.AllowHyphensInBookmarkNamesProperty[WordDocument.KeyIndex]))
             {
-                document.Settings.AllowHyphensInBookmarkNames = Helper.ParseBoolValue(_container[KeyWords.AllowHyphensInBookmarkNamesProperty[WordDocument.KeyIndex]].ToString());
+                document.Settings.AllowHyphensInBookmarkNames = Helper.ParseBoolValue(container[KeyWords.AllowHyphensInBookmarkNamesProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.DefaultTabWidthProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.DefaultTabWidthProperty[WordDocument.KeyIndex]))
             {
-                document.DefaultTabWidth = float.Parse(_container[KeyWords.DefaultTabWidthProperty[WordDocument.KeyIndex]].ToString());
+                document.DefaultTabWidth = float.Parse(container[KeyWords.DefaultTabWidthProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.ImagesProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.ImagesProperty[WordDocument.KeyIndex]))
             {
-                this.images = JsonSerializer.Deserialize<Dictionary<long, List<string>>>(_container[KeyWords.ImagesProperty[WordDocument.KeyIndex]].ToString());
+                this.images = JsonSerializer.Deserialize<Dictionary<long, List<string>>>(container[KeyWords.ImagesProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.TrackChangesProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.TrackChangesProperty[WordDocument.KeyIndex]))
             {
-                document.TrackChanges = Helper.ParseBoolValue(_container[KeyWords.TrackChangesProperty[WordDocument.KeyIndex]].ToString());
+                document.TrackChanges = Helper.ParseBoolValue(container[KeyWords.TrackChangesProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.DontUseHTMLParagraphAutoSpacingProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.DontUseHTMLParagraphAutoSpacingProperty[WordDocument.KeyIndex]))
             {
-                document.DOP.Dop2000.Copts.DontUseHTMLParagraphAutoSpacing = Helper.ParseBoolValue(_container[KeyWords.DontUseHTMLParagraphAutoSpacingProperty[WordDocument.KeyIndex]].ToString());
+                document.DOP.Dop2000.Copts.DontUseHTMLParagraphAutoSpacing = Helper.ParseBoolValue(container[KeyWords.DontUseHTMLParagraphAutoSpacingProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.AllowSpaceOfSameStyleInTableProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.AllowSpaceOfSameStyleInTableProperty[WordDocument.KeyIndex]))
             {
-                document.DOP.Dop2000.Copts.AllowSpaceOfSameStyleInTable = Helper.ParseBoolValue(_container[KeyWords.AllowSpaceOfSameStyleInTableProperty[WordDocument.KeyIndex]].ToString());
+                document.DOP.Dop2000.Copts.AllowSpaceOfSameStyleInTable = Helper.ParseBoolValue(container[KeyWords.AllowSpaceOfSameStyleInTableProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.AlignTablesRowByRowProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.AlignTablesRowByRowProperty[WordDocument.KeyIndex]))
             {
-                document.DOP.Dop2000.Copts.AlignTablesRowByRow = Helper.ParseBoolValue(_container[KeyWords.AlignTablesRowByRowProperty[WordDocument.KeyIndex]].ToString());
+                document.DOP.Dop2000.Copts.AlignTablesRowByRow = Helper.ParseBoolValue(container[KeyWords.AlignTablesRowByRowProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.FormFieldShadingProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.FormFieldShadingProperty[WordDocument.KeyIndex]))
             {
-                document.DOP.FormFieldShading = Helper.ParseBoolValue(_container[KeyWords.FormFieldShadingProperty[WordDocument.KeyIndex]].ToString());
+                document.DOP.FormFieldShading = Helper.ParseBoolValue(container[KeyWords.FormFieldShadingProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.CompatibilityModeProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.CompatibilityModeProperty[WordDocument.KeyIndex]))
             {
                 // In optimized form the mode is stored as a code and is first mapped to the enum
                 // member name; in full form the stored text is already that name. Either way,
                 // Enum.Parse throws on a name it does not know.
-                document.Settings.CompatibilityMode = (CompatibilityMode)Enum.Parse(typeof(CompatibilityMode), WordDocument.KeyIndex == 1 ? WordExportHelper.GetCompatibilityMode(_container[KeyWords.CompatibilityModeProperty[WordDocument.KeyIndex]].ToString()) : _container[KeyWords.CompatibilityModeProperty[WordDocument.KeyIndex]].ToString());
+                document.Settings.CompatibilityMode = (CompatibilityMode)Enum.Parse(typeof(CompatibilityMode), WordDocument.KeyIndex == 1 ? WordExportHelper.GetCompatibilityMode(container[KeyWords.CompatibilityModeProperty[WordDocument.KeyIndex]].ToString()) : container[KeyWords.CompatibilityModeProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.BackgroundProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.BackgroundProperty[WordDocument.KeyIndex]))
             {
-                var _backgroundprop = JsonSerializer.Deserialize<Dictionary<string, string>>(_container[KeyWords.BackgroundProperty[WordDocument.KeyIndex]].ToString());
-                if (_backgroundprop.ContainsKey(KeyWords.ColorProperty[WordDocument.KeyIndex]))
+                var background = JsonSerializer.Deserialize<Dictionary<string, string>>(container[KeyWords.BackgroundProperty[WordDocument.KeyIndex]].ToString());
+                if (background.ContainsKey(KeyWords.ColorProperty[WordDocument.KeyIndex]))
                 {
-                    string color = _backgroundprop[KeyWords.ColorProperty[WordDocument.KeyIndex]];
+                    string color = background[KeyWords.ColorProperty[WordDocument.KeyIndex]];
                     color = GetRgbCode(color);
                     // GetRgbCode returns the literal "empty" for a color that has no value; that
                     // case maps to Color.Empty instead of being parsed as a color.
@@ -111,66 +111,66 @@ namespace Syncfusion.Blazor.DocumentEditor
                     }
                 }
             }
-            if (_container.ContainsKey(KeyWords.FontSubstitutionTableProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.FontSubstitutionTableProperty[WordDocument.KeyIndex]))
             {
-                document.FontSubstitutionTable = JsonSerializer.Deserialize<Dictionary<string, string>>(_container[KeyWords.FontSubstitutionTableProperty[WordDocument.KeyIndex]].ToString());
+                document.FontSubstitutionTable = JsonSerializer.Deserialize<Dictionary<string, string>>(container[KeyWords.FontSubstitutionTableProperty[WordDocument.KeyIndex]].ToString());
             }
-            if (_container.ContainsKey(KeyWords.CharacterFormatProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.CharacterFormatProperty[WordDocument.KeyIndex]))
             {
                 // The default character and paragraph formats are replaced before styles are read,
                 // so styles added afterwards sit on top of these defaults.
                 document.DefCharFormat = new DocIO.DLS.WCharacterFormat(document);
-                SerializeCharacterformat(_container, document.DefCharFormat);
+                SerializeCharacterformat(container, document.DefCharFormat);
             }
-            if (_container.ContainsKey(KeyWords.ParagraphFormatProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.ParagraphFormatProperty[WordDocument.KeyIndex]))
             {
                 document.DefParaFormat = new DocIO.DLS.WParagraphFormat(document);
-                SerializeParagraphFormat(_container, document.DefParaFormat);
+                SerializeParagraphFormat(container, document.DefParaFormat);
             }
             // Lists are read before styles, and paragraph styles can carry a list format.
-            if (_container.ContainsKey(KeyWords.ListsProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.ListsProperty[WordDocument.KeyIndex]))
             {
-                SerializeList(_container, document);
+                SerializeList(container, document);
             }
-            if (_container.ContainsKey(KeyWords.StylesProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.StylesProperty[WordDocument.KeyIndex]))
             {
-                SerializeStyles(_container[KeyWords.StylesProperty[WordDocument.KeyIndex]], document);
+                SerializeStyles(container[KeyWords.StylesProperty[WordDocument.KeyIndex]], document);
             }
-            if (_container.ContainsKey(KeyWords.ThemesProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.ThemesProperty[WordDocument.KeyIndex]))
             {
-                SerializeThemes(_container[KeyWords.ThemesProperty[WordDocument.KeyIndex]], document);
+                SerializeThemes(container[KeyWords.ThemesProperty[WordDocument.KeyIndex]], document);
             }
             // Comments and revisions run before sections, so commentCollection and
             // revisionCollection are already filled when SerializeSection runs.
-            if (_container.ContainsKey(KeyWords.CommentsProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.CommentsProperty[WordDocument.KeyIndex]))
             {
-                SerializeComments(_container[KeyWords.CommentsProperty[WordDocument.KeyIndex]], null, document);
+                SerializeComments(container[KeyWords.CommentsProperty[WordDocument.KeyIndex]], null, document);
             }
-            if (_container.ContainsKey(KeyWords.RevisionsProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.RevisionsProperty[WordDocument.KeyIndex]))
             {
-                SerializeRevisions(_container[KeyWords.RevisionsProperty[WordDocument.KeyIndex]], document);
+                SerializeRevisions(container[KeyWords.RevisionsProperty[WordDocument.KeyIndex]], document);
             }
-            if (_container.ContainsKey(KeyWords.CustomXmlProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.CustomXmlProperty[WordDocument.KeyIndex]))
             {
-                SerializeXml(_container[KeyWords.CustomXmlProperty[WordDocument.KeyIndex]], document);
+                SerializeXml(container[KeyWords.CustomXmlProperty[WordDocument.KeyIndex]], document);
             }
-            if (_container.ContainsKey(KeyWords.SectionsProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.SectionsProperty[WordDocument.KeyIndex]))
             {
-                SerializeSection(_container[KeyWords.SectionsProperty[WordDocument.KeyIndex]], document);
+                SerializeSection(container[KeyWords.SectionsProperty[WordDocument.KeyIndex]], document);
             }
-            if (_container.ContainsKey(KeyWords.FootnotesProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.FootnotesProperty[WordDocument.KeyIndex]))
             {
                 // Footnotes and endnotes share one routine; the flag picks both the source key and
                 // the target collection.
-                SerializeFootAndEndnotes(_container, document, true);
+                SerializeFootAndEndnotes(container, document, true);
             }
-            if (_container.ContainsKey(KeyWords.EndnotesProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.EndnotesProperty[WordDocument.KeyIndex]))
             {
-                SerializeFootAndEndnotes(_container, document, false);
+                SerializeFootAndEndnotes(container, document, false);
             }
-            if (_container.ContainsKey(KeyWords.ProtectionTypeProperty[WordDocument.KeyIndex]))
+            if (container.ContainsKey(KeyWords.ProtectionTypeProperty[WordDocument.KeyIndex]))
             {
-                SerializeDocumentProtection(_container, document);
+                SerializeDocumentProtection(container, document);
             }
 
             // Per-conversion state is dropped once the document is built, so this instance keeps
