@@ -35,8 +35,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 // The incoming spacing is halved before it is stored. For example, 4 becomes a
                 // CellSpacing of 2.
-                float cellSpacing = float.Parse(jsonObject[KeyWords.CellSpacingProperty[WordDocument.KeyIndex]].ToString()) / 2;
-                dlsTable.TableFormat.CellSpacing = cellSpacing;
+                dlsTable.TableFormat.CellSpacing = float.Parse(jsonObject[KeyWords.CellSpacingProperty[WordDocument.KeyIndex]].ToString()) / 2;
             }
             if (jsonObject.ContainsKey(KeyWords.LeftIndentProperty[WordDocument.KeyIndex]))
                 dlsTable.TableFormat.LeftIndent = float.Parse(jsonObject[KeyWords.LeftIndentProperty[WordDocument.KeyIndex]].ToString());
