@@ -192,7 +192,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                 document.Sections.Add(wSection);
                 if (section.ContainsKey(KeyWords.SectionFormatProperty[WordDocument.KeyIndex]))
                 {
-                    SerializeSectionFormat((section[KeyWords.SectionFormatProperty[WordDocument.KeyIndex]]), wSection);
+                    SerializeSectionFormat(section[KeyWords.SectionFormatProperty[WordDocument.KeyIndex]], wSection);
                 }
                 if (section.ContainsKey(KeyWords.BlocksProperty[WordDocument.KeyIndex]))
                 {
