@@ -111,7 +111,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     }
                     if (dicinline.ContainsKey(KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]))
                     {
-                        string outlineLevelProperty = WordDocument.KeyIndex == 1 ? WordExportHelper.GetOutlineLevel(dicinline[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString()) : dicinline["outlineLevel"].ToString();
+                        string outlineLevelProperty = WordDocument.KeyIndex == 1 ? WordExportHelper.GetOutlineLevel(dicinline[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString()) : dicinline[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString();
                         paragraphformat.OutlineLevel = (DocIO.DLS.OutlineLevel)System.Enum.Parse(typeof(DocIO.DLS.OutlineLevel), outlineLevelProperty, true);
                     }
                     // Tab stops are appended to the existing tab collection and do not replace it.
