@@ -28,100 +28,100 @@ namespace Syncfusion.Blazor.DocumentEditor
         {
             if (dict.ContainsKey(KeyWords.ParagraphFormatProperty[WordDocument.KeyIndex]))
             {
-                Dictionary<string, object> dicinline = JsonSerializer.Deserialize<Dictionary<string, object>>(dict[KeyWords.ParagraphFormatProperty[WordDocument.KeyIndex]].ToString());
-                if (dicinline != null)
+                Dictionary<string, object> paragraphFormatValue = JsonSerializer.Deserialize<Dictionary<string, object>>(dict[KeyWords.ParagraphFormatProperty[WordDocument.KeyIndex]].ToString());
+                if (paragraphFormatValue != null)
                 {
-                    if (dicinline.ContainsKey(KeyWords.LeftIndentProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.LeftIndentProperty[WordDocument.KeyIndex]))
                     {
-                        float leftIndentValue = float.Parse(dicinline[KeyWords.LeftIndentProperty[WordDocument.KeyIndex]].ToString());
+                        float leftIndentValue = float.Parse(paragraphFormatValue[KeyWords.LeftIndentProperty[WordDocument.KeyIndex]].ToString());
                         paragraphformat.SetPropertyValue(2, leftIndentValue);
                     }
                     // Defaults to Multiple so that a line spacing value sent without a type is
                     // still treated as a factor and scaled.
                     string value = "Multiple";
-                    if (dicinline.ContainsKey(KeyWords.LineSpacingTypeProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.LineSpacingTypeProperty[WordDocument.KeyIndex]))
                     {
                         // With KeyIndex 1 the keys use the other naming scheme, so enum values are
                         // first translated by WordExportHelper. Otherwise the raw string must
                         // already be a DocIO enum name.
-                        value = WordDocument.KeyIndex == 1 ? WordExportHelper.GetLineSpacingType(dicinline[KeyWords.LineSpacingTypeProperty[WordDocument.KeyIndex]].ToString()) : dicinline[KeyWords.LineSpacingTypeProperty[WordDocument.KeyIndex]].ToString();
+                        value = WordDocument.KeyIndex == 1 ? WordExportHelper.GetLineSpacingType(paragraphFormatValue[KeyWords.LineSpacingTypeProperty[WordDocument.KeyIndex]].ToString()) : paragraphFormatValue[KeyWords.LineSpacingTypeProperty[WordDocument.KeyIndex]].ToString();
                         paragraphformat.LineSpacingRule = (LineSpacingRule)System.Enum.Parse(typeof(LineSpacingRule), value, true);
                     }
-                    if (dicinline.ContainsKey(KeyWords.LineSpacingProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.LineSpacingProperty[WordDocument.KeyIndex]))
                     {
-                        float lineSpacingValue = float.Parse(dicinline[KeyWords.LineSpacingProperty[WordDocument.KeyIndex]].ToString());
+                        float lineSpacingValue = float.Parse(paragraphFormatValue[KeyWords.LineSpacingProperty[WordDocument.KeyIndex]].ToString());
                         // In Multiple mode the incoming value is a factor, so it is scaled by 12
                         // before it is stored. For example, 1.5 gives 18. Any other rule (AtLeast,
                         // Exactly) stores the number unchanged. This relies on value keeping
                         // "Multiple" when the line spacing type key is absent.
                         paragraphformat.SetPropertyValue(52, value == "Multiple" ? lineSpacingValue * 12 : lineSpacingValue);
                     }
-                    if (dicinline.ContainsKey(KeyWords.RightIndentProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.RightIndentProperty[WordDocument.KeyIndex]))
                     {
-                        float rightIndentValue = float.Parse(dicinline[KeyWords.RightIndentProperty[WordDocument.KeyIndex]].ToString());
+                        float rightIndentValue = float.Parse(paragraphFormatValue[KeyWords.RightIndentProperty[WordDocument.KeyIndex]].ToString());
                         paragraphformat.SetPropertyValue(3, rightIndentValue);
                     }
-                    if (dicinline.ContainsKey(KeyWords.FirstLineIndentProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.FirstLineIndentProperty[WordDocument.KeyIndex]))
                     {
-                        float firstLineIndenttValue = float.Parse(dicinline[KeyWords.FirstLineIndentProperty[WordDocument.KeyIndex]].ToString());
-                        paragraphformat.SetPropertyValue(5, firstLineIndenttValue);
+                        float firstLineIndentValue = float.Parse(paragraphFormatValue[KeyWords.FirstLineIndentProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.SetPropertyValue(5, firstLineIndentValue);
                     }
-                    if (dicinline.ContainsKey(KeyWords.BeforeSpacingProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.BeforeSpacingProperty[WordDocument.KeyIndex]))
                     {
-                        float beforeSpacingValue = float.Parse(dicinline[KeyWords.BeforeSpacingProperty[WordDocument.KeyIndex]].ToString());
+                        float beforeSpacingValue = float.Parse(paragraphFormatValue[KeyWords.BeforeSpacingProperty[WordDocument.KeyIndex]].ToString());
                         paragraphformat.SetPropertyValue(8, beforeSpacingValue);
                     }
-                    if (dicinline.ContainsKey(KeyWords.AfterSpacingProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.AfterSpacingProperty[WordDocument.KeyIndex]))
                     {
-                        float afterSpacingValue = float.Parse(dicinline[KeyWords.AfterSpacingProperty[WordDocument.KeyIndex]].ToString());
+                        float afterSpacingValue = float.Parse(paragraphFormatValue[KeyWords.AfterSpacingProperty[WordDocument.KeyIndex]].ToString());
                         paragraphformat.SetPropertyValue(9, afterSpacingValue);
                     }
-                    if (dicinline.ContainsKey(KeyWords.SpaceBeforeAutoProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.SpaceBeforeAutoProperty[WordDocument.KeyIndex]))
                     {
-                        paragraphformat.SpaceBeforeAuto = Helper.ParseBoolValue(dicinline[KeyWords.SpaceBeforeAutoProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.SpaceBeforeAuto = Helper.ParseBoolValue(paragraphFormatValue[KeyWords.SpaceBeforeAutoProperty[WordDocument.KeyIndex]].ToString());
                     }
-                    if (dicinline.ContainsKey(KeyWords.SpaceAfterAutoProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.SpaceAfterAutoProperty[WordDocument.KeyIndex]))
                     {
-                        paragraphformat.SpaceAfterAuto = Helper.ParseBoolValue(dicinline[KeyWords.SpaceAfterAutoProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.SpaceAfterAuto = Helper.ParseBoolValue(paragraphFormatValue[KeyWords.SpaceAfterAutoProperty[WordDocument.KeyIndex]].ToString());
                     }
-                    if (dicinline.ContainsKey(KeyWords.BidiProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.BidiProperty[WordDocument.KeyIndex]))
                     {
-                        paragraphformat.Bidi = Helper.ParseBoolValue(dicinline[KeyWords.BidiProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.Bidi = Helper.ParseBoolValue(paragraphFormatValue[KeyWords.BidiProperty[WordDocument.KeyIndex]].ToString());
                     }
-                    if (dicinline.ContainsKey(KeyWords.KeepWithNextProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.KeepWithNextProperty[WordDocument.KeyIndex]))
                     {
-                        paragraphformat.KeepFollow = Helper.ParseBoolValue(dicinline[KeyWords.KeepWithNextProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.KeepFollow = Helper.ParseBoolValue(paragraphFormatValue[KeyWords.KeepWithNextProperty[WordDocument.KeyIndex]].ToString());
                     }
-                    if (dicinline.ContainsKey(KeyWords.KeepLinesTogetherProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.KeepLinesTogetherProperty[WordDocument.KeyIndex]))
                     {
-                        paragraphformat.Keep = Helper.ParseBoolValue(dicinline[KeyWords.KeepLinesTogetherProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.Keep = Helper.ParseBoolValue(paragraphFormatValue[KeyWords.KeepLinesTogetherProperty[WordDocument.KeyIndex]].ToString());
                     }
-                    if (dicinline.ContainsKey(KeyWords.WidowControlProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.WidowControlProperty[WordDocument.KeyIndex]))
                     {
-                        paragraphformat.WidowControl = Helper.ParseBoolValue(dicinline[KeyWords.WidowControlProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.WidowControl = Helper.ParseBoolValue(paragraphFormatValue[KeyWords.WidowControlProperty[WordDocument.KeyIndex]].ToString());
                     }
-                    if (dicinline.ContainsKey(KeyWords.TextAlignmentProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.TextAlignmentProperty[WordDocument.KeyIndex]))
                     {
-                        string textAlignment = WordDocument.KeyIndex == 1 ? WordExportHelper.GetTextAlignment(dicinline[KeyWords.TextAlignmentProperty[WordDocument.KeyIndex]].ToString()) : dicinline[KeyWords.TextAlignmentProperty[WordDocument.KeyIndex]].ToString();
+                        string textAlignment = WordDocument.KeyIndex == 1 ? WordExportHelper.GetTextAlignment(paragraphFormatValue[KeyWords.TextAlignmentProperty[WordDocument.KeyIndex]].ToString()) : paragraphFormatValue[KeyWords.TextAlignmentProperty[WordDocument.KeyIndex]].ToString();
                         paragraphformat.LogicalJustification = (Syncfusion.DocIO.DLS.HorizontalAlignment)System.Enum.Parse(typeof(Syncfusion.DocIO.DLS.HorizontalAlignment), textAlignment, true);
                     }
-                    if (dicinline.ContainsKey(KeyWords.ContextualSpacingProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.ContextualSpacingProperty[WordDocument.KeyIndex]))
                     {
-                        paragraphformat.ContextualSpacing = Helper.ParseBoolValue(dicinline[KeyWords.ContextualSpacingProperty[WordDocument.KeyIndex]].ToString());
+                        paragraphformat.ContextualSpacing = Helper.ParseBoolValue(paragraphFormatValue[KeyWords.ContextualSpacingProperty[WordDocument.KeyIndex]].ToString());
                     }
-                    if (dicinline.ContainsKey(KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]))
                     {
-                        string outlineLevelProperty = WordDocument.KeyIndex == 1 ? WordExportHelper.GetOutlineLevel(dicinline[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString()) : dicinline[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString();
+                        string outlineLevelProperty = WordDocument.KeyIndex == 1 ? WordExportHelper.GetOutlineLevel(paragraphFormatValue[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString()) : paragraphFormatValue[KeyWords.OutlineLevelProperty[WordDocument.KeyIndex]].ToString();
                         paragraphformat.OutlineLevel = (DocIO.DLS.OutlineLevel)System.Enum.Parse(typeof(DocIO.DLS.OutlineLevel), outlineLevelProperty, true);
                     }
                     // Tab stops are appended to the existing tab collection and do not replace it.
-                    if (dicinline.ContainsKey(KeyWords.TabsProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.TabsProperty[WordDocument.KeyIndex]))
                     {
-                        SerializeTapStop(dicinline, paragraphformat);
+                        SerializeTapStop(paragraphFormatValue, paragraphformat);
                     }
-                    if (dicinline.ContainsKey(KeyWords.BordersProperty[WordDocument.KeyIndex]))
+                    if (paragraphFormatValue.ContainsKey(KeyWords.BordersProperty[WordDocument.KeyIndex]))
                     {
-                        Dictionary<string, object> paraBorderProperties = JsonSerializer.Deserialize<Dictionary<string, object>>(dicinline[KeyWords.BordersProperty[WordDocument.KeyIndex]].ToString());
+                        Dictionary<string, object> paraBorderProperties = JsonSerializer.Deserialize<Dictionary<string, object>>(paragraphFormatValue[KeyWords.BordersProperty[WordDocument.KeyIndex]].ToString());
                         SerializeBorders(paraBorderProperties, paragraphformat.Borders);
                     }
                 }
@@ -134,10 +134,10 @@ namespace Syncfusion.Blazor.DocumentEditor
         /// </summary>
         internal static void SerializeTapStop(Dictionary<string, object> dict, DocIO.DLS.WParagraphFormat paragraphformat)
         {
-            List<object> silist = JsonSerializer.Deserialize<List<object>>(dict[KeyWords.TabsProperty[WordDocument.KeyIndex]].ToString());
-            for (int i = 0; i < silist.Count; i++)
+            List<object> tabs = JsonSerializer.Deserialize<List<object>>(dict[KeyWords.TabsProperty[WordDocument.KeyIndex]].ToString());
+            for (int i = 0; i < tabs.Count; i++)
             {
-                Dictionary<string, object> tab = JsonSerializer.Deserialize<Dictionary<string, object>>(silist[i].ToString());
+                Dictionary<string, object> tab = JsonSerializer.Deserialize<Dictionary<string, object>>(tabs[i].ToString());
                 Tab tabstop = new Tab(paragraphformat.Document);
                 if (tab.ContainsKey(KeyWords.PositionProperty[WordDocument.KeyIndex]))
                 {
