@@ -537,7 +537,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                         {
                             revisionBreak = true;
                         }
-                        if ((revisionRangeOwner != null && revisionRangeOwner != entityItem.Owner) || revisionBreak == true)
+                        if ((revisionRangeOwner != null && revisionRangeOwner != entityItem.Owner) || revisionBreak)
                         {
                             Revision newRevision = entityItem.Document.CreateNewRevision(itemRevision.RevisionType, itemRevision.Author, itemRevision.Date, itemRevision.Name);
                             entityItem.RevisionsInternal.Add(newRevision);
@@ -610,7 +610,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 if (images.ContainsKey(imageKey))
                 {
-                    if (isForExternalLink == true)
+                    if (isForExternalLink)
                     {
                         // An external link needs a second entry. With one entry or none, null is
                         // returned to signal that there is no link image.
