@@ -17,7 +17,7 @@ namespace Syncfusion.ObviTro.XForms.iOS
                 // Header height is applied only while headers are shown; a height set while
                 // headers are hidden is not passed on, and turning headers on later does not
                 // resend it.
-                if (formLevel.ShowHeader == true)
+                if (formLevel.ShowHeader)
                     nativeLevel.HeaderHeight = (nfloat)formLevel.HeaderHeight;
             }
             else if(propertyName == TreeMapLevel.ShowLabelsProperty.PropertyName)
