@@ -39,9 +39,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.ButtonAdvControl.Designer
         }
         public override string GetDesignTimeHtml()
         {
-            string html = string.Empty;
-            html = base.GetDesignTimeHtml();
-            return html;
+            return base.GetDesignTimeHtml();
         }
         public override string GetDesignTimeHtml(DesignerRegionCollection regions)
         {
