@@ -133,26 +133,26 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         {
             // Stays null for any state without a case below, so the caller receives null for such
             // states.
-            Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.GroupBarItemLookStateData obj = null;
+            Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.GroupBarItemLookStateData stateData = null;
 
             switch ( state )
             {
                 case Syncfusion.Web.UI.WebControls.Tools.Common.ItemState.Default:
-                    obj = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataDefault( );
+                    stateData = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataDefault( );
                     break;
                 case Syncfusion.Web.UI.WebControls.Tools.Common.ItemState.Hover:
-                    obj = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataHover( );
+                    stateData = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataHover( );
                     break;
                 // The Active state is stored as pushed data, which is why StateDataPushed has no
                 // matching Active property.
                 case Syncfusion.Web.UI.WebControls.Tools.Common.ItemState.Active:
-                    obj = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataPushed( );
+                    stateData = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataPushed( );
                     break;
                 case Syncfusion.Web.UI.WebControls.Tools.Common.ItemState.Expanded:
-                    obj = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataExpanded( );
+                    stateData = new Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.DefaultGroupBarItemLookStateDataExpanded( );
                     break;
             }
-            return obj;
+            return stateData;
         }
         #endregion
 
