@@ -155,7 +155,7 @@ namespace Syncfusion.Windows.Forms.Tools
             if (rcbar.Width <= 0 || rcbar.Height <= 0)
                 return;
 
-            GroupBarItem ite = activeItemsList[nindex] as GroupBarItem;
+            GroupBarItem item = activeItemsList[nindex] as GroupBarItem;
 
 
             Rectangle rcCur = rcbar;
@@ -190,7 +190,7 @@ namespace Syncfusion.Windows.Forms.Tools
             else
                 state = ButtonsState.None;
 
-            SolidBrush bkg = new SolidBrush(GetGroupBarItemBackColor(state, ite.Enabled));
+            SolidBrush bkg = new SolidBrush(GetGroupBarItemBackColor(state, item.Enabled));
             gfxTarget.FillRectangle(bkg, virtBound);
             bkg.Dispose();
 
@@ -218,7 +218,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <param name="rcbar"></param>
         private void OnDrawGroupBarText(Graphics gph, int nindex, Rectangle rcbar)
         {
-            GroupBarItem ite = activeItemsList[nindex] as GroupBarItem;
+            GroupBarItem item = activeItemsList[nindex] as GroupBarItem;
             if (rcbar.Width <= 0 || rcbar.Height <= 0)
                 return;
 
@@ -234,7 +234,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Only a pressed item in large-image mode gets the pressed offset and inset. Every
             // other state uses the normal offset, so hover does not shift the text.
-            if (state == ButtonsState.GroupBarItemPushed && ite.LargeImageMode)
+            if (state == ButtonsState.GroupBarItemPushed && item.LargeImageMode)
             {
                 rcbar.X += c_nPressedOffset;
                 rcbar.Y += c_nPressedOffset;
@@ -251,11 +251,11 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // The item's Font is overwritten from the theme on every paint, so a font set directly
             // on the item is replaced at the next repaint.
-            ite.Font = ThemeStyle.ItemStyle.Font;
+            item.Font = ThemeStyle.ItemStyle.Font;
 
             //calc text rectangle
             Rectangle rcTempBar = rcbar;
-            Rectangle rcFullText = this.CalcTextRect(gph, ite, rcTempBar);
+            Rectangle rcFullText = this.CalcTextRect(gph, item, rcTempBar);
 
             // Under mirroring, a negative X from CalcTextRect is replaced by the bar's own left
             // edge.
@@ -265,7 +265,7 @@ namespace Syncfusion.Windows.Forms.Tools
             // Measured with the same font used for drawing, for the centering below. For a
             // 31-pixel bar and 15-pixel text: 31 / 2 is integer 15, 15 - 7.5 truncates to 7, then
             // the 2-unit offset is added.
-            SizeF sz = gph.MeasureString(ite.Text, ThemeStyle.ItemStyle.Font);
+            SizeF sz = gph.MeasureString(item.Text, ThemeStyle.ItemStyle.Font);
             
             //center the text vertically and offset it by 2 pixels
             rcFullText.Y = rcbar.Y + (int)(rcbar.Height / 2 - sz.Height / 2) + (int)DpiAware.LogicalToDeviceUnits(2);
@@ -278,10 +278,10 @@ namespace Syncfusion.Windows.Forms.Tools
 
 
             //draw the text
-            if (ite.IsTextVisible)
+            if (item.IsTextVisible)
             {
                 gph.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-                gph.DrawString(ite.Text, ThemeStyle.ItemStyle.Font, new SolidBrush(GetGroupBarItemForeColor(state, ite.Enabled)), rcFullText);
+                gph.DrawString(item.Text, ThemeStyle.ItemStyle.Font, new SolidBrush(GetGroupBarItemForeColor(state, item.Enabled)), rcFullText);
             }
         }
 
@@ -561,10 +561,10 @@ namespace Syncfusion.Windows.Forms.Tools
                 // items, so the remaining items stack without gaps.
                 if (this.alNavPaneItems.Count <= 0 || !this.alNavPaneItems.Contains(activeItemsList[i]))
                 {
-                    GroupBarItem ite = activeItemsList[i] as GroupBarItem;
+                    GroupBarItem item = activeItemsList[i] as GroupBarItem;
                     this.OnDrawGroupBarItem(gph, i, rcSplitter);
                 
-                    if (ite.LargeImageMode)
+                    if (item.LargeImageMode)
                         this.DrawGroupBarImage(gph, i, rcSplitter);
                     else
                         this.DrawGroupBarIcon(gph, i, rcSplitter);
