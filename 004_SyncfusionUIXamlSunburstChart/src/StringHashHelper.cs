@@ -10,18 +10,18 @@ namespace Syncfusion.UI.Xaml.SunburstChart
         internal static uint ComputeStringHash(string s)
         {
             // A null string hashes to zero.
-            uint num2 = 0;
+            uint hash = 0;
             if (s != null)
             {
-                num2 = 0x811c9dc5;
+                hash = 0x811c9dc5;
                 for (int i = 0; i < s.Length; i++)
                 {
                     // Each UTF-16 char is hashed whole, not byte by byte; the product wraps modulo
                     // 2^32 unless checked.
-                    num2 = (uint)((s[i] ^ num2) * 0x1000193);
+                    hash = (s[i] ^ hash) * 0x1000193;
                 }
             }
-            return num2;
+            return hash;
         }
     }
 }
