@@ -31,7 +31,7 @@ namespace Syncfusion.Windows.Shared
         private static bool? HasSecurityPermissionFlag(SecurityPermissionFlag flag)
         {
             // Starts true so only a failed demand gives false, and null is never returned.
-            System.Nullable<bool> flag2 = true;
+            System.Nullable<bool> hasPermission = true;
             try
             {
                 // Demand checks every caller on the stack, and any exception it throws counts as
@@ -40,9 +40,9 @@ namespace Syncfusion.Windows.Shared
             }
             catch (Exception)
             {
-                flag2 = false;
+                hasPermission = false;
             }
-            return flag2;
+            return hasPermission;
         }
     }
 }
