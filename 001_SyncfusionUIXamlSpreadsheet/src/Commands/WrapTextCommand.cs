@@ -53,12 +53,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
 			foreach (GridRangeInfo info in WeltaTro.ActiveGrid.SelectedRanges)
 			{
 				GridRangeInfo range = GridExcelHelper.GetExpandRange(info, WeltaTro.ActiveGrid);
-				var str = GridExcelHelper.ConvertGridRangeToExcelRange(range, this.WeltaTro.ActiveGrid);
+				var address = GridExcelHelper.ConvertGridRangeToExcelRange(range, this.WeltaTro.ActiveGrid);
 				// The new wrap state comes from the current cell, not from each cell, so the whole
 				// selection toggles together to the opposite of that cell.
-				var str2 = GridRangeInfo.GetAlphaLabel(currentCol) + currentRow;
-				IRange currentRange = sheet[str2];
-				IRange selectRange = sheet[str];
+				var currentCellAddress = GridRangeInfo.GetAlphaLabel(currentCol) + currentRow;
+				IRange currentRange = sheet[currentCellAddress];
+				IRange selectRange = sheet[address];
 				// For each row, every cell's wrap state and then the row height are pushed before
 				// anything changes, so undo restores both.
 				for (int i = range.Top; i <= range.Bottom; i++)
