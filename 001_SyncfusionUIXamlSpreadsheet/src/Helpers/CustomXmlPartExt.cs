@@ -17,21 +17,21 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
         {
             foreach (ZipArchiveItem item in Items)
             {
-                string str = item.ItemName;
-                string[] str1 = { "Workbook", "CalcChain", "Custom" };
+                string itemName = item.ItemName;
+                string[] key = { "Workbook", "CalcChain", "Custom" };
                 // Item names are matched by prefix, and a second name with the same key would make
                 // Add throw.
-                if (str.StartsWith("xl/workbook"))
+                if (itemName.StartsWith("xl/workbook"))
                 {
-                    XMLItems.Add(str1[0], str);
+                    XMLItems.Add(key[0], itemName);
                 }
-                else if (str.StartsWith("xl/calcChain"))
+                else if (itemName.StartsWith("xl/calcChain"))
                 {
-                    XMLItems.Add(str1[1], str);
+                    XMLItems.Add(key[1], itemName);
                 }
-                else if (str.StartsWith("customXml/item1.xml"))
+                else if (itemName.StartsWith("customXml/item1.xml"))
                 {
-                    XMLItems.Add(str1[2], str);
+                    XMLItems.Add(key[2], itemName);
                 }
             }
         }
