@@ -14,28 +14,28 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         private bool PaintButtonBackgroundSelected(ToolStripItemRenderEventArgs e)
         {
-            var flag = false;
-            var flag2 = false;
+            var result = false;
+            var isOutsideForm = false;
             // A strip with no owner, or one not hosted in a Form, skips the focus test below. Its
             // hover image then shows even when its window is inactive.
             if (e.ToolStrip == null || !(e.ToolStrip.TopLevelControl is Form))
             {
-                flag2 = true;
+                isOutsideForm = true;
             }
             if (ToolStripRendererUtils.GetIsSelected(e.Item) && !ToolStripRendererUtils.GetIsDisabled(e.Item))
             {
                 var rect = new Rectangle(Point.Empty, e.Item.Size);
                 // A zero-sized item never gets an image in a Form. Hover is drawn only while the
                 // top-level Form holds the focus.
-                if (flag2 || (rect.Width > 0 && rect.Height > 0 && e.ToolStrip.TopLevelControl.ContainsFocus))
+                if (isOutsideForm || (rect.Width > 0 && rect.Height > 0 && e.ToolStrip.TopLevelControl.ContainsFocus))
                 {
                     var graphics = e.Graphics;
                     var toolstripItemImageSelected = GetToolstripItemImageSelected(rect);
                     graphics.DrawImage(toolstripItemImageSelected, Point.Empty);
                 }
             }
-            flag2 = false;
-            return flag;
+            isOutsideForm = false;
+            return result;
         }
 
         /// <summary>
@@ -142,17 +142,17 @@ namespace Syncfusion.Windows.Forms.Tools
                     // combined width.
                     rect.Width -= 7;
                 }
-                var rect2 = new Rectangle(new Point(rect.Right, rect.Top), new Size(toolStripSplitButton.DropDownButtonBounds.Width, toolStripSplitButton.Bounds.Height - 2));
+                var dropDownRect = new Rectangle(new Point(rect.Right, rect.Top), new Size(toolStripSplitButton.DropDownButtonBounds.Width, toolStripSplitButton.Bounds.Height - 2));
                 if (toolStripSplitButton.Owner is SimplifiedOverflowDropDown)
                 {
-                    rect2.Width += 7;
+                    dropDownRect.Width += 7;
                 }
                 // In right-to-left layout the drop-down part sits at the left edge and the button
                 // part starts where the drop-down part ends.
                 if (toolStripSplitButton.RightToLeft == RightToLeft.Yes)
                 {
-                    rect2.Location = new Point(0, 0);
-                    rect.Location = new Point(rect2.Right, rect2.Top);
+                    dropDownRect.Location = new Point(0, 0);
+                    rect.Location = new Point(dropDownRect.Right, dropDownRect.Top);
                 }
 
                 var flag = !toolStripSplitButton.ButtonPressed && !toolStripSplitButton.DropDownButtonPressed &&(toolStripSplitButton.DropDownButtonSelected || toolStripSplitButton.ButtonSelected);
@@ -179,13 +179,13 @@ namespace Syncfusion.Windows.Forms.Tools
                     {
                         // Moves the pressed drop-down part one pixel left so it meets the button
                         // part, which was shifted right above.
-                        rect2.X -= 1;
+                        dropDownRect.X -= 1;
                     }
-                    this.PaintSplitButtonBackgroundPressed(e.Graphics, rect2);
+                    this.PaintSplitButtonBackgroundPressed(e.Graphics, dropDownRect);
                 }
                 else if (toolStripSplitButton.DropDownButtonSelected)
                 {
-                    this.PaintSplitButtonBackgroundSelected(e.Graphics, rect2);
+                    this.PaintSplitButtonBackgroundSelected(e.Graphics, dropDownRect);
                 }
 
                 Color color = Color.Empty;
@@ -207,8 +207,8 @@ namespace Syncfusion.Windows.Forms.Tools
 
                 // Disabled items get a system grey arrow. This stays as a guard even though the
                 // enclosing test already requires the item to be enabled.
-                var color2 = e.Item.Enabled ? color : SystemColors.ControlDark;
-                var rectangle3 = Rectangle.Inflate(rect2, -1, -1);
+                var arrowFillColor = e.Item.Enabled ? color : SystemColors.ControlDark;
+                var innerDropDownRect = Rectangle.Inflate(dropDownRect, -1, -1);
                 bool flag3 = toolStripSplitButton?.Dock == DockStyle.Left || toolStripSplitButton?.Dock == DockStyle.Right;
                 // Overflow drop-down items show a side arrow image instead of the drawn triangle.
                 // Left-to-right layout puts it near the right edge, right-to-left puts it about 7
@@ -227,26 +227,26 @@ namespace Syncfusion.Windows.Forms.Tools
                 }
                 else
                 {
-                    using (Brush brush = new SolidBrush(color2))
+                    using (Brush brush = new SolidBrush(arrowFillColor))
                     {
                         // The arrow widens by one pixel for every 24 dpi above 96. For example, at
                         // 96 dpi f = 1, and at 120 dpi f = 2.
                         var widthFactor = (DpiAware.GetCurrentDpi() - 96f) / 24f;
                         var f = 1f + widthFactor;
-                        // rect2.Width / 2 is integer division. For example, with width 12 at 120
-                        // dpi, num = 6 + 2 = 8, the left point is X + 2, the right point is X +
-                        // 10, and the tip is 4 pixels below the base line.
-                        var num = ((rect2.Width / 2) + f);
-                        var num2 = ((float)rect2.X) + ((rect2.Width - num) / 2f);
-                        var num3 = num2 + num;
-                        var num4 = rectangle3.Height / 2;
+                        // dropDownRect.Width / 2 is integer division. For example, with width 12 at
+                        // 120 dpi, arrowWidth = 6 + 2 = 8, the left point is X + 2, the right point is
+                        // X + 10, and the tip is 4 pixels below the base line.
+                        var arrowWidth = ((dropDownRect.Width / 2) + f);
+                        var arrowLeft = ((float)dropDownRect.X) + ((dropDownRect.Width - arrowWidth) / 2f);
+                        var arrowRight = arrowLeft + arrowWidth;
+                        var arrowTop = innerDropDownRect.Height / 2;
                         // This is a downward triangle whose height is half its width, so it keeps
                         // its shape as the dpi changes.
                         var rgfPoints = new PointF[]
                             {
-                    new PointF(num2, (float)num4),
-                    new PointF((num2 + num3) / 2f, ((float)num4) + ((num3 - num2) / 2f)),
-                    new PointF(num3, (float)num4)
+                    new PointF(arrowLeft, (float)arrowTop),
+                    new PointF((arrowLeft + arrowRight) / 2f, ((float)arrowTop) + ((arrowRight - arrowLeft) / 2f)),
+                    new PointF(arrowRight, (float)arrowTop)
                             };
                         e.Graphics.FillPolygon(brush, rgfPoints);
                     }
