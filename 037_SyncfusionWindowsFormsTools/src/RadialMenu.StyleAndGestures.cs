@@ -519,8 +519,8 @@ namespace Syncfusion.Windows.Forms.Tools
             FileItem.FilePath = path;
             // The root item's text is the last segment of the path. A path ending in a backslash
             // leaves an empty segment and therefore empty text.
-            string[] str1 = path.Split('\\');
-            FileItem.Text = str1[str1.Length - 1].ToString();
+            string[] pathSegments = path.Split('\\');
+            FileItem.Text = pathSegments[pathSegments.Length - 1].ToString();
             FileItem.Index = nIndex;
             Items.Add(FileItem);
             foreach (string file in strFile)
