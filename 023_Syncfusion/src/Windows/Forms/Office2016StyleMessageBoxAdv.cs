@@ -740,15 +740,15 @@ namespace Syncfusion.Windows.Forms
                 bordercolor = ColorTranslator.FromHtml("#ababab");
             }
             System.Windows.Forms.DialogResult[] buttonsAdv = GetButtons();
-            int num = 0;
-            int num2;
+            int count = 0;
+            int defaultButtonIndex;
             if (details != null)
             {
                 string str = Syncfusion.Windows.Forms.Localization.SR.GetString("Info");
                 if (str != null && str != "Info")
                     m_details.Text = Syncfusion.Windows.Forms.Localization.SR.GetString("Info");
                 // Starting at 2 places the buttons after m_details and m_spaceBtn.
-                num += 2;
+                count += 2;
             }
             foreach (System.Windows.Forms.DialogResult btn in buttonsAdv)
             {
@@ -759,9 +759,9 @@ namespace Syncfusion.Windows.Forms
                     btnAdv.Text = text;
 					
                 }
-                btnAdv.TabIndex = ++num;
+                btnAdv.TabIndex = ++count;
                 // Child position equals tab index, so the row follows the order in s_buttons.
-                m_buttonsPanel.Controls.SetChildIndex(btnAdv, num);
+                m_buttonsPanel.Controls.SetChildIndex(btnAdv, count);
                 btnAdv.Visible = true;
                 if (DpiAware.GetCurrentDpi() > 96f)
                 {
@@ -778,24 +778,24 @@ namespace Syncfusion.Windows.Forms
 
 
 
-            num2 = -1;
+            defaultButtonIndex = -1;
             // Button1..Button3 map to positions 0..2 in the row. Any other value, or a position
             // past the end such as Button3 on a two-button box, leaves AcceptButton unset.
             switch (m_defaultButton)
             {
                 case System.Windows.Forms.MessageBoxDefaultButton.Button1:
-                    num2 = 0;
+                    defaultButtonIndex = 0;
                     break;
                 case System.Windows.Forms.MessageBoxDefaultButton.Button2:
-                    num2 = 1;
+                    defaultButtonIndex = 1;
                     break;
                 case System.Windows.Forms.MessageBoxDefaultButton.Button3:
-                    num2 = 2;
+                    defaultButtonIndex = 2;
                     break;
             }
-            if (num2 >= 0 && num2 < buttonsAdv.Length)
+            if (defaultButtonIndex >= 0 && defaultButtonIndex < buttonsAdv.Length)
             {
-                ButtonAdv defaultButton = GetButton(buttonsAdv[num2]);
+                ButtonAdv defaultButton = GetButton(buttonsAdv[defaultButtonIndex]);
                 AcceptButton = defaultButton;
                 if (details != null)
                 {
@@ -925,19 +925,19 @@ namespace Syncfusion.Windows.Forms
             System.Drawing.Size s_maximumTextSize = m_text.GetPreferredSize(System.Drawing.Size.Empty);
             if ((System.Windows.Forms.TextRenderer.MeasureText(Text, CaptionFont).Width) > s_maximumTextSize.Width)
                 s_maximumTextSize.Width = System.Windows.Forms.TextRenderer.MeasureText(Text, CaptionFont).Width + 25;
-            int num = currentScreenSize.Width - size.Width - 20;
+            int workingWidth = currentScreenSize.Width - size.Width - 20;
             if (IsImageShown)
             {
-                num -= 10 + m_image.Width;
+                workingWidth -= 10 + m_image.Width;
             }
-            float num2 = num / (float)s_maximumTextSize.Height;
-            float num3 = Math.Max((float)Math.Sqrt(s_maximumTextSize.Height * s_maximumTextSize.Width / num2), s_maximumTextSize.Height);
+            float ratio = workingWidth / (float)s_maximumTextSize.Height;
+            float newHeight = Math.Max((float)Math.Sqrt(s_maximumTextSize.Height * s_maximumTextSize.Width / ratio), s_maximumTextSize.Height);
             if (IsImageShown)
             {
-                num3 = Math.Max(num3, m_image.Height);
+                newHeight = Math.Max(newHeight, m_image.Height);
             }
-            float arg_910_3 = num2 * num3;
-            s_maximumTextSize = new System.Drawing.Size((int)Math.Round(arg_910_3), (int)Math.Round(num3));
+            float newWidth = ratio * newHeight;
+            s_maximumTextSize = new System.Drawing.Size((int)Math.Round(newWidth), (int)Math.Round(newHeight));
             s_maximumTextSize = m_text.GetPreferredSize(s_maximumTextSize);
             if ((System.Windows.Forms.TextRenderer.MeasureText(Text, CaptionFont).Width) > s_maximumTextSize.Width)
                 s_maximumTextSize.Width = System.Windows.Forms.TextRenderer.MeasureText(Text, CaptionFont).Width + 25;
@@ -949,35 +949,34 @@ namespace Syncfusion.Windows.Forms
             int customButtonsWidth = GetCustomButtonsWidth();
             if (customButtonsWidth > clientSize.Width)
             {
-                arg_910_3 = s_maximumTextSize.Width;
-                num3 = s_maximumTextSize.Height;
+                newWidth = s_maximumTextSize.Width;
+                newHeight = s_maximumTextSize.Height;
                 s_maximumTextSize.Width = customButtonsWidth - (clientSize.Width - s_maximumTextSize.Width);
-                num3 = Math.Max(arg_910_3 * num3 / s_maximumTextSize.Width, s_maximumTextSize.Height);
+                newHeight = Math.Max(newWidth * newHeight / s_maximumTextSize.Width, s_maximumTextSize.Height);
                 if (IsImageShown)
                 {
-                    num3 = Math.Max(num3, m_image.Height);
+                    newHeight = Math.Max(newHeight, m_image.Height);
                 }
-                s_maximumTextSize.Height = (int)Math.Round(num3);
+                s_maximumTextSize.Height = (int)Math.Round(newHeight);
                 clientSize = GetClientSize(s_maximumTextSize);
             }
             else
             {
                 SetButonsPadding(clientSize, customButtonsWidth);
             }
-            System.Drawing.Size temp_320_0 = Size.Add(clientSize, size);
-            System.Drawing.Size size2 = Size.Subtract(currentScreenSize, temp_320_0);
-            if (size2.Width > 0)
+            System.Drawing.Size remWorkingArea = Size.Subtract(currentScreenSize, Size.Add(clientSize, size));
+            if (remWorkingArea.Width > 0)
             {
-                size2.Width = 0;
+                remWorkingArea.Width = 0;
             }
-            if (size2.Height > 0)
+            if (remWorkingArea.Height > 0)
             {
-                size2.Height = 0;
+                remWorkingArea.Height = 0;
             }
-            if (!size2.IsEmpty)
+            if (!remWorkingArea.IsEmpty)
             {
-                clientSize = System.Drawing.Size.Add(clientSize, size2);
-                s_maximumTextSize = System.Drawing.Size.Add(s_maximumTextSize, size2);
+                clientSize = System.Drawing.Size.Add(clientSize, remWorkingArea);
+                s_maximumTextSize = System.Drawing.Size.Add(s_maximumTextSize, remWorkingArea);
                 if (customButtonsWidth < clientSize.Width)
                 {
                     SetButonsPadding(clientSize, customButtonsWidth);
@@ -1009,24 +1008,24 @@ namespace Syncfusion.Windows.Forms
                 s_maximumTextSize.Width= System.Windows.Forms.TextRenderer.MeasureText(Text, CaptionFont).Width + 25;
             // Width left for text is the screen's working width less the window frame and 20 px.
             // When an image or icon is shown, a further 10 px plus the image width is taken off.
-            int num = currentScreenSize.Width - size.Width - 20;
+            int workingWidth = currentScreenSize.Width - size.Width - 20;
             if (IsImageShown)
             {
-                num -= 10 + m_image.Width;
+                workingWidth -= 10 + m_image.Width;
             }
             // Shapes the message into a box with the same area as its one-line size. The box's
             // width-to-height ratio equals the available width divided by one line height.
             // Example: a 2000 x 20 one-line text with 500 px available gives a ratio of 25,
             // sqrt(20 * 2000 / 25) = 40, and a 1000 x 40 box, still 40000 px². This box only
             // bounds GetPreferredSize, which wraps the text inside it.
-            float num2 = num / (float)s_maximumTextSize.Height;
-            float num3 = Math.Max((float)Math.Sqrt(s_maximumTextSize.Height * s_maximumTextSize.Width / num2), s_maximumTextSize.Height);
+            float ratio = workingWidth / (float)s_maximumTextSize.Height;
+            float newHeight = Math.Max((float)Math.Sqrt(s_maximumTextSize.Height * s_maximumTextSize.Width / ratio), s_maximumTextSize.Height);
             if (IsImageShown)
             {
-                num3 = Math.Max(num3, m_image.Height);
+                newHeight = Math.Max(newHeight, m_image.Height);
             }
-            float arg_910_3 = num2 * num3;
-            s_maximumTextSize = new System.Drawing.Size((int)Math.Round(arg_910_3), (int)Math.Round(num3));
+            float newWidth = ratio * newHeight;
+            s_maximumTextSize = new System.Drawing.Size((int)Math.Round(newWidth), (int)Math.Round(newHeight));
             s_maximumTextSize = m_text.GetPreferredSize(s_maximumTextSize);
             if ((System.Windows.Forms.TextRenderer.MeasureText(Text, CaptionFont).Width) > s_maximumTextSize.Width)
                 s_maximumTextSize.Width = System.Windows.Forms.TextRenderer.MeasureText(Text, CaptionFont).Width + 25;
@@ -1043,15 +1042,15 @@ namespace Syncfusion.Windows.Forms
             // stays 40.
             if (buttonsWidth > clientSize.Width)
             {
-                arg_910_3 = s_maximumTextSize.Width;
-                num3 = s_maximumTextSize.Height;
+                newWidth = s_maximumTextSize.Width;
+                newHeight = s_maximumTextSize.Height;
                 s_maximumTextSize.Width = buttonsWidth - (clientSize.Width - s_maximumTextSize.Width);
-                num3 = Math.Max(arg_910_3 * num3 / s_maximumTextSize.Width, s_maximumTextSize.Height);
+                newHeight = Math.Max(newWidth * newHeight / s_maximumTextSize.Width, s_maximumTextSize.Height);
                 if (IsImageShown)
                 {
-                    num3 = Math.Max(num3, m_image.Height);
+                    newHeight = Math.Max(newHeight, m_image.Height);
                 }
-                s_maximumTextSize.Height = (int)Math.Round(num3);
+                s_maximumTextSize.Height = (int)Math.Round(newHeight);
                 clientSize = GetClientSize(s_maximumTextSize);
             }
             else
@@ -1059,24 +1058,23 @@ namespace Syncfusion.Windows.Forms
                 // Otherwise the spare width goes into button padding or into the spacer button.
                 SetButonsPadding(clientSize, buttonsWidth);
             }
-            System.Drawing.Size temp_320_0 = Size.Add(clientSize, size);
             // Any part of the window larger than the screen's working area is taken off both the
             // client size and the text size. Parts that fit are clamped to 0, so this step only
             // ever shrinks. Example: a 1400 x 300 window on a 1280 x 1000 area gives (-120, 700),
             // which is clamped to (-120, 0).
-            System.Drawing.Size size2 = Size.Subtract(currentScreenSize, temp_320_0);
-            if (size2.Width > 0)
+            System.Drawing.Size remWorkingArea = Size.Subtract(currentScreenSize, Size.Add(clientSize, size));
+            if (remWorkingArea.Width > 0)
             {
-                size2.Width = 0;
+                remWorkingArea.Width = 0;
             }
-            if (size2.Height > 0)
+            if (remWorkingArea.Height > 0)
             {
-                size2.Height = 0;
+                remWorkingArea.Height = 0;
             }
-            if (!size2.IsEmpty)
+            if (!remWorkingArea.IsEmpty)
             {
-                clientSize = System.Drawing.Size.Add(clientSize, size2);
-                s_maximumTextSize = System.Drawing.Size.Add(s_maximumTextSize, size2);
+                clientSize = System.Drawing.Size.Add(clientSize, remWorkingArea);
+                s_maximumTextSize = System.Drawing.Size.Add(s_maximumTextSize, remWorkingArea);
                 if (buttonsWidth < clientSize.Width)
                 {
                     SetButonsPadding(clientSize, buttonsWidth);
