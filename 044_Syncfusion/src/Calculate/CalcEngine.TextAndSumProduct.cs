@@ -171,15 +171,15 @@ namespace Syncfusion.Calculate
                     if (a.IndexOf(':') > -1)
                     {
                         string[] value = GetCellsFromArgs(a);
-                        foreach (string str1 in value)
+                        foreach (string cellRef in value)
                         {
                             try
                             {
                                 // The position comes from Array.IndexOf, so a cell name that
                                 // repeats in the list is treated as first whenever it matches the
                                 // first entry, and no delimiter is written before it.
-                                int s = Array.IndexOf(value, str1, 0, value.Length);
-                                strTemp = GetValueFromArg(str1);
+                                int s = Array.IndexOf(value, cellRef, 0, value.Length);
+                                strTemp = GetValueFromArg(cellRef);
                                 // The first error value in the range stops the join and becomes
                                 // the result, as in Excel.
                                 if (ErrorStrings.Contains(strTemp))
@@ -282,11 +282,11 @@ namespace Syncfusion.Calculate
                 if (s.IndexOf(':') > -1 && IsRange(s))
                 {
                     string[] arr = GetCellsFromArgs(s);
-                    foreach (string str1 in arr)
+                    foreach (string cellRef in arr)
                     {
                         try
                         {
-                            strTemp = GetValueFromArg(str1);
+                            strTemp = GetValueFromArg(cellRef);
                             if (ErrorStrings.Contains(strTemp))
                             {
                                 if (RethrowLibraryComputationExceptions)
@@ -689,7 +689,7 @@ namespace Syncfusion.Calculate
                 string opr = string.Empty;
                 string opr1 = string.Empty;
                 string[] strSq = null;
-                string str2 = string.Empty;
+                string trailingText = string.Empty;
                 string localStrValue = string.Empty;
                 // Reads a cell or range reference: digits, ':', '!' and upper-case letters, where
                 // a letter right after a digit ends the reference.
@@ -717,24 +717,24 @@ namespace Syncfusion.Calculate
                 // A quoted string operand is copied with its quotes so it is compared as text.
                 if (i != tempr.Length && tempr[i] == '\"')
                 {
-                    str2 = str2 + tempr[i++];
+                    trailingText = trailingText + tempr[i++];
                     while (i != tempr.Length && tempr[i] != '\"')
                     {
-                        str2 = str2 + tempr[i++];
+                        trailingText = trailingText + tempr[i++];
                     }
-                    str2 = str2 + tempr[i++];
+                    trailingText = trailingText + tempr[i++];
                 }
                 // Collects the rest of the operand: references, 'n' number markers, decimal
                 // separators, and comparison operators that follow a digit.
                 while (i != tempr.Length && (IsUpper(tempr[i]) | char.IsDigit(tempr[i]) | tempr[i] == 'n' || tempr[i] == parseDecimalSeparator || (tempr[i].ToString().IndexOfAny(logicalOperators) > -1 && char.IsDigit(tempr[i - 1]))))
                 {
-                    str2 = str2 + tempr[i++];
+                    trailingText = trailingText + tempr[i++];
                 }
                 foreach (char c in tokens)
                 {
                     if (i != tempr.Length && tempr[i] == c)
                     {
-                        str2 = str2 + tempr[i];
+                        trailingText = trailingText + tempr[i];
                         break;
                     }
                 }
@@ -780,12 +780,12 @@ namespace Syncfusion.Calculate
                     }
                     // Character 146 wraps a sub-expression for GetValueFromArg, which evaluates it
                     // as a whole.
-                    arrValue = GetValueFromArg((char)146 + strPat + insideVal + str2 + (char)146);
+                    arrValue = GetValueFromArg((char)146 + strPat + insideVal + trailingText + (char)146);
                     foreach (char c in tokens)
                     {
                         if (i != tempr.Length && tempr[i] == c)
                         {
-                            str2 = ret2 + tempr[i];
+                            trailingText = ret2 + tempr[i];
                             break;
                         }
                     }
@@ -805,7 +805,7 @@ namespace Syncfusion.Calculate
                         {
                             if (k + 1 != val1.Length)
                             {
-                                localStrValue = GetValueFromArg((char)146 + val1[0].Replace(TIC, string.Empty).Split(';')[k] + val1[1].Replace(TIC, string.Empty).Split(';')[k] + str2 + (char)146);
+                                localStrValue = GetValueFromArg((char)146 + val1[0].Replace(TIC, string.Empty).Split(';')[k] + val1[1].Replace(TIC, string.Empty).Split(';')[k] + trailingText + (char)146);
                             }
                             results = results + localStrValue + ";";
                         }
@@ -817,7 +817,7 @@ namespace Syncfusion.Calculate
                     k = 0;
                     for (; k <= strSq.Length - 1; k++)
                     {
-                        localStrValue = GetValueFromArg((char)146 + operand1 + strSq[k] + str2 + (char)146);
+                        localStrValue = GetValueFromArg((char)146 + operand1 + strSq[k] + trailingText + (char)146);
                         results = results + localStrValue + ";";
                     }
 
@@ -827,7 +827,7 @@ namespace Syncfusion.Calculate
                     k = 0;
                     for (; k <= strSq.Length - 1; k++)
                     {
-                        localStrValue = GetValueFromArg((char)146 + strSq[k] + str2 + (char)146);
+                        localStrValue = GetValueFromArg((char)146 + strSq[k] + trailingText + (char)146);
                         results = results + localStrValue + ";";
                     }
 
