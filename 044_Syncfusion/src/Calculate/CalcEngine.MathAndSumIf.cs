@@ -200,27 +200,27 @@ namespace Syncfusion.Calculate
                 }
                 if (double.TryParse(value, NumberStyles.Any, null, out arg1) && double.TryParse(args, NumberStyles.Any, null, out arg2))
                 {
-                    double num1 = Math.Log10(arg1);
-                    double num2 = Math.Log10(arg2);
+                    double numberLog = Math.Log10(arg1);
+                    double baseLog = Math.Log10(arg2);
                     // Log10 of zero or a negative value gives -infinity or NaN. ComputeIsErr flags
                     // these, so they become error strings rather than numbers.
-                    if ((ComputeIsErr(num1.ToString()) == this.TRUEVALUESTR) || (ComputeIsErr(num2.ToString()) == this.TRUEVALUESTR))
+                    if ((ComputeIsErr(numberLog.ToString()) == this.TRUEVALUESTR) || (ComputeIsErr(baseLog.ToString()) == this.TRUEVALUESTR))
                     {
                         if (RethrowLibraryComputationExceptions)
                             throw new ArgumentException(this.FormulaErrorStrings[bad_formula]);
                         return this.ErrorStrings[4].ToString();
                     }
-                    double num3 = num1 / num2;
+                    double logarithm = numberLog / baseLog;
                     // A base of 1 gives log10 = 0. The division then yields infinity or NaN and
                     // maps to a different error entry.
-                    if (ComputeIsErr(num3.ToString()) == this.TRUEVALUESTR)
+                    if (ComputeIsErr(logarithm.ToString()) == this.TRUEVALUESTR)
                     {
                         if (RethrowLibraryComputationExceptions)
                             throw new ArgumentException(this.FormulaErrorStrings[bad_formula]);
 
                         return this.ErrorStrings[3].ToString();
                     }
-                    return (num1 / num2).ToString();
+                    return (numberLog / baseLog).ToString();
                 }
             }
             else if (double.TryParse(GetValueFromArg(argumentsList[0]), NumberStyles.Any, null, out arg1))
@@ -660,24 +660,24 @@ namespace Syncfusion.Calculate
 
             if (double.TryParse(this.StripTics0(argList), out result))
             {
-                double num2 = 0.0;
-                double num3 = 0.0;
+                double number = 0.0;
+                double acot = 0.0;
 
-                if (double.TryParse(this.StripTics0(argList), out num2))
+                if (double.TryParse(this.StripTics0(argList), out number))
                 {
                     // For x <= 0, acot uses π/2 - atan(x), which gives the range (0, π) and avoids
                     // dividing by zero at x = 0. For example, acot(0) = π/2. Positive x uses
                     // atan(1/x).
-                    if (num2 <= 0.0)
+                    if (number <= 0.0)
                     {
-                        num3 = 1.5707963267948966 - Math.Atan(num2);
+                        acot = 1.5707963267948966 - Math.Atan(number);
                     }
                     else
                     {
-                        num3 = Math.Atan((double)(1.0 / num2));
+                        acot = Math.Atan(1.0 / number);
                     }
                 }
-                return num3.ToString();
+                return acot.ToString();
             }
             else
             {
