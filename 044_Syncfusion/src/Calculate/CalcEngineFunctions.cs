@@ -380,7 +380,7 @@ namespace Syncfusion.Calculate
 			int number = arg[0];
 			// The decimal text of the number drives the digit-pattern checks below.
 			string numbers = number.ToString();
-			bool flag = true, flag1 = false, flag2 = false, flag3 = false, flag4 = false;
+			bool formsPending = true, has45To49 = false, has95To99 = false, endsWith45To49 = false, endsWith95To99 = false;
 			for (int k = 0; k < 13; k++)
 			{
 				while (number >= array[k])
@@ -394,14 +394,14 @@ namespace Syncfusion.Calculate
 			#region Values containing "45" to "49"
 			if (numbers.Contains("45") || numbers.Contains("46") || numbers.Contains("47") || numbers.Contains("48") || numbers.Contains("49"))
 			{
-				flag1 = true;
+				has45To49 = true;
 			}
 			#endregion
 
 			#region Values containing "95" to "99"
 			if (numbers.Contains("95") || numbers.Contains("96") || numbers.Contains("97") || numbers.Contains("98") || numbers.Contains("99"))
 			{
-				flag2 = true;
+				has95To99 = true;
 			}
 			#endregion
 
@@ -409,19 +409,19 @@ namespace Syncfusion.Calculate
 			if ((numbers.EndsWith("45") || numbers.EndsWith("46") || numbers.EndsWith("47") ||
 				numbers.EndsWith("48") || numbers.EndsWith("49")))
 			{
-				flag3 = true;
+				endsWith45To49 = true;
 			}
 			#endregion
 			#region Values ending with "95" to "99"
 			if ((numbers.EndsWith("95") || numbers.EndsWith("96") || numbers.EndsWith("97") ||
 				numbers.EndsWith("98") || numbers.EndsWith("99")))
 			{
-				flag4 = true;
+				endsWith95To99 = true;
 			}
 			#endregion
 			// Only numbers whose digits contain 45–49 or 95–99 have a shorter form. All other
 			// numbers return the classic numeral whatever form was asked for.
-			if (!(flag1 || flag2))
+			if (!(has45To49 || has95To99))
 			{
 				return result.ToString();
 			}
@@ -451,9 +451,9 @@ namespace Syncfusion.Calculate
                     else
                         result4 = result4 + result3Split[i];
                 }
-                // flag is cleared once a branch has filled the form results. This keeps the later
-                // suffix-based branches from overwriting them.
-                flag = false;
+                // formsPending is cleared once a branch has filled the form results. This keeps
+                // the later suffix-based branches from overwriting them.
+                formsPending = false;
 
             }
             #endregion
@@ -509,14 +509,14 @@ namespace Syncfusion.Calculate
 					result3 = result3.Substring(i);
 					result3 = result3Split[0] + result3;
 					result4 = result3;
-					flag = false;
+					formsPending = false;
 				}
 			}
 			#endregion
 			#region values which are endswith 45 or 46 or up to 49
 			// This branch applies only if no earlier branch produced results. It splits the
 			// classic numeral on 'X' when the number ends in 45–49 or 95–99.
-			if (flag && (flag3 | flag4))
+			if (formsPending && (endsWith45To49 | endsWith95To99))
 			{
 				int index1 = answer.IndexOf('X');
 				string[] resultSplit = answer.Split('X');
@@ -565,7 +565,7 @@ namespace Syncfusion.Calculate
 					result3 = result4 = result2;
 				}
 			}
-			else if (flag && !(flag3 | flag4))
+			else if (formsPending && !(endsWith45To49 | endsWith95To99))
 			{
 				int index2 = answer.IndexOf('C');
 				string[] resultSplit = answer.Split('C');
@@ -613,7 +613,7 @@ namespace Syncfusion.Calculate
 					result3 = result4 = result2;
 				}
 			}
-			else if (flag)
+			else if (formsPending)
 			{
 				return answer;
 			}
