@@ -1016,18 +1016,18 @@ namespace Syncfusion.Calculate
                 return FormulaErrorStrings[this.requires_2_args];
             }
 
-            string text1 = this.GetValueFromArg(text[0]);
-            string text2 = this.GetValueFromArg(text[1]);
+            string firstText = this.GetValueFromArg(text[0]);
+            string secondText = this.GetValueFromArg(text[1]);
 
-            if (double.TryParse(text1, out double tempValue))
+            if (double.TryParse(firstText, out double tempValue))
             {
-                text1 = tempValue.ToString();
+                firstText = tempValue.ToString();
             }
-            if (double.TryParse(text2, out tempValue))
+            if (double.TryParse(secondText, out tempValue))
             {
-                text2 = tempValue.ToString();
+                secondText = tempValue.ToString();
             }
-            if (text1 != text2)
+            if (firstText != secondText)
             {
                 return this.FALSEVALUESTR;
             }
