@@ -849,10 +849,10 @@ namespace Syncfusion.Calculate
                 }
                 return FormulaErrorStrings[wrong_number_arguments];
             }
-            double num1;
+            double singleArgValue;
             // A single quoted argument containing the separator and not parsing as a number is
             // error index 4.
-            if (arg.Length == 1 && arg[0].Contains(parseArgumentSeparator.ToString()) && !double.TryParse(arg[0].Replace(TIC, string.Empty), out num1))
+            if (arg.Length == 1 && arg[0].Contains(parseArgumentSeparator.ToString()) && !double.TryParse(arg[0].Replace(TIC, string.Empty), out singleArgValue))
             {
                 return ErrorStrings[4].ToString();
             }
