@@ -387,9 +387,9 @@ namespace Syncfusion.Calculate
             {
                 string newtext = string.Empty;
                 string valuetext = string.Empty;
-                bool flag = false;
+                bool isNameFound = false;
                 string cell = string.Empty;
-                bool flag1 = false;
+                bool inFunctionAfterName = false;
                 double outvalue = 0;
                 for (int sepRange = 0; sepRange < text.Length; sepRange++)
                 {
@@ -401,12 +401,12 @@ namespace Syncfusion.Calculate
                     }
 
                     // A token counts as a name when it is a registered named range, or when it is
-                    // not a cell reference, library function or number; flag records that one was
-                    // seen so a following space-separated word can be joined to it.
+                    // not a cell reference, library function or number; isNameFound records that one
+                    // was seen so a following space-separated word can be joined to it.
                     if (TryGetNamedRange(cell.ToUpper(), out valuetext) || cell != string.Empty && !IsCellReference(cell.ToUpper()) && LibraryFunctions[cell] == null && !double.TryParse(cell.ToUpper(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out outvalue))
                     {
                         checktext += cell;
-                        flag = true;
+                        isNameFound = true;
                     }
                     else if (LibraryFunctions[cell] != null)
                         checktext += cell;
@@ -421,34 +421,34 @@ namespace Syncfusion.Calculate
                         {
                             cell += text[sepRange++];
                         }
-                        if (flag && !flag1 && (TryGetNamedRange(cell.ToUpper(), out valuetext) || cell != string.Empty && !IsCellReference(cell.ToUpper()) && LibraryFunctions[cell] == null && !double.TryParse(cell.ToUpper(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out outvalue)))
+                        if (isNameFound && !inFunctionAfterName && (TryGetNamedRange(cell.ToUpper(), out valuetext) || cell != string.Empty && !IsCellReference(cell.ToUpper()) && LibraryFunctions[cell] == null && !double.TryParse(cell.ToUpper(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out outvalue)))
                         {
                             checktext += " " + cell;
                         }
-                        else if (flag && cell.Contains(":"))
+                        else if (isNameFound && cell.Contains(":"))
                         {
                             //To Differentiate the conditional checks.
                             checktext += " " + cell;
                         }
-                        else if (!TryGetNamedRange(cell.ToUpper(), out valuetext) && LibraryFunctions[cell] != null && flag)
+                        else if (!TryGetNamedRange(cell.ToUpper(), out valuetext) && LibraryFunctions[cell] != null && isNameFound)
                         {
                             checktext += " " + cell;
-                            // flag1 stops further words from joining once a function name follows
-                            // a name, until the next ')' clears it.
-                            flag1 = true;
+                            // inFunctionAfterName stops further words from joining once a function name
+                            // follows a name, until the next ')' clears it.
+                            inFunctionAfterName = true;
                         }
                         else if (cell != string.Empty) checktext += cell;
                     }
                     if ((sepRange != text.Length && text[sepRange] == ')'))
                     {
                         checktext += text[sepRange];
-                        flag1 = false;
+                        inFunctionAfterName = false;
                     }
                     else if (sepRange != text.Length && ((text[sepRange] != ')') && (text[sepRange]) != ' '))
                         checktext += text[sepRange];
-                    else if ((sepRange != text.Length && text[sepRange] == ' ') && flag && (char.IsLetterOrDigit(text[sepRange - 1]) || text[sepRange - 1] == ')' || text[sepRange - 1] == '\\' || text[sepRange - 1] == '_'))
+                    else if ((sepRange != text.Length && text[sepRange] == ' ') && isNameFound && (char.IsLetterOrDigit(text[sepRange - 1]) || text[sepRange - 1] == ')' || text[sepRange - 1] == '\\' || text[sepRange - 1] == '_'))
                         checktext += text[sepRange];
-                    else if (sepRange != text.Length && cell == string.Empty && !flag && text[sepRange] != ' ')
+                    else if (sepRange != text.Length && cell == string.Empty && !isNameFound && text[sepRange] != ' ')
                         checktext += string.Empty;
                     newtext += checktext;
                     cell = string.Empty;
