@@ -287,7 +287,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
         /// <returns></returns>
         string ExpandedArray(string array, string rows, string cols, string padWith)
         {
-            string[] array2 = null;
+            string[] items = null;
             int length1 = 0, length2 = 0;
             string[,] expandedArray = null;
             // A range is sized from its corner references: rows = last row - first row + 1, and
@@ -305,12 +305,12 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 expandedArray = new string[length1, length2];
                 // GetCellsFromArgs must list the cells in row order, because they are written row
                 // by row, with cnt running across each row.
-                array2 = GetCellsFromArgs(array);
+                items = GetCellsFromArgs(array);
                 for (int i = 0; i < length1; i++)
                 {
                     for (int j = 0; j < length2; j++)
                     {
-                        expandedArray[i, j] = GetValueFromArg(array2[cnt]);
+                        expandedArray[i, j] = GetValueFromArg(items[cnt]);
                         cnt++;
                     }
                 }
@@ -322,18 +322,18 @@ namespace Syncfusion.Windows.Forms.CellGrid
                 // the first row only. A later row with fewer items than the first makes
                 // colArguments[j] go past the end of the array.
                 if (array.Contains(";"))
-                    array2 = SplitArguments(array.Replace(TIC, ""), ';');
+                    items = SplitArguments(array.Replace(TIC, ""), ';');
                 else
                 {
-                    array2 = new string[1];
-                    array2[0] = array.Replace(TIC, "");
+                    items = new string[1];
+                    items[0] = array.Replace(TIC, "");
                 }
-                length1 = array2.Length;
-                length2 = SplitArgsPreservingQuotedCommas(array2[0]).Length;
+                length1 = items.Length;
+                length2 = SplitArgsPreservingQuotedCommas(items[0]).Length;
                 expandedArray = new string[length1, length2];
-                for (int i = 0; i < array2.Length; i++)
+                for (int i = 0; i < items.Length; i++)
                 {
-                    string[] colArguments = SplitArgsPreservingQuotedCommas(array2[i]);
+                    string[] colArguments = SplitArgsPreservingQuotedCommas(items[i]);
 
                     for (int j = 0; j < length2; j++)
                     {
