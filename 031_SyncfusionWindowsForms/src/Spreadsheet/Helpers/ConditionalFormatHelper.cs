@@ -1035,31 +1035,32 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
         internal static Bitmap GetVisualBrush(SpreadsheetColumn column, IIconSet iconSet, string formatRange, double cellValue)
         {
             // Criteria 1 and 2 are the two lowest thresholds. For four or five icons, criteria 3
-            // and 4 add the higher thresholds (num and num2). Criterion 0 is never read.
-            IConditionValue criteria = iconSet.IconCriteria[1];
-            IConditionValue criteria2 = iconSet.IconCriteria[2];
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
-            bool flag4 = false;
-            double num = 0.0;
-            double num2 = 0.0;
-            // Only counts of 4 or 5 fill the upper thresholds. Otherwise num and num2 stay 0 and
-            // their flags false, and only three-icon sets reach them.
+            // and 4 add the higher thresholds (thirdThreshold and fourthThreshold). Criterion 0 is
+            // never read.
+            IConditionValue firstCriterion = iconSet.IconCriteria[1];
+            IConditionValue secondCriterion = iconSet.IconCriteria[2];
+            bool isFirstGreaterThan = false;
+            bool isSecondGreaterThan = false;
+            bool isThirdGreaterThan = false;
+            bool isFourthGreaterThan = false;
+            double thirdThreshold = 0.0;
+            double fourthThreshold = 0.0;
+            // Only counts of 4 or 5 fill the upper thresholds. Otherwise thirdThreshold and
+            // fourthThreshold stay 0 and their flags false, and only three-icon sets reach them.
             if (iconSet.IconCriteria.Count == 5)
             {
-                num = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out flag3);
-                num2 = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[4], formatRange, out flag4);
+                thirdThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out isThirdGreaterThan);
+                fourthThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[4], formatRange, out isFourthGreaterThan);
             }
             else
             {
                 if (iconSet.IconCriteria.Count == 4)
                 {
-                    num = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out flag3);
+                    thirdThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out isThirdGreaterThan);
                 }
             }
-            double iconSetConditionValue = ConditionalFormatHelper.GetIconSetConditionValue(column, criteria, formatRange, out flag);
-            double iconSetConditionValue2 = ConditionalFormatHelper.GetIconSetConditionValue(column, criteria2, formatRange, out flag2);
+            double firstThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, firstCriterion, formatRange, out isFirstGreaterThan);
+            double secondThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, secondCriterion, formatRange, out isSecondGreaterThan);
             // The result stays null for an icon set type not listed below, in which case no icon
             // is drawn.
             Bitmap result = null;
@@ -1069,19 +1070,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     // Each threshold is inclusive unless its operator is GreaterThan, which the
                     // flag records. For example, with a top threshold of 67, the value 67 gets the
                     // top icon under >= but drops to the next icon under >.
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GoldStar;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.HalfGoldStar;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.SilverStar;
                             }
@@ -1089,53 +1090,53 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeTriangles:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenUpTriangle;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowDash;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedDownTriangle;
                             }
                         }
                     }
                     break;
-                // Five-icon sets test from the highest threshold (num2) down to the lowest. Each
-                // band is bounded above by the threshold tested just before it.
+                // Five-icon sets test from the highest threshold (fourthThreshold) down to the
+                // lowest. Each band is bounded above by the threshold tested just before it.
                 case ExcelIconSetType.FiveBoxes:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.FourFilledBoxes;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.ThreeFilledBoxes;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.TwoFilledBoxes;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.OneFilledBox;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.ZeroFilledBoxes;
                                     }
@@ -1145,19 +1146,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeArrows:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenUpArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowSideArrow;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedDownArrow;
                             }
@@ -1165,19 +1166,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeArrowsGray:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GrayUpArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.GraySideArrow;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GrayDownArrow;
                             }
@@ -1185,19 +1186,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeFlags:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenFlag;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowFlag;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedFlag;
                             }
@@ -1205,19 +1206,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeSigns:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenCircle;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowTriangle;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedDiamond;
                             }
@@ -1225,19 +1226,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeSymbols:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenCheckSymbol;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowExclamationSymbol;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedCrossSymbol;
                             }
@@ -1245,19 +1246,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeSymbols2:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenCheck;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowExclamation;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedCross;
                             }
@@ -1265,19 +1266,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeTrafficLights1:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenCircle;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowCircle;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedCircleWithBorder;
                             }
@@ -1285,46 +1286,47 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeTrafficLights2:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenTrafficLight;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowTrafficLight;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedTrafficLight;
                             }
                         }
                     }
                     break;
-                // Four-icon sets use num as their highest threshold; num2 is unused.
+                // Four-icon sets use thirdThreshold as their highest threshold; fourthThreshold is
+                // unused.
                 case ExcelIconSetType.FourArrows:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenUpArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowUpInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.YellowDownInclineArrow;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.RedDownArrow;
                                 }
@@ -1333,25 +1335,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourArrowsGray:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.GrayUpArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.GrayUpInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GrayDownInclineArrow;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.GrayDownArrow;
                                 }
@@ -1360,25 +1362,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourTrafficLights:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenCircle;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowCircle;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.RedCircleWithBorder;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.BlackCircleWithBorder;
                                 }
@@ -1387,25 +1389,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourRedToBlack:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedCircle;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.PinkCircle;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GrayCircle;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.BlackCircle;
                                 }
@@ -1414,25 +1416,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourRating:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.SignalWithFourFillBars;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.SignalWithThreeFillBars;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.SignalWithTwoFillBars;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.SignalWithOneFillBar;
                                 }
@@ -1441,31 +1443,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveArrows:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.GreenUpArrow;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowUpInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.YellowSideArrow;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.YellowDownInclineArrow;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.RedDownArrow;
                                     }
@@ -1475,31 +1477,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveArrowsGray:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.GrayUpArrow;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.GrayUpInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GraySideArrow;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.GrayDownInclineArrow;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.GrayDownArrow;
                                     }
@@ -1509,31 +1511,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveRating:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.SignalWithFourFillBars;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.SignalWithThreeFillBars;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.SignalWithTwoFillBars;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.SignalWithOneFillBar;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.SignalWithNoFillBars;
                                     }
@@ -1543,31 +1545,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveQuarters:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.BlackCircle;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.CircleWithOneWhiteQuarter;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.CircleWithTwoWhiteQuarters;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.CircleWithThreeWhiteQuarters;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.CircleWithAllWhiteQuarters;
                                     }
@@ -1588,45 +1590,45 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             // Same thresholds and boundary rules as GetVisualBrush, but each band gets the icon
             // from the opposite end. The highest values receive the icon the normal order gives
             // the lowest.
-            IConditionValue criteria = iconSet.IconCriteria[1];
-            IConditionValue criteria2 = iconSet.IconCriteria[2];
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
-            bool flag4 = false;
-            double num = 0.0;
-            double num2 = 0.0;
+            IConditionValue firstCriterion = iconSet.IconCriteria[1];
+            IConditionValue secondCriterion = iconSet.IconCriteria[2];
+            bool isFirstGreaterThan = false;
+            bool isSecondGreaterThan = false;
+            bool isThirdGreaterThan = false;
+            bool isFourthGreaterThan = false;
+            double thirdThreshold = 0.0;
+            double fourthThreshold = 0.0;
             if (iconSet.IconCriteria.Count == 5)
             {
-                num = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out flag3);
-                num2 = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[4], formatRange, out flag4);
+                thirdThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out isThirdGreaterThan);
+                fourthThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[4], formatRange, out isFourthGreaterThan);
             }
             else
             {
                 if (iconSet.IconCriteria.Count == 4)
                 {
-                    num = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out flag3);
+                    thirdThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, iconSet.IconCriteria[3], formatRange, out isThirdGreaterThan);
                 }
             }
-            double iconSetConditionValue = ConditionalFormatHelper.GetIconSetConditionValue(column, criteria, formatRange, out flag);
-            double iconSetConditionValue2 = ConditionalFormatHelper.GetIconSetConditionValue(column, criteria2, formatRange, out flag2);
+            double firstThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, firstCriterion, formatRange, out isFirstGreaterThan);
+            double secondThreshold = ConditionalFormatHelper.GetIconSetConditionValue(column, secondCriterion, formatRange, out isSecondGreaterThan);
             Bitmap result = null;
             switch (iconSet.IconSet)
             {
                 case ExcelIconSetType.ThreeStars:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.SilverStar;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.HalfGoldStar;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GoldStar;
                             }
@@ -1634,19 +1636,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeTriangles:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedDownTriangle;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowDash;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenUpTriangle;
                             }
@@ -1654,31 +1656,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveBoxes:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.ZeroFilledBoxes;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.OneFilledBox;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.TwoFilledBoxes;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.ThreeFilledBoxes;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.FourFilledBoxes;
                                     }
@@ -1688,19 +1690,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeArrows:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedDownArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowSideArrow;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenUpArrow;
                             }
@@ -1708,19 +1710,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeArrowsGray:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.GrayDownArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.GraySideArrow;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GrayUpArrow;
                             }
@@ -1728,19 +1730,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeFlags:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedFlag;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowFlag;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenFlag;
                             }
@@ -1748,19 +1750,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeSigns:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedDiamond;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowTriangle;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenCircle;
                             }
@@ -1768,19 +1770,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeSymbols:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedCrossSymbol;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowExclamationSymbol;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenCheckSymbol;
                             }
@@ -1788,19 +1790,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeSymbols2:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedCross;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowExclamation;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenCheck;
                             }
@@ -1808,19 +1810,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeTrafficLights1:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedCircleWithBorder;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowCircle;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenCircle;
                             }
@@ -1828,19 +1830,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.ThreeTrafficLights2:
-                    if ((cellValue >= iconSetConditionValue2 && !flag2) || (cellValue > iconSetConditionValue2 && flag2))
+                    if ((cellValue >= secondThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && isSecondGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedTrafficLight;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                        if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowTrafficLight;
                         }
                         else
                         {
-                            if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                            if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GreenTrafficLight;
                             }
@@ -1848,25 +1850,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourArrows:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedDownArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowDownInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.YellowUpInclineArrow;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.GreenUpArrow;
                                 }
@@ -1875,25 +1877,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourArrowsGray:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.GrayDownArrow;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.GrayDownInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GrayUpInclineArrow;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.GrayUpArrow;
                                 }
@@ -1902,25 +1904,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourTrafficLights:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.BlackCircleWithBorder;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.RedCircleWithBorder;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.YellowCircle;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.GreenCircle;
                                 }
@@ -1929,25 +1931,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourRedToBlack:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.BlackCircle;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.GrayCircle;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.PinkCircle;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.RedCircle;
                                 }
@@ -1956,25 +1958,25 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FourRating:
-                    if ((cellValue >= num && !flag3) || (cellValue > num && flag3))
+                    if ((cellValue >= thirdThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && isThirdGreaterThan))
                     {
                         result = ConditionalFormatHelper.SignalWithOneFillBar;
                     }
                     else
                     {
-                        if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                        if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                         {
                             result = ConditionalFormatHelper.SignalWithTwoFillBars;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                            if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                             {
                                 result = ConditionalFormatHelper.SignalWithThreeFillBars;
                             }
                             else
                             {
-                                if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.SignalWithFourFillBars;
                                 }
@@ -1983,31 +1985,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveArrows:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.RedDownArrow;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.YellowDownInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.YellowSideArrow;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.YellowUpInclineArrow;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.GreenUpArrow;
                                     }
@@ -2017,31 +2019,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveArrowsGray:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.GrayDownArrow;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.GrayDownInclineArrow;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.GraySideArrow;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.GrayUpInclineArrow;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.GrayUpArrow;
                                     }
@@ -2051,31 +2053,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveRating:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.SignalWithNoFillBars;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.SignalWithOneFillBar;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.SignalWithTwoFillBars;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.SignalWithThreeFillBars;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.SignalWithFourFillBars;
                                     }
@@ -2085,31 +2087,31 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     break;
                 case ExcelIconSetType.FiveQuarters:
-                    if ((cellValue >= num2 && !flag4) || (cellValue > num2 && flag4))
+                    if ((cellValue >= fourthThreshold && !isFourthGreaterThan) || (cellValue > fourthThreshold && isFourthGreaterThan))
                     {
                         result = ConditionalFormatHelper.CircleWithAllWhiteQuarters;
                     }
                     else
                     {
-                        if ((cellValue >= num && cellValue < num2 && !flag3) || (cellValue > num && cellValue <= num2 && flag3))
+                        if ((cellValue >= thirdThreshold && cellValue < fourthThreshold && !isThirdGreaterThan) || (cellValue > thirdThreshold && cellValue <= fourthThreshold && isThirdGreaterThan))
                         {
                             result = ConditionalFormatHelper.CircleWithThreeWhiteQuarters;
                         }
                         else
                         {
-                            if ((cellValue >= iconSetConditionValue2 && cellValue < num && !flag2) || (cellValue > iconSetConditionValue2 && cellValue <= num && flag2))
+                            if ((cellValue >= secondThreshold && cellValue < thirdThreshold && !isSecondGreaterThan) || (cellValue > secondThreshold && cellValue <= thirdThreshold && isSecondGreaterThan))
                             {
                                 result = ConditionalFormatHelper.CircleWithTwoWhiteQuarters;
                             }
                             else
                             {
-                                if ((cellValue >= iconSetConditionValue && cellValue < iconSetConditionValue2 && !flag) || (cellValue > iconSetConditionValue && cellValue <= iconSetConditionValue2 && flag))
+                                if ((cellValue >= firstThreshold && cellValue < secondThreshold && !isFirstGreaterThan) || (cellValue > firstThreshold && cellValue <= secondThreshold && isFirstGreaterThan))
                                 {
                                     result = ConditionalFormatHelper.CircleWithOneWhiteQuarter;
                                 }
                                 else
                                 {
-                                    if ((cellValue < iconSetConditionValue && !flag) || (cellValue <= iconSetConditionValue && flag))
+                                    if ((cellValue < firstThreshold && !isFirstGreaterThan) || (cellValue <= firstThreshold && isFirstGreaterThan))
                                     {
                                         result = ConditionalFormatHelper.BlackCircle;
                                     }
@@ -2318,7 +2320,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             SpreadsheetGrid spreadsheetGrid = column.GridRow.CellGrid as SpreadsheetGrid;
             // -1 is the fallback point value when the condition has no Value. It is returned as-is
             // for Number and Formula types.
-            double num = -1.0;
+            double numericValue = -1.0;
             if (!string.IsNullOrEmpty(condition.Value))
             {
                 string s = string.Empty;
@@ -2343,21 +2345,21 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 {
                     s = condition.Value;
                 }
-                double num2;
+                double parsedValue;
                 // A value that is neither a number nor a reference evaluating to a number makes
                 // the whole point undefined. Callers receive false and 0.
-                if (!double.TryParse(s, out num2))
+                if (!double.TryParse(s, out parsedValue))
                 {
                     result = 0.0;
                     return false;
                 }
-                num = num2;
+                numericValue = parsedValue;
             }
             // Number and Formula conditions use the parsed or computed value directly as the
             // threshold.
             if (condition.Type == ConditionValueType.Number || condition.Type == ConditionValueType.Formula)
             {
-                result = num;
+                result = numericValue;
                 return true;
             }
             // HighestValue and LowestValue ignore Value and always succeed, using the cached range
@@ -2376,33 +2378,33 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             {
                 // Values above 100 are not treated as percentages; the raw number is returned
                 // unchanged as the threshold.
-                if (num > 100.0)
+                if (numericValue > 100.0)
                 {
-                    result = num;
+                    result = numericValue;
                     return true;
                 }
                 double minValue = 0.0;
                 double maxValue = 0.0;
-                double num3 = 0.0;
-                double num4 = 0.0;
+                double span = 0.0;
+                double fraction = 0.0;
                 ConditionalFormatHelper.TryGetMaxValue(spreadsheetGrid, range, out maxValue);
                 ConditionalFormatHelper.TryGetMinValue(spreadsheetGrid, range, out minValue);
                 // Percent maps linearly onto the range between minimum and maximum. For example,
                 // with a minimum of 10, a maximum of 50 and 25 percent: 40 × 0.25 + 10 = 20.
-                num3 = maxValue - minValue;
-                num4 = num / 100.0;
-                result = num3 * num4 + minValue;
+                span = maxValue - minValue;
+                fraction = numericValue / 100.0;
+                result = span * fraction + minValue;
                 return true;
             }
             if (condition.Type == ConditionValueType.Percentile)
             {
-                if (num > 100.0)
+                if (numericValue > 100.0)
                 {
-                    result = num;
+                    result = numericValue;
                     return true;
                 }
                 // The percentile is passed as a fraction, so 90 becomes 0.9.
-                double percentileValue = num / 100.0;
+                double percentileValue = numericValue / 100.0;
                 ConditionalFormatHelper.TryGetPercentileValue(spreadsheetGrid, range, percentileValue, out result);
                 return true;
             }
@@ -2566,76 +2568,75 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             // Opaque white is returned whenever an end point cannot be resolved or the end points
             // are inverted. In those cases the cell shows no scale colour.
             Color color = Color.FromArgb(255, 255, 255, 255);
+            Color middleColor = color;
             Color lowestColor = color;
-            Color lowestColor2 = color;
             Color highestColor;
-            IColorConditionValue colorConditionValue = null;
-            IColorConditionValue colorConditionValue2 = null;
-            IColorConditionValue colorConditionValue3 = null;
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
+            IColorConditionValue lowCondition = null;
+            IColorConditionValue middleCondition = null;
+            IColorConditionValue highCondition = null;
+            double minValue = 0.0;
+            double maxValue = 0.0;
+            double middleValue = 0.0;
             // With three criteria, index 0 is the low end, index 1 the midpoint and index 2 the
-            // high end. With two criteria, index 0 is low and index 1 is high. In this method
-            // lowestColor holds the midpoint colour and lowestColor2 the low colour.
+            // high end. With two criteria, index 0 is low and index 1 is high.
             if (colorScale.Criteria.Count == 3)
             {
-                colorConditionValue = colorScale.Criteria[0];
-                colorConditionValue2 = colorScale.Criteria[1];
-                colorConditionValue3 = colorScale.Criteria[2];
-                lowestColor2 = colorConditionValue.FormatColorRGB;
-                highestColor = colorConditionValue3.FormatColorRGB;
-                lowestColor = colorConditionValue2.FormatColorRGB;
+                lowCondition = colorScale.Criteria[0];
+                middleCondition = colorScale.Criteria[1];
+                highCondition = colorScale.Criteria[2];
+                lowestColor = lowCondition.FormatColorRGB;
+                highestColor = highCondition.FormatColorRGB;
+                middleColor = middleCondition.FormatColorRGB;
             }
             else
             {
-                colorConditionValue = colorScale.Criteria[0];
-                colorConditionValue3 = colorScale.Criteria[1];
-                lowestColor2 = colorConditionValue.FormatColorRGB;
-                highestColor = colorConditionValue3.FormatColorRGB;
+                lowCondition = colorScale.Criteria[0];
+                highCondition = colorScale.Criteria[1];
+                lowestColor = lowCondition.FormatColorRGB;
+                highestColor = highCondition.FormatColorRGB;
             }
-            if (!ConditionalFormatHelper.TryGetPointValue(column, colorConditionValue, range, out num))
+            if (!ConditionalFormatHelper.TryGetPointValue(column, lowCondition, range, out minValue))
             {
                 return color;
             }
-            if (!ConditionalFormatHelper.TryGetPointValue(column, colorConditionValue3, range, out num2))
+            if (!ConditionalFormatHelper.TryGetPointValue(column, highCondition, range, out maxValue))
             {
                 return color;
             }
             // A high point below the low point cannot form a scale, so the default white is used.
-            if (num2 < num)
+            if (maxValue < minValue)
             {
                 return color;
             }
             // Values at or beyond either end are clamped to that end's colour, with no
             // interpolation.
-            if (cellValue <= num)
+            if (cellValue <= minValue)
             {
-                return lowestColor2;
+                return lowestColor;
             }
-            if (cellValue >= num2)
+            if (cellValue >= maxValue)
             {
                 return highestColor;
             }
             switch (colorScale.Criteria.Count)
             {
                 case 2:
-                    return ConditionalFormatHelper.EvaluateColor(cellValue, num, num2, lowestColor2, highestColor);
+                    return ConditionalFormatHelper.EvaluateColor(cellValue, minValue, maxValue, lowestColor, highestColor);
                 case 3:
                     // The midpoint is resolved only when a three-colour scale needs it. If it
                     // cannot be resolved, a fully transparent colour is returned rather than
                     // white.
-                    if (!ConditionalFormatHelper.TryGetPointValue(column, colorConditionValue2, range, out num3))
+                    if (!ConditionalFormatHelper.TryGetPointValue(column, middleCondition, range, out middleValue))
                     {
                         return Color.FromArgb(0, 0, 0, 0);
                     }
                     // Values below the midpoint blend from the low colour to the mid colour.
                     // Values at or above it blend from the mid colour to the high colour.
-                    if (cellValue < num3)
+                    if (cellValue < middleValue)
                     {
-                        return ConditionalFormatHelper.EvaluateColor(cellValue, num, num3, lowestColor2, lowestColor);
+                        return ConditionalFormatHelper.EvaluateColor(cellValue, minValue, middleValue, lowestColor, middleColor);
                     }
-                    return ConditionalFormatHelper.EvaluateColor(cellValue, num3, num2, lowestColor, highestColor);
+                    return ConditionalFormatHelper.EvaluateColor(cellValue, middleValue, maxValue, middleColor, highestColor);
                 default:
                     // Any criteria count other than 2 or 3 yields a fully transparent colour.
                     return Color.FromArgb(0, 0, 0, 0);
@@ -2691,34 +2692,34 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 dataBarRect.Width = 0;
                 return dataBarRect;
             }
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
+            double lowerBound = 0.0;
+            double upperBound = 0.0;
+            double originalLowerBound = 0.0;
+            double originalUpperBound = 0.0;
+            double percentValue = 0.0;
             SpreadsheetGrid spreadsheetGrid = column.GridRow.CellGrid as SpreadsheetGrid;
             // Automatic end points take the range minimum or maximum. All other types go through
             // the point-value rules, so Percent and Percentile are already resolved to range
             // values here.
             if (dataBar.MinPoint.Type == ConditionValueType.Automatic)
             {
-                ConditionalFormatHelper.TryGetMinValue(spreadsheetGrid, formatRange, out num);
+                ConditionalFormatHelper.TryGetMinValue(spreadsheetGrid, formatRange, out lowerBound);
             }
             else
             {
-                ConditionalFormatHelper.TryGetPointValue(column, dataBar.MinPoint, formatRange, out num);
+                ConditionalFormatHelper.TryGetPointValue(column, dataBar.MinPoint, formatRange, out lowerBound);
             }
             if (dataBar.MaxPoint.Type == ConditionValueType.Automatic)
             {
-                ConditionalFormatHelper.TryGetMaxValue(spreadsheetGrid, formatRange, out num2);
+                ConditionalFormatHelper.TryGetMaxValue(spreadsheetGrid, formatRange, out upperBound);
             }
             else
             {
-                ConditionalFormatHelper.TryGetPointValue(column, dataBar.MaxPoint, formatRange, out num2);
+                ConditionalFormatHelper.TryGetPointValue(column, dataBar.MaxPoint, formatRange, out upperBound);
             }
             // Equal end points leave no span to scale against. The full-width rectangle is
             // returned, marked negative when the value is below zero.
-            if (num == num2)
+            if (lowerBound == upperBound)
             {
                 if (value < 0.0)
                 {
@@ -2726,7 +2727,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 }
                 return dataBarRect;
             }
-            if (num == 0.0 && num2 == 0.0)
+            if (lowerBound == 0.0 && upperBound == 0.0)
             {
                 axisBarPosition = (double)(dataBarRect.Width / 2);
                 dataBarRect.Width = 0;
@@ -2734,22 +2735,23 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             }
             // When both end points are negative they are swapped into positive magnitudes. For
             // example, -50 and -10 become 10 and 50, so the scaling below works on a positive
-            // span. The originals are kept in num3 and num4 and restored further down.
-            if (num < 0.0 && num2 < 0.0)
+            // span. The originals are kept in originalLowerBound and originalUpperBound and
+            // restored further down.
+            if (lowerBound < 0.0 && upperBound < 0.0)
             {
-                num4 = num2;
-                num3 = num;
-                num = Math.Abs(num4);
-                num2 = Math.Abs(num3);
+                originalUpperBound = upperBound;
+                originalLowerBound = lowerBound;
+                lowerBound = Math.Abs(originalUpperBound);
+                upperBound = Math.Abs(originalLowerBound);
             }
             // For explicit Number or Formula end points, values at or below the minimum get no
             // bar, and values at or above the maximum get the full width.
-            if (value <= num && (dataBar.MinPoint.Type == ConditionValueType.Number || dataBar.MinPoint.Type == ConditionValueType.Formula))
+            if (value <= lowerBound && (dataBar.MinPoint.Type == ConditionValueType.Number || dataBar.MinPoint.Type == ConditionValueType.Formula))
             {
                 dataBarRect.Width = 0;
                 return dataBarRect;
             }
-            if (value >= num2 && (dataBar.MaxPoint.Type == ConditionValueType.Number || dataBar.MaxPoint.Type == ConditionValueType.Formula))
+            if (value >= upperBound && (dataBar.MaxPoint.Type == ConditionValueType.Number || dataBar.MaxPoint.Type == ConditionValueType.Formula))
             {
                 return dataBarRect;
             }
@@ -2758,12 +2760,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             // value of 30 gives 0 + 20 / 40 × 100 = 50.
             if (dataBar.MinPoint.Type == ConditionValueType.Percent || dataBar.MaxPoint.Type == ConditionValueType.Percent)
             {
-                if (value <= num)
+                if (value <= lowerBound)
                 {
                     dataBarRect.Width = 0;
                     return dataBarRect;
                 }
-                if (value >= num2)
+                if (value >= upperBound)
                 {
                     return dataBarRect;
                 }
@@ -2773,9 +2775,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 ConditionalFormatHelper.GetCellValue(column, dataBar.MaxPoint.Value, out maxValue);
                 // The end points are re-read as the raw range minimum and maximum, so the value's
                 // position is measured against the actual data span.
-                ConditionalFormatHelper.TryGetMinValue(column.GridRow.CellGrid as SpreadsheetGrid, formatRange, out num);
-                ConditionalFormatHelper.TryGetMaxValue(column.GridRow.CellGrid as SpreadsheetGrid, formatRange, out num2);
-                num5 = minValue + (value - num) / (num2 - num) * (maxValue - minValue);
+                ConditionalFormatHelper.TryGetMinValue(column.GridRow.CellGrid as SpreadsheetGrid, formatRange, out lowerBound);
+                ConditionalFormatHelper.TryGetMaxValue(column.GridRow.CellGrid as SpreadsheetGrid, formatRange, out upperBound);
+                percentValue = minValue + (value - lowerBound) / (upperBound - lowerBound) * (maxValue - minValue);
             }
             else
             {
@@ -2784,67 +2786,66 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 // Negative values use their magnitude.
                 if (value < 0.0)
                 {
-                    num5 = (num + (Math.Abs(value) - num) / (num2 - num) * (num2 - num)) / (num2 / 100.0);
+                    percentValue = (lowerBound + (Math.Abs(value) - lowerBound) / (upperBound - lowerBound) * (upperBound - lowerBound)) / (upperBound / 100.0);
                 }
                 else
                 {
-                    num5 = (num + (value - num) / (num2 - num) * (num2 - num)) / (num2 / 100.0);
+                    percentValue = (lowerBound + (value - lowerBound) / (upperBound - lowerBound) * (upperBound - lowerBound)) / (upperBound / 100.0);
                 }
             }
             // A middle axis is placed where zero falls across the cell width. For example, a
             // minimum of -20, a maximum of 80 and a width of 100 put the axis 20 pixels from the
             // left.
-            if (num < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.Middle)
+            if (lowerBound < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.Middle)
             {
-                double num6 = num2 - num;
-                double num7 = num6;
-                double num8 = (double)dataBarRect.Width;
-                axisBarPosition = Math.Abs(num) / num7 * num8;
+                double total = upperBound - lowerBound;
+                double barActualWidth = (double)dataBarRect.Width;
+                axisBarPosition = Math.Abs(lowerBound) / total * barActualWidth;
             }
             else
             {
-                if (num < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.Automatic)
+                if (lowerBound < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.Automatic)
                 {
                     isNegativeBar = true;
                 }
             }
             // With no axis and a negative minimum, the axis offset is fixed at half the cell
             // width.
-            if (num < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.None)
+            if (lowerBound < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.None)
             {
                 axisBarPosition = (double)(dataBarRect.Width / 2);
             }
             // This restores the original negative end points swapped above, so the negative-bar
             // branch can see that both are below zero.
-            if (num4 < 0.0 && num3 < 0.0)
+            if (originalUpperBound < 0.0 && originalLowerBound < 0.0)
             {
-                num = num4;
-                num2 = num3;
+                lowerBound = originalUpperBound;
+                upperBound = originalLowerBound;
             }
             if (value < 0.0)
             {
-                double num9 = 0.0;
-                double num10 = 0.0;
+                double axisPosition = 0.0;
+                double barLength = 0.0;
                 isNegativeBar = true;
                 // Left to right: a negative bar grows leftwards from the axis, by a share of the
                 // width beyond the axis given by the bar percentage.
                 if (dataBar.DataBarDirection != DataBarDirection.rightToLeft)
                 {
-                    num9 = axisBarPosition;
-                    num10 = ((double)dataBarRect.Width - num9) * (num5 / 100.0);
-                    if (num2 < 0.0 && num < 0.0)
+                    axisPosition = axisBarPosition;
+                    barLength = ((double)dataBarRect.Width - axisPosition) * (percentValue / 100.0);
+                    if (upperBound < 0.0 && lowerBound < 0.0)
                     {
                         // When every value is negative, the bar is pinned to the right edge. The X
                         // offset is clamped at 0 so the bar never starts left of the cell.
-                        dataBarRect.X += (int)((double)dataBarRect.Width - num10 < 0.0 ? 0.0 : ((double)dataBarRect.Width - num10));
+                        dataBarRect.X += (int)((double)dataBarRect.Width - barLength < 0.0 ? 0.0 : ((double)dataBarRect.Width - barLength));
                         axisBarPosition = (double)dataBarRect.Width;
-                        dataBarRect.Width = (int)num10;
+                        dataBarRect.Width = (int)barLength;
                         return dataBarRect;
                     }
-                    if (value > num)
+                    if (value > lowerBound)
                     {
-                        dataBarRect.X += (int)((num9 - num10 < 0.0) ? 0.0 : (num9 - num10));
-                        dataBarRect.Width = (int)num10;
+                        dataBarRect.X += (int)((axisPosition - barLength < 0.0) ? 0.0 : (axisPosition - barLength));
+                        dataBarRect.Width = (int)barLength;
                         return dataBarRect;
                     }
                     // Values at or below the minimum fill the whole space from the cell's left
@@ -2860,19 +2861,19 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     {
                         axisBarPosition = (double)dataBarRect.Width - axisBarPosition;
                     }
-                    num9 = ((axisBarPosition > 0.0) ? axisBarPosition : ((double)dataBarRect.Width));
-                    num10 = num9 * (num5 / 100.0);
-                    if (num2 < 0.0 && num < 0.0)
+                    axisPosition = ((axisBarPosition > 0.0) ? axisBarPosition : ((double)dataBarRect.Width));
+                    barLength = axisPosition * (percentValue / 100.0);
+                    if (upperBound < 0.0 && lowerBound < 0.0)
                     {
                         axisBarPosition = 1.0;
-                        dataBarRect.Width = (int)num10;
+                        dataBarRect.Width = (int)barLength;
                     }
                     else
                     {
-                        if (value >= num)
+                        if (value >= lowerBound)
                         {
                             dataBarRect.X += (int)axisBarPosition;
-                            dataBarRect.Width = (int)num10;
+                            dataBarRect.Width = (int)barLength;
                         }
                     }
                 }
@@ -2882,14 +2883,14 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 // Positive bars scale the space to the right of the axis. When there is no axis, 3
                 // pixels are held back. For example, a width of 100 with no axis at 50 % gives
                 // (100 − 3) × 0.5 = 48.5, drawn as 48. Negative lengths are clamped to 0.
-                double num11 = (double)dataBarRect.Width - axisBarPosition;
-                int num12 = 3;
-                double num13 = ((axisBarPosition > 0.0) ? num11 : (num11 - (double)num12)) * (num5 / 100.0);
-                num13 = ((num13 < 0.0) ? 0.0 : num13);
+                double widthBeyondAxis = (double)dataBarRect.Width - axisBarPosition;
+                int noAxisMargin = 3;
+                double barLength = ((axisBarPosition > 0.0) ? widthBeyondAxis : (widthBeyondAxis - (double)noAxisMargin)) * (percentValue / 100.0);
+                barLength = ((barLength < 0.0) ? 0.0 : barLength);
                 if (dataBar.DataBarDirection != DataBarDirection.rightToLeft)
                 {
                     dataBarRect.X += (int)axisBarPosition;
-                    dataBarRect.Width = ((value < num) ? 0 : ((int)num13));
+                    dataBarRect.Width = ((value < lowerBound) ? 0 : ((int)barLength));
                 }
                 else
                 {
@@ -2899,16 +2900,16 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     }
                     // A value equal to the maximum keeps X unchanged and only takes the scaled
                     // width.
-                    if (value == num2)
+                    if (value == upperBound)
                     {
-                        dataBarRect.Width = (int)num13;
+                        dataBarRect.Width = (int)barLength;
                     }
                     else
                     {
                         // Right to left, the bar is shifted so it ends at the axis, or at the
                         // right edge when there is no axis.
-                        dataBarRect.X += (((int)axisBarPosition > 0) ? ((int)Math.Abs(axisBarPosition - num13)) : ((int)((double)dataBarRect.Width - num13)));
-                        dataBarRect.Width = ((value < num) ? 0 : ((axisBarPosition > 0.0) ? ((int)num13) : ((int)num13)));
+                        dataBarRect.X += (((int)axisBarPosition > 0) ? ((int)Math.Abs(axisBarPosition - barLength)) : ((int)((double)dataBarRect.Width - barLength)));
+                        dataBarRect.Width = ((value < lowerBound) ? 0 : ((axisBarPosition > 0.0) ? ((int)barLength) : ((int)barLength)));
                     }
                 }
             }
@@ -3043,18 +3044,18 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             // so a red channel going from 0 to 200 gives 100. Callers guarantee minValue <
             // cellValue < maxValue, so the divisor is never zero and every channel stays between
             // the two end colours.
-            double num = (cellValue - minValue) / (maxValue - minValue);
+            double fraction = (cellValue - minValue) / (maxValue - minValue);
             // Each channel difference is taken as an int, so it may be negative when the high
             // colour is darker in that channel.
-            int num2 = (int)(highestColor.A - lowestColor.A);
-            int num3 = (int)(highestColor.R - lowestColor.R);
-            int num4 = (int)(highestColor.B - lowestColor.B);
-            int num5 = (int)(highestColor.G - lowestColor.G);
-            int num6 = (int)(num * (double)num2 + (double)lowestColor.A);
-            int num7 = (int)(num * (double)num3 + (double)lowestColor.R);
-            int num8 = (int)(num * (double)num5 + (double)lowestColor.G);
-            int num9 = (int)(num * (double)num4 + (double)lowestColor.B);
-            return Color.FromArgb(num6, num7, num8, num9);
+            int deltaA = highestColor.A - lowestColor.A;
+            int deltaR = highestColor.R - lowestColor.R;
+            int deltaB = highestColor.B - lowestColor.B;
+            int deltaG = highestColor.G - lowestColor.G;
+            int alpha = (int)(fraction * (double)deltaA + (double)lowestColor.A);
+            int red = (int)(fraction * (double)deltaR + (double)lowestColor.R);
+            int green = (int)(fraction * (double)deltaG + (double)lowestColor.G);
+            int blue = (int)(fraction * (double)deltaB + (double)lowestColor.B);
+            return Color.FromArgb(alpha, red, green, blue);
         }
     }
 }
