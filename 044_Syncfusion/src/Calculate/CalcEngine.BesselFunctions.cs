@@ -951,7 +951,7 @@ namespace Syncfusion.Calculate
                         fa += 1 / (mu + double.Parse(strn));
                         tm += (tb + fa - lg) * t;
                         mu += 1;
-                    } while ((double)Math.Abs(t / tm) > (machineepsilon));
+                    } while (Math.Abs(t / tm) > (machineepsilon));
                     // w is (2/x)^n, so dividing gives the (x/2)^n factor.
                     tm = 0.5 * tm / w;
                     // The logarithmic part carries (-1)^(n+1). For the truncated integer order it
@@ -965,7 +965,7 @@ namespace Syncfusion.Calculate
                     return rK.ToString();
                 }
                 // Past ln(maxrealnumber), e^-x underflows, so zero is returned.
-                if (double.Parse(x) > (double)Math.Log(maxrealnumber))
+                if (double.Parse(x) > Math.Log(maxrealnumber))
                 {
                     rK = 0;
                     return rK.ToString();
@@ -990,7 +990,7 @@ namespace Syncfusion.Calculate
 
                     // The asymptotic series diverges. Once k ≥ n, summing stops when a term grows
                     // past the one before it (tck), because later terms only add error.
-                    if (((k >= double.Parse(strn))) && ((double)ta > (double)tck))
+                    if (((k >= double.Parse(strn))) && (ta > tck))
                     {
                         break;
                     }
@@ -999,7 +999,7 @@ namespace Syncfusion.Calculate
                     fb = fb + 1;
                     tmb = tmb + 2;
                     k = k + 1;
-                } while ((double)Math.Abs(rsum / tb) > (machineepsilon));
+                } while (Math.Abs(rsum / tb) > (machineepsilon));
                 // Prefixing "-" to the string makes Math.Exp get -x.
                 string mu1 = "-" + x;
                 // K ≈ e^-x·√(π/(2x))·(1 + sum of terms).
