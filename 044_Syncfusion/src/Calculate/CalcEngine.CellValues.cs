@@ -619,7 +619,7 @@ namespace Syncfusion.Calculate
 					}
 					throw new ArgumentException(FormulaErrorStrings[circular_reference_] + arg);
 				}
-				if (!arg.StartsWith((char)'!'+string.Empty))
+				if (!arg.StartsWith('!'+string.Empty))
 				{
 				    PutTokensForSheets(ref arg);
 				}
@@ -720,7 +720,7 @@ namespace Syncfusion.Calculate
 			}
 			string sheetToken = string.Empty;
 			string externalBookToken = string.Empty;
-			if (args.Contains((char)'!' +string.Empty))
+			if (args.Contains('!' +string.Empty))
 			{
 				externalBookToken = ExternalBookToken(args);
 				if (!string.IsNullOrEmpty(externalBookToken))

@@ -505,7 +505,7 @@ namespace Syncfusion.Calculate
                 if (r[0] == '!')
                 {
                     int i = 1;
-                    sheetToken = ((char)'!').ToString();
+                    sheetToken = '!'.ToString();
                     // Copies the characters up to the closing '!'. The closing '!' is appended
                     // even when none is present in the input.
                     for (; i < r.Length && r[i] != '!'; i++)
