@@ -867,7 +867,7 @@ namespace Syncfusion.Calculate
                 }
                 if (double.Parse(result) > 0)
                 {
-                    string [] dotsplit = ((object)result).ToString().Split(parseDecimalSeparator);
+                    string [] dotsplit = result.ToString().Split(parseDecimalSeparator);
                     if (dotsplit.Length > 1 && dotsplit[1].Length > 0)
                     {
                         int count = dotsplit[1].Length;

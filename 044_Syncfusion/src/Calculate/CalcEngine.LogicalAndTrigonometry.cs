@@ -1369,10 +1369,10 @@ namespace Syncfusion.Calculate
                 //Array formulas such as = SUM(B1:B6 * C1:C6). Either B column or row count
                 // will be used to compute the SUM(...).
                 //On or the other should be zero.
-                start = ColIndex(((object)cells[0]).ToString());
+                start = ColIndex(cells[0].ToString());
                 // The column count is taken from the first and last cells of the expanded range.
                 // Example: B1:D4 gives 4 - 2 + 1 = 3.
-                end = ColIndex(((object)cells[cells.Length - 1]).ToString());
+                end = ColIndex(cells[cells.Length - 1].ToString());
 
                 theCount = ((end - start) + 1);
 
