@@ -685,7 +685,7 @@ namespace Syncfusion.Calculate
             // keeps the half when df1+df2 is odd, e.g. df1=1, df2=2 gives exponent 1.5, not 1.
             // Callers multiply by the gamma constant to get the true density.
             return Math.Pow(x, (((double)df1 - 2) / 2)) /
-                Math.Pow((double)1.0 + (double)df1 * x / df2, ((df1 + df2) / 2d));
+                Math.Pow(1.0 + (double)df1 * x / df2, ((df1 + df2) / 2d));
         }
 
         /// <summary>
@@ -730,7 +730,7 @@ namespace Syncfusion.Calculate
             // First estimate is (h/3) * (ends + 2*even + 4*odd) with h = x/32.
             double current = change * (previous + add2 + add4);
             double diff = current;
-            double epsilon = (double)0.0000001;
+            double epsilon = 0.0000001;
             int num;
             // Refine at most 10 times, so the finest grid is 32 * 2^10 = 32768 sections.
             for (num = 0; num < 10; num++)
@@ -791,7 +791,7 @@ namespace Syncfusion.Calculate
             double fstart = gammalnx;
             double fdif = fstart / 2;
             double current = 0;
-            double epsilon = (double)0.0000001;
+            double epsilon = 0.0000001;
             double big = (double)1000;
             int i = 100;
             int maxdivide = 3;

@@ -184,7 +184,7 @@ namespace Syncfusion.Calculate
                             // With exactly three entries already stacked, CombineStack may replace
                             // the stack before the literal is read. It is passed the position two
                             // characters before the quote.
-                            if (stk.Count == (int)3)
+                            if (stk.Count == 3)
                                 stk = this.CombineStack(formula, (ix - 2), stk);
                             // The opening quote or '|' is kept as the first character. The closing
                             // TIC is appended when the value is pushed, and the ix++ after the
