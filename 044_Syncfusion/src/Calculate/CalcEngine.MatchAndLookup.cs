@@ -99,7 +99,6 @@ namespace Syncfusion.Calculate
             int callType = 1;
             string range1 = string.Empty;
             string range2 = string.Empty;
-            List<string> bool1 = new List<string>();
             string[] v1Cells = null;
             string[] search_vector = newArgs[1].Split(';');
             if (numArgs == 2 || numArgs == 3)
