@@ -97,8 +97,8 @@ namespace Syncfusion.Calculate
             if (ErrorStrings.Contains(st))
                 return st;
             int callType = 1;
-            string range1 = string.Empty;
-            string range2 = string.Empty;
+            string logicalValue = string.Empty;
+            string rangeValue = string.Empty;
             string[] v1Cells = null;
             string[] search_vector = newArgs[1].Split(';');
             if (numArgs == 2 || numArgs == 3)
@@ -111,8 +111,8 @@ namespace Syncfusion.Calculate
 
                     for (int arg_pos = 0; arg_pos < search_vector.Length; arg_pos++)
                     {
-                        this.SplitRange(search_vector[arg_pos], ref range2, ref range1);
-                        if (range1 != string.Empty)
+                        this.SplitRange(search_vector[arg_pos], ref rangeValue, ref logicalValue);
+                        if (logicalValue != string.Empty)
                         {
                             if (null != v1Cells)
                             {
