@@ -890,9 +890,7 @@ namespace Syncfusion.Calculate
                 for (int n = 0; n < refers.Length; n++)
                 {
                     pvalue = GetValueFromArg(refers[n]);
-                    if (n == refers.Length - 1)
-                        pvalue = pvalue;
-                    else
+                    if (n != refers.Length - 1)
                         pvalue += parseArgumentSeparator.ToString();
                     s2 += pvalue;
                 }
