@@ -369,7 +369,6 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // call, because count is a value parameter.
                                             count = pivotcolumnValue.Count;
                                         }
-                                        int count1 = count; 
                                         totalitems = this.PivotBaseRowItems[basefield] as List<object>;
                                         // indexOf is the position of BaseItem among the base
                                         // field's items, or -1 when the item is not found.
@@ -400,15 +399,15 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 // compare with their own row. Later rows step back
                                                 // one block and its subtotal row to reach the same
                                                 // item.
-                                                if (row <= count1)
+                                                if (row <= count)
                                                     baseValue = basefield != -1 ? this.valuesArea[basefield + row, col].GetResult() : null;
-                                                else if (this.valuesArea[basefield + row - count1 - 1, col] != null)
-                                                    baseValue = basefield != -1 ? this.valuesArea[basefield + row - count1 - 1, col].GetResult() : null;
+                                                else if (this.valuesArea[basefield + row - count - 1, col] != null)
+                                                    baseValue = basefield != -1 ? this.valuesArea[basefield + row - count - 1, col].GetResult() : null;
                                             }
                                             else if (temp != null && temp.Contains(compInfo.BaseItem))
                                                 baseValue = basefield != -1 ? this.valuesArea[basefield + row, col].GetResult() : null;
-                                            else if (temp != null && !temp.Contains("Grand") && basefield + row + count1 < this.valuesArea.GetLength(0) && this.valuesArea[basefield + row + count1, col] != null)
-                                                baseValue = basefield != -1 ? this.valuesArea[basefield + row + count1, col].GetResult() : null;
+                                            else if (temp != null && !temp.Contains("Grand") && basefield + row + count < this.valuesArea.GetLength(0) && this.valuesArea[basefield + row + count, col] != null)
+                                                baseValue = basefield != -1 ? this.valuesArea[basefield + row + count, col].GetResult() : null;
                                         }
                                     }
                                     else
