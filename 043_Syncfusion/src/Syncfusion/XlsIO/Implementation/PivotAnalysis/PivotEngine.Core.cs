@@ -322,7 +322,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 }
             }
 
-            ProcessTotals3();
+            CalculateTotals();
         }
 
         /// <summary>

@@ -14,9 +14,10 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
     {
         #region private members
         /// <summary>
-        /// Processes the totals3.
+        /// Fills the subtotal and grand total cells of the value area, first down each value column
+        /// and then across each row, after applying any edited cell values.
         /// </summary>
-        void ProcessTotals3()
+        void CalculateTotals()
         {
             //Cell Formula - Calculate Before building columns/rows for correct sorting
             if (EditCellsInfo != null && EditCellsInfo.Count > 0)
@@ -736,7 +737,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // With child subtotals and more than two fields, a
                                             // level-0 break inserts one slot per distinct
                                             // last-level key plus one for the level total. This
-                                            // mirrors the layout ProcessTotals3 fills.
+                                            // mirrors the layout CalculateTotals fills.
                                             for (int l = 0; l <= duplicateColumnHeader.Count; l++)
                                             {
                                                 bList.Insert(j, new KeysCalculationValues());

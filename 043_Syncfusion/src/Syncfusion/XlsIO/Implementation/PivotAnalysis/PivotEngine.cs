@@ -699,7 +699,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     }
                     DoCalculationTable(rowIndex);
                     initialRowLoadAmount = rowIndex;
-                    ProcessTotals3();
+                    CalculateTotals();
                     PopulateRow(rowIndex);
                     CoverRowHeader(rowIndex);
                     if (this.PivotRows.Any(x => x.ShowSubTotal == false) || this.PivotColumns.Any(x => x.ShowSubTotal == false) || this.EnableOnDemandCalculations || !ShowCalculationsAsColumns)
