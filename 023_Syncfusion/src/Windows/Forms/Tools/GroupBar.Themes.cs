@@ -183,7 +183,7 @@ namespace Syncfusion.Windows.Forms.Tools
             Rectangle virtBound = drawer.VirtualBounds;
 
             // Hover wins over selection, so a hovered selected item paints with hover colors.
-            if (bHighlight == true && this.nHighlightItem == nindex)
+            if (bHighlight && this.nHighlightItem == nindex)
                 state = ButtonsState.GroupBarItemHot;
             else if (this.nSelectedItem == nindex)
                 state = ButtonsState.GroupBarItemPushed;
@@ -225,7 +225,7 @@ namespace Syncfusion.Windows.Forms.Tools
             ButtonsState state = ButtonsState.None;
             bool bRightToLeft = this.GetIsMirrored();
 
-            if (bHighlight == true && this.nHighlightItem == nindex)
+            if (bHighlight && this.nHighlightItem == nindex)
                 state = ButtonsState.GroupBarItemHot;
             else if (this.nSelectedItem == nindex)
                 state = ButtonsState.GroupBarItemPushed;
