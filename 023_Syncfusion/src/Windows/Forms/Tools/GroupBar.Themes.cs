@@ -196,8 +196,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             int nBorderThickness = Collapsed ? ThemeStyle.CollapsedViewStyle.ItemStyle.BorderThickness : ThemeStyle.ItemStyle.BorderThickness;
             Pen pen = new Pen(Collapsed ? ThemeStyle.CollapsedViewStyle.ItemStyle.BorderColor : ThemeStyle.ItemStyle.BorderColor, nBorderThickness);
-            Rectangle secondRect = new Rectangle();
-            secondRect = virtBound;
+            Rectangle secondRect = virtBound;
             // DrawRectangle covers Width + 1 pixels, so one pixel is taken off to keep the right
             // edge inside the bar.
             secondRect.Width = secondRect.Width - 1;
