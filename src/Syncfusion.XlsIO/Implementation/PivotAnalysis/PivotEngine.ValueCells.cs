@@ -24,7 +24,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
             // them.
             if (row < 0 || col < 0 || row >= this.valuesArea.GetLength(0) || col >= this.valuesArea.GetLength(1))
                 return;
-            int row1 = 0, col1 = 0;
+            int targetRow = 0, targetCol = 0;
 
             string format = "";
             bool isSummaryColumn = false;
@@ -39,14 +39,14 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
             var tempColumnHeader = new Dictionary<int,object>(); 
             // Example: with valueRowStart 3 and valueColStart 2, valuesArea[0, 1] maps to
             // pivotValues[2, 3].
-            row1 = row + valueRowStart -1;
-            col1= col + valueColStart;
-            isSummaryColumn = this.columnSummary[col1];
+            targetRow = row + valueRowStart -1;
+            targetCol= col + valueColStart;
+            isSummaryColumn = this.columnSummary[targetCol];
             // The target cell is created on demand, so every later branch can write to it without
             // a separate null check failing.
-            if (pivotValues[row1, col1] == null)
-                pivotValues[row1, col1] = new PivotCellInfo() { RowIndex = row1, ColumnIndex = col1 };
-            if (col1 < this.pivotValues.GetLength(1) && row1 < this.pivotValues.GetLength(0))
+            if (pivotValues[targetRow, targetCol] == null)
+                pivotValues[targetRow, targetCol] = new PivotCellInfo() { RowIndex = targetRow, ColumnIndex = targetCol };
+            if (targetCol < this.pivotValues.GetLength(1) && targetRow < this.pivotValues.GetLength(0))
             {
 
                 if (this.valuesArea[row, col] != null)
@@ -61,12 +61,12 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     // Records each distinct innermost column header that is not itself a total.
                     // The summary-column pass at the end uses this to widen the range of cells it
                     // marks as totals.
-                    if (this.ShowSubTotalsForChildren && PivotColumns.Count > 2 && this.pivotValues[this.PivotColumns.Count - 1, col1] != null && this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText != null && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.ToUpper().Contains("TOTAL") && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.Contains(this.PivotColumns[this.PivotColumns.Count - 1].TotalHeader))
+                    if (this.ShowSubTotalsForChildren && PivotColumns.Count > 2 && this.pivotValues[this.PivotColumns.Count - 1, targetCol] != null && this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText != null && !this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText.ToUpper().Contains("TOTAL") && !this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText.Contains(this.PivotColumns[this.PivotColumns.Count - 1].TotalHeader))
                     {
-                            PivotTotalColumn.AddIfUnique(this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText);
+                            PivotTotalColumn.AddIfUnique(this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText);
                     }
                     {
-                        pivotValues[row1, col1].Summary = this.valuesArea[row, col];
+                        pivotValues[targetRow, targetCol].Summary = this.valuesArea[row, col];
                         // Builds a composite format, such as "{0:N2}", from the calculation's
                         // format string. It is applied with string.Format below.
                         format = "{0:" + compInfo.Format + "}";
@@ -76,26 +76,26 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                         // columns are excluded here so that they still reach CalculateFormula.
                         if (format.Equals("{0:#.##}") && tempValue != null && tempValue.Equals(0.0) && compInfo.CalculationType != CalculationType.Formula)
                         {
-                            if (this.pivotValues[row1, col1] != null)
+                            if (this.pivotValues[targetRow, targetCol] != null)
                             {
                                 if (this.PivotCalculations[col % this.PivotCalculations.Count].CalculationType.ToString().Contains("Percentage"))
                                 {
-                                    this.pivotValues[row1, col1].FormattedText = "0.00" + "%";
+                                    this.pivotValues[targetRow, targetCol].FormattedText = "0.00" + "%";
                                 }
                                 else
-                                    this.pivotValues[row1, col1].FormattedText = "0.0";
+                                    this.pivotValues[targetRow, targetCol].FormattedText = "0.0";
                             }
                         }
                         else if (format.Equals("{0:###}") && tempValue != null && tempValue.Equals(0))
                         {
-                            if (this.pivotValues[row1, col1] != null)
+                            if (this.pivotValues[targetRow, targetCol] != null)
                             {
                                 if (this.PivotCalculations[col % this.PivotCalculations.Count].CalculationType.ToString().Contains("Percentage"))
                                 {
-                                    this.pivotValues[row1, col1].FormattedText = "0" + "%";
+                                    this.pivotValues[targetRow, targetCol].FormattedText = "0" + "%";
                                 }
                                 else
-                                    this.pivotValues[row1, col1].FormattedText = "0";
+                                    this.pivotValues[targetRow, targetCol].FormattedText = "0";
                             }
                         }
                         else
@@ -109,14 +109,14 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                              
                             case CalculationType.NoCalculation:
                             case CalculationType.Distinct:
-                                if (this.pivotValues[row1, col1] != null)
+                                if (this.pivotValues[targetRow, targetCol] != null)
                                 {
                                     // When ShowNullAsBlank is set and there is no value,
                                     // FormattedText is left as it is, but Value is still cleared
                                     // to null.
                                     if (tempValue != null || !this.ShowNullAsBlank)
-                                        this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, tempValue);
-                                    this.pivotValues[row1, col1].Value = tempValue;
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, tempValue);
+                                    this.pivotValues[targetRow, targetCol].Value = tempValue;
                                 }
                                 break;
                             case CalculationType.PercentageOfGrandTotal:
@@ -126,25 +126,25 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 // col 3 reads column 8 + (1 - 2) = 7.
                                 object gravalue = this.valuesArea[this.valuesArea.GetLength(0) - 1, this.valuesArea.GetLength(1) + (col % this.PivotCalculations.Count -
                                     this.PivotCalculations.Count)].GetResult();
-                                if (this.pivotValues[row1, col1] != null)
+                                if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(gravalue) * 100);
+                                    this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(gravalue) * 100);
                                     if (!UsePercentageFormat)
-                                        this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                     else
-                                        this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                        this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
                                 }
                                 break;
                             case CalculationType.PercentageOfColumnTotal:
                                 // The column total is the last row of the same valuesArea column.
                                 object coltotValue = this.valuesArea[this.valuesArea.GetLength(0) - 1, col].GetResult();
-                                if (this.pivotValues[row1, col1] != null)
+                                if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(coltotValue) * 100);
+                                    this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(coltotValue) * 100);
                                     if (!UsePercentageFormat)
-                                        this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                     else
-                                        this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                        this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
                                 }
                                 break;
                             case CalculationType.PercentageOfRowTotal:
@@ -152,13 +152,13 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 // located as in PercentageOfGrandTotal.
                                 object rowtotValue = this.valuesArea[row, this.valuesArea.GetLength(1) + (col % this.PivotCalculations.Count -
                                     this.PivotCalculations.Count)].GetResult();
-                                if (this.pivotValues[row1, col1] != null)
+                                if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(rowtotValue) * 100);
+                                    this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(rowtotValue) * 100);
                                      if (!UsePercentageFormat)
-                                    this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                    this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                      else
-                                         this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                         this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
                                 }
                                 break;
                             case CalculationType.PercentageOfParentColumnTotal:
@@ -168,7 +168,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 // newly allocated in this call.
                                 if(isSummaryColumn)
                                 {
-                                     ParentColumnIndex = this.GetNextParentColumnIndex(ParentColumnIndex[0], col1);
+                                     ParentColumnIndex = this.GetNextParentColumnIndex(ParentColumnIndex[0], targetCol);
                                      colTotalvalue = this.valuesArea[row, ParentColumnIndex[1]].GetResult();
                                 }
                                 else
@@ -176,16 +176,16 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     // For an ordinary column, the search starts at the innermost
                                     // column-header level. One more level is skipped when the
                                     // calculation header row is visible.
-                                    ParentColumnIndex = this.GetNextParentColumnIndex(this.columnHeaders.GetLength(0) - (1 + (this.IsCalculationHeaderVisible ? 1 : 0)), col1);
+                                    ParentColumnIndex = this.GetNextParentColumnIndex(this.columnHeaders.GetLength(0) - (1 + (this.IsCalculationHeaderVisible ? 1 : 0)), targetCol);
                                     colTotalvalue = this.valuesArea[row, ParentColumnIndex[1]].GetResult();
                                 }
-                                if (this.pivotValues[row1, col1] != null)
+                                if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                     this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(colTotalvalue) * 100);
+                                     this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(colTotalvalue) * 100);
                                      if (!UsePercentageFormat)
-                                    this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                    this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                     else
-                                        this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                        this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
                                 }
                                 break;
                             case CalculationType.PercentageOfParentRowTotal:
@@ -199,7 +199,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     int basefield = 0;
                                     for (int i = 0; i < this.PivotRows.Count; i++)
                                     {
-                                        if (this.rowHeaders[row1, i] == null)
+                                        if (this.rowHeaders[targetRow, i] == null)
                                         {
                                             // basefield is -1 when the first header column is
                                             // already empty. It stays 0 when no column is empty.
@@ -212,12 +212,12 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     // precedes the pivot row fields.
                                     if (PivotRows.Count > 2 && basefield > 0)
                                     {
-                                        ParentRowIndex = this.GetNextParentRowIndex(row1, basefield);
+                                        ParentRowIndex = this.GetNextParentRowIndex(targetRow, basefield);
                                         ParentRowTotal = this.valuesArea[ParentRowIndex[0], col].GetResult();
                                     }
                                     else
                                     {
-                                        ParentRowIndex = this.GetNextParentRowIndex(row1, this.rowHeaders.GetLength(1) - this.PivotRows.Count);
+                                        ParentRowIndex = this.GetNextParentRowIndex(targetRow, this.rowHeaders.GetLength(1) - this.PivotRows.Count);
                                         ParentRowTotal = this.valuesArea[ParentRowIndex[0], col].GetResult();
                                     }
                                 }
@@ -225,17 +225,17 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 {
                                     // A detail row takes its parent total from the innermost
                                     // row-header level.
-                                    ParentRowIndex = this.GetNextParentRowIndex(row1, this.rowHeaders.GetLength(1) - 1);
+                                    ParentRowIndex = this.GetNextParentRowIndex(targetRow, this.rowHeaders.GetLength(1) - 1);
                                     ParentRowTotal = this.valuesArea[ParentRowIndex[0], col].GetResult();
                                 }
 
-                                if (this.pivotValues[row1, col1] != null)
+                                if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                     this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(ParentRowTotal) * 100);
+                                     this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(ParentRowTotal) * 100);
                                      if (!UsePercentageFormat)
-                                    this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                    this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                      else
-                                         this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                         this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
                                 }
                                 break;
                             case CalculationType.PercentageOfParentTotal:
@@ -269,21 +269,21 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             baseValue = basefield != -1 ? this.valuesArea[row, basefield].GetResult() : null;
                                         }
                                     }
-                                    if (baseValue != null && this.pivotValues[row1, col1] != null)
+                                    if (baseValue != null && this.pivotValues[targetRow, targetCol] != null)
                                     {
-                                         this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
+                                         this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
                                          if (!UsePercentageFormat)
-                                        this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                          else
-                                             this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                             this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
 
                                     }
-                                    else if (this.pivotValues[row1, col1] != null)
+                                    else if (this.pivotValues[targetRow, targetCol] != null)
                                     {
                                         // With no base value, the cell shows nothing rather than a
                                         // misleading percentage.
-                                        this.pivotValues[row1, col1].Value = null;
-                                        this.pivotValues[row1, col1].FormattedText = string.Empty;
+                                        this.pivotValues[targetRow, targetCol].Value = null;
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Empty;
                                     }
                                 }
                                 else
@@ -303,20 +303,20 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 object coltotValue1 = this.valuesArea[this.valuesArea.GetLength(0) - 1, col].GetResult();
                                 object rowtotValue1 = this.valuesArea[row, this.valuesArea.GetLength(1) + (col % this.PivotCalculations.Count -
                                     this.PivotCalculations.Count)].GetResult();
-                                if (this.pivotValues[row1, col1] != null)
+                                if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[row1, col1].Value = (double)((Convert.ToDouble(tempValue) * Convert.ToDouble(gravalue1)) / (Convert.ToDouble(rowtotValue1) * Convert.ToDouble(coltotValue1)));
+                                    this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(tempValue) * Convert.ToDouble(gravalue1)) / (Convert.ToDouble(rowtotValue1) * Convert.ToDouble(coltotValue1)));
                                     if (!UsePercentageFormat)
-                                        this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value,9);
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value,9);
                                     else
-                                        this.pivotValues[row1, col1].FormattedText = (Math.Round((double)this.pivotValues[row1, col1].Value,9).ToString(CultureInfo.CurrentUICulture));
+                                        this.pivotValues[targetRow, targetCol].FormattedText = (Math.Round((double)this.pivotValues[targetRow, targetCol].Value,9).ToString(CultureInfo.CurrentUICulture));
                                 }
                                 break;
                             case CalculationType.Formula:
                                 // Formula columns are evaluated only when the cell has a value.
                                 // Otherwise, the cell keeps whatever text it already had.
                                 if (tempValue != null)
-                                    CalculateFormula(row1, col1,col, compInfo);
+                                    CalculateFormula(targetRow, targetCol,col, compInfo);
                                 break;
                             case CalculationType.PercentageOf:
                             case CalculationType.DifferenceFrom:
@@ -449,7 +449,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // The header text of this column at the base field's
                                             // level decides whether this column is the base item
                                             // itself.
-                                            string temp2 = this.pivotValues[basefield, pivotRows.Count + col].UniqueText;
+                                            string columnHeader = this.pivotValues[basefield, pivotRows.Count + col].UniqueText;
                                             totalitems = this.PivotBaseColumnItems[basefield] as List<object>;
                                             indexOf = totalitems.FindIndex(delegate(object f)
                                             {
@@ -477,7 +477,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                         }
                                                     }
                                             }
-                                            else if (temp2 != null && temp2.Contains(compInfo.BaseItem))
+                                            else if (columnHeader != null && columnHeader.Contains(compInfo.BaseItem))
                                             {
                                                 baseValue = basefield != -1 ? this.valuesArea[row, col].GetResult() : null;
                                                 // A column belonging to the base item is its own
@@ -499,12 +499,12 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     }
                                     // The last value row, which holds the grand total, is
                                     // excluded. Cells without a base value are blanked.
-                                    if (this.pivotValues[row1, col1] != null && baseValue != null && row != this.rowCount - valueRowStart - 1)
+                                    if (this.pivotValues[targetRow, targetCol] != null && baseValue != null && row != this.rowCount - valueRowStart - 1)
                                     {
                                         bool percentageFormat = UsePercentageFormat;
                                         if (compInfo.CalculationType == CalculationType.PercentageOf)
                                         {
-                                            this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
+                                            this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
                                         }
                                         if (compInfo.CalculationType == CalculationType.DifferenceFrom)
                                         {
@@ -513,11 +513,11 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // same as cell 50 and base 30.
                                             if (Convert.ToDouble(tempValue) > Convert.ToDouble(baseValue))
                                             {
-                                                this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue));
+                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue));
                                             }
                                             else
                                             {
-                                                this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue));
+                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue));
                                             }
                                             // A DifferenceFrom cell is formatted with its column
                                             // format instead of "0.00%".
@@ -530,23 +530,23 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // infinity or NaN.
                                             if (Convert.ToDouble(tempValue) > Convert.ToDouble(baseValue))
                                             {
-                                                this.pivotValues[row1, col1].Value = (double)((Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100);
                                             }
                                             else
                                             {
-                                                this.pivotValues[row1, col1].Value = (double)((Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue)) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue)) / Convert.ToDouble(baseValue) * 100);
                                             }
                                         }
                                         if (!percentageFormat)
-                                            this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                            this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                         else
-                                            this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                            this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
 
                                     }
-                                    else if (this.pivotValues[row1, col1] != null)
+                                    else if (this.pivotValues[targetRow, targetCol] != null)
                                     {
-                                        this.pivotValues[row1, col1].Value = null;
-                                        this.pivotValues[row1, col1].FormattedText = string.Empty;
+                                        this.pivotValues[targetRow, targetCol].Value = null;
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Empty;
                                     }
                                 }
                                 else
@@ -624,18 +624,18 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 }
                                             } 
                                         }
-                                        int count1 = pivotcolumnValue.Count;
+                                        int itemColumnCount = pivotcolumnValue.Count;
                                         int temnindex = this.pivotCalculations.FindIndex((delegate(PivotComputationInfo p) { return p.FieldName == compInfo.FieldName; }));
                                         if (basefield != -1)
                                         {
                                             
                                             if (basefield == pivotColumns.Count - 1)
                                             {
-                                                // This compares the field level with count1 + 1, and
+                                                // This compares the field level with itemColumnCount + 1, and
                                                 // on a match the base is the current column.
                                                 // Otherwise, the base is the first column of this
                                                 // calculation.
-                                                if (basefield == count1 + 1)
+                                                if (basefield == itemColumnCount + 1)
                                                 {
                                                     basefield = col;
                                                 }
@@ -650,10 +650,10 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             {
                                                 // Columns inside the first block are their own base.
                                                 // Later columns read the column one block earlier.
-                                                if (col < count1 && this.valuesArea[row, col] != null)
+                                                if (col < itemColumnCount && this.valuesArea[row, col] != null)
                                                     baseValue = this.valuesArea[row, col].GetResult();
-                                                else if (this.valuesArea[row, col - count1] != null)
-                                                    baseValue = this.valuesArea[row, col - count1].GetResult();
+                                                else if (this.valuesArea[row, col - itemColumnCount] != null)
+                                                    baseValue = this.valuesArea[row, col - itemColumnCount].GetResult();
                                                 
                                             }
                                         }
@@ -661,7 +661,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     }
                                     // As in the difference cases, the grand-total row is excluded
                                     // and cells without a base value are blanked.
-                                    if (this.pivotValues[row1, col1] != null && baseValue != null && row != this.rowCount - valueRowStart - 1)
+                                    if (this.pivotValues[targetRow, targetCol] != null && baseValue != null && row != this.rowCount - valueRowStart - 1)
                                     {
                                         if (compInfo.CalculationType == CalculationType.RunningTotalIn)
                                         {
@@ -671,13 +671,13 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // and base 6 give 10.
                                             if (Convert.ToDouble(tempValue) == Convert.ToDouble(baseValue))
                                             {
-                                                this.pivotValues[row1, col1].Value = Convert.ToDouble(tempValue);
+                                                this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue);
                                             }
                                             else
                                             {
-                                                this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue));
+                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue));
                                             }
-                                            this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[row1, col1].Value);
+                                            this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                         }
                                         else
                                         {
@@ -686,22 +686,22 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 // A cell equal to its base shows 100%. Otherwise,
                                                 // the result is (cell + base) / base × 100. Example:
                                                 // cell 4 and base 6 give 166.67%.
-                                                this.pivotValues[row1, col1].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
                                             }
 
                                             else
                                             {
-                                                this.pivotValues[row1, col1].Value = (double)((Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100);
                                             }
                                             // The percentage running total always uses the fixed
                                             // "0.00%" text, regardless of UsePercentageFormat.
-                                            this.pivotValues[row1, col1].FormattedText = ((double)this.pivotValues[row1, col1].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
+                                            this.pivotValues[targetRow, targetCol].FormattedText = ((double)this.pivotValues[targetRow, targetCol].Value).ToString("0.00", CultureInfo.CurrentUICulture) + "%";
                                         }
                                     }
-                                    else if (this.pivotValues[row1, col1] != null)
+                                    else if (this.pivotValues[targetRow, targetCol] != null)
                                     {
-                                        this.pivotValues[row1, col1].Value = null;
-                                        this.pivotValues[row1, col1].FormattedText = string.Empty;
+                                        this.pivotValues[targetRow, targetCol].Value = null;
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Empty;
                                     }
 
                                 }
@@ -727,18 +727,18 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                         if (basefield != this.pivotRows.Count - 1)
                                         {
                                             totalitems.Clear();
-                                            string temp1 = this.pivotValues[row1, basefield] != null ? this.pivotValues[row1, basefield].UniqueText : null;
-                                            string temp2 = this.pivotValues[row1, basefield + 1] != null ? this.pivotValues[row1, basefield + 1].FormattedText : null;
+                                            string rowHeader = this.pivotValues[targetRow, basefield] != null ? this.pivotValues[targetRow, basefield].UniqueText : null;
+                                            string rowLabel = this.pivotValues[targetRow, basefield + 1] != null ? this.pivotValues[targetRow, basefield + 1].FormattedText : null;
                                             // Rows whose header contains "Total" get no rank and
                                             // fall through to showing their raw value.
-                                            if (temp1 != null && !temp1.Contains("Total"))
+                                            if (rowHeader != null && !rowHeader.Contains("Total"))
                                             {
                                                 // Siblings are the data rows whose label at the next
                                                 // level matches this row's label.
                                                 for (int i = pivotColumns.Count + 1; i < this.rowCount - 1; i++)
                                                 {
-                                                    string temp3 = this.pivotValues[i, basefield + 1] != null ? this.pivotValues[i, basefield + 1].FormattedText : null;
-                                                    if (temp3 != null && temp2 != null && temp2 == temp3 &&  this.valuesArea[i - (pivotColumns.Count+1), col] != null)
+                                                    string siblingLabel = this.pivotValues[i, basefield + 1] != null ? this.pivotValues[i, basefield + 1].FormattedText : null;
+                                                    if (siblingLabel != null && rowLabel != null && rowLabel == siblingLabel &&  this.valuesArea[i - (pivotColumns.Count+1), col] != null)
                                                     {
                                                         totalitems.Add(this.valuesArea[i - (pivotColumns.Count+1), col].GetResult());
                                                     }
@@ -764,13 +764,13 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // At the innermost row level, siblings are the rows
                                             // whose header text contains the parent label of this
                                             // row.
-                                            string temp1 = basefield > 0 && this.pivotValues[row1, basefield - 1] != null ? this.pivotValues[row1, basefield - 1].UniqueText : null;
-                                            if (temp1 != null && !temp1.Contains("Total"))
+                                            string parentHeader = basefield > 0 && this.pivotValues[targetRow, basefield - 1] != null ? this.pivotValues[targetRow, basefield - 1].UniqueText : null;
+                                            if (parentHeader != null && !parentHeader.Contains("Total"))
                                             {
                                                 for (int i = pivotColumns.Count + 1; i < this.rowCount - 1; i++)
                                                 {
-                                                    string temp2 = this.pivotValues[i, basefield] != null ? this.pivotValues[i, basefield].UniqueText : null;
-                                                    if (temp2 != null && temp2.Contains(temp1) && this.valuesArea[i - (pivotColumns.Count+1), col] != null)
+                                                    string siblingHeader = this.pivotValues[i, basefield] != null ? this.pivotValues[i, basefield].UniqueText : null;
+                                                    if (siblingHeader != null && siblingHeader.Contains(parentHeader) && this.valuesArea[i - (pivotColumns.Count+1), col] != null)
                                                     {
                                                         totalitems.Add(this.valuesArea[i - (pivotColumns.Count+1), col].GetResult());
                                                     }
@@ -806,8 +806,8 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                     // calculation.
                                                     for (int i = this.pivotRows.Count; i < this.columnCount-1; i = i + this.PivotCalculations.Count)
                                                     {
-                                                        string temp1 = this.pivotValues[basefield, i] != null ? this.pivotValues[basefield, i].UniqueText : null;
-                                                        if (temp1 != null && !temp1.Contains("Total") && this.valuesArea[row, i-tempindex] != null)
+                                                        string columnHeader = this.pivotValues[basefield, i] != null ? this.pivotValues[basefield, i].UniqueText : null;
+                                                        if (columnHeader != null && !columnHeader.Contains("Total") && this.valuesArea[row, i-tempindex] != null)
                                                         {
                                                             totalitems.Add(this.valuesArea[row, i-tempindex].GetResult());
                                                         }
@@ -822,7 +822,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 // Ordinary columns are ranked against their
                                                 // siblings, and total columns are ranked against the
                                                 // other totals.
-                                                if (this.pivotValues[basefield, col1] != null && this.pivotValues[basefield, col1].UniqueText != null && !this.pivotValues[basefield, col1].UniqueText.Contains("Total"))
+                                                if (this.pivotValues[basefield, targetCol] != null && this.pivotValues[basefield, targetCol].UniqueText != null && !this.pivotValues[basefield, targetCol].UniqueText.Contains("Total"))
                                                 {
                                                     totalitems.Sort();
                                                     if (compInfo.CalculationType == CalculationType.RankLargestToSmallest)
@@ -848,13 +848,13 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 // At the innermost column level, siblings are the
                                                 // columns whose header contains the parent column's
                                                 // header text.
-                                                string temp1 = basefield > 0 && this.pivotValues[basefield-1, col1] != null ? this.pivotValues[basefield-1, col1].UniqueText : null;
-                                                if (temp1 != null && !temp1.Contains("Total"))
+                                                string parentHeader = basefield > 0 && this.pivotValues[basefield-1, targetCol] != null ? this.pivotValues[basefield-1, targetCol].UniqueText : null;
+                                                if (parentHeader != null && !parentHeader.Contains("Total"))
                                                 {
                                                     for (int i = pivotRows.Count; i < this.columnCount-1; i = i + this.PivotCalculations.Count)
                                                     {
-                                                        string temp2 = this.pivotValues[basefield, i] != null ? this.pivotValues[basefield, i].UniqueText : null;
-                                                        if (temp2 != null && temp2.Contains(temp1))
+                                                        string siblingHeader = this.pivotValues[basefield, i] != null ? this.pivotValues[basefield, i].UniqueText : null;
+                                                        if (siblingHeader != null && siblingHeader.Contains(parentHeader))
                                                         {
                                                             if (this.valuesArea[row, i-tempindex] != null)
                                                                 totalitems.Add(this.valuesArea[row, i-tempindex].GetResult());
@@ -872,24 +872,24 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
 
                                     }
 
-                                    if (this.pivotValues[row1, col1] != null && baseValue != null)
+                                    if (this.pivotValues[targetRow, targetCol] != null && baseValue != null)
                                     {
                                         // The rank is stored as an int and shown with its default
                                         // ToString. The column format is not applied to it.
-                                        this.pivotValues[row1, col1].Value= baseValue;
-                                        this.pivotValues[row1, col1].FormattedText = this.pivotValues[row1, col1].Value.ToString();
+                                        this.pivotValues[targetRow, targetCol].Value= baseValue;
+                                        this.pivotValues[targetRow, targetCol].FormattedText = this.pivotValues[targetRow, targetCol].Value.ToString();
                                     }
-                                    else if (this.pivotValues[row1, col1] != null && baseValue == null && tempValue != null)
+                                    else if (this.pivotValues[targetRow, targetCol] != null && baseValue == null && tempValue != null)
                                     {
                                         // When no rank could be computed, such as for total rows,
                                         // the raw value is shown with the column format.
-                                        this.pivotValues[row1, col1].Value = (double)Convert.ToDouble(tempValue);
-                                        this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, tempValue);
+                                        this.pivotValues[targetRow, targetCol].Value = (double)Convert.ToDouble(tempValue);
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, tempValue);
                                     }
-                                    else if (this.pivotValues[row1, col1] != null)
+                                    else if (this.pivotValues[targetRow, targetCol] != null)
                                     {
-                                        this.pivotValues[row1, col1].Value = null;
-                                        this.pivotValues[row1, col1].FormattedText = string.Empty;
+                                        this.pivotValues[targetRow, targetCol].Value = null;
+                                        this.pivotValues[targetRow, targetCol].FormattedText = string.Empty;
                                     }
                                 }
                                 else
@@ -899,11 +899,11 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 break;
                         }
                         }
-                        if (this.pivotValues[row1, col1] != null)
+                        if (this.pivotValues[targetRow, targetCol] != null)
                         {
                             // The calculation's format string is kept on the cell, so consumers
                             // can reformat Value.
-                            this.pivotValues[row1, col1].Format = this.PivotCalculations[col % this.PivotCalculations.Count].Format;
+                            this.pivotValues[targetRow, targetCol].Format = this.PivotCalculations[col % this.PivotCalculations.Count].Format;
                         }
 
                     }
@@ -919,40 +919,40 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     if (this.valuesArea[row, col] != null || !this.ShowEmptyCells)
                     {
                         format = "{0:" + this.PivotCalculations[col % this.PivotCalculations.Count].Format + "}";
-                        if (this.pivotValues[row1, col1] != null)
+                        if (this.pivotValues[targetRow, targetCol] != null)
                         {
-                             this.pivotValues[row1, col1].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, 0.0);
-                             this.pivotValues[row1, col1].Format = this.PivotCalculations[col % this.PivotCalculations.Count].Format;
+                             this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, 0.0);
+                             this.pivotValues[targetRow, targetCol].Format = this.PivotCalculations[col % this.PivotCalculations.Count].Format;
                         }
                         
                     }
 
                     // The same total-column bookkeeping is done for empty cells, with an added
                     // null check on the header cell.
-                    if (this.ShowSubTotalsForChildren && PivotColumns.Count > 2 && this.pivotValues[this.PivotColumns.Count - 1, col1] != null && this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText != null
-                        && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.ToUpper().Contains("TOTAL") && !this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText.Contains(this.PivotColumns[this.PivotColumns.Count - 1].TotalHeader))
+                    if (this.ShowSubTotalsForChildren && PivotColumns.Count > 2 && this.pivotValues[this.PivotColumns.Count - 1, targetCol] != null && this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText != null
+                        && !this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText.ToUpper().Contains("TOTAL") && !this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText.Contains(this.PivotColumns[this.PivotColumns.Count - 1].TotalHeader))
                     {
-                        PivotTotalColumn.AddIfUnique(this.pivotValues[this.PivotColumns.Count - 1, col1].FormattedText);
+                        PivotTotalColumn.AddIfUnique(this.pivotValues[this.PivotColumns.Count - 1, targetCol].FormattedText);
                     }
                 }
                 // A total row marks only this cell as a value and total cell.
-                if (isSummaryRow && this.pivotValues[row1, col1] != null)
-                    this.pivotValues[row1, col1].CellType = PivotCellType.ValueCell |PivotCellType.TotalCell ;
-                else if (IsSummaryColumn(col1, ref k))
+                if (isSummaryRow && this.pivotValues[targetRow, targetCol] != null)
+                    this.pivotValues[targetRow, targetCol].CellType = PivotCellType.ValueCell |PivotCellType.TotalCell ;
+                else if (IsSummaryColumn(targetCol, ref k))
                 {
                     k = 0;
                     // The number of cells marked as totals normally equals the number of
                     // calculations. With child subtotals and more than two column fields, it is
                     // widened to cover the block for each collected child header. Example: 2
                     // calculations and 3 child headers give 2 + 2 × 3 = 8 cells.
-                    while (k < (this.ShowSubTotalsForChildren && PivotTotalColumn.Count > 0 && PivotColumns.Count > 2 && col1 + k < columnCount && this.pivotValues[0, col1] != null && this.pivotValues[0, col1].UniqueText != null ?
+                    while (k < (this.ShowSubTotalsForChildren && PivotTotalColumn.Count > 0 && PivotColumns.Count > 2 && targetCol + k < columnCount && this.pivotValues[0, targetCol] != null && this.pivotValues[0, targetCol].UniqueText != null ?
                            this.PivotCalculations.Count + this.PivotCalculations.Count * PivotTotalColumn.Count : ((this.PivotCalculations.Count > 0 ? this.PivotCalculations.Count : 1))))
                     {
                         // Cells to the right may not exist yet, so they are created before being
-                        // marked. The loop also checks col1 + k against columnCount.
-                        if(this.pivotValues[row1, col1 + k] == null)
-                        this.pivotValues[row1, col1 + k] = new PivotCellInfo() { RowIndex = row1, ColumnIndex = col1+k };
-                        this.pivotValues[row1, col1+k].CellType = PivotCellType.ValueCell | PivotCellType.TotalCell ;
+                        // marked. The loop also checks targetCol + k against columnCount.
+                        if(this.pivotValues[targetRow, targetCol + k] == null)
+                        this.pivotValues[targetRow, targetCol + k] = new PivotCellInfo() { RowIndex = targetRow, ColumnIndex = targetCol+k };
+                        this.pivotValues[targetRow, targetCol+k].CellType = PivotCellType.ValueCell | PivotCellType.TotalCell ;
                         k++;
                     }
                     // The collected child headers are cleared only after a widened block was
