@@ -46,7 +46,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
             // subtotal level and a grand total level always exist, even with zero or one row
             // field.
             int summaryVolume = (PivotRows.Count < 2) ? PivotRows.Count + 1 : PivotRows.Count;
-            int i2, i3;
+            int summarySlot, calculationCount;
 
 
             if (rowCount > 0)
@@ -102,15 +102,15 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     // level-0 total is moved down past one slot per distinct
                                     // last-level header seen in this group. The slots in between
                                     // are then filled with per-child totals.
-                                    int i1 = k + duplicateRowHeader.Count;
-                                    valuesArea[i1, j] = summary[index];
+                                    int totalRow = k + duplicateRowHeader.Count;
+                                    valuesArea[totalRow, j] = summary[index];
                                     summary[index] = summary[index].GetInstance();
                                     duplicateRowHeader.Clear();
                                     // Each pass fills one child subtotal slot and advances k. It
                                     // rescans upward from row k to 'length', the previous group
                                     // boundary, and combines every earlier row whose last-level
                                     // header matches the current header text.
-                                    for (int m = k; m < i1; m++)
+                                    for (int m = k; m < totalRow; m++)
                                     {
                                         for (int n = loop + k - 1; n >= length; n--)
                                         {
@@ -194,8 +194,8 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                 }
             }
             index = 0;
-            i2 = 0;
-            i3 = this.PivotCalculations.Count;
+            summarySlot = 0;
+            calculationCount = this.PivotCalculations.Count;
             spItems.Clear();
             count.Clear();
             // Pass two keeps one accumulator per calculation per column nesting level. Slot
@@ -204,7 +204,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
             for (var k = 0; k < valuesArea.GetLength(0); k++)
             {
                 int colCount = rowHeaders.GetLength(1);
-                var colCount1 = colCount;
+                var groupBoundary = colCount;
                 summary.Clear();
                 for (var m = 0; m < summaryVolume; m++)
                 {
@@ -275,28 +275,28 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     {                                        
                                         summaryColumn.Clear();
                                         summaryColumn.Add(this.PivotCalculations[ind2 % this.PivotCalculations.Count].Summary.GetInstance());
-                                        // This walks left in steps of the calculation count (i3)
+                                        // This walks left in steps of the calculation count
                                         // and combines earlier columns whose last-level header
                                         // text matches this child. It stops at the previous group
-                                        // boundary held in colCount1.
-                                        for (int index1 = ind2; index1 >= colCount1 + this.PivotCalculations.Count + 1; )
+                                        // boundary held in groupBoundary.
+                                        for (int earlierColumn = ind2; earlierColumn >= groupBoundary + this.PivotCalculations.Count + 1; )
                                         {
-                                            if (index1 - (PivotCalculations.Count * 2 - PivotRows.Count) > -1 && this.columnHeaders[this.PivotColumns.Count - 1, index1 - (this.PivotCalculations.Count * 2 - PivotRows.Count)] != null && columnHeaders[this.PivotColumns.Count - 1, baseIndex + ind2 - 1].ToString() == this.columnHeaders[this.PivotColumns.Count - 1, index1 - (this.PivotCalculations.Count * 2 - PivotRows.Count)].ToString() && this.valuesArea[k, index1 - (PivotCalculations.Count * 2 - PivotRows.Count) - colCount] != null)
+                                            if (earlierColumn - (PivotCalculations.Count * 2 - PivotRows.Count) > -1 && this.columnHeaders[this.PivotColumns.Count - 1, earlierColumn - (this.PivotCalculations.Count * 2 - PivotRows.Count)] != null && columnHeaders[this.PivotColumns.Count - 1, baseIndex + ind2 - 1].ToString() == this.columnHeaders[this.PivotColumns.Count - 1, earlierColumn - (this.PivotCalculations.Count * 2 - PivotRows.Count)].ToString() && this.valuesArea[k, earlierColumn - (PivotCalculations.Count * 2 - PivotRows.Count) - colCount] != null)
                                             {
                                                 foreach (var item in summaryColumn)
                                                 {
                                                     item.ShowNullAsBlank = ShowNullAsBlank;
-                                                    item.CombineSummary(this.valuesArea[k, index1 - (PivotCalculations.Count * 2 - PivotRows.Count) - colCount]);
+                                                    item.CombineSummary(this.valuesArea[k, earlierColumn - (PivotCalculations.Count * 2 - PivotRows.Count) - colCount]);
                                                 }
                                             }
-                                            index1 -= i3;
+                                            earlierColumn -= calculationCount;
                                         }
                                         valuesArea[k, ind2] = summaryColumn[summaryIndex];
                                         summaryColumn[summaryIndex] = summaryColumn[summaryIndex].GetInstance();
                                     }
                                     // This moves the boundary past this group so that later groups
                                     // do not rescan its columns.
-                                    colCount1 = baseIndex + j;
+                                    groupBoundary = baseIndex + j;
                                 }
                             }
                             else
@@ -318,15 +318,15 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     }
                     else if (valuesArea[k, j] != null && valuesArea[k, j] != null)
                     {
-                        i2 = j % this.PivotCalculations.Count;
-                        for (; i2 < summary.Count; i2 += this.PivotCalculations.Count)
+                        summarySlot = j % this.PivotCalculations.Count;
+                        for (; summarySlot < summary.Count; summarySlot += this.PivotCalculations.Count)
                         {
                             // Duplicate distinct items, listed in 'count', go only into the slot
                             // for the current summary level and calculation. Other values go into
                             // every level for their calculation.
-                            if ((count.Contains(j) && summary.IndexOf(summary[i2]) == summaryIndex * this.PivotCalculations.Count + j % this.PivotCalculations.Count) || (!count.Contains(j)))
+                            if ((count.Contains(j) && summary.IndexOf(summary[summarySlot]) == summaryIndex * this.PivotCalculations.Count + j % this.PivotCalculations.Count) || (!count.Contains(j)))
                             {
-                                summary[i2].CombineSummary(valuesArea[k, j]);
+                                summary[summarySlot].CombineSummary(valuesArea[k, j]);
                             }
                         }
                     }
