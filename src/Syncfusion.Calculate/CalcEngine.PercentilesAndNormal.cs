@@ -18,8 +18,8 @@ namespace Syncfusion.Calculate
         {
             // The arguments are a count, a second count, a probability and a cumulative flag. The
             // local trials holds the first argument and success the second.
-            string[] args1 = SplitArgsPreservingQuotedCommas(argList);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(argList);
+            int args = argArray.GetLength(0);
             if (args != 4 || string.IsNullOrEmpty(argList))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -33,7 +33,7 @@ namespace Syncfusion.Calculate
             // flag and may be logical text.
             for (int i = 0; i < args - 1; i++)
             {
-               string errorString = FormulaErrorStringCheck(args1[i], FormulaArgumentType.Numbers);
+               string errorString = FormulaErrorStringCheck(argArray[i], FormulaArgumentType.Numbers);
                 if (ErrorStrings.Contains(errorString))
                 {
                     return errorString;
@@ -43,30 +43,30 @@ namespace Syncfusion.Calculate
             double value, trials, success, boolValue, result;
             for (int i = 0; i < args; i++)
             {
-                args1[i] = GetValueFromArg(args1[i]);
+                argArray[i] = GetValueFromArg(argArray[i]);
                 // The fourth argument keeps its quote marks here so quoted text can be told apart
                 // below, and empty numeric arguments count as zero.
                 if (i != 3)
                 {
-                    args1[i] = StripTics(args1[i]);
-                    args1[i] = string.IsNullOrEmpty(args1[i]) ? "0" : args1[i];
+                    argArray[i] = StripTics(argArray[i]);
+                    argArray[i] = string.IsNullOrEmpty(argArray[i]) ? "0" : argArray[i];
                 }
             }
 
             // A quoted flag must match TRUEVALUESTR or FALSEVALUESTR after upper-casing; other
             // quoted text gives ErrorStrings[1].
-            if (args1[3].StartsWith(TIC))
+            if (argArray[3].StartsWith(TIC))
             {
-                args1[3] = StripTics(args1[3]);
-                if (args1[3].ToUpper() != TRUEVALUESTR && args1[3].ToUpper() != FALSEVALUESTR)
+                argArray[3] = StripTics(argArray[3]);
+                if (argArray[3].ToUpper() != TRUEVALUESTR && argArray[3].ToUpper() != FALSEVALUESTR)
                 {
                     return ErrorStrings[1].ToString();
                 }
             }
             // If any of the three numbers fails to parse, the result is "0" rather than an error.
-            if (double.TryParse(args1[0], NumberStyles.Any, null, out trials)
-                && double.TryParse(args1[1], NumberStyles.Any, null, out success)
-                && double.TryParse(args1[2], NumberStyles.Any, null, out value))
+            if (double.TryParse(argArray[0], NumberStyles.Any, null, out trials)
+                && double.TryParse(argArray[1], NumberStyles.Any, null, out success)
+                && double.TryParse(argArray[2], NumberStyles.Any, null, out value))
             {
                 // The first argument must lie between 0 and the second, and the probability
                 // between 0 and 1 inclusive.
@@ -80,8 +80,8 @@ namespace Syncfusion.Calculate
                 }
                 // A flag that is not numeric text parses as 0, so anything other than TRUEVALUESTR
                 // or a nonzero number selects the single-term formula.
-                double.TryParse(args1[3], NumberStyles.Any, null, out boolValue);
-                if (boolValue == 0 && args1[3].ToUpper() != TRUEVALUESTR)
+                double.TryParse(argArray[3], NumberStyles.Any, null, out boolValue);
+                if (boolValue == 0 && argArray[3].ToUpper() != TRUEVALUESTR)
                 {
                     // The chance of exactly the first-argument count is comb of the two counts
                     // times value^first * (1 - value)^(second - first). With 2 of 4 and value 0.5,
@@ -187,8 +187,8 @@ namespace Syncfusion.Calculate
                 AdjustRangeArg(ref range);
             }
 
-            string[] args1 = SplitArgsPreservingQuotedCommas(range);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(range);
+            int args = argArray.GetLength(0);
             if (args != 2 || string.IsNullOrEmpty(range))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -206,8 +206,8 @@ namespace Syncfusion.Calculate
 
             // && binds tighter than ||, so an argument is rejected only when it is both not a
             // range and resolves to empty text.
-            if (!IsRange(args1[0]) && string.IsNullOrEmpty(GetValueFromArg(args1[0])) ||
-                !IsRange(args1[1]) && string.IsNullOrEmpty(GetValueFromArg(args1[1])))
+            if (!IsRange(argArray[0]) && string.IsNullOrEmpty(GetValueFromArg(argArray[0])) ||
+                !IsRange(argArray[1]) && string.IsNullOrEmpty(GetValueFromArg(argArray[1])))
             {
                 if (RethrowLibraryComputationExceptions)
                 {
@@ -216,8 +216,8 @@ namespace Syncfusion.Calculate
                 return ErrorStrings[1].ToString();
             }
 
-            double[] x = GetDoubleArray(args1[0]);
-            double[] y = GetDoubleArray(args1[1]);
+            double[] x = GetDoubleArray(argArray[0]);
+            double[] y = GetDoubleArray(argArray[1]);
 
             // Two single values return ErrorStrings[3] before the length comparison is reached.
             if (x.GetLength(0) == 1 && y.GetLength(0) == 1)
@@ -273,8 +273,8 @@ namespace Syncfusion.Calculate
                 AdjustRangeArg(ref range);
             }
 
-            string[] args1 = SplitArgsPreservingQuotedCommas(range);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(range);
+            int args = argArray.GetLength(0);
             if (args != 2 || string.IsNullOrEmpty(range))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -290,8 +290,8 @@ namespace Syncfusion.Calculate
                 return errorString;
             }
 
-            if (!IsRange(args1[0]) && string.IsNullOrEmpty(GetValueFromArg(args1[0])) ||
-                !IsRange(args1[1]) && string.IsNullOrEmpty(GetValueFromArg(args1[1])))
+            if (!IsRange(argArray[0]) && string.IsNullOrEmpty(GetValueFromArg(argArray[0])) ||
+                !IsRange(argArray[1]) && string.IsNullOrEmpty(GetValueFromArg(argArray[1])))
             {
                 if (RethrowLibraryComputationExceptions)
                 {
@@ -300,8 +300,8 @@ namespace Syncfusion.Calculate
                 return ErrorStrings[1].ToString();
             }
 
-            double[] x = GetDoubleArray(args1[0]);
-            double[] y = GetDoubleArray(args1[1]);
+            double[] x = GetDoubleArray(argArray[0]);
+            double[] y = GetDoubleArray(argArray[1]);
             int nx = y.GetLength(0);
 
             if (x.GetLength(0) == 1 && y.GetLength(0) == 1)
@@ -359,8 +359,8 @@ namespace Syncfusion.Calculate
                 AdjustRangeArg(ref range);
             }
 
-            string[] args1 = SplitArgsPreservingQuotedCommas(range);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(range);
+            int args = argArray.GetLength(0);
             if (args != 2 || string.IsNullOrEmpty(range))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -370,23 +370,23 @@ namespace Syncfusion.Calculate
                 return FormulaErrorStrings[this.wrong_number_arguments];
             }
 
-            string errorString = FormulaErrorStringCheck(args1[0], FormulaArgumentType.Text);
+            string errorString = FormulaErrorStringCheck(argArray[0], FormulaArgumentType.Text);
             if (ErrorStrings.Contains(errorString))
             {
                 return errorString;
             }
 
-            errorString = FormulaErrorStringCheck(args1[1], FormulaArgumentType.Numbers);
+            errorString = FormulaErrorStringCheck(argArray[1], FormulaArgumentType.Numbers);
             if (ErrorStrings.Contains(errorString))
             {
                 return errorString;
             }
-            bool result1;
+            bool boolValue;
             // Logical text in either argument is rejected as ErrorStrings[4], alongside non-range
             // arguments that resolve to empty.
-            if (!IsRange(args1[0]) && string.IsNullOrEmpty(GetValueFromArg(args1[0])) ||
-                !IsRange(args1[1]) && string.IsNullOrEmpty(GetValueFromArg(args1[1])) ||
-                bool.TryParse(GetValueFromArg(args1[0]), out result1) || bool.TryParse(GetValueFromArg(args1[1]), out result1))
+            if (!IsRange(argArray[0]) && string.IsNullOrEmpty(GetValueFromArg(argArray[0])) ||
+                !IsRange(argArray[1]) && string.IsNullOrEmpty(GetValueFromArg(argArray[1])) ||
+                bool.TryParse(GetValueFromArg(argArray[0]), out boolValue) || bool.TryParse(GetValueFromArg(argArray[1]), out boolValue))
             {
                 if (RethrowLibraryComputationExceptions)
                 {
@@ -395,7 +395,7 @@ namespace Syncfusion.Calculate
                 return ErrorStrings[4].ToString();
             }
             double ret1;
-            string k_ = GetValueFromArg(args1[1]);
+            string k_ = GetValueFromArg(argArray[1]);
             if (!double.TryParse(k_, NumberStyles.Any, null, out ret1))
             {
                 if (ret1 < 0 || ret1 > 1)
@@ -414,7 +414,7 @@ namespace Syncfusion.Calculate
                 }
                 return ErrorStrings[4].ToString();
             }
-            double[] nums = GetDoubleArray(args1[0]);
+            double[] nums = GetDoubleArray(argArray[0]);
             int l = nums.GetLength(0);
             if (l == 0)
             {
@@ -463,8 +463,8 @@ namespace Syncfusion.Calculate
                 AdjustRangeArg(ref range);
             }
 
-            string[] args1 = SplitArgsPreservingQuotedCommas(range);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(range);
+            int args = argArray.GetLength(0);
             // An optional third argument sets the number of decimals in the result; it defaults to
             // 3.
             if (args != 2 && args != 3)
@@ -477,7 +477,7 @@ namespace Syncfusion.Calculate
             }
 
             double value, count = 3;
-            string Value1 = GetValueFromArg(args1[1]);
+            string Value1 = GetValueFromArg(argArray[1]);
             if (!double.TryParse(Value1, NumberStyles.Any, null, out value))
             {
                 return FormulaErrorStrings[this.invalid_arguments];
@@ -493,7 +493,7 @@ namespace Syncfusion.Calculate
             }
             if (args == 3)
             {
-                Value1 = GetValueFromArg(args1[2]);
+                Value1 = GetValueFromArg(argArray[2]);
                 // NumberStyles.Integer makes a fractional digit count fail to parse, and counts
                 // below 1 are rejected.
                 if (!double.TryParse(Value1, NumberStyles.Integer, null, out count) || count < 1)
@@ -501,30 +501,30 @@ namespace Syncfusion.Calculate
                     return FormulaErrorStrings[this.invalid_arguments];
                 }
             }
-            double[] data = GetDoubleArray(args1[0]);
-            int count1 = data.GetLength(0);
+            double[] data = GetDoubleArray(argArray[0]);
+            int dataCount = data.GetLength(0);
 
             Array.Sort(data);
             // Stays 1 when value exceeds every element.
             double result = 1;
-            for (int i = 0; i < count1; i++)
+            for (int i = 0; i < dataCount; i++)
             {
                 if (data[i] >= value)
                 {
                     int n = 0;
                     // n counts how many elements equal value, starting at the first match.
-                    while ((n + i) < count1 && data[n + i] == value)
+                    while ((n + i) < dataCount && data[n + i] == value)
                     {
                         n++;
                     }
-                    // The first element not below value has exclusive rank (i + 1) / (count1 + 1).
-                    result = (i + 1.0) / (count1 + 1);
+                    // The first element not below value has exclusive rank (i + 1) / (dataCount + 1).
+                    result = (i + 1.0) / (dataCount + 1);
                     // Between data[i - 1] and data[i] the rank is interpolated linearly from i /
-                    // (count1 + 1): for data {1, 2, 3, 4} and value 3, i = 2 gives 3/5.
+                    // (dataCount + 1): for data {1, 2, 3, 4} and value 3, i = 2 gives 3/5.
                     if (i > 0 && data[i - 1] < value)
                     {
-                        double result1 = (double)i / (count1 + 1);
-                        result = result1 + ((result - result1) * ((value - data[i - 1]) / (data[i] - data[i - 1])));
+                        double lowerRank = (double)i / (dataCount + 1);
+                        result = lowerRank + ((result - lowerRank) * ((value - data[i - 1]) / (data[i] - data[i - 1])));
                     }
                     break;
                 }
@@ -549,8 +549,8 @@ namespace Syncfusion.Calculate
             {
                 AdjustRangeArg(ref range);
             }
-            string[] args1 = SplitArgsPreservingQuotedCommas(range);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(range);
+            int args = argArray.GetLength(0);
             if (args != 2 || string.IsNullOrEmpty(range))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -560,21 +560,21 @@ namespace Syncfusion.Calculate
                 return FormulaErrorStrings[this.wrong_number_arguments];
             }
 
-            string errorString = FormulaErrorStringCheck(args1[0], FormulaArgumentType.Text);
+            string errorString = FormulaErrorStringCheck(argArray[0], FormulaArgumentType.Text);
             if (ErrorStrings.Contains(errorString))
             {
                 return errorString;
             }
 
-            errorString = FormulaErrorStringCheck(args1[1], FormulaArgumentType.Numbers);
+            errorString = FormulaErrorStringCheck(argArray[1], FormulaArgumentType.Numbers);
             if (ErrorStrings.Contains(errorString))
             {
                 return errorString;
             }
-            bool result1;
-            if (!IsRange(args1[0]) && string.IsNullOrEmpty(GetValueFromArg(args1[0])) ||
-                !IsRange(args1[1]) && string.IsNullOrEmpty(GetValueFromArg(args1[1])) ||
-                bool.TryParse(GetValueFromArg(args1[0]), out result1) || bool.TryParse(GetValueFromArg(args1[1]), out result1))
+            bool boolValue;
+            if (!IsRange(argArray[0]) && string.IsNullOrEmpty(GetValueFromArg(argArray[0])) ||
+                !IsRange(argArray[1]) && string.IsNullOrEmpty(GetValueFromArg(argArray[1])) ||
+                bool.TryParse(GetValueFromArg(argArray[0]), out boolValue) || bool.TryParse(GetValueFromArg(argArray[1]), out boolValue))
             {
                 if (RethrowLibraryComputationExceptions)
                 {
@@ -583,7 +583,7 @@ namespace Syncfusion.Calculate
                 return ErrorStrings[4].ToString();
             }
             double ret1;
-            string k_ = GetValueFromArg(args1[1]);
+            string k_ = GetValueFromArg(argArray[1]);
             if (!double.TryParse(k_, NumberStyles.Any, null, out ret1))
             {
                 if (ret1 <= 0 || ret1 >= 1)
@@ -602,7 +602,7 @@ namespace Syncfusion.Calculate
                 }
                 return ErrorStrings[4].ToString();
             }
-            double[] nums = GetDoubleArray(args1[0]);
+            double[] nums = GetDoubleArray(argArray[0]);
             int l = nums.GetLength(0);
 
             Array.Sort(nums);
@@ -638,8 +638,8 @@ namespace Syncfusion.Calculate
                 AdjustRangeArg(ref range);
             }
 
-            string[] args1 = SplitArgsPreservingQuotedCommas(range);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(range);
+            int args = argArray.GetLength(0);
             if (args != 2 && args != 3)
             {
                 if (RethrowLibraryComputationExceptions)
@@ -650,7 +650,7 @@ namespace Syncfusion.Calculate
             }
 
             double val, count = 3;
-            string Value1 = GetValueFromArg(args1[1]);
+            string Value1 = GetValueFromArg(argArray[1]);
             if (!double.TryParse(Value1, NumberStyles.Any, null, out val))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -661,7 +661,7 @@ namespace Syncfusion.Calculate
             }
             if (args == 3)
             {
-                Value1 = GetValueFromArg(args1[2]);
+                Value1 = GetValueFromArg(argArray[2]);
                 if (!double.TryParse(Value1, NumberStyles.Integer, null, out count) || count < 1)
                 {
                     if (RethrowLibraryComputationExceptions)
@@ -673,8 +673,8 @@ namespace Syncfusion.Calculate
             }
             // Values outside the range's minimum and maximum return ErrorStrings[0]. If either
             // bound does not parse, this check is skipped.
-            string min = ComputeMin(args1[0].Replace(TIC, string.Empty));
-            string max = ComputeMax(args1[0].Replace(TIC, string.Empty));
+            string min = ComputeMin(argArray[0].Replace(TIC, string.Empty));
+            string max = ComputeMax(argArray[0].Replace(TIC, string.Empty));
             double minS, maxS;
             if (double.TryParse(min, out minS) && double.TryParse(max, out maxS))
             {
@@ -683,31 +683,31 @@ namespace Syncfusion.Calculate
                     return ErrorStrings[0].ToString();
                 }
             }
-            double[] data = GetDoubleArray(args1[0]);
-            int count1 = data.GetLength(0);
+            double[] data = GetDoubleArray(argArray[0]);
+            int dataCount = data.GetLength(0);
 
             Array.Sort(data);
             double result = 1;
-            for (int i = 0; i < count1; i++)
+            for (int i = 0; i < dataCount; i++)
             {
                 // The first element not below val is the upper end of the bracket; n stays 0 when
                 // val falls between two elements.
                 if (data[i] >= val)
                 {
                     int n = 0;
-                    while ((n + i) < count1 && data[n + i] == val)
+                    while ((n + i) < dataCount && data[n + i] == val)
                     {
                         n++;
                     }
-                    result = i == 0 ? 0 : (i - 1.0) / ((i + count1 - i - n) - 1);
+                    result = i == 0 ? 0 : (i - 1.0) / ((i + dataCount - i - n) - 1);
                     // Linear interpolation between the ranks of data[i - 1] and data[i]. For {1,
-                    // 2, 4, 5} and val 3: i = 2, the raw rank is 1/3, result1 is 2/3 and the
+                    // 2, 4, 5} and val 3: i = 2, the raw rank is 1/3, upperRank is 2/3 and the
                     // fraction is 0.5, giving 0.5. When val equals data[i], the fraction is 1 and
-                    // the result is i / (count1 - 1).
+                    // the result is i / (dataCount - 1).
                     if (i > 0 && data[i - 1] < val)
                     {
-                        double result1 = (double)i / (count1 - 1);
-                        result = result1 + ((result - result1) * (1 - (val - data[i - 1]) / (data[i] - data[i - 1])));
+                        double upperRank = (double)i / (dataCount - 1);
+                        result = upperRank + ((result - upperRank) * (1 - (val - data[i - 1]) / (data[i] - data[i - 1])));
                     }
                     break;
                 }
@@ -820,8 +820,8 @@ namespace Syncfusion.Calculate
 		public string ComputePermutationA(string argList)
         {
             // Number of ordered selections with repetition, number^chosen; 3 and 2 give 9.
-            string[] args1 = SplitArgsPreservingQuotedCommas(argList);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(argList);
+            int args = argArray.GetLength(0);
             if (args != 2 || string.IsNullOrEmpty(argList))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -839,21 +839,21 @@ namespace Syncfusion.Calculate
 
             for (int i = 0; i < args; i++)
             {
-                args1[i] = GetValueFromArg(args1[i]);
-                args1[i] = string.IsNullOrEmpty(args1[i]) ? "0" : args1[i];
+                argArray[i] = GetValueFromArg(argArray[i]);
+                argArray[i] = string.IsNullOrEmpty(argArray[i]) ? "0" : argArray[i];
             }
             bool result;
             // Logical text becomes 1 or 0 before parsing.
-            args1[0] = bool.TryParse(args1[0], out result) ? Convert.ToInt16(result).ToString() : args1[0];
-            args1[1] = string.IsNullOrEmpty(args1[1]) ? "0" : args1[1];
-            args1[1] = bool.TryParse(args1[1], out result) ? Convert.ToInt16(result).ToString() : args1[1];
+            argArray[0] = bool.TryParse(argArray[0], out result) ? Convert.ToInt16(result).ToString() : argArray[0];
+            argArray[1] = string.IsNullOrEmpty(argArray[1]) ? "0" : argArray[1];
+            argArray[1] = bool.TryParse(argArray[1], out result) ? Convert.ToInt16(result).ToString() : argArray[1];
             int number;
             int chosen;
 
             // With NumberStyles.Any, int.TryParse accepts "3.0" but fails on "3.5" or on values
             // beyond the int range, and those return invalid_arguments.
-            if (int.TryParse(args1[0], NumberStyles.Any, null, out number)
-                && int.TryParse(args1[1], NumberStyles.Any, null, out chosen))
+            if (int.TryParse(argArray[0], NumberStyles.Any, null, out number)
+                && int.TryParse(argArray[1], NumberStyles.Any, null, out chosen))
             {
                 // Negative arguments are rejected. 0 and 0 pass, giving Math.Pow(0, 0) = 1.
                 if ((number == 0 && chosen < 0) || number < 0 || chosen < 0)
@@ -895,8 +895,8 @@ namespace Syncfusion.Calculate
 		/// <returns>Double value.</returns>
 		public string ComputeNormOdist(string argList)
         {
-            string[] args1 = SplitArgsPreservingQuotedCommas(argList);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(argList);
+            int args = argArray.GetLength(0);
             if (args != 4 || string.IsNullOrEmpty(argList))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -916,15 +916,15 @@ namespace Syncfusion.Calculate
             for (int i = 0; i < args; i++)
             {
                 // Empty arguments count as zero and logical text as 1 or 0.
-                args1[i] = GetValueFromArg(args1[i]);
-                args1[i] = string.IsNullOrEmpty(args1[i]) ? "0" : args1[i];
+                argArray[i] = GetValueFromArg(argArray[i]);
+                argArray[i] = string.IsNullOrEmpty(argArray[i]) ? "0" : argArray[i];
                 bool boolVal = false;
-                args1[i] = bool.TryParse(GetValueFromArg(args1[i]), out boolVal) ? Convert.ToInt16(boolVal).ToString() : args1[i];
+                argArray[i] = bool.TryParse(GetValueFromArg(argArray[i]), out boolVal) ? Convert.ToInt16(boolVal).ToString() : argArray[i];
             }
             // If x, mean or stdev fails to parse, "0" is returned.
-            if (double.TryParse(args1[0], NumberStyles.Any, null, out x)
-                && double.TryParse(args1[1], NumberStyles.Any, null, out mean)
-                && double.TryParse(args1[2], NumberStyles.Any, null, out stdev))
+            if (double.TryParse(argArray[0], NumberStyles.Any, null, out x)
+                && double.TryParse(argArray[1], NumberStyles.Any, null, out mean)
+                && double.TryParse(argArray[2], NumberStyles.Any, null, out stdev))
             {
                 // A zero or negative standard deviation returns ErrorStrings[4].
                 if (stdev <= 0)
@@ -938,7 +938,7 @@ namespace Syncfusion.Calculate
                 if (args != 3)
                 {
                     double flag;
-                    cumlative = args1[3] == TRUEVALUESTR || (double.TryParse(args1[3], NumberStyles.Any, null, out flag) && flag != 0) ? 1 : 0;
+                    cumlative = argArray[3] == TRUEVALUESTR || (double.TryParse(argArray[3], NumberStyles.Any, null, out flag) && flag != 0) ? 1 : 0;
                 }
                 if (cumlative == 0)
                 {
@@ -962,8 +962,8 @@ namespace Syncfusion.Calculate
 		/// <returns>Double value.</returns>
 		public string ComputeNormOinv(string argList)
         {
-            string[] args1 = SplitArgsPreservingQuotedCommas(argList);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(argList);
+            int args = argArray.GetLength(0);
             if (args != 3 || string.IsNullOrEmpty(argList))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -983,19 +983,19 @@ namespace Syncfusion.Calculate
             for (int i = 0; i < args; i++)
             {
                 // Quote marks are removed so that quoted numbers parse.
-                args1[i] = GetValueFromArg(args1[i]).Replace(TIC, string.Empty);
+                argArray[i] = GetValueFromArg(argArray[i]).Replace(TIC, string.Empty);
             }
             // Empty arguments become 0 and logical text 1 or 0. An empty or FALSE probability is
             // then rejected as 0, and TRUE as 1.
-            args1[0] = string.IsNullOrEmpty(args1[0]) ? "0" : args1[0];
-            args1[0] = bool.TryParse(args1[0], out val) ? Convert.ToInt16(val).ToString() : args1[0];
-            args1[1] = string.IsNullOrEmpty(args1[1]) ? "0" : args1[1];
-            args1[1] = bool.TryParse(args1[1], out val) ? Convert.ToInt16(val).ToString() : args1[1];
-            args1[2] = string.IsNullOrEmpty(args1[2]) ? "0" : args1[2];
-            args1[2] = bool.TryParse(args1[2], out val) ? Convert.ToInt16(val).ToString() : args1[2];
-            if (double.TryParse(args1[0], NumberStyles.Any, null, out probability)
-               && double.TryParse(args1[1], NumberStyles.Any, null, out mean)
-               && double.TryParse(args1[2], NumberStyles.Any, null, out stdev))
+            argArray[0] = string.IsNullOrEmpty(argArray[0]) ? "0" : argArray[0];
+            argArray[0] = bool.TryParse(argArray[0], out val) ? Convert.ToInt16(val).ToString() : argArray[0];
+            argArray[1] = string.IsNullOrEmpty(argArray[1]) ? "0" : argArray[1];
+            argArray[1] = bool.TryParse(argArray[1], out val) ? Convert.ToInt16(val).ToString() : argArray[1];
+            argArray[2] = string.IsNullOrEmpty(argArray[2]) ? "0" : argArray[2];
+            argArray[2] = bool.TryParse(argArray[2], out val) ? Convert.ToInt16(val).ToString() : argArray[2];
+            if (double.TryParse(argArray[0], NumberStyles.Any, null, out probability)
+               && double.TryParse(argArray[1], NumberStyles.Any, null, out mean)
+               && double.TryParse(argArray[2], NumberStyles.Any, null, out stdev))
             {
                 // The probability must lie strictly inside (0, 1) and stdev must be positive;
                 // arguments that fail to parse leave the result at 0.
@@ -1022,8 +1022,8 @@ namespace Syncfusion.Calculate
 		/// <returns>Double value.</returns>
 		public string ComputeNormOsODist(string argList)
         {
-            string[] args1 = SplitArgsPreservingQuotedCommas(argList);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(argList);
+            int args = argArray.GetLength(0);
             if ((args != 1 && args != 2) || string.IsNullOrEmpty(argList))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -1043,17 +1043,17 @@ namespace Syncfusion.Calculate
             double result = 0;
             for (int i = 0; i < args; i++)
             {
-                args1[i] = GetValueFromArg(args1[i]).Replace(TIC, string.Empty);
+                argArray[i] = GetValueFromArg(argArray[i]).Replace(TIC, string.Empty);
             }
-            if (double.TryParse(args1[0], NumberStyles.Any, null, out number))
+            if (double.TryParse(argArray[0], NumberStyles.Any, null, out number))
             {
                 if (args == 2)
                 {
                     // The second argument selects the cumulative form when it equals TRUEVALUESTR
                     // or is a nonzero number; 0 and other text select the density.
-                    cumulative = args1[1] == TRUEVALUESTR ? 1 : 0;
+                    cumulative = argArray[1] == TRUEVALUESTR ? 1 : 0;
                     double value;
-                    if (double.TryParse(args1[1], NumberStyles.Any, null, out value))
+                    if (double.TryParse(argArray[1], NumberStyles.Any, null, out value))
                     {
                         cumulative = value != 0 ? 1 : 0;
                     }
@@ -1179,8 +1179,8 @@ namespace Syncfusion.Calculate
 		/// <returns>Double value.</returns>
 		public string ComputeNormOsOInv(string argList)
         {
-            string[] args1 = SplitArgsPreservingQuotedCommas(argList);
-            int args = args1.GetLength(0);
+            string[] argArray = SplitArgsPreservingQuotedCommas(argList);
+            int args = argArray.GetLength(0);
             if (args != 1 || string.IsNullOrEmpty(argList))
             {
                 if (RethrowLibraryComputationExceptions)
@@ -1199,11 +1199,11 @@ namespace Syncfusion.Calculate
             bool val;
             for (int i = 0; i < args; i++)
             {
-                args1[i] = GetValueFromArg(args1[i]).Replace(TIC, string.Empty);
+                argArray[i] = GetValueFromArg(argArray[i]).Replace(TIC, string.Empty);
             }
             // Logical text becomes 1 or 0, and both are then rejected as probabilities.
-            args1[0] = bool.TryParse(args1[0], out val) ? Convert.ToInt16(val).ToString() : args1[0];
-            if (double.TryParse(args1[0], NumberStyles.Any, null, out probability))
+            argArray[0] = bool.TryParse(argArray[0], out val) ? Convert.ToInt16(val).ToString() : argArray[0];
+            if (double.TryParse(argArray[0], NumberStyles.Any, null, out probability))
             {
                 // The probability must lie strictly inside (0, 1), so the infinite results at 0
                 // and 1 are never returned from here. Non-numeric text returns "0".
