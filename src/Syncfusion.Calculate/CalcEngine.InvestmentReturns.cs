@@ -287,7 +287,7 @@ namespace Syncfusion.Calculate
                 redemption = GetValueFromArg(redemption);
                 basis = GetValueFromArg(basis);
                 basis = (string.IsNullOrEmpty(basis)) ? "0" : basis;
-                DateTime dt1 = DateTime.Now;
+                DateTime maturityDate = DateTime.Now;
                 double prVal = 0, redVal = 0;
                 double dblVal = 0, maturVal = 0;
 
@@ -306,10 +306,10 @@ namespace Syncfusion.Calculate
 
                 if (DateTime.TryParse(settlement.Replace(TIC, string.Empty), out DateTime dt) || double.TryParse(settlement, out dblVal))
                 {
-                    if (DateTime.TryParse(maturity.Replace(TIC, string.Empty), out dt1) || double.TryParse(maturity, out maturVal))
+                    if (DateTime.TryParse(maturity.Replace(TIC, string.Empty), out maturityDate) || double.TryParse(maturity, out maturVal))
                     {
                         // Year 1 means DateTime.TryParse failed and left the default value.
-                        if (dt.Year == 1 || dt1.Year == 1)
+                        if (dt.Year == 1 || maturityDate.Year == 1)
                         {
                             if (RethrowLibraryComputationExceptions)
                             {
@@ -323,7 +323,7 @@ namespace Syncfusion.Calculate
                         }
                         if (maturVal == 0)
                         {
-                            maturVal = dt1.ToOADate();
+                            maturVal = maturityDate.ToOADate();
                         }
                         // Settlement must come strictly before maturity.
                         if (dblVal > maturVal || dblVal == maturVal)
@@ -671,14 +671,14 @@ namespace Syncfusion.Calculate
                     f_x += val[p] / factor;
                     factor *= n;
                     // Each term of the slope uses factor after it has been raised one more power.
-                    // For p = 1 and n = 1.1, temp1 = 2 * val[1] / 1.21.
-                    double temp1 = ((p + 1) * val[p] / factor);
+                    // For p = 1 and n = 1.1, slopeTerm = 2 * val[1] / 1.21.
+                    double slopeTerm = ((p + 1) * val[p] / factor);
                     // A zero flow met while the slope sum is negative replaces the sum with its
                     // zero term instead of adding to it.
                     if (val[p] == 0 && f1_x < 0)
-                        f1_x = temp1;
+                        f1_x = slopeTerm;
                     else
-                        f1_x += temp1;
+                        f1_x += slopeTerm;
                 }
 
                 // f_x now holds the Newton step, the sum of discounted flows over the
