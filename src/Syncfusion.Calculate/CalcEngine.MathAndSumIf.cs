@@ -762,10 +762,10 @@ namespace Syncfusion.Calculate
             {
                 string temp = argList;
                 temp = temp.Contains("u") ? temp.Replace("u", string.Empty) : temp;
-                double temp1 = Convert.ToDouble(temp);
+                double numericValue = Convert.ToDouble(temp);
                 // Values above 1 are rejected here. Zero and negative values still reach the
                 // formula below.
-                if (temp1 > 1)
+                if (numericValue > 1)
                 {
                     if (RethrowLibraryComputationExceptions)
                         throw new ArgumentException(this.FormulaErrorStrings[invalid_Math_argument]);
