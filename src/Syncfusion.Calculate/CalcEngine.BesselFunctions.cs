@@ -217,7 +217,7 @@ namespace Syncfusion.Calculate
         {
             // u0, u1 and u2 are passed by ref and build up the Chebyshev sum across the
             // besselm*cheb calls.
-            double tmp2 = 0, tmp3 = 0, u0 = 0, u1 = 0, u2 = 0, a = 0, c = 0;
+            double chebyshevSmallX = 0, chebyshevLargeX = 0, u0 = 0, u1 = 0, u2 = 0, a = 0, c = 0;
             double retval;
 
             // I0 is even, so only |x| is evaluated.
@@ -229,39 +229,39 @@ namespace Syncfusion.Calculate
             // x = 4 it gives 0.
             if ((double)(x) <= 8)
             {
-                tmp2 = (double)(x) / (double)(2.0) - (double)(2.0);
+                chebyshevSmallX = (double)(x) / (double)(2.0) - (double)(2.0);
                 // The coefficients are supplied highest order first. Their order must not change,
                 // because each call folds into the previous state.
                 besselmfirstcheb(-(4.4153416464793395E-18), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (3.3307945188222384E-17), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(2.431279846547955E-16), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (1.715391285555133E-15), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(1.1685332877993451E-14), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (7.676185498604936E-14), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(4.856446783111929E-13), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (2.95505266312964E-12), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(1.726826291441556E-11), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (9.675809035373237E-11), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(5.189795601635263E-10), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (2.6598237246823866E-09), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(1.300025009986248E-08), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (6.046995022541919E-08), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(2.670793853940612E-07), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (1.1173875391201037E-06), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(4.4167383584587505E-06), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (1.6448448070728896E-05), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(5.754195010082104E-05), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (0.00018850288509584165), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(0.0005763755745385824), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (0.0016394756169413357), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(0.004324309995050576), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (0.010546460394594998), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(0.02373741480589947), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (0.04930528423967071), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(0.09490109704804764), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (0.17162090152220877), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, -(0.3046826723431984), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp2, (0.6767952744094761), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (3.3307945188222384E-17), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(2.431279846547955E-16), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (1.715391285555133E-15), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(1.1685332877993451E-14), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (7.676185498604936E-14), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(4.856446783111929E-13), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (2.95505266312964E-12), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(1.726826291441556E-11), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (9.675809035373237E-11), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(5.189795601635263E-10), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (2.6598237246823866E-09), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(1.300025009986248E-08), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (6.046995022541919E-08), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(2.670793853940612E-07), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (1.1173875391201037E-06), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(4.4167383584587505E-06), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (1.6448448070728896E-05), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(5.754195010082104E-05), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (0.00018850288509584165), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(0.0005763755745385824), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (0.0016394756169413357), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(0.004324309995050576), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (0.010546460394594998), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(0.02373741480589947), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (0.04930528423967071), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(0.09490109704804764), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (0.17162090152220877), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, -(0.3046826723431984), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevSmallX, (0.6767952744094761), ref u0, ref u1, ref u2);
                 // Half the difference of the first and third states finishes the series. The
                 // series approximates e^-x·I0(x), so it is multiplied back by e^x.
                 c = (double)(0.5) * (u0 - u2);
@@ -272,32 +272,32 @@ namespace Syncfusion.Calculate
             else
             {
                 // Above 8, 32/x - 2 maps (8, ∞) onto (-2, 2). For x = 16 it gives 0.
-                tmp3 = (double)(32.0) / (double)(x) - (double)(2.0);
+                chebyshevLargeX = (double)(32.0) / (double)(x) - (double)(2.0);
                 besselmfirstcheb(-(7.233180487874754E-18), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(4.830504485944182E-18), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (4.46562142029676E-17), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (3.461222867697461E-17), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(2.8276239805165836E-16), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(3.425485619677219E-16), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (1.7725601330565263E-15), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (3.8116806693526224E-15), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(9.554846698828307E-15), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(4.150569347287222E-14), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (1.54008621752141E-14), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (3.8527783827421426E-13), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (7.180124451383666E-13), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(1.7941785315068062E-12), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(1.3215811840447713E-11), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, -(3.1499165279632416E-11), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (1.1889147107846439E-11), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (4.94060238822497E-10), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (3.3962320257083865E-09), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (2.266668990498178E-08), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (2.0489185894690638E-07), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (2.8913705208347567E-06), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (6.889758346916825E-05), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (0.0033691164782556943), ref u0, ref u1, ref u2);
-                besselmnextcheb(tmp3, (0.8044904110141088), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(4.830504485944182E-18), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (4.46562142029676E-17), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (3.461222867697461E-17), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(2.8276239805165836E-16), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(3.425485619677219E-16), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (1.7725601330565263E-15), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (3.8116806693526224E-15), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(9.554846698828307E-15), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(4.150569347287222E-14), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (1.54008621752141E-14), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (3.8527783827421426E-13), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (7.180124451383666E-13), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(1.7941785315068062E-12), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(1.3215811840447713E-11), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, -(3.1499165279632416E-11), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (1.1889147107846439E-11), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (4.94060238822497E-10), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (3.3962320257083865E-09), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (2.266668990498178E-08), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (2.0489185894690638E-07), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (2.8913705208347567E-06), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (6.889758346916825E-05), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (0.0033691164782556943), ref u0, ref u1, ref u2);
+                besselmnextcheb(chebyshevLargeX, (0.8044904110141088), ref u0, ref u1, ref u2);
                 c = (double)(0.5) * (u0 - u2);
                 // This series approximates e^-x·√x·I0(x). Math.Exp overflows to infinity once x
                 // passes about 709.
