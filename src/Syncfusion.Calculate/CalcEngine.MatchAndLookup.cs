@@ -940,7 +940,7 @@ namespace Syncfusion.Calculate
             {
                 // An empty cellValue list throws here.
                 string nextValue = cellValue[0];
-                int count1 = 0, match = 0;
+                int candidateCount = 0, match = 0;
                 if (!isRangeModified)
                 {
                     for (int i = 0; i < cellValue.Count; i++)
@@ -956,7 +956,7 @@ namespace Syncfusion.Calculate
                                 {
                                     nextValue = cellValue[i];
                                     match = i;
-                                    count1++;
+                                    candidateCount++;
                                 }
                             }
                         }
@@ -966,12 +966,12 @@ namespace Syncfusion.Calculate
                             {
                                 nextValue = cellValue[i];
                                 match = i;
-                                count1++;
+                                candidateCount++;
                             }
                         }
                         else
                         {
-                            if (count1 != 0)
+                            if (candidateCount != 0)
                                 break;
                         }
                     }
@@ -990,19 +990,19 @@ namespace Syncfusion.Calculate
                                 if (lookupnumVal1 >= cellnumVal1)
                                 {
                                     nextValue = resultArray[i];
-                                    count1++;
+                                    candidateCount++;
                                 }
                             }
                         }
                         else
                         {
-                            if (count1 != 0)
+                            if (candidateCount != 0)
                                 break;
                         }
                     }
                 }
                 // No value at or below the lookup value means nothing was found.
-                if (count1 == 0)
+                if (candidateCount == 0)
                     return ErrorStrings[0].ToString();
                 // In the three-argument form the result comes from the result vector at the match.
                 if (!isRangeModified && s.Length == 3)
