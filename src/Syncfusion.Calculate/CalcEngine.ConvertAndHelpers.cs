@@ -988,7 +988,7 @@ namespace Syncfusion.Calculate
             int n1 = range.GetLength(0);
             double difference = 0;
             double Amplification = 0;
-            int count2 = 0;
+            int deviationCount = 0;
             for (int i = 0; i < n1; i++)
             {
                 average += range[i];
@@ -998,10 +998,10 @@ namespace Syncfusion.Calculate
             for (int i = 0; i < n1; i++)
             {
                 difference += Math.Pow((range[i] - average), 2);
-                count2++;
+                deviationCount++;
             }
             // Divides by n and not n-1, so this is the population standard deviation.
-            Amplification = difference / count2;
+            Amplification = difference / deviationCount;
             return Math.Sqrt(Amplification);
         }
 
