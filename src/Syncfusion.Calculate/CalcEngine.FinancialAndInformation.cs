@@ -1139,15 +1139,15 @@ namespace Syncfusion.Calculate
             // the value is always compared as text.
             bool lookupIsNumeric = startFromFirst ? double.TryParse(lookup, NumberStyles.Any, null, out numVal) : false;
 
-            int index1 = region.IndexOf(":");
-            if (index1 == -1)
+            int colonIndex = region.IndexOf(":");
+            if (colonIndex == -1)
             {
                 // A single-cell region is expanded to "A1:A1" so that the row and column parsing
                 // below always has both ends.
                 region = region + ":" + region;
-                index1 = region.IndexOf(":");
+                colonIndex = region.IndexOf(":");
             }
-            int test = region.Substring(0, index1).LastIndexOf('!');
+            int test = region.Substring(0, colonIndex).LastIndexOf('!');
             ICalcData gridTemp = this.grid;
             GridSheetFamilyItem sheetFamilyItem = GetSheetFamilyItem(this.grid);
             // A "!" before the colon means the region names a sheet. this.grid is switched to that
@@ -1170,10 +1170,10 @@ namespace Syncfusion.Calculate
                 else
                     this.grid = (ICalcData)sheetFamilyItem.TokenToParentObject[region.Substring(0, test + 1)];
             }
-            int beginRow = RowIndex(region.Substring(0, index1));
-            int endRow = RowIndex(region.Substring(index1 + 1));
-            int beginCol = ColIndex(region.Substring(0, index1));
-            int endCol = ColIndex(region.Substring(index1 + 1));
+            int beginRow = RowIndex(region.Substring(0, colonIndex));
+            int endRow = RowIndex(region.Substring(colonIndex + 1));
+            int beginCol = ColIndex(region.Substring(0, colonIndex));
+            int endCol = ColIndex(region.Substring(colonIndex + 1));
             if (this.grid is ISheetData)
             {
                 // The check returns an error when the row bounds are mismatched, i.e. exactly one
@@ -1237,7 +1237,7 @@ namespace Syncfusion.Calculate
             string value = string.Empty;
             int c = beginCol;
             string toMatch = string.Empty;
-            double double2 = default(double);
+            double toMatchNumber = default(double);
             bool flagFound = true;
             bool flagFoundExactly = false;
             // A cached exact-match index lets the column scan be skipped. This only happens when
@@ -1275,8 +1275,8 @@ namespace Syncfusion.Calculate
                     // A column stops the scan when it equals the lookup exactly, or, for an
                     // approximate lookup, when it is the first one greater than the lookup value.
                     // A numeric lookup compares numerically; anything else compares as strings.
-                    if ((toMatch == lookup) || (startFromFirst && (lookupIsNumeric?(double.TryParse(toMatch, NumberStyles.Any, null, out double2)
-                         && (double2.CompareTo(numVal) > 0)): (toMatch.CompareTo(lookup) > 0))))
+                    if ((toMatch == lookup) || (startFromFirst && (lookupIsNumeric?(double.TryParse(toMatch, NumberStyles.Any, null, out toMatchNumber)
+                         && (toMatchNumber.CompareTo(numVal) > 0)): (toMatch.CompareTo(lookup) > 0))))
                     {
                         if (toMatch == lookup)
                         {
