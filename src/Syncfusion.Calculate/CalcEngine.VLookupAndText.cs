@@ -471,9 +471,9 @@ namespace Syncfusion.Calculate
             if (args_count != 1 && !IsArrayFormula)
                 return FormulaErrorStrings[this.wrong_number_arguments];
 
-            string string2 = args[0];
-            string number1 = "";
-            double number2 = 0;
+            string arg = args[0];
+            string cellText = "";
+            double length = 0;
             string argsResult = "";
 
             //This condition is used to handle LEN function within array formula.
@@ -482,18 +482,18 @@ namespace Syncfusion.Calculate
                 string str = this.ArrayParser.ComputeInteriorFunction(range, "LEN", computeFunctionLevel);
                 if (str != string.Empty)
                     return str;
-                if (string2.IndexOf(':') > -1)
+                if (arg.IndexOf(':') > -1)
                 {
-                    string2 = GetCellsFromArgs(string2)[0];
+                    arg = GetCellsFromArgs(arg)[0];
                 }
             }            
-            if (string2.IndexOf(':') > -1 && string2.IndexOf(':') > 2)
+            if (arg.IndexOf(':') > -1 && arg.IndexOf(':') > 2)
             {
-                foreach (string str in GetCellsFromArgs(string2))
+                foreach (string str in GetCellsFromArgs(arg))
                 {
                     try
                     {
-                        number1 = GetValueFromArg(str).Replace(TIC, string.Empty);
+                        cellText = GetValueFromArg(str).Replace(TIC, string.Empty);
 
                     }
                     catch (System.Exception o)
@@ -506,15 +506,15 @@ namespace Syncfusion.Calculate
                         else
                             return o.Message;
                     }
-                    bool perform_Len = number1.StartsWith(TIC) && number1.EndsWith(TIC);
-                    argsResult += (perform_Len) ? number1.Length - 2 : number1.Length;
+                    bool perform_Len = cellText.StartsWith(TIC) && cellText.EndsWith(TIC);
+                    argsResult += (perform_Len) ? cellText.Length - 2 : cellText.Length;
                     argsResult += ";";                    
                 }
                 argsResult = TIC + argsResult.Substring(0, argsResult.Length - 1) + TIC;
             }
-            else if(string2.StartsWith(TIC) && string2.EndsWith(TIC)&&(string2.IndexOf(";")>-1))
+            else if(arg.StartsWith(TIC) && arg.EndsWith(TIC)&&(arg.IndexOf(";")>-1))
             {
-                string[] tempSplit=string2.Replace(TIC,string.Empty).Split(';');                
+                string[] tempSplit=arg.Replace(TIC,string.Empty).Split(';');                
                 foreach (string str in tempSplit)
                 {                   
                     bool perform_Len = str.StartsWith(TIC) && str.EndsWith(TIC);
@@ -525,10 +525,10 @@ namespace Syncfusion.Calculate
             }
             else
             {
-                string2 = GetValueFromArg(string2);
-                bool perform_Len = string2.StartsWith(TIC) && string2.EndsWith(TIC);
-                number2 = (perform_Len) ? string2.Length - 2 : string2.Length;
-                return number2.ToString();
+                arg = GetValueFromArg(arg);
+                bool perform_Len = arg.StartsWith(TIC) && arg.EndsWith(TIC);
+                length = (perform_Len) ? arg.Length - 2 : arg.Length;
+                return length.ToString();
             }
             return argsResult;
         }
