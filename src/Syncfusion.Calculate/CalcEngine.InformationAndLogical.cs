@@ -103,39 +103,39 @@ namespace Syncfusion.Calculate
                 else if (!arg.StartsWith(TIC) && arg.IndexOf(':') > -1)
                 {
                     int colon = arg.IndexOf(":");
-                    int firstRow1 = RowIndex(arg.Substring(0, colon));
-                    int lastRow1 = RowIndex(arg.Substring(colon + 1));
+                    int firstRow = RowIndex(arg.Substring(0, colon));
+                    int lastRow = RowIndex(arg.Substring(colon + 1));
 
                     // If exactly one end of the range has no row (RowIndex gives -1), the range is
                     // rejected. Both ends lacking rows, as in whole-column ranges, is allowed.
-                    if (firstRow1.Equals(-1) != lastRow1.Equals(-1))
+                    if (firstRow.Equals(-1) != lastRow.Equals(-1))
                     {
                         return ErrorStrings[5].ToString();
                     }
 
-                    int firstCol1 = ColIndex(arg.Substring(0, colon));
-                    int lastCol1 = ColIndex(arg.Substring(colon + 1));
+                    int firstCol = ColIndex(arg.Substring(0, colon));
+                    int lastCol = ColIndex(arg.Substring(colon + 1));
 
                     // Missing row or column bounds (-1) are filled from the sheet's used area.
                     // This applies only when the grid supports ISheetData.
                     if (grid is ISheetData)
                     {
-                        if (firstRow1 == -1 && grid is ISheetData)
-                            firstRow1 = (grid as ISheetData).GetFirstRow();
+                        if (firstRow == -1 && grid is ISheetData)
+                            firstRow = (grid as ISheetData).GetFirstRow();
 
-                        if (firstCol1 == -1 && grid is ISheetData)
-                            firstCol1 = (grid as ISheetData).GetFirstColumn();
+                        if (firstCol == -1 && grid is ISheetData)
+                            firstCol = (grid as ISheetData).GetFirstColumn();
 
-                        if (lastRow1 == -1 && grid is ISheetData)
-                            lastRow1 = (grid as ISheetData).GetLastRow();
+                        if (lastRow == -1 && grid is ISheetData)
+                            lastRow = (grid as ISheetData).GetLastRow();
 
-                        if (lastCol1 == -1 && grid is ISheetData)
-                            lastCol1 = (grid as ISheetData).GetLastColumn();
+                        if (lastCol == -1 && grid is ISheetData)
+                            lastCol = (grid as ISheetData).GetLastColumn();
                     }
 
                     // Every range must have the same number of cells as the first one. For
                     // example, A1:B2 (4 cells) followed by C1:C3 (3 cells) gives an error.
-                    if (vector != null && Count != (lastRow1 - firstRow1 + 1) * (lastCol1 - firstCol1 + 1))
+                    if (vector != null && Count != (lastRow - firstRow + 1) * (lastCol - firstCol + 1))
                     {
                         if (rethrowLibraryComputationExceptions)
                             throw new ArgumentException(FormulaErrorStrings[bad_formula]);
@@ -146,7 +146,7 @@ namespace Syncfusion.Calculate
                     {
                         // The first range sizes the vector, and every element is seeded with 1 so
                         // that the first multiplication leaves the cell values unchanged.
-                        Count = (lastRow1 - firstRow1 + 1) * (lastCol1 - firstCol1 + 1);
+                        Count = (lastRow - firstRow + 1) * (lastCol - firstCol + 1);
                         vector = new double[Count];
 
                         for (colon = 0; colon < Count; colon++)
@@ -155,25 +155,25 @@ namespace Syncfusion.Calculate
                         }
                     }
 
-                    GridSheetFamilyItem item1 = GetSheetFamilyItem(this.grid);
+                    GridSheetFamilyItem family = GetSheetFamilyItem(this.grid);
                     string token = GetSheetTokenFromReference(arg);
 
                     // An empty sheet token means the current grid. Otherwise the token is looked
                     // up among the sheets of the same family.
-                    ICalcData data = token == null || token == string.Empty ? this.grid : (ICalcData)item1.TokenToParentObject[token];
+                    ICalcData data = token == null || token == string.Empty ? this.grid : (ICalcData)family.TokenToParentObject[token];
 
                     colon = 0;
-                    for (int row1 = firstRow1; row1 <= lastRow1; row1++)
+                    for (int row = firstRow; row <= lastRow; row++)
                     {
-                        for (int col = firstCol1; col <= lastCol1; col++)
+                        for (int col = firstCol; col <= lastCol; col++)
                         {
                             // Numbers multiply in directly, and booleans multiply in as 1 or 0.
                             // Any other cell content, including text, sets the element to 0.
-                            if (double.TryParse(GetValueFromParentObject(data, row1, col).Replace(TIC, string.Empty), NumberStyles.Any, null, out number))
+                            if (double.TryParse(GetValueFromParentObject(data, row, col).Replace(TIC, string.Empty), NumberStyles.Any, null, out number))
                             {
                                 vector[colon] = vector[colon] * number;
                             }
-                            else if (bool.TryParse(GetValueFromParentObject(data, row1, col).Replace(TIC, string.Empty), out valueAsBool))
+                            else if (bool.TryParse(GetValueFromParentObject(data, row, col).Replace(TIC, string.Empty), out valueAsBool))
                             {
                                 vector[colon] = vector[colon] * Convert.ToDouble(valueAsBool);
                             }
