@@ -914,19 +914,19 @@ namespace Syncfusion.Calculate
                 else
                     return this.FormulaErrorStrings[wrong_number_arguments];
             }
-            string args1 = "";
+            string intlArgs = "";
             double result = 0;
             if (noofargs == 3)
             {
                 // WORKDAY is WORKDAY.INTL with weekend code 1 (Saturday and Sunday). The holidays
                 // argument moves to fourth place.
-                args1 = data[0] + ParseArgumentSeparator.ToString() + data[1] + ParseArgumentSeparator.ToString() + "1" + ParseArgumentSeparator.ToString() + data[2];
+                intlArgs = data[0] + ParseArgumentSeparator.ToString() + data[1] + ParseArgumentSeparator.ToString() + "1" + ParseArgumentSeparator.ToString() + data[2];
             }
             else
             {
-                args1 = data[0] + ParseArgumentSeparator.ToString() + data[1] + ParseArgumentSeparator.ToString() + "1";
+                intlArgs = data[0] + ParseArgumentSeparator.ToString() + data[1] + ParseArgumentSeparator.ToString() + "1";
             }
-            string res = ComputeWorkDayintl(args1);
+            string res = ComputeWorkDayintl(intlArgs);
             // Errors from the INTL computation are passed through unchanged.
             if (this.ErrorStrings.Contains(res))
                 return res;
