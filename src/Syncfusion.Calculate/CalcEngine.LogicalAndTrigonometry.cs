@@ -1381,12 +1381,12 @@ namespace Syncfusion.Calculate
             }
             else if (arg.IndexOf(';') > -1)
             {
-                string[] args1 = SplitArguments(arg.Replace(TIC, ""), ';');
-                for (int i = 1; i < args1.Length; i++)
+                string[] rows = SplitArguments(arg.Replace(TIC, ""), ';');
+                for (int i = 1; i < rows.Length; i++)
                 {
                     // Each ';'-separated row must have as many comma items as row index 1. A
                     // mismatch is reported as the wrong number of arguments.
-                    if (SplitArgsPreservingQuotedCommas(args1[i - 1]).Length != SplitArgsPreservingQuotedCommas(args1[1]).Length)
+                    if (SplitArgsPreservingQuotedCommas(rows[i - 1]).Length != SplitArgsPreservingQuotedCommas(rows[1]).Length)
                     {
                         if (RethrowLibraryComputationExceptions)
                         {
@@ -1399,7 +1399,7 @@ namespace Syncfusion.Calculate
                     }
                     else
                     {
-                        theCount = SplitArgsPreservingQuotedCommas(args1[0]).Length;
+                        theCount = SplitArgsPreservingQuotedCommas(rows[0]).Length;
                     }
                 }
             }
