@@ -562,20 +562,20 @@ namespace Syncfusion.Windows.Forms.CellGrid
 
         internal string ValueToTextArrayCalculation(string[] range)
         {
-            string[] result1 = null;
-            string result2 = string.Empty;
+            string[] values = null;
+            string result = string.Empty;
             if (range[0].StartsWith(TIC) && range[0].EndsWith(TIC))
             {
                 // A fully quoted inline array is split into its elements.
-                result1 = range[0].Replace(TIC, string.Empty).Split(new char[] { ',' });
+                values = range[0].Replace(TIC, string.Empty).Split(new char[] { ',' });
             }
             else if (IsRange(range[0]))
             {
-                result1 = GetCellsFromArgs(range[0]).Select(cell => GetValueFromArg(cell)).ToArray();
+                values = GetCellsFromArgs(range[0]).Select(cell => GetValueFromArg(cell)).ToArray();
             }
             else
             {
-                result1 = new string[] { GetValueFromArg(range[0]) };
+                values = new string[] { GetValueFromArg(range[0]) };
             }
             string format = string.Empty;
             var resultString = new StringBuilder();
@@ -594,18 +594,18 @@ namespace Syncfusion.Windows.Forms.CellGrid
             // returned.
             if (computedValueLevel > 1)
             {
-                for (int i = 0; i < result1.Length; i++)
+                for (int i = 0; i < values.Length; i++)
                 {
-                    resultString.Append(TIC).Append(ValueToTextCalculation(result1[i], format)).Append(TIC).Append(';');
+                    resultString.Append(TIC).Append(ValueToTextCalculation(values[i], format)).Append(TIC).Append(';');
                 }
-                result2 = resultString.ToString();
-                result2 = result2.Remove(result2.Length - 1);
+                result = resultString.ToString();
+                result = result.Remove(result.Length - 1);
             }
             else
             {
-                result2 = ValueToTextCalculation(result1[0], format);
+                result = ValueToTextCalculation(values[0], format);
             }
-            return result2;
+            return result;
         }
 
         public string ComputeArrayToText(string args)
@@ -801,25 +801,25 @@ namespace Syncfusion.Windows.Forms.CellGrid
             string range;
             string ignore;
             string scanByColumn;
-            var result1 = CheckingErrorStringsOfArgument(out ignore, out scanByColumn, out range, args);
-            if (!string.IsNullOrEmpty(result1))
+            var errorString = CheckingErrorStringsOfArgument(out ignore, out scanByColumn, out range, args);
+            if (!string.IsNullOrEmpty(errorString))
             {
-                return result1;
+                return errorString;
             }
-            string result2 = string.Empty;
+            string result = string.Empty;
             bool isFormulaToRow = false;
-            result2 = ConvertValuesOfArray(range, ignore, scanByColumn, isFormulaToRow);
+            result = ConvertValuesOfArray(range, ignore, scanByColumn, isFormulaToRow);
             if (computeFunctionLevel > 0)
             {
-                return TIC + result2 + TIC;
+                return TIC + result + TIC;
             }
             // At top level only the first cell of the spilled result is returned.
-            if (result2.Contains(";"))
+            if (result.Contains(";"))
             {
-                string[] test1 = result2.Split(new char[] { ';' });
-                return test1[0];
+                string[] elements = result.Split(new char[] { ';' });
+                return elements[0];
             }
-            return result2;
+            return result;
         }
 
         string CheckingErrorStringsOfArgument(out string ignore, out string scanByColumn, out string range, string args)
@@ -1114,24 +1114,24 @@ namespace Syncfusion.Windows.Forms.CellGrid
         public string ComputeToRow(string args)
         {
             string range, ignore, scanByColumn;
-            var result1 = CheckingErrorStringsOfArgument(out ignore, out scanByColumn, out range, args);
-            if (!string.IsNullOrEmpty(result1))
+            var errorString = CheckingErrorStringsOfArgument(out ignore, out scanByColumn, out range, args);
+            if (!string.IsNullOrEmpty(errorString))
             {
-                return result1;
+                return errorString;
             }
-            string result2 = string.Empty;
+            string result = string.Empty;
             bool isFormulaToRow = true;
-            result2 = ConvertValuesOfArray(range, ignore, scanByColumn, isFormulaToRow);
+            result = ConvertValuesOfArray(range, ignore, scanByColumn, isFormulaToRow);
             if (computeFunctionLevel > 0)
             {
-                return TIC + result2 + TIC;
+                return TIC + result + TIC;
             }
-            if (result2.Contains(parseArgumentSeparator.ToString()))
+            if (result.Contains(parseArgumentSeparator.ToString()))
             {
-                string[] test1 = result2.Split(parseArgumentSeparator);
-                return test1[0];
+                string[] elements = result.Split(parseArgumentSeparator);
+                return elements[0];
             }
-            return result2;
+            return result;
         }
 
         public string ComputeChooseCols(string args)
@@ -1182,16 +1182,16 @@ namespace Syncfusion.Windows.Forms.CellGrid
             }
             bool isFormulaToRow = true;
             int numberOfRows, numberOfColumns;
-            var value1 = new List<string>();
+            var arrayValues = new List<string>();
             // GetValuesOfArray's out parameters are columns first, then rows, so here numberOfRows
             // receives the column count and numberOfColumns receives the row count. The range
             // check below compares column indexes against numberOfRows for that reason.
-            GetValuesOfArray(out numberOfRows, out numberOfColumns, out value1, Splitargs[0]);
+            GetValuesOfArray(out numberOfRows, out numberOfColumns, out arrayValues, Splitargs[0]);
             int[] orderArray;
-            string result1 = GetIndexes(Splitargs, numberOfRows, numberOfColumns, isFormulaToRow, out orderArray);
-            if (result1 != string.Empty)
+            string indexError = GetIndexes(Splitargs, numberOfRows, numberOfColumns, isFormulaToRow, out orderArray);
+            if (indexError != string.Empty)
             {
-                return result1;
+                return indexError;
             }
             // Each chosen column number must not exceed the column count, which is passed here as
             // numberOfRows because of the swapped outputs above.
@@ -1206,30 +1206,30 @@ namespace Syncfusion.Windows.Forms.CellGrid
                     return (ErrorStrings[1].ToString());
                 }
             }
-            string values = ChooseValuesFromArray(Splitargs[0], orderArray, numberOfRows, numberOfColumns, value1, isFormulaToRow);
+            string values = ChooseValuesFromArray(Splitargs[0], orderArray, numberOfRows, numberOfColumns, arrayValues, isFormulaToRow);
             if (computeFunctionLevel > 0)
             {
                 return TIC + values + TIC;
             }
-            string[] result2 = null;
+            string[] elements = null;
             // When not nested, only the top-left element of the chosen columns is returned,
             // whatever the result's shape.
             if (values.Contains(';') && !values.Contains(parseArgumentSeparator))
             {
-                result2 = values.Split(';');
+                elements = values.Split(';');
             }
             else if (values.Contains(parseArgumentSeparator) && !values.Contains(';'))
             {
-                result2 = values.Split(parseArgumentSeparator);
+                elements = values.Split(parseArgumentSeparator);
             }
             else if (values.Contains(';') && values.Contains(parseArgumentSeparator))
             {
-                result2 = values.Split(';');
-                return result2[0].Split(parseArgumentSeparator)[0];
+                elements = values.Split(';');
+                return elements[0].Split(parseArgumentSeparator)[0];
             }
-            if (result2 != null)
+            if (elements != null)
             {
-                return result2[0];
+                return elements[0];
             }
             return values;
         }
