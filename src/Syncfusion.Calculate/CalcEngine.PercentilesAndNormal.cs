@@ -477,8 +477,8 @@ namespace Syncfusion.Calculate
             }
 
             double value, count = 3;
-            string Value1 = GetValueFromArg(argArray[1]);
-            if (!double.TryParse(Value1, NumberStyles.Any, null, out value))
+            string argText = GetValueFromArg(argArray[1]);
+            if (!double.TryParse(argText, NumberStyles.Any, null, out value))
             {
                 return FormulaErrorStrings[this.invalid_arguments];
             }
@@ -493,10 +493,10 @@ namespace Syncfusion.Calculate
             }
             if (args == 3)
             {
-                Value1 = GetValueFromArg(argArray[2]);
+                argText = GetValueFromArg(argArray[2]);
                 // NumberStyles.Integer makes a fractional digit count fail to parse, and counts
                 // below 1 are rejected.
-                if (!double.TryParse(Value1, NumberStyles.Integer, null, out count) || count < 1)
+                if (!double.TryParse(argText, NumberStyles.Integer, null, out count) || count < 1)
                 {
                     return FormulaErrorStrings[this.invalid_arguments];
                 }
@@ -650,8 +650,8 @@ namespace Syncfusion.Calculate
             }
 
             double val, count = 3;
-            string Value1 = GetValueFromArg(argArray[1]);
-            if (!double.TryParse(Value1, NumberStyles.Any, null, out val))
+            string argText = GetValueFromArg(argArray[1]);
+            if (!double.TryParse(argText, NumberStyles.Any, null, out val))
             {
                 if (RethrowLibraryComputationExceptions)
                 {
@@ -661,8 +661,8 @@ namespace Syncfusion.Calculate
             }
             if (args == 3)
             {
-                Value1 = GetValueFromArg(argArray[2]);
-                if (!double.TryParse(Value1, NumberStyles.Integer, null, out count) || count < 1)
+                argText = GetValueFromArg(argArray[2]);
+                if (!double.TryParse(argText, NumberStyles.Integer, null, out count) || count < 1)
                 {
                     if (RethrowLibraryComputationExceptions)
                     {
