@@ -456,8 +456,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         {
             double verticalOffset = 0;
             double horizontalOffset = 0;
-            verticalOffset = ((ScrollableFrame)this.spreadsheetGrid.Container).VerticalOffset;
-            horizontalOffset = ((ScrollableFrame)this.spreadsheetGrid.Container).HorizontalOffset;
+            verticalOffset = this.spreadsheetGrid.Container.VerticalOffset;
+            horizontalOffset = this.spreadsheetGrid.Container.HorizontalOffset;
             GridRangeInfo range = spreadsheetGrid.SelectedRanges.ActiveRange;
             Rect rect = spreadsheetGrid.SelectionController.SelectedCellsRect;
             bool popupIsOpen = false;

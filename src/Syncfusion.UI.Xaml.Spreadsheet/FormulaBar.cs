@@ -798,7 +798,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                                 // An existing name is found in the workbook by case-insensitive
                                 // match and selected on its own sheet. Names on hidden sheets are
                                 // ignored.
-                                var newName = ((IEnumerable)this.spreadsheet.ActiveGrid.Worksheet.Workbook.Names).Cast<IName>().FirstOrDefault(n => n.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+                                var newName = this.spreadsheet.ActiveGrid.Worksheet.Workbook.Names.Cast<IName>().FirstOrDefault(n => n.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
                                 if (newName != null)
                                 {
                                     var iname = newName.RefersToRange;
@@ -1032,7 +1032,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                         var startColumn = GridExcelHelper.ColumnIndex(strCell);
 
                         // Find name based on the index and name
-                        var name = ((IEnumerable)this.spreadsheet.ActiveGrid.Worksheet.Workbook.Names).Cast<IName>().FirstOrDefault(n => n.Name.Equals(strCell, StringComparison.OrdinalIgnoreCase));
+                        var name = this.spreadsheet.ActiveGrid.Worksheet.Workbook.Names.Cast<IName>().FirstOrDefault(n => n.Name.Equals(strCell, StringComparison.OrdinalIgnoreCase));
                         GridRangeInfo range = GridRangeInfo.Empty;
                         // If the part after "!" is not a cell address, a workbook name with that
                         // text is tried, and its top-left cell becomes the target.

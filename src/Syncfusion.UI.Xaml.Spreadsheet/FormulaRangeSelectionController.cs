@@ -1116,10 +1116,10 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                     break;
                 case Windows.System.VirtualKey.PageDown:
                     // Paging uses the scroll axis, so the step equals one visible page of rows.
-                    row = ((ScrollableFrame)ActiveGrid.VisualContainer).ScrollRows.GetNextPage(row);
+                    row = ActiveGrid.VisualContainer.ScrollRows.GetNextPage(row);
                     break;
                 case Windows.System.VirtualKey.PageUp:
-                    row = ((ScrollableFrame)ActiveGrid.VisualContainer).ScrollRows.GetPreviousPage(row);
+                    row = ActiveGrid.VisualContainer.ScrollRows.GetPreviousPage(row);
                     break;
             }
             // The result is clamped to the content area: rows from HeaderRows to RowCount - 1,

@@ -81,7 +81,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             // shape must not be used after disposal.
             if (Shape != null)
             {
-               (Shape as Syncfusion.XlsIO.Implementation.CommonObject).Dispose();
+               Shape.Dispose();
                 Shape = null;
             }
 

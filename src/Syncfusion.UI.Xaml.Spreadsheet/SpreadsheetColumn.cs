@@ -781,7 +781,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                         // Highlight rules run here only when the last one comes after the last
                         // color scale; otherwise the color scale is applied below. IndexOf of a
                         // missing rule is -1.
-                        if (((CollectionBase<IConditionalFormat>)conditionalFormat).IndexOf(lastHighlightRule) > ((CollectionBase<IConditionalFormat>)conditionalFormat).IndexOf(lastColorScaleRule))
+                        if (conditionalFormat.IndexOf(lastHighlightRule) > conditionalFormat.IndexOf(lastColorScaleRule))
                         {
                             checkFirst = false;
 

@@ -365,8 +365,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             double vPos = 0.0, hPos = 0.0;
             // Popup offsets are relative to the view, so the container's scroll offsets are
             // subtracted from the cell positions below.
-            vPos = ((ScrollableFrame)Grid.Container).VerticalOffset;
-            hPos = ((ScrollableFrame)Grid.Container).HorizontalOffset;
+            vPos = Grid.Container.VerticalOffset;
+            hPos = Grid.Container.HorizontalOffset;
             GridRangeInfo range = Grid.SelectedRanges.ActiveRange;
 
             Rect rect = Grid.SelectionController.SelectedCellsRect;
@@ -934,7 +934,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                     while (count < this.PasteRangeList.Count)
                     {
                         var expandedRanges = this.GetExpandedRange(this.PasteRangeList);
-                        this.TargetRange = (GridRangeInfo)expandedRanges[count].Clone();
+                        this.TargetRange = expandedRanges[count].Clone();
                         var pastingArgs = new SpreadsheetPastingEventArgs(this.SourceRange, this.TargetRange, this.NeedToCut, this.ActiveGrid, this.option);
                         // A handler that cancels stops the whole paste at once. The transaction is
                         // committed and no Pasted event fires.
@@ -1119,7 +1119,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
 
             // The expanded range is cloned so that later changes to SourceRange do not alter the
             // live selection.
-            this.SourceRange = (GridRangeInfo)this.GetExpandedRange(selection).ActiveRange.Clone();
+            this.SourceRange = this.GetExpandedRange(selection).ActiveRange.Clone();
             string excelAddress = GridExcelHelper.ConvertGridRangeToExcelRange(this.SourceRange, this.ActiveGrid);
             this.SourceWorkbookRange = this.ActiveWorksheet.Range[excelAddress];
 
@@ -1171,7 +1171,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             }
             
             // Copy does not check protection; only the number of selections decides.
-            this.SourceRange = (GridRangeInfo)this.GetExpandedRange(selection).ActiveRange.Clone();
+            this.SourceRange = this.GetExpandedRange(selection).ActiveRange.Clone();
             if (selection.Count == 1)
             {
                 return true;
@@ -1206,7 +1206,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
                 for (int i = 0; i < mrangeList.Count; i++)
                 {
                     var expandedRanges = this.GetExpandedRange(mrangeList);
-                    this.TargetRange = (GridRangeInfo)expandedRanges[i].Clone();
+                    this.TargetRange = expandedRanges[i].Clone();
                     string excelTargetRange = GridExcelHelper.ConvertGridRangeToExcelRange(this.TargetRange, this.ActiveGrid);
                     this.TargetWorkbookRange = this.ActiveWorksheet.Range[excelTargetRange];
 

@@ -1206,7 +1206,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             {
                 // The protection test casts the sheet to ITabSheet, so the active sheet must
                 // implement it.
-                var enabled = !((ITabSheet)this.WeltaTro.ActiveSheet).IsPasswordProtected;
+                var enabled = !this.WeltaTro.ActiveSheet.IsPasswordProtected;
                 if (Insert_Hyperlink != null)
                     this.Insert_Hyperlink.IsEnabled = enabled;
                 if (CommentBox != null)
@@ -1398,13 +1398,13 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (this.WeltaTro.ActiveSheet == null)
                 return;
             if (Format_ProtectSheet != null)
-                Format_ProtectSheet.Visibility = ((ITabSheet)this.WeltaTro.ActiveSheet).IsPasswordProtected ? Visibility.Collapsed : Visibility.Visible;
+                Format_ProtectSheet.Visibility = this.WeltaTro.ActiveSheet.IsPasswordProtected ? Visibility.Collapsed : Visibility.Visible;
             if (Format_UnProtectSheet != null)
-                Format_UnProtectSheet.Visibility = ((ITabSheet)this.WeltaTro.ActiveSheet).IsPasswordProtected ? Visibility.Visible : Visibility.Collapsed;
+                Format_UnProtectSheet.Visibility = this.WeltaTro.ActiveSheet.IsPasswordProtected ? Visibility.Visible : Visibility.Collapsed;
             if (Changes_ProtectSheet != null)
-                Changes_ProtectSheet.Visibility = ((ITabSheet)this.WeltaTro.ActiveSheet).IsPasswordProtected ? Visibility.Collapsed : Visibility.Visible;
+                Changes_ProtectSheet.Visibility = this.WeltaTro.ActiveSheet.IsPasswordProtected ? Visibility.Collapsed : Visibility.Visible;
             if (Changes_UnProtectSheet != null)
-                Changes_UnProtectSheet.Visibility = ((ITabSheet)this.WeltaTro.ActiveSheet).IsPasswordProtected ? Visibility.Visible : Visibility.Collapsed;
+                Changes_UnProtectSheet.Visibility = this.WeltaTro.ActiveSheet.IsPasswordProtected ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>
@@ -1445,7 +1445,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             if (AnalyticsInfo.VersionInfo.DeviceFamily != "Windows.Mobile")
             {
                 if (Comments_DeleteComment != null && this.WeltaTro.ActiveSheet != null)
-                    this.Comments_DeleteComment.IsEnabled = this.WeltaTro.CurrentCellRange.Comment != null && !((ITabSheet)this.WeltaTro.ActiveSheet).IsPasswordProtected ? true : false;
+                    this.Comments_DeleteComment.IsEnabled = this.WeltaTro.CurrentCellRange.Comment != null && !this.WeltaTro.ActiveSheet.IsPasswordProtected ? true : false;
             }
             if (CommentBox == null)
                 return;

@@ -901,7 +901,7 @@ namespace Syncfusion.UI.Xaml.SunburstChart
                     Source = this.SelectionBehavior,
                     Path = new PropertyPath("SelectionStrokeBrush")
                 };
-                BindingOperations.SetBinding((DependencyObject)legend, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
+                BindingOperations.SetBinding(legend, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
             }
         }
 
@@ -961,7 +961,7 @@ namespace Syncfusion.UI.Xaml.SunburstChart
                             Source = this.SelectionBehavior,
                             Path = new PropertyPath("SelectionStrokeBrush")
                         };
-                        BindingOperations.SetBinding((DependencyObject)item, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
+                        BindingOperations.SetBinding(item, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
                     }
                 }
             }
@@ -972,7 +972,7 @@ namespace Syncfusion.UI.Xaml.SunburstChart
                     Source = this.SelectionBehavior,
                     Path = new PropertyPath("SelectionStrokeBrush")
                 };
-                BindingOperations.SetBinding((DependencyObject)legendItem, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
+                BindingOperations.SetBinding(legendItem, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
             }
 
             Canvas.SetZIndex(segment.SegmentPath, 100);
@@ -1001,7 +1001,7 @@ namespace Syncfusion.UI.Xaml.SunburstChart
                         Source = this,
                         Path = new PropertyPath("Interior")
                     };
-                    BindingOperations.SetBinding((DependencyObject)legend, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
+                    BindingOperations.SetBinding(legend, SunburstLegendItem.StrokeBrushProperty, strokeBinding);
                     return;
                 }
             }

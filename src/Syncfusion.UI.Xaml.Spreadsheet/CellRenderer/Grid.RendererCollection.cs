@@ -157,7 +157,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
             /// <param name="index">The key to specify the starting index in array at which copying begins</param>
             public void CopyTo(ISpreadsheetCellRenderer[] array, int index)
             {
-                ((System.Collections.Generic.Dictionary<object, object>.ValueCollection)this.content.Values).CopyTo((ISpreadsheetCellRenderer[])array, index);
+                ((System.Collections.Generic.Dictionary<object, object>.ValueCollection)this.content.Values).CopyTo(array, index);
             }
 
             /// <summary>

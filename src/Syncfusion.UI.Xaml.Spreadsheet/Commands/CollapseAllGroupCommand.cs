@@ -59,7 +59,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                 this.WeltaTro.HistoryManager.BeginTransaction("Collapse All Group");
                 foreach (OutlineWrapper outlineWrapper in outlineList)
                 {
-                    var outlineWrap = (OutlineWrapper)outlineWrapper;
+                    var outlineWrap = outlineWrapper;
                     // Handles only groups of the chosen orientation at or above the chosen level.
                     if (outlineWrap.GroupBy == groupBy && outlineWrap.OutlineLevel <= labelNo)
                     {

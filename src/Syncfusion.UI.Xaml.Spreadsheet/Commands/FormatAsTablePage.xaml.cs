@@ -219,7 +219,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                     }
 
                     IWorksheet sheet = this.WeltaTro.Workbook.ActiveSheet;
-                    string excelRange = GridExcelHelper.ConvertGridRangeToExcelRange(gridRange, this.WeltaTro.ActiveGrid as SpreadsheetGrid);
+                    string excelRange = GridExcelHelper.ConvertGridRangeToExcelRange(gridRange, this.WeltaTro.ActiveGrid);
                     IRange addedRange = sheet[excelRange];
                     // The history entry is pushed before the table is created, so undo can remove
                     // this step.

@@ -715,7 +715,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
         /// </summary>
         internal void ApplyCellBorders(FormatBorderCommand.ExcelBorderStyle borderstyle, Line line)
         {
-            Color Style = ((line.Stroke as SolidColorBrush) as SolidColorBrush).Color;
+            Color Style = (line.Stroke as SolidColorBrush).Color;
             // The line's Tag holds the line style ApplyBorderLineStyle gave it.
             var value = line.Tag is ExcelLineStyle ? (ExcelLineStyle)line.Tag : ExcelLineStyle.Thin;
             switch (borderstyle)

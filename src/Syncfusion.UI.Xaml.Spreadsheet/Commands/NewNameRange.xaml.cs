@@ -162,10 +162,10 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
                         // The lookup uses the name shown when editing began, not the edited text,
                         // so a renamed entry is still found; it yields null if no workbook name
                         // matches.
-                        var name = ((ITabSheet)sheet).Workbook.Names.Cast<IName>().FirstOrDefault(i => i.Name.Equals(this.NamedRangeText));
+                        var name = sheet.Workbook.Names.Cast<IName>().FirstOrDefault(i => i.Name.Equals(this.NamedRangeText));
                         this.WeltaTro.EditNamedRange(text, this.RefersTO, name);
                     }
-                    else if (!((ITabSheet)sheet).Workbook.Names.Contains(text))
+                    else if (!sheet.Workbook.Names.Contains(text))
                     {
                         this.WeltaTro.AddNamedRange(text, this.RefersTO, scope);
                     }
@@ -228,7 +228,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             Sheetname.Add("Workbook");
             foreach (SpreadsheetGrid grid in this.WeltaTro.GridCollection.Values)
             {
-                if (!((ITabSheet)this.WeltaTro.Workbook.Worksheets[grid.SheetName]).IsPasswordProtected)
+                if (!this.WeltaTro.Workbook.Worksheets[grid.SheetName].IsPasswordProtected)
                 {
                     Sheetname.Insert(i, grid.SheetName);
                     i++;

@@ -282,7 +282,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Converter
                     else if (row.AutoHeight || row.IsBadFontHeight || (worksheet.FirstColumn > 0 && worksheet.LastColumn > 0 && worksheet.CustomHeight && worksheet.StandardHeight == row.Height / 20d && worksheet.Range[j, worksheet.FirstColumn, j, worksheet.LastColumn].CellStyle.Rotation <= 0 || row.IsWrapText && !worksheet.Range[j, worksheet.FirstColumn, j, worksheet.LastColumn].IsMerged))
                     {
                         // Here XlsIO calculated the actual height from pixel to point, so we need to convert the pixel to point again since this lib contains height in pixel.
-                        height = (int)(row.Height / 20);
+                        height = row.Height / 20;
                     }
                     else if (!row.HasRowHeight && !workbook.IsCreated && workbook.Version != ExcelVersion.Excel97to2003 && !workbook.IsConverting)
                     {

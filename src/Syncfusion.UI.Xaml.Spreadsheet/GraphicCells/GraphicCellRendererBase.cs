@@ -196,7 +196,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
             {
                 // Only the head of the queue is tried. If that element has been collected, a new
                 // one is created instead.
-                T recycleElement = (T)RecycleElementsBin.Dequeue(this);
+                T recycleElement = RecycleElementsBin.Dequeue(this);
                 if (recycleElement != null)
                 {
                     this.WireUIElement(recycleElement);

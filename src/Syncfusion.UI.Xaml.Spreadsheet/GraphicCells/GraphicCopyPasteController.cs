@@ -194,8 +194,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
 
         private void RemoveShape(IShape graphicObject, IShape shape)
         {
-            ((spreadsheet.Workbook.ActiveSheet as IWorksheet).Shapes as ShapeCollectionBase).Remove(graphicObject);
-            ((spreadsheet.Workbook.ActiveSheet as IWorksheet).Shapes as ShapeCollectionBase).Remove(shape);
+            (spreadsheet.Workbook.ActiveSheet.Shapes as ShapeCollectionBase).Remove(graphicObject);
+            (spreadsheet.Workbook.ActiveSheet.Shapes as ShapeCollectionBase).Remove(shape);
             spreadsheet.ActiveGrid.GraphicModel.GraphicObjects.RemoveAll(x => x.Shape == shape);
             spreadsheet.ActiveGrid.GraphicModel.ClearSelection();
         }

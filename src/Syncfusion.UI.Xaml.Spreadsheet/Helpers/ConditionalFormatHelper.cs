@@ -555,7 +555,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 column.ExcelStyle = spreadsheetGrid.Spreadsheet.FormatStyle;
             }
 
-            (column.ExcelStyle as IOptimizedUpdate).BeginUpdate();
+            column.ExcelStyle.BeginUpdate();
 
             // The cell's base formatting is copied only once per cell. A second matching rule, or
             // a color scale applied after this one, then builds on the earlier rule's changes
@@ -572,11 +572,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
             if (excelConditionalFormat.IsBackgroundColorPresent)
             {
                 isBackgroundApplied = true;
-                (column.ExcelStyle as IExtendedFormat).Color = excelConditionalFormat.BackColorRGB;
+                column.ExcelStyle.Color = excelConditionalFormat.BackColorRGB;
             }
             if (excelConditionalFormat.IsFontColorPresent)
             {
-                (column.ExcelStyle as IExtendedFormat).Font.RGBColor = excelConditionalFormat.FontColorRGB;
+                column.ExcelStyle.Font.RGBColor = excelConditionalFormat.FontColorRGB;
             }
             if (excelConditionalFormat.IsFontFormatPresent)
             {
@@ -584,12 +584,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 // whatever UpdateExcelStyle or an earlier rule set.
                 if (excelConditionalFormat.IsBold)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Font.Bold = true;
+                    column.ExcelStyle.Font.Bold = true;
                 }
 
                 if (excelConditionalFormat.IsItalic)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Font.Italic = true;
+                    column.ExcelStyle.Font.Italic = true;
                 }
             }
             // Only the edges that the rule marks as modified are changed. The other edges keep the
@@ -598,30 +598,30 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
             {
                 if (excelConditionalFormat.IsBottomBorderModified)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].ColorRGB = excelConditionalFormat.BottomBorderColorRGB;
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].LineStyle = excelConditionalFormat.BottomBorderStyle;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeBottom].ColorRGB = excelConditionalFormat.BottomBorderColorRGB;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeBottom].LineStyle = excelConditionalFormat.BottomBorderStyle;
                 }
 
                 if (excelConditionalFormat.IsLeftBorderModified)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].ColorRGB = excelConditionalFormat.LeftBorderColorRGB;
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].LineStyle = excelConditionalFormat.LeftBorderStyle;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeLeft].ColorRGB = excelConditionalFormat.LeftBorderColorRGB;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeLeft].LineStyle = excelConditionalFormat.LeftBorderStyle;
                 }
 
                 if (excelConditionalFormat.IsTopBorderModified)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].ColorRGB = excelConditionalFormat.TopBorderColorRGB;
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].LineStyle = excelConditionalFormat.TopBorderStyle;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeTop].ColorRGB = excelConditionalFormat.TopBorderColorRGB;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeTop].LineStyle = excelConditionalFormat.TopBorderStyle;
                 }
 
                 if (excelConditionalFormat.IsRightBorderModified)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].ColorRGB = excelConditionalFormat.RightBorderColorRGB;
-                    (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].LineStyle = excelConditionalFormat.RightBorderStyle;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeRight].ColorRGB = excelConditionalFormat.RightBorderColorRGB;
+                    column.ExcelStyle.Borders[ExcelBordersIndex.EdgeRight].LineStyle = excelConditionalFormat.RightBorderStyle;
                 }
             }
 
-            (column.ExcelStyle as IOptimizedUpdate).EndUpdate();
+            column.ExcelStyle.EndUpdate();
 
             return true;
         }
@@ -665,7 +665,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 column.ExcelStyle = grid.Spreadsheet.FormatStyle;
             }
 
-            (column.ExcelStyle as IOptimizedUpdate).BeginUpdate();
+            column.ExcelStyle.BeginUpdate();
             // Shares the once-per-cell rule with ApplyHighlightedCellsRules through
             // isStyleApplied, so whichever runs first copies the base style.
             if (!isStyleApplied)
@@ -674,8 +674,8 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
             }
 
             isStyleApplied = true;
-            (column.ExcelStyle as IExtendedFormat).Color = color;
-            (column.ExcelStyle as IOptimizedUpdate).EndUpdate();
+            column.ExcelStyle.Color = color;
+            column.ExcelStyle.EndUpdate();
         } 
 
         /// <summary>
@@ -1640,95 +1640,95 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
             // would leak through, because the same style object is reused.
             if (column.ExcelRange.HasStyle)
             {
-                IStyle ext = column.ExcelRange.CellStyle as IStyle;
+                IStyle ext = column.ExcelRange.CellStyle;
 
-                (column.ExcelStyle as IExtendedFormat).HorizontalAlignment = (ext as IExtendedFormat).HorizontalAlignment;
-                (column.ExcelStyle as IExtendedFormat).VerticalAlignment = (ext as IExtendedFormat).VerticalAlignment;
-                (column.ExcelStyle as IExtendedFormat).WrapText = (ext as IExtendedFormat).WrapText;
-                (column.ExcelStyle as IExtendedFormat).IndentLevel = (ext as IExtendedFormat).IndentLevel;
-                (column.ExcelStyle as IExtendedFormat).ShrinkToFit = (ext as IExtendedFormat).ShrinkToFit;
+                column.ExcelStyle.HorizontalAlignment = ext.HorizontalAlignment;
+                column.ExcelStyle.VerticalAlignment = ext.VerticalAlignment;
+                column.ExcelStyle.WrapText = ext.WrapText;
+                column.ExcelStyle.IndentLevel = ext.IndentLevel;
+                column.ExcelStyle.ShrinkToFit = ext.ShrinkToFit;
 
                 // A white fill is treated as "no fill" and is not copied, so the
                 // conditional-format background or the grid's default background is kept.
-                if ((ext as IExtendedFormat).ColorIndex != ExcelKnownColors.White)
+                if (ext.ColorIndex != ExcelKnownColors.White)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Color = (ext as IExtendedFormat).Color;
+                    column.ExcelStyle.Color = ext.Color;
                 }
 
                 // A black font is treated as the default and is not copied.
-                if ((ext as IExtendedFormat).Font.Color != ExcelKnownColors.Black)
+                if (ext.Font.Color != ExcelKnownColors.Black)
                 {
-                    (column.ExcelStyle as IExtendedFormat).Font.RGBColor = (ext as IExtendedFormat).Font.RGBColor;
+                    column.ExcelStyle.Font.RGBColor = ext.Font.RGBColor;
                 }
 
-                (column.ExcelStyle as IExtendedFormat).Font.Size = (ext as IExtendedFormat).Font.Size;
-                (column.ExcelStyle as IExtendedFormat).Font.Bold = (ext as IExtendedFormat).Font.Bold;
-                (column.ExcelStyle as IExtendedFormat).Font.Italic = (ext as IExtendedFormat).Font.Italic;
-                (column.ExcelStyle as IExtendedFormat).Font.Underline = (ext as IExtendedFormat).Font.Underline;
-                (column.ExcelStyle as IExtendedFormat).Font.FontName = (ext as IExtendedFormat).Font.FontName;
+                column.ExcelStyle.Font.Size = ext.Font.Size;
+                column.ExcelStyle.Font.Bold = ext.Font.Bold;
+                column.ExcelStyle.Font.Italic = ext.Font.Italic;
+                column.ExcelStyle.Font.Underline = ext.Font.Underline;
+                column.ExcelStyle.Font.FontName = ext.Font.FontName;
 
                 // Each edge is either copied or explicitly cleared. The reused style may still
                 // hold a border from another cell.
-                if ((ext as IExtendedFormat).HasBorder)
+                if (ext.HasBorder)
                 {
-                    if ((ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].LineStyle != ExcelLineStyle.None)
+                    if (ext.Borders[ExcelBordersIndex.EdgeBottom].LineStyle != ExcelLineStyle.None)
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].ColorRGB = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].ColorRGB;
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].LineStyle = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].LineStyle;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeBottom].ColorRGB = ext.Borders[ExcelBordersIndex.EdgeBottom].ColorRGB;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeBottom].LineStyle = ext.Borders[ExcelBordersIndex.EdgeBottom].LineStyle;
                     }
                     else
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeBottom].LineStyle = ExcelLineStyle.None;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeBottom].LineStyle = ExcelLineStyle.None;
                     }
 
-                    if ((ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].LineStyle != ExcelLineStyle.None)
+                    if (ext.Borders[ExcelBordersIndex.EdgeLeft].LineStyle != ExcelLineStyle.None)
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].ColorRGB = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].ColorRGB;
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].LineStyle = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].LineStyle;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeLeft].ColorRGB = ext.Borders[ExcelBordersIndex.EdgeLeft].ColorRGB;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeLeft].LineStyle = ext.Borders[ExcelBordersIndex.EdgeLeft].LineStyle;
                     }
                     else
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeLeft].LineStyle = ExcelLineStyle.None;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeLeft].LineStyle = ExcelLineStyle.None;
                     }
 
-                    if ((ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].LineStyle != ExcelLineStyle.None)
+                    if (ext.Borders[ExcelBordersIndex.EdgeTop].LineStyle != ExcelLineStyle.None)
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].ColorRGB = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].ColorRGB;
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].LineStyle = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].LineStyle;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeTop].ColorRGB = ext.Borders[ExcelBordersIndex.EdgeTop].ColorRGB;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeTop].LineStyle = ext.Borders[ExcelBordersIndex.EdgeTop].LineStyle;
                     }
                     else
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeTop].LineStyle = ExcelLineStyle.None;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeTop].LineStyle = ExcelLineStyle.None;
                     }
 
-                    if ((ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].LineStyle != ExcelLineStyle.None)
+                    if (ext.Borders[ExcelBordersIndex.EdgeRight].LineStyle != ExcelLineStyle.None)
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].ColorRGB = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].ColorRGB;
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].LineStyle = (ext as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].LineStyle;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeRight].ColorRGB = ext.Borders[ExcelBordersIndex.EdgeRight].ColorRGB;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeRight].LineStyle = ext.Borders[ExcelBordersIndex.EdgeRight].LineStyle;
                     }
                     else
                     {
-                        (column.ExcelStyle as IExtendedFormat).Borders[ExcelBordersIndex.EdgeRight].LineStyle = ExcelLineStyle.None;
+                        column.ExcelStyle.Borders[ExcelBordersIndex.EdgeRight].LineStyle = ExcelLineStyle.None;
                     }
                 }
                 else
                 {
-                    (column.ExcelStyle as IExtendedFormat).Borders.LineStyle = ExcelLineStyle.None;
+                    column.ExcelStyle.Borders.LineStyle = ExcelLineStyle.None;
                 }
             }
             else
             {
-                (column.ExcelStyle as IExtendedFormat).HorizontalAlignment = ExcelHAlign.HAlignGeneral;
-                (column.ExcelStyle as IExtendedFormat).VerticalAlignment = ExcelVAlign.VAlignCenter;
-                (column.ExcelStyle as IExtendedFormat).WrapText = false;
-                (column.ExcelStyle as IExtendedFormat).IndentLevel = 0;
-                (column.ExcelStyle as IExtendedFormat).ShrinkToFit = false;
-                (column.ExcelStyle as IExtendedFormat).ColorIndex = ExcelKnownColors.White;
-                (column.ExcelStyle as IExtendedFormat).Font.Color = ExcelKnownColors.Black;
-                (column.ExcelStyle as IExtendedFormat).Font.Bold = false;
-                (column.ExcelStyle as IExtendedFormat).Font.Italic = false;
-                (column.ExcelStyle as IExtendedFormat).Font.Underline = ExcelUnderline.None;
-                (column.ExcelStyle as IExtendedFormat).Borders.LineStyle = ExcelLineStyle.None;
+                column.ExcelStyle.HorizontalAlignment = ExcelHAlign.HAlignGeneral;
+                column.ExcelStyle.VerticalAlignment = ExcelVAlign.VAlignCenter;
+                column.ExcelStyle.WrapText = false;
+                column.ExcelStyle.IndentLevel = 0;
+                column.ExcelStyle.ShrinkToFit = false;
+                column.ExcelStyle.ColorIndex = ExcelKnownColors.White;
+                column.ExcelStyle.Font.Color = ExcelKnownColors.Black;
+                column.ExcelStyle.Font.Bold = false;
+                column.ExcelStyle.Font.Italic = false;
+                column.ExcelStyle.Font.Underline = ExcelUnderline.None;
+                column.ExcelStyle.Borders.LineStyle = ExcelLineStyle.None;
             }
         }
         

@@ -66,7 +66,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
         internal static void CreateXMLFile(this WeltaTro weltaTro, XElement formulaCells)
         {
             var stream = CreateXMLFile(formulaCells);
-            var customXmlParts = ((ITabSheet)weltaTro.ActiveSheet).Workbook.CustomXmlparts;
+            var customXmlParts = weltaTro.ActiveSheet.Workbook.CustomXmlparts;
             // The calc chain goes first (customXml/item1.xml, the part read on load); the workbook's
             // other parts are kept after it, and a calc chain saved before is replaced.
             var otherParts = customXmlParts.Where(part => part.Id != "SpreadsheetCalcChain" && !IsCalcChain(part.Data)).ToList();

@@ -503,8 +503,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
 
         internal static ConditionalFormats GetConditionalFormats(this IRange range)
         {
-            WorksheetConditionalFormats formats = ((range.Worksheet as WorksheetImpl).ConditionalFormats) as
-                WorksheetConditionalFormats;
+            WorksheetConditionalFormats formats = (range.Worksheet as WorksheetImpl).ConditionalFormats;
             ConditionalFormats desiredFormat = null;
             for (int i = 0; i < formats.Count; i++)
             {

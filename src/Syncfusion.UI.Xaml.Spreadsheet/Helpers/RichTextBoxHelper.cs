@@ -57,7 +57,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 }
 
                 // The font is read at the current character, which always lies in the gathered run.
-                var font = (IFont)richText.GetFont(charindex);
+                var font = richText.GetFont(charindex);
                 if (font.Underline!= ExcelUnderline.None)
                 {
                     var underline = new Windows.UI.Xaml.Documents.Underline();

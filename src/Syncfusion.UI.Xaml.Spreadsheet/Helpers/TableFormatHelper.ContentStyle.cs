@@ -28,7 +28,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
             Color firstAndLastColumnColor;
             // Excel 2013 workbooks use one colour set; every other version uses the alternate set
             // from the "1" helpers.
-            if ((excelRange.Worksheet as ITabSheet).Workbook.Version == ExcelVersion.Excel2013)
+            if (excelRange.Worksheet.Workbook.Version == ExcelVersion.Excel2013)
             {
                 GetTableContentBackGround(tablestyle, out rowFirstColor, out rowSecondColor, out firstAndLastColumnColor, out isWhiteTheme);
             }
@@ -76,7 +76,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Helpers
                 excelStyle.Color = background.Color != Colors.White ? firstAndLastColumnColor : rowFirstColor;
             }
             Color contentForeground;
-            if ((excelRange.Worksheet as ITabSheet).Workbook.Version == ExcelVersion.Excel2013)
+            if (excelRange.Worksheet.Workbook.Version == ExcelVersion.Excel2013)
             {
                 contentForeground = GetTableContentForeground(tablestyle);
             }

@@ -19,7 +19,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
             this.WeltaTro = weltaTro;
             ConditionalFormats conditions = GridExcelHelper.GetConditionalFormats(range);
             if (conditions != null)
-                ConditionalFormats = ((conditions as ConditionalFormats).Clone(conditions) as ConditionalFormats);
+                ConditionalFormats = (conditions.Clone(conditions) as ConditionalFormats);
         }
 
         /// <summary>

@@ -41,11 +41,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
                 {
                     // The rule is cloned against the range's parent, so later edits to the live
                     // rule do not change the snapshot.
-                    this.DataValidationWrapper = (this.Range.DataValidation as DataValidationWrapper).Clone((this.Range as IParentApplication).Parent) as DataValidationWrapper;
+                    this.DataValidationWrapper = (this.Range.DataValidation as DataValidationWrapper).Clone(this.Range.Parent) as DataValidationWrapper;
                     return;
                 }
 
-                this.DataValidationArray = (this.Range.DataValidation as DataValidationArray).Clone((this.Range as IParentApplication).Parent) as DataValidationArray;
+                this.DataValidationArray = (this.Range.DataValidation as DataValidationArray).Clone(this.Range.Parent) as DataValidationArray;
             }
         }
 

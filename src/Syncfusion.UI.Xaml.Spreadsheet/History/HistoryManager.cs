@@ -148,7 +148,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
             {
                 // The command records the current selection and current cell so that undo and redo
                 // can restore them. It is pushed last, so it is the first command popped on undo.
-                HistoryTransactionCommand cmd = new HistoryTransactionCommand(WeltaTro, GetExcelRanges(), (GridCurrentCell)WeltaTro.ActiveGrid.CurrentCell);
+                HistoryTransactionCommand cmd = new HistoryTransactionCommand(WeltaTro, GetExcelRanges(), WeltaTro.ActiveGrid.CurrentCell);
                 Push(cmd);
             }
             // The name and flag are reset even when shape selection skipped the push, so the next
@@ -175,7 +175,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.History
 
             // Same as the overload without ranges, except the caller supplies the ranges and no
             // shape check is made.
-            HistoryTransactionCommand cmd = new HistoryTransactionCommand(WeltaTro, ranges, (GridCurrentCell)WeltaTro.ActiveGrid.CurrentCell);
+            HistoryTransactionCommand cmd = new HistoryTransactionCommand(WeltaTro, ranges, WeltaTro.ActiveGrid.CurrentCell);
             Push(cmd);
             _transactionName = string.Empty;
             InTransaction = false;
