@@ -1699,7 +1699,7 @@ namespace Com.Syncfusion.Treemap
 
 					ObservableCollection<TreeMapItem> currentCollection = new ObservableCollection<TreeMapItem>();
 
-					foreach (var item in (ObservableCollection<TreeMapItem>)previousCollection)
+					foreach (var item in previousCollection)
 					{
 						var data = Reflection(item.BoundedObject, leveltype.GroupingPath);
 						item.Header = Reflection(item.BoundedObject, ((TreeMapHierarchicalLevel)leveltype).HeaderPath).ToString();
@@ -2609,7 +2609,7 @@ namespace Com.Syncfusion.Treemap
 					{
 
 						item = jsonArray.GetJSONObject(i);
-						ParseObject((object)item, labelPath, weights, colorWeight, childItems, jsonObjectCollection);
+						ParseObject(item, labelPath, weights, colorWeight, childItems, jsonObjectCollection);
 					}
 					catch (JSONException)
 					{
@@ -2622,7 +2622,7 @@ namespace Com.Syncfusion.Treemap
 				while (iterator.HasNext)
 				{
 					item = iterator.Next();
-					ParseObject((object)item, labelPath, weights, colorWeight, childItems, jsonObjectCollection);
+					ParseObject(item, labelPath, weights, colorWeight, childItems, jsonObjectCollection);
 				}
 			}
 

@@ -131,7 +131,7 @@ namespace Syncfusion.Android.TabView
         /// <param name="propertyName">The property name.</param>
         protected virtual void RaiseOnPropertyChanged([System.Runtime.CompilerServices.CallerMemberNameAttribute] string? propertyName = null)
         {
-            (this.PropertyChanged as PropertyChangedEventHandler)?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         #endregion

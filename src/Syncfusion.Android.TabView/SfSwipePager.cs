@@ -431,7 +431,7 @@ namespace Syncfusion.Android.TabView
             if (this.tabView.Handle != System.IntPtr.Zero)
             {
                 var direction = tabView.LayoutDirection == LayoutDirection.Ltr && tabView.TabHeaderDirection != TabHeaderDirection.RightToLeft;
-                this.FirstContentView = (View)this.GetChildAt(0);
+                this.FirstContentView = this.GetChildAt(0);
                 var viewWidth = this.Right - this.Left;
                 var viewHeight = this.Bottom - this.Top;
                 for (int i = 0; i < this.ChildCount; i++)

@@ -162,8 +162,8 @@ namespace Syncfusion.ObviTro.XForms.Android
             var nativeCh = child as Com.Syncfusion.Treemap.ObviTro;
             if (nativeCh != null)
             {
-                ((ObservableCollection<object>)((child as Com.Syncfusion.Treemap.ObviTro).SelectedItems)).CollectionChanged -= treeMapMapping.SelectedItems_CollectionChanged;
-                ((ObservableCollection<object>)tree.SelectedItems).CollectionChanged -= treeMapMapping.formsCollectionChanged;
+                (child as Com.Syncfusion.Treemap.ObviTro).SelectedItems.CollectionChanged -= treeMapMapping.SelectedItems_CollectionChanged;
+                tree.SelectedItems.CollectionChanged -= treeMapMapping.formsCollectionChanged;
                 // Without this the Forms element keeps a reference to this renderer through the
                 // event after the view is gone.
                 tree.RefreshTreeMap -= tree_RefreshTreeMap;
@@ -215,16 +215,16 @@ namespace Syncfusion.ObviTro.XForms.Android
                 // Items and selections on the Forms element are cleared here, so they are empty
                 // after the renderer is disposed.
                 tree.Items.Clear();
-                if ((ObservableCollection<object>)tree.SelectedItems != null)
+                if (tree.SelectedItems != null)
                 {
-                    ((ObservableCollection<object>)tree.SelectedItems).CollectionChanged -= treeMapMapping.formsCollectionChanged;
-                    ((ObservableCollection<object>)tree.SelectedItems).Clear();
+                    tree.SelectedItems.CollectionChanged -= treeMapMapping.formsCollectionChanged;
+                    tree.SelectedItems.Clear();
                 }
 
-                if (nativetree != null && (ObservableCollection<object>)nativetree.SelectedItems != null)
+                if (nativetree != null && nativetree.SelectedItems != null)
                 {
-                    ((ObservableCollection<object>)(nativetree.SelectedItems)).CollectionChanged -= nativetree.SelectedItems_CollectionChanged;
-                    ((ObservableCollection<object>)nativetree.SelectedItems).Clear();
+                    nativetree.SelectedItems.CollectionChanged -= nativetree.SelectedItems_CollectionChanged;
+                    nativetree.SelectedItems.Clear();
                 }
 
                 tree.RefreshTreeMap -= tree_RefreshTreeMap;

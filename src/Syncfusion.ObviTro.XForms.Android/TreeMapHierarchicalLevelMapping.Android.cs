@@ -59,42 +59,42 @@ namespace Syncfusion.ObviTro.XForms.Android
             }
             else if (propertyName == TreeMapHierarchicalLevel.ChildGapProperty.PropertyName)
             {
-                nativeLevel.ChildGap = (double)((float)((TreeMapHierarchicalLevel)formLevel).ChildGap);
+                nativeLevel.ChildGap = (double)((float)formLevel.ChildGap);
             }
             else if(propertyName== TreeMapLevel.ShowLabelsProperty.PropertyName)
             {
-                nativeLevel.ShowLabels = (formLevel as TreeMapLevel).ShowLabels;
+                nativeLevel.ShowLabels = formLevel.ShowLabels;
             }
             else if (propertyName == TreeMapHierarchicalLevel.ChildPathProperty.PropertyName)
             {
-                nativeLevel.ChildPath = (formLevel as TreeMapHierarchicalLevel).ChildPath;
+                nativeLevel.ChildPath = formLevel.ChildPath;
             }
             else if (propertyName == TreeMapHierarchicalLevel.ChildBackgroundProperty.PropertyName)
             {
-                nativeLevel.ChildBackgroundColor = (int)ObviTroRenderer.GetAndroidColor((formLevel as TreeMapHierarchicalLevel).ChildBackground);
+                nativeLevel.ChildBackgroundColor = (int)ObviTroRenderer.GetAndroidColor(formLevel.ChildBackground);
             }
             else if (propertyName == TreeMapHierarchicalLevel.ChildBorderColorProperty.PropertyName)
             {
-                nativeLevel.ChildStrokeColor = (int)ObviTroRenderer.GetAndroidColor((formLevel as TreeMapHierarchicalLevel).ChildBorderColor);
+                nativeLevel.ChildStrokeColor = (int)ObviTroRenderer.GetAndroidColor(formLevel.ChildBorderColor);
             }
             else if (propertyName == TreeMapHierarchicalLevel.ChildBorderThicknessProperty.PropertyName)
             {
-                nativeLevel.ChildStrokeWidth = (double)((float)((formLevel as TreeMapHierarchicalLevel).ChildBorderThickness));
+                nativeLevel.ChildStrokeWidth = (double)((float)(formLevel.ChildBorderThickness));
             }
             else if (propertyName == TreeMapHierarchicalLevel.ChildPaddingProperty.PropertyName)
             {
-                nativeLevel.ChildPadding = (double)((float)(formLevel as TreeMapHierarchicalLevel).ChildPadding);
+                nativeLevel.ChildPadding = (double)((float)formLevel.ChildPadding);
             }
             else if(propertyName== TreeMapLevel.ShowHeaderProperty.PropertyName)
             {
-                nativeLevel.ShowHeader = (formLevel as TreeMapLevel).ShowHeader;
+                nativeLevel.ShowHeader = formLevel.ShowHeader;
             }
             else if (propertyName == TreeMapLevel.HeaderStyleProperty.PropertyName)
             {
                 var style = new StyleMapping();
                 // A new native style is built each time, so the header style is replaced as a
                 // whole rather than edited in place.
-                nativeLevel.HeaderStyle= style.GetNativeStyle((formLevel as TreeMapLevel).HeaderStyle);
+                nativeLevel.HeaderStyle= style.GetNativeStyle(formLevel.HeaderStyle);
             }
         }
     }

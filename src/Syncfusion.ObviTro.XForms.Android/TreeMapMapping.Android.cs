@@ -59,7 +59,7 @@ namespace Syncfusion.ObviTro.XForms.Android
                 // Native items at every level are searched, top-level items included.
                 foreach (var item in GetAllItems(NativeTree.Items))
                 {
-                    var nametiveTreeMapItem = item as TreeMapItemMapping;
+                    var nametiveTreeMapItem = item;
 
                     // Only the first new item is checked, so a change adding several items
                     // reports just one.

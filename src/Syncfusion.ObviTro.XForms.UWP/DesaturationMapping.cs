@@ -29,8 +29,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // returns early while it is null.
             item.NativeObject = desaturationColorMapping;
             properties.Clear();
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged -= Item_PropertyChanged;
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged += Item_PropertyChanged;
+            item.PropertyChanged -= Item_PropertyChanged;
+            item.PropertyChanged += Item_PropertyChanged;
 
             return desaturationColorMapping;
         }

@@ -31,8 +31,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // subscribing.
             legendSettings.NativeObject = nativeLegend;
             properties.Clear();
-            ((Xamarin.Forms.BindableObject)legendSettings).PropertyChanged -= LegendSettings_PropertyChanged;
-            ((Xamarin.Forms.BindableObject)legendSettings).PropertyChanged += LegendSettings_PropertyChanged;
+            legendSettings.PropertyChanged -= LegendSettings_PropertyChanged;
+            legendSettings.PropertyChanged += LegendSettings_PropertyChanged;
 
             return nativeLegend;
         }

@@ -37,18 +37,18 @@ namespace Syncfusion.ObviTro.XForms.UWP
                 // carried in the event arguments.
                 foreach (var selection in (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove ? e.OldItems : nativetree.SelectedItems as System.Collections.IList))
                 {
-                    if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add && !(formstree.SelectedItems as ObservableCollection<object>).Contains(selection))
+                    if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add && !formstree.SelectedItems.Contains(selection))
                     {
-                        (formstree.SelectedItems as ObservableCollection<object>).Add(selection);
+                        formstree.SelectedItems.Add(selection);
                     }
                     // Only items the Forms collection still holds are removed from it.
-                    if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove && (formstree.SelectedItems as ObservableCollection<object>).Contains(selection))
+                    if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove && formstree.SelectedItems.Contains(selection))
                     {
-                        (formstree.SelectedItems as ObservableCollection<object>).Remove(selection);
+                        formstree.SelectedItems.Remove(selection);
                     }
                 }
             });
-            (formstree.SelectedItems as ObservableCollection<object>).CollectionChanged += ((sender, e) =>
+            formstree.SelectedItems.CollectionChanged += ((sender, e) =>
             {
                 if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add)
                 {
@@ -291,7 +291,7 @@ namespace Syncfusion.ObviTro.XForms.UWP
         internal FrameworkElement GetView(TreeMapLeafNode data)
         {
             FrameworkElement formUI = null;
-            Xamarin.Forms.View view = (treeMap.ItemTemplate as Xamarin.Forms.ElementTemplate).CreateContent() as Xamarin.Forms.View;
+            Xamarin.Forms.View view = treeMap.ItemTemplate.CreateContent() as Xamarin.Forms.View;
             view.WidthRequest = data.Width;
             view.HeightRequest = data.Height;
             view.BindingContext = data;

@@ -31,8 +31,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // handler reads it back.
             item.NativeObject = rangeBrush;
             properties.Clear();
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged -= Item_PropertyChanged;
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged += Item_PropertyChanged;
+            item.PropertyChanged -= Item_PropertyChanged;
+            item.PropertyChanged += Item_PropertyChanged;
 
             return rangeBrush;
         }

@@ -30,8 +30,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // the sender.
             item.NativeObject = rangeBrushMapping;
             properties.Clear();
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged -= Item_PropertyChanged;
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged += Item_PropertyChanged;
+            item.PropertyChanged -= Item_PropertyChanged;
+            item.PropertyChanged += Item_PropertyChanged;
 
             return rangeBrushMapping;
         }

@@ -34,8 +34,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // while none is stored.
             level.NativeObject = nativeLevel;
             properties.Clear();
-            ((Xamarin.Forms.BindableObject)level).PropertyChanged -= Level_PropertyChanged;
-            ((Xamarin.Forms.BindableObject)level).PropertyChanged += Level_PropertyChanged;
+            level.PropertyChanged -= Level_PropertyChanged;
+            level.PropertyChanged += Level_PropertyChanged;
 
             return nativeLevel;
         }

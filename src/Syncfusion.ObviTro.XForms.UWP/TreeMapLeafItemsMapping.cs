@@ -32,8 +32,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // sender.
             level.NativeObject = nativeLevel;
             properties.Clear();
-            ((Xamarin.Forms.BindableObject)level).PropertyChanged -= Level_PropertyChanged;
-            ((Xamarin.Forms.BindableObject)level).PropertyChanged += Level_PropertyChanged;
+            level.PropertyChanged -= Level_PropertyChanged;
+            level.PropertyChanged += Level_PropertyChanged;
 
             return nativeLevel;
         }

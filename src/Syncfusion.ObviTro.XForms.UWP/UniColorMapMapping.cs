@@ -30,8 +30,8 @@ namespace Syncfusion.ObviTro.XForms.UWP
             // back from the form item and returns early while it is null.
             item.NativeObject = uniColorMapping;
             properties.Clear();
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged -= Item_PropertyChanged;
-            ((Xamarin.Forms.BindableObject)item).PropertyChanged += Item_PropertyChanged;
+            item.PropertyChanged -= Item_PropertyChanged;
+            item.PropertyChanged += Item_PropertyChanged;
 
             return uniColorMapping;
         }

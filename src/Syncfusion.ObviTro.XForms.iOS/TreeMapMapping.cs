@@ -77,12 +77,12 @@ namespace Syncfusion.ObviTro.XForms.iOS
                     if (item is TreeMapFlatLevel)
                     {
                         TreeMapFlatLevelMapping flatLevelMapping = new TreeMapFlatLevelMapping();
-                        nativetree.Levels.Add((ObviTroLevel)flatLevelMapping.GetNativeLevel((TreeMapFlatLevel)item));
+                        nativetree.Levels.Add(flatLevelMapping.GetNativeLevel((TreeMapFlatLevel)item));
                     }
                     else
                     {
                         TreeMapHierarchicalLevelMapping hierarchicalMapping = new TreeMapHierarchicalLevelMapping();
-                        nativetree.Levels.Add((ObviTroLevel)hierarchicalMapping.GetNativeLevel((TreeMapHierarchicalLevel)item));
+                        nativetree.Levels.Add(hierarchicalMapping.GetNativeLevel((TreeMapHierarchicalLevel)item));
                     }
                 }
             }

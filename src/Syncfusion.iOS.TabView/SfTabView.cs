@@ -948,7 +948,7 @@ namespace Syncfusion.iOS.TabView
                     Title = item.Title,
                     FormsTabItem = item,
                     ImageSource = imageSource,
-                    HeaderContent = item.HeaderContent != null ? FormsHelper.ConvertFormsToNativeView(item.HeaderContent, new CGRect(0, 0, this.OverflowMode == Syncfusion.iOS.TabView.OverflowMode.CenterButton ? ((nfloat)(((nfloat)this.Frame.Width) - this.CenterButtonSettings.Width)) / (this.VisibleHeaderCount.Value - 1) : defaultTabHeaderWidth, TabHeight), formsTabViewControl) : null,
+                    HeaderContent = item.HeaderContent != null ? FormsHelper.ConvertFormsToNativeView(item.HeaderContent, new CGRect(0, 0, this.OverflowMode == Syncfusion.iOS.TabView.OverflowMode.CenterButton ? ((nfloat)(this.Frame.Width - this.CenterButtonSettings.Width)) / (this.VisibleHeaderCount.Value - 1) : defaultTabHeaderWidth, TabHeight), formsTabViewControl) : null,
                     Content = item.Content != null ? FormsHelper.ConvertFormsToNativeView(item.Content, new CGRect(0, 0, formsTabViewControl.Width, formsTabViewControl.Height - height), formsTabViewControl) : null,
                     IconFont = item.IconFont,
                     FontIconFont = FormsHelper.ConvertToNativeFont(item.FontIconFontFamily, item.FontIconFontAttributes, item.FontIconFontSize),
