@@ -336,7 +336,7 @@ namespace Syncfusion.ObviTro.XForms
         {
             // The default is null. Only assigning a different object records "Data"; changes made
             // inside the assigned object are not observed here.
-            get { return (object)GetValue(DataProperty); }
+            get { return GetValue(DataProperty); }
             set { SetValue(DataProperty, value); }
         }
         #endregion
