@@ -16,7 +16,7 @@ namespace Syncfusion.Tools.Windows.Client
         {
             // The cast picks the Request overload taking a string; a bare null would be ambiguous
             // if another overload accepts a reference type.
-            var response = Client.SendRequest<CalculatorCultureEditorEndpoint.Response>(new CalculatorCultureEditorEndpoint.Request(Proxy, (string)null));
+            var response = Client.SendRequest<CalculatorCultureEditorEndpoint.Response>(new CalculatorCultureEditorEndpoint.Request(Proxy, null));
             // Null when the host sends no response.
             return response?.ListBoxData;
         }
