@@ -106,7 +106,7 @@ namespace Syncfusion.Calculate
                         else if (places <= 10)
                         {
                             // Zero padding to the requested width, e.g. Dec2Bin(9,6) gives 001001.
-                            finalText = finalText.PadLeft((int)places, '0');
+                            finalText = finalText.PadLeft(places, '0');
                         }
                     }
                 }
@@ -221,7 +221,7 @@ namespace Syncfusion.Calculate
                         }
                         else if (places <= 10)
                         {
-                            finalText = finalText.PadLeft((int)places, '0');
+                            finalText = finalText.PadLeft(places, '0');
                         }
                     }
                 }
@@ -333,7 +333,7 @@ namespace Syncfusion.Calculate
                         }
                         else if (places <= 10)
                         {
-                            finalText = finalText.PadLeft((int)places, '0');
+                            finalText = finalText.PadLeft(places, '0');
                         }
                     }
                 }
@@ -442,7 +442,7 @@ namespace Syncfusion.Calculate
                         // Bin2Oct(1001,4) gives 0011.
                         if (places >= name.Length && places <= 10)
                         {
-                            name = name.PadLeft((int)places, '0');
+                            name = name.PadLeft(places, '0');
                         }
                         else
                         {
@@ -797,7 +797,7 @@ namespace Syncfusion.Calculate
                 }
                 else if (places >= result.Length)
                 {
-                    result = result.PadLeft((int)places, '0');
+                    result = result.PadLeft(places, '0');
                 }
                 else if (places != 0 && arg.Length > 1)
                 {
@@ -985,7 +985,7 @@ namespace Syncfusion.Calculate
                     // ten digits, so only places 10 fits them.
                     if (places >= finalText.Length && places <= 10)
                     {
-                        finalText = finalText.PadLeft((int)places, '0');
+                        finalText = finalText.PadLeft(places, '0');
                     }
                     else
                     {
@@ -1168,7 +1168,7 @@ namespace Syncfusion.Calculate
                     // A result longer than ten digits therefore always fails here.
                     if (places >= name.Length && places <= 10)
                     {
-                        name = name.PadLeft((int)places, '0');
+                        name = name.PadLeft(places, '0');
                     }
                     else
                     {

@@ -1003,7 +1003,7 @@ namespace Syncfusion.Calculate
                 // Prefixing "-" to the string makes Math.Exp get -x.
                 string mu1 = "-" + x;
                 // K ≈ e^-x·√(π/(2x))·(1 + sum of terms).
-                rK = Math.Exp(double.Parse(mu1)) * Math.Sqrt(((double)PI / (2.0 * double.Parse(x)))) * tb;
+                rK = Math.Exp(double.Parse(mu1)) * Math.Sqrt((PI / (2.0 * double.Parse(x)))) * tb;
                 return rK.ToString();
             }
             catch (Exception)

@@ -570,7 +570,7 @@ namespace Syncfusion.Calculate
                     arg[0] == '+' || 
                     arg[0] == '-' || 
                     arg[0] == 'n' || 
-                    (arg.Length == 1 && (arg[0] == 'i' || arg[0] == 'j' || (int)arg[0] == 8734)))
+                    (arg.Length == 1 && (arg[0] == 'i' || arg[0] == 'j' || arg[0] == 8734)))
 				{
 					if (arg[0] == 'n')
 						arg = arg.Substring(1);

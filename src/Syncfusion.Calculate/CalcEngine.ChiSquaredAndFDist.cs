@@ -1046,7 +1046,7 @@ namespace Syncfusion.Calculate
             }
             // z = (mean - x) / (sigma / sqrt(n)); for mean 5, x 4, sigma 2 and n 16 this gives z =
             // 2.
-            string s = (1 - this.normaldist((((mean - arg2) / (sigma / Math.Sqrt((double)list.GetLength(0))))), 0, 1)).ToString();
+            string s = (1 - this.normaldist((((mean - arg2) / (sigma / Math.Sqrt(list.GetLength(0))))), 0, 1)).ToString();
 
             // Any error text produced by the arithmetic is reported as ErrorStrings[3].
             if (this.ComputeIsErr(s) == TRUEVALUESTR)

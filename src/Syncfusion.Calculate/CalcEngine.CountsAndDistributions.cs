@@ -685,7 +685,7 @@ namespace Syncfusion.Calculate
             // keeps the half when df1+df2 is odd, e.g. df1=1, df2=2 gives exponent 1.5, not 1.
             // Callers multiply by the gamma constant to get the true density.
             return Math.Pow(x, (((double)df1 - 2) / 2)) /
-                Math.Pow(1.0 + (double)df1 * x / df2, ((df1 + df2) / 2d));
+                Math.Pow(1.0 + df1 * x / df2, ((df1 + df2) / 2d));
         }
 
         /// <summary>
@@ -787,12 +787,12 @@ namespace Syncfusion.Calculate
             // Gamma(df2/2)) * (df1/df2)^(df1/2), built in log space so large degrees of freedom do
             // not overflow the gammas.
             double gammalnx = Math.Exp(GammaLn((df1 + df2) / 2d) - GammaLn(df1 / 2d)
-                - GammaLn(df2 / 2d) + (df1 / 2d) * Math.Log(((double)df1 / (double)df2)));
+                - GammaLn(df2 / 2d) + (df1 / 2d) * Math.Log((df1 / (double)df2)));
             double fstart = gammalnx;
             double fdif = fstart / 2;
             double current = 0;
             double epsilon = 0.0000001;
-            double big = (double)1000;
+            double big = 1000;
             int i = 100;
             int maxdivide = 3;
             int calcs = 0;

@@ -747,7 +747,7 @@ namespace Syncfusion.Calculate
             double diffDate = double.Parse(this.ComputeDatevalue(firstval)) - double.Parse(this.ComputeDatevalue((lastYearFirstDate.ToString(DateTimeFormatInfo.CurrentInfo.ShortDatePattern))));
             // The week count is whole weeks since the computed anchor date, plus one, plus the
             // table offset.
-            double result = System.Math.Floor(((double)diffDate / (double)7)) + 1 + day;
+            double result = System.Math.Floor(((double)diffDate / 7)) + 1 + day;
             return result.ToString();
         }
 

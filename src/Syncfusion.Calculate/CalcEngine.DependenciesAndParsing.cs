@@ -201,7 +201,7 @@ namespace Syncfusion.Calculate
                     GridSheetFamilyItem item = GetSheetFamilyItem(grid);
                     if (item.sheetDependentFormulaCells == null)
                         item.sheetDependentFormulaCells = new Dictionary<object, object>();
-                    return item.sheetDependentFormulaCells as Dictionary<object, object>;
+                    return item.sheetDependentFormulaCells;
                 }
                 else
                 {

@@ -382,7 +382,7 @@ namespace Syncfusion.Calculate
                                             if (y == argarr.Length - 1)
                                                 newArgs.Append(argpart);
                                             else
-                                                newArgs.Append(argpart + (string)ParseArgumentSeparator.ToString());
+                                                newArgs.Append(argpart + ParseArgumentSeparator.ToString());
                                         }
 
                                         // The rebuilt argument list is used only if some argument
@@ -484,12 +484,12 @@ namespace Syncfusion.Calculate
                             }
                             stk.Push(num);
                         }
-                        else if (formula[ix] == (char)ParseDateTimeSeparator)
+                        else if (formula[ix] == ParseDateTimeSeparator)
                         {
                             string temp = "";
-                            if (ix < formula.Length && formula[ix] == (char)ParseDateTimeSeparator)
+                            if (ix < formula.Length && formula[ix] == ParseDateTimeSeparator)
                             {
-                                while (ix < formula.Length && formula[ix] == (char)ParseDateTimeSeparator)
+                                while (ix < formula.Length && formula[ix] == ParseDateTimeSeparator)
                                 {
                                     temp += formula[ix];
                                     ix++;
@@ -1165,14 +1165,14 @@ namespace Syncfusion.Calculate
                                 case 'c':
                                     {
                                         string op1 = this.PopString(stk);
-                                        if (op1.Length > 0 && op1[0] == (char)TIC[0] &&
-                                            op1.Length > 1 && op1[op1.Length - 1] == (char)TIC[0])
+                                        if (op1.Length > 0 && op1[0] == TIC[0] &&
+                                            op1.Length > 1 && op1[op1.Length - 1] == TIC[0])
                                             op1 = op1.Substring(1, op1.Length - 2);
                                         string op2 = string.Empty;
                                         if (stk.Count > 0)
                                             op2 = this.PopString(stk);
-                                        if (op2.Length > 0 && op2[0] == (char)TIC[0] &&
-                                            op2.Length > 1 && op2[op2.Length - 1] == (char)TIC[0])
+                                        if (op2.Length > 0 && op2[0] == TIC[0] &&
+                                            op2.Length > 1 && op2[op2.Length - 1] == TIC[0])
                                             op2 = op2.Substring(1, op2.Length - 2);
                                         // textnul marks an empty-to-empty join. It stops the final
                                         // stage from turning that blank result into "0".

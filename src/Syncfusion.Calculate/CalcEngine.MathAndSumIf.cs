@@ -142,7 +142,7 @@ namespace Syncfusion.Calculate
             {
                 // Combinations with repetition are C(n+k-1, n-1), which equals C(n+k-1, k). For
                 // example, COMBINA(4,3) becomes COMBIN(6,3), which is 20.
-                string args = ((noOfItems + noOfItemsChosen) - 1).ToString() + "," + ((int)(noOfItems - 1));
+                string args = ((noOfItems + noOfItemsChosen) - 1).ToString() + "," + (noOfItems - 1);
                 result = this.ComputeCombin(args);
             }
             return result;

@@ -1206,13 +1206,13 @@ namespace Syncfusion.Calculate
                     if (arr_knownY[i].ToString() != double.NaN.ToString())
                     {
                         count = count + 1;
-                        meanX += (double)arr_knownX[i];
-                        meanY += (double)arr_knownY[i];
+                        meanX += arr_knownX[i];
+                        meanY += arr_knownY[i];
                     }
                 }
             }
-            meanX /= (double)count;
-            meanY /= (double)count;
+            meanX /= count;
+            meanY /= count;
             //calc slope
             double sumSq = 0;
             double sumProd = 0;
@@ -1222,7 +1222,7 @@ namespace Syncfusion.Calculate
                 {
                     if (arr_knownY[i].ToString() != double.NaN.ToString())
                     {
-                        double xDiff = (double)arr_knownX[i] - meanX;
+                        double xDiff = arr_knownX[i] - meanX;
                         sumProd += xDiff * (arr_knownY[i] - meanY);
                         sumSq += xDiff * xDiff;
                     }

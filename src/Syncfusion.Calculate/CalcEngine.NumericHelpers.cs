@@ -893,7 +893,7 @@ namespace Syncfusion.Calculate
             double b2 = 0;
             z = Math.Abs(x);
             // The Chebyshev expansion is split at |x| = 8. y = z/2 − 2 maps [0, 8] onto [−2, 2].
-            if (z <= (double)8)
+            if (z <= 8)
             {
                 y = z / 2.0 - 2.0;
                 besselm1firstcheb(2.7779141127610464e-18, ref cs0,

@@ -747,7 +747,7 @@ namespace Syncfusion.Calculate
                 diff = x[i] - xbar;
                 ss = ss + diff * diff;
             }
-            return (Math.Sqrt(ss / ((double)((int)n))));
+            return (Math.Sqrt(ss / n));
         }
         #endregion
 

@@ -66,11 +66,11 @@ namespace Syncfusion.Calculate
 				args[0] = GetValueFromArg(tempAargs[0]);
 			}
 			if (double.TryParse(args[0], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out xLog) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out xLog) &&
 				double.TryParse(args[1], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out k) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out k) &&
 				double.TryParse(args[2], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out o))
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out o))
 			{
 				if ((xLog <= 0) || (o <= 0))
 				{
@@ -133,11 +133,11 @@ namespace Syncfusion.Calculate
 								Convert.ToInt16(tempValue).ToString() : args[2];
 
 			if (double.TryParse(args[0], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out p) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out p) &&
 				double.TryParse(args[1], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out k) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out k) &&
 				double.TryParse(args[2], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out o))
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out o))
 			{      
 				// p must lie strictly inside (0, 1), since the normal quantile is unbounded at
 				// both ends; o must be positive.
@@ -241,7 +241,7 @@ namespace Syncfusion.Calculate
 							// The TryParse result is ignored on purpose: db keeps the 0 assigned
 							// above when the cell text is not numeric.
 							double.TryParse(sValue, NumberStyles.Float | NumberStyles.Number | NumberStyles.AllowLeadingSign,
-								 (IFormatProvider)null, out db);
+								 null, out db);
 
 							ddMax = Math.Max(ddMax, db);
 						}
@@ -288,7 +288,7 @@ namespace Syncfusion.Calculate
 						// A direct argument counts only if it parses; quoted text that does not
 						// parse is an error, and any other unparsed value is ignored.
 						if(double.TryParse(sValue, NumberStyles.Float | NumberStyles.Number | NumberStyles.AllowLeadingSign,
-							 (IFormatProvider)null, out db))
+							 null, out db))
 						ddMax = Math.Max(ddMax, db);
 						else if (sValue.StartsWith(TIC))
                         {
@@ -403,7 +403,7 @@ namespace Syncfusion.Calculate
 							// As in the range branch, a value that does not parse leaves db at 0
 							// and still takes part in the minimum.
 							double.TryParse(value, NumberStyles.Float | NumberStyles.Number | NumberStyles.AllowLeadingSign,
-								   (IFormatProvider)null, out db);
+								   null, out db);
 							ddMin = Math.Min(ddMin, db);
 						}
 					}
@@ -451,7 +451,7 @@ namespace Syncfusion.Calculate
 							if (ErrorStrings.Contains(sValue))
 								return sValue;
 							double.TryParse(sValue, NumberStyles.Float | NumberStyles.Number | NumberStyles.AllowLeadingSign,
-								 (IFormatProvider)null, out db);
+								 null, out db);
 
 							ddMin = Math.Min(ddMin, db);
 						}
@@ -491,7 +491,7 @@ namespace Syncfusion.Calculate
 						if (ErrorStrings.Contains(sValue))
 							return sValue;
 						if(double.TryParse(sValue, NumberStyles.Float | NumberStyles.Number | NumberStyles.AllowLeadingSign,
-							 (IFormatProvider)null, out db))
+							 null, out db))
 						  ddMin = Math.Min(ddMin, db); 
 						else if (sValue.StartsWith(TIC))
                         {
@@ -617,11 +617,11 @@ namespace Syncfusion.Calculate
 				args[i] = GetValueFromArg(args[i]);
 
 			if (double.TryParse(args[0], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out x) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out x) &&
 				double.TryParse(args[1], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out r) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out r) &&
 				double.TryParse(args[2], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out p))
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out p))
 			{
 				// x and r are truncated to integers before use. Unparsable arguments give "0", and
 				// no range check is made on p.
@@ -742,7 +742,7 @@ namespace Syncfusion.Calculate
                     string ref_value = GetValueFromArg(iSearch);
                     // Cells in a range that do not parse as numbers, including blanks and text,
                     // are dropped rather than counted as 0.
-                    if (double.TryParse(ref_value.Replace(this.TIC, ""), NumberStyles.Number, (IFormatProvider)null, out firstValue))
+                    if (double.TryParse(ref_value.Replace(this.TIC, ""), NumberStyles.Number, null, out firstValue))
                     {
                         percentileValues.Add(firstValue);
                     }
@@ -775,7 +775,7 @@ namespace Syncfusion.Calculate
             value = GetValueFromArg(args[1]);
 			double val;
             if (double.TryParse(value, NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out val))
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out val))
             {
                 // The percentile fraction must lie in [0, 1]. If it does not parse, val is left at
                 // 0, which picks the smallest value.
@@ -838,7 +838,7 @@ namespace Syncfusion.Calculate
 						string ref_value = GetValueFromArg(iSearch);
 						// Cells that do not parse as numbers, including blanks and text, are left
 						// out of this list.
-						if (double.TryParse(ref_value.Replace(this.TIC, ""), NumberStyles.Number, (IFormatProvider)null, out firstValue))
+						if (double.TryParse(ref_value.Replace(this.TIC, ""), NumberStyles.Number, null, out firstValue))
 						{
 							percentileValues.Add(firstValue);
 						}
@@ -848,7 +848,7 @@ namespace Syncfusion.Calculate
 				{
 					string value = GetValueFromArg(args[i]);
 					if (!double.TryParse(value, NumberStyles.Currency | NumberStyles.Float |
-						NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out val))
+						NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out val))
 					{
 						if (val < 0 || val > 1)
 						{
@@ -867,8 +867,8 @@ namespace Syncfusion.Calculate
 			// 1d is used so the division is floating-point; integer division would give 0 for any
 			// count above 2.
 			double index = 1d / (count - 1);
-			double k = percentileValues[(int)count - 1];
-			for (int l = 0; l < (int)count - 1; l++)
+			double k = percentileValues[count - 1];
+			for (int l = 0; l < count - 1; l++)
 			{
 				if ((l + 1) * index > val)
 				{
@@ -915,7 +915,7 @@ namespace Syncfusion.Calculate
 			string value=GetValueFromArg(args[1]);
 			value=(string.IsNullOrEmpty(value))?"0":value;
 			double.TryParse(value, NumberStyles.Currency | NumberStyles.Float |
-					   NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out x);
+					   NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out x);
 			if (len == 3)
 			{
                 string errorStringResult11 = FormulaErrorStringCheck(args[2], FormulaArgumentType.Numbers);
@@ -927,7 +927,7 @@ namespace Syncfusion.Calculate
 				// Digits are parsed with NumberStyles.Integer, so a fractional value fails and sd
 				// falls back to 0.
 				double.TryParse(value,
-				NumberStyles.Integer, (IFormatProvider)null, out sd);
+				NumberStyles.Integer, null, out sd);
 				if (sd < 1 && x > 0)
 				{
                     if (RethrowLibraryComputationExceptions)
@@ -1015,9 +1015,9 @@ namespace Syncfusion.Calculate
 			args[1] = (Boolean.TryParse(args[1], out tempValue)) ?
 								Convert.ToInt16(tempValue).ToString() : args[1];
 			if (double.TryParse(args[0], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out n) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out n) &&
 				double.TryParse(args[1], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out k))
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out k))
 			{
 				// Negative counts are refused, and so is k > n, except where n or k is 0. n = 0
 				// with k = 0 passes and gives 1 (an empty product).
@@ -1089,11 +1089,11 @@ namespace Syncfusion.Calculate
 								Convert.ToInt16(tempValue).ToString() : args[i];
             }
 			if (double.TryParse(args[0], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out x) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out x) &&
 				double.TryParse(args[1], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out expMeanValue) &&
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out expMeanValue) &&
 				double.TryParse(args[2], NumberStyles.Currency | NumberStyles.Float |
-				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out df))
+				NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out df))
 			{
 				if (x < 0 || expMeanValue < 0)
 				{
@@ -1185,7 +1185,7 @@ namespace Syncfusion.Calculate
 								Convert.ToInt16(tempValue).ToString() : value;
 			lowerLimit = 0;
 			double.TryParse(value, NumberStyles.Currency | NumberStyles.Float |
-					NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out lowerLimit);
+					NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out lowerLimit);
 			// With no upper limit given, the range collapses to the single point lowerLimit, so
 			// only x values equal to it are summed.
 			upperLimit = lowerLimit;
@@ -1196,7 +1196,7 @@ namespace Syncfusion.Calculate
 				value=(Boolean.TryParse(value, out tempValue)) ?
 								Convert.ToInt16(tempValue).ToString() : value;
 				double.TryParse(value, NumberStyles.Currency | NumberStyles.Float |
-					NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, (IFormatProvider)null, out upperLimit);
+					NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, null, out upperLimit);
 			}
 			double[] pbArg=GetDoubleArray(args[1]);
 			double[] xArg=GetDoubleArray(args[0]);
@@ -1272,7 +1272,7 @@ namespace Syncfusion.Calculate
 			// The quarter is parsed as an integer style, so "1.5" fails and goes to the else
 			// branch. There index is 0 and the invalid-arguments string is returned.
 			if (double.TryParse(value, NumberStyles.Integer, 
-				  (IFormatProvider)null, out index) && index >= 0 && index <= 4)
+				  null, out index) && index >= 0 && index <= 4)
 			{
                 // Quartile q is the percentile q/4. For example, 1 becomes 0.25 and 4 becomes 1,
                 // the maximum.

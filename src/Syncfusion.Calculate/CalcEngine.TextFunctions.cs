@@ -205,7 +205,7 @@ namespace Syncfusion.Calculate
             }
 
             byte[] byteArray = Encoding.UTF8.GetBytes(Result);     
-            int asciiCode = ((int)byteArray[0]);
+            int asciiCode = byteArray[0];
             return asciiCode.ToString();
 
         }

@@ -209,7 +209,7 @@ namespace Syncfusion.Calculate
                 }
                 else
                 {
-                    return ((object)FormulaErrorStrings[10]).ToString();
+                    return FormulaErrorStrings[10].ToString();
                 }
             }
             string number = GetValueFromArg(argsArray[0]);
@@ -336,7 +336,7 @@ namespace Syncfusion.Calculate
                 }
                 else
                 {
-                    return ((object)FormulaErrorStrings[10]).ToString();
+                    return FormulaErrorStrings[10].ToString();
                 }
             }
             string number = GetValueFromArg(argsArray[0]).Replace(TIC, string.Empty);
@@ -448,7 +448,7 @@ namespace Syncfusion.Calculate
                 }
                 else
                 {
-                    return ((object)FormulaErrorStrings[25]).ToString();
+                    return FormulaErrorStrings[25].ToString();
                 }
             }
             if (ErrorStrings.Contains(number))
@@ -630,7 +630,7 @@ namespace Syncfusion.Calculate
                         {
                             throw;
                         }
-                        return ((object)FormulaErrorStrings[21]).ToString();
+                        return FormulaErrorStrings[21].ToString();
                     }
                 }
             }
@@ -651,11 +651,11 @@ namespace Syncfusion.Calculate
             {
                 if (rethrowLibraryComputationExceptions)
                 {
-                    throw new ArgumentException(((object)FormulaErrorStrings[13]).ToString());
+                    throw new ArgumentException(FormulaErrorStrings[13].ToString());
                 }
                 else
                 {
-                    return ((object)FormulaErrorStrings[13]).ToString();
+                    return FormulaErrorStrings[13].ToString();
                 }
             }
             // Only the real and imaginary arguments are checked as numbers; the suffix is checked
@@ -722,7 +722,7 @@ namespace Syncfusion.Calculate
                     {
                         throw new ArgumentException(FormulaErrorStrings[wrong_number_arguments]);
                     }
-                    return ((object)FormulaErrorStrings[21]).ToString();
+                    return FormulaErrorStrings[21].ToString();
                 }
             }
             catch
@@ -921,7 +921,7 @@ namespace Syncfusion.Calculate
                         {
                             throw;
                         }
-                        return ((object)FormulaErrorStrings[21]).ToString();
+                        return FormulaErrorStrings[21].ToString();
                     }
                 }
             }
@@ -947,7 +947,7 @@ namespace Syncfusion.Calculate
                 }
                 else
                 {
-                    return ((object)FormulaErrorStrings[10]).ToString();
+                    return FormulaErrorStrings[10].ToString();
                 }
             }
             string number = GetValueFromArg(argsArray[0]);
@@ -1006,7 +1006,7 @@ namespace Syncfusion.Calculate
                 {
                     throw new ArgumentException(FormulaErrorStrings[invalid_parameter]);
                 }
-                return ((object)FormulaErrorStrings[21]).ToString();
+                return FormulaErrorStrings[21].ToString();
             }
             return result;
         }
@@ -1050,7 +1050,7 @@ namespace Syncfusion.Calculate
                     {
                         throw new ArgumentException(FormulaErrorStrings[requires_2_args]);
                     }
-                    return ((object)FormulaErrorStrings[13]).ToString();
+                    return FormulaErrorStrings[13].ToString();
                 }
                 string real_first = ComputeReal(argsArray[0].Replace(TIC, ""));
                 string imaginary_first = ComputeImaginary(argsArray[0].Replace(TIC, ""));
