@@ -131,8 +131,8 @@ namespace Syncfusion.XlsIO.Implementation
             }
             set
             {
-                m_shape.Width = (int)value.Width;
-                m_shape.Height = (int)value.Height;
+                m_shape.Width = value.Width;
+                m_shape.Height = value.Height;
             }
         }
 

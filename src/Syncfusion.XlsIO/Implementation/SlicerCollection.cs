@@ -46,7 +46,7 @@ namespace Syncfusion.XlsIO.Implementation
         public int Add(IListObject table, int columnIndex, int row, int column)
         {
             ISlicer slicer = new Slicer(table, columnIndex, row, column, this, null);
-            base.Add((ISlicer)slicer);
+            base.Add(slicer);
             ((ListObject)table).TableSlicers.Add(slicer);
             // Returns the index of the slicer just added, which is always the last position.
             return InnerList.Count - 1;

@@ -290,7 +290,7 @@ namespace Syncfusion.XlsIO.Implementation
             {
                 case ExcelExportType.DateTime:
                     if (value is double)
-                        return preserveOLEDate ? value : (object)DateTime.FromOADate((double)value);
+                        return preserveOLEDate ? value : DateTime.FromOADate((double)value);
                     return value ?? string.Empty;
                 case ExcelExportType.Number:
                     if (value is bool)

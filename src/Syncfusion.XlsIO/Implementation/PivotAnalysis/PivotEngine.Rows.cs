@@ -153,8 +153,8 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                         CellType = PivotCellType.CalculationHeaderCell | PivotCellType.ColumnHeaderCell,
                         RowIndex = 0,
                         ColumnIndex = col,
-                        Value = UseDescriptionInCalculationHeader ? (PivotCalculations[col - columnHeadersCount] as PivotComputationInfo).Description : (PivotCalculations[col - columnHeadersCount] as PivotComputationInfo).FieldName,
-                        FormattedText = UseDescriptionInCalculationHeader ? (PivotCalculations[col - columnHeadersCount] as PivotComputationInfo).Description : (PivotCalculations[col - columnHeadersCount] as PivotComputationInfo).FieldHeader
+                        Value = UseDescriptionInCalculationHeader ? PivotCalculations[col - columnHeadersCount].Description : PivotCalculations[col - columnHeadersCount].FieldName,
+                        FormattedText = UseDescriptionInCalculationHeader ? PivotCalculations[col - columnHeadersCount].Description : PivotCalculations[col - columnHeadersCount].FieldHeader
                     };
                 }
                 // The top-left cell spans every row field column on the new header row.
@@ -365,7 +365,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     for (int k = 0; k < PivotCalculations.Count; k++)
                     {
                         valuesArea[i, j + k] = ((KeysCalculationValues)tableKeysCalcValues[index]).Values[k];
-                        ((SummaryBase)valuesArea[i, j + k]).ShowNullAsBlank = this.ShowNullAsBlank;
+                        valuesArea[i, j + k].ShowNullAsBlank = this.ShowNullAsBlank;
                     }
                 }
                 else

@@ -128,7 +128,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     this.PivotCalculations.Count)].GetResult();
                                 if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(gravalue) * 100);
+                                    this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(gravalue) * 100;
                                     if (!UsePercentageFormat)
                                         this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                     else
@@ -140,7 +140,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 object coltotValue = this.valuesArea[this.valuesArea.GetLength(0) - 1, col].GetResult();
                                 if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(coltotValue) * 100);
+                                    this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(coltotValue) * 100;
                                     if (!UsePercentageFormat)
                                         this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                     else
@@ -154,7 +154,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     this.PivotCalculations.Count)].GetResult();
                                 if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(rowtotValue) * 100);
+                                    this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(rowtotValue) * 100;
                                      if (!UsePercentageFormat)
                                     this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                      else
@@ -181,7 +181,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                 }
                                 if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                     this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(colTotalvalue) * 100);
+                                     this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(colTotalvalue) * 100;
                                      if (!UsePercentageFormat)
                                     this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                     else
@@ -231,7 +231,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
 
                                 if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                     this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(ParentRowTotal) * 100);
+                                     this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(ParentRowTotal) * 100;
                                      if (!UsePercentageFormat)
                                     this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                      else
@@ -271,7 +271,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     }
                                     if (baseValue != null && this.pivotValues[targetRow, targetCol] != null)
                                     {
-                                         this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
+                                         this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100;
                                          if (!UsePercentageFormat)
                                         this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                          else
@@ -305,7 +305,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     this.PivotCalculations.Count)].GetResult();
                                 if (this.pivotValues[targetRow, targetCol] != null)
                                 {
-                                    this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(tempValue) * Convert.ToDouble(gravalue1)) / (Convert.ToDouble(rowtotValue1) * Convert.ToDouble(coltotValue1)));
+                                    this.pivotValues[targetRow, targetCol].Value = (Convert.ToDouble(tempValue) * Convert.ToDouble(gravalue1)) / (Convert.ToDouble(rowtotValue1) * Convert.ToDouble(coltotValue1));
                                     if (!UsePercentageFormat)
                                         this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value,9);
                                     else
@@ -504,7 +504,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                         bool percentageFormat = UsePercentageFormat;
                                         if (compInfo.CalculationType == CalculationType.PercentageOf)
                                         {
-                                            this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
+                                            this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100;
                                         }
                                         if (compInfo.CalculationType == CalculationType.DifferenceFrom)
                                         {
@@ -513,11 +513,11 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // same as cell 50 and base 30.
                                             if (Convert.ToDouble(tempValue) > Convert.ToDouble(baseValue))
                                             {
-                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue));
+                                                this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue);
                                             }
                                             else
                                             {
-                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue));
+                                                this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue);
                                             }
                                             // A DifferenceFrom cell is formatted with its column
                                             // format instead of "0.00%".
@@ -530,11 +530,11 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             // infinity or NaN.
                                             if (Convert.ToDouble(tempValue) > Convert.ToDouble(baseValue))
                                             {
-                                                this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = (Convert.ToDouble(tempValue) - Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100;
                                             }
                                             else
                                             {
-                                                this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue)) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = (Convert.ToDouble(baseValue) - Convert.ToDouble(tempValue)) / Convert.ToDouble(baseValue) * 100;
                                             }
                                         }
                                         if (!percentageFormat)
@@ -675,7 +675,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                             }
                                             else
                                             {
-                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue));
+                                                this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue);
                                             }
                                             this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, (double)this.pivotValues[targetRow, targetCol].Value);
                                         }
@@ -686,12 +686,12 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                                 // A cell equal to its base shows 100%. Otherwise,
                                                 // the result is (cell + base) / base × 100. Example:
                                                 // cell 4 and base 6 give 166.67%.
-                                                this.pivotValues[targetRow, targetCol].Value = (double)(Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue) / Convert.ToDouble(baseValue) * 100;
                                             }
 
                                             else
                                             {
-                                                this.pivotValues[targetRow, targetCol].Value = (double)((Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100);
+                                                this.pivotValues[targetRow, targetCol].Value = (Convert.ToDouble(tempValue) + Convert.ToDouble(baseValue)) / Convert.ToDouble(baseValue) * 100;
                                             }
                                             // The percentage running total always uses the fixed
                                             // "0.00%" text, regardless of UsePercentageFormat.
@@ -883,7 +883,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                                     {
                                         // When no rank could be computed, such as for total rows,
                                         // the raw value is shown with the column format.
-                                        this.pivotValues[targetRow, targetCol].Value = (double)Convert.ToDouble(tempValue);
+                                        this.pivotValues[targetRow, targetCol].Value = Convert.ToDouble(tempValue);
                                         this.pivotValues[targetRow, targetCol].FormattedText = string.Format(CultureInfo.CurrentUICulture, format, tempValue);
                                     }
                                     else if (this.pivotValues[targetRow, targetCol] != null)

@@ -222,7 +222,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
         public override object GetResult()
         {
             if (count == 0)
-                return ShowNullAsBlank ? null : (object)double.NaN;
+                return ShowNullAsBlank ? null : double.NaN;
             return total / count;
         }
 
@@ -262,7 +262,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
         public override object GetResult()
         {
             if (count == 0)
-                return ShowNullAsBlank ? null : (object)double.NaN;
+                return ShowNullAsBlank ? null : double.NaN;
             return max;
         }
 
@@ -302,7 +302,7 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
         public override object GetResult()
         {
             if (count == 0)
-                return ShowNullAsBlank ? null : (object)double.NaN;
+                return ShowNullAsBlank ? null : double.NaN;
             return min;
         }
 

@@ -366,7 +366,7 @@ namespace Syncfusion.XlsIO.Implementation.ScenarioManager
                             AddChangingcellValues(summaryWorksheet, scenario, Selectedscnariocolumn, startColumn + 2, range.AddressLocal);
                             // The Current Values copy is painted white, replacing the gray set by
                             // AddChangingcellValues.
-                            summaryWorksheet.Range[Selectedscnariocolumn, startColumn + 2].CellStyle.Color = Color.FromArgb((byte)255, (byte)255, (byte)255, (byte)255);
+                            summaryWorksheet.Range[Selectedscnariocolumn, startColumn + 2].CellStyle.Color = Color.FromArgb(255, 255, 255, 255);
                         }
                     }
                     else
@@ -375,7 +375,7 @@ namespace Syncfusion.XlsIO.Implementation.ScenarioManager
                         if (LastChangingScenario == scenario.Name)
                         {
                             AddChangingcellValues(summaryWorksheet, scenario, scenariostartRow, startColumn + 2, range.AddressLocal);
-                            summaryWorksheet.Range[scenariostartRow, startColumn + 2].CellStyle.Color = Color.FromArgb((byte)255, (byte)255, (byte)255, (byte)255);
+                            summaryWorksheet.Range[scenariostartRow, startColumn + 2].CellStyle.Color = Color.FromArgb(255, 255, 255, 255);
                         }
                         keyValuePairs.Add(range.AddressLocal, scenariostartRow);
                         // Only a new address takes a new row, so rows stay in the order cells are
@@ -408,7 +408,7 @@ namespace Syncfusion.XlsIO.Implementation.ScenarioManager
 
                         // Stored as text from ToString, so the original value type is not kept.
                         SummaryRangecell.Value = values[i].ToString();
-                        SummaryRangecell.CellStyle.Color = Color.FromArgb((byte)255, (byte)192, (byte)192, (byte)192);
+                        SummaryRangecell.CellStyle.Color = Color.FromArgb(255, 192, 192, 192);
                     }
                     i++;
                 }

@@ -461,7 +461,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 {
                     if (column.Min == null || column.Max == null)
                         continue;
-                    for (uint c = column.Min.Value; c <= Math.Min(column.Max.Value, (uint)WorksheetImpl.MaxColumnCount); c++)
+                    for (uint c = column.Min.Value; c <= Math.Min(column.Max.Value, WorksheetImpl.MaxColumnCount); c++)
                     {
                         ColumnInfoRecord info = sheet.GetOrCreateColumnInfo((int)c);
                         if (column.Width != null)
@@ -605,7 +605,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
         private void ReadCell(WorksheetImpl sheet, int row, int column, Cell cell, Dictionary<uint, KeyValuePair<string, int[]>> sharedFormulas)
         {
             CellData data = sheet.GetOrCreateCell(row, column);
-            data.XFIndex = MapXf(cell.StyleIndex != null ? cell.StyleIndex.Value : (uint?)null);
+            data.XFIndex = MapXf(cell.StyleIndex != null ? cell.StyleIndex.Value : null);
             CellValues type = cell.DataType != null ? cell.DataType.Value : CellValues.Number;
             string text = cell.CellValue != null ? cell.CellValue.Text : null;
             object value = null;

@@ -704,7 +704,7 @@ namespace Syncfusion.XlsIO.Implementation.XmlSerialization
                 int[] order = { 0, 3, 1, 2 };
                 foreach (int slot in order)
                 {
-                    BorderPropertiesType side = slot == 0 ? (BorderPropertiesType)new LeftBorder() : slot == 3 ? new RightBorder() : slot == 1 ? (BorderPropertiesType)new TopBorder() : new BottomBorder();
+                    BorderPropertiesType side = slot == 0 ? new LeftBorder() : slot == 3 ? new RightBorder() : slot == 1 ? new TopBorder() : new BottomBorder();
                     if (rule.GetStyle(slot) != ExcelLineStyle.None)
                     {
                         side.Style = LineStyle(rule.GetStyle(slot));
