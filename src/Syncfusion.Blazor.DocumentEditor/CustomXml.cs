@@ -51,7 +51,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 // Both fields are optional: an item with no id and no xml serializes as an empty
                 // object.
-                CustomXml data = (CustomXml)customXml_Obj;
+                CustomXml data = customXml_Obj;
                 writer.WriteStartObject();
                 if (!string.IsNullOrEmpty(data.ItemID))
                 {

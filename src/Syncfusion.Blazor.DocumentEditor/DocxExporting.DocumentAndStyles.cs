@@ -357,9 +357,9 @@ namespace Syncfusion.Blazor.DocumentEditor
                     // The para id goes on the last paragraph of the comment body; an empty body
                     // first gets a paragraph added so that some paragraph can carry the id.
                     if (wComment.TextBody.ChildEntities.Count > 0)
-                        paragraph = (wComment.TextBody.LastParagraph) as DocIO.DLS.WParagraph;
+                        paragraph = wComment.TextBody.LastParagraph;
                     else
-                        paragraph = wComment.TextBody.AddParagraph() as DocIO.DLS.WParagraph;
+                        paragraph = wComment.TextBody.AddParagraph();
 
                     if (paragraph != null)
                     {

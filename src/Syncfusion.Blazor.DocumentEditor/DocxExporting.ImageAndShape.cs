@@ -208,7 +208,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 shape = paragraph.AppendShape(autoShapeType, width, height);
             }
-            shape.ShapeID = (long)int.Parse(inline[KeyWords.ShapeIdProperty[WordDocument.KeyIndex]].ToString());
+            shape.ShapeID = int.Parse(inline[KeyWords.ShapeIdProperty[WordDocument.KeyIndex]].ToString());
             List<Revision> revisions = this.RetrieveItemRevisions(inline);
             if (inline.ContainsKey(KeyWords.NameProperty[WordDocument.KeyIndex]))
             {

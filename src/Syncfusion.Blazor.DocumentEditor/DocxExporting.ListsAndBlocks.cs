@@ -243,7 +243,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                     break;
                 default:
                     {
-                        BlockContentControl blockContentControl = textBody.AddBlockContentControl(type) as BlockContentControl;
+                        BlockContentControl blockContentControl = textBody.AddBlockContentControl(type);
                         SerializeContentControlProperties(block, blockContentControl.ContentControlProperties);
                         if (block.ContainsKey(KeyWords.AuthorNameProperty[WordDocument.KeyIndex]))
                         {
@@ -301,7 +301,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
         }
         internal void SerializeTable(Dictionary<string, object> block, WTextBody textBody)
         {
-            IWTable table = textBody.AddTable() as IWTable;
+            IWTable table = textBody.AddTable();
             (table as DocIO.DLS.WTable).HasOnlyParagraphs = true;
             List<object> rows = JsonSerializer.Deserialize<List<object>>(block[KeyWords.RowsProperty[WordDocument.KeyIndex]].ToString());
             if (block.ContainsKey(KeyWords.TableFormatProperty[WordDocument.KeyIndex]))

@@ -241,7 +241,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             if (fill.FillType == FillType.FillGradient)
             {
                 LinearGradient linearGradient = new LinearGradient();
-                linearGradient.Angle = (float)90;
+                linearGradient.Angle = 90;
                 linearGradient.Scaled = !isWord2013;
                 fill.GradientFill.LinearGradient = linearGradient;
             }

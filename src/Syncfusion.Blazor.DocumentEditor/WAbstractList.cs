@@ -105,7 +105,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
             public override void Write(Utf8JsonWriter writer, T abstractList, JsonSerializerOptions options)
             {
-                WAbstractList abstractListInfo = (WAbstractList)abstractList;
+                WAbstractList abstractListInfo = abstractList;
                 writer.WriteStartObject();
                 if (abstractListInfo.abstractListId.HasValue)
                 {

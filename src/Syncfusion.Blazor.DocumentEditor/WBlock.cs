@@ -109,7 +109,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                         // Stepping into a preceding non-empty content control returns its last
                         // inner block rather than the control itself, so walks see content rather
                         // than wrappers.
-                        WBlock block = ownerChild[(int)(index - 1)];
+                        WBlock block = ownerChild[index - 1];
                         if (block is WBlockContentControl && (block as WBlockContentControl).Blocks.Count > 0)
                             return (block as WBlockContentControl).Blocks[(block as WBlockContentControl).Blocks.Count - 1];
                         return block;
@@ -131,7 +131,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                             // Assumes the previous section has at least one block; an empty
                             // section would throw here.
                             if (section != null)
-                                return section.Blocks[(int)(section.Blocks.Count - 1)];
+                                return section.Blocks[section.Blocks.Count - 1];
                         }
                     }
                 }
@@ -155,7 +155,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     // an index of -1 also passes this test and returns the first element.
                     if (index < ownerChild.Count - 1)
                     {
-                        WBlock block = ownerChild[(int)(index + 1)];
+                        WBlock block = ownerChild[index + 1];
                         // Mirrors PreviousWidget: a non-empty content control yields its first
                         // inner block.
                         if (block is WBlockContentControl && (block as WBlockContentControl).Blocks.Count > 0)
@@ -338,7 +338,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             if (this.IsInsideTable)
             {
                 var table = this as WTable;
-                if (table != null && (int)table.TableFormat.PreferredWidthType == 0)
+                if (table != null && table.TableFormat.PreferredWidthType == 0)
                 {
                     var tableWidth = 0d;
                     var columnSpan = AssociatedCell.CellFormat.ColumnSpan;

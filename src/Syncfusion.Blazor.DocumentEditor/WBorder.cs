@@ -143,13 +143,13 @@ namespace Syncfusion.Blazor.DocumentEditor
 
                 if (border.lineStyle.HasValue)
                 {
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.LineStyleProperty[WordDocument.KeyIndex], (int)HelperMethods.GetLineStyle(border.LineStyle));
+                        writer.WriteNumber(KeyWords.LineStyleProperty[WordDocument.KeyIndex], HelperMethods.GetLineStyle(border.LineStyle));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.LineStyleProperty[WordDocument.KeyIndex], WordExportHelper.GetLineStyle(((int)HelperMethods.GetLineStyle(border.LineStyle)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.LineStyleProperty[WordDocument.KeyIndex], WordExportHelper.GetLineStyle(HelperMethods.GetLineStyle(border.LineStyle).ToString()));
                     }
                 }
                 if (border.lineWidth.HasValue)

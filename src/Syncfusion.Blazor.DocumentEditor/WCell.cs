@@ -110,7 +110,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 for (int i = 0; i < Blocks.Count; i++)
                 {
-                    WBlock block = Blocks[i] as WBlock;
+                    WBlock block = Blocks[i];
                     Blocks.RemoveAt(i);
                     block.Dispose();
                     i--;
@@ -162,7 +162,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             /// <param name="options">Options to write cell.</param>
             public override void Write(Utf8JsonWriter writer, T cell, JsonSerializerOptions options)
             {
-                WCell wCell = (WCell)cell;
+                WCell wCell = cell;
                 // Blocks are always written, even when the list is empty, so the JSON always has a
                 // blocks array.
                 writer.WriteStartObject();

@@ -103,7 +103,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             public override void Write(Utf8JsonWriter writer, T series, JsonSerializerOptions options)
             {
                 // The cast lets the body use WSeries members the same way for any T.
-                WSeries seriesInfo = (WSeries)series;
+                WSeries seriesInfo = series;
                 writer.WriteStartObject();
                 // The name is always written, even when it is null. Each key name is looked up by
                 // the same WordDocument.KeyIndex, so one write uses a single key set for every

@@ -39,7 +39,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
             public override void Write(Utf8JsonWriter writer, T column, JsonSerializerOptions options)
             {
-                WColumn columnInfo = (WColumn)column;
+                WColumn columnInfo = column;
                 writer.WriteStartObject();
                 // The column is always written as a pair: width first, then space. There is no
                 // omission logic.

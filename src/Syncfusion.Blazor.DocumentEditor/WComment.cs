@@ -148,7 +148,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 // The cast lets one converter serve WComment and any derived type, since
                 // CanConvert accepts every type assignable to WComment.
-                WComment comment_Obj = (WComment)comment;
+                WComment comment_Obj = comment;
                 writer.WriteStartObject();
                 // The comment id is always written, even when it is null or empty, while author
                 // and initial are skipped when empty.

@@ -67,7 +67,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             {
                 // The cast to the base type gives access to its internal properties. The generic
                 // constraint ensures the cast succeeds.
-                WContentControlListItems wContentControlListItems = (WContentControlListItems)contentControlListItems;
+                WContentControlListItems wContentControlListItems = contentControlListItems;
                 writer.WriteStartObject();
                 // Empty or null strings are left out. An item with neither field set is written as
                 // {}.

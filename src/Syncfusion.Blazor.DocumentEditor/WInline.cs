@@ -285,7 +285,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 else if (inline is WCommentCharacter)
                     JsonSerializer.Serialize(writer, inline, typeof(WCommentCharacter), options);
                 else
-                    JsonSerializer.Serialize(writer, inline as object, inline.GetType(), options);
+                    JsonSerializer.Serialize(writer, inline, inline.GetType(), options);
             }
         }
         #endregion

@@ -82,7 +82,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
             public override void Write(Utf8JsonWriter writer, T levelOverride, JsonSerializerOptions options)
             {
-                WLevelOverride levelOverrideInfo = (WLevelOverride)levelOverride;
+                WLevelOverride levelOverrideInfo = levelOverride;
                 writer.WriteStartObject();
                 // The level number is written before startAt; a level number that was never set is
                 // left out rather than written as 0.

@@ -105,7 +105,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
             public override void Write(Utf8JsonWriter writer, T list, JsonSerializerOptions options)
             {
-                WList listInfo = (WList)list;
+                WList listInfo = list;
                 writer.WriteStartObject();
                 if (listInfo.listId.HasValue)
                 {

@@ -160,7 +160,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
             public override void Write(Utf8JsonWriter writer, T listLevel, JsonSerializerOptions options)
             {
-                WListLevel listLevelInfo = (WListLevel)listLevel;
+                WListLevel listLevelInfo = listLevel;
                 writer.WriteStartObject();
                 if (listLevelInfo.startAt.HasValue)
                 {

@@ -100,7 +100,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             /// <inheritdoc/>
             public override void Write(Utf8JsonWriter writer, T revision, JsonSerializerOptions options)
             {
-                WRevision revision_Obj = (WRevision)revision;
+                WRevision revision_Obj = revision;
                 writer.WriteStartObject();
                 if (!string.IsNullOrEmpty(revision_Obj.Author))
                 {

@@ -125,7 +125,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                     cellOffset = WTable.GetCellWidth(format.GridBeforeWidth, format.GridBeforeWidthType, containerWidth, null);
                 // The start offset is the grid-before width plus the cell's offset within the row.
                 if (index >= 0)
-                    cellOffset = cellOffset + tableInternal.GetCellStartOffset((WCell)cell);
+                    cellOffset = cellOffset + tableInternal.GetCellStartOffset(cell);
                 // An index past the last cell means the grid-after space. When its width type is
                 // unset, it is treated as Point, and that default is written back to the row
                 // format.
@@ -191,7 +191,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 // the list is empty.
                 for (int i = 0; i < Cells.Count; i++)
                 {
-                    WCell block = Cells[i] as WCell;
+                    WCell block = Cells[i];
                     Cells.RemoveAt(i);
                     block.Dispose();
                     i--;
@@ -243,7 +243,7 @@ namespace Syncfusion.Blazor.DocumentEditor
             /// <param name="options">Options to write row.</param>
             public override void Write(Utf8JsonWriter writer, T row, JsonSerializerOptions options)
             {
-                WRow wRow = (WRow)row;
+                WRow wRow = row;
                 writer.WriteStartObject();
                 if (wRow.RowFormat.HasValue())
                 {

@@ -260,13 +260,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                     // With KeyIndex 1 the enum is written as its mapped integer; any other key
                     // mode writes the name that WordExportHelper returns for the integer as a
                     // string.
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.HeightTypeProperty[WordDocument.KeyIndex], (int)HelperMethods.GetHeightType(rowFormat.HeightType));
+                        writer.WriteNumber(KeyWords.HeightTypeProperty[WordDocument.KeyIndex], HelperMethods.GetHeightType(rowFormat.HeightType));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.HeightTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetHeightType(((int)HelperMethods.GetHeightType(rowFormat.HeightType)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.HeightTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetHeightType(HelperMethods.GetHeightType(rowFormat.HeightType).ToString()));
                     }
                 }
                 // Borders is written only when at least one border holds a value, which keeps
@@ -291,13 +291,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                 }
                 if (rowFormat.gridBeforeWidthType.HasValue)
                 {
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.GridBeforeWidthTypeProperty[WordDocument.KeyIndex], (int)HelperMethods.GetWidthType(rowFormat.GridBeforeWidthType));
+                        writer.WriteNumber(KeyWords.GridBeforeWidthTypeProperty[WordDocument.KeyIndex], HelperMethods.GetWidthType(rowFormat.GridBeforeWidthType));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.GridBeforeWidthTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetWidthType(((int)HelperMethods.GetWidthType(rowFormat.GridBeforeWidthType)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.GridBeforeWidthTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetWidthType(HelperMethods.GetWidthType(rowFormat.GridBeforeWidthType).ToString()));
                     }
                 }
                 if (rowFormat.gridAfter.HasValue)
@@ -314,13 +314,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                 }
                 if (rowFormat.gridAfterWidthType.HasValue)
                 {
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.GridAfterWidthTypeProperty[WordDocument.KeyIndex], (int)HelperMethods.GetWidthType(rowFormat.GridAfterWidthType));
+                        writer.WriteNumber(KeyWords.GridAfterWidthTypeProperty[WordDocument.KeyIndex], HelperMethods.GetWidthType(rowFormat.GridAfterWidthType));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.GridAfterWidthTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetWidthType(((int)HelperMethods.GetWidthType(rowFormat.GridAfterWidthType)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.GridAfterWidthTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetWidthType(HelperMethods.GetWidthType(rowFormat.GridAfterWidthType).ToString()));
                     }
                 }
                 if (rowFormat.leftMargin.HasValue)

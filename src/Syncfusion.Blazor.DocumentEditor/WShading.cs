@@ -95,13 +95,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                 {
                     // The texture is written as its mapped integer when KeyIndex is 1 and as its
                     // mapped name otherwise.
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.TextureProperty[WordDocument.KeyIndex], (int)HelperMethods.GetTextureStyle(wShading.Texture));
+                        writer.WriteNumber(KeyWords.TextureProperty[WordDocument.KeyIndex], HelperMethods.GetTextureStyle(wShading.Texture));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.TextureProperty[WordDocument.KeyIndex], WordExportHelper.GetTextureStyle(((int)HelperMethods.GetTextureStyle(wShading.Texture)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.TextureProperty[WordDocument.KeyIndex], WordExportHelper.GetTextureStyle(HelperMethods.GetTextureStyle(wShading.Texture).ToString()));
                     }
                 }
                 if (!string.IsNullOrEmpty(wShading.BackgroundColor))

@@ -69,7 +69,7 @@ namespace Syncfusion.Blazor.DocumentEditor
 
             public override void Write(Utf8JsonWriter writer, T tabStop, JsonSerializerOptions options)
             {
-                WTabStop tabStopInfo = (WTabStop)tabStop;
+                WTabStop tabStopInfo = tabStop;
                 writer.WriteStartObject();
 
                 // With KeyIndex 1 the justification is written as a number; in other modes it

@@ -318,13 +318,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                 {
                     // In key mode 1 the alignment goes out as its mapped integer; in other modes
                     // the integer is turned into a name string.
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.TableAlignmentProperty[WordDocument.KeyIndex], (int)HelperMethods.GetTableAlignment(wTableFormat.TableAlignment));
+                        writer.WriteNumber(KeyWords.TableAlignmentProperty[WordDocument.KeyIndex], HelperMethods.GetTableAlignment(wTableFormat.TableAlignment));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.TableAlignmentProperty[WordDocument.KeyIndex], WordExportHelper.GetTableAlignment(((int)HelperMethods.GetTableAlignment(wTableFormat.TableAlignment)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.TableAlignmentProperty[WordDocument.KeyIndex], WordExportHelper.GetTableAlignment(HelperMethods.GetTableAlignment(wTableFormat.TableAlignment).ToString()));
                     }
                 }
                 if (wTableFormat.preferredWidth.HasValue)
@@ -333,13 +333,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                 }
                 if (wTableFormat.preferredWidthType.HasValue)
                 {
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.PreferredWidthTypeProperty[WordDocument.KeyIndex], (int)HelperMethods.GetWidthType(wTableFormat.PreferredWidthType));
+                        writer.WriteNumber(KeyWords.PreferredWidthTypeProperty[WordDocument.KeyIndex], HelperMethods.GetWidthType(wTableFormat.PreferredWidthType));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.PreferredWidthTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetWidthType(((int)HelperMethods.GetWidthType(wTableFormat.PreferredWidthType)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.PreferredWidthTypeProperty[WordDocument.KeyIndex], WordExportHelper.GetWidthType(HelperMethods.GetWidthType(wTableFormat.PreferredWidthType).ToString()));
                     }
                 }
                 if (wTableFormat.Borders.HasValue())
@@ -362,13 +362,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                 // horizontal position mapping.
                 if (wTableFormat.horizontalPositionAbs.HasValue)
                 {
-                    if ((int)WordDocument.KeyIndex == 1)
+                    if (WordDocument.KeyIndex == 1)
                     {
-                        writer.WriteNumber(KeyWords.HorizontalPositionAbsProperty[WordDocument.KeyIndex], (int)HelperMethods.GetHorizontalPositionAbs(wTableFormat.HorizontalPositionAbs));
+                        writer.WriteNumber(KeyWords.HorizontalPositionAbsProperty[WordDocument.KeyIndex], HelperMethods.GetHorizontalPositionAbs(wTableFormat.HorizontalPositionAbs));
                     }
                     else
                     {
-                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.HorizontalPositionAbsProperty[WordDocument.KeyIndex], WordExportHelper.GetHorizontalPositionAbs(((int)HelperMethods.GetHorizontalPositionAbs(wTableFormat.HorizontalPositionAbs)).ToString()));
+                        ExtensionMethods.WriteUnicodeString(writer, KeyWords.HorizontalPositionAbsProperty[WordDocument.KeyIndex], WordExportHelper.GetHorizontalPositionAbs(HelperMethods.GetHorizontalPositionAbs(wTableFormat.HorizontalPositionAbs).ToString()));
                     }
                 }
 

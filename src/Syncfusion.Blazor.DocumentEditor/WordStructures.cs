@@ -407,7 +407,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 T chartData,
                 JsonSerializerOptions options)
             {
-                WChartData dataProperties = chartData as WChartData;
+                WChartData dataProperties = chartData;
                 writer.WriteStartObject();
                 // Utf8JsonWriter.WriteNumber rejects NaN, so a missing Y value goes out as the
                 // string "NaN" rather than a number; the reader on the browser side has to accept
@@ -490,7 +490,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 T chartCategoty,
                 JsonSerializerOptions options)
             {
-                WChartCategory category = chartCategoty as WChartCategory;
+                WChartCategory category = chartCategoty;
                 writer.WriteStartObject();
                 // The data list is always written, so an empty list becomes an empty JSON array;
                 // each element goes through the WChartData converter.
@@ -557,7 +557,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 T chartDataFormat,
                 JsonSerializerOptions options)
             {
-                WChartDataFormat dataFormat = chartDataFormat as WChartDataFormat;
+                WChartDataFormat dataFormat = chartDataFormat;
                 writer.WriteStartObject();
                 // Id, Fill and Line are always written in this order, Id first as a plain number.
                 writer.WriteNumber(KeyWords.IdProperty[WordDocument.KeyIndex], dataFormat.Id);
@@ -905,7 +905,7 @@ namespace Syncfusion.Blazor.DocumentEditor
                 T chartTrendLines,
                 JsonSerializerOptions options)
             {
-                WChartTrendLines trendline = chartTrendLines as WChartTrendLines;
+                WChartTrendLines trendline = chartTrendLines;
                 writer.WriteStartObject();
                 // Type and Name are left out when null or empty; Forward and Backward are always
                 // written.
