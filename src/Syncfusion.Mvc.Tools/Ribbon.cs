@@ -94,7 +94,7 @@ namespace Syncfusion.Mvc.Tools
         internal void Render(HtmlTextWriter writer)
         {
             HtmlTag component = this.RenderControl();
-            component.Render((TextWriter)writer);
+            component.Render(writer);
         }
 
         internal string Render()
