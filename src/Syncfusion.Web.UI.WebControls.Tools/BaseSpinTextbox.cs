@@ -152,7 +152,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// <param name="output">Html text writer.</param>
         protected override void Render( HtmlTextWriter output )
         {
-            ((WebControl) m_textBox).Attributes["onmousewheel"] =
+            m_textBox.Attributes["onmousewheel"] =
                 string.Format( DEF_EVENT_ON_MOUSE_WHEEL, JScriptWrappedClass );
 
             
@@ -349,12 +349,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         /// </summary>
         private void CorrectControlStyle()
         {
-            ((WebControl)m_textBox).Font.CopyFrom( base.ControlStyle.Font );
-            ((WebControl)m_textBox).ForeColor = base.ControlStyle.ForeColor;
-            ((WebControl)m_textBox).Style.Add( "width", "100%" );
-            ((WebControl)m_textBox).Style.Add( "border", "0px" );
-            ((WebControl)m_textBox).Style.Add( "color", HtmlColorConverter.GetColorName( base.ControlStyle.ForeColor ) );
-            ((WebControl)m_textBox).BackColor = (BackColor.IsEmpty) ? Color.White : BackColor;
+            m_textBox.Font.CopyFrom( base.ControlStyle.Font );
+            m_textBox.ForeColor = base.ControlStyle.ForeColor;
+            m_textBox.Style.Add( "width", "100%" );
+            m_textBox.Style.Add( "border", "0px" );
+            m_textBox.Style.Add( "color", HtmlColorConverter.GetColorName( base.ControlStyle.ForeColor ) );
+            m_textBox.BackColor = (BackColor.IsEmpty) ? Color.White : BackColor;
         }
         #endregion Other methods
     }

@@ -742,12 +742,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 				if ( CustomFormatChar != value )
 				{
 					// Must be one of the standard pattern characters in DEF_PATTERNS.
-					if ( !Utilities.Contains( (char) value, DEF_PATTERNS ) )
+					if ( !Utilities.Contains( value, DEF_PATTERNS ) )
 					{
 						throw new ArgumentException( "Value must be equal one of next value \r\n{ 'd', 'D', 'f', 'F', 'g', 'G', 'm', 'M', \r\n'r', 'R', 's','t', 'T', 'u', 'U', 'y', 'Y'  }", "CustomFormat" );
 					}
 
-					SetViewState( "CustomFormatChar", (char)value, DEF_PATTERN_LONG ); 
+					SetViewState( "CustomFormatChar", value, DEF_PATTERN_LONG ); 
 					OnChangeDateTimeFormatType( EventArgs.Empty );
 				}
 			}

@@ -219,7 +219,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			if (image != null && image is ImageHolder)
 			{
 				ImageHolder imageHolder = image as ImageHolder;
-				System.Drawing.Image theImage = imageHolder.Image as System.Drawing.Image;
+				System.Drawing.Image theImage = imageHolder.Image;
 
 				MemoryStream mStream = new MemoryStream();
 				try

@@ -406,7 +406,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private char FindSeparatorSymbol( string sMask )
 		{
 			// Used only if every character code from 1 to 254 appears in the mask.
-			char chRes = (char)( '/' );
+			char chRes = '/';
 
 			// find a symbol not in custom string
 			for( int i = 1; i < 255; i++ ) 

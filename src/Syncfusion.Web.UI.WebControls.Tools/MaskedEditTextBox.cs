@@ -423,7 +423,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             {
                 // The stored boxed enum is unboxed through a nullable cast. FromClient is the
                 // default when nothing is stored.
-                return ((object)GetViewState("CultureSource", CultureSourceType.FromClient) as CultureSourceType?).Value;
+                return (GetViewState("CultureSource", CultureSourceType.FromClient) as CultureSourceType?).Value;
             }
             set
             {

@@ -401,7 +401,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 
         private void SetAutoFormat(string value)
         {
-            IAutoFormat iafThis = this as IAutoFormat;
+            IAutoFormat iafThis = this;
             // Names that are not in AutoFormats are ignored silently, so the previous format
             // stays.
             if (-1 != (Array.IndexOf(iafThis.AutoFormats, value)) || value == AutoFormatDefault)

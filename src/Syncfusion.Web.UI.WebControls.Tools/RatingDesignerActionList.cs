@@ -60,7 +60,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             }
             set
             {
-                Enum newColorValue = (Enum)value;
+                Enum newColorValue = value;
                 // Stores the enum member's name, so choosing Skins.Vista writes "Vista", a name
                 // that matches the theme list.
                 this.SetProperty("AutoFormat", this.rating, newColorValue.ToString());

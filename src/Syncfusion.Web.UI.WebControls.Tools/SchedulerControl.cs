@@ -3043,7 +3043,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private void RenderAllDayEvent(Appointment appointment, DateTime validDate)
 		{
 			bool bEventAdded = false;
-			Appointment appt = (Appointment)appointment;
+			Appointment appt = appointment;
 			int count = sVisibleAllDayEventsCollection.Count;
 			if ( count > 0)				
 			{
@@ -3077,7 +3077,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		{
 
 			bool bEventAdded = false;
-			Appointment appt = (Appointment)appointment;
+			Appointment appt = appointment;
 			int count = sVisibleEventsCollection.Count;
 			if ( count > 0)				
 			{

@@ -49,10 +49,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 	/// </summary>
 	public enum WindowResizeStyleType 
 	{
-		SolidOutline = (int)WindowDraggingStyleType.SolidOutline,
-		DashedOutline = (int)WindowDraggingStyleType.DashedOutline,
-		TransparentRectangle = (int)WindowDraggingStyleType.TransparentRectangle,
-		None = (int)WindowDraggingStyleType.None
+		SolidOutline = WindowDraggingStyleType.SolidOutline,
+		DashedOutline = WindowDraggingStyleType.DashedOutline,
+		TransparentRectangle = WindowDraggingStyleType.TransparentRectangle,
+		None = WindowDraggingStyleType.None
 	}
 	#endregion
  

@@ -24,7 +24,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <param name="tsiItem">The item to add.</param>
 		public void Add( TabStripItem tsiItem )
 		{
-			base.Add( (object)tsiItem );
+			base.Add( tsiItem );
 		}
 		
 		/// <summary>
@@ -33,7 +33,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <param name="tsiItem">The item to remove.</param>
 		public void Remove( TabStripItem tsiItem )
 		{
-			base.Remove( (object)tsiItem );
+			base.Remove( tsiItem );
 		}
 
 		/// <summary>

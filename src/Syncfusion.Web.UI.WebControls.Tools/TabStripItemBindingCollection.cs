@@ -19,7 +19,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             {
                 // The indexer hides the base one with new, so code holding the base collection
                 // type still gets the untyped item.
-                Common.CommonItemBinding  p = (Common.CommonItemBinding)base[nIdx];
+                Common.CommonItemBinding  p = base[nIdx];
                 // The as cast gives null rather than throwing when the stored binding is some
                 // other CommonItemBinding.
                 return p as TabStripItemBinding;
@@ -28,7 +28,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             {
                 // A TabStripItemBinding value goes straight to the base indexer, and null is
                 // stored as null.
-                base[nIdx] = (TabStripItemBinding) value;
+                base[nIdx] = value;
             }
         }
     }

@@ -31,7 +31,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             // assigned another ICommonItemCSSSet through the base property.
             get
             {
-                return (Syncfusion.Web.UI.WebControls.Tools.TabStripControl.TabStripItemLookStateData)base.StateDataDefault;
+                return base.StateDataDefault;
             }
             // Stores through the base property so this typed view and the base class share one
             // field.
@@ -56,7 +56,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             // TabStripItemLookStateData.
             get
             {
-                return (Syncfusion.Web.UI.WebControls.Tools.TabStripControl.TabStripItemLookStateData)base.StateDataHover;
+                return base.StateDataHover;
             }
             set
             {
@@ -79,7 +79,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             // as they stand.
             get
             {
-                return (Syncfusion.Web.UI.WebControls.Tools.TabStripControl.TabStripItemLookStateData)base.StateDataActive;
+                return base.StateDataActive;
             }
             set
             {
@@ -102,7 +102,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
             // property would make this cast throw.
             get
             {
-                return (Syncfusion.Web.UI.WebControls.Tools.TabStripControl.TabStripItemLookStateData)base.StateDataPushed;
+                return base.StateDataPushed;
             }
             set
             {

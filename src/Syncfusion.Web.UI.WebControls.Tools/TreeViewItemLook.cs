@@ -40,7 +40,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         {
             // This public property re-exposes the internal typed property from
             // TreeViewItemLookBase; a state object of another type reads as null.
-            get { return base.StateDataDefault as TreeViewItemLookStateData; }
+            get { return base.StateDataDefault; }
             set { base.StateDataDefault = value; }
         }
 
@@ -59,7 +59,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         {
             // The hover state reads as null when the stored object is not a
             // TreeViewItemLookStateData.
-            get { return base.StateDataHover as TreeViewItemLookStateData; }
+            get { return base.StateDataHover; }
             set { base.StateDataHover = value; }
         }
 
@@ -78,7 +78,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         {
             // Unlike the base class, the active state is Browsable here, so it shows in the
             // property grid for normal nodes.
-            get { return base.StateDataActive as TreeViewItemLookStateData; }
+            get { return base.StateDataActive; }
             set { base.StateDataActive = value; }
         }
 
@@ -97,7 +97,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
         {
             // The expanded state reads as null when the stored object is not a
             // TreeViewItemLookStateData.
-            get { return base.StateDataExpanded as TreeViewItemLookStateData; }
+            get { return base.StateDataExpanded; }
             set { base.StateDataExpanded = value; }
         }
 

@@ -93,7 +93,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// </summary>
 		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture,Object value) 
 		{
-			float result = (float)(-1);
+			float result = -1;
 			bool isValid = true;
 			try
 			{
@@ -222,7 +222,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// </summary>
 		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture,Object value) 
 		{
-			int result = (int)(-1);
+			int result = -1;
 			bool isValid = true;
 			try
 			{

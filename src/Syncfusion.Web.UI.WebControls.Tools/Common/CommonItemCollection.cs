@@ -168,7 +168,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			// An item put in while its owner's state is tracked (on the server, after the items the
 			// page makes at its start) is saved whole, so LoadStates makes it again at the next
 			// post back.
-			IForceStateManager ifsmItem = mnVal as IForceStateManager;
+			IForceStateManager ifsmItem = mnVal;
 			if (null != ifsmItem && IsOwnerTracking())
 			{
 				ifsmItem.TrackViewState();
@@ -180,7 +180,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 
 		private bool IsOwnerTracking()
 		{
-			IStateManager ismOwner = m_ihnHostNode as IStateManager;
+			IStateManager ismOwner = m_ihnHostNode;
 			if (null != ismOwner)
 			{
 				return ismOwner.IsTrackingViewState;

@@ -105,7 +105,7 @@ public class ItemLooksCollectionEditorForm : System.Windows.Forms.Form
     {
         get
         {
-            return (IItemLookCollection)m_ilcItemLooks;
+            return m_ilcItemLooks;
         }
         set
         {

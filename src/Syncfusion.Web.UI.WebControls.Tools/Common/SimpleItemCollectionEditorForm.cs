@@ -153,8 +153,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             // 
             // m_lbItems
             // 
-            this.m_lbItems.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)));
+            this.m_lbItems.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left);
             this.m_lbItems.Location = new System.Drawing.Point(8, 24);
             this.m_lbItems.Name = "m_lbItems";
             this.m_lbItems.Size = new System.Drawing.Size(192, 290);
@@ -181,7 +181,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             // 
             // m_btnAddItem
             // 
-            this.m_btnAddItem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.m_btnAddItem.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.m_btnAddItem.Location = new System.Drawing.Point(8, 325);
             this.m_btnAddItem.Name = "m_btnAddItem";
             this.m_btnAddItem.Size = new System.Drawing.Size(80, 23);
@@ -191,7 +191,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             // 
             // m_btnRemoveItem
             // 
-            this.m_btnRemoveItem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.m_btnRemoveItem.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.m_btnRemoveItem.Location = new System.Drawing.Point(112, 325);
             this.m_btnRemoveItem.Name = "m_btnRemoveItem";
             this.m_btnRemoveItem.Size = new System.Drawing.Size(88, 23);
@@ -209,8 +209,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             // 
             // m_grbBox1
             // 
-            this.m_grbBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_grbBox1.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.m_grbBox1.Location = new System.Drawing.Point(8, 352);
             this.m_grbBox1.Name = "m_grbBox1";
             this.m_grbBox1.Size = new System.Drawing.Size(520, 4);
@@ -219,7 +219,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             // 
             // m_btnOk
             // 
-            this.m_btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_btnOk.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.m_btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.m_btnOk.Location = new System.Drawing.Point(368, 362);
             this.m_btnOk.Name = "m_btnOk";
@@ -228,7 +228,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             // 
             // m_btnCancel
             // 
-            this.m_btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_btnCancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.m_btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.m_btnCancel.Location = new System.Drawing.Point(448, 362);
             this.m_btnCancel.Name = "m_btnCancel";
@@ -237,9 +237,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
             // 
             // m_pgLookProperties
             // 
-            this.m_pgLookProperties.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.m_pgLookProperties.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.m_pgLookProperties.CommandsVisibleIfAvailable = false;
             this.m_pgLookProperties.LargeButtons = false;
             this.m_pgLookProperties.LineColor = System.Drawing.SystemColors.ScrollBar;

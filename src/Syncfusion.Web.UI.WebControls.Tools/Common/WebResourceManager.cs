@@ -264,7 +264,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common
 			// name wins even if the output path later changes.
 			if(false == oStorage.IsRegistered(sLink))
 			{
-				string sHTML = Utilities.GetControlHtml((Control)ctrlLink);
+				string sHTML = Utilities.GetControlHtml(ctrlLink);
 				oStorage.Register(sLink, sHTML, eResourceScope);
 			}
 		}

@@ -88,7 +88,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GenericDropDownControl
 			// null for the array throws.
 			foreach( string sKey in asCommonImages )
 			{
-				htmlkvpsImageStorage.Add( sKey , (string)null , EResourceScope.PluginScope );
+				htmlkvpsImageStorage.Add( sKey , null , EResourceScope.PluginScope );
 			}
 			// Replaces any image storage set earlier, not merged with it.
 			this.SetStorageByType( EResourceFileType.EmbeddedImages ,
@@ -110,7 +110,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GenericDropDownControl
 			base.RegisterUniquePerPageHTML();
 
 			// The cast throws if the storage for this type does not implement IHTMLUniquePerPage.
-			IHTMLUniquePerPage iupStorage = (IHTMLUniquePerPage)
+			IHTMLUniquePerPage iupStorage =
 				GetStorageByType( (int)GenericDropDownResourceFiles.GenericDropDownScripts );
 			// register by the storage.
 			RegisterUniquePerPageHTMLByStorage( iupStorage );

@@ -61,7 +61,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
                 else if ((iContext.Instance) is GroupBar)
                 {
                     GroupBar temp = iContext.Instance as GroupBar;                    
-                    component = temp as GroupBar;
+                    component = temp;
                 }
                 
                 // BuildUrl returns null when the dialog is cancelled.

@@ -107,7 +107,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 			WebControl ctrlHostForDesigner = iStripItem.Host.GetService(typeof(WebControl)) as WebControl;
 			// The item element itself (value 0) keeps its ID; child parts get the item's client ID
 			// plus a part suffix.
-			if((int)eElement!=0)
+			if(eElement!=0)
 			{
 				string sID = iStripItem.ClientID + GroupBarConstants.GetPartOfClientID(eElement);
 				ctrlParent.ID = sID;
@@ -143,7 +143,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 			bool bResult = false;
 
 			// first check if used autoformat
-			IAutoFormat iAutoFormatable	= gbBar as IAutoFormat;
+			IAutoFormat iAutoFormatable	= gbBar;
 
 				bResult = iAutoFormatable.AutoFormat != "None";
 			return bResult;
@@ -154,7 +154,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl
 		/// </summary>
 		protected GroupBarAutoFormatSettingBase GetCurrentAutoFormat(GroupBar gbBar)
 		{
-			IAutoFormat iAutoFormatable = gbBar as IAutoFormat;
+			IAutoFormat iAutoFormatable = gbBar;
 			GroupBarAutoFormatSettingBase gbASCurrent = iAutoFormatable.GetCurrentAutoFormat() as GroupBarAutoFormatSettingBase;
 			return gbASCurrent;
 		}

@@ -8,7 +8,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarEvent
 {
 	public class GroupBarCommandEventArgs:CommandEventArgs
 	{
-		public GroupBarCommandEventArgs(string commandName, GroupBarItem gItem):base(commandName, (System.Object) gItem)
+		public GroupBarCommandEventArgs(string commandName, GroupBarItem gItem):base(commandName, gItem)
 		{
 		}
 		public GroupBarItem Item{

@@ -14,7 +14,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl {
     protected static void CacheAttributeInstance(Type tTargetClassAsKey, 
                                                  Type   tAttrKey, 
                                                  CacheableAttribute caAttrInst) {
-      object oTempHashTableKey = (object)GetCompositeHash(tTargetClassAsKey, tAttrKey);
+      object oTempHashTableKey = GetCompositeHash(tTargetClassAsKey, tAttrKey);
       // The wrapper lets a cached null attribute still count as a hit, since the lookup tests the
       // wrapper, not the attribute, for null.
       m_htAttributes[oTempHashTableKey] = new InstanceData(caAttrInst);
@@ -29,7 +29,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl {
                                                      ref CacheableAttribute caAttrInst) {
       
       bool bIsAvailable = false;
-      object oTempHashTableKey = (object)GetCompositeHash(tTargetClassAsKey, tAttrKey);
+      object oTempHashTableKey = GetCompositeHash(tTargetClassAsKey, tAttrKey);
 
       object temp = m_htAttributes[oTempHashTableKey];
 

@@ -34,7 +34,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 		{
 			MenuCore mcOwner = oContext.Instance as MenuCore;
 			PanelBase pbRoot = mcOwner.RootPanel;
-			IList pbRootItems = (IList)pbRoot;
+			IList pbRootItems = pbRoot;
 			return pbRootItems;
 		}
 
@@ -65,7 +65,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 
 			MenuNode mnParentOwner = oContext.CurrentNode as MenuNode;
 
-			IMenuItemSetup mnParent = (IMenuItemSetup)mnParentOwner;
+			IMenuItemSetup mnParent = mnParentOwner;
 			try
 			{
 				xrepCurrentProcessor.ProcessMenuItemSetup(xeEl, mnParent);
@@ -124,7 +124,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 				throw new HierarchyBuilder.HierarchyBuilderException("ProcessMenuSetup failed. ", oException);
 			}
 			PanelBase pbParent = mcParentOwner.RootPanel;
-			IPanelSetup psParent = (IPanelSetup)pbParent;
+			IPanelSetup psParent = pbParent;
 			try
 			{
 				xrepCurrentProcessor.ProcessRootPanelSetup(xeEl, psParent);
@@ -169,7 +169,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.MenuControl
 			IMenuBuilderXMLElementWriteProcessor xrepCurrentProcessor =
 				GetXMLElementWriteProcessor();
 
-			IMenuItemGenericData mgdInput = mnCurrentNodeOwner as IMenuItemGenericData;
+			IMenuItemGenericData mgdInput = mnCurrentNodeOwner;
 			IMenuItemRenderingData mrdInput = mnCurrentNodeOwner as IMenuItemRenderingData;
 			try
 			{

@@ -49,7 +49,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			
 			PanelBase iPanel = iMenu.RootPanel;
 
-			System.Collections.IList iList = iPanel as System.Collections.IList;
+			System.Collections.IList iList = iPanel;
 
 			return iList;
 		}
@@ -87,7 +87,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 			// The current node must be a MenuNode that is also a PanelItemBase, or the casts below
 			// yield null and the sub-panel lookup fails.
 			MenuNode iNode = oContext.CurrentNode as MenuNode;
-			IMenuItemSetup iItemSetup = iNode as IMenuItemSetup;
+			IMenuItemSetup iItemSetup = iNode;
 
 			try 
 			{

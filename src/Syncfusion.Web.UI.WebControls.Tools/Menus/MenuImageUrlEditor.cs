@@ -49,7 +49,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				}
 				else if (iContext.Instance is WebControl)
 				{
-					iCompInstance = ((IComponent)(WebControl)iContext.Instance);
+					iCompInstance = (WebControl)iContext.Instance;
 				}
 				else if (iContext.Instance is MenuCore)
 				{

@@ -286,7 +286,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
         // Only state value 0 selects DefaultItemLook; any other state falls back to
         // DefaultItemLookDisabled. The looks collection must be available here, since no null
         // check guards this call.
-        sss.IItemLook iilDefault = ((int) eLookType == 0) ? iItemLooks.DefaultItemLook : iItemLooks.DefaultItemLookDisabled;
+        sss.IItemLook iilDefault = (eLookType == 0) ? iItemLooks.DefaultItemLook : iItemLooks.DefaultItemLookDisabled;
 
         //clone - prevent changing original
         ilCombined = (ItemLook) iilDefault.Clone ();

@@ -728,7 +728,7 @@ public abstract class PanelBase : MenuNodeContainerBase,
 				if ( iMenuRendetingData != null &&
 					 !Utilities.IsStringEmpty( sImagePath = iMenuRendetingData.GetImageFilesPath() ) &&
 					 ( Utilities.IsDesignTime() ||
-					 Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.UrlDirectoryExists( sImagePath, (IServiceProvider)this.Host ) ) )
+					 Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.UrlDirectoryExists( sImagePath, this.Host ) ) )
 				{
 					sRetVal = Utilities.MakeImageURL( sImagePath, sImageFile );
 				}
@@ -769,7 +769,7 @@ public abstract class PanelBase : MenuNodeContainerBase,
 				if ( iMenuRendetingData != null &&
 					 !Utilities.IsStringEmpty( sImagePath = iMenuRendetingData.GetImageFilesPath() ) &&
 					 ( Utilities.IsDesignTime() ||
-					 Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.UrlDirectoryExists( sImagePath, (IServiceProvider)this.Host ) ) )
+					 Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.UrlDirectoryExists( sImagePath, this.Host ) ) )
 				{
 					sRetVal = Utilities.MakeImageURL( sImagePath, sImageFile );
 				}
@@ -818,7 +818,7 @@ public abstract class PanelBase : MenuNodeContainerBase,
 			if ( iMenuRendetingData != null &&
 				!Utilities.IsStringEmpty( sImagePath = iMenuRendetingData.GetImageFilesPath() ) &&
 				( Utilities.IsDesignTime() ||
-				Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.UrlDirectoryExists( sImagePath, (IServiceProvider)this.Host ) ) )
+				Syncfusion.Web.UI.WebControls.Tools.Common.Utilities.UrlDirectoryExists( sImagePath, this.Host ) ) )
 			{
 				sRetVal = Utilities.MakeImageURL( sImagePath, sImageFile );
 			}
@@ -1032,7 +1032,7 @@ public abstract class PanelBase : MenuNodeContainerBase,
 			if ( pbParentItem != null )
 			{
 				//recource
-				IPanelItemGenericData iPanelItemGenericData = pbParentItem as IPanelItemGenericData;
+				IPanelItemGenericData iPanelItemGenericData = pbParentItem;
 				// Assumes every PanelItemBase implements IPanelItemGenericData with a non-null
 				// HostPanel.
 				int nLevel = iPanelItemGenericData.HostPanel.Level;

@@ -60,13 +60,13 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		{
 			bool bRes = false;
 			MenuNode mnNode = (MenuNode)node;
-			IHierarchyDOMAccess iself = (IHierarchyDOMAccess)this;
+			IHierarchyDOMAccess iself = this;
 			// Matching by Index forces an index to be assigned on every node visited, since Index
 			// allocates one on first read.
 			IHierarchyNode iene = iself.GetItemBySearchCriteria(mnNode.Index, new ItemPropertyCompareDelegate(MenuNode.CompareIndexProperty));
 			// The item itself is excluded, so an item never "contains" itself; only a strict
 			// descendant with the same Index counts.
-			if(iene != null && (object)this != (object)iene)
+			if(iene != null && this != iene)
 			{
 				bRes = true;
 			}
@@ -194,7 +194,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 		}		
 		public void SetTemplateID(String sValue)
 		{
-			this.SetOwnProperty((Object)(EInheritableProperties.MIN + (int)EInheritableProperties.TemplateID), sValue);
+			this.SetOwnProperty(EInheritableProperties.MIN + (int)EInheritableProperties.TemplateID, sValue);
 		}
 		/// <summary>
 		/// Returns TemplateAreaFill in effect for menu item. Effect of inheritable properties is calculated.

@@ -665,7 +665,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus
 				};
 
 				// external data necessary
-				IPanelRenderingData		iPanelRenderingData	= pbPanel as IPanelRenderingData;
+				IPanelRenderingData		iPanelRenderingData	= pbPanel;
 				string					sImagePathRoot		= iPanelRenderingData.GetImagePathRoot();
 				bool					bArrowImageNeeded	= 
 					((null != iPanelItemData) && IsArrowImageNeeded(rcContext, iPanelItemData));

@@ -1282,7 +1282,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 			{
 				if ((Appointments[count].AppointmentId)==AppointmentID)
 				{
-					eventAppointment = (Appointment)(Appointments[count]);
+					eventAppointment = Appointments[count];
 					return eventAppointment;
 				}
 			}
@@ -1300,7 +1300,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Scheduler
 			{
 				if ((Resources[count].ID)==ResourceID)
 				{
-					eventResource = (Resource)Resources[count];
+					eventResource = Resources[count];
 					return eventResource;
 				}
 			}

@@ -239,14 +239,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
         internal void SetupRenderingData(ISnapRenderingData iRenderingData)
         {
             SetConstructionParam(EParam.ExpandType,                     (int)iRenderingData.ExpandType);
-            SetConstructionParam(EParam.ExpandDuration,                 (int)iRenderingData.ExpandDuration);
+            SetConstructionParam(EParam.ExpandDuration,                 iRenderingData.ExpandDuration);
             
             // A transition whose numeric value is -1 turns the transition off. Any other value
             // turns it on. Only the on/off flag is sent, not the filter itself.
             SetConstructionParam(EParam.ExpandTransitionEnabled,        !(-1 == (int)iRenderingData.ExpandTransition));
 
             SetConstructionParam(EParam.CollapseType,                   (int)iRenderingData.CollapseType);
-            SetConstructionParam(EParam.CollapseDuration,               (int)iRenderingData.CollapseDuration);
+            SetConstructionParam(EParam.CollapseDuration,               iRenderingData.CollapseDuration);
 
             SetConstructionParam(EParam.CollapseTransitionEnabled,      !(-1 == (int)iRenderingData.CollapseTransition));
 
@@ -255,28 +255,28 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Snap
             
             SetConstructionParam(EParam.DockingStyle,                   (int)iRenderingData.DockingStyle);
             
-            SetConstructionParam(EParam.MustBeDocked,                   (bool)iRenderingData.MustBeDocked);
+            SetConstructionParam(EParam.MustBeDocked,                   iRenderingData.MustBeDocked);
 
-            SetConstructionParam(EParam.MinimizeDirectionElementID,     (string)iRenderingData.MinimizeDirectionElementID);
-            SetConstructionParam(EParam.MinimizeDuration,               (int)iRenderingData.MinimizeDuration);
+            SetConstructionParam(EParam.MinimizeDirectionElementID,     iRenderingData.MinimizeDirectionElementID);
+            SetConstructionParam(EParam.MinimizeDuration,               iRenderingData.MinimizeDuration);
             SetConstructionParam(EParam.MinimizeSlide,                  (int)iRenderingData.MinimizeSlide);
 
-            SetConstructionParam(EParam.IsMinimized,                    (bool)iRenderingData.IsMinimized);
+            SetConstructionParam(EParam.IsMinimized,                    iRenderingData.IsMinimized);
                         
-            SetConstructionParam(EParam.AutoPostBackOnExpand,           (bool)iRenderingData.AutoPostBackOnExpand);
-            SetConstructionParam(EParam.AutoPostBackOnCollapse,         (bool)iRenderingData.AutoPostBackOnCollapse);
-            SetConstructionParam(EParam.AutoPostBackOnDock,             (bool)iRenderingData.AutoPostBackOnDock);
-            SetConstructionParam(EParam.AutoPostBackOnMinimize,         (bool)iRenderingData.AutoPostBackOnMinimize);
-            SetConstructionParam(EParam.AutoPostBackOnUnMinimize,       (bool)iRenderingData.AutoPostBackOnUnMinimize);
+            SetConstructionParam(EParam.AutoPostBackOnExpand,           iRenderingData.AutoPostBackOnExpand);
+            SetConstructionParam(EParam.AutoPostBackOnCollapse,         iRenderingData.AutoPostBackOnCollapse);
+            SetConstructionParam(EParam.AutoPostBackOnDock,             iRenderingData.AutoPostBackOnDock);
+            SetConstructionParam(EParam.AutoPostBackOnMinimize,         iRenderingData.AutoPostBackOnMinimize);
+            SetConstructionParam(EParam.AutoPostBackOnUnMinimize,       iRenderingData.AutoPostBackOnUnMinimize);
             
-            SetConstructionParam(EParam.ClientSideCookieEnabled,        (bool)iRenderingData.ClientSideCookieEnabled);
+            SetConstructionParam(EParam.ClientSideCookieEnabled,        iRenderingData.ClientSideCookieEnabled);
             
             SetConstructionParam(EParam.Alignment,                      (int)iRenderingData.Alignment);
             
-            SetConstructionParam(EParam.MinLeft,                        (int)iRenderingData.MinLeft);
-            SetConstructionParam(EParam.MinTop,                         (int)iRenderingData.MinTop);
-            SetConstructionParam(EParam.OffsetX,                        (int)iRenderingData.OffsetX);
-            SetConstructionParam(EParam.OffsetY,                        (int)iRenderingData.OffsetY);
+            SetConstructionParam(EParam.MinLeft,                        iRenderingData.MinLeft);
+            SetConstructionParam(EParam.MinTop,                         iRenderingData.MinTop);
+            SetConstructionParam(EParam.OffsetX,                        iRenderingData.OffsetX);
+            SetConstructionParam(EParam.OffsetY,                        iRenderingData.OffsetY);
         }
         
         internal void SetupClientSideCookieName(string sCookieName)

@@ -224,7 +224,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
 			// The client-only flag is set when view state is off on either this pane or its host
 			// splitter.
 			ControlImpl.ControlClientOnly = !EnableViewState || !HostControl.EnableViewState;
-            ((ScriptComponentDescriptor)e.Descriptor).AddProperty("parentSplitControlID", this.HostControl.ClientID);
+            e.Descriptor.AddProperty("parentSplitControlID", this.HostControl.ClientID);
 		}
 
 		internal CommonControlBaseImpl<SplitterChildBase> ControlImpl

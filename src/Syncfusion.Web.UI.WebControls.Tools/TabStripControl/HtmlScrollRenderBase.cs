@@ -236,7 +236,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl
 		protected void SetupScrollImageAttribute( HtmlControls.HtmlImage hiImage, TabPanel tpPanel, bool bScrollUp )
 		{
 			// The cast is not checked, so a panel that is not a TabNode makes the next call throw.
-			TabNode tbNode = tpPanel as TabNode;
+			TabNode tbNode = tpPanel;
 			TabStrip tsStrip = tpPanel.TabStrip;
 
 			//Get the url initialized from the resource manager ...

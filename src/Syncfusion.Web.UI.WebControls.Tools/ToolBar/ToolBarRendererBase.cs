@@ -129,7 +129,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar
 				ItemLookCSSSet itemLookCSSSetPushed		= itemLook.StatePushed;
 				string sPushed	= itemLookCSSSetPushed.GetCSSClassName( eChildElement );
 
-				IToolBarItemRendering	itemSelected		= iItem.ToolBar.SelectedItem as IToolBarItemRendering;
+				IToolBarItemRendering	itemSelected		= iItem.ToolBar.SelectedItem;
 
 				if( (itemSelected == null) || (itemSelected != null) || (itemSelected.ID != iItem.ID) )
 				{

@@ -148,7 +148,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TreeViewControl
 			tvpParts.hcTextContainer.ID = m_cidManager.GetItemPartID_TextContainer(nIdx, false);
 			SetClass(tvpParts.hcTextContainer, tsdDefault.TextContainerCSSClass);
 			RenderText(tvpParts.hcTextContainer, tvnNode);
-			HtmlControl hcClickTarget = m_afFormat.ExpandOnRowClick ? (HtmlControl)htTable : tvpParts.hcTextCell;
+			HtmlControl hcClickTarget = m_afFormat.ExpandOnRowClick ? htTable : tvpParts.hcTextCell;
 			HtmlGenericControlEx.SetOnClick(hcClickTarget, m_sScriptObject + ".Select(this, event)");
 			HtmlGenericControlEx.SetOnMouseOver(htTable, m_sScriptObject + ".OnMouseOver(this, event)");
 			HtmlGenericControlEx.SetOnMouseOut(htTable, m_sScriptObject + ".OnMouseOut(this, event)");

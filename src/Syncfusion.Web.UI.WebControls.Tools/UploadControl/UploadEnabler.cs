@@ -71,9 +71,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.UploadControl
 
 			bool bResult = false;
 			if ( GetIsAllowFileUploading( sExtensionsDeny, sExtensionsAllow, 
-				nSizeFilter, ((string)null) ) )
+				nSizeFilter, null ) )
 			{
-				bResult = MoveToUploadFolder( bCanOverride, sUploadFolder, (string)null );
+				bResult = MoveToUploadFolder( bCanOverride, sUploadFolder, null );
 			}
 			return bResult;
 		}

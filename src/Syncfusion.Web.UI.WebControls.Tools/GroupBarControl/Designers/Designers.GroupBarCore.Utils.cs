@@ -59,7 +59,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 			IItemHost iHost)
 		{			
 		    MenuNode mn = GroupItemFactory.GetPredefinedGroupItem(emtMenuType, GroupItemType.GroupItem, iHost);
-		    MenuNode mngp = mn as MenuNode;
+		    MenuNode mngp = mn;
 
 			// With no container the item is only created, not added to any hierarchy.
 			if (iContainer != null) 

@@ -134,7 +134,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                     iIndexSplitter++;
                     IDSplitter			= "_P" + iIndexSplitter;
             
-                    ipNeed				= (IPanelItemGenericData)mn as IPanelItemGenericData;
+                    ipNeed				= (IPanelItemGenericData)mn;
             
                     HtmlGenericControlEx.SetCustomAttribute(divContainer, "Idx", mn.Index.ToString());
 
@@ -163,7 +163,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                     iIndexNonSplitter++;
                     IDNonSplitter		= "_P" + iIndexNonSplitter;
             
-                    ipNeed1				= (IPanelItemGenericData)mn as IPanelItemGenericData;
+                    ipNeed1				= (IPanelItemGenericData)mn;
             
                     rootBlock			= BuildRootElements(ipNeed1 , IDNonSplitter , mn);
                 
@@ -179,7 +179,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                     iIndexNonSplitter++;
                     IDNonSplitter		= "_P" + iIndexNonSplitter;
             
-                    ipNeed2			= (IPanelItemGenericData)mn as IPanelItemGenericData;
+                    ipNeed2			= (IPanelItemGenericData)mn;
             
                     rootBlock			= BuildRootElements(ipNeed2 , IDNonSplitter , mn);
                 
@@ -274,7 +274,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
             foreach(Syncfusion.Web.UI.WebControls.Tools.Menus.MenuNode mn in pl.Nodes)
             {
-                IPanelItemGenericData			pl1				= (IPanelItemGenericData)mn as IPanelItemGenericData;
+                IPanelItemGenericData			pl1				= (IPanelItemGenericData)mn;
                 
                 // ID and the style entries are reassigned on every pass, so they end with the same
                 // values however many children there are; with no children the block keeps no ID
@@ -283,7 +283,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
 
                 HtmlGenericControlEx.SetCustomAttribute(he, "CIndex", mn.Index.ToString());
 
-                Tools.GroupBarItem				gbItem			= (Tools.GroupBarItem) pl1 as Tools.GroupBarItem;
+                Tools.GroupBarItem				gbItem			= (Tools.GroupBarItem) pl1;
                 // A child with a matching template container is rendered through that template
                 // instead of the default text row.
                 Groupbar					GBobj			= gbItem.Host.GetService(typeof(WebControl)) as Groupbar;
@@ -343,11 +343,11 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
             HtmlBlockElement		hbe						= new HtmlBlockElement();
             
             // Get the renering data for this item.
-            IPanelItemGenericData	ipParent				= (IPanelItemGenericData) mn as IPanelItemGenericData;
+            IPanelItemGenericData	ipParent				= (IPanelItemGenericData) mn;
             // ilLook stays null when the node does not carry group rendering data, and the look
             // checks below dereference it.
             Utils.IGroupItemRenderingData iSub					= (Utils.IGroupItemRenderingData)
-                ipParent as Utils.IGroupItemRenderingData;
+                ipParent;
             
             if(iSub!=null)
             {
@@ -369,7 +369,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 gbBar.SubItemHoverCSS			= ilLook.ItemHoverCSS;
             }
 
-            Utils.IGroupItemRenderingData iData		= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData iData		= (Utils.IGroupItemRenderingData) pl;
             strClientOnItemSelect				= iData.GetClientSide();
 
             // Assign right events and attributes to this item,
@@ -395,7 +395,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 
             }
 
-            Utils.IGroupItemRenderingData			iitData					= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData			iitData					= (Utils.IGroupItemRenderingData) pl;
 
             if (iitData.HasImage || ilLook.LeftImageUrl != null)
             {
@@ -526,16 +526,16 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 }
             }
 
-            IPanelItemRenderingData		iNeed				    = (IPanelItemRenderingData) mn as IPanelItemRenderingData;
-            IPanelItemGenericData		iParent					= (IPanelItemGenericData) mn as IPanelItemGenericData;
-            Utils.IGroupItemRenderingData		iSub					= (Utils.IGroupItemRenderingData) iNeed as Utils.IGroupItemRenderingData;
+            IPanelItemRenderingData		iNeed				    = (IPanelItemRenderingData) mn;
+            IPanelItemGenericData		iParent					= (IPanelItemGenericData) mn;
+            Utils.IGroupItemRenderingData		iSub					= (Utils.IGroupItemRenderingData) iNeed;
             
             if(iSub!=null)
             {
                 ilLook					= SetupLookAttributes(iSub,iParent);
             }
 
-            Utils.IGroupItemRenderingData		iGroup					= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData		iGroup					= (Utils.IGroupItemRenderingData) pl;
             string[]					ExpandedParents			= null;
             char[]						tmpextchar;
             
@@ -626,7 +626,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.GroupBarControl.Designers
                 mbeContainer.Attributes.Add("onmouseout", gbBar.ClientID + ".MouseOutHandler(this)");
             }
 
-            Utils.IGroupItemRenderingData		iGroupItemRenderingData		= (Utils.IGroupItemRenderingData) pl as Utils.IGroupItemRenderingData;
+            Utils.IGroupItemRenderingData		iGroupItemRenderingData		= (Utils.IGroupItemRenderingData) pl;
             HtmlTableCell		htd0			= new HtmlTableCell();
 
             if(Utilities.IsDesignTime())

@@ -47,7 +47,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Menus.Designers
                 if (provider != null)
                 {
                     string[] astrValues = provider.GetIDs();
-                    collValues = (ICollection)astrValues;
+                    collValues = astrValues;
                 }
             }
 

@@ -76,14 +76,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabControl.Styles
 		public override IItemLook CreateItemLook()
 		{
 			// Creates TabItemLook so that InitDefaultLook's cast succeeds.
-			return ((IItemLook) (new TabItemLook()));
+			return new TabItemLook();
 		}
 		/// <summary>
 		/// Creates ItemLookCollection.
 		/// </summary>
 		public override IItemLookCollection CreateItemLookCollection()
 		{
-			return ((IItemLookCollection) (new TabItemLookCollection()));
+			return new TabItemLookCollection();
 		}
 	}
 }

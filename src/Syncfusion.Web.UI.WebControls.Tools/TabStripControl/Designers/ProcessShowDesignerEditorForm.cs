@@ -124,7 +124,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.TabStripControl.Designers
 		/// </summary>
 		private static object ItemOf(IHierarchyNode iNode)
 		{
-			return (null == iNode || iNode is ICommonItem) ? (object)iNode : iNode.ParentNode;
+			return (null == iNode || iNode is ICommonItem) ? iNode : iNode.ParentNode;
 		}
 
 		/// <summary>

@@ -143,7 +143,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 			// 
 			// m_btnItemLookEditor
 			// 
-			this.m_btnItemLookEditor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.m_btnItemLookEditor.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.m_btnItemLookEditor.Location = new System.Drawing.Point(8, 320);
 			this.m_btnItemLookEditor.Name = "m_btnItemLookEditor";
 			this.m_btnItemLookEditor.Size = new System.Drawing.Size(104, 23);
@@ -163,9 +163,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 			// 
 			// m_pgLookProperties
 			// 
-			this.m_pgLookProperties.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.m_pgLookProperties.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
+				| System.Windows.Forms.AnchorStyles.Right);
 			this.m_pgLookProperties.CommandsVisibleIfAvailable = true;
 			this.m_pgLookProperties.LargeButtons = false;
 			this.m_pgLookProperties.LineColor = System.Drawing.SystemColors.ScrollBar;
@@ -208,9 +208,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 			// 
 			// m_lbItems
 			// 
-			this.m_lbItems.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.m_lbItems.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
+				| System.Windows.Forms.AnchorStyles.Right);
 			this.m_lbItems.Location = new System.Drawing.Point(8, 48);
 			this.m_lbItems.Name = "m_lbItems";
 			this.m_lbItems.Size = new System.Drawing.Size(228, 264);
@@ -227,8 +227,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 			// 
 			// m_tbCommands
 			// 
-			this.m_tbCommands.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
+			this.m_tbCommands.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right);
 			this.m_tbCommands.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
 			this.m_tbCommands.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
 																							this.m_tbbtnNewRootItem,
@@ -256,7 +256,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 			// 
 			// m_btnCancel
 			// 
-			this.m_btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.m_btnCancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.m_btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.m_btnCancel.Location = new System.Drawing.Point(400, 317);
 			this.m_btnCancel.Name = "m_btnCancel";
@@ -266,7 +266,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBar.Designers
 			// 
 			// m_btnDone
 			// 
-			this.m_btnDone.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.m_btnDone.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.m_btnDone.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.m_btnDone.Location = new System.Drawing.Point(312, 317);
 			this.m_btnDone.Name = "m_btnDone";

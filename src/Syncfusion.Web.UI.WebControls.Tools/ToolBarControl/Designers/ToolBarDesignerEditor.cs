@@ -29,7 +29,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 		{
 			bool bOk = false;
 			ToolBar tbToolBar  = ctrlControl as ToolBar;
-			ToolBar tbDummyToolBar  = (ToolBar)tbToolBar.Clone();
+			ToolBar tbDummyToolBar  = tbToolBar.Clone();
 			ToolBarDesignerEditorForm fmEditor = new ToolBarDesignerEditorForm(tbDummyToolBar);
 			if (DialogResult.OK == fmEditor.ShowDialog())
 			{

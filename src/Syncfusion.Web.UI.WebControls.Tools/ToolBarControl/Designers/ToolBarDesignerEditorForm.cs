@@ -251,7 +251,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 			// 
 			// m_btnItemLookEditor
 			// 
-			this.m_btnItemLookEditor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.m_btnItemLookEditor.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.m_btnItemLookEditor.Location = new System.Drawing.Point(8, 320);
 			this.m_btnItemLookEditor.Name = "m_btnItemLookEditor";
 			this.m_btnItemLookEditor.Size = new System.Drawing.Size(104, 23);
@@ -336,8 +336,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 			// 
 			// m_tbCommands
 			// 
-			this.m_tbCommands.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
+			this.m_tbCommands.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right);
 			this.m_tbCommands.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
 			this.m_tbCommands.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
 																							 this.m_tbbtnNewRootItem,
@@ -365,7 +365,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 			// 
 			// m_btnCancel
 			// 
-			this.m_btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.m_btnCancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.m_btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.m_btnCancel.Location = new System.Drawing.Point(400, 317);
 			this.m_btnCancel.Name = "m_btnCancel";
@@ -375,7 +375,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 			// 
 			// m_btnDone
 			// 
-			this.m_btnDone.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.m_btnDone.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.m_btnDone.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.m_btnDone.Location = new System.Drawing.Point(312, 317);
 			this.m_btnDone.Name = "m_btnDone";
@@ -431,19 +431,19 @@ namespace Syncfusion.Web.UI.WebControls.Tools.ToolBarControl.Designers
 		{
 			ToolBarButton   tbbButton    = e.Button;
 
-			if (tbbButton == (object) m_tbbtnNewRootItem)
+			if (tbbButton == m_tbbtnNewRootItem)
 			{
 				OnAddItemButton_Click(sender, e);
 			}
-			else if (tbbButton == (object) m_tbbtnRemoveItem)
+			else if (tbbButton == m_tbbtnRemoveItem)
 			{
 				OnRemoveItemButton_Click(sender, e);
 			}
-			else if (tbbButton == (object) m_tbbtnMoveItemUp)
+			else if (tbbButton == m_tbbtnMoveItemUp)
 			{
 				OnMoveUpButton_Click(sender, e);
 			}
-			else if (tbbButton == (object) m_tbbtnMoveItemDown)
+			else if (tbbButton == m_tbbtnMoveItemDown)
 			{
 				OnMoveDownButton_Click(sender, e);
 			}
