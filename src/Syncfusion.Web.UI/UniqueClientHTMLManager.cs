@@ -50,7 +50,7 @@ namespace Syncfusion.Web.UI
 				// Wrapping twice is avoided; a page whose storage is already wrapped is left
 				// alone.
 				if ( iDictStorage is HTMLUniquePerPageStorage ) return;
-				HTMLUniquePerPageStorage htmlStorage = new HTMLUniquePerPageStorage( iDictStorage ) as HTMLUniquePerPageStorage;
+				HTMLUniquePerPageStorage htmlStorage = new HTMLUniquePerPageStorage( iDictStorage );
 				// The page's registered script blocks now go through the replacement storage.
 				fieldInfoStorageRef.SetValue( page, htmlStorage );
 			}

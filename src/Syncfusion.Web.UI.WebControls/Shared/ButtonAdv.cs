@@ -192,7 +192,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
             {
                 // The cast to object makes this a reference comparison with null, so an overloaded
                 // == operator is not used.
-                return ( object )ScriptManager.GetCurrent( this.Page ) != null;
+                return ScriptManager.GetCurrent( this.Page ) != null;
             }
         }
 
@@ -909,7 +909,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
                     // register the control to be an AJAX control
                     ScriptManager.GetCurrent( this.Page ).RegisterScriptControl<ButtonAdv>( this );
                     ScriptManager.GetCurrent( this.Page ).RegisterScriptDescriptors(
-                        ( IScriptControl )this );
+                        this );
                 }
                 else if ( !IsScriptManagerPresent )
                 {

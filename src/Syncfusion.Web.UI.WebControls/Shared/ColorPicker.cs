@@ -943,7 +943,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
                 if (UseAutoFormat)
 				{
-					IAutoFormat autoformat  = (IAutoFormat) this;
+					IAutoFormat autoformat  = this;
 					string ssAutoFormatCssLink = autoformat.GetAutoFormatCSSLink(autoformat.AutoFormat);
 
 					if(btoRenderResourceLinks)

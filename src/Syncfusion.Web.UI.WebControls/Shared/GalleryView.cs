@@ -651,7 +651,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 
             if (DesignMode)
             {
-                ((HtmlControl)m_galleryRoot).Attributes.Add(
+                m_galleryRoot.Attributes.Add(
                     "style", "display:block");
             }
 

@@ -1466,7 +1466,7 @@ namespace Syncfusion.Web.UI
 
             public void Sort()
             {
-                Sort((System.Collections.IComparer)null);
+                Sort(null);
             }
 
             public void Sort(System.Collections.IComparer iComparer)

@@ -87,7 +87,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
                     // Any name other than exactly "None" turns auto formatting on, and the
                     // comparison is case-sensitive. The host's current AutoFormat is read, not the
                     // Name captured at construction.
-                    bUse = ((IAutoFormat)AutoFormatControl).AutoFormat != "None";
+                    bUse = AutoFormatControl.AutoFormat != "None";
                 }
                 return bUse;
             }

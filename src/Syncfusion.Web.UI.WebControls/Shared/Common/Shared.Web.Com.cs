@@ -904,7 +904,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
         /// CommonScriptControlDescriptor constructor to initialize this class.
         /// </summary>
         /// <param name="ctrlHost"> The host control instance.</param>
-        public CommonScriptControlDescriptor(WebControl ctrlHost) : this("Sys.UI.Control", (Control)ctrlHost)
+        public CommonScriptControlDescriptor(WebControl ctrlHost) : this("Sys.UI.Control", ctrlHost)
         {
             Type = ScriptObjectBuilder.GetClientControlType(ctrlHost);
         }

@@ -351,7 +351,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Common
 
 		protected void ClearStorageByType( int nResType )
 		{
-			SetStorageByType( nResType, ( nResType == (int)EResourceFileType.Scripts ) ? (HTMLKeyValuePairsStorage)new PageScripts() :
+			SetStorageByType( nResType, ( nResType == (int)EResourceFileType.Scripts ) ? new PageScripts() :
 				( nResType == (int)EResourceFileType.CSS ) ? new PageCSSs() : new HTMLKeyValuePairsStorage() );
 		}
 

@@ -107,7 +107,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.LayoutControl
         {
             // "None" maps to the "Default" suffix; otherwise the enum name is used, giving
             // "LayoutPanel_Office2007Blue".
-            string sAdditional = (this.Name == "None")? "Default": ((LayoutAutoFormatImpl.LayoutAutoFormat)this.AutoFormatControl.OwnAutoFormatImpl.AutoFormat).ToString();
+            string sAdditional = (this.Name == "None")? "Default": this.AutoFormatControl.OwnAutoFormatImpl.AutoFormat.ToString();
             string sFormatClass = string.Format("{0}_{1}", sClassName, sAdditional);
             return sFormatClass;
         }

@@ -436,7 +436,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static object GetObject(string name)
             {
-                return GetObject((global::System.Globalization.CultureInfo)null, name);
+                return GetObject(null, name);
             }
 
 
@@ -467,7 +467,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static bool GetBoolean(string name)
             {
-                return GetBoolean((global::System.Globalization.CultureInfo)null, name);
+                return GetBoolean(null, name);
             }
 
 
@@ -497,7 +497,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static byte GetByte(string name)
             {
-                return GetByte((global::System.Globalization.CultureInfo)null, name);
+                return GetByte(null, name);
             }
 
             #endregion
@@ -527,7 +527,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static char GetChar(string name)
             {
-                return GetChar((global::System.Globalization.CultureInfo)null, name);
+                return GetChar(null, name);
             }
 
             #endregion
@@ -557,7 +557,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static double GetDouble(string name)
             {
-                return GetDouble((global::System.Globalization.CultureInfo)null, name);
+                return GetDouble(null, name);
             }
 
             #endregion
@@ -587,7 +587,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static float GetFloat(string name)
             {
-                return GetFloat((global::System.Globalization.CultureInfo)null, name);
+                return GetFloat(null, name);
             }
 
             #endregion
@@ -596,7 +596,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static int GetInt(string name)
             {
-                return GetInt((global::System.Globalization.CultureInfo)null, name);
+                return GetInt(null, name);
             }
 
             /// <summary>
@@ -624,7 +624,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
             #region GetLong
             public static long GetLong(string name)
             {
-                return GetLong((global::System.Globalization.CultureInfo)null, name);
+                return GetLong(null, name);
             }
 
             /// <summary>
@@ -673,7 +673,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
 
             public static short GetShort(string name)
             {
-                return GetShort((global::System.Globalization.CultureInfo)null, name);
+                return GetShort(null, name);
             }
             #endregion
 

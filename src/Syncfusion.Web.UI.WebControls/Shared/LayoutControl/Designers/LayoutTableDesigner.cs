@@ -74,7 +74,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.LayoutControl.Designers
 				if (cell != null)
 				{
 					// The designer host is needed to parse the edited markup back into controls.
-					IServiceProvider provider = this.Component.Site as IServiceProvider;
+					IServiceProvider provider = this.Component.Site;
 					IDesignerHost host = (IDesignerHost) provider.GetService(typeof(IDesignerHost));
 					Control[] controls = ControlParser.ParseControls(host, content);
 					// Existing children are removed first, so the parsed content replaces the
