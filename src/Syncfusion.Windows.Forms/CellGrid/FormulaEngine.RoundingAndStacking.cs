@@ -580,7 +580,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
 						{
 							if (j < contentsColumns)
 							{
-								string arrayString = (string)GetValueFromArg(arrayValues[strIndex]); 
+								string arrayString = GetValueFromArg(arrayValues[strIndex]); 
 								// Empty cells from a range are written as "0".
 								result[rowIndex,j] = arrayString != string.Empty ? arrayString : result[rowIndex,j] = "0";
 								strIndex++;
@@ -608,7 +608,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
 							{
 								if (j < contentsColumns)
 								{
-									result[rowIndex, j] = (string)GetValueFromArg(arrayCells[j]);
+									result[rowIndex, j] = GetValueFromArg(arrayCells[j]);
 								}
 								else
 									result[rowIndex, j] = ErrorStrings[0].ToString();
@@ -701,7 +701,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
 						{
 							if (i < contentsRows)
 							{
-								string arrayString = (string)GetValueFromArg(arrayValues[strIndex]);
+								string arrayString = GetValueFromArg(arrayValues[strIndex]);
 								// Empty range cells become "0", as in the vertical stack.
 								result[i, columnIndex + j] = arrayString != string.Empty ? arrayString : result[i, columnIndex + j] = "0";
 								strIndex++;
@@ -733,7 +733,7 @@ namespace Syncfusion.Windows.Forms.CellGrid
 						    {
 							    if (i < contentsRows)
 							    {
-								    result[i, columnIndex + j] = (string)GetValueFromArg(arrayCells[j]);
+								    result[i, columnIndex + j] = GetValueFromArg(arrayCells[j]);
 							    }
 							    else
 								    result[i, columnIndex + j] = ErrorStrings[0].ToString();

@@ -607,7 +607,7 @@ public double[] ListToDouble(ArrayList arrayList)
 				//digit checksS
 				if (char.IsDigit(arg[0]) || arg[0] == ParseDecimalSeparator ||
 					arg[0] == '+' || arg[0] == '-' || arg[0] == 'n' ||
-					(arg.Length == 1 && (arg[0] == 'i' || arg[0] == 'j' || arg[0] == (char)'\u221E')))
+					(arg.Length == 1 && (arg[0] == 'i' || arg[0] == 'j' || arg[0] == '\u221E')))
 				{
 					if (arg[0] == 'n') //explicit negative number
 					{

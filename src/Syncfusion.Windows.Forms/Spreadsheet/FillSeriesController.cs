@@ -451,12 +451,12 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             // whole-column selections it goes beside the top edge.
             if (SelectedRange.IsRows || SelectedRange.Left == 1 && SelectedRange.Right + 1 == this.spreadsheetGrid.ColumnCount)
             {
-                this.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos, xPos);
+                this.ShowFillOptionPopup(boundingRectangle.Bottom + yPos, xPos);
                 return;
             }
             if (SelectedRange.IsCols || SelectedRange.Top == 1 && SelectedRange.Bottom + 1 == this.spreadsheetGrid.RowCount)
             {
-                this.ShowFillOptionPopup(yPos + 21.0, (double)boundingRectangle.Right + xPos + 37.0);
+                this.ShowFillOptionPopup(yPos + 21.0, boundingRectangle.Right + xPos + 37.0);
                 return;
             }
             // Near the bottom or right of the view, the grid is scrolled a few lines past the
@@ -464,32 +464,32 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             if (SelectedRange.Bottom <= this.spreadsheetGrid.ScrollRows.LastBodyVisibleLineIndex - 1 && SelectedRange.Right <= this.spreadsheetGrid.ScrollColumns.LastBodyVisibleLineIndex - 1)
             {
                 this.spreadsheetGrid.ScrollInView(new RowColumnIndex(SelectedRange.Bottom + 5, SelectedRange.Right + 5));
-                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos, (double)boundingRectangle.Right + xPos);
+                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup(boundingRectangle.Bottom + yPos, boundingRectangle.Right + xPos);
             }
             else if (SelectedRange.Bottom + 10 < this.spreadsheetGrid.RowCount && SelectedRange.Right + 10 < this.spreadsheetGrid.ColumnCount)
             {
                 if (SelectedRange.Right >= this.spreadsheetGrid.ScrollColumns.LastBodyVisibleLineIndex && SelectedRange.Bottom < this.spreadsheetGrid.ScrollRows.LastBodyVisibleLineIndex - 2)
                 {
                     this.spreadsheetGrid.ScrollInView(new RowColumnIndex(SelectedRange.Top, SelectedRange.Right + (int)spreadsheetGrid.ScrollColumns.ViewSize / 200));
-                    this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos, (double)boundingRectangle.Right + xPos + (double)num);
+                    this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup(boundingRectangle.Bottom + yPos, boundingRectangle.Right + xPos + num);
                 }
                 else if (SelectedRange.Bottom >= this.spreadsheetGrid.ScrollRows.LastBodyVisibleLineIndex - 2 && SelectedRange.Right < this.spreadsheetGrid.ScrollColumns.LastBodyVisibleLineIndex)
                 {
                     this.spreadsheetGrid.ScrollInView(new RowColumnIndex(SelectedRange.Bottom + (int)spreadsheetGrid.ScrollRows.ViewSize / 70, SelectedRange.Right));
-                    this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos + 3.0, (double)boundingRectangle.Right + xPos + 3.0);
+                    this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup(boundingRectangle.Bottom + yPos + 3.0, boundingRectangle.Right + xPos + 3.0);
                 }
                 else
                 {
                     this.spreadsheetGrid.ScrollInView(new RowColumnIndex(SelectedRange.Bottom + (int)spreadsheetGrid.ScrollRows.ViewSize / 70, SelectedRange.Right + (int)spreadsheetGrid.ScrollColumns.ViewSize / 200));
-                    this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos + 3.0, (double)boundingRectangle.Right + xPos + 3.0);
+                    this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup(boundingRectangle.Bottom + yPos + 3.0, boundingRectangle.Right + xPos + 3.0);
                 }
             }
             else if (SelectedRange.Bottom == this.spreadsheetGrid.ScrollRows.LastBodyVisibleLineIndex && SelectedRange.Right == this.spreadsheetGrid.ScrollColumns.LastBodyVisibleLineIndex)
-                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos - 30.0, (double)boundingRectangle.Left + xPos);
+                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup(boundingRectangle.Bottom + yPos - 30.0, boundingRectangle.Left + xPos);
             else if (SelectedRange.Bottom == this.spreadsheetGrid.ScrollRows.LastBodyVisibleLineIndex && SelectedRange.Right <= this.spreadsheetGrid.ScrollColumns.LastBodyVisibleLineIndex - 1)
-                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos - 30.0, (double)boundingRectangle.Right + xPos);
+                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup(boundingRectangle.Bottom + yPos - 30.0, boundingRectangle.Right + xPos);
             else if (SelectedRange.Right == this.spreadsheetGrid.ScrollColumns.LastBodyVisibleLineIndex && SelectedRange.Bottom <= this.spreadsheetGrid.ScrollRows.LastBodyVisibleLineIndex - 1)
-                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup((double)boundingRectangle.Bottom + yPos, (double)boundingRectangle.Right + xPos - 5.0);
+                this.spreadsheetGrid.FillSeriesController.ShowFillOptionPopup(boundingRectangle.Bottom + yPos, boundingRectangle.Right + xPos - 5.0);
             // The popup is reopened if it was open before it was moved.
             if (flag)
                 this.FillOptionPopup.IsOpen = true;

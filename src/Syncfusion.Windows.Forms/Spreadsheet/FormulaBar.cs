@@ -178,7 +178,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
            
             // In editbox left panel setLocation container for namebox.
 
-            this.LeftPanel.Controls.Add((Control)NameBox);      
+            this.LeftPanel.Controls.Add(NameBox);      
             this.LeftPanel.Location = new System.Drawing.Point(-2, 5);
             this.LeftPanel.Name = "LeftPanel";
             this.LeftPanel.Padding = new Padding(3, 5, 4, 3);  
@@ -189,7 +189,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             // NameBox setLocation in leftpanel
             ////
             this.NameBox.Dock = DockStyle.Fill;
-            this.NameBox.Font = new Font("Segoe UI", (Spreadsheet.DpiAware.GetCurrentDpi() > 96f ? 8.5f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.NameBox.Font = new Font("Segoe UI", (Spreadsheet.DpiAware.GetCurrentDpi() > 96f ? 8.5f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.NameBox.Location = new System.Drawing.Point(3, 5);
             this.NameBox.Name = "textBox1";
             this.NameBox.Size = new System.Drawing.Size(110, this.GetPreferredHeight());
@@ -208,9 +208,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             this.SpliterPanel.TabIndex = 1;
 
             // In editbox right panel setLocation container for formulatextbox
-            this.RightPanel.Anchor = (AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Right);
-            this.RightPanel.Controls.Add((Control)PictureBoxPanel);
-            this.RightPanel.Controls.Add((Control)FormulaTextBoxPanel);
+            this.RightPanel.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Right;
+            this.RightPanel.Controls.Add(PictureBoxPanel);
+            this.RightPanel.Controls.Add(FormulaTextBoxPanel);
             this.RightPanel.Location = new System.Drawing.Point(SpliterPanel.Left + SpliterPanel.Width + 5, 5);
             this.RightPanel.Name = "RightPanel";
             this.RightPanel.Size = new System.Drawing.Size(700 - LeftPanel.Width - SpliterPanel.Width - 10, this.GetPreferredHeight()-2);
@@ -222,7 +222,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             ////
             // PictureBoxPanel
             ////
-            this.PictureBoxPanel.Controls.Add((Control)FormulaTextBox);
+            this.PictureBoxPanel.Controls.Add(FormulaTextBox);
             this.PictureBoxPanel.Dock = DockStyle.Fill;
             this.PictureBoxPanel.Location = new System.Drawing.Point(30, 0);
             this.PictureBoxPanel.Name = "PictureBoxPanel";
@@ -232,10 +232,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
 
             //// FormulaTextBox
             // 
-            this.FormulaTextBox.Anchor = (AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Right);
+            this.FormulaTextBox.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Right;
             this.FormulaTextBox.Dock = DockStyle.Fill;
             this.FormulaTextBox.BackColor = System.Drawing.Color.White;
-            this.FormulaTextBox.Font = new Font("Segoe UI", (Spreadsheet.DpiAware.GetCurrentDpi() > 100f ? 9.25f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormulaTextBox.Font = new Font("Segoe UI", (Spreadsheet.DpiAware.GetCurrentDpi() > 100f ? 9.25f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.FormulaTextBox.Location = new System.Drawing.Point(3, 5);
             this.FormulaTextBox.Name = "FormulaTextBox";
             this.FormulaTextBox.TabIndex = 1;
@@ -715,8 +715,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 this.FormulaTextBox.BackColor = spreadsheet.ThemeStyle.FormulaBarStyle.TextBoxBackColor;
                 this.FormulaTextBox.ForeColor = spreadsheet.ThemeStyle.FormulaBarStyle.TextBoxForeColor;
                 this.FormulaTextBox.BorderColor = spreadsheet.ThemeStyle.FormulaBarStyle.TextBoxBorderColor;
-                this.FormulaTextBox.Font = new Font("Microsoft San Serif", (Spreadsheet.DpiAware.GetCurrentDpi() > 100f ? 9.25f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                this.NameBox.Font = new Font("Microsoft San Serif", (Spreadsheet.DpiAware.GetCurrentDpi() > 96f ? 8.5f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.FormulaTextBox.Font = new Font("Microsoft San Serif", (Spreadsheet.DpiAware.GetCurrentDpi() > 100f ? 9.25f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                this.NameBox.Font = new Font("Microsoft San Serif", (Spreadsheet.DpiAware.GetCurrentDpi() > 96f ? 8.5f : 9.75f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.NameBox.BackColor = spreadsheet.ThemeStyle.FormulaBarStyle.NameBoxBackColor;
                 this.NameBox.ForeColor = spreadsheet.ThemeStyle.FormulaBarStyle.NameBoxForeColor;
                 this.NameBox.BorderColor = spreadsheet.ThemeStyle.FormulaBarStyle.TextBoxBorderColor;

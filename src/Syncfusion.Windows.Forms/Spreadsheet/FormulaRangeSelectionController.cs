@@ -1446,7 +1446,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                             // A token that is not a cell reference is looked up as a workbook
                             // defined name, again without regard to case, and the range it refers
                             // to is highlighted.
-                            IName name = ((ITabSheet)this.ActiveGrid.Worksheet).Workbook.Names.Cast<IName>().FirstOrDefault(n => n.Name.Equals(range, StringComparison.OrdinalIgnoreCase));
+                            IName name = this.ActiveGrid.Worksheet.Workbook.Names.Cast<IName>().FirstOrDefault(n => n.Name.Equals(range, StringComparison.OrdinalIgnoreCase));
                             if (name != null && name.RefersToRange != null)
                             {
                                 rangeInfo = Helpers.GridExcelHelper.ConvertExcelRangeToGridRange(name.RefersToRange);

@@ -204,7 +204,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                             if (!DotInfo.ContainsKey(i))
                                 DotInfo.Add(i, wrapper.OutlineLevel);
                             else
-                                DotInfo[i] = DotInfo[i] > (int)wrapper.OutlineLevel ? DotInfo[i] : wrapper.OutlineLevel;
+                                DotInfo[i] = DotInfo[i] > wrapper.OutlineLevel ? DotInfo[i] : wrapper.OutlineLevel;
                         }
 
                         if ((IsSummaryRowBelow && Height > 0 || !IsSummaryRowBelow && prevHeight > 0) && !outlineRowIndex.ContainsKey(index))
@@ -351,7 +351,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                             if (!DotInfo.ContainsKey(i))
                                 DotInfo.Add(i, wrapper.OutlineLevel);
                             else
-                                DotInfo[i] = DotInfo[i] > (int)wrapper.OutlineLevel ? DotInfo[i] : wrapper.OutlineLevel;
+                                DotInfo[i] = DotInfo[i] > wrapper.OutlineLevel ? DotInfo[i] : wrapper.OutlineLevel;
                         }
 
                         if ((IsSummaryColumnRight && Width > 0 || !IsSummaryColumnRight && prevWidth > 0) && !outlineRowIndex.ContainsKey(index))

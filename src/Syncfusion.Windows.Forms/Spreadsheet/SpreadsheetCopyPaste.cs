@@ -960,7 +960,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                             this.PasteOptionPopup.Items.Add(this.PasteDropdownItem);
 
                             // Gets the screen position.
-                            Point screenpoint = ((Control)ActiveGrid).PointToScreen(new Point(0, 0));
+                            Point screenpoint = ActiveGrid.PointToScreen(new Point(0, 0));
 
                             this.ResetPastePopupPosition(screenpoint.X, screenpoint.Y, ActiveGrid);
                             this.PasteOptionPopup.IsOpen = true;

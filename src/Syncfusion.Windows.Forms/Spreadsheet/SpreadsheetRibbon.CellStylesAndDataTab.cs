@@ -195,7 +195,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             //
             // dataToolStripTab
             //
-            this.dataToolStripTab.Font = new System.Drawing.Font("Segoe UI", 8.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dataToolStripTab.Font = new System.Drawing.Font("Segoe UI", 8.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             // The Name values are set as literal strings here, while the visible Text comes from
             // the resource wrapper. This keeps the names the same in every language, and only the
             // caption is localized.

@@ -413,7 +413,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                     // The worksheet stores whole percent. ZoomFactor is derived back from that
                     // same value so the two stay equal.
                     this.Grid.Worksheet.Zoom = zoomFactorPercentage;
-                    this.Grid.ZoomFactor = (double)zoomFactorPercentage / 100.0;
+                    this.Grid.ZoomFactor = zoomFactorPercentage / 100.0;
                     this.Grid.Spreadsheet.OnZoomFactorChanged(this.Grid, zoomFactorPercentage, ZoomTrigger.MouseWheel);
                     return;
                 }
@@ -446,7 +446,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 if (Grid.Spreadsheet.OnZoomFactorChanging(this.Grid, ref zoomFactorPercentage, ZoomTrigger.MouseWheel))
                 {
                     this.Grid.Worksheet.Zoom = zoomFactorPercentage;
-                    Grid.ZoomFactor = (double)zoomFactorPercentage / 100.0;
+                    Grid.ZoomFactor = zoomFactorPercentage / 100.0;
                     Grid.Spreadsheet.OnZoomFactorChanged(this.Grid, zoomFactorPercentage, ZoomTrigger.MouseWheel);
                     return;
                 }

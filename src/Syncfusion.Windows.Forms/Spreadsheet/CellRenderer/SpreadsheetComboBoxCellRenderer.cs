@@ -226,7 +226,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
             // of the list items, and that is how the editor's height is set here. The 5 pixels
             // taken off leave room for the control's own border, so a requested height of 20 gives
             // a field of 15.
-            SendMessage(comboBoxHandle, CB_SETITEMHEIGHT, -1, (int)comboBoxDesiredHeight - 5);
+            SendMessage(comboBoxHandle, CB_SETITEMHEIGHT, -1, comboBoxDesiredHeight - 5);
         }
         #endregion
         #region Private

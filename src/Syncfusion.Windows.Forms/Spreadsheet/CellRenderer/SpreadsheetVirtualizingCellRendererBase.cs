@@ -158,7 +158,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
                 Grid.BeginInvoke(new System.Action(() =>
                 {
                     if (CurrentCellRendererElement != null)
-                        (CurrentCellRendererElement as Control).Focus();
+                        CurrentCellRendererElement.Focus();
                 }));
         }
 
@@ -215,11 +215,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.CellRenderer
             if (column.ExcelStyle != null)
             {
                 var style = column.ExcelStyle;
-                var foreColor = ((IExtendedFormat)column.ExcelStyle).Font.RGBColor;
+                var foreColor = column.ExcelStyle.Font.RGBColor;
                 // Alpha is forced to 255, so the editor always draws opaque colours taken from the
                 // cell format.
                 uiElement.ForeColor = Color.FromArgb(255, foreColor.R, foreColor.G, foreColor.B);
-                uiElement.BackColor = Color.FromArgb(255, ((IExtendedFormat)style).Color.R, ((IExtendedFormat)style).Color.G, ((IExtendedFormat)style).Color.B);
+                uiElement.BackColor = Color.FromArgb(255, style.Color.R, style.Color.G, style.Color.B);
             }
             else
             {

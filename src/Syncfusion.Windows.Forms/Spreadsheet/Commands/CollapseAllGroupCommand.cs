@@ -47,7 +47,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                     // level stays visible.
                     if (outlineWrapper.GroupBy == this.groupBy && outlineWrapper.OutlineLevel <= this.labelNo)
                     {
-                        IRange outlineRange = outlineWrapper.OutlineRange as IRange;
+                        IRange outlineRange = outlineWrapper.OutlineRange;
                         GridRangeInfo range = GridExcelHelper.ConvertExcelRangeToGridRange(outlineRange);
                         if (this.groupBy == ExcelGroupBy.ByRow)
                         {

@@ -64,7 +64,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                             // that undo can restore every rule.
                             this.WeltaTro.HistoryManager.Push(new HistoryConditionalFormatCommand(sheet.Range, this.WeltaTro));
                         }
-                        (((WorksheetImpl)sheet).ConditionalFormats as WorksheetConditionalFormats).Clear();
+                        ((WorksheetImpl)sheet).ConditionalFormats.Clear();
                         // Every cell is repainted, since rules anywhere on the sheet may have been
                         // removed.
                         this.WeltaTro.ActiveGrid.InvalidateCells(true);

@@ -152,7 +152,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // text shows a warning and returns before base.OnApplySettings.
             if (double.TryParse(sizetxtbox.Text, out _value))
             {
-                WorkbookImpl workbook = (WorkSheet as ITabSheet).Workbook as WorkbookImpl;
+                WorkbookImpl workbook = WorkSheet.Workbook as WorkbookImpl;
                 if (CellFormat.Equals("RowHeight"))
                 {
                     // Input is in points; the int cast truncates the pixel result toward zero.

@@ -38,7 +38,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                 GridRangeInfo range = GridExcelHelper.GetExpandRange(selectedRange, WeltaTro.ActiveGrid);
                 // The reference comes from the raw selection, but history and invalidation use the
                 // expanded range.
-                IStyle style = worksheet[rangeReference].CellStyle as IStyle;
+                IStyle style = worksheet[rangeReference].CellStyle;
                 if (style != null)
                 {
                     if (WeltaTro.HistoryManager.Enabled)

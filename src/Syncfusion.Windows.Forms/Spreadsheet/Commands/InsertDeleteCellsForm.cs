@@ -138,7 +138,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             this.Controls.Add(this.rowbtn);
             this.Controls.Add(this.cancel);
             this.Controls.Add(this.apply);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "InsertDeleteRowsColumns";

@@ -147,7 +147,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // filterbutton
             // 
-            this.filterbutton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.filterbutton.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.filterbutton.ContextMenuStrip = this.filter_contextmenu;
             this.filterbutton.Location = new System.Drawing.Point(465, 5);
             this.filterbutton.Size = new System.Drawing.Size(75, 23);
@@ -158,7 +158,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // closebutton
             // 
-            this.closebutton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.closebutton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.closebutton.Location = new System.Drawing.Point(465, 367);
             this.closebutton.Size = new System.Drawing.Size(75, 23);
             this.closebutton.TabIndex = 1;
@@ -168,8 +168,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // canceledit_button
             // 
-            this.canceledit_button.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.canceledit_button.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.canceledit_button.Location = new System.Drawing.Point(12, 340);
             this.canceledit_button.Size = new System.Drawing.Size(21, 19);
             this.canceledit_button.TabIndex = 5;
@@ -179,8 +179,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // endedit_button
             // 
-            this.endedit_button.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.endedit_button.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.endedit_button.Location = new System.Drawing.Point(39, 340);
             this.endedit_button.Size = new System.Drawing.Size(21, 19);
             this.endedit_button.TabIndex = 6;
@@ -190,8 +190,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // editor_textbox
             // 
-            this.editor_textbox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.editor_textbox.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.editor_textbox.Location = new System.Drawing.Point(66, 340);
             this.editor_textbox.Size = new System.Drawing.Size(474, 20);
             this.editor_textbox.TabIndex = 7;
@@ -200,8 +200,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // refername_label
             // 
-            this.refername_label.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.refername_label.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                         | System.Windows.Forms.AnchorStyles.Right);
             this.refername_label.AutoSize = true;
             this.refername_label.Location = new System.Drawing.Point(12, 311);
             this.refername_label.Size = new System.Drawing.Size(53, 13);
@@ -210,9 +210,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // datagridpanel
             // 
-            this.datagridpanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.datagridpanel.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.datagridpanel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.datagridpanel.Location = new System.Drawing.Point(7, 35);
             this.datagridpanel.Size = new System.Drawing.Size(533, 274);

@@ -85,7 +85,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // OKButton
             // 
-            this.Apply.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.Apply.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.Apply.Location = new System.Drawing.Point(133, 80);
             this.Apply.Name = "OKButton";
             this.Apply.Size = new System.Drawing.Size(75, 23);
@@ -95,7 +95,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // CancelButton
             // 
-            this.Cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.Cancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.Cancel.Location = new System.Drawing.Point(216, 80);
             this.Cancel.Name = "CloseButton";
@@ -115,8 +115,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // nameBox
             // 
-            this.DisplayTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.DisplayTextBox.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.DisplayTextBox.Location = new System.Drawing.Point(65, 6);
             this.DisplayTextBox.Name = "nameBox";
             this.DisplayTextBox.Size = new System.Drawing.Size(226, 20);
@@ -142,8 +142,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // refersToLabel
             // 
-            this.refersToLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-                       )));
+            this.refersToLabel.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+                       );
             this.refersToLabel.AutoSize = true;
             this.refersToLabel.Location = new System.Drawing.Point(5, 55);
             this.refersToLabel.Name = "refersToLabel";
@@ -153,8 +153,8 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // 
             // refersToBox
             // 
-            this.AddressText.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.AddressText.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+                         | System.Windows.Forms.AnchorStyles.Right);
             this.AddressText.Location = new System.Drawing.Point(64, 55);
             this.AddressText.Name = "refersToBox";
             this.AddressText.Size = new System.Drawing.Size(227, 20);

@@ -71,7 +71,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
                 Syncfusion.XlsIO.IStyle style = sheet[range].CellStyle;
                 // Applying the same rotation twice toggles it off. For example, a stored 45 with
                 // rotate 45 becomes 0, and a stored 0 with rotate 45 becomes 45.
-                style.Rotation = ((XlsIO.IExtendedFormat)style).Rotation == rotate ? 0 : rotate;
+                style.Rotation = style.Rotation == rotate ? 0 : rotate;
                 this.WeltaTro.Commands.OnOrientationChanged();
                 for (int i = expandedRange.Top; i <= expandedRange.Bottom; i++)
                 {

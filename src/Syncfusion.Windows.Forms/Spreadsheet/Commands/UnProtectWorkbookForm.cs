@@ -92,7 +92,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             // BottomLabel
             // 
             this.BottomLabel.AutoSize = true;
-            this.BottomLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BottomLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.BottomLabel.Location = new System.Drawing.Point(0, 12);
             this.BottomLabel.Name = "BottomLabel";
             this.BottomLabel.Size = new System.Drawing.Size(55, 15);
@@ -112,7 +112,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             this.Controls.Add(this.PasswordBox);
             this.Controls.Add(this.Cancel);
             this.Controls.Add(this.Apply);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "UnprotectionForm";

@@ -121,7 +121,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
             grid.AllowEditing = false;
             grid.IsRowColumnHeaderVisible = false;
             var graphicObject = new GraphicObject(null, null);
-            graphicObject.Chart = chart as IChart;
+            graphicObject.Chart = chart;
             grid.GraphicModel.GraphicObjects.Add(graphicObject);
         }
 
@@ -842,7 +842,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
         public static SolidBrush ConvertColorToBrush(this Color excelColor)
         {
             // Alpha is forced to fully opaque, whatever the source colour's alpha.
-            return new SolidBrush(Color.FromArgb(255, excelColor.R, (int)excelColor.G, excelColor.B));
+            return new SolidBrush(Color.FromArgb(255, excelColor.R, excelColor.G, excelColor.B));
         }
 
         /// <summary>
@@ -933,7 +933,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
             IRange dependentCell = sheet[row, adjacentIndex];
             // The neighbour's format is read straight from the workbook's extended format list. It
             // replaces any pen cached on the grid column whenever that format has a border style.
-            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(int)(dependentCell as RangeImpl).ExtendedFormatIndex];
+            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(dependentCell as RangeImpl).ExtendedFormatIndex];
             if (dependentCellFormat.IncludeBorder)
             {
                 rightLineStyle = dependentCellFormat.RightBorderLineStyle;
@@ -989,7 +989,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
 
             var bottomLineStyle = ExcelLineStyle.None;
             IRange dependentCell = sheet[adjacentIndex, column1];
-            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(int)(dependentCell as RangeImpl).ExtendedFormatIndex];
+            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(dependentCell as RangeImpl).ExtendedFormatIndex];
             if (dependentCellFormat.IncludeBorder)
             {
                 bottomLineStyle = dependentCellFormat.BottomBorderLineStyle;
@@ -1044,7 +1044,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
 
             var leftLineStyle = ExcelLineStyle.None;
             IRange dependentCell = sheet[row, adjacentIndex];
-            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(int)(dependentCell as RangeImpl).ExtendedFormatIndex];
+            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(dependentCell as RangeImpl).ExtendedFormatIndex];
             if (dependentCellFormat.IncludeBorder)
             {
                 leftLineStyle = dependentCellFormat.LeftBorderLineStyle;
@@ -1100,7 +1100,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
 
             var topLineStyle = ExcelLineStyle.None;
             IRange dependentCell = sheet[adjacentIndex, column1];
-            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(int)(dependentCell as RangeImpl).ExtendedFormatIndex];
+            ExtendedFormatImpl dependentCellFormat = (book as WorkbookImpl).InnerExtFormats[(dependentCell as RangeImpl).ExtendedFormatIndex];
             if (dependentCellFormat.IncludeBorder)
             {
                 topLineStyle = dependentCellFormat.TopBorderLineStyle;
@@ -1121,7 +1121,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
         /// <returns>returns pen instance</returns>
         internal static Pen ConvertExcelBorder(this ExcelLineStyle lineStyle, Color color)
         {
-            Color penColor = Color.FromArgb(255, color.R, (int)color.G, color.B);
+            Color penColor = Color.FromArgb(255, color.R, color.G, color.B);
             switch (lineStyle)
             {
                 case ExcelLineStyle.Hair:
@@ -1375,7 +1375,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Converter
         internal static LinearGradientBrush ConvertColorToLinearGradientBrush(Color color1, Color color2, double offSet1, double offSet2)
         {
             // The gradient runs horizontally from offSet1 to offSet2, with both points at y = 0.
-            return new LinearGradientBrush(new PointF((float)offSet1, (float)0), new PointF((float)offSet2, (float)0), color1, color2);
+            return new LinearGradientBrush(new PointF((float)offSet1, 0), new PointF((float)offSet2, 0), color1, color2);
         }
     }
     #endregion Import Misc

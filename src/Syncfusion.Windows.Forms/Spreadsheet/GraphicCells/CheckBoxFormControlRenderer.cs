@@ -46,7 +46,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         public override object GetControlValue()
         {
             CheckBox checkBox = CurrentRendererElement as CheckBox;
-            return checkBox != null ? (object)checkBox.Checked : null;
+            return checkBox != null ? checkBox.Checked : null;
         }
 
         private void OnCheckedChanged(object sender, EventArgs e)

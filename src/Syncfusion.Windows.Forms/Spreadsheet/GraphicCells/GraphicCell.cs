@@ -288,11 +288,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             {
                 // Charts are looked up by the chart object so that they get a chart renderer,
                 // whatever the underlying shape's type.
-                tempRenderer = (IGraphicCellRenderer)this.graphicModel.GetCellRenderer(ExcelShapeType.Chart, registerGraphicObject.Chart);
+                tempRenderer = this.graphicModel.GetCellRenderer(ExcelShapeType.Chart, registerGraphicObject.Chart);
             }
             else
             {
-                tempRenderer = (IGraphicCellRenderer)this.graphicModel.GetCellRenderer(registerGraphicObject.Shape.ShapeType, null);
+                tempRenderer = this.graphicModel.GetCellRenderer(registerGraphicObject.Shape.ShapeType, null);
             }
 
             if (this.Renderer != null && this.Renderer != tempRenderer)
@@ -319,7 +319,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
                 // not exist yet; otherwise the existing control is reused and only reinitialized.
                 if (updated || control == null)
                 {
-                    control = (GraphicCellControl)this.Renderer.PrepareUIElements(control, this.GraphicObject);
+                    control = this.Renderer.PrepareUIElements(control, this.GraphicObject);
                     // The model must be set on every freshly prepared control, because the move
                     // and resize logic reads the grid through control.GraphicModel.
                     control.GraphicModel = this.graphicModel;
@@ -339,7 +339,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
             oldRenderer.UnloadUIElements(copy);
             if (this.renderer != null)
             {
-                copy = (GraphicCellControl)this.renderer.PrepareUIElements(copy, this.GraphicObject);
+                copy = this.renderer.PrepareUIElements(copy, this.GraphicObject);
                 copy.GraphicModel = this.graphicModel;
             }
         }

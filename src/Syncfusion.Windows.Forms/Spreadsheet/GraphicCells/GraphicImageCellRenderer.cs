@@ -53,7 +53,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.GraphicCells
         {
             // Assumes the shape is a ShapeImpl; any other shape type makes this cast null and the
             // Hyperlink read throws.
-            IHyperLink hyperlink = (control.GraphicCell.GraphicObject.Shape as ShapeImpl).Hyperlink;
+            IHyperLink hyperlink = control.GraphicCell.GraphicObject.Shape.Hyperlink;
             // Hyperlink behaviour applies only when Ctrl is up and the picture is not selected, so
             // Ctrl+click and clicks on a selected picture fall through to normal selection
             // handling.

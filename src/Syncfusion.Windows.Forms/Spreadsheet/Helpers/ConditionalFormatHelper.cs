@@ -2659,7 +2659,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             }
             // The bar colour is forced fully opaque; the gradient runs between it and opaque
             // white.
-            Color color = Color.FromArgb(255, (int)barColor.R, (int)barColor.G, (int)barColor.B);
+            Color color = Color.FromArgb(255, barColor.R, barColor.G, barColor.B);
             Color color2 = Color.FromArgb(255, 255, 255, 255);
             // Element 0 is the solid colour and element 1 white, or the reverse. The solid end
             // sits on the axis side: positive bars left to right, negative bars right to left when
@@ -2729,7 +2729,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             }
             if (lowerBound == 0.0 && upperBound == 0.0)
             {
-                axisBarPosition = (double)(dataBarRect.Width / 2);
+                axisBarPosition = dataBarRect.Width / 2;
                 dataBarRect.Width = 0;
                 return dataBarRect;
             }
@@ -2799,7 +2799,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             if (lowerBound < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.Middle)
             {
                 double total = upperBound - lowerBound;
-                double barActualWidth = (double)dataBarRect.Width;
+                double barActualWidth = dataBarRect.Width;
                 axisBarPosition = Math.Abs(lowerBound) / total * barActualWidth;
             }
             else
@@ -2813,7 +2813,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             // width.
             if (lowerBound < 0.0 && dataBar.DataBarAxisPosition == DataBarAxisPosition.None)
             {
-                axisBarPosition = (double)(dataBarRect.Width / 2);
+                axisBarPosition = dataBarRect.Width / 2;
             }
             // This restores the original negative end points swapped above, so the negative-bar
             // branch can see that both are below zero.
@@ -2832,13 +2832,13 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 if (dataBar.DataBarDirection != DataBarDirection.rightToLeft)
                 {
                     axisPosition = axisBarPosition;
-                    barLength = ((double)dataBarRect.Width - axisPosition) * (percentValue / 100.0);
+                    barLength = (dataBarRect.Width - axisPosition) * (percentValue / 100.0);
                     if (upperBound < 0.0 && lowerBound < 0.0)
                     {
                         // When every value is negative, the bar is pinned to the right edge. The X
                         // offset is clamped at 0 so the bar never starts left of the cell.
-                        dataBarRect.X += (int)((double)dataBarRect.Width - barLength < 0.0 ? 0.0 : ((double)dataBarRect.Width - barLength));
-                        axisBarPosition = (double)dataBarRect.Width;
+                        dataBarRect.X += (int)(dataBarRect.Width - barLength < 0.0 ? 0.0 : (dataBarRect.Width - barLength));
+                        axisBarPosition = dataBarRect.Width;
                         dataBarRect.Width = (int)barLength;
                         return dataBarRect;
                     }
@@ -2859,9 +2859,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     // axis, the full width is the space to scale.
                     if (axisBarPosition > 0.0)
                     {
-                        axisBarPosition = (double)dataBarRect.Width - axisBarPosition;
+                        axisBarPosition = dataBarRect.Width - axisBarPosition;
                     }
-                    axisPosition = ((axisBarPosition > 0.0) ? axisBarPosition : ((double)dataBarRect.Width));
+                    axisPosition = ((axisBarPosition > 0.0) ? axisBarPosition : dataBarRect.Width);
                     barLength = axisPosition * (percentValue / 100.0);
                     if (upperBound < 0.0 && lowerBound < 0.0)
                     {
@@ -2883,9 +2883,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 // Positive bars scale the space to the right of the axis. When there is no axis, 3
                 // pixels are held back. For example, a width of 100 with no axis at 50 % gives
                 // (100 − 3) × 0.5 = 48.5, drawn as 48. Negative lengths are clamped to 0.
-                double widthBeyondAxis = (double)dataBarRect.Width - axisBarPosition;
+                double widthBeyondAxis = dataBarRect.Width - axisBarPosition;
                 int noAxisMargin = 3;
-                double barLength = ((axisBarPosition > 0.0) ? widthBeyondAxis : (widthBeyondAxis - (double)noAxisMargin)) * (percentValue / 100.0);
+                double barLength = ((axisBarPosition > 0.0) ? widthBeyondAxis : (widthBeyondAxis - noAxisMargin)) * (percentValue / 100.0);
                 barLength = ((barLength < 0.0) ? 0.0 : barLength);
                 if (dataBar.DataBarDirection != DataBarDirection.rightToLeft)
                 {
@@ -2896,7 +2896,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                 {
                     if (axisBarPosition > 0.0)
                     {
-                        axisBarPosition = (double)dataBarRect.Width - axisBarPosition;
+                        axisBarPosition = dataBarRect.Width - axisBarPosition;
                     }
                     // A value equal to the maximum keeps X unchanged and only takes the scaled
                     // width.
@@ -2908,7 +2908,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     {
                         // Right to left, the bar is shifted so it ends at the axis, or at the
                         // right edge when there is no axis.
-                        dataBarRect.X += (((int)axisBarPosition > 0) ? ((int)Math.Abs(axisBarPosition - barLength)) : ((int)((double)dataBarRect.Width - barLength)));
+                        dataBarRect.X += (((int)axisBarPosition > 0) ? ((int)Math.Abs(axisBarPosition - barLength)) : ((int)(dataBarRect.Width - barLength)));
                         dataBarRect.Width = ((value < lowerBound) ? 0 : ((axisBarPosition > 0.0) ? ((int)barLength) : ((int)barLength)));
                     }
                 }
@@ -3051,10 +3051,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             int deltaR = highestColor.R - lowestColor.R;
             int deltaB = highestColor.B - lowestColor.B;
             int deltaG = highestColor.G - lowestColor.G;
-            int alpha = (int)(fraction * (double)deltaA + (double)lowestColor.A);
-            int red = (int)(fraction * (double)deltaR + (double)lowestColor.R);
-            int green = (int)(fraction * (double)deltaG + (double)lowestColor.G);
-            int blue = (int)(fraction * (double)deltaB + (double)lowestColor.B);
+            int alpha = (int)(fraction * deltaA + lowestColor.A);
+            int red = (int)(fraction * deltaR + lowestColor.R);
+            int green = (int)(fraction * deltaG + lowestColor.G);
+            int blue = (int)(fraction * deltaB + lowestColor.B);
             return Color.FromArgb(alpha, red, green, blue);
         }
     }

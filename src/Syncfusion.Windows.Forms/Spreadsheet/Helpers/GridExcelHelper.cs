@@ -190,7 +190,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             s = s.ToUpper();
             while (index < s.Length && Char.IsLetter(s[index]))
             {
-                columnindex = columnindex * 26 + (int)s[index] - 'A' + 1;
+                columnindex = columnindex * 26 + s[index] - 'A' + 1;
                 index++;
             }
             return columnindex;

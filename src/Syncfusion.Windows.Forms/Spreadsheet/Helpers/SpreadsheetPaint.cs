@@ -319,7 +319,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
 									color2.R, color2.G, color2.B, color2.A),
 							  };
 
-            GradientFill(Hdc, tri, (uint)2, m_Rect, (uint)1, GRADIENT_FILL.RECT_H);
+            GradientFill(Hdc, tri, 2, m_Rect, 1, GRADIENT_FILL.RECT_H);
 
         }
 

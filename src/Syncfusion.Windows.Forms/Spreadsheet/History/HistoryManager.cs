@@ -188,7 +188,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
             {
                 // The transaction command is built from every range in the current selection and
                 // from the current cell.
-                HistoryTransactionCommand command = new HistoryTransactionCommand(this.WeltaTro, GetExcelRanges(), (GridCurrentCell)this.WeltaTro.ActiveGrid.CurrentCell);
+                HistoryTransactionCommand command = new HistoryTransactionCommand(this.WeltaTro, GetExcelRanges(), this.WeltaTro.ActiveGrid.CurrentCell);
                 Push(command);
             }
 
@@ -211,7 +211,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.History
             }
             // Unlike the parameterless overload, this one takes the caller's ranges and does not
             // check for selected shapes.
-            HistoryTransactionCommand command = new HistoryTransactionCommand(this.WeltaTro, ranges, (GridCurrentCell)this.WeltaTro.ActiveGrid.CurrentCell);
+            HistoryTransactionCommand command = new HistoryTransactionCommand(this.WeltaTro, ranges, this.WeltaTro.ActiveGrid.CurrentCell);
             Push(command);
 
             _transactionName = string.Empty;
