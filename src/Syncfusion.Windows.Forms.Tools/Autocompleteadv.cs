@@ -165,7 +165,7 @@ namespace Syncfusion.Windows.Forms.Tools
 		private void HandlePopupClosed(object sender, PopupClosedEventArgs e)
 		{
 			//Note : The following line set to null will avoid the cross thread exception while disposing the control
-			((PopupControlContainer)dropDownContainer).ParentControl = null;
+			dropDownContainer.ParentControl = null;
 
 			// DropDownWindow is closing ... we want to set the appropriate property values back to
 			// default because they may have been changed via the Customize event or derived Class

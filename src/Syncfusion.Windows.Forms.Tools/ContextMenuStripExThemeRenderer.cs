@@ -47,7 +47,7 @@ namespace Syncfusion.Windows.Forms.Tools
             if (e.ToolStrip.Width <= 0 || e.ToolStrip.Height <= 0)
                 return;
             Rectangle r = new Rectangle(new Point(0, 0), e.ToolStrip.Size);
-            using (Pen p = new Pen(ContextMenuStripEx.ThemeStyle.BorderColor, (float)ContextMenuStripEx.ThemeStyle.BorderThickness))
+            using (Pen p = new Pen(ContextMenuStripEx.ThemeStyle.BorderColor, ContextMenuStripEx.ThemeStyle.BorderThickness))
             {
                 RectangleF rect = new RectangleF(this.ContextMenuStripEx.ClientRectangle.Location, this.ContextMenuStripEx.ClientRectangle.Size);
                 if (e.ToolStrip.IsDropDown)

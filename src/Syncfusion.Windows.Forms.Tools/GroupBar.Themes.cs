@@ -389,9 +389,9 @@ namespace Syncfusion.Windows.Forms.Tools
                 int wnd = NativeMethods.GetClassLong(hWnd, -26);
 
                 if (!ThemeStyle.ToolTipStyle.DropShadow)
-                    wnd = wnd & ~(int)0x00020000;
+                    wnd = wnd & ~0x00020000;
                 else
-                    wnd = wnd | (int)0x00020000;
+                    wnd = wnd | 0x00020000;
 
                 NativeMethods.SetClassLong(hWnd, -26, wnd);
 

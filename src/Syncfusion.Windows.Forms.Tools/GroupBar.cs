@@ -134,7 +134,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			// example, bar height 28, offset 4 and a 32x32 icon give a ratio of 0.75 and a 24x24
 			// icon.
 			nIconHeight = rcbar.Height - nTxtOffset;
-			ratio = (float)nIconHeight / (float)item.Icon.Height;
+			ratio = nIconHeight / (float)item.Icon.Height;
 			nIconWidht = (int)(ratio * item.Icon.Width);
 			Rectangle destRect = imageRect;
 			RectangleF srcRect = RectangleF.Empty;

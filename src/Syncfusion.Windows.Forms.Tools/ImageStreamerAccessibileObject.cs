@@ -96,7 +96,7 @@ namespace Syncfusion.Windows.Forms.Tools
 			{
 				if (imageStreamer.Focused)
 				{
-					return (AccessibleObject)this;
+					return this;
 				}
 				return null;
 			}

@@ -134,12 +134,12 @@ namespace Syncfusion.Windows.Forms.Tools
                 {
                     // Casts LauncherStyle to LauncherStyleInfo, so LauncherStyle must hold that
                     // type or an InvalidCastException is thrown.
-                    color = ((LauncherStyleInfo)(toolStripEx1.ThemeStyle.LauncherStyle)).HoverForeColor;
+                    color = toolStripEx1.ThemeStyle.LauncherStyle.HoverForeColor;
                 }
             }
             else if (toolStripEx1 != null && toolStripEx1.ThemeStyle != null && toolStripEx1.ThemeStyle.LauncherStyle != null)
             {
-                color = ((LauncherStyleInfo)(toolStripEx1.ThemeStyle.LauncherStyle)).ForeColor;
+                color = toolStripEx1.ThemeStyle.LauncherStyle.ForeColor;
             }
             return color;
         }

@@ -26,8 +26,8 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         /// List-view messages are numbered from 0x1000, so these are that base plus a fixed offset.
         /// </summary>
-        private const int LVM_GETHEADER = (int)0x1000 + (int)31;
-        private const int LVM_GETITEMSTATE = (int)0x1000 + (int)44;
+        private const int LVM_GETHEADER = 0x1000 + 31;
+        private const int LVM_GETITEMSTATE = 0x1000 + 44;
         private const int WM_PAINT = 0x000F;
 
         private const int GWL_EXSTYLE=(-20);

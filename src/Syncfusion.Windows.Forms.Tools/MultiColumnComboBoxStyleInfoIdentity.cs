@@ -45,7 +45,7 @@ namespace Syncfusion.Windows.Forms.Tools
             // The cast to Control makes this call the Windows Forms Refresh on the control.
             if (comboBox != null)
             {
-                ((System.Windows.Forms.Control)comboBox).Refresh();
+                comboBox.Refresh();
             }
 
             // The base notification runs after the redraw.

@@ -20,7 +20,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         /// <param name="navigationview"> NavigationView as argument</param>
         public NavigationViewVisualStyleInfoIdentity(NavigationView navigationview)
-            : base((StyleInfoBase)null, (StyleInfoProperty)null)
+            : base(null, null)
         {
             // The identity is built with no owner style and no property, so the control reference
             // is the only link back to what must redraw when a style changes.

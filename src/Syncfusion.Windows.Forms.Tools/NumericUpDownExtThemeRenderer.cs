@@ -254,13 +254,13 @@ namespace Syncfusion.Windows.Forms.Tools
             // height, and the second line marks the bottom edge of the button.
             if (this.numericExt.RightToLeft == RightToLeft.Yes || this.numericExt.UpDownAlign == LeftRightAlignment.Left)
             {
-                g.DrawLine(borderPen, new PointF((float)buttonRectangle.Width, 0), new PointF((float)buttonRectangle.Width, (float)this.numericExt.Height));
-                g.DrawLine(borderPen, new PointF((float)buttonRectangle.X, (float)buttonRectangle.Height), new PointF((float)buttonRectangle.Width, (float)buttonRectangle.Height));
+                g.DrawLine(borderPen, new PointF(buttonRectangle.Width, 0), new PointF(buttonRectangle.Width, this.numericExt.Height));
+                g.DrawLine(borderPen, new PointF(buttonRectangle.X, buttonRectangle.Height), new PointF(buttonRectangle.Width, buttonRectangle.Height));
             }
             else
             {
-                g.DrawLine(borderPen, new PointF(0, 0), new PointF((float)buttonRectangle.X, (float)this.numericExt.Height));
-                g.DrawLine(borderPen, new PointF((float)buttonRectangle.X, (float)buttonRectangle.Height), new PointF((float)buttonRectangle.Width, (float)buttonRectangle.Height));
+                g.DrawLine(borderPen, new PointF(0, 0), new PointF(buttonRectangle.X, this.numericExt.Height));
+                g.DrawLine(borderPen, new PointF(buttonRectangle.X, buttonRectangle.Height), new PointF(buttonRectangle.Width, buttonRectangle.Height));
             }
         }
         #endregion

@@ -327,7 +327,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     {
                         newSelect = i;
                         if (this.dragTargetPosition.ContainsKey(m_Rectangles[i]))
-                            targetPosition = (DragTarget)this.dragTargetPosition[m_Rectangles[i]];
+                            targetPosition = this.dragTargetPosition[m_Rectangles[i]];
                         else if(!ShowAllDockHints())
                         {
                             // When the rectangle is not in the map, the index is mapped to a

@@ -198,7 +198,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             if (chkRect.Width > 0 && chkRect.Height > 0)
             {
-                Size Imgsize = (Size)CheckButton.Size;
+                Size Imgsize = CheckButton.Size;
                 // Centres the check image in the check area; integer division rounds an odd
                 // leftover toward zero.
                 int iX = chkRect.X + ((chkRect.Width - Imgsize.Width) / 2);

@@ -21,10 +21,10 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             // Integer halving of imageWidth gives 4, which is scaled to device units, while the
             // padding is not scaled. At 100% scaling x = left + 4 - 2 = left + 2.
-            float x = left + DpiAware.LogicalToDeviceUnits((float)(imageWidth / 2)) - fontIconPadding;
+            float x = left + DpiAware.LogicalToDeviceUnits(imageWidth / 2) - fontIconPadding;
             // Centres vertically on the full height and ignores top. With height 22 at 100%
             // scaling, y = 11 - 2 = 9.
-            int y = (height / 2) - (int)DpiAware.LogicalToDeviceUnits((float)fontIconPadding);
+            int y = (height / 2) - (int)DpiAware.LogicalToDeviceUnits(fontIconPadding);
             this.ArrowColorDefault = new SolidBrush(ArrowColor);
             // imageWidth doubles as the glyph's em size in points, so resizing the arrow also
             // moves it in x.

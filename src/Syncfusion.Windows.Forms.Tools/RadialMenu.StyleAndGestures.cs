@@ -645,17 +645,17 @@ namespace Syncfusion.Windows.Forms.Tools
                         // GF_BEGIN only records the starting pinch distance and point. No resize
                         // happens until the next zoom message, which divides by this value.
                         _iArguments = (int)(gi.ullArguments & ULL_ARGUMENTS_BIT_MASK);
-                        this._ptFirst.X = (int)gi.ptsLocation.x;
-                        this._ptFirst.Y = (int)gi.ptsLocation.y;
+                        this._ptFirst.X = gi.ptsLocation.x;
+                        this._ptFirst.Y = gi.ptsLocation.y;
                     }
                     else
                     {
-                        this._ptSecond.X = (int)gi.ptsLocation.x;
-                        this._ptSecond.Y = (int)gi.ptsLocation.y;
+                        this._ptSecond.X = gi.ptsLocation.x;
+                        this._ptSecond.Y = gi.ptsLocation.y;
                         Point ptMiddle = new Point((_ptFirst.X + _ptSecond.X) / 2, (_ptFirst.Y + _ptSecond.Y) / 2);
                         // The ratio of the current pinch distance to the previous one. A distance
                         // going from 200 to 220 gives 1.1, so a 300-pixel menu becomes 330.
-                        double zoomfactor = (double)(gi.ullArguments & ULL_ARGUMENTS_BIT_MASK) / (double)_iArguments;
+                        double zoomfactor = (gi.ullArguments & ULL_ARGUMENTS_BIT_MASK) / (double)_iArguments;
                         if (PopupHost != null)
                         {
                             // The host's minimum size is copied first so that shrinking cannot
@@ -695,13 +695,13 @@ namespace Syncfusion.Windows.Forms.Tools
 
                     if (gi.dwFlags == GF_BEGIN)
                     {
-                        this._ptFirst.X = (int)gi.ptsLocation.x;
-                        this._ptFirst.Y = (int)gi.ptsLocation.y;
+                        this._ptFirst.X = gi.ptsLocation.x;
+                        this._ptFirst.Y = gi.ptsLocation.y;
                     }
                     else
                     {
-                        this._ptSecond.X = (int)gi.ptsLocation.x;
-                        this._ptSecond.Y = (int)gi.ptsLocation.y;
+                        this._ptSecond.X = gi.ptsLocation.x;
+                        this._ptSecond.Y = gi.ptsLocation.y;
 
                         //Translate the mouse X and Y to moving the radial menu continuously as like the mouse operation.
                         if (!SliderVisibility)
@@ -835,8 +835,8 @@ namespace Syncfusion.Windows.Forms.Tools
                             break;
                         default:
                             {
-                                _ptFirst.X = (int)gi.ptsLocation.x;
-                                _ptFirst.Y = (int)gi.ptsLocation.y;
+                                _ptFirst.X = gi.ptsLocation.x;
+                                _ptFirst.Y = gi.ptsLocation.y;
                                 int iCurrentArguments = (int)(gi.ullArguments & ULL_ARGUMENTS_BIT_MASK);
                                 double dblAngle = ArgToRadians(iCurrentArguments);
                                 if (_iArguments != 0)

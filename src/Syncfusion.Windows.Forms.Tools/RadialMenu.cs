@@ -1225,7 +1225,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 // FindAngleDiffence * 100 fall outside the usable arc and snap to 0. The branch
                 // below turns that 0 into MinimumValue. Frame style instead raises any angle under
                 // 60 up to 60.
-                if (Angle > 0 && Angle < (360.0f - (FindAngleDiffence * 100)) && (int)this.RadialSlider.SliderStyle == 0)
+                if (Angle > 0 && Angle < (360.0f - (FindAngleDiffence * 100)) && this.RadialSlider.SliderStyle == 0)
                 {
                     Angle = 0;
                 }
@@ -1248,7 +1248,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     // MinimumValue..MaximumValue range. Example: with MinimumValue 0, MaximumValue
                     // 100, FindAngleDiffence 3 and Angle 210, the value is 0 + 150 * (100 / 100.0)
                     // / 3 = 50, and a full 300-degree span gives 100.
-                    this.RadialSlider.SliderValue = MinimumValue + ((360.0 - (double)Angle) * ((MaximumValue - MinimumValue) / 100.0) / FindAngleDiffence);
+                    this.RadialSlider.SliderValue = MinimumValue + ((360.0 - Angle) * ((MaximumValue - MinimumValue) / 100.0) / FindAngleDiffence);
                 }
                 else
                 {

@@ -545,7 +545,7 @@ namespace Syncfusion.Windows.Forms.Tools
 		/// <summary>
 		/// This is the constructor of the class <see cref="Syncfusion.Windows.Forms.Tools.RatingControlStyleInfoIdentity"/>.
 		/// </summary>
-		public RatingControlStyleInfoIdentity(RatingControl ratingcontrol):base((StyleInfoBase)null , (StyleInfoProperty)null)
+		public RatingControlStyleInfoIdentity(RatingControl ratingcontrol):base(null , null)
         {
 			// Base owner and property are passed as null because this identity is tied to a
 			// control, not to a parent style.

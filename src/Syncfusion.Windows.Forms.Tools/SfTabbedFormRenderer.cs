@@ -278,7 +278,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
                     // The cursor is taken into tab-panel coordinates for the hit test that decides
                     // whether the round background is shown.
-                    Point mousePosdrawback = Point.Round((tabControlAdv.Renderer as TabPanelRenderer).GetMousePosition(tabControlAdv.PointToClient(Cursor.Position)));
+                    Point mousePosdrawback = Point.Round(tabControlAdv.Renderer.GetMousePosition(tabControlAdv.PointToClient(Cursor.Position)));
 
                     if (e != null)
                     {

@@ -28,7 +28,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             clonedItem.AutoSize = true;
             clonedItem.Dock = DockStyle.Fill;
-            clonedItem.Anchor = (AnchorStyles)(AnchorStyles.Left | AnchorStyles.Right);
+            clonedItem.Anchor = AnchorStyles.Left | AnchorStyles.Right;
 
             // The padding goes on the hosted control when there is one. Otherwise it goes on the
             // item, with a smaller right pad of 15 for combo, text and progress items, against 20

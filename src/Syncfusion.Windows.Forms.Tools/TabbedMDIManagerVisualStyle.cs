@@ -68,7 +68,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     // a direct cast.
                     defaultStyle.SplitterBorderThickness = 1;
                     // Splitter thickness defaults to 5 and the splitter border to 1.
-                    defaultStyle.SplitterThickness = (int)5;
+                    defaultStyle.SplitterThickness = 5;
                 }
 
                 return defaultStyle;

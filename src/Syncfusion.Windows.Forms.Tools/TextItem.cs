@@ -161,7 +161,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// Default font: Segoe UI, 11.25 World units, bold. The same literal appears in ResetFont
         /// and ShouldSerializeFont, and all three must stay identical.
         /// </summary>
-        private Font m_Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World, ((byte)(0)));
+        private Font m_Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World, 0);
 
         /// <summary>
         /// Specifies the font used to display the HubTile title text.
@@ -204,7 +204,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         public void ResetFont()
         {
-            this.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World, 0);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             // Font.Equals compares by value (family, size, style, unit, charset), so a freshly
             // built default equals the field's default instance.
-            return !Equals(this.Font, new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World, ((byte)(0))));
+            return !Equals(this.Font, new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World, 0));
         }
     }
 }

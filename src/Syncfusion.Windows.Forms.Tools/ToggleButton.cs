@@ -525,7 +525,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.CornerRadiusProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.CornerRadiusProperty, value);
             }
         }
 
@@ -544,7 +544,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.BorderThicknessProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.BorderThicknessProperty, value);
             }
         }
 
@@ -563,7 +563,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.SliderBorderColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.SliderBorderColorProperty, value);
             }
         }
 
@@ -580,7 +580,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.SliderHoverBorderColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.SliderHoverBorderColorProperty, value);
             }
         }
 
@@ -597,7 +597,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.SliderDisabledBorderColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.SliderDisabledBorderColorProperty, value);
             }
         }
 
@@ -614,7 +614,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.ActiveSliderBackColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.ActiveSliderBackColorProperty, value);
             }
         }
 
@@ -631,7 +631,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.ActiveSliderHoverBackColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.ActiveSliderHoverBackColorProperty, value);
             }
         }
 
@@ -648,7 +648,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.InActiveSliderBackColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.InActiveSliderBackColorProperty, value);
             }
         }
 
@@ -665,7 +665,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.InActiveSliderHoverBackColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.InActiveSliderHoverBackColorProperty, value);
             }
         }
 
@@ -682,7 +682,7 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             set
             {
-                SetValue(ToggleButtonSliderStyleInfoStore.SliderDisabledBackColorProperty, (object)value);
+                SetValue(ToggleButtonSliderStyleInfoStore.SliderDisabledBackColorProperty, value);
             }
         }
         #endregion
@@ -785,7 +785,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// property.
         /// </summary>
         public ToggleButtonSliderStyleInfoIdentity()
-          : base((Syncfusion.Styles.StyleInfoBase)null, (Syncfusion.Styles.StyleInfoProperty)null)
+          : base(null, null)
         {
         }
         /// <summary>
@@ -794,7 +794,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         public override Syncfusion.Styles.IStyleInfo[] GetBaseStyles(Syncfusion.Styles.IStyleInfo thisStyleInfo)
         {
-            return (Syncfusion.Styles.IStyleInfo[])null;
+            return null;
         }
 
         /// <summary>

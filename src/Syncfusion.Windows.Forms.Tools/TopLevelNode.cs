@@ -436,7 +436,7 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 foreach (TreeNodeAdv tnAdv in (this.RootNodes as ArrayList))
                     tnAdv.Dispose();
-                (this.RootNodes as ArrayList).Clear();
+                this.RootNodes.Clear();
                 this.RootNodes = null;
             }
         }

@@ -541,7 +541,7 @@ namespace Syncfusion.Windows.Forms.Tools
             // value.
             if (trackBarEx != null)
             {
-                ((Control)trackBarEx).Refresh();
+                trackBarEx.Refresh();
             }
             // Called whether or not a control is attached, so the base change handling always
             // runs.

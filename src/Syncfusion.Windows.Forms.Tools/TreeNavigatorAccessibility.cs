@@ -92,7 +92,7 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 // Negative indexes pass this check and reach the indexer. The cast yields null for
                 // a non-TreeMenuItem entry, so the member access would then throw.
-                return (m_TreeNavigator.Items[index] as TreeMenuItem).AccessibilityObject as AccessibleObject;
+                return m_TreeNavigator.Items[index].AccessibilityObject;
             }
 
             return null;

@@ -24,7 +24,7 @@ namespace Syncfusion.Windows.Forms.Tools
             this.RootNodes = nodes;
             this.Helper = new TreeNodesTraversalHelper(this.RootNodes);
             // An empty root collection yields nothing.
-            if ((nodes as ArrayList).Count == 0)
+            if (nodes.Count == 0)
             {
                 next = null;
                 return;

@@ -192,7 +192,7 @@ namespace Syncfusion.Windows.Forms.Tools
         private TreeNodeAdv FindNode(TreeNodeAdvCollection nodes, TreeNodeAdv node)
         {
             int nodeIndex = nodes.IndexOf(node) + 1;
-            while (nodeIndex < (nodes as ArrayList).Count)
+            while (nodeIndex < nodes.Count)
             {
                 if (nodes[nodeIndex].Height == 0)
                     nodeIndex++;

@@ -57,9 +57,9 @@ namespace Syncfusion.Windows.Forms.Tools.Accessibility
             {
                 // The dock label of the hosted DockHostController wins when it is set. A null or
                 // empty label, or a client of any other type, falls back to the control Name.
-                if (tabPage.m_dhcClient is DockHostController && !string.IsNullOrEmpty((tabPage.m_dhcClient as DockHostController).DockLabel))
+                if (tabPage.m_dhcClient is DockHostController && !string.IsNullOrEmpty(tabPage.m_dhcClient.DockLabel))
                 {
-                    return (tabPage.m_dhcClient as DockHostController).DockLabel;
+                    return tabPage.m_dhcClient.DockLabel;
                 }
                 return tabPage.Name;
             }

@@ -76,7 +76,7 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
                         Pen borderPen = new Pen(borderColor, 1);
                         // The tick width is scaled by DPI, while the border stays 1 device pixel
                         // wide.
-                        Pen tickPen = new Pen(tickColor, DpiAware.LogicalToDeviceUnits((float)checkThickness));
+                        Pen tickPen = new Pen(tickColor, DpiAware.LogicalToDeviceUnits(checkThickness));
                         Rectangle rectBoder = checkBoxBounds;
                         graphics.FillRectangle(backColorBrush, checkBoxBounds);
                         graphics.DrawRectangle(borderPen, rectBoder);

@@ -103,7 +103,7 @@ namespace Syncfusion.Windows.Forms.Tools.Renderers
         {
             get
             {
-                return (LayoutVS2012)base.Layout;
+                return base.Layout;
             }
 
             set

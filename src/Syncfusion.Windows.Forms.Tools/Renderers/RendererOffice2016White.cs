@@ -94,7 +94,7 @@ namespace Syncfusion.Windows.Forms.Tools.Renderers
         {
             get
             {
-                return (LayoutVS2012)base.Layout;
+                return base.Layout;
             }
 
             set
