@@ -51,9 +51,9 @@ namespace Syncfusion.Drawing
 			// The same culture rule as parsing applies, so text written here parses back through
 			// ColorFromString.
 			if (AppStateSerializer.SerializationCulture != null)
-				obj = ColorConverter.ConvertTo(null, AppStateSerializer.SerializationCulture, (Color)color, typeof(System.String) );
+				obj = ColorConverter.ConvertTo(null, AppStateSerializer.SerializationCulture, color, typeof(System.String) );
 			else
-				obj = ColorConverter.ConvertTo((Color)color, typeof(System.String) );
+				obj = ColorConverter.ConvertTo(color, typeof(System.String) );
 
 			// A non-string result gives an empty string.
 			if( obj != null && obj is string)

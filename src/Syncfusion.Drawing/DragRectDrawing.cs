@@ -56,7 +56,7 @@ namespace Syncfusion.Drawing
 			{
 				// Alternating rows are shifted by one bit, giving a checkerboard of every other
 				// pixel.
-				byteGray[i] = (short)(unchecked((short)(0x5555)) << (i & 0x01));
+				byteGray[i] = (short)(unchecked(0x5555) << (i & 0x01));
 			}
 			
 			

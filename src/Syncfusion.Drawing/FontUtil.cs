@@ -323,7 +323,7 @@ namespace Syncfusion.Drawing
 
 				// The structure's first field holds its own size and is set before the second
 				// call.
-				Marshal.WriteInt32(ptr, (int)count);
+				Marshal.WriteInt32(ptr, count);
 				int result = NativeMethods.GetOutlineTextMetrics(hdc, count, ptr);
 
 				// A zero result means the metrics could not be read, and paf stays 0.

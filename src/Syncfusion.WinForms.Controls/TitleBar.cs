@@ -218,7 +218,7 @@ namespace Syncfusion.WinForms.Controls
             }
 
             // The pen width is truncated to whole device pixels. At 150% scaling, 1.5 becomes 1.
-            using (Pen pen = new Pen(buttonColor, (float)(int)DpiAware.LogicalToDeviceUnits(1f)))
+            using (Pen pen = new Pen(buttonColor, (int)DpiAware.LogicalToDeviceUnits(1f)))
             {
                 g.FillRectangle(new SolidBrush(backColor), this.closeRect);
                 if (image != null)
@@ -280,7 +280,7 @@ namespace Syncfusion.WinForms.Controls
 
             using (Pen pen = new Pen(buttonColor))
             {
-                pen.Width = (float)(int)DpiAware.LogicalToDeviceUnits(1f);
+                pen.Width = (int)DpiAware.LogicalToDeviceUnits(1f);
                 g.FillRectangle(new SolidBrush(backColor), this.minimizeRect);
                 if (image != null)
                 {
@@ -828,11 +828,11 @@ namespace Syncfusion.WinForms.Controls
             if (sfmdiChild != null)
             {
                 // The child icon is drawn one pixel smaller than its IconSize in each direction.
-                this.mdiIconRect.Size = new Size(sfmdiChild.IconSize.Width - (int)1, sfmdiChild.IconSize.Height -  (int)1);
+                this.mdiIconRect.Size = new Size(sfmdiChild.IconSize.Width - 1, sfmdiChild.IconSize.Height -  1);
             }
             else
             {
-                this.mdiIconRect.Size = new Size(this.iconRect.Width - (int)1, this.iconRect.Height - (int)1);
+                this.mdiIconRect.Size = new Size(this.iconRect.Width - 1, this.iconRect.Height - 1);
             }
 
             if (this.sfForm.Style.MdiChild.IconVerticalAlignment == VerticalAlignment.Center)

@@ -212,7 +212,7 @@ namespace Syncfusion.WinForms.Controls
         /// </summary>
         private bool ShouldSerializeToolTipLocation()
         {
-            return (int)this.ToolTipLocation != 0;
+            return this.ToolTipLocation != 0;
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace Syncfusion.WinForms.Controls
         /// </summary>
         private bool ShouldSerializeToolTipStyle()
         {
-            return (int)this.ToolTipStyle != 0;
+            return this.ToolTipStyle != 0;
         }
 
         /// <summary>

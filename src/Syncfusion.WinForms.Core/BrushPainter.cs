@@ -514,7 +514,7 @@ namespace Syncfusion.WinForms.Core
                             // Positions are evenly spaced from 0 to 1 in the caller's order, so
                             // three colours give 0, 0.5, 1. Count is at least 2 on this branch, so
                             // the divisor is never zero.
-                            fromToBlend.Positions.SetValue((float)i / (float)(foreColors.Count - 1), i);
+                            fromToBlend.Positions.SetValue(i / (float)(foreColors.Count - 1), i);
                         }
 
                         lGraintBrush.InterpolationColors = fromToBlend;
@@ -781,7 +781,7 @@ namespace Syncfusion.WinForms.Core
 			new NativePaint.TRIVERTEX(rect.Right, rect.Bottom, color2.R, color2.G, color2.B, color2.A)};
 
                 // Mode 0 runs the colours left to right and mode 1 runs them top to bottom.
-                NativeMethods.GradientFill((IntPtr)hdc, vertex, (uint)2, gradientRect, (uint)1, (NativePaint.GRADIENT_FILL)(isVerticalGradient ? 1 : 0));
+                NativeMethods.GradientFill(hdc, vertex, 2, gradientRect, 1, (NativePaint.GRADIENT_FILL)(isVerticalGradient ? 1 : 0));
             }
             finally
             {

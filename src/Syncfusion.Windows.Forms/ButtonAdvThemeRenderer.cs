@@ -17,7 +17,7 @@ namespace Syncfusion.Windows.Forms
 
         public override void DrawText(Graphics g, Color textColor)
         {
-            ButtonAdv button = this.Button as ButtonAdv;
+            ButtonAdv button = this.Button;
 
             if (!button.ShouldSerializeForeColor() && (button.State & (ButtonAdvState.Default | ButtonAdvState.MouseOver | ButtonAdvState.Pressed)) == 0)
                 textColor = Color.FromArgb(68, 68, 68);

@@ -792,7 +792,7 @@ namespace Syncfusion.Windows.Forms
                 widthResult = bestSize.Width;
                 resizeResult = bestSize.Height;
                 bestSize.Width = buttonsWidth - (clientSize.Width - bestSize.Width);
-                resizeResult = Math.Max(widthResult * resizeResult / (float)bestSize.Width, bestSize.Height);
+                resizeResult = Math.Max(widthResult * resizeResult / bestSize.Width, bestSize.Height);
                 if (IsImageShown)
                 {
                     resizeResult = Math.Max(resizeResult, m_image.Height);
@@ -909,7 +909,7 @@ namespace Syncfusion.Windows.Forms
                 widthResult = bestSize.Width;
                 resizeResult = bestSize.Height;
                 bestSize.Width = buttonsWidth - (clientSize.Width - bestSize.Width);
-                resizeResult = Math.Max(widthResult * resizeResult / (float)bestSize.Width, bestSize.Height);
+                resizeResult = Math.Max(widthResult * resizeResult / bestSize.Width, bestSize.Height);
                 if (IsImageShown)
                 {
                     resizeResult = Math.Max(resizeResult, m_image.Height);

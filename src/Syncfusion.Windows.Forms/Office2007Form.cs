@@ -464,7 +464,7 @@ namespace Syncfusion.Windows.Forms
             }
             set
             {
-                if ( (object)m_captionFont != (object)value )
+                if ( m_captionFont != value )
                 {
                     m_captionFont = value;
                     this.UpdateFrame();
@@ -967,7 +967,7 @@ namespace Syncfusion.Windows.Forms
 			{
 				// Without a handle the close box counts as present. CS_NOCLOSE in the class style
 				// turns it off.
-				int classStyle = (int)(IntPtr)GetClassLongPtr(control.Handle, GCL_STYLE);
+				int classStyle = (int)GetClassLongPtr(control.Handle, GCL_STYLE);
 				bCloseBox = (classStyle&CS_NOCLOSE)==0;
 			}
 			return bCloseBox;
@@ -1583,12 +1583,12 @@ namespace Syncfusion.Windows.Forms
 					// Ids below SB__MAX and the help button act on this form; the MDI ids act on
 					// the active MDI child.
 					Form form = nButtonID < SB__MAX || nButtonID == SB_HELPBUTTON 
-						? this : this.ActiveMdiChild as Form;
+						? this : this.ActiveMdiChild;
 					// The WM_SYSCOMMAND (0x112) is queued with BeginInvoke, so it runs after this
 					// message has returned.
 					if (form!=null && form.IsHandleCreated)
 						form.BeginInvoke(new SendMessageDelegate(
-							NativeMethods.SendMessage), new object[]{form.Handle, 0x112, GetButtonCommand(nButtonID), (int)0});
+							NativeMethods.SendMessage), new object[]{form.Handle, 0x112, GetButtonCommand(nButtonID), 0});
 				}
 			}
 			// Returns false so the default button-up handling still runs.
@@ -2649,7 +2649,7 @@ namespace Syncfusion.Windows.Forms
                     IntPtr hfont = this.CaptionFontInternal;
                     if ( hfont != IntPtr.Zero )
                     {
-                        int prevBk = NativeMethods.SetBkMode( hdc, ( int )( 1 ) );
+                        int prevBk = NativeMethods.SetBkMode( hdc, 1 );
                         int prevColor = 0;
                         // A CaptionForeColor equal to the scheme text colour is treated as the
                         // scheme colour.
@@ -2956,7 +2956,7 @@ namespace Syncfusion.Windows.Forms
             {
                 IntPtr hDC = System.Drawing.Graphics.FromHwnd( IntPtr.Zero ).GetHdc();
                 int LOGPIXELSX = GetDeviceCaps( hDC, (int)DeviceCap.X );
-                float screenRes = (float)GetDeviceCaps( hDC, (int)DeviceCap.Y ) / (float)LOGPIXELSX;
+                float screenRes = GetDeviceCaps( hDC, (int)DeviceCap.Y ) / (float)LOGPIXELSX;
                 return screenRes;
             }
             internal bool isDpiSettingsEnabled = false;

@@ -733,8 +733,8 @@ namespace Syncfusion.Windows.Forms
             if (IsImageShown) workingWidth -= c_nHorzPad + m_image.Width;
 
             // Same area-preserving reshape as in InitializeSizes.
-            float ratio = (float)workingWidth / (float)txtSize.Height;
-            float newHeight = Math.Max((float)Math.Sqrt((double)txtSize.Height * (double)txtSize.Width / ratio), (float)txtSize.Height);
+            float ratio = workingWidth / (float)txtSize.Height;
+            float newHeight = Math.Max((float)Math.Sqrt(txtSize.Height * (double)txtSize.Width / ratio), txtSize.Height);
             if (IsImageShown) newHeight = Math.Max(newHeight, m_image.Height);
             float newWidth = ratio * newHeight;
 
@@ -752,7 +752,7 @@ namespace Syncfusion.Windows.Forms
                 newWidth = txtSize.Width;
                 newHeight = txtSize.Height;
                 txtSize.Width = btnsWidth - (newClientSize.Width - txtSize.Width);
-                newHeight = Math.Max(newWidth * newHeight / txtSize.Width, (float)txtSize.Height);
+                newHeight = Math.Max(newWidth * newHeight / txtSize.Width, txtSize.Height);
                 if (IsImageShown) newHeight = Math.Max(newHeight, m_image.Height);
                 txtSize.Height = (int)Math.Round(newHeight);
                 newClientSize = GetClientSize(txtSize);
@@ -809,8 +809,8 @@ namespace Syncfusion.Windows.Forms
             // : line height. Example: a 3000×20 single line with workingWidth 1000 gives ratio 50,
             // height √(3000·20/50) ≈ 34.6 and width ≈ 1732, still 60000 px². The height is never
             // below one line, so short text is offered the full working width.
-            float ratio = (float)workingWidth / (float)txtSize.Height;
-            float newHeight = Math.Max((float)Math.Sqrt((double)txtSize.Height * (double)txtSize.Width / ratio), (float)txtSize.Height);
+            float ratio = workingWidth / (float)txtSize.Height;
+            float newHeight = Math.Max((float)Math.Sqrt(txtSize.Height * (double)txtSize.Width / ratio), txtSize.Height);
             if (IsImageShown) newHeight = Math.Max(newHeight, m_image.Height);
             float newWidth = ratio * newHeight;
 
@@ -834,7 +834,7 @@ namespace Syncfusion.Windows.Forms
                 newWidth = txtSize.Width;
                 newHeight = txtSize.Height;
                 txtSize.Width = btnsWidth - (newClientSize.Width - txtSize.Width);
-                newHeight = Math.Max(newWidth * newHeight / txtSize.Width, (float)txtSize.Height);
+                newHeight = Math.Max(newWidth * newHeight / txtSize.Width, txtSize.Height);
                 if (IsImageShown) newHeight = Math.Max(newHeight, m_image.Height);
                 txtSize.Height = (int)Math.Round(newHeight);
                 newClientSize = GetClientSize(txtSize);
@@ -1476,7 +1476,7 @@ namespace Syncfusion.Windows.Forms
             // 
             this.m_details.AutoSize = true;
             this.m_details.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.m_details.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(165)))), ((int)(((byte)(220)))));
+            this.m_details.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
             this.m_details.BeforeTouchSize = new System.Drawing.Size(75, 23);
             this.m_details.DialogResult = System.Windows.Forms.DialogResult.None;
             this.m_details.ForeColor = System.Drawing.Color.White;

@@ -302,12 +302,12 @@ namespace Syncfusion.Windows.Forms
 
             if (Parent != null && Parent != null && Parent.Cookie != null && Parent.Cookie is TabBarPage && (Parent.Cookie as TabBarPage).Parent is TabBarSplitterControl)
             {
-                borderColor = ((((TabBarPage)(Parent.Cookie as TabBarPage)).Parent) as TabBarSplitterControl).Office2016TabsRenderer.BorderColor;
-                bottomLineColor = ((((TabBarPage)(Parent.Cookie as TabBarPage)).Parent) as TabBarSplitterControl).Office2016TabsRenderer.BottomLineColor;
-                tabBorderColor = ((((TabBarPage)(Parent.Cookie as TabBarPage)).Parent) as TabBarSplitterControl).Office2016TabsRenderer.TabBorderColor;
-                separatorLineColor = ((((TabBarPage)(Parent.Cookie as TabBarPage)).Parent) as TabBarSplitterControl).Office2016TabsRenderer.SeparatorLineColor;
-                backGroundColor = ((((TabBarPage)(Parent.Cookie as TabBarPage)).Parent) as TabBarSplitterControl).Office2016TabsRenderer.BackgroundColor;
-                pushedTabBackColor = ((((TabBarPage)(Parent.Cookie as TabBarPage)).Parent) as TabBarSplitterControl).Office2016TabsRenderer.PushedTabBackColor;
+                borderColor = (((Parent.Cookie as TabBarPage).Parent) as TabBarSplitterControl).Office2016TabsRenderer.BorderColor;
+                bottomLineColor = (((Parent.Cookie as TabBarPage).Parent) as TabBarSplitterControl).Office2016TabsRenderer.BottomLineColor;
+                tabBorderColor = (((Parent.Cookie as TabBarPage).Parent) as TabBarSplitterControl).Office2016TabsRenderer.TabBorderColor;
+                separatorLineColor = (((Parent.Cookie as TabBarPage).Parent) as TabBarSplitterControl).Office2016TabsRenderer.SeparatorLineColor;
+                backGroundColor = (((Parent.Cookie as TabBarPage).Parent) as TabBarSplitterControl).Office2016TabsRenderer.BackgroundColor;
+                pushedTabBackColor = (((Parent.Cookie as TabBarPage).Parent) as TabBarSplitterControl).Office2016TabsRenderer.PushedTabBackColor;
             }
             using (Pen BorderPen = new Pen(new SolidBrush(borderColor)))
             using (Pen LinePen = new Pen(new SolidBrush(bottomLineColor), 2))

@@ -128,8 +128,8 @@ namespace Syncfusion.Windows.Forms
             it.Label = value.Text;
             it.ThemeName = owner.ThemeName;
             ictc.Insert(index, it);
-            if (!owner.Controls.Contains((Control)value))
-                owner.Controls.Add((Control)value);
+            if (!owner.Controls.Contains(value))
+                owner.Controls.Add(value);
             owner.Refresh();
         }
 
@@ -211,8 +211,8 @@ namespace Syncfusion.Windows.Forms
 					if(owner.Controls.Contains(old))
 						owner.Controls.Remove(old);
 				}
-				if (!owner.Controls.Contains((Control)value))
-					owner.Controls.Add((Control)value);
+				if (!owner.Controls.Contains(value))
+					owner.Controls.Add(value);
 				this.owner.Refresh();
 			}
 		}
@@ -234,8 +234,8 @@ namespace Syncfusion.Windows.Forms
                 it.ThemeName = owner.ThemeName;
             it.Office2007ColorScheme = owner.Office2007ColorScheme;
             ictc.Add(it);
-            if (!owner.Controls.Contains((Control)value))
-                owner.Controls.Add((Control)value);
+            if (!owner.Controls.Contains(value))
+                owner.Controls.Add(value);
 
             owner.ResumeLayout(false);
             owner.Refresh();

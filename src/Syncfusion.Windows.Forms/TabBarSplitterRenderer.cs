@@ -47,7 +47,7 @@ namespace Syncfusion.Windows.Forms
             {
                 // Builds a new Font on every read, forced to FontStyle.Regular whatever style the
                 // theme font has, so each caller gets its own instance.
-                return new Font((((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.ActiveTabFont), FontStyle.Regular);
+                return new Font(((Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.ActiveTabFont), FontStyle.Regular);
             }
         }
 
@@ -55,7 +55,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return new Font((((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.InActiveTabFont), FontStyle.Regular);
+                return new Font(((Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.InActiveTabFont), FontStyle.Regular);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Syncfusion.Windows.Forms
                 // Requires Parent.Owner to be a TabBar whose Parent is a TabBarSplitterControl;
                 // otherwise an "as" cast yields null and this read throws NullReferenceException.
                 // The same holds for the other theme colour properties.
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabBackColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabBackColor;
             }
         }
 
@@ -80,7 +80,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.BorderColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.BorderColor;
             }
         }
 
@@ -91,7 +91,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.BottomLineColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.BottomLineColor;
             }
         }
 
@@ -115,7 +115,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.SeparatorLineColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.SeparatorLineColor;
             }
         }
 
@@ -126,7 +126,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.BackgroundColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.BackgroundColor;
             }
         }
 
@@ -137,7 +137,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.TabForeColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.TabForeColor;
             }
         }
 
@@ -148,7 +148,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.HoverTabForeColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.HoverTabForeColor;
             }
         }
 
@@ -159,7 +159,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabForeColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabForeColor;
             }
         }
 
@@ -167,7 +167,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.AddTabButtonColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.AddTabButtonColor;
             }
         }
 
@@ -175,7 +175,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.AddTabButtonHoverColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.AddTabButtonHoverColor;
             }
         }
 
@@ -183,7 +183,7 @@ namespace Syncfusion.Windows.Forms
         {
             get
             {
-                return ((Parent.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.DottedLineColor;
+                return (Parent.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.DottedLineColor;
             }
         }
         #endregion
@@ -291,7 +291,7 @@ namespace Syncfusion.Windows.Forms
             {
                 Rectangle rectImage = Rectangle.Empty;
                 Rectangle rectText = Rectangle.Empty;
-                IInternalTabParent tb = m_parent.Owner as IInternalTabParent;
+                IInternalTabParent tb = m_parent.Owner;
                 if (tb != null && tb.ImageList != null && m_parent.ImageIndex >= 0 && m_parent.ImageIndex < tb.ImageList.Images.Count)
                 {
                     int imgWidth = tb.ImageList.ImageSize.Width;
@@ -310,7 +310,7 @@ namespace Syncfusion.Windows.Forms
                     rectText = rectTextAndImage;
                 // Both branches subtract half the overlap; only the non Office2013 branch also
                 // moves the text 2 pixels left.
-                if (this != null && this.TabBar != null && this.TabBar.Owner != null && this.TabBar.Owner is TabBar && (this.TabBar.Owner as TabBar).Parent != null && (this.TabBar.Owner as TabBar).Parent is TabBarSplitterControl && ((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl).EnableOffice2013Style)
+                if (this != null && this.TabBar != null && this.TabBar.Owner != null && this.TabBar.Owner is TabBar && this.TabBar.Owner.Parent != null && this.TabBar.Owner.Parent is TabBarSplitterControl && (this.TabBar.Owner.Parent as TabBarSplitterControl).EnableOffice2013Style)
                     {
                         rectText.Width -= (GetOverlappedWidth() / 2);
                     }
@@ -320,11 +320,11 @@ namespace Syncfusion.Windows.Forms
                         rectText.X -= 2;//move text towards left
                     }
 
-                if (this != null && this.TabBar != null && this.TabBar.Owner != null && this.TabBar.Owner is TabBar && (this.TabBar.Owner as TabBar).Parent != null && (this.TabBar.Owner as TabBar).Parent is TabBarSplitterControl)
+                if (this != null && this.TabBar != null && this.TabBar.Owner != null && this.TabBar.Owner is TabBar && this.TabBar.Owner.Parent != null && this.TabBar.Owner.Parent is TabBarSplitterControl)
                 {
                     // Under a visual-style theme, text that reaches TabMaxWidth loses 30 pixels
                     // and moves 13 right, which leaves 17 pixels on the right.
-                    if (ThemeHelper.IsVisualStyleBasedTheme((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl) && rectText.Width >= page.TabMaxWidth)
+                    if (ThemeHelper.IsVisualStyleBasedTheme(this.TabBar.Owner.Parent as TabBarSplitterControl) && rectText.Width >= page.TabMaxWidth)
                     {
                         rectText.Width -= 30;
                         rectText.X += 13;
@@ -336,17 +336,17 @@ namespace Syncfusion.Windows.Forms
                 // Built with FontStyle.Regular, so hovered text keeps the same style as the other
                 // states.
                 Font boldFont = new Font(font, FontStyle.Regular);
-                if (this.TabBar != null && this.TabBar.Owner != null && this.TabBar.Owner is TabBar && (this.TabBar.Owner as TabBar).Parent is TabBarSplitterControl)
+                if (this.TabBar != null && this.TabBar.Owner != null && this.TabBar.Owner is TabBar && this.TabBar.Owner.Parent is TabBarSplitterControl)
                 {
                     // Pushed text uses InactiveTabFont with the pressed colour. Hovered text is
                     // always drawn enabled, whatever page.TabEnabled says.
                     if (Parent.Pushed)
                         using (Font inactiveFont = InactiveTabFont)
-                            DrawText(g, TabText, inactiveFont, ((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabForeColor, rectText, page.TabEnabled);
+                            DrawText(g, TabText, inactiveFont, (this.TabBar.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.PressedTabForeColor, rectText, page.TabEnabled);
                     else if (Parent.Hovered)
-                        DrawText(g, TabText, boldFont, ((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.HoverTabForeColor, rectText, true);
+                        DrawText(g, TabText, boldFont, (this.TabBar.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.HoverTabForeColor, rectText, true);
                     else
-                        DrawText(g, TabText, font, ((this.TabBar.Owner as TabBar).Parent as TabBarSplitterControl).ThemeStyle.TabStyle.TabForeColor, rectText, page.TabEnabled);
+                        DrawText(g, TabText, font, (this.TabBar.Owner.Parent as TabBarSplitterControl).ThemeStyle.TabStyle.TabForeColor, rectText, page.TabEnabled);
                 }
                 else
                     DrawText(g, TabText, font, ForeColor, rectText, page.TabEnabled);
@@ -364,7 +364,7 @@ namespace Syncfusion.Windows.Forms
             // changing when the tab is pushed.
             Size prefTextSize = Size.Ceiling(MeasureText(modText, ActiveTabFont));
             Size prefTextSize1 = Size.Ceiling(MeasureText(modText, InactiveTabFont));
-            if(this!=null&&this.TabBar!=null&&this.TabBar.Owner!=null&&this.TabBar.Owner is TabBar&&(this.TabBar.Owner as TabBar).Parent != null&&(this.TabBar.Owner as TabBar).Parent is TabBarSplitterControl)
+            if(this!=null&&this.TabBar!=null&&this.TabBar.Owner!=null&&this.TabBar.Owner is TabBar&&this.TabBar.Owner.Parent != null&&this.TabBar.Owner.Parent is TabBarSplitterControl)
             {
                 // Only the active-font width is compared with TabMaxWidth. Text at or over the
                 // limit is clamped to TabMaxWidth + 5, so a limit of 120 gives 125.
@@ -374,7 +374,7 @@ namespace Syncfusion.Windows.Forms
                     size.Width = (Parent.cookie as TabBarPage).TabMaxWidth + 5;
             }
 
-            IInternalTabParent tb = m_parent.Owner as IInternalTabParent;
+            IInternalTabParent tb = m_parent.Owner;
 
             // The image counts only when its index is inside the image list. Height comes only
             // from the image, so with no image it stays 0.

@@ -135,7 +135,7 @@ namespace Syncfusion.WinForms.Controls.Styles {
                 if (FontHelper.CanOverrideFontFamily && FontHelper.FontFamily != null) {
                     // The stored font is read twice, once for its size and once for its style. A
                     // null stored value would throw here.
-                    return new Font(FontHelper.FontFamily, (((Font)GetValue(ToolTipVisualStyleInfoStore.FontProperty)) as Font)!.Size, (((Font)GetValue(ToolTipVisualStyleInfoStore.FontProperty)) as Font)!.Style);
+                    return new Font(FontHelper.FontFamily, ((Font)GetValue(ToolTipVisualStyleInfoStore.FontProperty))!.Size, ((Font)GetValue(ToolTipVisualStyleInfoStore.FontProperty))!.Style);
                 }
                 return (Font)GetValue(ToolTipVisualStyleInfoStore.FontProperty);
             }
