@@ -670,7 +670,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_Options
             this.Btn_Options.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_Options.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_Options.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_Options.BeforeTouchSize = new System.Drawing.Size(75, 23);
             this.Btn_Options.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_Options.ForeColor = System.Drawing.Color.White;
@@ -686,7 +686,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_Undo
             this.Btn_Undo.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_Undo.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_Undo.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_Undo.BeforeTouchSize = new System.Drawing.Size(75, 23);
             this.Btn_Undo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_Undo.ForeColor = System.Drawing.Color.White;
@@ -701,7 +701,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_CustomDictionary
             this.Btn_CustomDictionary.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_CustomDictionary.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_CustomDictionary.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_CustomDictionary.BeforeTouchSize = new System.Drawing.Size(109, 23);
             this.Btn_CustomDictionary.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_CustomDictionary.ForeColor = System.Drawing.Color.White;
@@ -717,7 +717,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_IgnoreOnce
             this.Btn_IgnoreOnce.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_IgnoreOnce.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_IgnoreOnce.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_IgnoreOnce.BeforeTouchSize = new System.Drawing.Size(102, 23);
             this.Btn_IgnoreOnce.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_IgnoreOnce.ForeColor = System.Drawing.Color.White;
@@ -732,7 +732,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_IgnoreAll
             this.Btn_IgnoreAll.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_IgnoreAll.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_IgnoreAll.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_IgnoreAll.BeforeTouchSize = new System.Drawing.Size(102, 23);
             this.Btn_IgnoreAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_IgnoreAll.ForeColor = System.Drawing.Color.White;
@@ -747,7 +747,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_AddToDictionary
             this.Btn_AddToDictionary.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_AddToDictionary.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_AddToDictionary.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_AddToDictionary.BeforeTouchSize = new System.Drawing.Size(102, 23);
             this.Btn_AddToDictionary.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_AddToDictionary.ForeColor = System.Drawing.Color.White;
@@ -762,7 +762,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_Change
             this.Btn_Change.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_Change.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_Change.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_Change.BeforeTouchSize = new System.Drawing.Size(102, 23);
             this.Btn_Change.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_Change.ForeColor = System.Drawing.Color.White;
@@ -777,7 +777,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_ChangeAll
             this.Btn_ChangeAll.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_ChangeAll.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_ChangeAll.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_ChangeAll.BeforeTouchSize = new System.Drawing.Size(102, 23);
             this.Btn_ChangeAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_ChangeAll.ForeColor = System.Drawing.Color.White;
@@ -792,7 +792,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
             // Btn_Canel
             this.Btn_Canel.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.Btn_Canel.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.Btn_Canel.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.Btn_Canel.BeforeTouchSize = new System.Drawing.Size(103, 23);
             this.Btn_Canel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Btn_Canel.ForeColor = System.Drawing.Color.White;
@@ -810,15 +810,15 @@ namespace Syncfusion.Windows.Forms.Tools
             this.RText_EditorScroller.CustomRender = null;
             this.RText_EditorScroller.MetroColorScheme = ((Syncfusion.Windows.Forms.MetroColorScheme)(-1));
             this.RText_EditorScroller.MetroThumbSize = new System.Drawing.Size(0, 0);
-            colorTable.ArrowChecked = System.Drawing.Color.FromArgb(((byte)(147)), ((byte)(149)), ((byte)(152)));
-            colorTable.ArrowNormal = System.Drawing.Color.FromArgb(((byte)(198)), ((byte)(198)), ((byte)(198)));
+            colorTable.ArrowChecked = System.Drawing.Color.FromArgb(147, 149, 152);
+            colorTable.ArrowNormal = System.Drawing.Color.FromArgb(198, 198, 198);
             colorTable.ArrowNormalBackGround = System.Drawing.Color.Empty;
-            colorTable.ArrowPushed = System.Drawing.Color.FromArgb(((byte)(88)), ((byte)(89)), ((byte)(90)));
+            colorTable.ArrowPushed = System.Drawing.Color.FromArgb(88, 89, 90);
             colorTable.ArrowPushedBackGround = System.Drawing.Color.Empty;
             colorTable.ScrollerBackground = System.Drawing.Color.White;
-            colorTable.ThumbChecked = System.Drawing.Color.FromArgb(((byte)(147)), ((byte)(149)), ((byte)(152)));
-            colorTable.ThumbNormal = System.Drawing.Color.FromArgb(((byte)(198)), ((byte)(198)), ((byte)(198)));
-            colorTable.ThumbPushed = System.Drawing.Color.FromArgb(((byte)(88)), ((byte)(89)), ((byte)(90)));
+            colorTable.ThumbChecked = System.Drawing.Color.FromArgb(147, 149, 152);
+            colorTable.ThumbNormal = System.Drawing.Color.FromArgb(198, 198, 198);
+            colorTable.ThumbPushed = System.Drawing.Color.FromArgb(88, 89, 90);
             colorTable.ThumbPushedBorder = System.Drawing.Color.Empty;
             this.RText_EditorScroller.ScrollMetroColorTable = colorTable;
             this.RText_EditorScroller.ShowMetroArrowButton = true;
@@ -830,15 +830,15 @@ namespace Syncfusion.Windows.Forms.Tools
             this.SuggestionBox_Scroller.CustomRender = null;
             this.SuggestionBox_Scroller.MetroColorScheme = ((Syncfusion.Windows.Forms.MetroColorScheme)(-1));
             this.SuggestionBox_Scroller.MetroThumbSize = new System.Drawing.Size(0, 0);
-            colorTable1.ArrowChecked = System.Drawing.Color.FromArgb(((byte)(147)), ((byte)(149)), ((byte)(152)));
-            colorTable1.ArrowNormal = System.Drawing.Color.FromArgb(((byte)(198)), ((byte)(198)), ((byte)(198)));
+            colorTable1.ArrowChecked = System.Drawing.Color.FromArgb(147, 149, 152);
+            colorTable1.ArrowNormal = System.Drawing.Color.FromArgb(198, 198, 198);
             colorTable1.ArrowNormalBackGround = System.Drawing.Color.Empty;
-            colorTable1.ArrowPushed = System.Drawing.Color.FromArgb(((byte)(88)), ((byte)(89)), ((byte)(90)));
+            colorTable1.ArrowPushed = System.Drawing.Color.FromArgb(88, 89, 90);
             colorTable1.ArrowPushedBackGround = System.Drawing.Color.Empty;
             colorTable1.ScrollerBackground = System.Drawing.Color.White;
-            colorTable1.ThumbChecked = System.Drawing.Color.FromArgb(((byte)(147)), ((byte)(149)), ((byte)(152)));
-            colorTable1.ThumbNormal = System.Drawing.Color.FromArgb(((byte)(198)), ((byte)(198)), ((byte)(198)));
-            colorTable1.ThumbPushed = System.Drawing.Color.FromArgb(((byte)(88)), ((byte)(89)), ((byte)(90)));
+            colorTable1.ThumbChecked = System.Drawing.Color.FromArgb(147, 149, 152);
+            colorTable1.ThumbNormal = System.Drawing.Color.FromArgb(198, 198, 198);
+            colorTable1.ThumbPushed = System.Drawing.Color.FromArgb(88, 89, 90);
             colorTable1.ThumbPushedBorder = System.Drawing.Color.Empty;
             this.SuggestionBox_Scroller.ScrollMetroColorTable = colorTable1;
             this.SuggestionBox_Scroller.ShowMetroArrowButton = true;

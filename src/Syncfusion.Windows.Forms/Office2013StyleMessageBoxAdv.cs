@@ -1476,7 +1476,7 @@ namespace Syncfusion.Windows.Forms
             // 
             this.m_details.AutoSize = true;
             this.m_details.Appearance = Syncfusion.Windows.Forms.ButtonAppearance.Metro;
-            this.m_details.BackColor = System.Drawing.Color.FromArgb(((byte)(22)), ((byte)(165)), ((byte)(220)));
+            this.m_details.BackColor = System.Drawing.Color.FromArgb(22, 165, 220);
             this.m_details.BeforeTouchSize = new System.Drawing.Size(75, 23);
             this.m_details.DialogResult = System.Windows.Forms.DialogResult.None;
             this.m_details.ForeColor = System.Drawing.Color.White;
