@@ -303,20 +303,17 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.CellRenderer
                 return;
             }
 
-            // With recycling off the container keeps its element, so nothing is unwired or pooled
-            // here.
-            if (this.AllowRecycle)
+            // The element is unwired and removed whether or not recycling is on; only pooling it
+            // depends on AllowRecycle.
+            if (!this.UseOnlyRendererElement)
             {
-                if (!this.UseOnlyRendererElement)
-                {
-                    // A null style is passed because unloading does not depend on the cell's
-                    // format.
-                    this.UnloadDisplayUIElement(uiElement, null);
-                }
-                else
-                {
-                    this.UnloadEditUIElement(uiElement);
-                }
+                // A null style is passed because unloading does not depend on the cell's
+                // format.
+                this.UnloadDisplayUIElement(uiElement, null);
+            }
+            else
+            {
+                this.UnloadEditUIElement(uiElement);
             }
         }
 
