@@ -42,18 +42,18 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
             var hyperlink = control.GraphicCell.GraphicObject.Shape.Hyperlink;
             if (hyperlink != null && !SelectionHelper.CheckControlKeyPressed() && !control.IsSelected)
             {
-                // On release over a linked picture the cursor becomes a hand and the event is
-                // reported as handled, so the base selection logic does not run.
+                // On release over a linked picture the cursor goes back to the arrow and the event
+                // is reported as handled, so the base selection logic does not run.
                 if (args.Operation == PointerOperation.MouseUp)
                 {
-                    Windows.UI.Xaml.Window.Current.CoreWindow.PointerCursor = new Windows.UI.Core.CoreCursor(Windows.UI.Core.CoreCursorType.Hand, 1);
+                    Windows.UI.Xaml.Window.Current.CoreWindow.PointerCursor = new Windows.UI.Core.CoreCursor(Windows.UI.Core.CoreCursorType.Arrow, 1);
                     return true;
                 }
                 else if (args.Operation == PointerOperation.MouseMove)
                 {
-                    // Moving over a linked picture restores the arrow cursor and also stops the
-                    // base renderer from handling the move.
-                    Windows.UI.Xaml.Window.Current.CoreWindow.PointerCursor = new Windows.UI.Core.CoreCursor(Windows.UI.Core.CoreCursorType.Arrow, 1);
+                    // Moving over a linked picture shows the hand cursor and also stops the base
+                    // renderer from handling the move.
+                    Windows.UI.Xaml.Window.Current.CoreWindow.PointerCursor = new Windows.UI.Core.CoreCursor(Windows.UI.Core.CoreCursorType.Hand, 1);
                     return true;
                 }
                 else if ((args.OriginalEventArgs as Windows.UI.Xaml.Input.PointerRoutedEventArgs).GetCurrentPoint(null).Properties.IsLeftButtonPressed)
