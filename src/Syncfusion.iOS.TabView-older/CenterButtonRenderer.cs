@@ -96,20 +96,23 @@ namespace Syncfusion.iOS.TabView
                         using (var fontIconString = (NSString)centerButton.IconFont)
                         {
                             stringAttributes.Font = centerButton.FontIconFont;
+                            stringAttributes.ForegroundColor = centerButton.FontIconFontColor;
                             fontIconString.DrawString(new CGPoint(fontIconRect.X, fontIconRect.Y), stringAttributes);
                         }
                         break;
                     case CenterButtonDisplayMode.ImageWithText:
                         using (var fontIconString = (NSString)centerButton.IconFont)
                         {
-                            // One attribute set is shared, so Font is reset before each string.
-                            // Both strings take TitleFontColor.
+                            // One attribute set is shared, so Font and colour are reset before each
+                            // string: the icon takes FontIconFontColor, the title TitleFontColor.
                             stringAttributes.Font = centerButton.FontIconFont;
+                            stringAttributes.ForegroundColor = centerButton.FontIconFontColor;
                             fontIconString.DrawString(new CGPoint(imageRect.X, imageRect.Y), stringAttributes);
                         }
                         using (var headerTextString = (NSString)centerButton.Title)
                         {
                             stringAttributes.Font = centerButton.TitleFont;
+                            stringAttributes.ForegroundColor = centerButton.TitleFontColor;
                             headerTextString.DrawString(new CGPoint(textRect.X, textRect.Y), stringAttributes);
                         }
                         break;

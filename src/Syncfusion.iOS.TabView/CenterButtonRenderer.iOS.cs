@@ -90,8 +90,8 @@ namespace Syncfusion.iOS.TabView
                     var (headerTextBounds, fontIconBounds, imageTextBounds) = TabViewHelper.GetBounds(Frame.Height, Frame.Width,
                                      centerButtonSettings.Title, centerButtonSettings.IconFont, this.TabView, centerButtonSettings);
 
-                    // One attribute set serves every string and only the font is swapped, so title
-                    // and icon are both drawn in TitleFontColor.
+                    // One attribute set serves every string; font and colour are swapped, so the
+                    // title is drawn in TitleFontColor and the icon in FontIconFontColor.
                     UIStringAttributes textAttribute = new UIStringAttributes();
                     textAttribute.ForegroundColor = centerButtonSettings.TitleFontColor;
 
@@ -110,6 +110,7 @@ namespace Syncfusion.iOS.TabView
                             using (NSString IconTextFrame = new NSString(centerButtonSettings.IconFont))
                             {
                                 textAttribute.Font = centerButtonSettings.FontIconFont;
+                                textAttribute.ForegroundColor = centerButtonSettings.FontIconFontColor;
                                 IconTextFrame.DrawString(new CGPoint(fontIconBounds.X, fontIconBounds.Y), textAttribute);
                             }
                             break;
@@ -117,11 +118,13 @@ namespace Syncfusion.iOS.TabView
                             using (NSString IconTextFrame = new NSString(centerButtonSettings.IconFont))
                             {
                                 textAttribute.Font = centerButtonSettings.FontIconFont;
+                                textAttribute.ForegroundColor = centerButtonSettings.FontIconFontColor;
                                 IconTextFrame.DrawString(new CGPoint(imageTextBounds.X, imageTextBounds.Y), textAttribute);
                             }
                             using (NSString textFrame = new NSString(centerButtonSettings.Title))
                             {
                                 textAttribute.Font = centerButtonSettings.TitleFont;
+                                textAttribute.ForegroundColor = centerButtonSettings.TitleFontColor;
                                 textFrame.DrawString(new CGPoint(headerTextBounds.X, headerTextBounds.Y), textAttribute);
                             }
                             break;
