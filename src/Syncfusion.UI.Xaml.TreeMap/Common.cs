@@ -267,10 +267,9 @@ namespace Syncfusion.UI.Xaml.TreeMap
                 var value=Convert.ToDouble(other.ToString());
                 sumX2 += value * value;
                 sumX += value;
+                // Only values are counted: a null is left out of n as out of the sums.
+                n++;
             }
-            // A null still increments n while adding nothing to the sums, so it weighs in like a
-            // zero.
-            n++;
         }
 
         public override void CombineSummary(SummaryBase other)
