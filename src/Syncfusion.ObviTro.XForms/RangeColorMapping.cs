@@ -61,8 +61,8 @@ namespace Syncfusion.ObviTro.XForms
     {
 #pragma warning disable
         /// <summary>
-        /// Empty after construction, so OnRangeColorMappingPropertyChanged records nothing until an
-        /// entry has been added.
+        /// Holds an "Initialized" entry after construction, so OnRangeColorMappingPropertyChanged
+        /// records changes from then on.
         /// </summary>
         internal List<string> PropertiesChanged { get; set; }
 #pragma warning restore
@@ -77,6 +77,8 @@ namespace Syncfusion.ObviTro.XForms
             // fires OnRangesChanged, so PropertiesChanged must already exist or the handler would
             // throw on a null list. Because that list is still empty, "Ranges" is not recorded.
             this.Ranges=new ObservableCollection<Range>();
+            // The seed entry comes after, so later changes are recorded past the Count > 0 check.
+            this.PropertiesChanged.Add("Initialized");
         }
 
 #pragma warning disable

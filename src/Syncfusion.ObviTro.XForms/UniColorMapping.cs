@@ -46,8 +46,8 @@ namespace Syncfusion.ObviTro.XForms
     {
 #pragma warning disable
         /// <summary>
-        /// Ordered log of changed property names. It starts empty, so nothing is appended until an
-        /// entry exists.
+        /// Ordered log of changed property names. It holds an "Initialized" entry after construction,
+        /// so names are appended from the start.
         /// </summary>
         internal List<string> PropertiesChanged { get; set; }
 #pragma warning restore
@@ -56,9 +56,9 @@ namespace Syncfusion.ObviTro.XForms
         /// </summary>
         public UniColorMapping()
         {
-            // No seed entry is added, unlike Range, so Color changes are not logged from
-            // construction.
-            this.PropertiesChanged = new List<string>();
+            // As with Range, an "Initialized" entry is seeded here, so the Count > 0 check in the
+            // handler records Color changes from the start.
+            this.PropertiesChanged = new List<string>() { "Initialized" };
         }
 #pragma warning disable
         internal object NativeObject { get; set; }
@@ -67,7 +67,7 @@ namespace Syncfusion.ObviTro.XForms
         {
             // PropertyChanged is raised before the name is logged.
             OnPropertyChanged(propertyName);
-            // An empty list is left empty and the change goes unrecorded.
+            // An emptied list is left empty and the change goes unrecorded.
             if (this.PropertiesChanged.Count > 0)
             {
                 this.PropertiesChanged.Add(propertyName);
