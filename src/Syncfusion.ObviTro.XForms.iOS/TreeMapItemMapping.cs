@@ -72,9 +72,6 @@ namespace Syncfusion.ObviTro.XForms.iOS
                 {
                     TreeMapItemMapping itemMapping = new TreeMapItemMapping();
                     nativeItem.ChildItems.Add(itemMapping.GetNativeTreeMapitem(item));
-                    // The child mapping is disposed right after being added, even though it is the
-                    // same object stored in the array and in the child's native object.
-                    itemMapping.Dispose();
                     itemMapping = null;
                 }
             }
