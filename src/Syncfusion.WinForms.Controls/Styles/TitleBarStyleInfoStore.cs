@@ -117,10 +117,9 @@ namespace Syncfusion.WinForms.Controls.Styles {
 		public readonly static StyleInfoProperty HelpButtonPressedImageProperty = GetStaticData().CreateStyleInfoProperty(typeof(Image), "HelpButtonPressedImage");
 		public readonly static StyleInfoProperty CaptionImageProperty = GetStaticData().CreateStyleInfoProperty(typeof(Image), "CaptionImage");
 		/// <summary>
-		/// Registered as type Image even though its name suggests a location, so any value stored
-		/// under this key has to be an Image.
+		/// The location the caption image is drawn at, a Point.
 		/// </summary>
-		public readonly static StyleInfoProperty CaptionImageLocationProperty = GetStaticData().CreateStyleInfoProperty(typeof(Image), "CaptionImageLocation");
+		public readonly static StyleInfoProperty CaptionImageLocationProperty = GetStaticData().CreateStyleInfoProperty(typeof(Point), "CaptionImageLocation");
 		/// <summary>
 		/// Each caption button has its own size; Padding is also declared as a Size.
 		/// </summary>
