@@ -160,6 +160,8 @@ namespace Syncfusion.WinForms.Core
     /// </summary>
     internal class BrushInfoColorsCollectionEditor : System.ComponentModel.Design.CollectionEditor
     {
+        private CollectionForm collectionForm;
+
         /// <summary>
         /// Edits the specified value and returns the edited list.
         /// </summary>
@@ -193,6 +195,12 @@ namespace Syncfusion.WinForms.Core
             return brushInfoList;
         }
 
+        protected override CollectionForm CreateCollectionForm()
+        {
+            // The form shown is kept, so that CanRemoveInstance counts the colors it lists.
+            return collectionForm = base.CreateCollectionForm();
+        }
+
         protected override bool CanRemoveInstance(object value)
         {
             // The design guidelines specifies that ListBox should 
@@ -213,9 +221,9 @@ namespace Syncfusion.WinForms.Core
         /// <returns>Returns the number of items in the list</returns>
         private int GetItemsInCollectionEditorFormListBox()
         {
-            // This builds a fresh form and reads the first ListBox nested two levels deep inside
-            // it; the count depends on that layout and on how the form was populated.
-            CollectionForm cf = this.CreateCollectionForm();
+            // This reads the first ListBox nested two levels deep inside the form being shown;
+            // the count depends on that layout.
+            CollectionForm cf = this.collectionForm;
             foreach (object ctrl in cf.Controls)
             {
                 foreach (object ctr2 in ((System.Windows.Forms.Control)ctrl).Controls)
