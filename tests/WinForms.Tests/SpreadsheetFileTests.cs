@@ -399,6 +399,36 @@ namespace WinForms.Tests
         }
 
         [Fact]
+        public void ARowSizedByHandKeepsItsHeightWhenAColumnOrRowsAboveItAreDeleted()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetWindowTests.Open(form, TeamWorkbook());
+                var ribbon = JobTests.Find<SpreadsheetRibbon>(form).Single();
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                // The sums' row is made taller by a drag of its lower edge on the row header.
+                int edge = (int)grid.ScrollRows.GetVisibleLineAtLineIndex(7).Corner;
+                Mouse.Drag(grid.VisualContainer, new System.Drawing.Point(10, edge - 1), new System.Drawing.Point(10, edge + 40));
+                double height = grid.RowHeights[7];
+                Assert.True(height > grid.RowHeights[6]);
+
+                // Wrap Text fits the rows not sized by hand to their text, and leaves the others.
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(3, 5));
+                Item(ribbon, "DeleteSheetColumnToolStripMenuItem").PerformClick();
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(7, 3));
+                Item(ribbon, "WrapTextToolStripButton").PerformClick();
+                Assert.Equal(height, grid.RowHeights[7]);
+
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Rows(2, 3));
+                Item(ribbon, "DeleteSheetRowsToolStripMenuItem").PerformClick();
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cells(4, 3, 5, 3));
+                Item(ribbon, "WrapTextToolStripButton").PerformClick();
+                Assert.Equal(height, grid.RowHeights[5]);
+                Assert.True(grid.RowHeights[4] < height);
+            }
+        }
+
+        [Fact]
         public void RenameWorksheetRenamesTheSheetInTheFormulasAndRefusesATakenName()
         {
             using (var form = new Form())

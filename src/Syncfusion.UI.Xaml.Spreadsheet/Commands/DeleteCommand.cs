@@ -48,25 +48,25 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
            this.WeltaTro.FocusActiveGrid();
             if (this.WeltaTro.ActiveGrid.CurrentCell != null)
             {
-                // Manually resized row indexes at or below the current row are shifted to stay
-                // aligned after a row above them disappears.
+                // Manually resized row indexes below deleted rows are shifted to stay aligned
+                // after the rows above them disappear.
                 var resizedRows = this.WeltaTro.ActiveGrid.RowResizingController.ResizedRowCollection;
-                var resizedRow = this.WeltaTro.ActiveGrid.CurrentCell.RowIndex;
-                if (resizedRows.Count > 0)
+                var deletedRows = this.WeltaTro.ActiveGrid.SelectedRanges.ActiveRange;
+                if (resizedRows.Count > 0 && this is DeleteSheetRowsCommand)
                 {
                     // Materialised with ToList because the loop edits the collection it was
                     // filtered from.
-                    var rows = resizedRows.Where(row => row >= resizedRow).ToList();
+                    var rows = resizedRows.Where(row => row >= deletedRows.Top).ToList();
                     foreach (var row in rows)
                     {
-                        // The current row itself is dropped; e.g. with current row 5, entries 5
-                        // and 8 become just 7.
-                        if (row == resizedRow)
+                        // The deleted rows themselves are dropped; e.g. with rows 5 to 6 deleted,
+                        // entries 5 and 8 become just 6.
+                        if (row <= deletedRows.Bottom)
                             resizedRows.Remove(row);
                         else
                         {
                             resizedRows.Remove(row);
-                            resizedRows.Add(row-1);
+                            resizedRows.Add(row - deletedRows.Height);
                         }
                     }
                 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Syncfusion.Windows.Forms.CellGrid;
 using Syncfusion.Windows.Forms.Spreadsheet.Helpers;
 
 namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
@@ -30,22 +31,22 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             {
                 // This list is changed in place, so the loop walks over a copy taken with ToList.
                 List<int> resizedRows = WeltaTro.ActiveGrid.RowResizingController.ResizedRowCollection;
-                int resizedRow = WeltaTro.ActiveGrid.CurrentCell.RowIndex;
-                if (resizedRows.Count > 0)
+                GridRangeInfo deletedRows = WeltaTro.ActiveGrid.SelectedRanges.ActiveRange;
+                if (resizedRows.Count > 0 && this is DeleteSheetRowsCommand)
                 {
-                    // Rows after the current row are shifted up by one so the resized-row indices
-                    // follow the deleted row; the current row's own entry is dropped. Example:
-                    // resized rows {3, 7} with the current row 3 become {6}.
-                    foreach (int row in resizedRows.Where(r => r >= resizedRow).ToList())
+                    // Only deleted rows move the rows below them: those are shifted up by the
+                    // number of rows deleted, and the deleted rows' own entries are dropped.
+                    // Example: resized rows {3, 7} with rows 3 to 4 deleted become {5}.
+                    foreach (int row in resizedRows.Where(r => r >= deletedRows.Top).ToList())
                     {
-                        if (row == resizedRow)
+                        if (row <= deletedRows.Bottom)
                         {
                             resizedRows.Remove(row);
                         }
                         else
                         {
                             resizedRows.Remove(row);
-                            resizedRows.Add(row - 1);
+                            resizedRows.Add(row - deletedRows.Height);
                         }
                     }
                 }
