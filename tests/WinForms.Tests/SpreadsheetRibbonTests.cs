@@ -52,5 +52,33 @@ namespace WinForms.Tests
                 Assert.False(bold.Checked);
             }
         }
+
+        [Fact]
+        public void OrientationItemsTurnTheTextAsTheWorkbookCountsAngles()
+        {
+            using (var form = new Form())
+            {
+                Spreadsheet spreadsheet = SpreadsheetJobTests.Show(form);
+                var ribbon = new SpreadsheetRibbon { Spreadsheet = spreadsheet };
+                form.Controls.Add(ribbon);
+                spreadsheet.Open(SpreadsheetJobTests.Workbook());
+                Application.DoEvents();
+                SpreadsheetGrid grid = spreadsheet.ActiveGrid;
+                var items = JobTests.Find<ToolStrip>(ribbon).SelectMany(s => s.Items.OfType<ToolStripDropDownItem>())
+                    .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+                var counterclockwise = items.Single(i => i.Name == "CounterClockwiseToolStripMenuItem");
+                var up = items.Single(i => i.Name == "RotateTextUpToolStripMenuItem");
+
+                // A workbook's angles 1 to 90 turn the text counterclockwise, 90 being text up.
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(2, 1));
+                counterclockwise.PerformClick();
+                Assert.Equal(45, grid.Worksheet.Range["A2"].CellStyle.Rotation);
+                Assert.True(counterclockwise.Checked);
+                SpreadsheetJobTests.Select(grid, GridRangeInfo.Cell(3, 1));
+                up.PerformClick();
+                Assert.Equal(90, grid.Worksheet.Range["A3"].CellStyle.Rotation);
+                Assert.True(up.Checked);
+            }
+        }
     }
 }

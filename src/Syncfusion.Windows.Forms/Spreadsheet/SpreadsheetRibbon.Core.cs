@@ -866,10 +866,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
         {
             IStyle style = CurrentCellStyle;
             int rotation = style != null ? style.Rotation : 0;
-            this.counterClockwiseToolStripMenuItem.Checked = rotation == 135;
-            this.clockWiseToolStripMenuItem.Checked = rotation == 45;
-            this.rotateTextDownStripMenuItem.Checked = rotation == 90;
-            this.rotateTextUpToolStripMenuItem.Checked = rotation == 180;
+            this.counterClockwiseToolStripMenuItem.Checked = rotation == 45;
+            this.clockWiseToolStripMenuItem.Checked = rotation == 135;
+            this.rotateTextDownStripMenuItem.Checked = rotation == 180;
+            this.rotateTextUpToolStripMenuItem.Checked = rotation == 90;
         }
 
         /// <summary>

@@ -28,18 +28,18 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Commands
             {
                 case "Counterclockwise":
                     // These switch cases map each menu parameter string to the rotation value
-                    // stored in the cell style. Counterclockwise is 135, Clockwise 45, down 90 and
-                    // up 180.
-                    rotate = 135;
-                    break;
-                case "Clockwise":
+                    // stored in the cell style. Counterclockwise is 45, Clockwise 135, down 180 and
+                    // up 90.
                     rotate = 45;
                     break;
+                case "Clockwise":
+                    rotate = 135;
+                    break;
                 case "RotateTextDown":
-                    rotate = 90;
+                    rotate = 180;
                     break;
                 case "RotateTextUp":
-                    rotate = 180;
+                    rotate = 90;
                     break;
                 case "FormatCellAlignment":
                     break;

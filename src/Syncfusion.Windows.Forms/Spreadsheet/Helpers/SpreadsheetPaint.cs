@@ -489,9 +489,11 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
             float toPoint = width / (float)1.414;
             switch (rotationAngle)
             {
-                case 45:
+                case 135:
                     paint.Graphics.TranslateTransform(rect.X + rect.Width - toPoint, rect.Y + rect.Height - (toPoint + (float)hypotenuse));
-                    paint.Graphics.RotateTransform(rotationAngle);
+                    // Angle 135 (clockwise) is drawn as a 45-degree rotation, so the text runs
+                    // downward to the bottom-right corner.
+                    paint.Graphics.RotateTransform(45);
                     // Text longer than the cell height is drawn into a box only as tall as the
                     // cell, so GDI+ cuts off the remaining characters.
                     if (width > rect.Height)
@@ -507,10 +509,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     paint.Graphics.ResetTransform();
                     break;
 
-                case 135:
+                case 45:
                     paint.Graphics.TranslateTransform(rect.X, rect.Y + rect.Height - (float)hypotenuse);
-                    // Angle 135 is drawn as a 315-degree rotation, so the text runs upward from
-                    // the bottom-left corner.
+                    // Angle 45 (counterclockwise) is drawn as a 315-degree rotation, so the text
+                    // runs upward from the bottom-left corner.
                     paint.Graphics.RotateTransform(315);
                     if (width > rect.Height)
                     {
@@ -523,9 +525,10 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     paint.Graphics.ResetTransform();
                     break;
 
-                case 90:
+                case 180:
                     paint.Graphics.TranslateTransform(rect.X + height, rect.Y + rect.Height - width);
-                    paint.Graphics.RotateTransform(rotationAngle);
+                    // Angle 180 (text down) is drawn as a 90-degree rotation.
+                    paint.Graphics.RotateTransform(90);
                     if (width > rect.Height)
                     {
                         paint.Graphics.DrawString(column.DisplayText, font, solidBrush, new RectangleF(width - rect.Height, 0, rect.Height, height));
@@ -537,9 +540,9 @@ namespace Syncfusion.Windows.Forms.Spreadsheet.Helpers
                     paint.Graphics.ResetTransform();
                     break;
 
-                case 180:
+                case 90:
                     paint.Graphics.TranslateTransform(rect.X + rect.Width - height, rect.Y + rect.Height);
-                    // Angle 180 is drawn as a 270-degree rotation, with the origin at the
+                    // Angle 90 (text up) is drawn as a 270-degree rotation, with the origin at the
                     // bottom-right corner of the cell less one line height.
                     paint.Graphics.RotateTransform(270);
                     if (width > rect.Height)
