@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -111,6 +115,38 @@ namespace Web.Tests
 			Assert.Contains( "The window is closed.", closed.Text );
 			Assert.Contains( "<div class=\"Wnd\" id=\"Wnd\" style=\"height:150px;width:300px;position:absolute;display:none;\">", closed.Text );
 			Assert.Contains( "<input type=\"text\" value=\"kept\" name=\"Wnd$Note\" id=\"Wnd_Note\" />", closed.Text );
+		}
+
+		[Fact]
+		public void LocalizationLookupWithoutACultureTakesTheSitesGlobalResources()
+		{
+			// A site of its own, whose App_GlobalResources holds the right-to-left string of the
+			// class key "Texts"; its page asks for that string without a culture.
+			string root = Path.Combine( Path.GetTempPath(), "web-texts-" + Guid.NewGuid().ToString( "N" ) );
+			Directory.CreateDirectory( Path.Combine( root, "App_GlobalResources" ) );
+			Directory.CreateDirectory( Path.Combine( root, "bin" ) );
+			foreach( string file in Directory.GetFiles( Path.Combine( m_site.Root, "bin" ) ) )
+				File.Copy( file, Path.Combine( Path.Combine( root, "bin" ), Path.GetFileName( file ) ) );
+			File.WriteAllText( Path.Combine( Path.Combine( root, "App_GlobalResources" ), "Texts.resx" ),
+				"<root><resheader name=\"resmimetype\"><value>text/microsoft-resx</value></resheader>" +
+				"<resheader name=\"reader\"><value>System.Resources.ResXResourceReader, System.Windows.Forms</value></resheader>" +
+				"<resheader name=\"writer\"><value>System.Resources.ResXResourceWriter, System.Windows.Forms</value></resheader>" +
+				"<data name=\"RightToLeft\"><value>From the site</value></data></root>" );
+			File.WriteAllText( Path.Combine( root, "Texts.aspx" ), "<%@ Page Language=\"C#\" %><%= Syncfusion.Web.UI.WebControls.Shared.Localization.LocalizationProvider" +
+				".GetRightToLeftString( new System.Resources.ResourceManager( \"Texts\", typeof( System.Web.UI.Page ).Assembly ) ) %>" );
+			TcpListener probe = new TcpListener( IPAddress.Loopback, 0 );
+			probe.Start();
+			int port = ( (IPEndPoint)probe.LocalEndpoint ).Port;
+			probe.Stop();
+			Xsp.Server server = Xsp.Server.Start( IPAddress.Loopback.ToString(), port, root );
+			try
+			{
+				Assert.Equal( "From the site", new Browser( "http://" + IPAddress.Loopback + ":" + port + "/" ).Get( "Texts.aspx" ).Text );
+			}
+			finally
+			{
+				server.Stop();
+			}
 		}
 	}
 }

@@ -160,8 +160,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
         /// <returns>The string.</returns>
         public static string GetString(ResourceManager manager, string sResourceKey)
         {
-            // Passing a null culture means the current UI culture is used, and the global resource
-            // lookup is skipped.
+            // Passing a null culture means the current UI culture is used.
             string value = GetString(manager, sResourceKey, null);
             return value;
         }
@@ -175,25 +174,22 @@ namespace Syncfusion.Web.UI.WebControls.Shared.Localization
         /// <returns>The string.</returns>
         public static string GetString(ResourceManager manager, string sResourceKey, CultureInfo culture)
         {
-            // The application's global resources are consulted only when the caller passes an
-            // explicit culture.
+            // A null culture falls back to the current UI culture, so the application's global
+            // resources are consulted on every call.
             string result = null;
             if (culture == null) culture = CultureInfo.CurrentUICulture;
-            else
+            // first, seek in application directory
+            try
             {
-                // first, seek in application directory
-                try
-                {
-                    string sClassKey = GetClassKey(manager.BaseName);
-                    object obj = HttpContext.GetGlobalResourceObject(sClassKey, sResourceKey, culture);
-                    // The cast throws for a non-string resource; the catch below turns that into a
-                    // fall-through to the embedded lookup.
-                    if (obj != null) result = (string)obj;
-                }
-                catch (Exception)
-                {
-                    // we shouldn't rise exception here, because we don't know final setup of user application
-                }
+                string sClassKey = GetClassKey(manager.BaseName);
+                object obj = HttpContext.GetGlobalResourceObject(sClassKey, sResourceKey, culture);
+                // The cast throws for a non-string resource; the catch below turns that into a
+                // fall-through to the embedded lookup.
+                if (obj != null) result = (string)obj;
+            }
+            catch (Exception)
+            {
+                // we shouldn't rise exception here, because we don't know final setup of user application
             }
 
             // second, seek in embeded resource
