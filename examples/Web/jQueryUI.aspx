@@ -3,15 +3,19 @@
     protected void Page_Init(object sender, EventArgs e)
     {
         // The date picker's default date, on each request as markup would set it (mono's page
-        // compiler takes no dates from the markup; the picker keeps no dates in its view state).
+        // compiler takes no dates from the markup).
         Picker.DefaultDate = new DateTime(2024, 5, 15);
     }
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // The second slider's step is set from code on the first request only.
+        // The second slider's step and the date picker's earliest date are set from code on the
+        // first request only.
         if (!IsPostBack)
+        {
             Stepped.Step = 25;
+            Picker.MinDate = new DateTime(2024, 5, 2);
+        }
     }
 </script>
 <!DOCTYPE html>

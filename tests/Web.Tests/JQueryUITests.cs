@@ -56,5 +56,17 @@ namespace Web.Tests
 			Assert.Equal( 200, back.Status );
 			Assert.Matches( "\\$\\('#Stepped'\\)\\.slider\\(\\{[^}]*step:25", back.Text );
 		}
+
+		[Fact]
+		public void DatePickerKeepsAMinimumDateSetFromCodeOverAPostBack()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "jQueryUI.aspx" );
+			Assert.Matches( "\\$\\('#Picker'\\)\\.datepicker\\(\\{[^}]*minDate:\"24-05-02\"", page.Text );
+
+			Response back = browser.PostBack( "jQueryUI.aspx", page.Text, new Dictionary<string, string> { { "Send", "Post back" } } );
+			Assert.Equal( 200, back.Status );
+			Assert.Matches( "\\$\\('#Picker'\\)\\.datepicker\\(\\{[^}]*minDate:\"24-05-02\"", back.Text );
+		}
 	}
 }

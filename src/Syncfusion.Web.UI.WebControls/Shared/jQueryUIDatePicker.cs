@@ -65,7 +65,16 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// <param name="context"></param>
         public jQueryUIDatePicker(SerializationInfo info, StreamingContext context)
         {
-
+            // Reads back the field-backed properties GetObjectData writes, under the same keys.
+            dayNames = (string[])info.GetValue("DayNames", typeof(string[]));
+            dayNamesMin = (string[])info.GetValue("DayNamesMin", typeof(string[]));
+            dayNamesShort = (string[])info.GetValue("DayNamesShort", typeof(string[]));
+            monthNames = (string[])info.GetValue("MonthNames", typeof(string[]));
+            monthNamesShort = (string[])info.GetValue("MonthNamesShort", typeof(string[]));
+            noOfMonths = (int[])info.GetValue("NoOfMonths", typeof(int[]));
+            minDate = info.GetDateTime("MinDate");
+            maxDate = info.GetDateTime("MaxDate");
+            defaultDate = info.GetDateTime("DefaultDate");
         }
         /// <summary>
         /// Initialize the properties.
@@ -1062,12 +1071,19 @@ namespace Syncfusion.Web.UI.WebControls.Shared
                 {
                     object[] parts = (object[])savedState;
                     base.LoadViewState(parts[0]);
-                    // The result of DeserializeObject is not assigned to anything, so the values
-                    // it restores do not reach the fields of this instance. Field-backed
-                    // properties such as MinDate, MaxDate, DefaultDate, NoOfMonths and the name
-                    // arrays therefore come from the constructor defaults or page markup on each
-                    // request, not from the postback.
-                    ViewStateCompressor.DeserializeObject<jQueryUIDatePicker>(parts[1].ToString());
+                    // The field-backed properties (MinDate, MaxDate, DefaultDate, NoOfMonths and
+                    // the name arrays) are not in the ordinary view state; they come back from the
+                    // serialized control.
+                    jQueryUIDatePicker picker = ViewStateCompressor.DeserializeObject<jQueryUIDatePicker>(parts[1].ToString());
+                    DayNames = picker.DayNames;
+                    DayNamesMin = picker.DayNamesMin;
+                    DayNamesShort = picker.DayNamesShort;
+                    MonthNames = picker.MonthNames;
+                    MonthNamesShort = picker.MonthNamesShort;
+                    NoOfMonths = picker.NoOfMonths;
+                    MinDate = picker.MinDate;
+                    MaxDate = picker.MaxDate;
+                    DefaultDate = picker.DefaultDate;
                 }
             }
             else
@@ -1085,7 +1101,15 @@ namespace Syncfusion.Web.UI.WebControls.Shared
         /// <param name="context"></param>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-
+            info.AddValue("DayNames", dayNames);
+            info.AddValue("DayNamesMin", dayNamesMin);
+            info.AddValue("DayNamesShort", dayNamesShort);
+            info.AddValue("MonthNames", monthNames);
+            info.AddValue("MonthNamesShort", monthNamesShort);
+            info.AddValue("NoOfMonths", noOfMonths);
+            info.AddValue("MinDate", minDate);
+            info.AddValue("MaxDate", maxDate);
+            info.AddValue("DefaultDate", defaultDate);
         }
         #endregion
 
