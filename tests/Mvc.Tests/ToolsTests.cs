@@ -220,6 +220,17 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void ResourceHandlerServesAnImageResourceFromItsUrl()
+        {
+            // Each URL for the same resource is encrypted anew, and the handler serves it.
+            MvcResourceManager manager = new MvcResourceManager();
+            string url = HttpUtility.HtmlDecode(manager.GetImageResourceUrl(typeof(RatingModel).Assembly, "Syncfusion.Mvc.Tools.Rating.scripts.Rating.js", "text/javascript"));
+            Assert.NotEqual(url, HttpUtility.HtmlDecode(manager.GetImageResourceUrl(typeof(RatingModel).Assembly, "Syncfusion.Mvc.Tools.Rating.scripts.Rating.js", "text/javascript")));
+            string served = Hosting.Request("MvcResourceHandler.axd", url.Substring(url.IndexOf('?') + 1), context => new MvcResourceManager().ProcessRequest(context));
+            Assert.Contains("sf.ns(\"Syncfusion.Mvc.Tools\").Rating = function", served);
+        }
+
+        [Fact]
         public void CaptchaAndUploadBoxPutTheGivenClassAndStyleOnTheirTag()
         {
             ViewFixture view = new ViewFixture();

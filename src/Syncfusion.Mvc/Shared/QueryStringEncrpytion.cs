@@ -41,19 +41,33 @@ namespace Syncfusion.Mvc.Shared
                 keyArray = UTF8Encoding.UTF8.GetBytes(key);
             }
 
-            TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
-            //set the secret key for the tripleDES algorithm
-            tdes.Key = keyArray;
-            //mode of operation. there are other 4 modes. We choose ECB(Electronic code Book)
-            tdes.Mode = CipherMode.ECB;
-            //padding mode(if any extra byte added)
-            tdes.Padding = PaddingMode.PKCS7;
+            //the value is the IV (16 bytes), the cipher text and the HMAC-SHA256 of both (32 bytes);
+            //a value whose tag does not match is refused before it is decrypted
+            int length = toEncryptArray.Length - 32;
+            HMACSHA256 hmac = new HMACSHA256(new SHA256CryptoServiceProvider().ComputeHash(keyArray));
+            byte[] tag = hmac.ComputeHash(toEncryptArray, 0, length);
+            int diff = 0;
+            for (int i = 0; i < tag.Length; i++)
+                diff |= tag[i] ^ toEncryptArray[length + i];
+            if (diff != 0)
+                throw new CryptographicException("The value was not encrypted by this application.");
 
-            ICryptoTransform cTransform = tdes.CreateDecryptor();
+            AesCryptoServiceProvider aes = new AesCryptoServiceProvider();
+            //set the secret key for the AES algorithm
+            aes.Key = keyArray;
+            //mode of operation: CBC, with the IV the value starts with
+            aes.Mode = CipherMode.CBC;
+            byte[] iv = new byte[16];
+            Array.Copy(toEncryptArray, iv, 16);
+            aes.IV = iv;
+            //padding mode(if any extra byte added)
+            aes.Padding = PaddingMode.PKCS7;
+
+            ICryptoTransform cTransform = aes.CreateDecryptor();
             //transform the specified region of bytes array to resultArray
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
-            //Release resources held by TripleDes Encryptor
-            tdes.Clear();
+            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 16, length - 16);
+            //Release resources held by the AES Encryptor
+            aes.Clear();
             //Return the decrypted data as string
             return UTF8Encoding.UTF8.GetString(resultArray);
         }
@@ -84,23 +98,28 @@ namespace Syncfusion.Mvc.Shared
                 keyArray = UTF8Encoding.UTF8.GetBytes(key);
             }
 
-            TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
-            //set the secret key for the tripleDES algorithm
-            tdes.Key = keyArray;
-            //mode of operation. there are other 4 modes. 
-            //We choose ECB(Electronic code Book)
-
-            tdes.Mode = CipherMode.ECB;
+            AesCryptoServiceProvider aes = new AesCryptoServiceProvider();
+            //set the secret key for the AES algorithm
+            aes.Key = keyArray;
+            //mode of operation: CBC, with a new random IV for each value
+            aes.Mode = CipherMode.CBC;
+            aes.GenerateIV();
             //padding mode(if any extra byte added)
-            tdes.Padding = PaddingMode.PKCS7;
+            aes.Padding = PaddingMode.PKCS7;
 
-            ICryptoTransform cTransform = tdes.CreateEncryptor();
-            //transform the specified region of bytes array to resultArray
-            byte[] resultArray =
+            ICryptoTransform cTransform = aes.CreateEncryptor();
+            //transform the specified region of bytes array to cipherArray
+            byte[] cipherArray =
               cTransform.TransformFinalBlock(toEncryptArray, 0,
               toEncryptArray.Length);
-            //Release resources held by TripleDes Encryptor
-            tdes.Clear();
+            //the value is the IV, the cipher text and the HMAC-SHA256 of both, which Decrypt checks
+            byte[] resultArray = new byte[16 + cipherArray.Length + 32];
+            aes.IV.CopyTo(resultArray, 0);
+            cipherArray.CopyTo(resultArray, 16);
+            HMACSHA256 hmac = new HMACSHA256(new SHA256CryptoServiceProvider().ComputeHash(keyArray));
+            hmac.ComputeHash(resultArray, 0, 16 + cipherArray.Length).CopyTo(resultArray, 16 + cipherArray.Length);
+            //Release resources held by the AES Encryptor
+            aes.Clear();
             //Return the encrypted data into unreadable string format
             string encrytedValue = Convert.ToBase64String(resultArray, 0, resultArray.Length);
             return encrytedValue.Replace('+', '_');
