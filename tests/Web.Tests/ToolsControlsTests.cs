@@ -100,6 +100,19 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void TheCaptchaCodeDiffersEachTimeAndIsRefusedWhenAltered()
+		{
+			byte[] salt = Convert.FromBase64String( "PLACEHOLDER=" );
+			string code = Encryptor.Encrypt( "abc123", "PASSWORD_PLACEHOLDER", salt );
+			Assert.NotEqual( code, Encryptor.Encrypt( "abc123", "PASSWORD_PLACEHOLDER", salt ) );
+			Assert.Equal( "abc123", Encryptor.Decrypt( code, "PASSWORD_PLACEHOLDER", salt ) );
+
+			byte[] altered = Convert.FromBase64String( code );
+			altered[0] ^= 1;
+			Assert.StartsWith( "<b>Stack Trace:</b>", Encryptor.Decrypt( Convert.ToBase64String( altered ), "PASSWORD_PLACEHOLDER", salt ) );
+		}
+
+		[Fact]
 		public void WaitingPopupRendersHiddenWithTheOverlayAndItsClientObject()
 		{
 			Response page = m_site.Browser().Get( "WaitingPopup.aspx" );

@@ -12,7 +12,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
     public static class Encryptor
     {
         /// <summary>
-        /// Encrypts a string using the supplied key. Encryption is done using Rijndael.
+        /// Encrypts a string using the supplied key. Encryption is done using Rijndael with a random IV,
+        /// which leads the result, and the whole is signed with HMAC-SHA256, whose hash ends it.
         /// </summary>
         /// <param name="clearText">String that must be encrypted.</param>
         /// <param name="password">Password used for encryption.</param>
@@ -24,14 +25,14 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
             {
                 byte[] clearBytes = System.Text.Encoding.Unicode.GetBytes(clearText);
 
-                PasswordDeriveBytes keyValue = new PasswordDeriveBytes(password, salt);
+                Rfc2898DeriveBytes keyValue = new Rfc2898DeriveBytes(password, salt);
 
                 MemoryStream ms = new MemoryStream();
 
                 Rijndael alg = Rijndael.Create();
 
                 alg.Key = keyValue.GetBytes(32); // Setting the 256bit key.
-                alg.IV = keyValue.GetBytes(16);  // 128 bit
+                ms.Write(alg.IV, 0, 16);  // the random 128 bit IV
 
                 CryptoStream cs = new CryptoStream(ms, alg.CreateEncryptor(), CryptoStreamMode.Write);
 
@@ -40,6 +41,9 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
                 cs.Close();
 
                 byte[] encryptedData = ms.ToArray();
+                byte[] hash = new HMACSHA256(keyValue.GetBytes(32)).ComputeHash(encryptedData);
+                Array.Resize(ref encryptedData, encryptedData.Length + hash.Length);
+                hash.CopyTo(encryptedData, encryptedData.Length - hash.Length);
 
                 return Convert.ToBase64String(encryptedData);
             }
@@ -51,7 +55,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
         }
 
         /// <summary>
-        /// Decrypts a string using the supplied key. Decryption is done using Rijndael.
+        /// Decrypts a string using the supplied key. Decryption is done using Rijndael, once the
+        /// HMAC-SHA256 hash that ends the text shows it unaltered; the IV leads the text.
         /// </summary>
         /// <param name="cipherText">String that must be Decrypted.</param>
         /// <param name="password">Password used for Decryption.</param>
@@ -63,18 +68,26 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
             {
                 byte[] encryptedData = Convert.FromBase64String(cipherText);
 
-                PasswordDeriveBytes keyValue = new PasswordDeriveBytes(password, salt);
+                Rfc2898DeriveBytes keyValue = new Rfc2898DeriveBytes(password, salt);
 
                 MemoryStream ms = new MemoryStream();
 
                 Rijndael alg = Rijndael.Create();
 
                 alg.Key = keyValue.GetBytes(32);
-                alg.IV = keyValue.GetBytes(16);
+                byte[] hash = new HMACSHA256(keyValue.GetBytes(32)).ComputeHash(encryptedData, 0, encryptedData.Length - 32);
+                int difference = 0;
+                for (int i = 0; i < hash.Length; i++)
+                    difference |= hash[i] ^ encryptedData[encryptedData.Length - hash.Length + i];
+                if (difference != 0)
+                    throw new CryptographicException("The encrypted text has been altered.");
+                byte[] iv = new byte[16];
+                Array.Copy(encryptedData, iv, 16);
+                alg.IV = iv;
 
                 CryptoStream cs = new CryptoStream(ms, alg.CreateDecryptor(), CryptoStreamMode.Write);
 
-                cs.Write(encryptedData, 0, encryptedData.Length);
+                cs.Write(encryptedData, 16, encryptedData.Length - 16 - hash.Length);
 
                 cs.Close();
 
