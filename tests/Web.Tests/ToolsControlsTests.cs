@@ -100,6 +100,20 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void ASolvedCaptchaIsNotPassedAgain()
+		{
+			Browser browser = m_site.Browser();
+			Response page = browser.Get( "Captcha.aspx" );
+			string src = HttpUtility.HtmlDecode( Regex.Match( page.Text, "src=\"(Captcha\\.axd\\?[^\"]+)\"" ).Groups[1].Value );
+			string code = HttpUtility.ParseQueryString( src.Substring( src.IndexOf( '?' ) + 1 ) )["code"];
+			string challenge = Encryptor.Decrypt( code, "PASSWORD_PLACEHOLDER", Convert.FromBase64String( "PLACEHOLDER=" ) );
+
+			Dictionary<string, string> answer = new Dictionary<string, string> { { "Answer", challenge }, { "Check", "Check" } };
+			Assert.Contains( "Right answer", browser.PostBack( "Captcha.aspx", page.Text, answer ).Text );
+			Assert.Contains( "Wrong answer", browser.PostBack( "Captcha.aspx", page.Text, answer ).Text );
+		}
+
+		[Fact]
 		public void TheCaptchaCodeDiffersEachTimeAndIsRefusedWhenAltered()
 		{
 			byte[] salt = Convert.FromBase64String( "PLACEHOLDER=" );

@@ -4,6 +4,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
     using System;
     using System.Collections.Generic;
     using System.Web;
+    using System.Web.Caching;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
@@ -425,6 +426,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
 
             encryptedString = Encryptor.Encrypt(challengeText, captchaText, key);
             m_encryptedCode = encryptedString;
+            //Server-side record of the challenge in the page's cache for 20 minutes, taken off by its right answer
+            Page.Cache.Insert("Captcha:" + m_encryptedCode, true, null, DateTime.Now.AddMinutes(20), Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, null);
 
             //Storing for serverside
             if (this.UseAudioFiles)
@@ -480,7 +483,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
         }
 
         /// <summary>
-        /// To check the response text and challenge text
+        /// To check the response text and challenge text; a challenge is passed once only
         /// </summary>
         /// <param name="CaptchaResponseText"></param>
         /// <returns>is Validation code valid</returns>
@@ -509,7 +512,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
                     m_responseText = CaptchaResponseText;
                 }
 
-                if (m_responseText == decryptedString)
+                //A challenge is answered once only: the first right answer takes off its record
+                if (m_responseText == decryptedString && Page.Cache.Remove("Captcha:" + m_encryptedCode) != null)
                 {
                     return true;
                 }
