@@ -114,6 +114,14 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void ACaptchaImageOfAHugeSizeIsRefused()
+		{
+			Browser browser = m_site.Browser();
+			string src = HttpUtility.HtmlDecode( Regex.Match( browser.Get( "Captcha.aspx" ).Text, "src=\"(Captcha\\.axd\\?[^\"]+)\"" ).Groups[1].Value );
+			Assert.Equal( 400, browser.Get( src.Replace( "&w=150&h=50&", "&w=4000&h=4000&" ) ).Status );
+		}
+
+		[Fact]
 		public void TheCaptchaCodeDiffersEachTimeAndIsRefusedWhenAltered()
 		{
 			byte[] salt = Convert.FromBase64String( "PLACEHOLDER=" );

@@ -19,6 +19,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
     /// </summary>
     public class ImageCaptchaHandler : IHttpHandler
     {
+        /// <summary>
+        /// The largest width and height of a captcha image, in pixels
+        /// </summary>
+        private const int MaxImageSide = 1000;
 
         /// <summary>
         /// Helps to Proccess the request for different scenario ie Browser Offline,Normal,Mobile
@@ -81,6 +85,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools.CaptchaControl
                     //Showing exception if height is not proper
                     errorTracker = printingexception(h, "Height");
 
+                    captchaImageError = "BadRequest";
+                }
+
+                //Captcha image is drawn no larger than MaxImageSide pixels a side
+                if (captchaImageWidth > MaxImageSide || captchaImageHeight > MaxImageSide)
+                {
                     captchaImageError = "BadRequest";
                 }
 
