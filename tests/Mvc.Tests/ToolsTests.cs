@@ -107,6 +107,19 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void TheCaptchaCodeDiffersEachTimeAndIsRefusedWhenAltered()
+        {
+            byte[] salt = Convert.FromBase64String("AAAAAAAA");
+            string code = Encryptor.Encrypt("abc123", "ENCRYPTION_KEY_PLACEHOLDER", salt);
+            Assert.NotEqual(code, Encryptor.Encrypt("abc123", "ENCRYPTION_KEY_PLACEHOLDER", salt));
+            Assert.Equal("abc123", Encryptor.Decrypt(code, "ENCRYPTION_KEY_PLACEHOLDER", salt));
+
+            byte[] altered = Convert.FromBase64String(code);
+            altered[0] ^= 1;
+            Assert.Throws<System.Security.Cryptography.CryptographicException>(() => Encryptor.Decrypt(Convert.ToBase64String(altered), "ENCRYPTION_KEY_PLACEHOLDER", salt));
+        }
+
+        [Fact]
         public void CaptchaImageIsDrawnAndServedByTheImageHandler()
         {
             CaptchaModel model = new CaptchaModel { CharacterSet = "B", MaximumLength = 3 };
