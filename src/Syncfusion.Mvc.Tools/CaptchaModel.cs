@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web;
+using System.Web.Caching;
 using Syncfusion.Mvc.Shared;
 
 namespace Syncfusion.Mvc.Tools
@@ -19,6 +20,7 @@ namespace Syncfusion.Mvc.Tools
     {
         private string _customCSS;
         private string code;
+        private string encryptedCode;
         private string imageUrl;
 
         public CaptchaModel()
@@ -91,11 +93,20 @@ namespace Syncfusion.Mvc.Tools
         public ClientSideEvents ClientSideAjaxEvents { get; set; }
 
         /// <summary>
-        /// The challenge as CaptchaService.IsValid expects it.
+        /// The challenge as CaptchaService.IsValid expects it, encrypted once; its record in the cache
+        /// (20 minutes) is taken off by its first right answer.
         /// </summary>
         public string EncryptedCode
         {
-            get { return Encryptor.Encrypt(Code, "ENCRYPTION_KEY_PLACEHOLDER", Convert.FromBase64String("AAAAAAAA")); }
+            get
+            {
+                if (encryptedCode == null)
+                {
+                    encryptedCode = Encryptor.Encrypt(Code, "ENCRYPTION_KEY_PLACEHOLDER", Convert.FromBase64String("AAAAAAAA"));
+                    HttpRuntime.Cache.Insert("Captcha:" + encryptedCode, true, null, DateTime.Now.AddMinutes(20), Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, null);
+                }
+                return encryptedCode;
+            }
         }
 
         /// <summary>

@@ -100,10 +100,18 @@ namespace Mvc.Tests
         public void CaptchaServiceAcceptsOnlyTheDrawnCode()
         {
             CaptchaModel model = new CaptchaModel { CharacterSet = "A", MaximumLength = 4 };
-            Assert.True(CaptchaService.IsValid(model.EncryptedCode, "AAAA"));
             Assert.False(CaptchaService.IsValid(model.EncryptedCode, "AAAB"));
             Assert.False(CaptchaService.IsValid(model.EncryptedCode, "aaaa", true));
             Assert.True(CaptchaService.IsValid(model.EncryptedCode, "aaaa", false));
+            Assert.True(CaptchaService.IsValid(new CaptchaModel { CharacterSet = "A", MaximumLength = 4 }.EncryptedCode, "AAAA"));
+        }
+
+        [Fact]
+        public void ASolvedCaptchaIsNotPassedAgain()
+        {
+            string code = new CaptchaModel { CharacterSet = "A", MaximumLength = 4 }.EncryptedCode;
+            Assert.True(CaptchaService.IsValid(code, "AAAA"));
+            Assert.False(CaptchaService.IsValid(code, "AAAA"));
         }
 
         [Fact]
