@@ -16,5 +16,5 @@ mkdir -p "$HERE/bin"
 # Some controls (the drop-downs, the toolbar) write their scripts and images into 0.0.0.0/ (the
 # controls' version) once: drop an earlier build's copies so that this build's are written.
 rm -rf "$HERE/0.0.0.0"
-cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$ROOT/build/Web/bin/Debug/Core.dll" "$HERE/bin/"
+cp "$ROOT/build/Web/bin/Debug/Web.dll" "$ROOT/build/Web/bin/Debug/Licensing.dll" "$ROOT/build/Web/bin/Debug/Core.dll" "$ROOT/build/Web/bin/Debug/System.Speech.dll" "$HERE/bin/"
 exec mono "$ROOT/stubs/Xsp/bin/Debug/Xsp.exe" --address "$ADDRESS" --port "$PORT" --root "$HERE" --nonstop

@@ -36,7 +36,7 @@ namespace Web.Tests
 				if( ext == ".aspx" || ext == ".config" || ext == ".xml" || ext == ".css" )
 					File.Copy( file, Path.Combine( Root, Path.GetFileName( file ) ) );
 			}
-			foreach( string name in new[] { "Web.dll", "Licensing.dll", "Core.dll" } )
+			foreach( string name in new[] { "Web.dll", "Licensing.dll", "Core.dll", "System.Speech.dll" } )
 				File.Copy( Path.Combine( here, name ), Path.Combine( Path.Combine( Root, "bin" ), name ) );
 
 			TcpListener probe = new TcpListener( IPAddress.Loopback, 0 );

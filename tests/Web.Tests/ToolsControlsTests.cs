@@ -114,6 +114,18 @@ namespace Web.Tests
 		}
 
 		[Fact]
+		public void CaptchaAudioAnswersTheSpokenCodeAsWave()
+		{
+			Browser browser = m_site.Browser();
+			string src = HttpUtility.HtmlDecode( Regex.Match( browser.Get( "Captcha.aspx" ).Text, "src=\"(Captcha\\.axd\\?[^\"]+)\"" ).Groups[1].Value );
+			Response wave = browser.Get( src + "&audio=true&af=False" );
+			Assert.Equal( "audio/wav", wave.ContentType );
+			Assert.StartsWith( "RIFF", wave.Text );
+			Assert.Contains( "WAVEfmt ", wave.Text );
+			Assert.True( wave.Body.Length > 10000 );
+		}
+
+		[Fact]
 		public void ACaptchaImageOfAHugeSizeIsRefused()
 		{
 			Browser browser = m_site.Browser();
