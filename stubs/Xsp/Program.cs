@@ -82,6 +82,9 @@ namespace Xsp
 		public void Stop()
 		{
 			m_listener.Stop();
+			// The site's domain is unloaded here, while the process still runs: left to the process's
+			// exit, mono may abort its timer thread mid-sort, and the exit then hangs.
+			AppDomain.Unload( m_host.Domain );
 		}
 
 		private static void OnContext( IAsyncResult ar )
@@ -156,6 +159,11 @@ namespace Xsp
 		public override object InitializeLifetimeService()
 		{
 			return null;
+		}
+
+		public AppDomain Domain
+		{
+			get { return AppDomain.CurrentDomain; }
 		}
 
 		public Reply Process( string verb, string rawUrl, string protocol, string[] headers, byte[] body,
