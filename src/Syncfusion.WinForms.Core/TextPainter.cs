@@ -288,12 +288,18 @@ namespace Syncfusion.WinForms.Core
                 TextPainter.richTextBox = new RichTextBoxExt();
             }
             IntPtr hdc = graphics.GetHdc();
-            if (TextPainter.richTextBox.Rtf != rtfText)
+            try
             {
-                TextPainter.richTextBox.Rtf = rtfText;
+                if (TextPainter.richTextBox.Rtf != rtfText)
+                {
+                    TextPainter.richTextBox.Rtf = rtfText;
+                }
+                TextPainter.richTextBox.DrawRichText(hdc, System.Drawing.Rectangle.Ceiling(rectangle));
             }
-            TextPainter.richTextBox.DrawRichText(hdc, System.Drawing.Rectangle.Ceiling(rectangle));
-            graphics.ReleaseHdc();
+            finally
+            {
+                graphics.ReleaseHdc();
+            }
         }
 
         /// <summary>
@@ -313,29 +319,35 @@ namespace Syncfusion.WinForms.Core
                 TextPainter.richTextBox = new RichTextBoxExt();
             }
             IntPtr hdc = graphics.GetHdc();
-            if (!wrapText)
+            try
             {
-                TextPainter.richTextBox.WordWrap = false;
+                if (!wrapText)
+                {
+                    TextPainter.richTextBox.WordWrap = false;
+                }
+                else
+                {
+                    TextPainter.richTextBox.WordWrap = true;
+                }
+                if (TextPainter.richTextBox.RightToLeft != rightToLeft)
+                {
+                    TextPainter.richTextBox.RightToLeft = rightToLeft;
+                }
+                if (TextPainter.richTextBox.Font != font)
+                {
+                    TextPainter.richTextBox.Font = font;
+                }
+                TextPainter.richTextBox.ForeColor = foreColor;
+                if (TextPainter.richTextBox.Rtf != rtfText)
+                {
+                    TextPainter.richTextBox.Rtf = rtfText;
+                }
+                TextPainter.richTextBox.DrawRichText(hdc, System.Drawing.Rectangle.Ceiling(rectangle));
             }
-            else
+            finally
             {
-                TextPainter.richTextBox.WordWrap = true;
+                graphics.ReleaseHdc();
             }
-            if (TextPainter.richTextBox.RightToLeft != rightToLeft)
-            {
-                TextPainter.richTextBox.RightToLeft = rightToLeft;
-            }
-            if (TextPainter.richTextBox.Font != font)
-            {
-                TextPainter.richTextBox.Font = font;
-            }
-            TextPainter.richTextBox.ForeColor = foreColor;
-            if (TextPainter.richTextBox.Rtf != rtfText)
-            {
-                TextPainter.richTextBox.Rtf = rtfText;
-            }
-            TextPainter.richTextBox.DrawRichText(hdc, System.Drawing.Rectangle.Ceiling(rectangle));
-            graphics.ReleaseHdc();
         }
 
         internal static Rectangle CalculateOutsideRect(Rectangle rect, float angle)

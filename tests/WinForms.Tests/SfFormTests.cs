@@ -1,7 +1,9 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.WinForms.Controls;
+using Syncfusion.WinForms.Core;
 using Xunit;
 
 namespace WinForms.Tests
@@ -65,6 +67,22 @@ namespace WinForms.Tests
                 Click(form, Button(form, "CloseRect"));
                 Application.DoEvents();
                 Assert.True(closed);
+            }
+        }
+
+        [Fact]
+        public void RichTextTheBoxRejectsLeavesTheGraphicsFreeToDraw()
+        {
+            // After a rich text drawn, one whose picture stops after its PNG signature: the box cannot load it.
+            const string rtf = @"{\rtf1 Logo {\pict\pngblip 89504e470d0a1a0a}}";
+            using (var bitmap = new Bitmap(60, 30))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                TextPainter.DrawRichText(g, @"{\rtf1 Logo}", new RectangleF(0, 0, 60, 30));
+                Assert.ThrowsAny<ArgumentException>(() => TextPainter.DrawRichText(g, rtf, new RectangleF(0, 0, 60, 30)));
+                g.FillRectangle(Brushes.Red, 0, 0, 60, 30);
+                Assert.ThrowsAny<ArgumentException>(() => TextPainter.DrawRichText(g, rtf, new RectangleF(0, 0, 60, 30), SystemFonts.DefaultFont, Color.Black, false, RightToLeft.No));
+                g.FillRectangle(Brushes.Red, 0, 0, 60, 30);
             }
         }
 
