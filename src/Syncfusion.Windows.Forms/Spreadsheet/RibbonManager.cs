@@ -2376,7 +2376,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
             }
 
             // Ungroup and group pass the strings shown here as their arguments.
-            this.Spreadsheet.Commands.Ungroup.Execute("Group");
+            this.Spreadsheet.Commands.Ungroup.Execute("Ungroup");
         }
 
         /// <summary>
@@ -2391,7 +2391,7 @@ namespace Syncfusion.Windows.Forms.Spreadsheet
                 return;
             }
 
-            this.Spreadsheet.Commands.Group.Execute("Ungroup");
+            this.Spreadsheet.Commands.Group.Execute("Group");
         }
 
         /// <summary>
