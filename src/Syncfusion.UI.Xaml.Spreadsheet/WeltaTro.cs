@@ -668,7 +668,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
             }
             if (file == null)
             {
-                SaveAs();
+                await SaveAs();
                 return;
             }
             await SaveAs(file);
@@ -677,7 +677,7 @@ namespace Syncfusion.UI.Xaml.Spreadsheet
         /// <summary>
         /// Asks for a file and saves the workbook to it.
         /// </summary>
-        public async void SaveAs()
+        public async Task SaveAs()
         {
             if (workbook == null)
                 return;

@@ -48,14 +48,14 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
             // Choosing Cancel leaves the app open with nothing saved.
             if (await this.WeltaTro.DisplayMessageBox(Resources.GridResourceWrapper.ValidationMessage_SaveChanges, MessageBoxType.OKCancel))
             {
-                this.WeltaTro.SaveAs();
+                await this.WeltaTro.SaveAs();
                 if (this.WeltaTro.Commands != null)
                 {
                     this.WeltaTro.Commands.RaiseCommandExecuted(CommandName);
                 }
 
-                // Exit follows SaveAs without awaiting it, and the executed event is raised here
-                // as well as in base.OnExecute.
+                // Exit waits for SaveAs to finish, and the executed event is raised here as well
+                // as in base.OnExecute.
                 Application.Current.Exit();
             }
         }

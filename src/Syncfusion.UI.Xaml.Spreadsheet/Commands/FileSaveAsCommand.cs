@@ -32,12 +32,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
         /// Executes the command on save as command on clicking SaveAs toolbar option.
         /// </summary>
         /// <param name="parameter"></param>
-        protected override void OnExecute(object parameter)
+        protected override async void OnExecute(object parameter)
         {
             try
             {
-                // Only exceptions thrown synchronously by SaveAs land in the catch below.
-                this.WeltaTro.SaveAs();
+                // SaveAs is awaited, so a failed save lands in the catch below.
+                await this.WeltaTro.SaveAs();
             }
             catch (System.Exception ex)
             {

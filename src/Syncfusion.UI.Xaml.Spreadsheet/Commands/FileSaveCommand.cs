@@ -24,13 +24,12 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.Commands
         }
 
         /// <inheritdoc/>
-        protected override void OnExecute(object parameter)
+        protected override async void OnExecute(object parameter)
         {
             try
             {
-                // Save is not awaited, so only exceptions thrown before its first await are caught
-                // here.
-                this.WeltaTro.Save();
+                // Save is awaited, so a failed save is caught here.
+                await this.WeltaTro.Save();
             }
             catch (Exception ex)
             {
