@@ -49,12 +49,12 @@ namespace Syncfusion.Mvc.Tools
             return this;
         }
         /// <summary>
-        /// The nested builder gets the same parent menu, so items it adds are appended to that
-        /// menu's Items, not to this item's Items.
+        /// The nested builder gets a menu over this item's Items, so items it adds are appended to
+        /// this item's Items, not to the parent menu's Items.
         /// </summary>
         public IApplicationMenuItemBuilder Items(Action<IRootApplicationMenuItemBuilder> items)
         {
-            var model = new ApplicationMenuItemBuilder(appModel);
+            var model = new ApplicationMenuItemBuilder(new RibbonApplicationMenu { Items = Model.Items });
             items.Invoke(model);
             return this;
         }

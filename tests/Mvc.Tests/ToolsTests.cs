@@ -75,6 +75,15 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void ApplicationMenuSubItemsGoUnderTheirItem()
+        {
+            RibbonApplicationMenu menu = new RibbonApplicationMenu();
+            new ApplicationMenuItemBuilder(menu).Add().Text("File").Items(items => items.Add().Text("Open"));
+            Assert.Single(menu.Items);
+            Assert.Equal("Open", Assert.Single(menu.Items[0].Items).Text);
+        }
+
+        [Fact]
         public void RatingChecksItsRangeAndMarksSelectedStars()
         {
             ViewFixture view = new ViewFixture();
