@@ -103,14 +103,12 @@ namespace Syncfusion.Mvc.Tools
             // The constructor copies its initial look from application settings, so each instance
             // reflects the configuration at the time it is built.
             var configValues = Utils.ReadAppSettings();
-            // CustomCSS is read only when the key is present. Assigning it through the property
-            // sets Skin to None when the value is non-empty.
-            if (configValues.Keys.Contains("CustomCSS")) this.CustomCSS = configValues["CustomCSS"].ToString();
-            // This runs after CustomCSS and assigns Skin unconditionally, so a skin from
-            // configuration replaces the None set just above. The "Skin" entry is read without a
-            // presence check and cast to Skins, so it must exist and hold a Skins value or
-            // construction throws.
+            // The "Skin" entry is read without a presence check and cast to Skins, so it must exist
+            // and hold a Skins value or construction throws.
             this.Skin = (Skins)configValues["Skin"];
+            // CustomCSS is read only when the key is present. Assigning it through the property,
+            // after Skin, sets Skin to None when the value is non-empty.
+            if (configValues.Keys.Contains("CustomCSS")) this.CustomCSS = configValues["CustomCSS"].ToString();
         }
 
         /// <summary>

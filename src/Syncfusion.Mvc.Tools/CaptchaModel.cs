@@ -36,9 +36,9 @@ namespace Syncfusion.Mvc.Tools
             SuccessMessage = "Correct";
             FailureMessage = "Wrong, try again";
             Dictionary<string, object> settings = Syncfusion.Mvc.Shared.Common.Utils.ReadAppSettings();
+            AutoFormat = (Skins)settings["Skin"];
             if (settings.ContainsKey("CustomCSS"))
                 CustomCSS = settings["CustomCSS"].ToString();
-            AutoFormat = (Skins)settings["Skin"];
         }
 
         public int Height { get; set; }

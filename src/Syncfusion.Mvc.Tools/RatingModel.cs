@@ -29,12 +29,11 @@ namespace Syncfusion.Mvc.Tools
             this.ShapeHoverColor = null;
             this.ShapeSelectedColor = null;
             Dictionary<string, object> appConfig = Syncfusion.Mvc.Shared.Common.Utils.ReadAppSettings();
-            // Goes through the property, not the field, so a non-empty value also switches
-            // AutoFormat to CustomCSS.
-            if (appConfig.Keys.Contains("CustomCSS")) this.CustomCSS = appConfig["CustomCSS"].ToString();
-            // Runs after the CustomCSS line, so the "Skin" entry decides AutoFormat either way. A
-            // missing "Skin" key throws KeyNotFoundException, and the value must unbox to Skins.
+            // A missing "Skin" key throws KeyNotFoundException, and the value must unbox to Skins.
             this.AutoFormat = (Syncfusion.Mvc.Shared.Skins)appConfig["Skin"];
+            // Goes through the property, not the field, and after the "Skin" line, so a non-empty
+            // value switches AutoFormat to Custom.
+            if (appConfig.Keys.Contains("CustomCSS")) this.CustomCSS = appConfig["CustomCSS"].ToString();
         }
 
         public RatingOrientation Orientation { get; set; }

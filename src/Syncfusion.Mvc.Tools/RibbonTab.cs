@@ -22,9 +22,9 @@ namespace Syncfusion.Mvc.Tools
             ApplicationMenu = new ApplicationMenuCollection();
             ItemsCollection = new List<BaseItem>();
             Dictionary<string, object> settings = Syncfusion.Mvc.Shared.Common.Utils.ReadAppSettings();
+            AutoFormat = (Skins)settings["Skin"];
             if (settings.ContainsKey("CustomCSS"))
                 CustomCSS = settings["CustomCSS"].ToString();
-            AutoFormat = (Skins)settings["Skin"];
         }
 
         public RibbonTabContextCollection TabContext { get; set; }

@@ -37,13 +37,13 @@ namespace Syncfusion.Mvc.Tools
             // This only clears the backing field. The getter recreates an empty AsyncUpload on the
             // next read, so readers never see null.
             this.AsyncUpload = null;
-            // CustomCSS is read first, and its setter switches AutoFormat to Custom. The "Skin"
-            // value assigned next then replaces that skin.
+            // The "Skin" value is assigned first; a non-empty CustomCSS read next switches
+            // AutoFormat to Custom through its setter.
             Dictionary<string, object> appsettings = Utils.ReadAppSettings();
-            if (appsettings.Keys.Contains("CustomCSS"))
-                this.CustomCSS = appsettings["CustomCSS"].ToString();            
             // The "Skin" entry is required. A missing key throws here, in every constructor call.
             this.AutoFormat = (Skins)appsettings["Skin"];           
+            if (appsettings.Keys.Contains("CustomCSS"))
+                this.CustomCSS = appsettings["CustomCSS"].ToString();            
         }
      
         

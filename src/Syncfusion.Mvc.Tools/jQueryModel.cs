@@ -14,9 +14,9 @@ namespace Syncfusion.Mvc.Tools
         protected jQueryModel()
         {
             Dictionary<string, object> settings = Syncfusion.Mvc.Shared.Common.Utils.ReadAppSettings();
+            AutoFormat = (Skins)settings["Skin"];
             if (settings.ContainsKey("CustomCSS"))
                 CustomCSS = settings["CustomCSS"].ToString();
-            AutoFormat = (Skins)settings["Skin"];
         }
 
         public enum SliderOrientation

@@ -84,6 +84,25 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void ACustomCssInTheAppSettingsOutranksTheSkin()
+        {
+            string config = Path.Combine(Path.GetTempPath(), "Mvc.Tests.CustomCSS.config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"Skin\" value=\"Office2007Blue\" /><add key=\"CustomCSS\" value=\"mine\" /></appSettings></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("CustomCSS", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.DoCallBack(() => AppDomain.CurrentDomain.SetData("looks", string.Join(" ", new RatingModel().AutoFormat, new UploadBoxModel().AutoFormat, new CaptchaModel().AutoFormat,
+                    new RibbonModel().AutoFormat, new ButtonModel().Skin, new DialogModel().AutoFormat, new NumericTextBoxModel().AutoFormat, new PercentTextBoxModel().AutoFormat,
+                    new MaskEditTextBoxModel().AutoFormat, new GenericDropDownModel().AutoFormat, new GalleryViewModel().AutoFormat)));
+                Assert.Equal("Custom Custom Custom Custom None None None None None None None", domain.GetData("looks"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        [Fact]
         public void RatingChecksItsRangeAndMarksSelectedStars()
         {
             ViewFixture view = new ViewFixture();

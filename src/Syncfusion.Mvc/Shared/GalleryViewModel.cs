@@ -197,10 +197,10 @@ namespace Syncfusion.Mvc.Shared
             // The settings must contain a Skin entry whose value unboxes to Skins, or construction
             // throws.
             Dictionary<string, object> settings = Syncfusion.Mvc.Shared.Common.Utils.ReadAppSettings();
+            AutoFormat = (Skins)settings["Skin"];
             //User might have defined CustomCss using Appsettings.
             if (settings.Keys.Contains("CustomCSS"))
                 this.CustomCSS = settings["CustomCSS"].ToString();
-            AutoFormat = (Skins)settings["Skin"];
         }
     }
 }

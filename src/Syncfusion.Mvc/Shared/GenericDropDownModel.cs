@@ -23,9 +23,9 @@ namespace Syncfusion.Mvc.Shared
             PopupPanelHeight = Unit.Pixel(150);
             AllowTextEdit = true;
             Dictionary<string, object> settings = Common.Utils.ReadAppSettings();
+            AutoFormat = (Skins)settings["Skin"];
             if (settings.Keys.Contains("CustomCSS"))
                 this.CustomCSS = settings["CustomCSS"].ToString();
-            AutoFormat = (Skins)settings["Skin"];
         }
 
         public string TargetContentId { get; set; }

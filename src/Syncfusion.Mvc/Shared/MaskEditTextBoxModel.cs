@@ -35,11 +35,11 @@ namespace Syncfusion.Mvc.Shared
             // The "Skin" entry is required here as well. A missing key throws while the model is
             // being constructed.
             var models = Syncfusion.Mvc.Shared.Common.Utils.ReadAppSettings();
+            this.AutoFormat = (Skins)models["Skin"];
+            // Assigned after the skin, so a non-empty CustomCSS wins through the reset to
+            // Skins.None that its setter performs.
             if (models.Keys.Contains("CustomCSS"))
                 this.CustomCSS = models["CustomCSS"].ToString();
-            // Assigned after CustomCSS, so the configured skin wins over the reset to Skins.None
-            // that the CustomCSS setter performs.
-            this.AutoFormat = (Skins)models["Skin"];
             this.Error = false;
             this.BindingMode = BindingModes.StrippedValue;
             HidePromptOnLeave = false;

@@ -50,9 +50,9 @@ namespace Syncfusion.Mvc.Shared
             // Reading models["Skin"] assumes the application settings always contain a "Skin"
             // entry that casts to Skins. A missing key throws here, while CustomCSS is optional.
             var models = Syncfusion.Mvc.Shared.Common.Utils.ReadAppSettings();
+            this.AutoFormat = (Skins)models["Skin"];            
             if (models.Keys.Contains("CustomCSS"))
                 this.CustomCSS = models["CustomCSS"].ToString();
-            this.AutoFormat = (Skins)models["Skin"];            
             this.Width = Unit.Pixel(143);
             this.AllowKeyBoard = true;
             this.AllowMouse = true;

@@ -296,11 +296,11 @@ namespace Syncfusion.Mvc.Shared
             // Reads skin settings from app configuration on every construction; "Skin" is read
             // without a key check, unlike "CustomCSS".
             Dictionary<string, object> skin = Common.Utils.ReadAppSettings();
-            // CustomCSS is applied before AutoFormat, so the configured skin always overwrites the
-            // Skins.None that a non-empty CustomCSS sets here.
+            // CustomCSS is applied after AutoFormat, so a non-empty CustomCSS sets Skins.None over
+            // the configured skin.
+            AutoFormat = (Skins)skin["Skin"];
             if (skin.Keys.Contains("CustomCSS"))
                 this.CustomCSS = skin["CustomCSS"].ToString();
-            AutoFormat = (Skins)skin["Skin"];
             IncrementStep = 1;
             Decimal = 2;
             Width = Unit.Pixel(143);
