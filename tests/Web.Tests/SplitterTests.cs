@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using Syncfusion.Web.UI.WebControls.Tools;
+using Syncfusion.Web.UI.WebControls.Tools.SplitterControl;
 using Xunit;
 
 namespace Web.Tests
@@ -57,6 +61,18 @@ namespace Web.Tests
 			Assert.Equal( "width:260px;vertical-align:top;", PaneCell( again.Text, "Splitter1_Left" ) );
 			Assert.Equal( "width:300px;vertical-align:top;", PaneCell( again.Text, "Splitter1_Right" ) );
 			Assert.Contains( "value=\"260px|300px\"", again.Text );
+		}
+
+		[Fact]
+		public void SlidingZonesOnOneAxisShareTheirResizeBarClass()
+		{
+			object setting = typeof( Splitter ).GetProperty( "CurrentAutoFormat", BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( new Splitter(), null );
+			MethodInfo barClass = setting.GetType().GetMethod( "GetSlidingPaneResizeBarCssClass" );
+			Func<SplitterSlideDirection, object> classOf = direction => barClass.Invoke( setting, new object[] { new SlidingZone { SlideDirection = direction }, false } );
+			Assert.Equal( "SlidingPaneResizeBar_Vertical", classOf( SplitterSlideDirection.Top ) );
+			Assert.Equal( "SlidingPaneResizeBar_Vertical", classOf( SplitterSlideDirection.Bottom ) );
+			Assert.Equal( "SlidingPaneResizeBar", classOf( SplitterSlideDirection.Left ) );
+			Assert.Equal( "SlidingPaneResizeBar", classOf( SplitterSlideDirection.Right ) );
 		}
 	}
 }

@@ -572,10 +572,10 @@ namespace Syncfusion.Web.UI.WebControls.Tools.SplitterControl
         public String GetSlidingPaneResizeBarCssClass(SlidingZone slZone, bool bHover)
 		{
 			SplitterSlideDirection eSlideDirection = slZone.SlideDirection;
-            // Top and Left zones use the _Vertical resize-bar classes; Down, Right and any other
-            // direction use the plain ones. Hover selects the _Hover variant within each group.
+            // Top and Bottom zones use the _Vertical resize-bar classes; Left and Right ones use
+            // the plain ones. Hover selects the _Hover variant within each group.
             string sCssClass = ( eSlideDirection == SplitterSlideDirection.Top ||
-                                 eSlideDirection == SplitterSlideDirection.Left ) ?
+                                 eSlideDirection == SplitterSlideDirection.Bottom ) ?
                                  ( (bHover)?  c_sSlidingPaneResizeBarHoverCssClass_Vertical: 
                                               c_sSlidingPaneResizeBarCssClass_Vertical ): 
                                  ( (bHover)? c_sSlidingPaneResizeBarHoverCssClass: 
