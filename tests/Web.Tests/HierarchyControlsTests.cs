@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Text.RegularExpressions;
+using Syncfusion.Web.UI.WebControls.Tools.Common;
 using Xunit;
 
 namespace Web.Tests
@@ -210,6 +213,14 @@ namespace Web.Tests
 			Response bar = browser.Get( "ToolBarControl.aspx" );
 			Assert.Contains( "title=\"Copy the selection\"", Regex.Match( bar.Text, "<div id=\"Bar_Copy\"[^>]*>" ).Value );
 			Assert.Contains( "<img src=\"images/cut.gif\" id=\"Bar_Copy_I\"", bar.Text );
+		}
+
+		[Fact]
+		public void ALookIDWithoutAContextIsNotTakenForALook()
+		{
+			Type type = typeof( IItemLook ).Assembly.GetType( "Syncfusion.Web.UI.WebControls.Tools.Common.Designers.ItemLookTypeConverter" );
+			TypeConverter converter = (TypeConverter)Activator.CreateInstance( type, true );
+			Assert.Throws<NotSupportedException>( () => converter.ConvertFromString( "Strong" ) );
 		}
 	}
 }

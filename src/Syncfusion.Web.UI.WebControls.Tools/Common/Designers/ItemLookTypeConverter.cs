@@ -12,7 +12,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools.Common.Designers
 {
 /// <summary>
 /// Converts between a look's ID string and the look object. IDs are resolved through the edited
-/// object's IItemLookCollection service, and unresolved IDs become new looks.
+/// object's IItemLookCollection service, and unresolved IDs become new looks from its factory
+/// (so a string converts only with a context).
 /// </summary>
 internal class ItemLookTypeConverter : ItemLookAsStringConverterBase
 {
@@ -135,7 +136,10 @@ internal class ItemLookTypeConverter : ItemLookAsStringConverterBase
 		if( null == retValue )
 		{
             // A look that is not found is created with the given text as its ID and is not added
-            // to any collection.
+            // to any collection. Without a context there is no instance to give the factory, so
+            // the text cannot become a look.
+            if( null == context )
+                throw GetConvertFromException( sValue );
             IFactory factory    = GetFactoryService( context.Instance );
             IItemLook itemLook  = factory.CreateItemLook( DefaultLookItemState.Max );
 			
