@@ -55,7 +55,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 {
                     prop = objectInformation.GetGenericArguments()[0].GetProperties();
                 }
-                else if (enumerator != null && (enumerator.MoveNext() || !(source is Array)))
+                else if (enumerator != null && enumerator.MoveNext())
                     prop = enumerator.Current.GetType().GetProperties();
                 else
                     prop = objectInformation.GetProperties();

@@ -193,5 +193,18 @@ namespace WinForms.Tests
                 Assert.Equal(new[] { "Inbox", "Sent" }, Texts(tree.Nodes));
             }
         }
+
+        [Fact]
+        public void AnEmptyPlainListBinds()
+        {
+            using (var form = new Form())
+            {
+                var tree = new TreeViewAdv { Dock = DockStyle.Fill, ChildMember = "Shelves\\Items", DisplayMember = "Title\\Caption" };
+                form.Controls.Add(tree);
+                form.Show();
+                tree.DataSource = new System.Collections.ArrayList();
+                Assert.Empty(tree.Nodes);
+            }
+        }
     }
 }
