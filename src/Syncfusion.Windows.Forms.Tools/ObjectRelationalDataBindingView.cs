@@ -153,6 +153,8 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 prop = objectInformation.GetGenericArguments()[0].GetProperties();
             }
+            else if (sourceList.Count != 0)
+                prop = sourceList[0].GetType().GetProperties();
             else
                 prop = objectInformation.GetProperties();
             #endregion

@@ -194,8 +194,15 @@ namespace WinForms.Tests
             }
         }
 
+        public class Shelf
+        {
+            public string Title { get; set; }
+
+            public Item[] Items { get; set; }
+        }
+
         [Fact]
-        public void AnEmptyPlainListBinds()
+        public void AnEmptyPlainListBindsAndChildArraysShowTheirItems()
         {
             using (var form = new Form())
             {
@@ -204,6 +211,10 @@ namespace WinForms.Tests
                 form.Show();
                 tree.DataSource = new System.Collections.ArrayList();
                 Assert.Empty(tree.Nodes);
+
+                tree.DataSource = new[] { new Shelf { Title = "Top", Items = new[] { new Item { Caption = "Atlas" } } } };
+                tree.Nodes[0].Expanded = true;
+                Assert.Equal(new[] { "Atlas" }, Texts(tree.Nodes[0].Nodes));
             }
         }
     }
