@@ -80,7 +80,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             if (staticData == null)
             {
-                staticData = new StaticData(typeof(TabSplitterContainerStyleInfoStore), typeof(SplitterPageStyleInfo), false);
+                staticData = new StaticData(typeof(TabPageStyleInfoStore), typeof(SplitterPageStyleInfo), false);
             }
             return staticData;
         }

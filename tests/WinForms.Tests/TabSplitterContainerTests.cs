@@ -68,6 +68,14 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void ThePageStylesPropertiesAreRegisteredForThePageStore()
+        {
+            var table = new TabPageStyleInfoStore().StaticData;
+            Assert.Equal(typeof(TabPageStyleInfoStore), table.StoreType);
+            Assert.Equal(typeof(SplitterPageStyleInfo), table.ComponentType);
+        }
+
         private static TabSplitterPage[] Shown(TabSplitterContainer splitter)
         {
             return splitter.Controls.OfType<TabSplitterPage>().Where(p => p.Visible).OrderBy(p => p.Top + p.Left).ToArray();
