@@ -727,7 +727,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <param name="node"></param>
         /// <param name="itemIndex"></param>
         /// <param name="ribbon"></param>
-        internal static void UpdateQATToolStripDisplayMode(ToolStripTabItem tab, ToolStripEx toolStrip, ToolStripEx clonedToolStripEx, TreeNodeAdv node, int itemIndex, RibbonControlAdv ribbon)
+        internal static void UpdateQATToolStripDisplayMode(ToolStripTabItem tab, ToolStripEx toolStrip, ref ToolStripEx clonedToolStripEx, TreeNodeAdv node, int itemIndex, RibbonControlAdv ribbon)
         {
             
             // In simplified layout, when the overflow strip is second to last, the QAT strip is

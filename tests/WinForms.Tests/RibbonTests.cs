@@ -207,5 +207,18 @@ namespace WinForms.Tests
                 Assert.True(home.Panel.Visible);
             }
         }
+
+        [Fact]
+        public void TheQuickAccessStripsCloneReachesTheCallerNamedAndInTheRibbonsMode()
+        {
+            var ribbon = new RibbonControlAdv();
+            var node = new TreeNodeAdv("Quick access");
+            node.Nodes.Add(new TreeNodeAdv("Clipboard"));
+            ToolStripEx clone = null;
+            SimplifiedHelper.UpdateQATToolStripDisplayMode(new ToolStripTabItem { Text = "Home" }, new ToolStripEx(), ref clone, node, 0, ribbon);
+            Assert.Equal("Clipboard", clone.Name);
+            Assert.Equal(RibbonItemDisplayMode.Normal, ribbon.GetDisplayMode(clone));
+            ribbon.Dispose();
+        }
     }
 }
