@@ -128,8 +128,8 @@ namespace Syncfusion.Windows.Forms.Tools
 					left=ButtonImages[3];right=ButtonImages[5];
 				}
 				// At 45 pixels wide or less, the single mini image is stretched over the whole
-				// button instead of left, fill and right pieces.
-				if(rect.Width>45)
+				// button instead of left, fill and right pieces, when the theme has mini images.
+				if(rect.Width>45||img2==null)
 				{
 				ImageAttributes att1=new ImageAttributes();
 				att1.SetWrapMode(WrapMode.Tile);
@@ -162,7 +162,7 @@ namespace Syncfusion.Windows.Forms.Tools
 					{
 						left=ButtonImages[3];right=ButtonImages[5];
 					}
-					if(rect.Width>45)
+					if(rect.Width>45||img2==null)
 					{
 					ImageAttributes att1=new ImageAttributes();
 					att1.SetWrapMode(WrapMode.Tile);
