@@ -46,8 +46,8 @@ namespace Syncfusion.Windows.Forms.Tools
                 imgPath += "dpi.";
                 newImage = true;
             }
-            // Slot order here must match the DEF_* index values: left, top, right, bottom, tab
-            // background, then inner left, top, right, bottom.
+            // Slot order here must match the DEF_* index values: left, top, right, bottom, the
+            // inner cross background, then inner left, top, right, bottom and the tab.
             int i = 0;
             Bitmap imgTemp = null;
             imgTemp = (Bitmap)ImageLoader.Load(imgPath + GetPNGStringFromBMP(newImage, Office2016ColorfulDragControlConsts.DEF_LEFT_TARGET_IMAGE_NAME));

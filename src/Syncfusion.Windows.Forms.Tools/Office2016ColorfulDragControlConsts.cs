@@ -53,16 +53,16 @@ namespace Syncfusion.Windows.Forms.Tools
         internal static int DEF_TOP_INACTIVE_TARGET      		            = 1;
         internal static int DEF_RIGHT_INACTIVE_TARGET    		            = 2;
         internal static int DEF_BOTTOM_INACTIVE_TARGET    		            = 3;
-        internal static int DEF_INACTIVE_TAB                                = 4;
+        internal static int DEF_INACTIVE_TAB                                = 9;
         /// <summary>
         /// InitializeImages fills slots in a fixed order, so changing these values without changing
         /// that load order pairs targets with the wrong images.
         /// </summary>
-        internal static int DEF_INNER_TARGET               	                = 5;
-        internal static int DEF_LEFT_INNER_INACTIVE_TARGET                  = 6;
-        internal static int DEF_TOP_INNER_INACTIVE_TARGET                   = 7;
-        internal static int DEF_RIGHT_INNER_INACTIVE_TARGET                 = 8;
-        internal static int DEF_BOTTOM_INNER_INACTIVE_TARGET                = 9;
+        internal static int DEF_INNER_TARGET               	                = 4;
+        internal static int DEF_LEFT_INNER_INACTIVE_TARGET                  = 5;
+        internal static int DEF_TOP_INNER_INACTIVE_TARGET                   = 6;
+        internal static int DEF_RIGHT_INNER_INACTIVE_TARGET                 = 7;
+        internal static int DEF_BOTTOM_INNER_INACTIVE_TARGET                = 8;
         internal static int DEF_LEFT_ACTIVE_TARGET                          = 10;
         internal static int DEF_TOP_ACTIVE_TARGET	                        = 11;
         internal static int DEF_RIGHT_ACTIVE_TARGET  		                = 12;

@@ -162,6 +162,39 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void TheColorfulSlotNumbersNameTheCrossTabAndInnerArrowsLoaded()
+        {
+            using (var hints = new Office2016ColorfulDragControl())
+            {
+                AssertSlots(hints, Office2016ColorfulDragControlConsts.DEF_IMAGES_PATH,
+                    new[] { Office2016ColorfulDragControlConsts.DEF_INNER_TARGET, Office2016ColorfulDragControlConsts.DEF_LEFT_INNER_INACTIVE_TARGET,
+                        Office2016ColorfulDragControlConsts.DEF_TOP_INNER_INACTIVE_TARGET, Office2016ColorfulDragControlConsts.DEF_RIGHT_INNER_INACTIVE_TARGET,
+                        Office2016ColorfulDragControlConsts.DEF_BOTTOM_INNER_INACTIVE_TARGET, Office2016ColorfulDragControlConsts.DEF_INACTIVE_TAB },
+                    Office2016ColorfulDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME, Office2016ColorfulDragControlConsts.DEF_LEFT_INNER_TARGET_IMAGE_NAME,
+                    Office2016ColorfulDragControlConsts.DEF_TOP_INNER_TARGET_IMAGE_NAME, Office2016ColorfulDragControlConsts.DEF_RIGHT_INNER_TARGET_IMAGE_NAME,
+                    Office2016ColorfulDragControlConsts.DEF_BOTTOM_INNER_TARGET_IMAGE_NAME, Office2016ColorfulDragControlConsts.DEF_TAB_INNER_TARGET_IMAGE_NAME);
+            }
+        }
+
+        /// <summary>Each slot given holds the picture of the image name given with it.</summary>
+        private static void AssertSlots(DragControl hints, string path, int[] slots, params string[] names)
+        {
+            for (int i = 0; i < slots.Length; i++)
+            {
+                var expected = (Bitmap)ImageLoader.Load(path + names[i]);
+                Bitmap actual = hints.GetImage(slots[i]);
+                Assert.True(expected.Size == actual.Size, names[i] + " in slot " + slots[i]);
+                for (int x = 0; x < expected.Width; x++)
+                {
+                    for (int y = 0; y < expected.Height; y++)
+                    {
+                        Assert.True(expected.GetPixel(x, y).ToArgb() == actual.GetPixel(x, y).ToArgb(), names[i] + " in slot " + slots[i]);
+                    }
+                }
+            }
+        }
+
         private static List<Form> HintForms()
         {
             return Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "DragTargetForm").ToList();
