@@ -36,18 +36,18 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         /// Slot indices into the image collection; inactive slots run 0 to 9 and active slots 10 to
         /// 18, so an active slot is its inactive partner plus 10 for the outer arrows (left 0 and
-        /// 10) and plus 9 for the inner arrows (left inner 6 and 15).
+        /// 10) and for the inner arrows (left inner 5 and 15).
         /// </summary>
         internal static int DEF_LEFT_INACTIVE_TARGET = 0;
         internal static int DEF_TOP_INACTIVE_TARGET = 1;
         internal static int DEF_RIGHT_INACTIVE_TARGET = 2;
         internal static int DEF_BOTTOM_INACTIVE_TARGET = 3;
-        internal static int DEF_INACTIVE_TAB = 4;
-        internal static int DEF_INNER_TARGET = 5;
-        internal static int DEF_LEFT_INNER_INACTIVE_TARGET = 6;
-        internal static int DEF_TOP_INNER_INACTIVE_TARGET = 7;
-        internal static int DEF_RIGHT_INNER_INACTIVE_TARGET = 8;
-        internal static int DEF_BOTTOM_INNER_INACTIVE_TARGET = 9;
+        internal static int DEF_INACTIVE_TAB = 9;
+        internal static int DEF_INNER_TARGET = 4;
+        internal static int DEF_LEFT_INNER_INACTIVE_TARGET = 5;
+        internal static int DEF_TOP_INNER_INACTIVE_TARGET = 6;
+        internal static int DEF_RIGHT_INNER_INACTIVE_TARGET = 7;
+        internal static int DEF_BOTTOM_INNER_INACTIVE_TARGET = 8;
         internal static int DEF_LEFT_ACTIVE_TARGET = 10;
         internal static int DEF_TOP_ACTIVE_TARGET = 11;
         internal static int DEF_RIGHT_ACTIVE_TARGET = 12;

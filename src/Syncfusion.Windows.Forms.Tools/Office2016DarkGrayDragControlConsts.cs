@@ -48,20 +48,19 @@ namespace Syncfusion.Windows.Forms.Tools
         
           /// <summary>
           /// Indexes into the drag images. Inactive slots run 0 to 9 and active slots run 10 to 18,
-          /// so each active slot is its inactive slot plus 10, except the inner and tab slots,
-          /// which are offset by 9 or 10. These values must match the order in which the images are
-          /// loaded.
+          /// so each active arrow slot is its inactive slot plus 10, the tab's is 14 and the inner
+          /// cross has none. These values must match the order in which the images are loaded.
           /// </summary>
           internal static int DEF_LEFT_INACTIVE_TARGET=0;
           internal static int DEF_TOP_INACTIVE_TARGET=1;
           internal static int DEF_RIGHT_INACTIVE_TARGET=2;
           internal static int DEF_BOTTOM_INACTIVE_TARGET=3;
-          internal static int DEF_INACTIVE_TAB = 4;
-          internal static int DEF_INNER_TARGET=5;
-          internal static int DEF_LEFT_INNER_INACTIVE_TARGET=6;
-        internal static int DEF_TOP_INNER_INACTIVE_TARGET=7; 
-        internal static int DEF_RIGHT_INNER_INACTIVE_TARGET=8;
-          internal static int DEF_BOTTOM_INNER_INACTIVE_TARGET=9;
+          internal static int DEF_INACTIVE_TAB = 9;
+          internal static int DEF_INNER_TARGET=4;
+          internal static int DEF_LEFT_INNER_INACTIVE_TARGET=5;
+        internal static int DEF_TOP_INNER_INACTIVE_TARGET=6; 
+        internal static int DEF_RIGHT_INNER_INACTIVE_TARGET=7;
+          internal static int DEF_BOTTOM_INNER_INACTIVE_TARGET=8;
           internal static int DEF_LEFT_ACTIVE_TARGET=10;
           internal static int DEF_TOP_ACTIVE_TARGET=11;
           internal static int DEF_RIGHT_ACTIVE_TARGET=12;

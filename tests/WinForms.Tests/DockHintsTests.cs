@@ -177,6 +177,31 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void TheDarkGrayAndBlackSlotNumbersNameTheCrossTabAndInnerArrowsLoaded()
+        {
+            using (var hints = new Office2016DarkGrayDragControl())
+            {
+                AssertSlots(hints, Office2016DarkGrayDragControlConsts.DEF_IMAGES_PATH,
+                    new[] { Office2016DarkGrayDragControlConsts.DEF_INNER_TARGET, Office2016DarkGrayDragControlConsts.DEF_LEFT_INNER_INACTIVE_TARGET,
+                        Office2016DarkGrayDragControlConsts.DEF_TOP_INNER_INACTIVE_TARGET, Office2016DarkGrayDragControlConsts.DEF_RIGHT_INNER_INACTIVE_TARGET,
+                        Office2016DarkGrayDragControlConsts.DEF_BOTTOM_INNER_INACTIVE_TARGET, Office2016DarkGrayDragControlConsts.DEF_INACTIVE_TAB },
+                    Office2016DarkGrayDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME, Office2016DarkGrayDragControlConsts.DEF_LEFT_INNER_TARGET_IMAGE_NAME,
+                    Office2016DarkGrayDragControlConsts.DEF_TOP_INNER_TARGET_IMAGE_NAME, Office2016DarkGrayDragControlConsts.DEF_RIGHT_INNER_TARGET_IMAGE_NAME,
+                    Office2016DarkGrayDragControlConsts.DEF_BOTTOM_INNER_TARGET_IMAGE_NAME, Office2016DarkGrayDragControlConsts.DEF_TAB_INNER_TARGET_IMAGE_NAME);
+            }
+            using (var hints = new Office2016BlackDragControl())
+            {
+                AssertSlots(hints, Office2016BlackDragControlConsts.DEF_IMAGES_PATH,
+                    new[] { Office2016BlackDragControlConsts.DEF_INNER_TARGET, Office2016BlackDragControlConsts.DEF_LEFT_INNER_INACTIVE_TARGET,
+                        Office2016BlackDragControlConsts.DEF_TOP_INNER_INACTIVE_TARGET, Office2016BlackDragControlConsts.DEF_RIGHT_INNER_INACTIVE_TARGET,
+                        Office2016BlackDragControlConsts.DEF_BOTTOM_INNER_INACTIVE_TARGET, Office2016BlackDragControlConsts.DEF_INACTIVE_TAB },
+                    Office2016BlackDragControlConsts.DEF_INNER_TARGET_IMAGE_NAME, Office2016BlackDragControlConsts.DEF_LEFT_INNER_TARGET_IMAGE_NAME,
+                    Office2016BlackDragControlConsts.DEF_TOP_INNER_TARGET_IMAGE_NAME, Office2016BlackDragControlConsts.DEF_RIGHT_INNER_TARGET_IMAGE_NAME,
+                    Office2016BlackDragControlConsts.DEF_BOTTOM_INNER_TARGET_IMAGE_NAME, Office2016BlackDragControlConsts.DEF_TAB_INNER_TARGET_IMAGE_NAME);
+            }
+        }
+
         /// <summary>Each slot given holds the picture of the image name given with it.</summary>
         private static void AssertSlots(DragControl hints, string path, int[] slots, params string[] names)
         {
