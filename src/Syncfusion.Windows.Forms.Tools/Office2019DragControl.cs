@@ -100,23 +100,8 @@ namespace Syncfusion.Windows.Forms.Tools
                 else
                     imageIndex++;
 
-                // In the themed branch the inner slots run top, bottom, left, right, and there are
-                // nine images; the built-in branch below orders them left, top, right, bottom and
-                // adds a tab image as the tenth.
-                image = dockingManager.ThemeStyle.TopInnerDockHintImage;
-
-                if (image != null)
-                    m_Images[imageIndex++] = new System.Drawing.Bitmap(image);
-                else
-                    imageIndex++;
-
-                image = dockingManager.ThemeStyle.BottomInnerDockHintImage;
-
-                if (image != null)
-                    m_Images[imageIndex++] = new System.Drawing.Bitmap(image);
-                else
-                    imageIndex++;
-
+                // In both branches the inner slots run left, top, right, bottom; the themed branch
+                // has nine images, and the built-in branch below adds a tab image as the tenth.
                 image = dockingManager.ThemeStyle.LeftInnerDockHintImage;
 
                 if (image != null)
@@ -124,7 +109,21 @@ namespace Syncfusion.Windows.Forms.Tools
                 else
                     imageIndex++;
 
+                image = dockingManager.ThemeStyle.TopInnerDockHintImage;
+
+                if (image != null)
+                    m_Images[imageIndex++] = new System.Drawing.Bitmap(image);
+                else
+                    imageIndex++;
+
                 image = dockingManager.ThemeStyle.RightInnerDockHintImage;
+
+                if (image != null)
+                    m_Images[imageIndex++] = new System.Drawing.Bitmap(image);
+                else
+                    imageIndex++;
+
+                image = dockingManager.ThemeStyle.BottomInnerDockHintImage;
 
                 if (image != null)
                     m_Images[imageIndex++] = new System.Drawing.Bitmap(image);
