@@ -1028,9 +1028,10 @@ namespace Syncfusion.Calculate
         }
 
 		/// <summary>
-		/// Arguments 0 and 1 go to ComputeDays360, argument 2 is scaled by 100 into yield, and
-		/// argument 3 is used as rate. Any exception leaves result empty, so an empty string is
-		/// returned unless rethrowing.
+		/// Returns the Macaulay duration, in years, of a security paying coupons on 100 of face value.
+		/// Arguments - Settlement, Maturity, Coupon, Yield, Frequency; periods are counted on 30/360
+		/// and a basis is not read. Any exception leaves result empty, so an empty string is returned
+		/// unless rethrowing.
 		/// </summary>
 		public string ComputeDuration(string args)
 		{
@@ -1039,22 +1040,27 @@ namespace Syncfusion.Calculate
 			{
 				string[] arguments = SplitArgsPreservingQuotedCommas(args);
 				string dub = ComputeDays360(arguments[0] + ParseArgumentSeparator + arguments[1]);
-				double year = double.Parse(dub) / 12;
-				double month = (year / 60);
-				double rate = double.Parse(GetValueFromArg(arguments[3]));
+				double frequency = double.Parse(GetValueFromArg(arguments[4]));
+				// Coupon periods from settlement to maturity, counted on 30/360 where each coupon
+				// period is whole, and the coupons still to be paid.
+				double periods = double.Parse(dub) / 360 * frequency;
+				double coupons = Math.Ceiling(periods);
+				double rate = 1 + double.Parse(GetValueFromArg(arguments[3])) / frequency;
 				double payment = 100;
-				double yield = double.Parse(GetValueFromArg(arguments[2])) * 100;
+				double coupon = double.Parse(GetValueFromArg(arguments[2])) * payment / frequency;
 				int count = 1;
 				double k = 0;
 				double num = 0;
-				for (; count <= month; count++)
+				// Each coupon, and the face value with the last one, is discounted to settlement;
+				// the duration is their mean time weighted by these present values.
+				for (; count <= coupons; count++)
 				{
-					k += Math.Pow(yield, count) / Math.Pow((1 + rate), count);
+					double time = count - coupons + periods;
+					double cash = count < coupons ? coupon : coupon + payment;
+					k += time * cash / Math.Pow(rate, time);
+					num += cash / Math.Pow(rate, time);
 				}
-				month = year / 30;
-				num = k + yield * 100 / Math.Pow((1 + rate), month);
-				double j = num / (yield * (1 - 1 / Math.Pow((1 + rate), month) / rate + payment / Math.Pow((1 + rate), month))) + yield / 100;
-				result = (j / 2 + yield / 10).ToString();
+				result = (k / num / frequency).ToString();
             }
 			catch (Exception)
 			{

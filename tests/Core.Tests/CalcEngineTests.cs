@@ -366,12 +366,17 @@ namespace Core.Tests
         [InlineData("=FV(0,10,-100)", "1000")]
         [InlineData("=VDB(10000,0,5,3,4)", "1080")]
         [InlineData("=DISC(45292,45474,97,100)", "0.06")]
+        [InlineData("=ROUND(DURATION(43282,54058,0.08,0.09,2,1),6)", "10.919145")]
+        [InlineData("=ROUND(DURATION(43905,47484,0.05,0.06,4),6)", "7.624799")]
+        [InlineData("=DURATION(43831,47484,0,0.06,4)", "10")]
         [InlineData("=CONVERT(1,\"ua\",\"m\")", "149597870691.667")]
         [InlineData("=IFS(0,\"a\",1,\"b\")", "b")]
         [InlineData("=SWITCH(3,1,\"one\",3)", "3")]
         [InlineData("=LEFT(\"abcdef\",2.5)", "ab")]
         public void FinancialConversionLogicalAndTextFunctionsGiveTheirValues(string formula, string expected)
         {
+            // Serials: 43282 is 1 July 2018, 54058 1 January 2048, 43831 1 January 2020, 43905
+            // 15 March 2020 and 47484 1 January 2030.
             using (CalcEngine engine = NewEngine(new TestSheet()))
             {
                 Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
