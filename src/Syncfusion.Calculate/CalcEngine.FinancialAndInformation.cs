@@ -315,9 +315,13 @@ namespace Syncfusion.Calculate
                 result = 0;
                 // With end-of-period payments, period 1 accrues interest on the full present
                 // value. After the final multiplication by rate this becomes -presentValue*rate.
-                if (startPeriod == 1 && type == 0)
+                // With beginning-of-period payments, no interest has accrued yet in period 1.
+                if (startPeriod == 1)
                 {
-                    result = -presentValue;
+                    if (type == 0)
+                    {
+                        result = -presentValue;
+                    }
                     startPeriod++;
                 }
                 // Interest for each period is the balance at its start times rate. The balances

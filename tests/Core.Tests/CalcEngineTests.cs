@@ -369,6 +369,8 @@ namespace Core.Tests
         [InlineData("=ROUND(DURATION(43282,54058,0.08,0.09,2,1),6)", "10.919145")]
         [InlineData("=ROUND(DURATION(43905,47484,0.05,0.06,4),6)", "7.624799")]
         [InlineData("=DURATION(43831,47484,0,0.06,4)", "10")]
+        [InlineData("=CUMIPMT(0.09/12,360,125000,1,1,1)", "0")]
+        [InlineData("=ROUND(CUMIPMT(0.09/12,360,125000,1,3,1),2)", "-1859.51")]
         [InlineData("=CONVERT(1,\"ua\",\"m\")", "149597870691.667")]
         [InlineData("=IFS(0,\"a\",1,\"b\")", "b")]
         [InlineData("=SWITCH(3,1,\"one\",3)", "3")]
