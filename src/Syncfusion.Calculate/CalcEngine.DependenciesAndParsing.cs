@@ -1059,7 +1059,7 @@ namespace Syncfusion.Calculate
                 if (args[i] == TIC[0])
                     inQuote = !inQuote;
                 else if (args[i] == ':' & inQuote)
-                    args = args.Replace(':', MarkerChar);
+                    args = args.Substring(0, i) + MarkerChar + args.Substring(i + 1);
             }
         }
 
