@@ -41,6 +41,10 @@ namespace Syncfusion.Calculate
                     {
                         resultant += formula[i++].ToString();
                     }
+                    if (i < formula.Length)
+                    {
+                        resultant += formula[i++].ToString();
+                    }
                 }
 
                 while (i < formula.Length && char.IsUpper(formula[i]))
