@@ -3029,7 +3029,8 @@ namespace Com.Syncfusion.Treemap
 
         internal void TreeMapAttributes(Android.Content.Context context, Android.Util.IAttributeSet attributes, int styleAttributes, int styleRes)
 		{
-			// The typed array is recycled after the leaf and level defaults are read from it.
+			// The typed array is recycled after the leaf and level defaults are read from it. A
+			// control inflated with attributes takes the leaf setting read from them.
 			TypedArray styledAttrs = context.Theme.ObtainStyledAttributes(attributes, Resource.Styleable.ObviTro, styleAttributes, styleRes);
 			LeafItemSetting leafItemSetting = new LeafItemSetting();
 			leafItemSetting.TreeMap = this;
@@ -3037,6 +3038,10 @@ namespace Com.Syncfusion.Treemap
 			if (IsInEditMode)
 			{
 				CreateDesignTreeMap(styledAttrs, this, leafItemSetting, level);
+			}
+			else if (attributes != null)
+			{
+				LeafItemSettings = leafItemSetting;
 			}
 
 			TreeMapLeafItemSettingProperties(styledAttrs, leafItemSetting);

@@ -71,6 +71,19 @@ namespace Mobile.Tests
         }
 
         [Fact]
+        public void TreeMapInflatedWithAttributesTakesTheLeafSettingReadFromThem()
+        {
+            var treeMap = new ObviTro(new Context(), new LayoutAttributes());
+
+            Assert.Equal(5, treeMap.LeafItemSettings.Gap);
+            Assert.Equal(2, treeMap.LeafItemSettings.StrokeWidth);
+        }
+
+        class LayoutAttributes : Android.Util.IAttributeSet
+        {
+        }
+
+        [Fact]
         public void UnlicensedTreeMapShowsTheLicenceMessage()
         {
             AlertDialog.Shown.Clear();
