@@ -210,13 +210,11 @@ namespace Syncfusion.UI.Xaml.Spreadsheet.GraphicCells
             if (chart == null)
                 return;
 
-            // The chart's stored size is overwritten on every arrange. Example: a panel of 800x600
-            // sets width 400 and height 580.
-            chart.Width = (int)(finalSize.Width / 2);
-            chart.Height = finalSize.Height - 20;
-
-            int height = this.Grid.GetChartHeight(chart);
-            int width = this.Grid.GetChartWidth(chart);
+            // The chart is shown at half the panel's width and the panel's height less 20, scaled
+            // by the zoom; its stored size is left as it is. Example: a panel of 800x600 at zoom 1
+            // gives width 400 and height 580.
+            int height = (int)((finalSize.Height - 20) * this.Grid.ZoomFactor);
+            int width = (int)(finalSize.Width / 2 * this.Grid.ZoomFactor);
             // The chart is centred in the panel rather than placed at a cell position. Example: a
             // width of 400 on an 800-wide panel gives rectLeft 200.
             double rectLeft = (finalSize.Width - width) / 2;
