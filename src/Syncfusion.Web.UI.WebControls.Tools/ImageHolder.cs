@@ -43,7 +43,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		{
 			lock(htImagesByKey.SyncRoot)
 			{
+				ImageHolder replaced = htImagesByKey[key] as ImageHolder;
 				htImagesByKey[key] = imgHolder;
+				if(null != replaced)
+				{
+					replaced.Dispose();
+				}
 			}
 		}
 
@@ -66,7 +71,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		}
 
 		/// <summary>
-		/// Only forgets the entry; the holder is not disposed.
+		/// Forgets the entry and disposes the holder, so it leaves application state.
 		/// </summary>
 		public static void ClearImage(object key)
 		{
@@ -74,7 +79,12 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			{
 				lock(htImagesByKey.SyncRoot)
 				{
+					ImageHolder imgHolder = htImagesByKey[key] as ImageHolder;
 					htImagesByKey.Remove(key);
+					if(null != imgHolder)
+					{
+						imgHolder.Dispose();
+					}
 				}
 			}
 		}
@@ -84,6 +94,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		private object key = null;
 
 		private bool designTime = false;
+		private HttpApplicationState application = null;
 
 		public ImageHolder(System.Drawing.Image img, Size imgSize, Page page, object key)
 		{
@@ -98,7 +109,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			// image out to file system
 			if(page.Application != null)
 			{
-				page.Application[guid] = this;
+				this.application = page.Application;
+				this.application[guid] = this;
 			}
 			else
 			{
@@ -113,7 +125,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			if(null != key)
 			{
 				// A key makes the holder reusable and retrievable by GetImage; a later holder with
-				// the same key replaces it.
+				// the same key replaces and disposes it.
 				SetImage(key, this);
 			}
 		}
@@ -186,7 +198,7 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		}
 
 		/// <summary>
-		/// This method will be called at design time to cleanup all image streams
+		/// Removes the holder from application state, or at design time deletes its image file
 		/// </summary>
 		public void Dispose()
 		{
@@ -195,6 +207,8 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 			{
 				if(this.designTime)
 					File.Delete(Utilities.GetMappedPath(GetDesignTimeFileName()));
+				else
+					this.application.Remove(this.guid);
 
 				this.guid = string.Empty;
 			}

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -74,6 +75,20 @@ namespace Web.Tests
 				Assert.Equal( "image/jpeg", image.ContentType );
 				Assert.Equal( new byte[] { 0xFF, 0xD8 }, new[] { image.Body[0], image.Body[1] } );
 			}
+		}
+
+		[Fact]
+		public void ImageHoldersReplacedOrClearedLeaveTheApplicationState()
+		{
+			// After each step the page writes how many holders the application state keeps.
+			string steps = "";
+			foreach( string holder in new[] { "Syncfusion.Web.UI.WebControls.Shared.ImageHolder", "Syncfusion.Web.UI.WebControls.Tools.ImageHolder" } )
+				steps += "foreach( string key in new[] { \"a\", \"a\", \"b\" } ) new " + holder + "( new Bitmap( 1, 1 ), Size.Empty, this, key ); Held();\n" +
+					holder + ".ClearImage( \"a\" ); Held(); " + holder + ".ClearSavedImages(); Held();\n";
+			File.WriteAllText( Path.Combine( m_site.Root, "ImageHolders.aspx" ), "<%@ Page Language=\"C#\" %><%@ Import Namespace=\"System.Drawing\" %>\n" +
+				"<script runat=\"server\">void Held() { int n = 0; foreach( string k in Application.AllKeys ) if( ( Application[k] + \"\" ).EndsWith( \".ImageHolder\" ) ) n++; Response.Write( n + \" \" ); }</script>\n" +
+				"<% " + steps + "%>" );
+			Assert.Equal( "2 1 0 2 1 0", m_site.Browser().Get( "ImageHolders.aspx" ).Text.Trim() );
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Drawing;
@@ -24,6 +25,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 		Size size;
 		object key;
 		bool designTime;
+		HttpApplicationState application;
 
 		/// <summary>
 		/// Tells the ImageHandler ashx file the name of page that 
@@ -57,10 +59,15 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 		/// <param name="imgHolder"></param>
 		private static void SetImage(object key, ImageHolder imgHolder)
 		{
-			// A second holder with an equal key replaces the first without disposing it.
+			// A second holder with an equal key replaces the first and disposes it.
 			lock(htImagesByKey.SyncRoot)
 			{
+				ImageHolder replaced = htImagesByKey[key] as ImageHolder;
 				htImagesByKey[key] = imgHolder;
+				if(replaced != null)
+				{
+					replaced.Dispose();
+				}
 			}
 		}
 
@@ -76,7 +83,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 				foreach(object key in htImagesByKey.Keys)
 				{
 					ImageHolder imgHolder = htImagesByKey[key] as ImageHolder;
-					// Run-time holders only lose their guid here, while design-time holders also
+					// Run-time holders leave Application state here, while design-time holders
 					// delete their bitmap file.
 					imgHolder.Dispose(); // Indictes that the file should be deleted
 				}
@@ -91,11 +98,15 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 		{
 			if(key != null)
 			{
-				// Only removes the registration; the holder is not disposed and stays in
-				// Application state.
+				// Removes the registration and disposes the holder, so it leaves Application state.
 				lock(htImagesByKey.SyncRoot)
 				{
+					ImageHolder imgHolder = htImagesByKey[key] as ImageHolder;
 					htImagesByKey.Remove(key);
+					if(imgHolder != null)
+					{
+						imgHolder.Dispose();
+					}
 				}
 			}
 		}
@@ -120,7 +131,8 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 			// instead of being kept in memory.
 			if(page.Application != null)
 			{
-				page.Application[guid] = this;
+				application = page.Application;
+				application[guid] = this;
 			}			
 			else
 			{
@@ -240,7 +252,7 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 		}
 
 		/// <summary>
-		/// Releases this holder and deletes the design-time file.
+		/// Releases this holder: removes it from Application state, or deletes the design-time file.
 		/// </summary>
 		public void Dispose()
 		{
@@ -250,6 +262,10 @@ namespace Syncfusion.Web.UI.WebControls.Shared
 				if(designTime)
 				{
 					System.IO.File.Delete(Utilities.GetMappedPath(GetDesignTimeFileName()));
+				}
+				else
+				{
+					application.Remove(guid);
 				}
 				guid = string.Empty;
 			}
