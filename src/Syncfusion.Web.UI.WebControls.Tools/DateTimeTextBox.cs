@@ -1342,11 +1342,15 @@ namespace Syncfusion.Web.UI.WebControls.Tools
 		/// <returns>text</returns>
 		private string GetSectionHour12FromValue( SectionInfo sec )
 		{
-			// Maps 13 to 23 onto 1 to 11. Hours 0 and 12 are shown unchanged.
+			// Maps 13 to 23 onto 1 to 11 and 0 onto 12. Hour 12 is shown unchanged.
 			int hour = Value.Hour;
 			if ( hour > DEF_PM_HOURS )
 			{
 				hour -= DEF_PM_HOURS;
+			}
+			else if ( hour == 0 )
+			{
+				hour = DEF_PM_HOURS;
 			}
 
 			PatternInfo pattern = sec.Pattern;
