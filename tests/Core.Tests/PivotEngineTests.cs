@@ -221,6 +221,16 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void FormulaOverASumAndACountOfOneFieldTakesTheSum()
+        {
+            PivotComputationInfo twice = new PivotComputationInfo { FieldName = "Amount", FieldHeader = "Twice", CalculationType = CalculationType.Formula, Formula = "Amount * 2" };
+            PivotEngine engine = Engine(Sales(), new[] { "Region" }, new string[0], Sum("Amount"), new PivotComputationInfo { FieldName = "Amount", SummaryType = SummaryType.Count }, twice);
+            engine.Populate();
+
+            Assert.Equal(new[] { "East", "260", "3", "520" }, Row(engine, 1));
+        }
+
+        [Fact]
         public void IfFormulaShowsTheTextOfTheChosenPiece()
         {
             PivotComputationInfo size = new PivotComputationInfo { FieldName = "Amount", FieldHeader = "Size", CalculationType = CalculationType.Formula, Formula = "IF(Amount>100,Big,Small)" };

@@ -993,9 +993,11 @@ namespace Syncfusion.XlsIO.Implementation.PivotAnalysis
                     {
                         // Non-formula calculations provide the variables for the formula, keyed by
                         // caption or else by field name. An empty cell counts as 0 and a DateTime
-                        // field is given as its OLE Automation date. A duplicate key makes Add
-                        // throw.
-                        dic.Add(PivotCalculations[i].FieldCaption != null ? PivotCalculations[i].FieldCaption : PivotCalculations[i].FieldName, pivotValues[row1, col2] == null ? 0 : (ItemProperties[PivotCalculations[i].FieldName] != null && ItemProperties[PivotCalculations[i].FieldName].PropertyType == typeof(DateTime) ? Convert.ToDateTime(pivotValues[row1, col2].Value).ToOADate() : pivotValues[row1, col2].DoubleValue));
+                        // field is given as its OLE Automation date. Of two calculations with the
+                        // same key, such as a sum and a count of one field, the first one's value is kept.
+                        string variable = PivotCalculations[i].FieldCaption != null ? PivotCalculations[i].FieldCaption : PivotCalculations[i].FieldName;
+                        if (!dic.ContainsKey(variable))
+                            dic.Add(variable, pivotValues[row1, col2] == null ? 0 : (ItemProperties[PivotCalculations[i].FieldName] != null && ItemProperties[PivotCalculations[i].FieldName].PropertyType == typeof(DateTime) ? Convert.ToDateTime(pivotValues[row1, col2].Value).ToOADate() : pivotValues[row1, col2].DoubleValue));
                         pivotCalculations[i].AllowRunTimeGroupByField = false;
                     }
                     else
