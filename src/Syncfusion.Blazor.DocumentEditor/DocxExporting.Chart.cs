@@ -298,7 +298,8 @@ namespace Syncfusion.Blazor.DocumentEditor
                         || chartType == "Line_Stacked_100"
                         || chartType == "Scatter_Markers")
                     {
-                        // Only the first data point entry is read for line and scatter charts.
+                        // Only the first data point entry is read for line and scatter charts. It
+                        // styles the default data point, as for the remaining chart types below.
                         Dictionary<string, object>? dataPointsItem = JsonSerializer.Deserialize<Dictionary<string, object>>(dataPointsCollection[0].ToString());
                         Dictionary<string, object>? dataFillItem = JsonSerializer.Deserialize<Dictionary<string, object>>(dataPointsItem[KeyWords.FillProperty[WordDocument.KeyIndex]].ToString());
                         Dictionary<string, object>?  dataLineItem = JsonSerializer.Deserialize<Dictionary<string, object>>(dataPointsItem[KeyWords.LineProperty[WordDocument.KeyIndex]].ToString());
@@ -306,11 +307,13 @@ namespace Syncfusion.Blazor.DocumentEditor
                         {
                             string dataPointColor = dataFillItem[KeyWords.RgbProperty[WordDocument.KeyIndex]].ToString();
                             dataPointColor = GetRgbCode(dataPointColor);
+                            series[i].DataPoints.DefaultDataPoint.DataFormat.Fill.ForeColor = HelperMethods.GetColor(dataPointColor);
                         }
                         if (dataPointsItem.ContainsKey(KeyWords.LineProperty[WordDocument.KeyIndex]))
                         {
                             string color = dataLineItem[KeyWords.ColorProperty[WordDocument.KeyIndex]].ToString();
                             color = GetRgbCode(color);
+                            series[i].DataPoints.DefaultDataPoint.DataFormat.LineProperties.LineColor = HelperMethods.GetColor(color);
                         }
                     }
                     else

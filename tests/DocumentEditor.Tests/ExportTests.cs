@@ -267,6 +267,17 @@ namespace DocumentEditor.Tests
         }
 
         [Fact]
+        public void LineChartSeriesKeepsItsDataPointColors()
+        {
+            string chart = "{ \"chartTitle\": \"t\", \"chartType\": \"Line\", \"width\": 200, \"height\": 100, \"chartSeries\": [ { \"seriesName\": \"s\", \"dataPoints\": [ { \"fill\": { \"rgb\": \"#FF0000\" }, \"line\": { \"color\": \"#00FF00\" } } ] } ] }";
+            Syncfusion.DocIO.DLS.WordDocument document = new DocxExporting().ConvertSfdtToDocIO(Body("{ \"inlines\": [ " + chart + " ] }"));
+            Syncfusion.DocIO.DLS.WChart wChart = ((Syncfusion.DocIO.DLS.WSection)document.Sections[0]).Body.Paragraphs.Single().Items.OfType<Syncfusion.DocIO.DLS.WChart>().Single();
+            Syncfusion.OfficeChart.IOfficeChartSerieDataFormat format = wChart.Series[0].DataPoints.DefaultDataPoint.DataFormat;
+            Assert.Equal("FF0000", format.Fill.ForeColor.ToHex());
+            Assert.Equal("00FF00", format.LineProperties.LineColor.ToHex());
+        }
+
+        [Fact]
         public void SectionSizesWithADecimalPointAreReadAlikeInEveryCulture()
         {
             CultureInfo culture = CultureInfo.CurrentCulture;
