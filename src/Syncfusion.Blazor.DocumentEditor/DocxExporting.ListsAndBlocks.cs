@@ -243,7 +243,7 @@ namespace Syncfusion.Blazor.DocumentEditor {
                     break;
                 default:
                     {
-                        BlockContentControl blockContentControl = textBody.AddBlockContentControl(type);
+                        BlockContentControl blockContentControl = new BlockContentControl(textBody.Document, type);
                         SerializeContentControlProperties(block, blockContentControl.ContentControlProperties);
                         if (block.ContainsKey(KeyWords.AuthorNameProperty[WordDocument.KeyIndex]))
                         {
