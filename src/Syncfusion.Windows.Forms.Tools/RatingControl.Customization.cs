@@ -322,10 +322,8 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             get { return this.m_backgroundimage; }
             set {
-                // A null value is ignored, so passing null keeps the current image; only the reset
-                // method puts the field back to null.
-                if( value!= null ) 
-                   this.m_backgroundimage = value; 
+                // Null clears the image; resetting the property in the designer sets it to null.
+                this.m_backgroundimage = value; 
             }
         }
         
@@ -333,7 +331,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// Serialize the back ground image or not
         /// </summary>
         /// <returns></returns>
-        private bool ShouldSerializeBackGroundImage()
+        private bool ShouldSerializeBackgroundImage()
         {
             // Null is the unset state, so only an assigned image is serialized.
             return m_backgroundimage != null;
@@ -342,7 +340,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>
         /// Resets the background image
         /// </summary>
-        private void ResetBackGroundImage()
+        private void ResetBackgroundImage()
         {
             this.m_backgroundimage = null;
         }
@@ -475,8 +473,6 @@ namespace Syncfusion.Windows.Forms.Tools
         public ResetButtonCustomizations(Color backcolor, Image backgroundimage, Syncfusion.Windows.Forms.ButtonAppearance appearance, Size size, bool visible)
         {
             this.BackColor = backcolor;
-            // Because the setter ignores null, a null argument here leaves the background image
-            // unset.
             this.BackgroundImage = backgroundimage;
             this.Appearance = appearance;
             this.Size = size;

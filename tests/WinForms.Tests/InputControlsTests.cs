@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -36,6 +37,14 @@ namespace WinForms.Tests
                 Mouse.Click(rating, Mouse.Centre(rating.GetItemBounds(4)));
                 Assert.Equal(3f, rating.Value);
             }
+        }
+
+        [Fact]
+        public void ResetButtonImageIsClearedByItsReset()
+        {
+            var button = new ResetButton { BackgroundImage = new Bitmap(4, 4) };
+            TypeDescriptor.GetProperties(button)["BackgroundImage"].ResetValue(button);
+            Assert.Null(button.BackgroundImage);
         }
 
         [Fact]
