@@ -244,10 +244,9 @@ namespace Syncfusion.Windows.Forms.Tools
 		{
 			Rectangle rect;
 			SizeF tsize;
-			// Culture must be set before headers are drawn, because it is read here without a null
-			// check. Right-to-left headers draw the text against the right edge with a 10 px
-			// margin and no separator line.
-			if(!Culture.TextInfo.IsRightToLeft)
+			// An unset Culture stands for the current culture. Right-to-left headers draw the text
+			// against the right edge with a 10 px margin and no separator line.
+			if(!(Culture ?? CultureInfo.CurrentCulture).TextInfo.IsRightToLeft)
 			{
 				rect = new Rectangle(e.Bounds.X, e.Bounds.Y + 5, e.Bounds.Width, e.Bounds.Height);
 				e.Graphics.DrawString(e.Header.Text, this.headerFont, this.fontBrush, rect);

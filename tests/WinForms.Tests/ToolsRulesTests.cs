@@ -163,5 +163,20 @@ namespace WinForms.Tests
                 Directory.SetCurrentDirectory(current);
             }
         }
+
+        [Fact]
+        public void SymbolHeadersAreDrawnWhenNoCultureWasSet()
+        {
+            using (var symbols = new SymbolAutoComplete { GridFont = System.Drawing.SystemFonts.DefaultFont, FontBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black), SeperatorPen = System.Drawing.Pens.Red })
+            using (var bitmap = new System.Drawing.Bitmap(80, 20))
+            using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                var e = new DrawListViewColumnHeaderEventArgs(graphics, new System.Drawing.Rectangle(0, 0, 80, 20), 0, new ColumnHeader { Text = "Symbol" },
+                    ListViewItemStates.Default, System.Drawing.Color.Black, System.Drawing.Color.White, System.Drawing.SystemFonts.DefaultFont);
+                typeof(SymbolAutoComplete).GetMethod("DropDownList_DrawColumnHeader", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(symbols, new object[] { symbols.DropDownList, e });
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), bitmap.GetPixel(0, 10).ToArgb());
+            }
+        }
     }
 }
