@@ -43,14 +43,14 @@ namespace Syncfusion.Windows.Forms.Tools
                     context.OnComponentChanging();
                     // Items added or removed during the dialog stay added to or removed from the
                     // container even when the dialog is cancelled, because the handlers act
-                    // immediately.
+                    // immediately; so the designer is notified either way.
                     if (edSvc.ShowDialog(frmCol) == DialogResult.OK)
                     {
                         // The event fires before OnComponentChanged, so subscribers see the new
                         // collection before the designer is notified.
                         this.OnCollectionChanged(context.Instance, value);
-                        context.OnComponentChanged();
                     }
+                    context.OnComponentChanged();
                 }
             }
             // The same collection instance is always returned; edits are made in place.

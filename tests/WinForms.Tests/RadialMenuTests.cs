@@ -309,5 +309,35 @@ namespace WinForms.Tests
                 Assert.Equal(60, slider.SliderValue, 0);
             }
         }
+
+        private class Designer : System.ComponentModel.ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
+        {
+            public int Changed;
+            public object Instance { get; set; }
+            public System.ComponentModel.IContainer Container { get { return null; } }
+            public System.ComponentModel.PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public bool OnComponentChanging() { return true; }
+            public void OnComponentChanged() { Changed++; }
+            public object GetService(Type type) { return type == typeof(System.Windows.Forms.Design.IWindowsFormsEditorService) ? this : null; }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                ((RadialMenuCustomCollectionEditorForm)dialog).AddItem(new RadialMenuItem { Text = "Added" });
+                return DialogResult.Cancel;
+            }
+        }
+
+        [Fact]
+        public void ItemsAddedInTheEditorReachTheDesignerWhenItIsCancelled()
+        {
+            using (var menu = new RadialMenu())
+            {
+                var designer = new Designer { Instance = menu };
+                new RadialMenuItemCustomCollectionEditor().EditValue(designer, designer, menu.Items);
+                Assert.Equal(1, menu.Items.Count);
+                Assert.Equal(1, designer.Changed);
+            }
+        }
     }
 }
