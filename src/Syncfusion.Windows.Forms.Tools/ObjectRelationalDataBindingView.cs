@@ -100,8 +100,8 @@ namespace Syncfusion.Windows.Forms.Tools
                     // ChildDataSource keeps the raw value. childSource is null when that value is
                     // not an IList.
                     parentNode.childSource = matchedProperty.GetValue(parentObject, null) as IList;
-                    // The plus/minus glyph is shown only when a child value exists.
-                    if (parentNode.ChildDataSource == null)
+                    // The plus/minus glyph is shown only when the child value is a list.
+                    if (parentNode.childSource == null)
                         return;
                     else
                         parentNode.plusMinus.Visible = true;

@@ -217,5 +217,26 @@ namespace WinForms.Tests
                 Assert.Equal(new[] { "Atlas" }, Texts(tree.Nodes[0].Nodes));
             }
         }
+
+        public class Box
+        {
+            public string Title { get; set; }
+
+            public HashSet<Item> Items { get; set; }
+        }
+
+        [Fact]
+        public void ChildSetsThatAreNoListsShowNoExpandGlyph()
+        {
+            using (var form = new Form())
+            {
+                var tree = new TreeViewAdv { Dock = DockStyle.Fill, ChildMember = "Boxes\\Items", DisplayMember = "Title\\Caption" };
+                form.Controls.Add(tree);
+                form.Show();
+                tree.DataSource = new[] { new Box { Title = "Set", Items = new HashSet<Item> { new Item { Caption = "Atlas" } } } };
+                tree.Nodes[0].Expanded = true;
+                Assert.False(tree.Nodes[0].PlusMinus.Visible);
+            }
+        }
     }
 }
