@@ -179,7 +179,7 @@ namespace Syncfusion.Windows.Forms.Tools
                 index++;
                 if (pr.Name.Equals(displayMemberList[parentNode.Level]))
                 {
-                    nodeText = pr.GetValue(item, null).ToString();
+                    nodeText = Convert.ToString(pr.GetValue(item, null));
                     break;
                 }
             }
@@ -221,7 +221,7 @@ namespace Syncfusion.Windows.Forms.Tools
                     index++;
                     // Writes only when the text differs, which avoids needless setter calls on the
                     // bound object.
-                    if (pr.Name.Equals(displayMemberList[parentNodeLevel]) && node.Text!=(pr.GetValue(dataSource, null).ToString()))
+                    if (pr.Name.Equals(displayMemberList[parentNodeLevel]) && node.Text!=(Convert.ToString(pr.GetValue(dataSource, null))))
                     {
                         pr.SetValue(dataSource, node.Text, null);
                         break;

@@ -238,5 +238,18 @@ namespace WinForms.Tests
                 Assert.False(tree.Nodes[0].PlusMinus.Visible);
             }
         }
+
+        [Fact]
+        public void AnItemWithNoDisplayValueBindsWithAnEmptyText()
+        {
+            using (var form = new Form())
+            {
+                var tree = new TreeViewAdv { Dock = DockStyle.Fill, ChildMember = "Shelves\\Items", DisplayMember = "Title\\Caption" };
+                form.Controls.Add(tree);
+                form.Show();
+                tree.DataSource = new[] { new Shelf(), new Shelf { Title = "Top" } };
+                Assert.Equal(new[] { "", "Top" }, Texts(tree.Nodes));
+            }
+        }
     }
 }
