@@ -1186,6 +1186,7 @@ namespace Syncfusion.Calculate
                 bool condition = beginRow != -1 || endRow == -1;
                 if (!condition.Equals(beginRow == -1 || endRow != -1))
                 {
+                    this.grid = gridTemp;
                     return ErrorStrings[5].ToString();
                 }
                 if (beginRow == -1)

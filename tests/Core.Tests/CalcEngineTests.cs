@@ -400,6 +400,30 @@ namespace Core.Tests
             }
         }
 
+        [Fact]
+        public void HLookupOnAMismatchedRegionOfAnotherSheetLeavesTheEngineOnItsOwnSheet()
+        {
+            TestSheet first = new TestSheet();
+            TestSheet second = new TestSheet();
+            try
+            {
+                CalcEngine.ResetSheetIDs();
+                int family = CalcEngine.CreateSheetFamilyID();
+                CalcEngine engine = NewEngine(first);
+                engine.RegisterGridAsSheet("Sheet1", first, family);
+                engine.RegisterGridAsSheet("Sheet2", second, family);
+                second.Set("A1", "2");
+                first.Set("A1", "1");
+                // "!1!" is Sheet2's token; the region's end has no row.
+                Assert.Equal("#NAME?", engine.ComputeHLookUp("2,!1!A1:B,2"));
+                Assert.Equal("1", engine.ParseAndComputeFormula("=A1"));
+            }
+            finally
+            {
+                CalcEngine.ResetSheetFamilyID();
+            }
+        }
+
         [Theory]
         [InlineData("=VAR.S(A1:A3)", "100")]
         [InlineData("=ROUND(SKEW.P(A1:A3,60),4)", "0.6872")]
