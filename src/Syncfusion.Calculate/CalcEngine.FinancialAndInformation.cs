@@ -740,7 +740,7 @@ namespace Syncfusion.Calculate
                 }
             }
             //Sheet Name
-            if (numOfArgs > 4 && GetValueFromArg(split_args[3].Replace(TIC, string.Empty)) == string.Empty)
+            if (numOfArgs > 4)
             {
 
                 split_args[4] = GetValueFromArg(split_args[4]).Replace(TIC, string.Empty);

@@ -392,6 +392,8 @@ namespace Core.Tests
         [InlineData("=VLOOKUP(\"cherry pie\",B1:B3,1,FALSE)", "#N/A")]
         [InlineData("=SUMPRODUCT({1;2;3}*{4;5;6}*{7;8;9})", "270")]
         [InlineData("=SUM(OFFSET(A1:A2,1,0))", "50")]
+        [InlineData("=ADDRESS(2,3,1,TRUE,\"Sheet2\")", "Sheet2!$C$2")]
+        [InlineData("=ADDRESS(2,3,1,FALSE,\"Sheet2\")", "Sheet2!R2C3")]
         public void LookupAndReferenceFunctionsReadTheCellsTheyName(string formula, string expected)
         {
             using (CalcEngine engine = NewEngine(NumbersSheet()))
