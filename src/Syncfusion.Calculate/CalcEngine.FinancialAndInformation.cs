@@ -1268,11 +1268,10 @@ namespace Syncfusion.Calculate
                         if (hLookupCaching)
                         {
                             linearLookUpList.Add(toMatch);
-                            if (matchesOptimized)
+                            if (matchesOptimized && !matchLookUpList.ContainsKey(toMatch))
                             {
-                                // Dictionary.Add throws on a duplicate key. A row that holds the
-                                // same upper-cased text twice raises here, and the outer caller
-                                // sees the exception.
+                                // A row that holds the same upper-cased text twice keeps its
+                                // first column.
                                 matchLookUpList.Add(toMatch, column);
                             }
                         }
