@@ -1282,7 +1282,7 @@ namespace Syncfusion.Calculate
                     if ((toMatch == lookup) || (startFromFirst && (lookupIsNumeric?(double.TryParse(toMatch, NumberStyles.Any, null, out toMatchNumber)
                          && (toMatchNumber.CompareTo(numVal) > 0)): (toMatch.CompareTo(lookup) > 0))))
                     {
-                        if (toMatch == lookup)
+                        if (toMatch == lookup && !flagFoundExactly)
                         {
                             c = column;
                             //startFromFirst set to true in case lookup value is found in the row provided.
@@ -1325,7 +1325,7 @@ namespace Syncfusion.Calculate
                         {
                             found = toMatch.ToUpper().Length.Equals(lookup.ToUpper().Length);
                         }
-                        if (found)
+                        if (found && !flagFoundExactly)
                         {
                             c = column;
                             startFromFirst = true;
