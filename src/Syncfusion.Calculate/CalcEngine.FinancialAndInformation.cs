@@ -1331,7 +1331,7 @@ namespace Syncfusion.Calculate
                             startFromFirst = true;
                             flagFoundExactly = true;
                         }
-                        if (!newList)
+                        if (found && !newList)
                         {
                             break;
                         }
