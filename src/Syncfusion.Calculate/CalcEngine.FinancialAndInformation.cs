@@ -1342,10 +1342,6 @@ namespace Syncfusion.Calculate
                     {
                         c = column;
                     }
-                    // After the first column both flags are forced true. On later calls this keeps
-                    // newList true inside the loop, so cached entries past that point are read
-                    // again from the grid rather than from the list.
-                    startFromFirst = newList = true;
                 }
             }
             // A missing exact match gives #N/A only for non-numeric lookups. Numeric approximate

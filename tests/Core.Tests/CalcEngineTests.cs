@@ -402,6 +402,32 @@ namespace Core.Tests
             }
         }
 
+        [Theory]
+        [InlineData(LookupCachingMode.None)]
+        [InlineData(LookupCachingMode.HLOOKUP)]
+        [InlineData(LookupCachingMode.HLOOKUP | LookupCachingMode.OptimizeForMatches)]
+        public void HLookupGivesTheFirstExactOrWildcardMatchAlsoFromItsCache(LookupCachingMode mode)
+        {
+            TestSheet sheet = new TestSheet();
+            string[] heads = { "pear", "apple", "fig", "apple" };
+            for (int i = 0; i < heads.Length; i++)
+            {
+                sheet.Set((char)('A' + i) + "1", heads[i]);
+                sheet.Set((char)('A' + i) + "2", (i + 1).ToString());
+            }
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                engine.EnableLookupTableCaching = mode;
+                // Pairs of lookup value and result; a repeated lookup reads the cache.
+                string[] cases = { "apple", "2", "apple", "2", "fi*", "3", "zzz", "#N/A", "zzz", "#N/A", "fig", "3" };
+                for (int i = 0; i < cases.Length; i += 2)
+                    Assert.Equal(cases[i + 1], engine.ParseAndComputeFormula("=HLOOKUP(\"" + cases[i] + "\",A1:D2,2,FALSE)"));
+                // A cached row is read from the cache, not the sheet, until the cache is cleared.
+                sheet.Set("C1", "kiwi");
+                Assert.Equal(mode == LookupCachingMode.None ? "#N/A" : "3", engine.ParseAndComputeFormula("=HLOOKUP(\"fig\",A1:D2,2,FALSE)"));
+            }
+        }
+
         [Fact]
         public void HLookupOnAMismatchedRegionOfAnotherSheetLeavesTheEngineOnItsOwnSheet()
         {
