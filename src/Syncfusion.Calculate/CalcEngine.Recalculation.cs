@@ -1012,6 +1012,7 @@ namespace Syncfusion.Calculate
                             }
                             catch
                             {
+                                grid = saveGrid;
                                 continue;
                             }
                             grid = saveGrid;

@@ -533,5 +533,28 @@ namespace Core.Tests
             }
         }
 
+        [Fact]
+        public void AFailingDependentOnAnotherSheetLeavesTheEngineOnTheEditedSheet()
+        {
+            TestSheet first = new TestSheet();
+            TestSheet second = new TestSheet();
+            try
+            {
+                int family = CalcEngine.CreateSheetFamilyID();
+                CalcEngine engine = NewEngine(first);
+                engine.RegisterGridAsSheet("Sheet1", first, family);
+                engine.RegisterGridAsSheet("Sheet2", second, family);
+                second.Set("A1", "7");
+                second.Set("B1", "=SQRT(Sheet1!A1)");
+                engine.RethrowLibraryComputationExceptions = true;
+                first.Set("A1", "-6");
+
+                Assert.Equal("-6", engine.ParseAndComputeFormula("=A1"));
+            }
+            finally
+            {
+                CalcEngine.ResetSheetFamilyID();
+            }
+        }
     }
 }
