@@ -671,13 +671,12 @@ namespace Syncfusion.Calculate
                 // formula text is written back in place of the computed value.
                 if (PreserveFormula)
                 {
-                    string token = SheetToken(cellRef);
+                    string token = SheetToken(cellReference);
                     if (token.Equals(string.Empty))
                     {
                         token = "!" + GetSheetID(grid) + "!";
-                        // The indexer throws if the token-prefixed key is absent, rather than
-                        // returning null.
-                        FormulaInfo info = FormulaInfoTable[token + cellReference] as FormulaInfo;
+                        // A cell with no formula under the token-prefixed key keeps its value.
+                        FormulaInfo info = FormulaInfoTable.ContainsKey(token + cellReference) ? FormulaInfoTable[token + cellReference] as FormulaInfo : null;
                         if (info != null)
                             grid.SetValueRowCol(info.FormulaText, row, col);
                     }

@@ -556,5 +556,29 @@ namespace Core.Tests
                 CalcEngine.ResetSheetFamilyID();
             }
         }
+
+        [Fact]
+        public void PullingAPlainCellWithFormulasPreservedGivesItsValue()
+        {
+            TestSheet sheet = NumbersSheet();
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                engine.PreserveFormula = true;
+                Assert.Equal("10", engine.PullUpdatedValue("A1"));
+            }
+            TestSheet first = NumbersSheet();
+            try
+            {
+                CalcEngine engine = NewEngine(first);
+                engine.RegisterGridAsSheet("Sheet1", first, CalcEngine.CreateSheetFamilyID());
+                first.Set("C1", "=A1*2");
+                engine.PreserveFormula = true;
+                Assert.Equal("20", engine.PullUpdatedValue("A2"));
+            }
+            finally
+            {
+                CalcEngine.ResetSheetFamilyID();
+            }
+        }
     }
 }
