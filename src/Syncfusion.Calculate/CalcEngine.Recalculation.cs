@@ -427,14 +427,14 @@ namespace Syncfusion.Calculate
 
         internal string ComputeInteriorFunctions(string formula)
         {
+            // Empty text is returned unchanged and does not raise the nesting level.
+            if (TextIsEmpty(formula))
+            {
+                return formula;
+            }
+
             try
             {
-                // Empty text is returned unchanged and does not raise the nesting level.
-                if (TextIsEmpty(formula))
-                {
-                    return formula;
-                }
-
                 // The nesting level is raised here and lowered in the finally block, so it stays
                 // balanced even when a return or a throw leaves early.
                 computeFunctionLevel++;

@@ -580,5 +580,16 @@ namespace Core.Tests
                 CalcEngine.ResetSheetFamilyID();
             }
         }
+
+        [Fact]
+        public void InteriorFunctionsOfEmptyTextLeaveTheNestingLevelAtZero()
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(CalcEngine).GetMethod("ComputeInteriorFunctions", flags).Invoke(engine, new object[] { "" });
+                Assert.Equal(0, typeof(CalcEngine).GetField("computeFunctionLevel", flags).GetValue(engine));
+            }
+        }
     }
 }
