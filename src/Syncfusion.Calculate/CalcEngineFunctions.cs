@@ -689,11 +689,11 @@ namespace Syncfusion.Calculate
 			{
 				if (args1 == string.Empty || Double.TryParse(args1, NumberStyles.Any, CultureInfo.CurrentCulture, out number))
 				{
-					// Math.Round without a MidpointRounding argument rounds halves to the even
-					// neighbour. For example, 2.5 gives 2 and 3.5 gives 4.
+					// Halves round away from zero, as in a spreadsheet. For example, 2.5 gives 3
+					// and -2.5 gives -3.
 					if (number > 0)
 					{
-						lenInArgs = Math.Round(digit, (int)number).ToString();
+						lenInArgs = Math.Round(digit, (int)number, MidpointRounding.AwayFromZero).ToString();
 					}
 					else
 					{
@@ -701,7 +701,7 @@ namespace Syncfusion.Calculate
 						// 1234.5 with -2 uses a multiplier of 100, giving 12.345, which rounds to
 						// 12 and then becomes 1200. With 0 digits the multiplier is 1.
 						double multiplyer = Math.Pow(10, -number);
-						lenInArgs = ((Math.Round(digit / multiplyer)) * multiplyer).ToString();
+						lenInArgs = ((Math.Round(digit / multiplyer, MidpointRounding.AwayFromZero)) * multiplyer).ToString();
 					}
 				}
 			}

@@ -591,5 +591,17 @@ namespace Core.Tests
                 Assert.Equal(0, typeof(CalcEngine).GetField("computeFunctionLevel", flags).GetValue(engine));
             }
         }
+
+        [Theory]
+        [InlineData("=ROUND(2.5,0)", "3")]
+        [InlineData("=ROUND(-0.125,2)", "-0.13")]
+        [InlineData("=ROUND(25,-1)", "30")]
+        public void RoundAndConfidenceGiveTheSpreadsheetValues(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
     }
 }
