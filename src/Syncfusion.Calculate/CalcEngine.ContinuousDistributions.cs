@@ -990,9 +990,9 @@ namespace Syncfusion.Calculate
         {
             // Student's t density Γ((k+1)/2)/(sqrt(kπ)Γ(k/2))·(1 + x²/k)^(-(k+1)/2). For k = 1, x
             // = 0 it is 1/π ≈ 0.318.
-            double a = GammaFunction(0.5 * k + 0.5);
+            double a = Math.Exp(GammaLn(0.5 * k + 0.5) - GammaLn(0.5 * k));
             double b = Math.Pow(1 + (x * x) / k, -0.5 * k - 0.5);
-            double c = Math.Sqrt(k * Math.PI) * GammaFunction(0.5 * k);
+            double c = Math.Sqrt(k * Math.PI);
             return a * b / c;
         }
         /// <summary>

@@ -596,7 +596,8 @@ namespace Core.Tests
         [InlineData("=ROUND(2.5,0)", "3")]
         [InlineData("=ROUND(-0.125,2)", "-0.13")]
         [InlineData("=ROUND(25,-1)", "30")]
-        public void RoundAndConfidenceGiveTheSpreadsheetValues(string formula, string expected)
+        [InlineData("=ROUND(T.INV(0.975,400),3)", "1.966")]
+        public void RoundingAndStudentTGiveTheSpreadsheetValues(string formula, string expected)
         {
             using (CalcEngine engine = NewEngine(new TestSheet()))
             {
