@@ -1135,17 +1135,10 @@ namespace Syncfusion.Calculate
                 }
                 else
                 {
-                    // ExcelLikeComputations chooses which inverse routine supplies the quantile.
-                    if (!ExcelLikeComputations)
-                    {
-                        // 1 - a + a / 2 equals 1 - a / 2, the upper quantile for a two-sided
-                        // interval; a = 0.05 gives 0.975.
-                        result = normalinv(1 - a + a / 2, 0, 1);
-                    }
-                    else
-                    {
-                        result = newnormalinv(1 - a + a / 2);
-                    }
+                    // 1 - a + a / 2 equals 1 - a / 2, the upper quantile for a two-sided
+                    // interval; a = 0.05 gives 0.975. It is taken from Student's t with size - 1
+                    // degrees of freedom.
+                    result = TCumulativeDistributionInverse(1 - a + a / 2, (int)size - 1);
                 }
                 // The quantile is scaled by standDev / sqrt(size). With standDev = 2 and size = 16
                 // it is multiplied by 0.5.

@@ -597,6 +597,8 @@ namespace Core.Tests
         [InlineData("=ROUND(-0.125,2)", "-0.13")]
         [InlineData("=ROUND(25,-1)", "30")]
         [InlineData("=ROUND(T.INV(0.975,400),3)", "1.966")]
+        [InlineData("=ROUND(CONFIDENCE.T(0.05,2,4),2)", "3.18")]
+        [InlineData("=ROUND(CONFIDENCE.T(0.05,1,50),4)", "0.2842")]
         public void RoundingAndStudentTGiveTheSpreadsheetValues(string formula, string expected)
         {
             using (CalcEngine engine = NewEngine(new TestSheet()))
