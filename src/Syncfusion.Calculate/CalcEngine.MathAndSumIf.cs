@@ -51,8 +51,8 @@ namespace Syncfusion.Calculate
                 int number = (int)(numberToBeChosen + 0.1);
                 int totalNumber = (int)(total + 0.1);
                 // numberToBeChosen is also tested so that a value such as -0.05, which truncates
-                // to 0, is still rejected.
-                if ((totalNumber < number) || (number < 0) || totalNumber < 0 || numberToBeChosen < 0)
+                // to 0, is still rejected; total so that a count beyond the Int32 range is too.
+                if ((totalNumber < number) || (number < 0) || totalNumber < 0 || numberToBeChosen < 0 || total > int.MaxValue)
                 {
                     if (RethrowLibraryComputationExceptions)
                         throw new ArgumentException(ErrorStrings[1].ToString());
@@ -115,8 +115,7 @@ namespace Syncfusion.Calculate
             if (ErrorStrings.Contains(checkString))
                 return checkString;
 
-            // Raw argument text over 15 characters is refused, which keeps the Int32 conversions
-            // below from overflowing. For example, "123456,7" passes.
+            // Raw argument text over 15 characters is refused. For example, "123456,7" passes.
             if (argList.Length > 15)
             {
                 if (RethrowLibraryComputationExceptions)
@@ -127,10 +126,18 @@ namespace Syncfusion.Calculate
             paramArray[0] = string.IsNullOrEmpty(GetValueFromArg(paramArray[0])) ? "0" : paramArray[0];
             paramArray[1] = string.IsNullOrEmpty(GetValueFromArg(paramArray[1])) ? "0" : paramArray[1];
 
-            // Convert.ToInt32 throws on non-integer text. The shape check above has already run by
-            // this point.
-            int noOfItems = System.Convert.ToInt32(GetValueFromArg(paramArray[0]));
-            int noOfItemsChosen = System.Convert.ToInt32(GetValueFromArg(paramArray[1]));
+            // Each count is truncated to a whole number. A count beyond the Int32 range, typed or
+            // fetched from a cell, is refused like over-long text.
+            double itemsValue = Math.Truncate(System.Convert.ToDouble(GetValueFromArg(paramArray[0])));
+            double chosenValue = Math.Truncate(System.Convert.ToDouble(GetValueFromArg(paramArray[1])));
+            if (Math.Abs(itemsValue) > int.MaxValue || Math.Abs(chosenValue) > int.MaxValue)
+            {
+                if (RethrowLibraryComputationExceptions)
+                    throw new ArgumentException(this.ErrorStrings[4].ToString());
+                return this.ErrorStrings[4].ToString();
+            }
+            int noOfItems = (int)itemsValue;
+            int noOfItemsChosen = (int)chosenValue;
             string result;
 
             // COMBINA(0,0) is defined as 1. The general formula would ask COMBIN for (-1,-1).

@@ -518,6 +518,21 @@ namespace Core.Tests
         }
 
         [Theory]
+        [InlineData("=COMBINA(4.5,2)", "10")]
+        [InlineData("=COMBINA(C1,2)", "10")]
+        [InlineData("=COMBINA(1234567890123,1)", "#NUM!")]
+        [InlineData("=COMBIN(1234567890123,1)", "#NUM!")]
+        public void CombinationsTruncateTheirCountsAndRefuseCountsBeyondTheIntegerRange(string formula, string expected)
+        {
+            TestSheet sheet = NumbersSheet();
+            sheet.Set("C1", "4.5");
+            using (CalcEngine engine = NewEngine(sheet))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Theory]
         [InlineData("=IMLN(\"-1\")", "3.141592653589793i")]
         [InlineData("=IMSQRT(\"-3-4i\")", "1-2i")]
         [InlineData("=IMARGUMENT(\"-2\")", "3.141592653589793")]
