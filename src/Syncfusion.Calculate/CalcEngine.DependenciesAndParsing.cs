@@ -133,6 +133,8 @@ namespace Syncfusion.Calculate
             {
                 throw new ArgumentException("The name does not contain any of following characters:  / ? *  [ ] : \\");
             }
+            // The new name is stored as RegisterGridAsSheet stores one: quotes doubled, upper-cased.
+            sheetName = sheetName.Replace("'", "''").ToUpper();
             foreach (string name in item.SheetNameToParentObject.Keys)
             {
                 if (item.SheetNameToParentObject[name].Equals(model))

@@ -128,6 +128,30 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ARenamedSheetIsFoundByItsNewNameAsARegisteredOneIs()
+        {
+            TestSheet first = new TestSheet();
+            TestSheet second = new TestSheet();
+            try
+            {
+                int family = CalcEngine.CreateSheetFamilyID();
+                CalcEngine engine = NewEngine(first);
+                engine.RegisterGridAsSheet("Sheet1", first, family);
+                engine.RegisterGridAsSheet("Sheet2", second, family);
+                second.Set("A1", "7");
+
+                engine.RenameSheet("data", second);
+                Assert.Equal("7", engine.PullUpdatedValue("data!A1"));
+                engine.RenameSheet("Bob's", second);
+                Assert.Equal("7", engine.ParseAndComputeFormula("='Bob''s'!A1"));
+            }
+            finally
+            {
+                CalcEngine.ResetSheetFamilyID();
+            }
+        }
+
+        [Fact]
         public void SheetRangeTakesEverySheetFromItsFirstToItsLast()
         {
             try
