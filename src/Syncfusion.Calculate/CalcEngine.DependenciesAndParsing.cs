@@ -695,7 +695,8 @@ namespace Syncfusion.Calculate
                         else
                         {
                             // An array literal such as {1,2} becomes "n1" and "n2" joined by the
-                            // separator. Items that are not numbers are left out.
+                            // separator. Items that are not numbers are left out, so {a,b} becomes
+                            // empty.
                             if (!IsRange(s) && s.StartsWith(BRACELEFT) && s.EndsWith(BRACERIGHT))
                             {
                                 s = s.Replace("{", "").Replace("}", "");
@@ -707,7 +708,7 @@ namespace Syncfusion.Calculate
                                     if (double.TryParse(str, out arrVal))
                                         value += 'n' + str + ParseArgumentSeparator;
                                 }
-                                s = value.Remove(value.Length - 1);
+                                s = value.Length > 0 ? value.Remove(value.Length - 1) : value;
                             }
                             else if (!IsRange(s))
                                 s = TIC + s + TIC;

@@ -385,6 +385,16 @@ namespace Core.Tests
                 Assert.Equal("1;2;3", engine.ParseAndComputeFormula("{=ROW(A1:A3)}"));
             }
         }
+        [Fact]
+        public void AnInteriorResultInBracesKeepsItsNumbersAndLeavesItsTextOut()
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal("1", engine.ParseAndComputeFormula("=SUM(TRIM(\"{1,x}\"))"));
+                Assert.Equal("5", engine.ParseAndComputeFormula("=SUM(TRIM(\"{x,y}\"),5)"));
+            }
+        }
+
         [Theory]
         [InlineData("=PPMT(0,1,10,1000)", "-100")]
         [InlineData("=FV(0,10,-100)", "1000")]
