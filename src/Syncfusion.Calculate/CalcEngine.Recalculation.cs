@@ -150,7 +150,7 @@ namespace Syncfusion.Calculate
                     {
                         if (pos != 0)
                         {
-                            ComputeInteriorFunctions(formula);
+                            formula = ComputeInteriorFunctions(formula);
                         }
                         else
                         {

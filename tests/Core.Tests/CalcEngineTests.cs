@@ -377,6 +377,19 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void AShortCircuitIfAfterTheStartComputesItsFunctionsOnce()
+        {
+            int calls = 0;
+            using (CalcEngine engine = NewEngine(NumbersSheet()))
+            {
+                engine.AllowShortCircuitIFs = true;
+                engine.AddFunction("TICK", args => (++calls).ToString());
+                Assert.Equal("2", engine.ParseAndComputeFormula("=1+IF(A1>5,TICK(),3)"));
+                Assert.Equal(1, calls);
+            }
+        }
+
+        [Fact]
         public void ArrayFormulasComputeFunctionsCellByCell()
         {
             using (CalcEngine engine = NewEngine(NumbersSheet()))
