@@ -447,7 +447,7 @@ namespace Syncfusion.Calculate
                 {
                     // Accrual runs from issue to settlement. The firstInterest date only takes
                     // part in validation.
-                    months = double.Parse(ComputeYearFrac(string.Format("{0},{1},{2}", issueDate, settleDate, basisStr)));
+                    months = double.Parse(ComputeYearFrac(string.Format("{0}{3}{1}{3}{2}", issueDate, settleDate, basisStr, parseArgumentSeparator)));
                 }
                 else
                 {
@@ -580,7 +580,7 @@ namespace Syncfusion.Calculate
                     }
                 }
 
-                double pmtVal = double.Parse(ComputePmt(string.Format("{0},{1},{2},{3},{4}", rate, nper, presentValue, 0, type)));
+                double pmtVal = double.Parse(ComputePmt(string.Format("{0}{5}{1}{5}{2}{5}{3}{5}{4}", rate, nper, presentValue, 0, type, parseArgumentSeparator)));
 
                 // Principal in period 1 is the payment minus interest on the full present value,
                 // except with type 1, where no interest has accrued yet.
@@ -604,11 +604,11 @@ namespace Syncfusion.Calculate
                     {
                         // Principal for each later period is the payment minus interest on the
                         // balance carried from the previous period, taken from ComputeFv.
-                        result += (pmtVal - (((double.Parse(ComputeFv(string.Format("{0},{1},{2},{3},{4}", rate, currPer - 2, pmtVal, presentValue, 1)))) - pmtVal) * rate));
+                        result += (pmtVal - (((double.Parse(ComputeFv(string.Format("{0}{5}{1}{5}{2}{5}{3}{5}{4}", rate, currPer - 2, pmtVal, presentValue, 1, parseArgumentSeparator)))) - pmtVal) * rate));
                     }
                     else
                     {
-                        result += (pmtVal - ((double.Parse(ComputeFv(string.Format("{0},{1},{2},{3},{4}", rate, currPer - 1, pmtVal, presentValue, 0)))) * rate));
+                        result += (pmtVal - ((double.Parse(ComputeFv(string.Format("{0}{5}{1}{5}{2}{5}{3}{5}{4}", rate, currPer - 1, pmtVal, presentValue, 0, parseArgumentSeparator)))) * rate));
                     }
                 }
             }

@@ -433,6 +433,27 @@ namespace Core.Tests
         }
 
         [Theory]
+        [InlineData("=ROUND(CUMPRINC(0.01;36;1000;1;12;0);2)", "-294.42")]
+        [InlineData("=ROUND(CUMPRINC(0.01;36;1000;2;12;1);2)", "-268.52")]
+        [InlineData("=ACCRINT(43831;44013;44197;0.1;1000;2;0)", "100")]
+        public void FinancialFunctionsWorkWithASemicolonArgumentSeparator(string formula, string expected)
+        {
+            // Serials: 43831 is 1 January 2020, 44013 1 July 2020 and 44197 1 January 2021.
+            CalcEngine.ParseArgumentSeparator = ';';
+            try
+            {
+                using (CalcEngine engine = NewEngine(new TestSheet()))
+                {
+                    Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+                }
+            }
+            finally
+            {
+                CalcEngine.ParseArgumentSeparator = ',';
+            }
+        }
+
+        [Theory]
         [InlineData("=LOOKUP(20,A1:A3,B1:B3)", "banana")]
         [InlineData("=LOOKUP(25,A1:A3,B1:B3)", "banana")]
         [InlineData("=LOOKUP(20,A1:A3,B1)", "banana")]
