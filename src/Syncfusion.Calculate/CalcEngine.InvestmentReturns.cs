@@ -167,8 +167,8 @@ namespace Syncfusion.Calculate
                     result *= 360;
                     break;
                 case 1:
-                    // Basis 1 scales by 366 for every period, whatever the actual years.
-                    result *= 366;
+                    // Basis 1 scales by the actual year length that YEARFRAC takes for the period.
+                    result *= days / double.Parse(ComputeYearFrac(ComputeDatevalue(settlement) + ParseArgumentSeparator + ComputeDatevalue(maturity) + ParseArgumentSeparator + "1"));
                     break;
                 case 2:
                     result *= 360;

@@ -432,6 +432,16 @@ namespace Core.Tests
             }
         }
 
+        [Fact]
+        public void IntrateOnBasisOneScalesByTheActualYear()
+        {
+            // 15 February to 15 May 2019 is 89 days of a 365-day year: 0.01442 * 365 / 89.
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal("0.059138", engine.ParseAndComputeFormula("=ROUND(INTRATE(\"2019-02-15\",\"2019-05-15\",1000000,1014420,1),6)"));
+            }
+        }
+
         [Theory]
         [InlineData("=ROUND(CUMPRINC(0.01;36;1000;1;12;0);2)", "-294.42")]
         [InlineData("=ROUND(CUMPRINC(0.01;36;1000;2;12;1);2)", "-268.52")]
