@@ -464,6 +464,19 @@ namespace Core.Tests
         }
 
         [Theory]
+        [InlineData("=ROUND(CONVERT(6,\"pica\",\"in\"),6)", "1")]
+        [InlineData("=ROUND(CONVERT(72,\"Pica\",\"in\"),6)", "1")]
+        [InlineData("=ROUND(CONVERT(5184,\"Pica2\",\"in2\"),6)", "1")]
+        [InlineData("=ROUND(CONVERT(373248,\"Pica3\",\"in3\"),6)", "1")]
+        public void ConvertTakesPicaAsASixthAndThePicaPointAsASeventySecondOfAnInch(string formula, string expected)
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
+            }
+        }
+
+        [Theory]
         [InlineData("=LOOKUP(20,A1:A3,B1:B3)", "banana")]
         [InlineData("=LOOKUP(25,A1:A3,B1:B3)", "banana")]
         [InlineData("=LOOKUP(20,A1:A3,B1)", "banana")]
