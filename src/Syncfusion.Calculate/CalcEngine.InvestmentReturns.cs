@@ -133,8 +133,8 @@ namespace Syncfusion.Calculate
             string strInvestment = GetValueFromArg(args[2]).Replace(TIC, "");
             string strRedemption = GetValueFromArg(args[3]).Replace(TIC, "");
             if (
-                    !DateTime.TryParse(settlement, out date1) ||
-                    !DateTime.TryParse(maturity, out date2) ||
+                    !DateTime.TryParse(settlement, out date1) && !double.TryParse(settlement, out _) ||
+                    !DateTime.TryParse(maturity, out date2) && !double.TryParse(maturity, out _) ||
                     !int.TryParse(basis, out Basis) ||
                     !double.TryParse(strInvestment, out investment) ||
                     !double.TryParse(strRedemption, out redemption)

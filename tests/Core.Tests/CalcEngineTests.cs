@@ -442,6 +442,15 @@ namespace Core.Tests
             }
         }
 
+        [Fact]
+        public void IntrateTakesSerialDates()
+        {
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal("0.05768", engine.ParseAndComputeFormula("=ROUND(INTRATE(DATE(2008,2,15),DATE(2008,5,15),1000000,1014420,2),5)"));
+            }
+        }
+
         [Theory]
         [InlineData("=ROUND(CUMPRINC(0.01;36;1000;1;12;0);2)", "-294.42")]
         [InlineData("=ROUND(CUMPRINC(0.01;36;1000;2;12;1);2)", "-268.52")]
