@@ -342,15 +342,17 @@ namespace Syncfusion.Calculate
                             }
                             return ErrorStrings[4].ToString();
                         }
-                        // The period length is the 30/360 day count, whatever the basis.
-                        double diff = double.Parse(ComputeDays360(dblVal + ParseArgumentSeparator.ToString() + maturVal));
+                        // The period length is the 30/360 day count on bases 0 and 4, and the actual
+                        // day count on bases 1 to 3.
+                        double diff = (basis == "0" || basis == "4") ? double.Parse(ComputeDays360(dblVal + ParseArgumentSeparator.ToString() + maturVal)) : maturVal - dblVal;
                         switch (basis)
                         {
                             case "0":
                                 basis = "360";
                                 break;
                             case "1":
-                                basis = "365";
+                                // Basis 1 takes the actual year length that YEARFRAC takes for the period.
+                                basis = (diff / double.Parse(ComputeYearFrac(dblVal + ParseArgumentSeparator.ToString() + maturVal + ParseArgumentSeparator + "1"))).ToString();
                                 break;
                             case "2":
                                 basis = 360.ToString();

@@ -473,6 +473,19 @@ namespace Core.Tests
         }
 
         [Theory]
+        [InlineData("1", "0.06033")]
+        [InlineData("2", "0.05934")]
+        [InlineData("3", "0.06016")]
+        public void DiscCountsActualDaysOnTheActualDayBases(string basis, string expected)
+        {
+            // 1 January to 1 July 2024 is 182 days of a 366-day year: 0.03 * 366, 360 or 365 / 182.
+            using (CalcEngine engine = NewEngine(new TestSheet()))
+            {
+                Assert.Equal(expected, engine.ParseAndComputeFormula("=ROUND(DISC(45292,45474,97,100," + basis + "),5)"));
+            }
+        }
+
+        [Theory]
         [InlineData("=ROUND(CONVERT(6,\"pica\",\"in\"),6)", "1")]
         [InlineData("=ROUND(CONVERT(72,\"Pica\",\"in\"),6)", "1")]
         [InlineData("=ROUND(CONVERT(5184,\"Pica2\",\"in2\"),6)", "1")]
