@@ -1053,11 +1053,9 @@ namespace Syncfusion.WinForms.Core
         private static Brush GetGradientBrush(Rectangle rc, System.Drawing.Color color1,
             System.Drawing.Color color2)
         {
-            // The brush runs from x 0 to rc.Width in the Graphics' own coordinates, not from rc.X,
-            // and repeats outside that span. The colours follow rc's left edge only when rc.X is
-            // zero or the Graphics is translated to rc.
-            return new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Point(0, 0),
-                                                              new System.Drawing.Point(rc.Width, 0), color1, color2);
+            // The brush runs from rc's left edge to its right edge, and repeats outside that span.
+            return new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Point(rc.X, 0),
+                                                              new System.Drawing.Point(rc.Right, 0), color1, color2);
         }
 
         /// <summary>
@@ -1070,10 +1068,9 @@ namespace Syncfusion.WinForms.Core
         private static Brush GetVerticalGradientBrush(Rectangle rc, System.Drawing.Color color1,
             System.Drawing.Color color2)
         {
-            // The brush runs from y 0 to rc.Height in the Graphics' own coordinates, not from
-            // rc.Y, and repeats outside that span.
-            return new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Point(0, 0),
-                                                              new System.Drawing.Point(0, rc.Height), color1, color2);
+            // The brush runs from rc's top edge to its bottom edge, and repeats outside that span.
+            return new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Point(0, rc.Y),
+                                                              new System.Drawing.Point(0, rc.Bottom), color1, color2);
         }
 
         /// <summary>

@@ -86,6 +86,22 @@ namespace WinForms.Tests
             }
         }
 
+        [Fact]
+        public void ATwoColourGradientRunsFromEdgeToEdgeOfItsRectangle()
+        {
+            using (var bitmap = new Bitmap(160, 160))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                BrushPainter.FillGradient(g, new Rectangle(50, 0, 100, 10), Color.Red, Color.Blue);
+                BrushPainter.FillGradient(g, new Rectangle(0, 50, 10, 100), Color.Red, Color.Blue, true);
+                // Red at the left and at the top, blue at the right and at the bottom.
+                Assert.InRange(bitmap.GetPixel(50, 5).B, 0, 10);
+                Assert.InRange(bitmap.GetPixel(149, 5).R, 0, 10);
+                Assert.InRange(bitmap.GetPixel(5, 50).B, 0, 10);
+                Assert.InRange(bitmap.GetPixel(5, 149).R, 0, 10);
+            }
+        }
+
         /// <summary>
         /// Where the title bar put one of its buttons at the last paint.
         /// </summary>
