@@ -41,7 +41,8 @@ namespace Syncfusion.Windows.Forms.Tools
           double degrees = this.startAngle;
           // A disabled menu recolours its rim and background before anything is drawn, so the
           // outlines and the centre fill below pick up these colours. These are writes to the
-          // properties themselves, not local paint colours, so they outlast this paint.
+          // properties themselves, not local paint colours, so they outlast this paint until
+          // OnEnabledChanged puts back the colours OnPaint kept.
           if (!base.Enabled)
           {
               // The Default style uses a fixed rim colour, and the four Office2016 styles take

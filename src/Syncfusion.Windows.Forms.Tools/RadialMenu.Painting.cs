@@ -16,6 +16,28 @@ namespace Syncfusion.Windows.Forms.Tools
         #region Methods
 
         /// <summary>
+        /// Puts back the colours that painting the disabled menu wrote over.
+        /// </summary>
+        /// <param name="e">EventArgs</param>
+        protected override void OnEnabledChanged(System.EventArgs e)
+        {
+            if (Enabled && enabledColors != null)
+            {
+                rimBackground = enabledColors[0];
+                backColor = enabledColors[1];
+                innerCircleColor = enabledColors[2];
+                centerCircleRimColor = enabledColors[3];
+                colorPaletteBackColor = enabledColors[4];
+                isRimBackgroundChanged = enabledColorsChanged[0];
+                isBackColorChanged = enabledColorsChanged[1];
+                isInnerCircleColorChanged = enabledColorsChanged[2];
+                isCenterCircleRimColorChanged = enabledColorsChanged[3];
+                enabledColors = null;
+            }
+            base.OnEnabledChanged(e);
+        }
+
+        /// <summary>
         /// Raises the <see cref="RadialMenu.Paint"/> event.
         /// </summary>
         /// <param name="e">PaintEventArgs </param>
@@ -34,6 +56,14 @@ namespace Syncfusion.Windows.Forms.Tools
             #region Themes
             if (!Enabled)
             {
+                // The disabled look is written over the colour properties here, in
+                // DrawIndexBasedMenu and at the centre image, so the colours as they were are kept
+                // at the first disabled paint.
+                if (enabledColors == null)
+                {
+                    enabledColors = new Color[] { rimBackground, backColor, innerCircleColor, centerCircleRimColor, colorPaletteBackColor };
+                    enabledColorsChanged = new bool[] { isRimBackgroundChanged, isBackColorChanged, isInnerCircleColorChanged, isCenterCircleRimColorChanged };
+                }
                 if (this.Style == RadialMenuStyle.Metro)
                 {
                     this.RimBackground = ColorTranslator.FromHtml("#f1daea");

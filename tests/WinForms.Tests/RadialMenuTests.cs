@@ -310,6 +310,30 @@ namespace WinForms.Tests
             }
         }
 
+        [Theory]
+        [InlineData(RadialMenuStyle.Default)]
+        [InlineData(RadialMenuStyle.Metro)]
+        [InlineData(RadialMenuStyle.Office2016Colorful)]
+        public void AMenuPaintedDisabledHasItsColoursBackWhenEnabledAgain(RadialMenuStyle style)
+        {
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(40, 40) })
+            using (var menu = Open(form, "One"))
+            {
+                menu.Style = style;
+                menu.UseIndexBasedOrder = true;
+                var colours = new[] { Color.Red, Color.Yellow, Color.Green, Color.Blue };
+                menu.RimBackground = colours[0];
+                menu.BackColor = colours[1];
+                menu.InnerCircleColor = colours[2];
+                menu.CenterCircleRimColor = colours[3];
+                menu.Enabled = false;
+                menu.Refresh();
+                Assert.NotEqual(Color.Red, menu.RimBackground);
+                menu.Enabled = true;
+                Assert.Equal(colours, new[] { menu.RimBackground, menu.BackColor, menu.InnerCircleColor, menu.CenterCircleRimColor });
+            }
+        }
+
         private class Designer : System.ComponentModel.ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
         {
             public int Changed;
