@@ -398,6 +398,7 @@ namespace Core.Tests
                 Assert.Equal("1;2;3", engine.ParseAndComputeFormula("{=ROW(A1:A3)}"));
             }
         }
+
         [Fact]
         public void AnInteriorResultInBracesKeepsItsNumbersAndLeavesItsTextOut()
         {
@@ -413,41 +414,33 @@ namespace Core.Tests
         [InlineData("=FV(0,10,-100)", "1000")]
         [InlineData("=VDB(10000,0,5,3,4)", "1080")]
         [InlineData("=DISC(45292,45474,97,100)", "0.06")]
+        [InlineData("=ROUND(DISC(45292,45474,97,100,1),5)", "0.06033")]
+        [InlineData("=ROUND(DISC(45292,45474,97,100,2),5)", "0.05934")]
+        [InlineData("=ROUND(DISC(45292,45474,97,100,3),5)", "0.06016")]
+        [InlineData("=ROUND(INTRATE(\"2019-02-15\",\"2019-05-15\",1000000,1014420,1),6)", "0.059138")]
+        [InlineData("=ROUND(INTRATE(DATE(2008,2,15),DATE(2008,5,15),1000000,1014420,2),5)", "0.05768")]
         [InlineData("=ROUND(DURATION(43282,54058,0.08,0.09,2,1),6)", "10.919145")]
         [InlineData("=ROUND(DURATION(43905,47484,0.05,0.06,4),6)", "7.624799")]
         [InlineData("=DURATION(43831,47484,0,0.06,4)", "10")]
         [InlineData("=CUMIPMT(0.09/12,360,125000,1,1,1)", "0")]
         [InlineData("=ROUND(CUMIPMT(0.09/12,360,125000,1,3,1),2)", "-1859.51")]
         [InlineData("=CONVERT(1,\"ua\",\"m\")", "149597870691.667")]
+        [InlineData("=ROUND(CONVERT(6,\"pica\",\"in\"),6)", "1")]
+        [InlineData("=ROUND(CONVERT(72,\"Pica\",\"in\"),6)", "1")]
+        [InlineData("=ROUND(CONVERT(5184,\"Pica2\",\"in2\"),6)", "1")]
+        [InlineData("=ROUND(CONVERT(373248,\"Pica3\",\"in3\"),6)", "1")]
         [InlineData("=IFS(0,\"a\",1,\"b\")", "b")]
         [InlineData("=SWITCH(3,1,\"one\",3)", "3")]
         [InlineData("=LEFT(\"abcdef\",2.5)", "ab")]
         public void FinancialConversionLogicalAndTextFunctionsGiveTheirValues(string formula, string expected)
         {
             // Serials: 43282 is 1 July 2018, 54058 1 January 2048, 43831 1 January 2020, 43905
-            // 15 March 2020 and 47484 1 January 2030.
+            // 15 March 2020 and 47484 1 January 2030. 45292 to 45474 is 1 January to 1 July 2024,
+            // 182 days of a 366-day year (DISC: 0.03 * 366, 360 or 365 / 182); 15 February to
+            // 15 May 2019 is 89 days of a 365-day year (INTRATE: 0.01442 * 365 / 89).
             using (CalcEngine engine = NewEngine(new TestSheet()))
             {
                 Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
-            }
-        }
-
-        [Fact]
-        public void IntrateOnBasisOneScalesByTheActualYear()
-        {
-            // 15 February to 15 May 2019 is 89 days of a 365-day year: 0.01442 * 365 / 89.
-            using (CalcEngine engine = NewEngine(new TestSheet()))
-            {
-                Assert.Equal("0.059138", engine.ParseAndComputeFormula("=ROUND(INTRATE(\"2019-02-15\",\"2019-05-15\",1000000,1014420,1),6)"));
-            }
-        }
-
-        [Fact]
-        public void IntrateTakesSerialDates()
-        {
-            using (CalcEngine engine = NewEngine(new TestSheet()))
-            {
-                Assert.Equal("0.05768", engine.ParseAndComputeFormula("=ROUND(INTRATE(DATE(2008,2,15),DATE(2008,5,15),1000000,1014420,2),5)"));
             }
         }
 
@@ -469,32 +462,6 @@ namespace Core.Tests
             finally
             {
                 CalcEngine.ParseArgumentSeparator = ',';
-            }
-        }
-
-        [Theory]
-        [InlineData("1", "0.06033")]
-        [InlineData("2", "0.05934")]
-        [InlineData("3", "0.06016")]
-        public void DiscCountsActualDaysOnTheActualDayBases(string basis, string expected)
-        {
-            // 1 January to 1 July 2024 is 182 days of a 366-day year: 0.03 * 366, 360 or 365 / 182.
-            using (CalcEngine engine = NewEngine(new TestSheet()))
-            {
-                Assert.Equal(expected, engine.ParseAndComputeFormula("=ROUND(DISC(45292,45474,97,100," + basis + "),5)"));
-            }
-        }
-
-        [Theory]
-        [InlineData("=ROUND(CONVERT(6,\"pica\",\"in\"),6)", "1")]
-        [InlineData("=ROUND(CONVERT(72,\"Pica\",\"in\"),6)", "1")]
-        [InlineData("=ROUND(CONVERT(5184,\"Pica2\",\"in2\"),6)", "1")]
-        [InlineData("=ROUND(CONVERT(373248,\"Pica3\",\"in3\"),6)", "1")]
-        public void ConvertTakesPicaAsASixthAndThePicaPointAsASeventySecondOfAnInch(string formula, string expected)
-        {
-            using (CalcEngine engine = NewEngine(new TestSheet()))
-            {
-                Assert.Equal(expected, engine.ParseAndComputeFormula(formula));
             }
         }
 
